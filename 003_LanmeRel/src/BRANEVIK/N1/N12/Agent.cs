@@ -1,0 +1,125 @@
+using System;
+using BRANEVIK.N3.N5;
+using BRANEVIK.N3.N6;
+using BRANEVIK.N1.N13;
+using BRANEVIK.N1.N17;
+
+namespace BRANEVIK.N1.N12
+{
+	/// <summary>
+	/// Telephony agents. Lookups scan linearly and return the first match, or null.
+	/// </summary>
+	[T15("Agents", "17842b24-6d4e-4b59-a26f-03ff88c53308")]
+	public class Agents : N3.N5.T22<T195>
+	{
+		#region Constructors
+
+		public Agents(N3.N5.T32 application)
+			: base(application)
+		{
+		}
+
+		#endregion
+
+		#region Protected Methods
+
+		protected override T195 GetNewPersistentObject(N3.N6.T66 row)
+		{
+			return new T195(Application, row);
+		}
+
+		protected override N3.N6.T62 GetTable()
+		{
+			return N1.N13.T304.Instance;
+		}
+
+		#endregion
+
+		#region Public Methods
+
+		public T195 GetByIdUser(int idUser)
+		{
+			foreach (T195 agent in this)
+			{
+				if (agent.User.Id == idUser)
+				{
+					return agent;
+				}
+			}
+
+			return null;
+		}
+
+		public T195 GetByExten(string exten)
+		{
+			foreach (T195 agent in this)
+			{
+				// Exact, case-sensitive comparison of the extension.
+				if (agent.Exten == exten)
+				{
+					return agent;
+				}
+			}
+
+			return null;
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// Connection settings sent to clients. Serializable, so the password travels with it.
+	/// </summary>
+	[Serializable]
+	public class AsteriskServer
+	{
+		#region Fields
+
+		string hostName;
+		int port;
+		string userName;
+		string password;
+
+		#endregion
+
+		#region Constructors
+
+		public AsteriskServer()
+		{
+		}
+
+		public AsteriskServer(string hostName, int port, string userName, string password)
+		{
+			this.hostName = hostName;
+			this.port = port;
+			this.userName = userName;
+			this.password = password;
+		}
+
+		#endregion
+
+		public string HostName
+		{
+			get { return hostName; }
+			set { hostName = value; }
+		}
+
+		public int Port
+		{
+			get { return port; }
+			set { port = value; }
+		}
+
+		public string UserName
+		{
+			get { return userName; }
+			set { userName = value; }
+		}
+
+		public string Password
+		{
+			get { return password; }
+			set { password = value; }
+		}
+	}
+}

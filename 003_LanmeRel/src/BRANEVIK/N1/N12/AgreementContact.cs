@@ -1,0 +1,93 @@
+using System;
+using BRANEVIK.N3.N5;
+using BRANEVIK.N3.N6;
+using BRANEVIK.N1.N17;
+using BRANEVIK.N1.N13;
+
+namespace BRANEVIK.N1.N12
+{
+	/// <summary>
+	/// The agreement is dereferenced for the base call before the null checks run, so a null
+	/// agreement throws NullReferenceException instead of ArgumentNullException.
+	/// </summary>
+	[T15("AgreementContact", "e30f670a-fb0f-462c-ba61-364678dd9d72")]
+	public class AgreementContact : N3.N5.T19
+	{
+		#region Fields
+
+		T235 agreement;
+		T206 contact;
+
+		#endregion
+
+		#region Constructors
+
+		public AgreementContact(T235 agreement, T206 contact)
+			: base(agreement.Application)
+		{
+			if (agreement == null) throw new ArgumentNullException("agreement");
+			if (contact == null) throw new ArgumentNullException("contact");
+			this.agreement = agreement;
+			this.contact = contact;
+			M56("id_customer_contact", this.contact.Id);
+		}
+
+		internal AgreementContact(N3.N6.T66 row, T235 agreement)
+			: base(agreement.Application, row)
+		{
+			this.agreement = agreement;
+			// The contact is looked up among the agreement customer's contacts, so it must belong
+			// to that customer.
+			this.contact = M55<T206>("id_customer_contact", this.agreement.Customer.Contacts);
+		}
+
+		#endregion
+
+		#region Public Properties
+
+		public override string UniqueText
+		{
+			get { return contact.Name; }
+		}
+
+		public T235 Agreement
+		{
+			get { return agreement; }
+		}
+
+		public T206 CustomerContact
+		{
+			get { return contact; }
+		}
+
+		#endregion
+
+		#region Public Methods
+
+		/// <summary>
+		/// The agreement id is written just before saving, so a contact moved between agreements
+		/// stores the current one.
+		/// </summary>
+		public override void Save()
+		{
+			M56("pin", agreement.Id);
+			base.Save();
+		}
+
+		#endregion
+
+		#region Protected Methods
+
+		protected override N3.N6.T62 GetTable()
+		{
+			return N1.N13.T294.Instance;
+		}
+
+		#endregion
+
+		public override N3.N5.T39 Validate()
+		{
+			return new N3.N5.T40("");
+		}
+	}
+}

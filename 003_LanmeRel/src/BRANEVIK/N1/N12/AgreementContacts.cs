@@ -1,0 +1,92 @@
+using System;
+using BRANEVIK.N3.N5;
+using BRANEVIK.N3.N6;
+using BRANEVIK.N1.N13;
+using BRANEVIK.N1.N17;
+
+namespace BRANEVIK.N1.N12
+{
+	/// <summary>
+	/// Contacts of one agreement. The same base-call ordering in the constructor applies as in
+	/// AgreementContact.
+	/// </summary>
+	[T15("AgreementContacts", "8a1ef06b-7392-44c0-a0ac-e043da20d158")]
+	public class AgreementContacts : N3.N5.T22<AgreementContact>
+	{
+		#region Fields
+
+		T235 agreement;
+
+		#endregion
+
+		#region Constructors
+
+		public AgreementContacts(T235 agreement) : base(agreement.Application)
+		{
+			if (agreement == null) throw new ArgumentNullException("agreement");
+			this.agreement = agreement;
+			IsDictionary = false;
+		}
+
+		#endregion
+
+		#region Public Properties
+
+		public T235 Agreement
+		{
+			get { return agreement; }
+		}
+
+		#endregion
+
+		#region Protected Methods
+
+		protected override AgreementContact GetNewPersistentObject(N3.N6.T66 row)
+		{
+			return new AgreementContact(row, agreement);
+		}
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Throws rather than returning null when the contact is not attached.
+		/// </summary>
+		public AgreementContact GetByIdCustomerContact(int idCustomerContact)
+		{
+			foreach (AgreementContact agreementContact in this)
+			{
+				if (agreementContact.CustomerContact.Id == idCustomerContact)
+				{
+					return agreementContact;
+				}
+			}
+
+			throw new ArgumentException("idCustomerContact");
+		}
+
+		#endregion
+
+		protected override N3.N6.T62 GetTable()
+		{
+			return N1.N13.T294.Instance;
+		}
+
+		/// <summary>
+		/// Builds a list bound to the agreement's customer holding only the contacts attached to
+		/// the agreement.
+		/// </summary>
+		public T207 GetSelectListContacts()
+		{
+			T207 contacts = new T207(agreement.Customer);
+
+			foreach (AgreementContact agreementContact in this)
+			{
+				contacts.Add(agreementContact.CustomerContact);
+			}
+
+			return contacts;
+		}
+	}
+}

@@ -1,0 +1,154 @@
+namespace BRANEVIK.N1.N12 {
+    using System;
+    using BRANEVIK.N3.N5;
+    using BRANEVIK.N3.N6;
+    
+    /// <summary>
+    /// Cached list of agreements; each row of the table returned by GetTable becomes one T235 bound
+    /// to the owning application.
+    /// </summary>
+    [T15("Agreements", "9ce18410-87b0-4a59-8a51-3d148434527e")]
+    public class T236 : BRANEVIK.N3.N5.T22<T235> {
+        
+        public T236(T32 application) : 
+                base(application) {
+        }
+        
+        protected override T235 GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
+            return new T235(this.Application, row);
+        }
+        
+        protected override BRANEVIK.N3.N6.T62 GetTable() {
+            return BRANEVIK.N1.N13.T298.Instance;
+        }
+        
+        /// <summary>
+        /// Filter on the agreement's Pin; Pin.Value throws if an agreement has no Pin, so every
+        /// cached agreement is expected to carry one.
+        /// </summary>
+        public class T451 : BRANEVIK.N3.N5.T57<T235> {
+            
+            public T451(int pin) : 
+                    base(pin) {
+            }
+            
+            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+                return new Nullable<int>(persistentObject.Pin.Value);
+            }
+        }
+        
+        public class T452 : BRANEVIK.N3.N5.T58<T235> {
+            
+            public T452(string name) : 
+                    base(name) {
+            }
+            
+            protected override string GetComparedValue(T235 persistentObject) {
+                return persistentObject.Name;
+            }
+        }
+        
+        public class T453 : BRANEVIK.N3.N5.T57<T235> {
+            
+            public T453(int idAgreementGroup) : 
+                    base(idAgreementGroup) {
+            }
+            
+            /// <summary>
+            /// AgreementGroup is dereferenced without a null check, so an agreement with no group
+            /// throws here instead of failing the match.
+            /// </summary>
+            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+                return persistentObject.AgreementGroup.Id;
+            }
+        }
+        
+        public class T454 : BRANEVIK.N3.N5.T57<T235> {
+            
+            public T454(int idAgreementType) : 
+                    base(idAgreementType) {
+            }
+            
+            /// <summary>
+            /// AgreementType is dereferenced without a null check, unlike Customer and
+            /// ProjectManager below.
+            /// </summary>
+            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+                return persistentObject.AgreementType.Id;
+            }
+        }
+        
+        public class T455 : BRANEVIK.N3.N5.T59<T235> {
+            
+            public T455(bool isExpired) : 
+                    base(isExpired) {
+            }
+            
+            /// <summary>
+            /// Compares the flag given to the constructor with the result of M423 on each
+            /// agreement.
+            /// </summary>
+            protected override bool GetComparedValue(T235 persistentObject) {
+                return persistentObject.M423();
+            }
+        }
+        
+        public class T456 : BRANEVIK.N3.N5.T58<T235> {
+            
+            public T456(string info) : 
+                    base(info) {
+            }
+            
+            protected override string GetComparedValue(T235 persistentObject) {
+                return persistentObject.Info;
+            }
+        }
+        
+        public class T457 : BRANEVIK.N3.N5.T58<T235> {
+            
+            public T457(string projectNumber) : 
+                    base(projectNumber) {
+            }
+            
+            protected override string GetComparedValue(T235 persistentObject) {
+                return persistentObject.ProjectNumber;
+            }
+        }
+        
+        public class T458 : BRANEVIK.N3.N5.T57<T235> {
+            
+            public T458(int idCustomer) : 
+                    base(idCustomer) {
+            }
+            
+            /// <summary>
+            /// An agreement with no customer yields null, so it never matches any customer id
+            /// rather than throwing.
+            /// </summary>
+            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+                if ((persistentObject.Customer == null)) {
+                    return null;
+                }
+                return persistentObject.Customer.Id;
+            }
+        }
+        
+        public class T459 : BRANEVIK.N3.N5.T57<T235> {
+            
+            public T459(int idProjectManager) : 
+                    base(idProjectManager) {
+            }
+            
+            /// <summary>
+            /// Same null handling as the customer filter: agreements without a project manager
+            /// yield null and never match.
+            /// </summary>
+            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+                if ((persistentObject.ProjectManager == null)) {
+                    return null;
+                }
+                return persistentObject.ProjectManager.Id;
+            }
+        }
+    }
+}

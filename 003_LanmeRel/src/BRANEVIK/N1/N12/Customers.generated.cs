@@ -1,0 +1,154 @@
+namespace BRANEVIK.N1.N12 {
+    using System;
+    using BRANEVIK.N3.N5;
+    using BRANEVIK.N3.N6;
+    using LanmeRel.HelpDesk.Business;
+    
+    /// <summary>
+    /// Cached list of customers with lookups by phone and locality. Fill also asks the server to
+    /// refresh customers first.
+    /// </summary>
+    [T15("Customers", "939249d2-36ab-4a7e-855f-0e32528ecda2")]
+    public class T239 : BRANEVIK.N3.N5.T22<T238> {
+        
+        public T239(BRANEVIK.N3.N5.T32 application) : 
+                base(application) {
+        }
+        
+        protected override T238 GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
+            return new T238(this.Application, row);
+        }
+        
+        protected override BRANEVIK.N3.N6.T62 GetTable() {
+            return BRANEVIK.N1.N13.T306.Instance;
+        }
+
+        /// <summary>
+        /// The stored numbers are trimmed but the argument is not, so the caller must pass an
+        /// already trimmed phone. The first match wins, checking the customer's own phone before
+        /// each contact's phone and mobile.
+        /// </summary>
+        public T238 M457(string phone) {
+            foreach (T238 customer in this) {
+                if ((customer.Phone.Trim() == phone)) {
+                    return customer;
+                }
+                foreach (T206 contact in customer.Contacts) {
+                    if (((contact.Phone.Trim() == phone) 
+                                || (contact.Mobile.Trim() == phone))) {
+                        return customer;
+                    }
+                }
+            }
+            return null;
+        }
+        
+        /// <summary>
+        /// Matches by reference, so the locality must be the same object held in the cache and not
+        /// an equal copy.
+        /// </summary>
+        public T239 M458(T231 locality) {
+            T239 newList = new T239(this.Application);
+            foreach (T238 customer in this) {
+                if ((customer.Locality == locality)) {
+                    newList.Add(customer);
+                }
+            }
+            return newList;
+        }
+        
+        /// <summary>
+        /// The server refresh failure is held back so the local reload still runs, and is then
+        /// rethrown. Callers still get the error, but the list has already been refilled.
+        /// </summary>
+        public override void Fill(T91 filter) {
+            Exception generatedException = null;
+            try {
+                ((T183)(this.Application.ApplicationServer)).RefreshCustomers();
+            }
+            catch (Exception ex) {
+                generatedException = ex;
+            }
+            base.Fill(filter);
+            if (generatedException != null) {
+                throw generatedException;
+            }
+        }
+        
+        /// <summary>
+        /// Reloads without the server-side customer refresh or a filter.
+        /// </summary>
+        public void M459() {
+            base.Fill(null);
+        }
+        
+        public class T461 : BRANEVIK.N3.N5.T57<T238> {
+            
+            public T461(int locality) : 
+                    base(locality) {
+            }
+            
+            /// <summary>
+            /// Locality.Id.Value throws if a customer has no locality, or a locality has no id.
+            /// </summary>
+            protected override Nullable<int> GetComparedValue(T238 persistentObject) {
+                return new Nullable<int>(persistentObject.Locality.Id.Value);
+            }
+        }
+        
+        public class T462 : BRANEVIK.N3.N5.T58<T238> {
+            
+            public T462(string ic) : 
+                    base(ic) {
+            }
+            
+            protected override string GetComparedValue(T238 persistentObject) {
+                return persistentObject.Ic;
+            }
+        }
+        
+        public class T463 : BRANEVIK.N3.N5.T58<T238> {
+            
+            public T463(string name) : 
+                    base(name) {
+            }
+            
+            protected override string GetComparedValue(T238 persistentObject) {
+                return persistentObject.Name;
+            }
+        }
+        
+        public class T464 : BRANEVIK.N3.N5.T58<T238> {
+            
+            public T464(string address1) : 
+                    base(address1) {
+            }
+            
+            protected override string GetComparedValue(T238 persistentObject) {
+                return persistentObject.Address1;
+            }
+        }
+        
+        public class T465 : BRANEVIK.N3.N5.T58<T238> {
+            
+            public T465(string address2) : 
+                    base(address2) {
+            }
+            
+            protected override string GetComparedValue(T238 persistentObject) {
+                return persistentObject.Address2;
+            }
+        }
+        
+        public class T466 : BRANEVIK.N3.N5.T58<T238> {
+            
+            public T466(string town) : 
+                    base(town) {
+            }
+            
+            protected override string GetComparedValue(T238 persistentObject) {
+                return persistentObject.Town;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace BRANEVIK.N1.N12
+{
+	/// <summary>
+	/// Serializable so it can return across the remoting boundary.
+	/// </summary>
+	[Serializable]
+	public class SendMailResult
+	{
+		public DateTime SentTime;
+		public string Error;
+	}
+}

@@ -1,0 +1,156 @@
+using System;
+using BRANEVIK.N3;
+using BRANEVIK.N3.N5;
+using BRANEVIK.N3.N6;
+using BRANEVIK.N1.N13;
+using BRANEVIK.N1.N17;
+
+namespace BRANEVIK.N1.N12
+{
+	/// <summary>
+	/// One technician's aggregate row. Its detail counts come from a separate lazy query over the
+	/// same date range.
+	/// </summary>
+	public class TechnicianReport : N3.N5.T19
+	{
+		#region Fields
+
+		System.Nullable<DateTime> dateFrom;
+		System.Nullable<DateTime> dateTo;
+		TechnicianReportDetails technicianReportDetails;
+
+		#endregion
+
+		#region Constructors
+
+		internal TechnicianReport(N3.N5.T32 application, System.Nullable<DateTime> dateFrom, System.Nullable<DateTime> dateTo, N3.N6.T66 row)
+			: base(application, row)
+		{
+			this.dateFrom = dateFrom;
+			this.dateTo = dateTo;
+		}
+
+		#endregion
+
+		#region Public Properties
+
+		public override string UniqueText
+		{
+			get { return IdTechnician.ToString(); }
+		}
+
+		public int IdTechnician
+		{
+			get { return M39("id_technician", "hd_request"); }
+		}
+
+		public string TechnicianName
+		{
+			get { return M49("name", "hd_employee"); }
+		}
+
+		public string TechnicianFullName
+		{
+			get { return T200.GetEmployeeFullName(TechnicianName, TechnicianPersonalNumber, LocalityCode); }
+		}
+
+		public int TechnicianPersonalNumber
+		{
+			get { return M39("personal_number", "hd_employee"); }
+		}
+
+		public string LocalityCode
+		{
+			get { return M49("code", "hd_locality"); }
+		}
+
+		/// <summary>
+		/// Count taken from the aggregate query; it can differ from the detail counts, which use
+		/// their own filter.
+		/// </summary>
+		public int ActionCount
+		{
+			get { return M38("RequestCount"); }
+		}
+
+		/// <summary>
+		/// Loaded on first access and cached, so one query runs per technician. Later changes to
+		/// the dates are not seen.
+		/// </summary>
+		public TechnicianReportDetails TechnicianReportDetails
+		{
+			get
+			{
+				if (technicianReportDetails == null)
+				{
+					technicianReportDetails = new TechnicianReportDetails(Application, IdTechnician, TechnicianName, TechnicianPersonalNumber);
+					technicianReportDetails.Fill(dateFrom, dateTo);
+				}
+
+				return technicianReportDetails;
+			}
+		}
+
+		public int ActionWithoutLimitCount
+		{
+			get { return TechnicianReportDetails.ActionWithoutLimitCount; }
+		}
+
+		public int ActionWithLimitCount
+		{
+			get { return TechnicianReportDetails.ActionWithLimitCount; }
+		}
+
+		public int TimelyActionCount
+		{
+			get { return TechnicianReportDetails.TimelyActionCount; }
+		}
+
+		public int LateActionCount
+		{
+			get { return TechnicianReportDetails.LateActionCount; }
+		}
+
+		public double AverageLength
+		{
+			get { return TechnicianReportDetails.AverageLength; }
+		}
+
+		public double Fruitfulness
+		{
+			get { return TechnicianReportDetails.Fruitfulness; }
+		}
+
+		#endregion
+
+		#region Public Methods
+
+		public override void Save()
+		{
+		}
+
+		public override void Delete()
+		{
+		}
+
+		#endregion
+
+
+		#region Protected Methods
+
+		protected override N3.N6.T62 GetTable()
+		{
+			return N1.N13.T291.Instance;
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Report rows are never validated; calling this throws.
+		/// </summary>
+		public override T39 Validate()
+		{
+			throw new Exception("The method or operation is not implemented.");
+		}
+	}
+}

@@ -1,0 +1,189 @@
+using System;
+using BRANEVIK.N3;
+using BRANEVIK.N3.N5;
+using BRANEVIK.N3.N6;
+using BRANEVIK.N1.N13;
+using BRANEVIK.N1.N17;
+
+namespace BRANEVIK.N1.N12
+{
+	public class TechnicianReportDetail : N3.N5.T19
+	{
+		#region Fields
+
+		private int idTechnician;
+		private string technicianName;
+		private int technicianPersonalNumber;
+
+		#endregion
+
+		#region Constructors
+
+		internal TechnicianReportDetail(N3.N5.T32 application, int idTechnician, string technicianName, int technicianPersonalNumber,
+			N3.N6.T66 row)
+			: base(application, row)
+		{
+			this.idTechnician = idTechnician;
+			this.technicianName = technicianName;
+			this.technicianPersonalNumber = technicianPersonalNumber;
+		}
+
+		#endregion
+
+		#region Public Properties
+
+		public override string UniqueText
+		{
+			get { return ""; }
+		}
+
+		public int? IdProject
+		{
+			get { return M40("id_project"); }
+		}
+
+		public string AgreementName
+		{
+			get { return M49("name", "hd_agreement"); }
+		}
+
+		public string TechnicianName
+		{
+			get { return technicianName; }
+		}
+
+		public int TechnicianPersonalNumber
+		{
+			get { return technicianPersonalNumber; }
+		}
+
+		public DateTime RequestTime
+		{
+			get { return M51("request_time").Value; }
+		}
+
+		public DateTime ActionEndTime
+		{
+			get { return M51("action_end_time").Value; }
+		}
+
+		public DateTime? LevelEstimatedTime
+		{
+			get { return M51("level_estimated_time"); }
+		}
+
+		public DateTime? PutOffTime
+		{
+			get { return M51("put_off_time"); }
+		}
+
+		/// <summary>
+		/// Hours allowed for this request. A put-off time wins over the level estimate, and both
+		/// count from the request time. The column value is used only when neither date is set.
+		/// Example: request at 08:00 and put off until 14:00 gives 6.0.
+		/// </summary>
+		public double? ServiceLevelLimit
+		{
+			get
+			{
+				double? serviceLevelLimit = null;
+
+				if (PutOffTime != null)
+				{
+					// A put-off time earlier than the request time gives a negative limit.
+					serviceLevelLimit = (PutOffTime.Value - RequestTime).TotalHours;
+				}
+				else if (LevelEstimatedTime != null)
+				{
+					serviceLevelLimit = (LevelEstimatedTime.Value - RequestTime).TotalHours;
+				}
+
+				if (serviceLevelLimit == null)
+				{
+					short? levelEstimatedTime = M42("service_level_limit");
+					serviceLevelLimit = levelEstimatedTime != null ? (double?)levelEstimatedTime : null;
+				}
+
+				return serviceLevelLimit;
+			}
+		}
+
+		/// <summary>
+		/// Hours from request to action end. Example: 08:00 to 11:30 gives 3.5. Throws when either
+		/// time is null.
+		/// </summary>
+		public double Length
+		{
+			get { return (ActionEndTime - RequestTime).TotalHours; }
+		}
+
+		/// <summary>
+		/// Length as a share of the limit. Example: 3.5 hours against a 7-hour limit gives 50. It
+		/// is 0 when there is no limit, and a zero limit yields infinity or NaN.
+		/// </summary>
+		public double LengthInPercent
+		{
+			get
+			{
+				double lengthInPercent = 0.0;
+
+				if (ServiceLevelLimit != null)
+				{
+					lengthInPercent = Length / ServiceLevelLimit.Value * 100.0;
+				}
+
+				return lengthInPercent;
+			}
+		}
+
+		/// <summary>
+		/// Positive when over the limit. It is 0 when there is no limit, so 0 does not always mean
+		/// exactly on time.
+		/// </summary>
+		public double Difference
+		{
+			get
+			{
+				if (ServiceLevelLimit == null)
+				{
+					return 0;
+				}
+				else
+				{
+					return Length - ServiceLevelLimit.Value;
+				}
+			}
+		}
+
+		#endregion
+
+		#region Public Methods
+
+		/// <summary>
+		/// Report rows are computed and never written back, so Save and Delete do nothing.
+		/// </summary>
+		public override void Save()
+		{
+		}
+
+		public override void Delete()
+		{
+		}
+
+		#endregion
+
+		#region Protected Methods
+
+		protected override N3.N6.T62 GetTable()
+		{
+			return N1.N13.T317.Instance;
+		}
+
+		#endregion
+
+		public override N3.N5.T39 Validate()
+		{
+			return new N3.N5.T40("");
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using BRANEVIK.N3.N6;
+using BRANEVIK.N1.N13;
+using BRANEVIK.N1.N17;
+using BRANEVIK.N3.N6.N7;
+using BRANEVIK.N3;
+using BRANEVIK.N3.N5;
+
+namespace BRANEVIK.N1.N12
+{
+	/// <summary>
+	/// Read-only list of rows from the technician report table; IsDictionary is switched off so
+	/// rows are held as a plain sequence.
+	/// </summary>
+	public class TechnicianReportList : N3.N5.T22<T179>
+	{
+		public TechnicianReportList(N3.N5.T32 application)
+			: base(application)
+		{
+			IsDictionary = false;
+		}
+
+		protected override T179 GetNewPersistentObject(N3.N6.T66 row)
+		{
+			return new T179(Application, row);
+		}
+
+		protected override N3.N6.T62 GetTable()
+		{
+			return N1.N13.T307.Instance;
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using BRANEVIK.N3.N5;
+using BRANEVIK.N3.N6;
+using BRANEVIK.N1.N13;
+using BRANEVIK.N1.N17;
+
+namespace BRANEVIK.N1.N12
+{
+	/// <summary>
+	/// Plain list of technologies read from their table.
+	/// </summary>
+	[T15("Technologies", "0d995d28-acff-43f0-90a6-4455d997651d")]
+	public class Technologies : N3.N5.T22<T193>
+	{
+		#region Constructors
+
+		public Technologies(N3.N5.T32 application)
+			: base(application)
+		{
+		}
+
+		#endregion
+
+		#region Protected Methods
+
+		protected override T193 GetNewPersistentObject(N3.N6.T66 row)
+		{
+			return new T193(Application, row);
+		}
+
+		protected override N3.N6.T62 GetTable()
+		{
+			return N1.N13.T305.Instance;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,211 @@
+using System;
+using HelpDesk.Core.Data;
+using HelpDesk.Core.Data.Security;
+
+namespace HelpDesk.Core.Business
+{
+    [BusinessObject("EmployeeUser", "f6680915-a98a-4e3f-84b7-df613f5fdab5", true)]
+    public class EmployeeUser : User
+    {
+        public const int MaxLengthDomain = 32;
+
+        private RoleUserCollection roles;
+
+        public EmployeeUser(HelpDeskApplication application)
+            : base(application)
+        {
+        }
+
+        internal EmployeeUser(HelpDeskApplication application, HelpDesk.Core.Data.TableRow row)
+            : base(application, row)
+        {
+        }
+
+        public int? IdEmployee
+        {
+            get { return GetNullableInt("id_employee"); }
+            set { SetValue("id_employee", value); }
+        }
+
+        public override string LoginName
+        {
+            get { return GetString("login_name"); }
+            set { SetValue("login_name", value); }
+        }
+
+        public override string PasswordHash
+        {
+            get { return GetString("password"); }
+        }
+
+        public override bool Disabled
+        {
+            get { return GetBool("disabled"); }
+            set { SetValue("disabled", value); }
+        }
+
+        public bool AdAuthentication
+        {
+            get { return GetBool("ad_authentication"); }
+            set { SetValue("ad_authentication", value); }
+        }
+
+        public string AdDomain
+        {
+            get { return GetString("ad_domain"); }
+            set { SetValue("ad_domain", value); }
+        }
+
+        public RoleUserCollection Roles
+        {
+            get
+            {
+                if (roles == null)
+                {
+                    roles = new RoleUserCollection(this);
+                    roles.Load();
+                }
+                return roles;
+            }
+        }
+
+        public string RoleName
+        {
+            get
+            {
+                string result = "";
+                bool first = true;
+                foreach (HelpDesk.Core.Business.RoleUser role_user in Roles)
+                {
+                    if (!role_user.IsForDelete)
+                    {
+                        if (!first)
+                            result += ", ";
+                        result += role_user.Role.Name;
+                        first = false;
+                    }
+                }
+                return result;
+            }
+        }
+
+        public bool IsAdministrator
+        {
+            get
+            {
+                foreach (HelpDesk.Core.Business.RoleUser role_user in Roles)
+                {
+                    if (!role_user.IsForDelete)
+                    {
+                        if (role_user.Role.IsAdministrator)
+                            return true;
+                    }
+                }
+                return false;
+            }
+        }
+
+        public override void Save()
+        {
+            int total_count = GetTable().GetCount(Application.DataFactory, null);
+            int registration_count = HelpDesk.Core.Data.Security.Registration.Instance.GetMaxUserCount();
+            if (total_count < registration_count)
+            {
+                base.Save();
+            }
+            else
+            {
+                throw new Exception("Lze uložit max. " + registration_count + " záznamů.");
+            }
+        }
+
+        protected override void SaveOthers()
+        {
+            Roles.Save();
+        }
+
+        protected override void DeleteOthers()
+        {
+            Roles.Delete();
+        }
+
+        public override void Refresh()
+        {
+            base.Refresh();
+            roles = null;
+        }
+
+        protected override Table GetTable()
+        {
+            return EmployeeUserTable.Instance;
+        }
+
+        public void SetPassword(string password)
+        {
+            SetValue("password", PasswordHasher.ComputeHash(password));
+        }
+
+        public override ValidationResult Validate()
+        {
+            ValidationList validation_list = new ValidationList();
+            validation_list.Add(ValidateLoginName(LoginName));
+            validation_list.Add(ValidateEmployee(IdEmployee));
+            validation_list.Add(ValidateDomain(AdAuthentication, AdDomain));
+            validation_list.Add(ValidatePasswordHash(AdAuthentication, PasswordHash));
+
+            return validation_list;
+        }
+
+        public ValidationResult ValidateEmployee(int? idEmployee)
+        {
+            return new RequiredValidation(idEmployee, "Zaměstnanec");
+        }
+
+        public ValidationResult ValidateDomain(bool adAuthentication, string domain)
+        {
+            if (adAuthentication)
+                return new LengthValidation(domain, "Doména", MaxLengthDomain);
+            else
+                return new ValidationMessage("");
+        }
+
+        public ValidationResult ValidatePassword(bool adAuthentication, string password)
+        {
+            if (!adAuthentication)
+                return new LengthValidation(password, "Heslo", MaxLengthPassword);
+            else
+                return new ValidationMessage("");
+        }
+
+        private ValidationResult ValidatePasswordHash(bool adAuthentication, string password)
+        {
+            if (!adAuthentication)
+                return new LengthValidation(password, "Heslo - hash", MaxLengthPasswordHash);
+            else
+                return new ValidationMessage("");
+        }
+
+        public bool HasPermission(Type type, int idAction)
+        {
+            if (IsAdministrator)
+                return true;
+
+            Guid uid = HelpDesk.Core.Business.BusinessObjectRegistry.GetUid(type, Application);
+            foreach (HelpDesk.Core.Business.RoleUser role_user in Roles)
+            {
+                if (!role_user.IsForDelete)
+                {
+                    HelpDesk.Core.Business.Permission permission = role_user.Role.Permissions.Find(uid, idAction);
+                    if (permission != null)
+                    {
+                        if (permission.Allow)
+                            return true;
+                    }
+                    else
+                        return true;
+                }
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace HelpDesk.Core.Business
+{
+    public abstract class User : BusinessObject
+    {
+        public const int MaxLengthLoginName = 32;
+        public const int MaxLengthPassword = 16; // plaintext password
+        public const int MaxLengthPasswordHash = 44; // hash
+
+        public abstract string LoginName { get; set; }
+        public abstract string PasswordHash { get; }
+        public abstract bool Disabled { get; set; }
+
+        public User(HelpDeskApplication application)
+            : base(application)
+        {
+        }
+
+        protected User(HelpDeskApplication application, HelpDesk.Core.Data.TableRow row)
+            : base(application, row)
+        {
+        }
+
+        public override string UniqueText
+        {
+            get { return LoginName; }
+        }
+
+        public ValidationResult ValidateLoginName(string loginName)
+        {
+            return new LengthValidation(loginName, "Přihlašovací jméno", MaxLengthLoginName);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace HelpDesk.Core.Business
+{
+    public class ValidationMessage : ValidationResult
+    {
+        private string text;
+
+        public ValidationMessage(string text)
+        {
+            this.text = text;
+        }
+
+        public bool IsValid
+        {
+            get { return text == string.Empty; }
+        }
+
+        public string Text
+        {
+            get { return text; }
+        }
+    }
+}

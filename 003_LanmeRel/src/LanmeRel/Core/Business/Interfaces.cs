@@ -1,0 +1,21 @@
+using System.Linq.Expressions;
+
+namespace LanmeRel.Core.Business
+{
+    public interface IValidatable
+    {
+        /// <summary>
+        /// Text carries the message shown when IsValid is false.
+        /// </summary>
+        bool IsValid { get; }
+        string Text { get;  }
+    }
+
+    public interface IFilter<T> where T : PersistentObject
+    {
+        /// <summary>
+        /// Filters objects in memory, unlike the expression filters.
+        /// </summary>
+        bool MatchWith(T persistentObject);        
+    }    
+}

@@ -1,0 +1,18 @@
+namespace LanmeRel.Core.Security
+{
+    /// <summary>
+    /// Numbered from 1, so a zero value matches no algorithm.
+    /// </summary>
+    public enum HashAlgorithmType
+    {
+        MD5 = 1,
+
+        SHA1 = 2,
+
+        SHA256 = 3,
+
+        SHA384 = 4,
+
+        SHA512 = 5
+    }
+}

@@ -1,0 +1,12 @@
+namespace LanmeRel.Core.UI
+{
+    /// <summary>
+    /// Choose between editing rows and picking one.
+    /// </summary>
+    public enum LayoutMode
+    {
+        EditMode,
+        
+        SelectMode
+    }
+}

@@ -1,0 +1,64 @@
+using LanmeRel.Core.Application;
+using LanmeRel.HelpDesk.Resources;
+
+namespace LanmeRel.HelpDesk.AClasses
+{
+    /// <summary>
+    /// Read-only pairing of a service level kind with the text used as its unique name.
+    /// </summary>
+    public class T244 : DictionaryText
+    {
+        private T241.T467 serviceLevelType;
+        private string text;
+
+        internal T244(Application application, T241.T467 serviceLevelType, string text)
+            : base(application)
+        {
+            this.serviceLevelType = serviceLevelType;
+            this.text = text;
+        }
+
+        public override string UniqueText
+        {
+            get { return text; }
+        }
+
+        public T241.T467 ServiceLevelType
+        {
+            get { return serviceLevelType; }
+        }
+    }
+
+    /// <summary>
+    /// Fixed list of service level kinds, one entry per T241.T467 value, each paired with its
+    /// display text.
+    /// </summary>
+    public class T245 : DictionarySystemSmall<T244>
+    {
+        internal T245(Application application)
+            : base(application)
+        {
+            Add(new T244(application, T241.T467.UrgentAlarm, Texts.UrgentAlarm));
+            Add(new T244(application, T241.T467.MajorityAlarm, Texts.MajorityAlarm));
+            Add(new T244(application, T241.T467.MinorityAlarm, Texts.MinorityAlarm));
+            Add(new T244(application, T241.T467.SmallDefect, Texts.SmallDefect));
+            Add(new T244(application, T241.T467.OtherRequest, Texts.OtherRequest));
+            Add(new T244(application, T241.T467.PeriodicExamination, Texts.PeriodicExamination));
+            Add(new T244(application, T241.T467.Maintainance, Texts.Maintainance));
+            Add(new T244(application, T241.T467.Consultation, Texts.Consultation));
+        }
+
+        /// <summary>
+        /// Linear search over the fixed entries; returns null when the kind has no entry in the
+        /// list.
+        /// </summary>
+        public T244 GetServiceLevelType(T241.T467 levelType)
+        {
+            foreach (T244 t in this)
+                if (t.ServiceLevelType == levelType)
+                    return t;
+
+            return null;
+        }
+    }
+}

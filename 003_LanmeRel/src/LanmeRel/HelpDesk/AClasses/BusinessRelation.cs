@@ -1,0 +1,176 @@
+using System;
+using LanmeRel.Core.Data.Table;
+using LanmeRel.Core.Application;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Data.Dictionary;
+using LanmeRel.Core.Data.Query;
+using LanmeRel.Core.Service;
+using LanmeRel.Core.Resources;
+
+namespace LanmeRel.HelpDesk.AClasses
+{
+    /// <summary>
+    /// Business relation type stored in the BusinessRelation table; system rows are read back with
+    /// their is_system flag.
+    /// </summary>
+    [Metadata("BusinessRelation", "8e1c0c99-5402-4add-b525-607cff905ddd")]
+    public class T247 : PersistentObject
+    {
+        #region ==========  CONSTS  ==================
+
+        public const int MaxLengthName = 32;
+
+        #endregion ==========  CONSTS  ==================
+
+        #region ==========  CONSTRUCTOR  ==================
+
+        /// <summary>
+        /// A new relation always starts as a user row, so is_system is written as false before any
+        /// save.
+        /// </summary>
+        public T247(Application application)
+            : base(application)
+        {
+            SetFieldValue("is_system", false);
+        }
+
+        internal T247(Application application, Row row)
+            : base(application, row)
+        {
+            IsSystem = GetFieldBoolean("is_system");
+        }
+
+        #endregion ==========  CONSTRUCTOR  ==================
+
+        #region ==========  PROPERTIES  ==================
+
+        public override string UniqueText
+        {
+            get { return Name; }
+        }
+
+        public string Name
+        {
+            get { return GetFieldString("name"); }
+            set { SetFieldValue("name", value); }
+        }
+
+        public bool IsAgreementType
+        {
+            get { return GetFieldBoolean("is_agreement_type"); }
+            set { SetFieldValue("is_agreement_type", value); }
+        }
+
+        /// <summary>
+        /// The row id doubles as the T246 value, so built-in relations must keep ids that match the
+        /// enumeration; an unsaved relation with no id counts as UserDefined.
+        /// </summary>
+        public T246 Type
+        {
+            get
+            {
+                if (Id != null)
+                    return (T246)Id;
+                else
+                    return T246.UserDefined;
+            }
+        }
+
+        #endregion ==========  PROPERTIES  ==================
+
+        #region ==========  METHODS - PROTECTED  ==================
+
+        protected override Table GetTable()
+        {
+            return BusinessRelation.Instance;
+        }
+
+        #endregion ==========  METHODS - PROTECTED  ==================
+
+        #region ==========  METHODS - PUBLIC  ==================
+
+        public override CException Validate()
+        {
+            return ValidateName(Name);
+        }
+
+        /// <summary>
+        /// Checks the name against the field label and the 32 character limit of MaxLengthName.
+        /// </summary>
+        public CException ValidateName(string name)
+        {
+            return new CException(name, CoreTexts.Name, MaxLengthName);
+        }
+
+        #endregion ==========  METHODS - PUBLIC  ==================
+    }
+
+    [Metadata("BusinessRelations","90578773-b936-422c-8311-d210b3eaa70f")]
+    public class T248 : DictionaryLocal<T247>
+    {
+        #region ==========  CONSTRUCTOR  ==================
+
+        public T248(Application application)
+            : base(application)
+        {
+        }
+
+        #endregion ==========  CONSTRUCTOR  ==================
+
+        #region ==========  PROPERTIES  ==================
+
+        /// <summary>
+        /// Builds a fresh, unsaved list on every read holding only relations flagged as agreement
+        /// types; changes to it do not touch this dictionary.
+        /// </summary>
+        public T248 AgreementTypes
+        {
+            get
+            {
+                T248 list = new T248(Application);
+
+                foreach (T247 r in this)
+                {
+                    if (r.IsAgreementType)
+                        list.Add(r);
+                }
+
+                return list;
+            }
+        }
+
+        #endregion ==========  PROPERTIES  ==================
+
+        #region ==========  METHODS - PROTECTED ==================
+
+        protected override T247 GetNewPersistentObject(Row row)
+        {
+            return new T247(Application, row);
+        }
+
+        protected override Table GetTable()
+        {
+            return BusinessRelation.Instance;
+        }
+
+        #endregion ==========  METHODS - PROTECTED ==================
+
+        #region ==========  METHODS - PUBLIC ==================
+
+        /// <summary>
+        /// Matches on Type, which comes from the id, and returns the first hit or null; asking for
+        /// UserDefined matches any relation without an id.
+        /// </summary>
+        public T247 GetBusinessRelationType(T246 type)
+        {
+            foreach (T247 r in this)
+                if (r.Type == type)
+                    return r;
+
+            return null;
+        }
+
+        #endregion ==========  METHODS - PUBLIC ==================
+    }
+}

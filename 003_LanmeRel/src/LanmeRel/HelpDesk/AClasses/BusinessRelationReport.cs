@@ -1,0 +1,337 @@
+using System;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Application;
+using LanmeRel.Core.Service;
+using LanmeRel.Core.Data.Dictionary;
+using LanmeRel.Core.Data.Table;
+using LanmeRel.Core.Data.Query;
+using LanmeRel.HelpDesk.Data;
+
+namespace LanmeRel.HelpDesk.AClasses
+{
+    /// <summary>
+    /// One report row per agreement: the request count comes from the query, the remaining figures
+    /// from a T228 built lazily for the same period.
+    /// </summary>
+    public class T249 : PersistentObject
+    {
+        private DateTime? dateFrom;
+        private DateTime? dateTo;
+
+        private T228 agreementReportDetails;
+
+        #region ==========  CONSTRUCTOR  ==================
+
+        /// <summary>
+        /// The period is kept so the details object can be limited to the same dates as the report
+        /// query.
+        /// </summary>
+        internal T249(Application application, DateTime? dateFrom, DateTime? dateTo, Row row)
+            : base(application, row)
+        {
+            this.dateFrom = dateFrom;
+            this.dateTo = dateTo;
+        }
+
+        #endregion ==========  CONSTRUCTOR  ==================
+
+        #region ==========  PROPERTIES  ==================
+
+        public override string UniqueText
+        {
+            get { return AgreementPin.ToString(); }
+        }
+
+        public string AgreementName
+        {
+            get { return GetFieldString("name", "hd_agreement"); }
+        }
+
+        public int AgreementPin
+        {
+            get { return GetFieldInteger("pin", "hd_request"); }
+        }
+
+        public int ActionCount
+        {
+            get { return GetFieldInteger("RequestCount"); }
+        }
+
+        /// <summary>
+        /// Created on first use and then cached, so all detail figures of a row share one T228 and
+        /// its interval set when it was made.
+        /// </summary>
+        public T228 AgreementReportDetails
+        {
+            get
+            {
+                if (agreementReportDetails == null)
+                {
+                    agreementReportDetails = new T228(Application, AgreementPin, AgreementName);
+                    agreementReportDetails.SetTimeInterval(dateFrom, dateTo);
+                }
+                return agreementReportDetails;
+            }
+        }
+
+        public int ActionWithoutLimitCount
+        {
+            get
+            {
+                return AgreementReportDetails.ActionWithoutLimitCount;
+            }
+        }
+
+        public int ActionWithLimitCount
+        {
+            get { return AgreementReportDetails.ActionWithLimitCount; }
+        }
+
+        public int TimelyActionCount
+        {
+            get
+            {
+                return AgreementReportDetails.TimelyActionCount;
+            }
+        }
+
+        public int LateActionCount
+        {
+            get
+            {
+                return AgreementReportDetails.LateActionCount;
+            }
+        }
+
+        public double AverageLength
+        {
+            get
+            {
+                return AgreementReportDetails.AverageLength;
+            }
+        }
+
+        public double Fruitfulness
+        {
+            get
+            {
+                return AgreementReportDetails.Fruitfulness;
+            }
+        }
+
+        #endregion ==========  PROPERTIES  ==================
+
+        #region ==========  METHODS - PUBLIC  ==================
+
+        /// <summary>
+        /// Report rows are computed from requests and are never written back.
+        /// </summary>
+        public override void Save()
+        {
+            //nema
+        }
+
+        public override void Delete()
+        {
+            //nema
+        }
+
+        #endregion ==========  METHODS - PUBLIC  ==================
+
+        #region ==========  METHODS - PROTECTED  ==================
+
+        protected override Table GetTable()
+        {
+            return Bargains.Instance;
+        }
+
+        #endregion ==========  METHODS - PROTECTED  ==================
+
+        #region ==========  METHODS - PRIVATE  ==================
+
+        public override CException Validate()
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        #endregion ==========  METHODS - PRIVATE  ==================
+
+    }
+
+    /// <summary>
+    /// Totals over the per-agreement report rows; a plain list rather than a dictionary.
+    /// </summary>
+    public class T250 : DictionaryLocal<T249>
+    {
+        #region ==========  FIELDS  ==================
+
+        private DateTime? dateFrom;
+        private DateTime? dateTo;
+
+        #endregion ==========  FIELDS  ==================
+
+
+        #region ==========  CONSTRUCTOR  ==================
+
+        /// <summary>
+        /// Constructs a new instance of the T250 class.
+        /// </summary>
+        /// <param name="application">Reference to the parent object</param>
+        public T250(Application application)
+            : base(application)
+        {
+            IsDictionary = false;
+        }
+
+        #endregion ==========  CONSTRUCTOR  ==================
+
+        #region ==========  PROPERTIES
+
+        public int ActionCount
+        {
+            get
+            {
+                int result = 0;
+
+                foreach (T249 a in this)
+                    result += a.ActionCount;
+
+                return result;
+            }
+        }
+
+        public int ActionWithoutLimitCount
+        {
+            get
+            {
+                int result = 0;
+
+                foreach (T249 a in this)
+                    result += a.ActionWithoutLimitCount;
+
+                return result;
+            }
+        }
+
+        public int ActionWithLimitCount
+        {
+            get
+            {
+                int result = 0;
+
+                foreach (T249 a in this)
+                    result += a.ActionWithLimitCount;
+
+                return result;
+            }
+        }
+
+        public int TimelyActionCount
+        {
+            get
+            {
+                int result = 0;
+
+                foreach (T249 a in this)
+                    result += a.TimelyActionCount;
+
+                return result;
+            }
+        }
+
+        public int LateActionCount
+        {
+            get
+            {
+                int result = 0;
+
+                foreach (T249 a in this)
+                    result += a.LateActionCount;
+
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Averages only agreements with a nonzero average length, so agreements without measured
+        /// requests do not pull the mean down. For rows 4, 0 and 8 the result is 6. With no nonzero
+        /// row the division is 0 by 0 and gives NaN.
+        /// </summary>
+        public double AverageLength
+        {
+            get
+            {
+                double result = 0;
+
+                int count = 0;
+
+                foreach (T249 a in this)
+                {
+                    if (a.AverageLength != 0)
+                    {
+                        result += a.AverageLength;
+                        count++;
+                    }
+                }
+                return result / count;
+            }
+        }
+
+        /// <summary>
+        /// Share of limited requests that were timely, as a percentage: 45 timely of 60 limited
+        /// gives 75. With no limited requests the double division gives NaN or infinity instead of
+        /// throwing.
+        /// </summary>
+        public double Fruitfulness
+        {
+            get { return ((double)TimelyActionCount / (double)ActionWithLimitCount) * 100; }
+        }
+
+        #endregion ==========  PROPERTIES
+
+        #region ==========  METHODS - PROTECTED  ==================
+
+        /// <summary>
+        /// Rows receive the interval stored by SetTimeInterval, so it must be set before Fill
+        /// creates them.
+        /// </summary>
+        protected override T249 GetNewPersistentObject(Row row)
+        {
+            return new T249(Application, dateFrom, dateTo, row);
+        }
+        protected override Table GetTable()
+        {
+            return Bargains.Instance;
+        }
+
+        #endregion ==========  METHODS - PROTECTED  ==================
+
+        #region ==========  METHODS - PUBLIC ==================
+
+        /// <summary>
+        /// Stores the period first, because Fill creates rows that copy it; then loads only
+        /// requests that have an end time and a pin.
+        /// </summary>
+        public void SetTimeInterval(DateTime? dateFrom, DateTime? dateTo)
+        {
+            this.dateFrom = dateFrom;
+            this.dateTo = dateTo;
+
+            QueryCondition where = new QueryCondition(QueryConditionOperator.OperatorAND);
+
+            where.Add(RequestFields.Instance.GetCondition("request_end_time", QueryFieldOperator.IsNot));
+            where.Add(RequestFields.Instance.GetCondition("pin", QueryFieldOperator.IsNot));
+
+            // Either bound may be null; the date filter is skipped only when both are missing and
+            // the helpers widen a missing one.
+            if (dateFrom != null || dateTo != null)
+            {
+                where.Add(RequestFields.Instance.IsComparedBetween(CoreService.GetDateFrom(dateFrom), CoreService.GetDateTo(dateTo)));
+            }
+
+            Fill(where);
+        }
+
+        #endregion ==========  METHODS - PUBLIC ==================
+    }
+}

@@ -1,0 +1,174 @@
+using System;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Data.Table;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.Core.Application;
+using LanmeRel.Core.Data.Dictionary;
+using LanmeRel.Core.Resources;
+
+namespace LanmeRel.HelpDesk.AClasses
+{
+    /// <summary>
+    /// Failure that can occur on one piece of equipment, with help for operators and instructions
+    /// for technicians.
+    /// </summary>
+    [Metadata("Failure", "de69fe6c-c07f-4632-9f6d-191f8aae7029")]
+    public class T251 : PersistentObject
+    {
+        #region ==========  CONST  ==================
+
+        public const int MaxLengthName = 64;
+        public const int MaxLengthOperatorHelp = 512;
+        public const int MaxLengthTechnicianInstruction = 512;
+
+        #endregion ==========  CONST  ==================
+
+        #region ==========  FIELDS  ==================
+
+        private T261 equipment;
+
+        #endregion ==========  FIELDS  ==================
+
+        #region ==========  CONSTRUCTORS  ==================
+
+        /// <summary>
+        /// The equipment must not be null, since its Application is read before the body runs.
+        /// </summary>
+        public T251(T261 equipment)
+            : base(equipment.Application)
+        {
+            this.equipment = equipment;
+        }
+
+        internal T251(Row row, T261 equipment)
+            : base(equipment.Application, row)
+        {
+            this.equipment = equipment;
+        }
+
+        #endregion ==========  CONSTRUCTORS  ==================
+
+        #region ==========  PROPERTIES  ==================
+
+        public override string UniqueText
+        {
+            get { return Name; }
+        }
+
+        public T261 Equipment
+        {
+            get { return equipment; }
+        }
+
+        public string Name
+        {
+            get { return GetFieldString("name"); }
+            set { SetFieldValue("name", value); }
+        }
+
+        public string OperatorHelp
+        {
+            get { return GetFieldString("operator_help"); }
+            set { SetFieldValue("operator_help", value); }
+        }
+
+        public string TechnicianInstruction
+        {
+            get { return GetFieldString("technician_instruction"); }
+            set { SetFieldValue("technician_instruction", value); }
+        }
+
+        #endregion ==========  PROPERTIES  ==================
+
+        #region ==========  METHODS - PUBLIC  ==================
+
+        /// <summary>
+        /// The equipment link is written at save time, so the equipment needs an id by then or the
+        /// failure is saved with an empty link.
+        /// </summary>
+        public override void Save()
+        {
+            SetFieldValue("id_equipment", equipment.Id);
+
+            base.Save();
+        }
+
+        #endregion ==========  METHODS - PUBLIC  ==================
+
+        #region ==========  METHODS - PROTECTED  ==================
+
+        protected override Table GetTable()
+        {
+            return Failure.Instance;
+        }
+
+        #endregion ==========  METHODS - PROTECTED  ==================
+
+        #region ==========  METHODS - PRIVATE  ==================
+
+        /// <summary>
+        /// Only the name is checked; the operator help and technician instruction limits are not
+        /// enforced here.
+        /// </summary>
+        public override CException Validate()
+        {
+            CExceptionGroup exceptions = new CExceptionGroup();
+
+            exceptions.Add(ValidateName(Name));
+
+            return exceptions;
+        }
+
+        public CException ValidateName(string name)
+        {
+            return new CException(name, CoreTexts.Name, MaxLengthName);
+        }
+
+        #endregion ==========  METHODS - PRIVATE  ==================
+    }
+    
+    [Metadata("Failures","1c6daa93-82b8-4a51-b927-777556926c15")]
+    public class T252 : DictionaryLocal<T251>
+    {
+        private T261 equipment;
+
+        /// <summary>
+        /// A null equipment fails with NullReferenceException in the base call before this check is
+        /// reached.
+        /// </summary>
+        public T252(T261 equipment)
+            : base(equipment.Application)
+        {
+            if (equipment == null)
+                throw new ArgumentNullException("equipment");
+
+            this.equipment = equipment;
+            IsDictionary = false;
+        }
+
+        public T261 Equipment
+        {
+            get { return equipment; }
+        }
+
+        /// <summary>
+        /// Unsaved equipment has no failures yet, so the list stays empty instead of querying with
+        /// no id.
+        /// </summary>
+        public override void Fill()
+        {
+            if (equipment.Id != null)
+                Fill(Failure.Instance.GetConditionByEquipment(equipment.Id.Value));
+        }
+
+        protected override T251 GetNewPersistentObject(Row row)
+        {
+            return new T251(row, equipment);
+        }
+
+        protected override Table GetTable()
+        {
+            return Failure.Instance;
+        }
+    }
+}

@@ -1,0 +1,473 @@
+using System;
+using System.Windows.Forms;
+using LanmeRel.Core;
+using LanmeRel.Core.Controls;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Data.SqlServer;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Resources;
+
+
+namespace LanmeRel.HelpDesk.Application
+{
+	/// <summary>
+	/// Zajišťuje uživatelské rozhraní pro určení filtru nad seznamem požadavků.
+	/// </summary>
+	public partial class RequestFilter : ACustomFilterControl<Request>
+	{
+		private RequestStateType requestStateType;
+		private bool enabledChangeRequestState;
+
+		// Definice comboBoxů se speciálním chováním
+		private MyComboBox<RequestType> comboBoxRequestType;
+		private MyComboBox<BusinessRelation> comboBoxBusinessRelation;
+
+		private MyComboBox<Technology> comboBoxTechnology;
+		private MyComboBox<Equipment> comboBoxEquipment;
+		private MyComboBox<Failure> comboBoxFailure;
+
+		private MyComboBox<Locality> comboBoxCustomerLocality;
+		private MyComboBox<Customer> comboBoxCustomerIc;
+		private MyComboBox<Customer> comboBoxCustomerName;
+
+
+		private MyComboBox<Employee> comboBoxOperatorName;
+		private MyComboBox<Agreement> comboBoxAgreementPin;
+		private MyComboBox<Agreement> comboBoxAgreementName;
+		private MyComboBox<Employee> comboBoxTechnicianName;
+
+		/// <summary>
+		/// Vytvoří instanci uživatelského rozhraní pro určení filtru nad seznamem požadavků.
+		/// </summary>
+		/// <param name="application">Instance aplikace.</param>
+		/// <param name="requestStateType">Typ stavu požadavků.</param>
+		/// <param name="enabledChangeRequestState">Je možnost změny stavu požadavků povolena?</param>
+		public RequestFilter(RequestApplication application, RequestStateType requestStateType, bool enabledChangeRequestState)
+			: base(application)
+		{
+			// InitializeComponent must run first. The MyComboBox wrappers and the event handlers
+			// below take the designer-created combo boxes.
+			InitializeComponent();
+
+			// Uložení vlastních argumentů
+			this.requestStateType = requestStateType;
+			this.enabledChangeRequestState = enabledChangeRequestState;
+
+			//- Inicializace prvků v rozhraní ------------------------------------------
+
+			// Zaškrtnutí stavů požadavků podle typu stavu
+			SetByAccessRights();
+
+			// Definice comboBoxů se speciálním chováním
+
+			// Druh požadavku
+			comboBoxRequestType = new MyComboBox<RequestType>(cboRequestType, false);
+			// These pickers are filled once from the application lists. Equipment and failure
+			// start empty and are filled only by the technology and equipment handlers.
+			comboBoxRequestType.SetBusinessObjects(application.RequestTypes);
+
+			// Obchodní vztah
+			comboBoxBusinessRelation = new MyComboBox<BusinessRelation>(cboBusinessRelation, false);
+			comboBoxBusinessRelation.SetBusinessObjects(application.BusinessRelations);
+
+			// Technologie
+			comboBoxTechnology = new MyComboBox<Technology>(cboTechnology, false);
+			comboBoxTechnology.SetBusinessObjects(application.Technologies);
+			
+            // Typ zařízení
+			comboBoxEquipment = new MyComboBox<Equipment>(cboEquipment, false);
+
+			// Typ závady
+			comboBoxFailure = new MyComboBox<Failure>(cboFailure, false);
+			
+            // Lokalita
+			comboBoxCustomerLocality = new MyComboBox<Locality>(cboCustomerLocality, false);
+			comboBoxCustomerLocality.SetBusinessObjects(application.Localities);
+			
+            // Zákazník - IČ
+			comboBoxCustomerIc = new MyComboBox<Customer>(cboCustomerIc, false, true);
+			
+            // Zákazník - nazeu
+			comboBoxCustomerName = new MyComboBox<Customer>(cboCustomerName, false);
+
+			// Operátor
+			comboBoxOperatorName = new MyComboBox<Employee>(cboOperatorName, false);
+			comboBoxOperatorName.SetBusinessObjects(application.Employees);
+			
+            // Číslo smlouvy
+			comboBoxAgreementPin = new MyComboBox<Agreement>(cboAgreementPin, false);
+			comboBoxAgreementPin.SetBusinessObjects(application.Agreements);
+			
+            // Název smlouvy
+			comboBoxAgreementName = new MyComboBox<Agreement>(cboAgreementName, false, true);
+			comboBoxAgreementName.SetBusinessObjects(application.Agreements);
+
+			// Technik
+			comboBoxTechnicianName = new MyComboBox<Employee>(cboTechnicianName, false);
+			comboBoxTechnicianName.SetBusinessObjects(application.Employees);
+
+			//- Registrace obsluh událostí interních prvků rozhraní --------------------
+
+			cboTechnology.SelectedValueChanged += cboTechnology_SelectedValueChanged;
+			cboEquipment.SelectedValueChanged += cboEquipment_SelectedValueChanged;
+			cboCustomerLocality.SelectedValueChanged += cboCustomerLocality_SelectedValueChanged;
+			cboCustomerIc.SelectedValueChanged += cboCustomerIc_SelectedValueChanged;
+			cboCustomerName.SelectedValueChanged += cboCustomerName_SelectedValueChanged;
+			cboAgreementPin.SelectedValueChanged += cboAgreementPin_SelectedValueChanged;
+			cboAgreementName.SelectedValueChanged += cboAgreementName_SelectedValueChanged;
+		}
+
+		/// <summary>
+		/// Obsluha události změny výběru typu technologie.
+		/// </summary>
+		private void cboTechnology_SelectedValueChanged(object sender, EventArgs e)
+		{
+			// Podle technologie Nastaví seznam typů zařízení
+			ReFillEquipment();
+		}
+
+		/// <summary>
+		/// Obsluha události změny výběru typu zařízení.
+		/// </summary>
+		private void cboEquipment_SelectedValueChanged(object sender, EventArgs e)
+		{
+			// Podle typu zařízení Nastaví seznam typů závad
+			ReFillFailure();
+		}
+
+		/// <summary>
+		/// Obsluha události změny výběru lokality zákazníka.
+		/// </summary>
+		private void cboCustomerLocality_SelectedValueChanged(object sender, EventArgs e)
+		{
+			// Podle lokality nastaví seznam zákazníků
+			ReFillCustomer();
+		}
+
+		/// <summary>
+		/// Obsluha události změny výběru IČ zákazníka.
+		/// </summary>
+		private void cboCustomerIc_SelectedValueChanged(object sender, EventArgs e)
+		{
+			// Nastaví odpovídající zákazník
+			comboBoxCustomerName.SelectedItem = comboBoxCustomerIc.SelectedItem;
+		}
+		
+        /// <summary>
+		/// Obsluha události změny výběru názvu zákazníka.
+		/// </summary>
+		private void cboCustomerName_SelectedValueChanged(object sender, EventArgs e)
+		{
+			// Nastaví odpovídající zákazník
+			comboBoxCustomerIc.SelectedItem = comboBoxCustomerName.SelectedItem;
+		}
+
+		/// <summary>
+		/// Obsluha události změny výběru čísla smlouvy.
+		/// </summary>
+		private void cboAgreementPin_SelectedValueChanged(object sender, EventArgs e)
+		{
+			// Pokud je vybráno číslo smlouvy, nastaví se odpovídající zákazník.
+			if (!comboBoxAgreementPin.IsNothingSelected())
+			{
+				// Nastaví odpovídající lokalitu zákazníka.
+				comboBoxCustomerLocality.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer.Locality;
+				
+                // Nastaví odpovídající název zákazníka (bude indukovat nastavení IČ a řady vlivem navázaného chování)
+				if (comboBoxAgreementPin.SelectedItem != null)
+					comboBoxCustomerName.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer;
+			}
+			
+            // Nastaví odpovídající název smlouvy
+			comboBoxAgreementName.SelectedItem = comboBoxAgreementPin.SelectedItem;
+		}
+		
+        /// <summary>
+		/// Obsluha události změny výběru názvu smlouvy.
+		/// </summary>
+		private void cboAgreementName_SelectedValueChanged(object sender, EventArgs e)
+		{
+			// Nastaví odpovídající číslo smlouvy
+			comboBoxAgreementPin.SelectedItem = comboBoxAgreementName.SelectedItem;
+		}
+
+
+		/// <summary>
+		/// Obsahuje zákazníka nebo nastaví příslušné nabídky při jeho nastavení.
+		/// </summary>
+		public Customer Customer
+		{
+			// This returns the name picker's selection, not the IČ picker's. The two only agree
+			// after the sync handlers have run.
+			get { return comboBoxCustomerName.SelectedItem; }
+			set
+			{
+				if (value != null)
+				{
+					// The locality must be set first, because it refills the customer lists that
+					// the next line selects from. A null value is ignored, so this setter can
+					// never clear the customer.
+					comboBoxCustomerLocality.SelectedItem = value.Locality;
+					comboBoxCustomerName.SelectedItem = value;
+				}
+			}
+		}
+		
+        /// <summary>
+		/// Získá filtr nastavený na základě hodnot v rozhraní.
+		/// </summary>
+		public override DataFilter DataFilter
+		{
+			get
+			{
+				// All conditions are joined with AND. With every field empty, the list stays empty
+				// and the returned filter adds no restriction. Text boxes are tested against ""
+				// only, so a value made of spaces still becomes a condition.
+				DataFilterList dataFilter = new DataFilterList(ListOperatorType.OperatorAND);
+
+				// Id
+				if (txtId.Text != "")
+					dataFilter.Add(RequestTable.Instance.FilterById(txtId.Value.Value));
+
+				// Číslo projektu
+				if (txtProjectNumber.Text != "")
+					dataFilter.Add(RequestTable.Instance.FilterByProjectNumber(txtProjectNumber.Value.Value));
+
+				// Název projektu
+				if (txtProjectName.Text != "")
+					dataFilter.Add(ProjectTable.Instance.FilterByProjectName(txtProjectName.Text));
+				
+                // Operátor
+				if (!comboBoxOperatorName.IsNothingSelected())
+					dataFilter.Add(RequestTable.Instance.FilterByOperatorId(comboBoxOperatorName.SelectedItem.Id.Value));
+
+				// Druh požadavku
+				if (!comboBoxRequestType.IsNothingSelected())
+					dataFilter.Add(RequestTable.Instance.FilterByRequestTypeId(comboBoxRequestType.SelectedItem.Id.Value));
+
+				// Obchodní vztah
+				if (!comboBoxBusinessRelation.IsNothingSelected())
+					dataFilter.Add(RequestTable.Instance.FilterByBusinessRelationId(comboBoxBusinessRelation.SelectedItem.Id.Value));
+
+				// Technologie
+				if (!comboBoxTechnology.IsNothingSelected())
+					dataFilter.Add(RequestTable.Instance.FilterByTechnologyId(comboBoxTechnology.SelectedItem.Id.Value));
+
+				// Typ zařízení
+				if (!comboBoxEquipment.IsNothingSelected())
+					dataFilter.Add(RequestTable.Instance.FilterByEquipmentId(comboBoxEquipment.SelectedItem.Id.Value));
+
+				// Typ závady
+				if (!comboBoxFailure.IsNothingSelected())
+					dataFilter.Add(RequestTable.Instance.FilterByFailureId(comboBoxFailure.SelectedItem.Id.Value)); 
+
+				// Zákazník nebo smlouva
+				if (comboBoxAgreementPin.IsNothingSelected())
+				{
+					// Zákazník
+					if (!comboBoxCustomerName.IsNothingSelected())
+						dataFilter.Add(RequestTable.Instance.FilterByCustomerId(comboBoxCustomerName.SelectedItem.Id.Value));
+				}
+				else
+				{
+					// Smlouva
+					dataFilter.Add(RequestTable.Instance.FilterByAgreementId(comboBoxAgreementPin.SelectedItem.Id.Value));
+				}
+
+				// Popis
+				if (txtDescription.Text != "")
+					dataFilter.Add(RequestTable.Instance.FilterByDescription(txtDescription.Text));
+
+				// Interní popis
+				if (txtInternalDescription.Text != "")
+					dataFilter.Add(RequestTable.Instance.FilterByInternalDescription(txtInternalDescription.Text));
+
+				// Stav požadavku
+				if (!chkOpened.Checked)
+					dataFilter.Add(RequestTable.Instance.FilterByStateId(1, OperatorType.NotEquals));
+				// Each cleared state box adds a "state not equal" condition under the outer AND,
+				// so clearing all four boxes excludes states 1, 2, 3 and 99 together. Checked
+				// boxes add nothing, so with all four checked the state is not restricted at all.
+				if (!chkForwarded.Checked)
+					dataFilter.Add(RequestTable.Instance.FilterByStateId(2, OperatorType.NotEquals));
+				if (!chkSolved.Checked)
+					dataFilter.Add(RequestTable.Instance.FilterByStateId(3, OperatorType.NotEquals));
+				if (!chkClosed.Checked)
+					dataFilter.Add(RequestTable.Instance.FilterByStateId(99, OperatorType.NotEquals));
+
+				// Technik
+				if (!comboBoxTechnicianName.IsNothingSelected())
+					dataFilter.Add(RequestTable.Instance.FilterByTechnicianId(comboBoxTechnicianName.SelectedItem.Id.Value));
+
+				// Zalozeno
+				if (txtRequestTimeFrom.Value != null || txtRequestTimeTo.Value != null)
+					dataFilter.Add(RequestTable.Instance.FilterByRequestTime(
+						DateTimeHelper.ToDateFrom(txtRequestTimeFrom.Value), DateTimeHelper.ToDateTo(txtRequestTimeTo.Value)));
+
+				// Termin ukonceni
+				if (txtLevelEstimatedTimeFrom.Value != null || txtLevelEstimatedTimeTo.Value != null)
+					dataFilter.Add(RequestTable.Instance.FilterByEstimatedTime(
+						DateTimeHelper.ToDateFrom(txtLevelEstimatedTimeFrom.Value), DateTimeHelper.ToDateTo(txtLevelEstimatedTimeTo.Value)));
+
+				// Skutecne ukonceno
+				if (txtRequestEndTimeFrom.Value != null || txtRequestEndTimeTo.Value != null)
+					dataFilter.Add(RequestTable.Instance.FilterByRequestEndTime(
+						DateTimeHelper.ToDateFrom(txtRequestEndTimeFrom.Value), DateTimeHelper.ToDateTo(txtRequestEndTimeTo.Value)));
+
+				return dataFilter;
+			}
+		}
+
+		//- Interní metody pro obsluhu rozhraní ------------------------------------
+
+		/// <summary>
+		/// Podle předaného typu stavu požadavků zaškrtne políčka typů stavů požadavků.
+		/// </summary>
+		private void SetByAccessRights()
+		{
+			// Nastavení zaškrtnutí checkboxů se stavy požadavků.
+			chkOpened.Checked = requestStateType == RequestStateType.Unclosed || requestStateType == RequestStateType.All;
+			chkForwarded.Checked = requestStateType == RequestStateType.Unclosed || requestStateType == RequestStateType.All;
+			chkSolved.Checked = requestStateType == RequestStateType.Unclosed || requestStateType == RequestStateType.All;
+			chkClosed.Checked = requestStateType == RequestStateType.Closed || requestStateType == RequestStateType.All;
+		}
+
+		/// <summary>
+		/// Naplní comboBox s typem zařízení na základě zaškrtnutéjo typu technologie.
+		/// </summary>
+		private void ReFillEquipment()
+		{
+			// Naplní comboBox s typem zařízení na základě vybrané technologie
+			if (comboBoxTechnology.IsNothingSelected())
+				comboBoxEquipment.SetBusinessObjects(null);
+			else
+				comboBoxEquipment.SetBusinessObjects(comboBoxTechnology.SelectedItem.Equipments);
+		}
+
+		/// <summary>
+		/// Naplní comboBox s typem závady na základě zaškrtnutéjo typu zařízení.
+		/// </summary>
+		private void ReFillFailure()
+		{
+			// Naplní comboBox s typem závady na základě vybraného typu zařízení
+			if (comboBoxEquipment.IsNothingSelected())
+				comboBoxFailure.SetBusinessObjects(null);
+			else
+				comboBoxFailure.SetBusinessObjects(comboBoxEquipment.SelectedItem.Failures);
+		}
+
+		/// <summary>
+		/// Vyhledá k vybrané lokalitě prvky pro zákazníka a naplní je do rozhraní.
+		/// </summary>
+		private void ReFillCustomer()
+		{
+			// Naplní comboBox s zákazníkem na základě vybrané lokality
+			if (comboBoxCustomerLocality.IsNothingSelected())
+			{
+				// Both pickers get separate result lists from separate calls, which keeps the IČ
+				// and name pickers from sharing one item list. With no locality selected, they get
+				// GetNewBusinessObjects instead of a locality-restricted list.
+				comboBoxCustomerName.SetBusinessObjects(((RequestApplication)Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerIc.SetBusinessObjects(((RequestApplication)Application).Customers.GetNewBusinessObjects());
+			}
+			else
+			{
+				comboBoxCustomerName.SetBusinessObjects(((RequestApplication)Application).Customers.FillByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.SetBusinessObjects(((RequestApplication)Application).Customers.FillByLocality(comboBoxCustomerLocality.SelectedItem));
+			}
+		}
+
+		/// <summary>
+		/// Smaže data ze všech elementů v rozhraní.
+		/// </summary>
+		public override void Clear()
+		{
+			// Equipment and failure are never reset directly. They rely on clearing technology,
+			// which raises SelectedValueChanged, which empties equipment and in turn failure.
+			txtId.Text = "";
+			txtProjectNumber.Text = "";
+			txtProjectName.Text = "";
+			comboBoxRequestType.SetNothingSelected();
+			comboBoxBusinessRelation.SetNothingSelected();
+			comboBoxTechnology.SetNothingSelected();
+			txtDescription.Text = "";
+			txtInternalDescription.Text = "";
+			comboBoxOperatorName.SetNothingSelected();
+			comboBoxCustomerLocality.SetNothingSelected();
+			comboBoxCustomerIc.SetNothingSelected();
+			comboBoxCustomerName.SetNothingSelected();
+			// Clearing the agreement pin runs its handler, which copies the empty selection to the
+			// agreement name picker before that picker is cleared itself.
+			comboBoxAgreementPin.SetNothingSelected();
+			comboBoxAgreementName.SetNothingSelected();
+			comboBoxTechnicianName.SetNothingSelected();
+
+			// Podle předaného typu stavu zaškrtne checknoxy.
+			SetByAccessRights();
+
+			// Clearing the date pickers through Text relies on CustomDateTimePicker turning empty
+			// text back into a null Value, because DataFilter tests Value.
+			txtRequestTimeFrom.Text = "";
+			txtRequestTimeTo.Text = "";
+			txtLevelEstimatedTimeFrom.Text = "";
+			txtLevelEstimatedTimeTo.Text = "";
+			txtRequestEndTimeFrom.Text = "";
+			txtRequestEndTimeTo.Text = "";
+		}
+
+		/// <summary>
+		/// Label texts come from resources and replace the designer texts. The colon is appended
+		/// here, not stored in the resource.
+		/// </summary>
+		protected override void UseResources()
+		{
+			base.UseResources();
+
+			// Hlavička
+			lblOperator.Text = LanmeRel.HelpDesk.Resources.Texts.Established + ":";
+			lblId.Text = CoreTexts.Id + ":";
+
+			// Číslo projektu
+			lblProjectNumber.Text = LanmeRel.HelpDesk.Resources.Texts.ProjectNumber + ":";
+			// Název projektu
+			lblProjectName.Text = LanmeRel.HelpDesk.Resources.Texts.ProjectName + ":";
+			lblCustomer.Text = LanmeRel.HelpDesk.Resources.Texts.Customer + ":";
+
+			// Druh požadavku
+			lblRequestType.Text = LanmeRel.HelpDesk.Resources.Texts.DeliverType + ":";
+			// Smlouva a zákazník
+			lblAgreement.Text = LanmeRel.HelpDesk.Resources.Texts.Agreement + ":";
+
+			// Technologie - Typ zařízení - Typ závady
+			lblTechnology.Text = LanmeRel.HelpDesk.Resources.Texts.Technology + ":";
+			// Popis
+			lblDescription.Text = CoreTexts.Description + ":";
+
+			// Interní popis
+			lblInternalDescription.Text = LanmeRel.HelpDesk.Resources.Texts.InternalDescription + ":";
+ 
+			// Obchodní vztah
+			lblBusinessRelation.Text = LanmeRel.HelpDesk.Resources.Texts.BusinessRelation + ":";
+			// Termín vyřešení
+			lblLevelEstimatedTime.Text = LanmeRel.HelpDesk.Resources.Texts.EstimatedTime + ":";
+			
+            // Založeno
+			lblRequestTime.Text = LanmeRel.HelpDesk.Resources.Texts.FoundationTime + ":";
+			// Technik
+			lblTechnician.Text = LanmeRel.HelpDesk.Resources.Texts.Technician + ":";
+			
+            // Stavy
+			chkOpened.Text = LanmeRel.HelpDesk.Resources.Texts.StateOpened;
+			// chkSolved takes its text further down, after lblRequestEndTime.
+			chkForwarded.Text = LanmeRel.HelpDesk.Resources.Texts.StateForwarded;
+			chkClosed.Text = LanmeRel.HelpDesk.Resources.Texts.StateClosed;
+			
+            // Skutečně ukončeno
+			lblRequestEndTime.Text = LanmeRel.HelpDesk.Resources.Texts.FinishedTime + ":";
+			// Vyřešeno
+			chkSolved.Text = LanmeRel.HelpDesk.Resources.Texts.StateSolved;
+		}
+	}
+}

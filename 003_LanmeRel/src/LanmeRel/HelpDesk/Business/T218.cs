@@ -1,0 +1,180 @@
+namespace LanmeRel.HelpDesk.Business {
+	using System;
+	using System.Resources;
+	
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	[VersionInfo("DeliveredMessage", 
+		"e708fdd9-539c-458e-9ae2-7ef514ccf4a0")]
+	public class T218 : T19 {
+
+		private T203 attachments;
+
+		public const int MaxLengthSender = 32;
+		public const int MaxLengthSubject = 256;
+		public T218(T32 application,
+			T267 messageType, DateTime deliveredTime, string sender, 
+			string subject, string body)
+			:this 
+				(application, messageType, deliveredTime, sender, subject, body,
+				 null, null) 
+		{
+		}
+
+		public T218(T32 application,
+			T267 messageType, DateTime deliveredTime, string sender, 
+			string subject, string body, T235 agreement, T238 customer)
+			: base(application) {
+
+			IsSystem = true;
+			Processed = false;
+
+			MessageType = messageType;
+			DeliveredTime = deliveredTime;
+			Sender = sender;
+			Subject = subject;
+			Body = body;
+			Customer = customer;
+			Agreement = agreement;
+		}
+
+		internal T218(T32 application, T66 row)
+			: base(application, row) {
+			IsSystem = true;
+		}
+
+		#region implementation interface
+		public override string UniqueText {
+			get {
+				return "";
+			}
+		}
+		#endregion
+
+		#region properties
+
+		public T267 MessageType {
+			get {
+				return this.GetForeignPersistentObject
+					<T267>("id_message_type", 
+					((T237)Application).RequestTypes);
+			}
+			private set {
+				SetValue("id_message_type", value);
+			}
+		}
+
+		public DateTime DeliveredTime {
+			get {
+				return GetValueDateTime("delivered_time");
+			}
+			private set {
+				SetValue("delivered_time", value);
+			}
+		}
+
+		public string Sender {
+			get {
+				return GetValueString("sender");
+			}
+			private set {
+				SetValue("sender", value);
+			}
+		}
+
+		public string Subject {
+			get {
+				return GetValueString("subject");
+			}
+			private set {
+				SetValue("subject", value);
+			}
+		}
+
+		public bool Processed {
+			get {
+				return GetValueBoolean("processed");
+			}
+			private set {
+				SetValue("processed", value);
+			}
+		}
+
+		public T238 Customer {
+			get {
+				return this.GetForeignPersistentObject
+					<T238>("id_customer", ((T237)Application).Customers);
+			}
+			private set {
+				SetValue("id_customer", value);
+			}
+		}
+
+		public T235 Agreement {
+			get {
+				return this.GetForeignPersistentObject
+					<T235>("pin", ((T237)Application).Agreements);
+			}
+			private set {
+				SetValue("pin", value);
+			}
+		}
+
+		public string Body {
+			get {
+				return GetValueString("body");
+			}
+			private set {
+				SetValue("body", value);
+			}
+		}
+
+		public T203 Attachments {
+			get {
+				if (attachments == null) {
+					attachments = new T203(this);
+					if (Id.HasValue) {
+						attachments.Fill();
+					}
+				}
+				return attachments;
+			}
+		}
+		#endregion
+
+		#region methods
+
+		public void Process() {
+			Processed = true;
+			Save();
+		}
+
+		protected override void SaveOthers() {
+			Attachments.Save();
+		}
+
+		protected override void DeleteOthers() {
+			Attachments.Delete();
+		}
+
+		#endregion
+
+		#region implementation abstract
+		protected override T62 GetTable() { return DDeliveredMessages.Instance; }
+		#endregion
+
+		#region implementation interface
+		public override T39 Validate() {
+			return new T40("");
+		}
+		#endregion
+
+		public static bool DeliveredMessagesAvailable(T32 application) {
+			return application.UserEmployee.HasRolePermission
+				                              (typeof(T218), T36.ViewModeDetails);
+		}
+
+	}
+}

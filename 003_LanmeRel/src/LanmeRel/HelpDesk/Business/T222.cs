@@ -1,0 +1,23 @@
+namespace LanmeRel.HelpDesk.Business {
+	using System.Resources;
+	
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	[VersionInfo("ProjectGroups", 
+		"3f661f7b-890e-48c7-b055-6c887cc98972")]
+	public class T222 : T22<T221> {
+		
+		public T222(T32 application)
+			: base(application) {
+		}
+		#region implementation abstract
+		protected override T221 GetNewPersistentObject(T66 row) {
+			return new T221(Application, row);
+		}
+		protected override T62 GetTable() { return DProjectGroups.Instance; }
+		#endregion
+	
+	}
+}

@@ -1,0 +1,210 @@
+namespace LanmeRel.HelpDesk.Business {
+	using System;
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	[VersionInfo("CustomerCommunication", 
+		"e915a8ce-cab3-4b01-be3c-2201a02202ef")]
+	public class T223 : T19 {
+
+		public const int MaxLengthDescription = 10000;
+		public const int MaxLengthPerson = 256;
+
+		private T255 request;
+		private T208 call;
+		public T223(T255 request) : base(request.Application) {
+
+			this.request = request;
+			CommunicationTime = DateTime.Now;
+			CommunicationType = ((T237)Application).RequestTypes.GetById(T266.Email);
+		}
+
+		public T223(T255 request, T218 deliveredMessage) :
+		  base(request.Application) {
+			this.request = request;
+			CommunicationTime = deliveredMessage.DeliveredTime;
+			CommunicationType = deliveredMessage.MessageType;
+			Person = deliveredMessage.Sender;
+			DeliveredMessage = deliveredMessage;
+			Description = "";
+		}
+
+		public T223(T255 request, T269 sentMessage)
+			: base(request.Application) {
+			this.request = request;
+			CommunicationTime = sentMessage.SentTime;
+			CommunicationType = ((T237)Application).RequestTypes.GetById(T266.Email);
+			Person = sentMessage.Recipient;
+			SentMessage = sentMessage;
+			Description = "";
+		}
+
+		public T223(T255 request, T208 call)
+			: base(request.Application) {
+			this.request = request;
+			CommunicationTime = DateTime.Now;
+			CommunicationType = ((T237)Application).RequestTypes.GetById(T266.Phone);
+			CallUniqueId = call.UniqueId;
+			if (string.IsNullOrEmpty(call.ContactName)) {
+				Person = call.Phone;
+			} else {
+				Person = call.ContactName;
+			}
+			Description = "";
+		}
+
+		internal T223(T66 row, T255 request) : base(request.Application, row) {
+			this.request = request;
+		}
+
+		#region implementation interface
+		public override string UniqueText {
+			get {
+				return "";
+			}
+		}
+		#endregion
+
+		public T255 Request {
+			get {
+				return request;
+			}
+		}
+
+		public DateTime CommunicationTime {
+			get {
+				return GetValueDateTime("communication_time");
+			}
+			set {
+				SetValue("communication_time", value);
+			}
+		}
+
+		public T267 CommunicationType {
+			get {
+				return this.GetForeignPersistentObject
+					<T267>("id_communication_type", 
+					((T237)Application).RequestTypes);
+			}
+			set {
+				SetValue("id_communication_type", value);
+			}
+		}
+
+		public string Person {
+			get {
+				return GetValueString("person");
+			}
+			set {
+				SetValue("person", value);
+			}
+		}
+
+		public string Description {
+			get {
+				if (DeliveredMessage != null &&
+				    !string.IsNullOrEmpty(DeliveredMessage.Body)) {
+					return DeliveredMessage.Body;
+				}
+				if (SentMessage != null &&
+				    !string.IsNullOrEmpty(SentMessage.Body)) {
+					return SentMessage.Body;
+				}
+				return GetValueString("description");
+			}
+			set {
+				SetValue("description", value);
+			}
+		}
+
+		public string DescriptionHtml {
+			get {
+				return System.Net.WebUtility.HtmlEncode(Description)
+					.Replace("\r\n", "<br/>");
+			}
+		}
+
+		public T218 DeliveredMessage {
+			get {
+				return this.GetForeignPersistentObject
+					<T218>("id_delivered_message", 
+					((T237)Application).DeliveredMessages);
+			}
+			private set {
+				SetValue("id_delivered_message", value);
+			}
+		}
+
+		public T269 SentMessage {
+			get {
+				return this.GetForeignPersistentObject
+					<T269>("id_sent_message",
+					((T237)Application).SentMessages);
+			}
+			private set {
+				SetValue("id_sent_message", value);
+			}
+		}
+
+		public string CallUniqueId {
+			get {
+				return GetValueString("id_call");
+			}
+			private set {
+				SetValue("id_call", value);
+			}
+		}
+
+		public T208 Call {
+			get {
+				if (call == null) {
+					T209 calls = new T209(Application);
+					T213 filter = new T213();
+					filter.UniqueId = CallUniqueId;
+					calls.Fill(filter);
+					if (calls.Count == 1) call = calls[0];
+				}
+				return call;
+			}
+		}
+
+		public override void Save() {
+			SetValue("id_request", request.Id);
+			base.Save();
+		}
+
+		#region implementation abstract
+		protected override T62 GetTable() { return DCommunications.Instance; }
+		#endregion
+
+		#region implementation interface
+		public override T39 Validate() {
+			T47 reason = new T47();
+			reason.Add(ValidatePerson(Person));
+			reason.Add(ValidateDescription(Description));
+			reason.Add(ValidateCommunicationType(CommunicationType));
+
+			return reason;
+		}
+
+		public T39 ValidatePerson(string person) {
+			return new T41(person, Texts.Person, MaxLengthPerson);
+		}
+
+		public T39 ValidateDescription(string description) {
+			return new T41(description, CoreTexts.Description,
+			               MaxLengthDescription, true);
+		}
+
+		public T39 ValidateCommunicationType(T267 communicationType) {
+			return new T46(communicationType, CoreTexts.Type);
+		}
+
+		public T39 ValidateCommunicationTime(DateTime? communicationTime) {
+			return new T44(communicationTime, CoreTexts.Date);
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,39 @@
+namespace LanmeRel.HelpDesk.Business {
+	using System.Resources;
+	
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	public class T226 : T22<T225> {
+	
+		public T226(T32 application)
+			: base(application) {
+			IsDictionary = false;
+		}
+		#region implementation abstract
+		protected override T225 GetNewPersistentObject(T66 row) {
+			return new T225(Application, row);
+		}
+		protected override T62 GetTable() { return DWorkItems.Instance; }
+		#endregion
+
+		public void FilterCurrent(int idTechnician) {
+			T92 filter = new T92(T104.OperatorAND);
+			filter.Add(DRequestWorkloads.Instance.
+			           EqualsIdTechnician(idTechnician));
+			filter.Add(DRequestWorkloads.Instance.CompareNull("work_end_time", T107.Is));
+
+			Fill(filter);
+		}
+
+		public void FilterHistory(int idTechnician) {
+			T92 filter = new T92(T104.OperatorAND);
+			filter.Add(DRequestWorkloads.Instance.
+			           EqualsIdTechnician(idTechnician));
+			filter.Add(DRequestWorkloads.Instance.CompareNull("work_end_time", T107.IsNot));
+
+			Fill(filter);
+		}
+	}
+}

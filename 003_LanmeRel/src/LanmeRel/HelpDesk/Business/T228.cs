@@ -1,0 +1,103 @@
+namespace LanmeRel.HelpDesk.Business {
+	using System;
+	using LanmeRel.Core.Data;
+
+	/* ActionStats */
+	public class T228 : T22<T227> {
+
+		private int agreementPin;
+		private string agreementName;
+	
+		public T228(T32 application, int agreementPin, string agreementName)
+			: base(application) {
+			IsDictionary = false;
+			this.agreementPin = agreementPin;
+			this.agreementName = agreementName;
+		}
+
+		public int ActionWithoutLimitCount {
+			get {
+				int count = 0;
+				foreach (T227 item in this) {
+					if (item.ServiceLevelLimit == null) count++;
+				}
+				return count;
+			}
+		}
+
+		public int ActionWithLimitCount {
+			get {
+				int count = 0;
+				foreach (T227 item in this) {
+					if (item.ServiceLevelLimit != null) count++;
+				}
+				return count;
+			}
+		}
+
+		public int TimelyActionCount {
+			get {
+				int count = 0;
+				foreach (T227 item in this) {
+					if (item.ServiceLevelLimit >= item.Length) count++;
+				}
+				return count;
+			}
+		}
+
+		public int LateActionCount {
+			get {
+				int count = 0;
+				foreach (T227 item in this) {
+					if (item.ServiceLevelLimit < item.Length) count++;
+				}
+				return count;
+			}
+		}
+
+		/* Average length in percent from limit */
+		public double AverageLength {
+			get {
+				double lenP = 0;
+				if (ActionWithLimitCount == 0) return lenP;
+
+				foreach (T227 item in this) {
+					lenP += item.LengthInPercent;
+				}
+
+				return lenP / ActionWithLimitCount;
+			}
+		}
+		/* Fruitfulness in percent */
+		public double Fruitfulness {
+			get {
+
+				if (ActionWithLimitCount == 0) return 0;
+
+				return 
+					(double)TimelyActionCount / 
+					(double)ActionWithLimitCount * 100;
+			}
+		}
+
+		#region implementation abstract
+		protected override T227 GetNewPersistentObject(T66 row) {
+			return new T227(Application, agreementPin, agreementName, row);
+		}
+		protected override T62 GetTable() { return DActions.Instance; }
+		#endregion
+
+		public void Fill(DateTime? dateFrom, DateTime? dateTo) {
+			T92 filter = new T92(T104.OperatorAND);
+			filter.Add(DAgreements.Instance.CompareNull("request_end_time", T107.IsNot));
+			filter.Add(DAgreements.Instance.EqualsPin(agreementPin));
+			if (dateFrom != null || dateTo != null) {
+				filter.Add(DAgreements.Instance.
+				           CreatedTimeBetween(Ext.DateFrom(dateFrom), 
+				                              Ext.DateTo(dateTo)));
+			}
+
+			Fill(filter);
+		}
+	}
+}

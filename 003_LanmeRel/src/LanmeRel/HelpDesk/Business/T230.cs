@@ -1,0 +1,27 @@
+namespace LanmeRel.HelpDesk.Business {
+	using System.Resources;
+
+	using System.Xml.Schema;
+
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	[VersionInfo("Projects", 
+		"0b469bc0-5586-4049-88f5-30aec103bb8f")]
+	public class T230 : T22<T229> {
+
+		public T230(T32 application)
+			: base(application) {
+			IsDictionary = false;
+		}
+
+		#region implementation abstract
+		protected override T229 GetNewPersistentObject(T66 row) {
+			return new T229(Application, row);
+		}
+		protected override T62 GetTable() { return DProjects.Instance; }
+		#endregion
+
+	}
+}

@@ -1,0 +1,24 @@
+namespace LanmeRel.HelpDesk.Business {
+	using System.Resources;
+
+	using System.Xml.Schema;
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	[VersionInfo("Localities", 
+		"2a777dc2-7400-4f3c-b116-ccc117649600")]
+	public class T232 : T22<T231> {
+
+		public T232(T32 application)
+			: base(application) {
+		}
+
+		#region implementation abstract
+		protected override T231 GetNewPersistentObject(T66 row) {
+			return new T231(Application, row);
+		}
+		protected override T62 GetTable() { return DLocalities.Instance; }
+		#endregion
+	}
+}

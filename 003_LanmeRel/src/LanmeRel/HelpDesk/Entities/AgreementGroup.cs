@@ -1,0 +1,55 @@
+using LanmeRel.HelpDesk.Tables;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using System.Drawing.Design;
+using LanmeRel.Core.Resources;
+
+namespace LanmeRel.HelpDesk.Entities {
+    [EntityAttribute("AgreementGroup", "82a3601f-be40-43f6-b62d-7a56b2eb04df")]
+    public class AgreementGroup : Entity {
+        public const int MaxLengthName = 32;
+
+        public AgreementGroup(BusinessApplication application) : base(application) {
+        }
+
+        internal AgreementGroup(BusinessApplication application, TableRow row) : base(application, row) {
+        }
+        
+        /// <summary>
+        /// The group name doubles as the entity's unique text.
+        /// </summary>
+        public override string UniqueText {
+            get {
+                return Name;
+            }
+        }
+
+        public string Name {
+            get { return GetString("name"); }
+            set { SetString("name", value); }
+        }
+
+        public Employee Chief {
+            // The cast assumes the owning application is a HelpDeskApplication; any other
+            // application type throws InvalidCastException here.
+            get { return GetEntity<Employee>("id_chief", ((HelpDeskApplication) Application).Employees); }
+            set { SetEntity("id_chief", value); }
+        }
+        protected override Table GetTable() {
+            return AgreementGroupTable.Instance;
+        }
+        public override ValidationResult Validate() {
+            CompositeValidation e = new CompositeValidation();
+            e.Add(ValidateName(Name));
+            return e;
+        }
+        /// <summary>
+        /// Takes the name as a parameter so a candidate value can be checked before it is assigned,
+        /// against the same 32-character limit that Validate applies.
+        /// </summary>
+        public ValidationResult ValidateName(string name) {
+            return new StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
+        }
+
+    }
+}

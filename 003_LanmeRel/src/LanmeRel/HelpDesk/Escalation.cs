@@ -1,0 +1,231 @@
+using System;
+using System.Data.Common;
+using LanmeRel.Core.Forms;
+using LanmeRel.Core.Data.Common;
+using LanmeRel.Core.Data.SqlServer;
+using LanmeRel.Core.Resources;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Resources;
+
+namespace LanmeRel.HelpDesk
+{
+  [Table("Escalation", "739255e8-022c-4ab4-996b-11e7fb834f37")]
+  public class Escalation : DbPersistent
+  {
+    public const int MaxLengthInfo = 10000;
+    public const int MaxLengthInternalInfo = 512;
+
+    Request request;
+
+    public Escalation(Request request)
+      : base(request.Application)
+    {
+      this.request = request;
+      HandleTime = DateTime.Now;
+    }
+
+    /// <summary>
+    /// Loads a fresh Requests collection to find the owning request by the stored id.
+    /// </summary>
+    public Escalation(IPersistentObjectOwner application, int id)
+      : base(application, id)
+    {
+      Requests hdr = new Requests(application);
+
+      request = hdr.GetById(IdRequest);
+    }
+
+    internal Escalation(DbPersistentRow row, Request request)
+      : base(request.Application, row)
+    {
+      this.request = request;
+    }
+
+    public override string UniqueText
+    {
+      get
+      {
+        return "";
+      }
+    }
+
+    public int IdRequest
+    {
+      get { return GetInt("id_request"); }
+    }
+
+    public Request Request
+    {
+      get { return request; }
+    }
+
+    public Employee Technician
+    {
+      get { return GetValue("id_technician", ((HelpDeskApplication)Application).Employees); }
+      set { SetValue("id_technician", value); }
+    }
+
+    public string Info
+    {
+      get { return GetString("info"); }
+      set { SetValue("info", value); }
+    }
+
+    /// <summary>
+    /// Converts only CRLF line breaks; other text is not HTML-encoded.
+    /// </summary>
+    public string InfoHtml
+    {
+      get { return Info.Replace("\r\n", "<br/>"); }
+    }
+
+    public string InternalInfo
+    {
+      get { return GetString("internal_info"); }
+      set { SetValue("internal_info", value); }
+    }
+
+    public string InternalInfoHtml
+    {
+      get { return InternalInfo.Replace("\r\n", "<br/>"); }
+    }
+
+    public DateTime HandleTime
+    {
+      get { return GetDateTime("handle_time"); }
+      set { SetValue("handle_time", value); }
+    }
+
+    public DateTime? WorkStartTime
+    {
+      get { return GetDateTimeNull("work_start_time"); }
+      set { SetValue("work_start_time", value); }
+    }
+
+    public DateTime? WorkEndTime
+    {
+      get { return GetDateTimeNull("work_end_time"); }
+      set { SetValue("work_end_time", value); }
+    }
+
+    public DateTime? ArriveTime
+    {
+      get { return GetDateTimeNull("arrive_time"); }
+      set { SetValue("arrive_time", value); }
+    }
+
+    public DateTime? DepartureTime
+    {
+      get { return GetDateTimeNull("departure_time"); }
+      set { SetValue("departure_time", value); }
+    }
+
+    /// <summary>
+    /// The state is read before saving because base.Save changes it; only a first save updates the
+    /// current escalation.
+    /// </summary>
+    public override void Save()
+    {
+      SetValue("id_request", request.Id);
+
+      PersistentState state = this.State;
+
+      base.Save();
+
+      if (state == PersistentState.New)
+        ((HelpDeskApplication)Application).UpdateCurrentEscalation(this);
+    }
+
+    protected override TableBase GetTable()
+    {
+      return Tables.EscalationTable.Instance;
+    }
+
+    /// <summary>
+    /// Handle time must not come after the work start, work start must not come after work end, and
+    /// arrival must not come after departure; a technician is required.
+    /// </summary>
+    public override ValidationStatus Validate()
+    {
+      ValidationStatusCollection vsc = new ValidationStatusCollection();
+
+      vsc.Add(GetHandleTimeStatus(new DateTime?(HandleTime), WorkStartTime));
+      vsc.Add(GetWorkTimeStatus(WorkStartTime, WorkEndTime));
+      vsc.Add(GetArriveTimeStatus(ArriveTime, DepartureTime));
+
+      vsc.Add(GetTechnicianStatus(Technician));
+
+      return vsc;
+    }
+
+    /// <summary>
+    /// The handle time is never null when called from Validate, so that path only concerns other
+    /// callers.
+    /// </summary>
+    public ValidationStatus GetHandleTimeStatus(DateTime? handleTime, DateTime? workStartTime)
+    {
+      if (handleTime == null)
+        return new NullDateTimeValidationStatus(handleTime, Texts.HandleTime);
+      return new DateTimeRangeValidationStatus(handleTime, Texts.HandleTime, workStartTime, Texts.WorkStartTime);
+    }
+
+    public ValidationStatus GetWorkTimeStatus(DateTime? workStartTime, DateTime? workEndTime)
+    {
+      return new DateTimeRangeValidationStatus(workStartTime, Texts.WorkStartTime, workEndTime, Texts.WorkEndTime);
+    }
+
+    public ValidationStatus GetArriveTimeStatus(DateTime? arriveTime, DateTime? departureTime)
+    {
+      return new DateTimeRangeValidationStatus(arriveTime, Texts.LocalityArriveTime, departureTime, Texts.LocalityDepartureTime);
+    }
+
+    public ValidationStatus GetTechnicianStatus(Employee technician)
+    {
+      return new EmptyPersistentObjectValidationStatus(technician, Texts.Technician);
+    }
+  }
+
+  [Table("Escalations", "c520a27b-ce66-43f2-94c4-418dca17d14f")]
+  public class Escalations : DbPersistentCollection<Escalation>
+  {
+    Request request;
+
+    public Escalations(Request request)
+      : base(request.Application)
+    {
+      if (request == null)
+        throw new ArgumentNullException("request");
+
+      this.request = request;
+      this.IsDictionary = false;
+    }
+
+    public Request Request
+    {
+      get { return request; }
+    }
+
+    protected override Escalation GetNewPersistentObject(DbPersistentRow row)
+    {
+      Escalation result = new Escalation(row, request);
+
+      return result;
+    }
+
+    protected override TableBase GetTable()
+    {
+      return Tables.EscalationTable.Instance;
+    }
+
+    /// <summary>
+    /// An unsaved request has no id and therefore no escalations to load.
+    /// </summary>
+    public void Fill()
+    {
+      if (!request.Id.HasValue)
+        return;
+      DataFilter filter = Tables.EscalationTable.Instance.GetFilterByRequest(request.Id.Value);
+      Fill(filter);
+    }
+  }
+}

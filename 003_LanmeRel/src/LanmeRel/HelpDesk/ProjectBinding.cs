@@ -1,0 +1,272 @@
+namespace LanmeRel.HelpDesk
+{
+    using System;
+    using LanmeRel.Core;
+    using LanmeRel.Core.Data;
+    using LanmeRel.Core.Bindings;
+    using LanmeRel.Core.Data.Columns;
+    using LanmeRel.Core.Resources;
+    using LanmeRel.HelpDesk.Resources;
+    using LanmeRel.Core.Committing;
+
+    [DataBinding("Project", "83c9acc5-f0c0-4a5b-b078-b03c1d9e5675")]
+    public class ProjectBinding : HelpDeskDataBinding
+    {
+        //*** Constants ***************************************************************
+
+        #region MaxLengthId
+
+        public const int MaxLengthId = 8;
+
+        #endregion
+        #region MaxLengthName
+
+        public const int MaxLengthName = 50;
+
+        #endregion
+
+        //*** Constructors ************************************************************
+
+        #region Constructor
+
+        public
+        ProjectBinding(
+            IApplication application
+            )
+            : base(
+            application)
+        {
+            // Only records created in code get a timestamp here, while the row constructor keeps
+            // the stored value. DateTime.Now is local time, not UTC.
+            Created = DateTime.Now;
+        }
+
+        #region Constructor ( application, row )
+
+        internal
+        ProjectBinding(
+            IApplication application,
+            DataRow row
+            )
+            : base(
+            application,
+            row)
+        {
+            /* PASS */
+        }
+
+        #endregion
+
+        #endregion
+
+        //*** Properties **************************************************************
+
+        #region Property UniqueText
+
+        public override string
+        UniqueText
+        {
+            get
+            {
+                return (Name);
+            }
+        }
+
+        #endregion
+
+        #region Property ProjectGroup
+
+        public ProjectGroupBinding
+        ProjectGroup
+        {
+            get
+            {
+                // The stored id is resolved against the engine's ProjectGroups collection. The
+                // setter writes the binding itself to id_project_group.
+                return (GetBinding<ProjectGroupBinding>("id_project_group", ((HelpDeskEngine)this.Application).ProjectGroups));
+            }
+            set
+            {
+                SetValue("id_project_group", value);
+            }
+        }
+
+        #endregion
+        #region Property ProjectManager
+
+        public EmployeeBinding
+        ProjectManager
+        {
+            get
+            {
+                // Resolved against the engine's Employees collection, in the same way as the
+                // project group.
+                return (GetBinding<EmployeeBinding>("id_project_manager", ((HelpDeskEngine)this.Application).Employees));
+            }
+            set
+            {
+                SetValue("id_project_manager", value);
+            }
+        }
+
+        #endregion
+        #region Property Customer
+
+        public CustomerBinding
+        Customer
+        {
+            get
+            {
+                return (GetBinding<CustomerBinding>("id_customer", ((HelpDeskEngine)this.Application).Customers));
+            }
+            set
+            {
+                SetValue("id_customer", value);
+            }
+        }
+
+        #endregion
+
+        #region Property Name
+
+        public string
+        Name
+        {
+            get
+            {
+                return (GetString("name"));
+            }
+            set
+            {
+                SetValue("name", value);
+            }
+        }
+
+        #endregion
+        #region Property Created
+
+        public DateTime
+        Created
+        {
+            get
+            {
+                return (GetDateTime("created"));
+            }
+            set
+            {
+                SetValue("created", value);
+            }
+        }
+
+        #endregion
+
+        //*** Methods *****************************************************************
+
+        #region Save
+
+        public override void
+        Save()
+        {
+            // State is read before base.Save, because the server call below depends on the state
+            // the record had before it was saved.
+            CommittingState
+                saveState = State;
+
+            // The local save runs first, so if it throws, the server is never told.
+            base.Save();
+
+            // The server is told only when the earlier state was CommittingState.None. The project
+            // group, manager, customer and this project's Id must all have values here, or reading
+            // Value fails before the call is made.
+            if (saveState == CommittingState.None)
+            {
+                ((IHelpDeskServer)Application.ApplicationServer).SaveProject(
+                    ProjectGroup.Id.Value,
+                    ProjectManager.Id.Value,
+                    Customer.Id.Value,
+                    Id.Value,
+                    Name,
+                    Created);
+            }
+        }
+
+        #endregion
+
+        #region Method GetTable
+
+        protected override DataTable
+        GetTable()
+        {
+            return (Tables.Project.Instance);
+        }
+
+        #endregion
+
+        #region Method Validate
+
+        public override DataValidationResult
+        Validate()
+        {
+            DataValidationResult
+                result = new DataValidationResult();
+
+            // All four checks feed one result, so an overlong name and every missing link are
+            // reported together.
+            result.Add(ValidateName(Name));
+            result.Add(ValidateProjectGroup(ProjectGroup));
+            result.Add(ValidateCustomer(Customer));
+            result.Add(ValidateProjectManager(ProjectManager));
+
+            return (result);
+        }
+
+        #endregion
+        #region Static ValidateName
+
+        public DataValidationResult
+        ValidateName(
+            string name
+            )
+        {
+            // Project names are limited to 50 characters, fewer than the 64 allowed for project
+            // groups.
+            return (new StringLengthValidation(name, CoreTexts.Name, MaxLengthName));
+        }
+
+        #endregion
+        #region Static ValidateProjectGroup
+
+        public DataValidationResult
+        ValidateProjectGroup(
+            ProjectGroupBinding projectGroup
+            )
+        {
+            return (new BindingValidation(projectGroup, Resources.Texts.ProjectGroup));
+        }
+
+        #endregion
+        #region Static ValidateCustomer
+
+        public DataValidationResult
+        ValidateCustomer(
+            CustomerBinding customer
+            )
+        {
+            return (new BindingValidation(customer, Resources.Texts.Customer));
+        }
+
+        #endregion
+        #region Static ValidateProjectManager
+
+        public DataValidationResult
+        ValidateProjectManager(
+            EmployeeBinding projectManager
+            )
+        {
+            return (new BindingValidation(projectManager, Resources.Texts.ProjectManager));
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,79 @@
+using System.Windows.Forms;
+
+using LanmeRel.Core.UI;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Resources;
+
+using MFC = LanmeRel.Core.Resources.CoreTexts;
+
+namespace LanmeRel.HelpDesk.UI
+{
+    /// <summary>
+    /// Lists roles in a grid; GetValues must return values in the same order as the columns from
+    /// DoCreateColumns.
+    /// </summary>
+    public class RolesGrid : BasicEntityGrid<Role.PersistentList, Role> 
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        public RolesGrid(bool displayOnly, Role.PersistentList roles, System.Guid uid)
+            : base(uid, displayOnly, roles)
+        {
+            InitializeComponent();
+        }
+
+        protected override void DoCreateColumns()
+        {
+            Columns.Add(new GridTextColumn(MFC.Name, 100f));
+            Columns.Add(new GridTextColumn(MFC.Description, 150f));
+            Columns.Add(new GridCheckBoxColumn(MFC.IsSystem, 150f));
+        }
+
+        /// <summary>
+        /// Order must match DoCreateColumns: name, description, system flag; otherwise values land
+        /// in the wrong columns.
+        /// </summary>
+        protected override object[] GetValues(Role persistentObject)
+        {
+            return new object[] 
+                {persistentObject.Name,
+                    persistentObject.Description,
+                    persistentObject.IsSystem};
+        }
+
+        /// <summary>
+        /// Viewing or editing a role opens a RoleForm, wrapped for the base grid.
+        /// </summary>
+        protected override LanmeRel.Core.UI.FormWrapper GetNewForm(Role persistentObject, bool displayOnly)
+        {
+            LanmeRel.Core.UI.BasicForm form = new RoleForm(persistentObject, displayOnly);
+            return new LanmeRel.Core.UI.FormWrapper(form);
+        }
+
+        /// <summary>
+        /// New roles are created against the current application object.
+        /// </summary>
+        protected override LanmeRel.HelpDesk.Business.Role GetNewBusinessObject()
+        {
+            return new Role(BusinessObjects.Application);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = AutoScaleMode.Font;
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System.Collections.Specialized;
+using System.Net.Mail;
+using System.IO;
+using System;
+using N0.N1.N12;
+using N0.N3.N6;
+using N0.N3.N6.N8;
+
+namespace N0.N1
+{
+  internal class DemoApplicationServer : T185
+  {
+    private T75 dataFactory;
+
+    internal DemoApplicationServer()
+    {
+      // The demo database file sits in the Data folder under the path returned by M363().
+      string dbFilePath = Path.Combine(M363(), @"Data\HelpDesk.sdf");
+      string password = "<demo-database-password>";
+      // SQL Server Compact connection string for the password-protected demo file.
+      dataFactory = new T116("Data Source=" + dbFilePath + "; Password=" + password);
+    }
+
+    public T75 DataFactory
+    {
+      get { return this.dataFactory; }
+    }
+
+    public override string Name
+    {
+      get { return "Demo"; }
+    }
+
+    public override N0.N3.N6.N7.T114 LogonCustomer(string loginName, string password)
+    {
+      throw new Exception("The method or operation is not implemented.");
+    }
+
+    public override N0.N3.N6.N7.T114 LogonEmployee(string loginName, string password)
+    {
+      return N0.N3.N6.N7.T115.M161(dataFactory, loginName, password, this.License);
+    }
+
+    /// <summary>
+    /// No remote server is involved, so the connection test always succeeds.
+    /// </summary>
+    public override bool Test()
+    {
+      return true;
+    }
+
+    public override T187 SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject, string body, MailPriority priority, string directory)
+    {
+      throw new Exception("The method or operation is not implemented.");
+    }
+  }
+}

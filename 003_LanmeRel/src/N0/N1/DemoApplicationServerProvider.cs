@@ -1,0 +1,34 @@
+using T111 = N0.N3.N6.N7.T111;
+using T113 = N0.N3.N6.N7.T113;
+using T75 = N0.N3.N6.T75;
+
+namespace N0.N1
+{
+  /// <summary>
+  /// Exposes a DemoApplicationServer and its data factory. IsDemoVersion always returns true.
+  /// </summary>
+  internal class DemoApplicationServerProvider : T113
+  {
+    private DemoApplicationServer helpDeskApplicationServer;
+
+    internal DemoApplicationServerProvider(DemoApplicationServer helpDeskApplicationServer)
+    {
+      this.helpDeskApplicationServer = helpDeskApplicationServer;
+    }
+
+    public T111 ApplicationServer
+    {
+      get { return this.helpDeskApplicationServer; }
+    }
+
+    public T75 DataFactory
+    {
+      get { return this.helpDeskApplicationServer.DataFactory; }
+    }
+
+    public bool IsDemoVersion()
+    {
+      return true;
+    }
+  }
+}

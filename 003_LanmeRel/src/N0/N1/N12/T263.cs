@@ -1,0 +1,29 @@
+namespace N0.N1.N12
+{
+    /// <summary>
+    /// Comparer by technology ID.
+    /// </summary>
+    public class T263 : N0.N3.N5.T57<T261>
+    {
+        /// <summary>
+        /// Initializes a new instance of the comparer class.
+        /// </summary>
+        /// <param name="idTechnology">Technology ID</param>
+        public T263(int idTechnology)
+            : base(idTechnology)
+        {
+        }
+
+        /// <summary>
+        /// Gets a value used for comparison.
+        /// </summary>
+        /// <param name="persistentObject">Entity to get the value from</param>
+        /// <returns>Value used for comparison</returns>
+        protected override int? GetComparedValue(T261 persistentObject)
+        {
+            // The value compared is the Technology Id. .Value throws when the Technology is
+            // unsaved, so only saved technologies can be compared.
+            return persistentObject.Technology.Id.Value;
+        }
+    }
+}

@@ -1,0 +1,122 @@
+using System;
+using N0.N1.N13;
+
+namespace N0.N1.N12
+{
+    /// <summary>
+    /// Agreement service level entity.
+    /// </summary>
+    [N0.N3.N5.T15("AgreementServiceLevel", "92abdf36-dca5-4e61-ae6a-85e80ec3351a")]
+    public class T264 : N0.N3.N5.T19
+    {
+        /// <summary>
+        /// Containing Agreement.
+        /// </summary>
+        private T235 agreement;
+
+        /// <summary>
+        /// Containing ServiceLevel.
+        /// </summary>
+        private T241 serviceLevel;
+
+        /// <summary>
+        /// Initializes a new instance of the AgreementServiceLevel entity class.
+        /// </summary>
+        /// <param name="agreement">Containing Agreement</param>
+        /// <param name="serviceLevel">Containing ServiceLevel</param>
+        public T264(T235 agreement, T241 serviceLevel)
+            : base(agreement.Application)
+        {
+            // Both parents are required. The service level Id is copied into the row right away
+            // because later saves never set it.
+            if (agreement == null)
+            {
+                throw new System.ArgumentNullException("agreement");
+            }
+
+            if (serviceLevel == null)
+            {
+                throw new System.ArgumentNullException("serviceLevel");
+            }
+
+            this.agreement = agreement;
+            this.serviceLevel = serviceLevel;
+
+            // The service level is fixed at construction. Only the agreement key is refreshed in
+            // Save.
+            SetValue("id_service_level_type", this.serviceLevel.Id);
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the AgreementServiceLevel entity class 
+        /// from database by specified parameters.
+        /// </summary>
+        /// <param name="row">Map for database</param>
+        /// <param name="agreement">Containing Agreement</param>
+        internal T264(N0.N3.N6.T66 row, T235 agreement)
+            : base(agreement.Application, row)
+        {
+            this.agreement = agreement;
+            // The service level is resolved from the application's cached ServiceLevels by the id
+            // stored in the row, not loaded separately.
+            serviceLevel = this.Query<T241>("id_service_level_type", ((T237)Application).ServiceLevels);
+        }
+
+        /// <summary>
+        /// Gets a unique text value - a value suitable for search.
+        /// </summary>
+        public override string UniqueText
+        {
+            // This is the service level's name, so several agreements sharing a level have equal
+            // UniqueText.
+            get { return serviceLevel.Name; }
+        }
+
+        /// <summary>
+        /// Gets the containing Agreement.
+        /// </summary>
+        public T235 Agreement
+        {
+            get { return agreement; }
+        }
+
+        /// <summary>
+        /// Gets the ServiceLevel.
+        /// </summary>
+        public T241 ServiceLevel
+        {
+            get { return serviceLevel; }
+        }
+
+        /// <summary>
+        /// Saves itself to database.
+        /// </summary>
+        public override void Save()
+        {
+            // The agreement Id is written at save time, so an agreement saved after this object
+            // was created still gets its key. The column name is the table's own.
+            SetValue("pin", agreement.Id);
+            base.Save();
+        }
+
+        /// <summary>
+        /// Returns 'Agreement_service_level' database table.
+        /// </summary>
+        /// <returns>'Agreement_service_level' database table</returns>
+        protected override N0.N3.N6.T62 GetTable()
+        {
+            return N0.N1.N13.T297.Instance;
+        }
+
+        /// <summary>
+        /// Validates state of the object.
+        /// </summary>
+        /// <returns>Description of each error</returns>
+        public override N0.N3.N5.T39 Validate()
+        {
+            // This record always validates with an empty message, because both references are set
+            // by the constructors.
+            return new N0.N3.N5.T40("");
+        }
+    }
+}

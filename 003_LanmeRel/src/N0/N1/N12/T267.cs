@@ -1,0 +1,119 @@
+using LanmeRel.Core.Resources;
+using N0.N1.N13;
+
+namespace N0.N1.N12
+{
+    /// <summary>
+    /// Request type entity.
+    /// </summary>
+    [N0.N3.N5.T15("RequestType", "60391442-9156-4448-be8c-9a85ec10df15")]
+    public class T267 : N0.N3.N5.T19
+    {
+        /// <summary>
+        /// Request type name max length.
+        /// </summary>
+        public const int MaxLengthName = 32;
+        
+        /// <summary>
+        /// Initializes a new instance of the RequestType entity class.
+        /// </summary>
+        /// <param name="application">Containing application</param>
+        public T267(N0.N3.N5.T32 application)
+            : base(application)
+        {
+            // Request types created in the application are user types, so they start as
+            // non-system.
+            SetValue("is_system", false);
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the RequestType entity class from database by 
+        /// specified parameters.
+        /// </summary>
+        /// <param name="application">Containing application</param>
+        /// <param name="row">Map for database</param>
+        internal T267(N0.N3.N5.T32 application, N0.N3.N6.T66 row)
+            : base(application, row)
+        {
+            // The flag is read from the row so that system request types loaded from the database
+            // stay marked as system.
+            this.IsSystem = GetBool("is_system");
+        }
+
+        /// <summary>
+        /// Gets a unique text value - a value suitable for search.
+        /// </summary>
+        public override string UniqueText
+        {
+            get { return Name; }
+        }
+
+        /// <summary>
+        /// Gets or sets the name.
+        /// </summary>
+        public string Name
+        {
+            get { return GetString("name"); }
+            set { SetValue("name", value); }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the request type is a message type that it 
+        /// is delivered by e-mail.
+        /// </summary>
+        public bool IsDeliveredMessage
+        {
+            // Only types with this flag are listed by MessageTypes in the collection.
+            get { return GetBool("is_message_type"); }
+            set { SetValue("is_message_type", value); }
+        }
+
+        /// <summary>
+        /// Gets the type/category of the request (incident, problem, change,...).
+        /// </summary>
+        public T266 Type
+        {
+            get 
+            {
+                // A saved request type's Id is cast directly to T266, so Ids that match enum
+                // values identify the built-in categories.
+                if (Id.HasValue)
+                {
+                    return (T266)Id.Value;
+                }
+
+                // An unsaved type has no Id and always counts as user-defined.
+                return T266.UserDefined;
+            }
+        }
+
+        /// <summary>
+        /// Returns 'Request_Type' database table.
+        /// </summary>
+        /// <returns>'Request_type' database table</returns>
+        protected override N0.N3.N6.T62 GetTable()
+        {
+            return N0.N1.N13.T308.Instance;
+        }
+
+        /// <summary>
+        /// Validates state of the object.
+        /// </summary>
+        /// <returns>Description of each error</returns>
+        public override N0.N3.N5.T39 Validate()
+        {
+            // Only the name is checked. Its limit is MaxLengthName (32).
+            return ValidateName(Name);
+        }
+
+        /// <summary>
+        /// Validates parameters of the class against validity of the object.
+        /// </summary>
+        /// <param name="name">Request type name</param>
+        /// <returns>Description of each error</returns>
+        public N0.N3.N5.T39 ValidateName(string name)
+        {
+            return new N0.N3.N5.T41(name, CoreTexts.Name, MaxLengthName);
+        }
+    }
+}

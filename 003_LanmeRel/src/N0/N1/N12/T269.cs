@@ -1,0 +1,350 @@
+using System;
+using System.Net.Mail;
+using System.Collections.Specialized;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Resources;
+using N0.N1.N13;
+
+namespace N0.N1.N12
+{
+    /// <summary>
+    /// Message sent by HelpDesk.
+    /// </summary>
+    [N0.N3.N5.T15("SentMessage", "A229F7DF-7622-4074-829C-9C3303009E45")]
+    public class T269 : N0.N3.N5.T19
+    {
+        /// <summary>
+        /// Maximum length for the recipient's TO property.
+        /// </summary>
+        public const int MaxLengthRecipient = 256;
+
+        /// <summary>
+        /// Maximum length for the recipient's CC property.
+        /// </summary>
+        public const int MaxLengthRecipientCc = 256;
+
+        /// <summary>
+        /// Maximum length for the recipient's BCC property.
+        /// </summary>
+        public const int MaxLengthRecipientBcc = 256;             
+
+        /// <summary>
+        /// Maximum length for the email subject.
+        /// </summary>
+        public const int MaxLengthSubject = 256;
+
+        /// <summary>
+        /// Attachments.
+        /// </summary>
+        private T203 attachments;
+
+        /// <summary>
+        /// Initializes a new instance of the SentMessage entity class.
+        /// </summary>
+        /// <param name="application">Containing application</param>
+        public T269(N0.N3.N5.T32 application) 
+            : base(application)
+        {
+            // Sent messages are always marked as system records.
+            IsSystem = true;
+            // New messages default to normal priority. Loaded messages keep the priority stored in
+            // their row.
+            Priority = MailPriority.Normal;
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the SentMessage entity class with parameters.
+        /// </summary>
+        /// <param name="application">Containing application</param>
+        /// <param name="deliveredMessage">Sent message</param>
+        public T269(N0.N3.N5.T32 application, T218 deliveredMessage)
+            : base(application)
+        {
+            IsSystem = true;
+            DeliveredMessage = deliveredMessage;
+            Priority = MailPriority.Normal;
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the SentMessage entity class from database by specified 
+        /// parameters.
+        /// </summary>
+        /// <param name="application">Containing application</param>
+        /// <param name="row">Map for database</param>
+        internal T269(N0.N3.N5.T32 application, N0.N3.N6.T66 row) 
+            : base(application, row)
+        {
+            // Only IsSystem is set here. Priority and the other fields come from the row.
+            IsSystem = true;
+        }
+
+        /// <summary>
+        /// Gets a unique text value - a value suitable for search.
+        /// </summary>
+        public override string UniqueText
+        {
+            // Sent messages have no search text, so all of them have the same empty UniqueText.
+            get { return ""; }
+        }
+
+        /// <summary>
+        /// Gets or sets the delivered message.
+        /// </summary>
+        public T218 DeliveredMessage
+        {
+            // The message is resolved through the application's cached DeliveredMessages each time
+            // it is read. It is not stored in a field.
+            get { return Query<T218>("id_delivered_message", ((T237)Application).DeliveredMessages); }
+            set { SetObject("id_delivered_message", value); }
+        }
+
+        /// <summary>
+        /// Gets the time when the email was sent.
+        /// </summary>
+        public System.DateTime SentTime
+        {
+            get { return GetDateTime("sent_time"); }
+            private set { SetValue("sent_time", value); }
+        }
+
+        /// <summary>
+        /// Gets or sets the email adress of the recipient.
+        /// </summary>
+        public string Recipient
+        {
+            get { return GetString("recipient"); }
+            set { SetValue("recipient", value); }
+        }
+
+        /// <summary>
+        /// Gets or sets the email adress of the recipient in copy.
+        /// </summary>
+        public string RecipientCc
+        {
+            get { return GetString("recipient_cc"); }
+            set { SetValue("recipient_cc", value); }
+        }
+
+        /// <summary>
+        /// Gets or sets the email adress of the recipient in blind copy.
+        /// </summary>
+        public string RecipientBcc
+        {
+            get { return GetString("recipient_bcc"); }
+            set { SetValue("recipient_bcc", value); }
+        }
+
+        /// <summary>
+        /// Gets or sets the email subject.
+        /// </summary>
+        public string Subject
+        {
+            get { return GetString("subject"); }
+            set { SetValue("subject", value); }
+        }
+
+        /// <summary>
+        /// Gets or sets the email message.
+        /// </summary>
+        public string Body
+        {
+            get { return GetString("body"); }
+            set { SetValue("body", value); }
+        }
+
+        /// <summary>
+        /// Gets or sets the email priority.
+        /// </summary>
+        public MailPriority Priority
+        {
+            // Priority is stored as a small integer and cast back to the enum. The setter writes
+            // the enum's numeric value.
+            get { return (MailPriority)GetTinyInt("priority"); }
+            set { SetValue("priority", (short)value); }
+        }
+
+        /// <summary>
+        /// Gets the attachments of the email.
+        /// </summary>
+        public T203 Attachments
+        {
+            get
+            {
+                // Attachments are created lazily. Only a saved message loads its attachments from
+                // the database, and a new one starts with an empty collection.
+                if (attachments == null)
+                {
+                    attachments = new T203(this);
+                    if (Id.HasValue)
+                    {
+                        attachments.FillByMessage();
+                    }
+                }
+
+                return attachments;
+            }
+        }
+
+        /// <summary>
+        /// Converts a string to a StringCollection.
+        /// </summary>
+        /// <param name="addresses">Addresses of recipients</param>
+        /// <returns>StringCollection class</returns>
+        private StringCollection ConvertStringToCollection(String addresses)
+        {
+            StringCollection result = new StringCollection();
+
+            String[] parts = null;
+            // The check runs on the trimmed text, so a string of whitespace yields an empty
+            // collection. That makes an all-blank To field fail ValidateRecipient.
+            String address = addresses.Trim();
+
+            if (address != "")
+            {
+                char[] delimiters = { ';' };
+                parts = addresses.Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
+                foreach (String part in parts)
+                {
+                    result.Add(part.Trim());
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Saves itself to database.
+        /// </summary>
+        /// <exception cref="Exception">Cannot send e-mail notification.</exception>      
+        public override void Save()
+        {
+            // The send time is recorded as local time just before saving, not when the server
+            // actually sends the mail.
+            SentTime = DateTime.Now;
+
+            // The row is saved first so that the message has an Id before its attachments are
+            // saved against it.
+            base.Save();
+
+            // Attachments are saved here rather than in SaveOthers, which is empty, so their order
+            // relative to the row and the sending is explicit.
+            Attachments.Save();
+
+            // Send message.
+            T187 result = ((T237)Application).HelpDeskApplicationServer.SendMail(
+                ConvertStringToCollection(Recipient), 
+                ConvertStringToCollection(RecipientCc), 
+                ConvertStringToCollection(RecipientBcc), 
+                Subject, 
+                Body, 
+                Priority, 
+                Attachments.ConvertToPaths());
+            // The mail is sent only after the row and attachments are stored. If sending fails,
+            // the exception follows a save that has already happened.
+            if (!String.IsNullOrEmpty(result.Error))
+            {
+                throw new Exception(result.Error);
+            }
+        }
+
+        /// <summary>
+        /// Saves contained objects to database.
+        /// </summary>
+        protected override void SaveOthers()
+        {
+        }
+
+        /// <summary>
+        /// Deletes contained objects from database. (Without foreign key)
+        /// </summary>
+        protected override void DeleteOthers()
+        {
+            // Attachments are deleted explicitly because they are not tied to the message by a
+            // foreign key.
+            Attachments.Delete();
+        }
+
+        /// <summary>
+        /// Returns 'Sent_Message' database table.
+        /// </summary>
+        /// <returns>'Sent_Message' database table</returns>
+        protected override N0.N3.N6.T62 GetTable()
+        {
+            return N0.N1.N13.T311.Instance;
+        }
+
+        /// <summary>
+        /// Validates state of the object.
+        /// </summary>
+        /// <returns>Description of each error</returns>
+        public override N0.N3.N5.T39 Validate()
+        {
+            // Subject and body are not checked. Only the three address fields are.
+            N0.N3.N5.T47 result = new N0.N3.N5.T47();
+            result.Add(ValidateRecipient(Recipient));
+            result.Add(ValidateRecipientCc(RecipientCc));
+            result.Add(ValidateRecipientBcc(RecipientBcc));
+            return result;
+        }
+
+        /// <summary>
+        /// Validates that all emails in collection are specified correctly.
+        /// </summary>
+        /// <param name="emails">Email adresses</param>
+        /// <returns>Error messages</returns>
+        private N0.N3.N5.T39 ValidateEmailCollection(StringCollection emails)
+        {
+            // This stops at the first invalid address and returns that validator's error. An empty
+            // collection passes.
+            foreach (string email in emails)
+            {
+                N0.N3.N5.T42 validator
+                    = new N0.N3.N5.T42(email);
+                if (!validator.IsValid)
+                {
+                    return validator;
+                }
+            }
+
+            return new N0.N3.N5.T40("");
+        }
+
+        /// <summary>
+        /// Validates parameters of the class against validity of the object.
+        /// </summary>
+        /// <param name="email">Recipient's email adress</param>
+        /// <returns>Description of each error</returns>
+        public N0.N3.N5.T39 ValidateRecipient(string email)
+        {
+            // To needs at least one address after splitting, while Cc and Bcc may be empty.
+            StringCollection addresses = ConvertStringToCollection(email);
+
+            if (addresses.Count == 0)
+            {
+                return new N0.N3.N5.T40("Pole 'Komu' musí být zadáno.");
+            }
+
+            return ValidateEmailCollection(addresses);
+        }
+
+        /// <summary>
+        /// Validates parameters of the class against validity of the object.
+        /// </summary>
+        /// <param name="email">Recipient's email adress (may be empty)</param>
+        /// <returns>Description of each error</returns>
+        public N0.N3.N5.T39 ValidateRecipientCc(string email)
+        {
+            return ValidateEmailCollection(ConvertStringToCollection(email));
+        }
+
+        /// <summary>
+        /// Validates parameters of the class against validity of the object.
+        /// </summary>
+        /// <param name="email">Recipient's email adress (may be empty)</param>
+        /// <returns>Description of each error</returns>
+        public N0.N3.N5.T39 ValidateRecipientBcc(string email)
+        {
+            return ValidateEmailCollection(ConvertStringToCollection(email));
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using N0.N3.N6;
+using N0.N3;
+
+namespace N0.N1.N13
+{
+    /// <summary>
+    /// Table with basic requests data
+    /// </summary>
+    public sealed class T317 : T62
+    {       
+        /// <summary>
+        /// Reuses the column objects of the request table instead of declaring new ones, so this
+        /// view always matches that definition.
+        /// </summary>
+        private T317() : base("hd_request")
+        {
+            Columns.Add(T300.Instance.Columns["id"]);
+            Columns.Add(T300.Instance.Columns["id_project"]);
+            Columns.Add(T300.Instance.Columns["level_estimated_time"]);
+            Columns.Add(T300.Instance.Columns["request_time"]);
+            Columns.Add(T300.Instance.Columns["action_end_time"]);
+            Columns.Add(T300.Instance.Columns["put_off_time"]);
+            Columns.Add(T300.Instance.Columns["service_level_limit"]);
+
+            // The pin column is never selected; it is fetched only to serve as the join key to the
+            // next table.
+            T70 pin = T300.Instance.Columns["pin"];
+
+            Columns.Add(T298.Instance.Columns["name"]);
+
+            // Without this relation the name column would come from a table that is not joined.
+            Relations.Add(new T102(T298.Instance, pin));
+
+            // Ascending by id keeps the result order the same between loads.
+            OrderByColumns.Add(new T73(T300.Instance.Columns["id"], T72.Asc));
+        }
+
+        private static T317 instance = new T317();
+        public static T317 Instance { get { return instance; } }
+    }
+}

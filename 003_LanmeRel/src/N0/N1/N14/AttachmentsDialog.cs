@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+using N0.N1.N12;
+using N0.N3.N9;
+using N0.N3;
+
+using LanmeRel.HelpDesk.Asterisk;
+using LanmeRel.HelpDesk.Resources;
+using LanmeRel.Core.Resources;
+
+namespace N0.N1.N14
+{
+
+    /// <summary>
+    /// Lists request attachments by name, size and date. Files are added from disk and opened
+    /// through the shell.
+    /// </summary>
+    public class AttachmentsDialog : T123<T203, T202>
+    {
+        private System.ComponentModel.IContainer components;
+        public AttachmentsDialog(bool displayOnly, T203 attachments, Guid uid)
+            : base(uid, displayOnly, attachments)
+        {
+            InitializeComponent();
+            IsComposite = true;
+        }
+
+        protected override void DoRefreshContextMenu()
+        {
+            // Edit is always off, so new content reaches an existing attachment only through the
+            // same-name replacement in NewRow.
+            mniEdit.Enabled = false;
+        }
+
+        protected override void DoCreateColumns()
+        {
+            Columns.M325(new T158(CoreTexts.Name, 350));
+            Columns.M325(new T162(CoreTexts.Size, 150, T10.NumericFormat));
+            Columns.M325(new T165(CoreTexts.Date, 250, T8.DayMonthYearHourMinuteFormat));
+        }
+
+        protected override object[] GetValues(T202 businessObject)
+        {
+            // The order must match DoCreateColumns: name, size, date.
+            return new object[] { 
+                            businessObject.Name,
+                            businessObject.Size,
+                            businessObject.CreationTime };
+        }
+
+        protected override void NewRow()
+        {
+            if(DisplayOnly)
+                return;
+
+            OpenFileDialog dlg = new OpenFileDialog();
+            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                FileInfo info = new FileInfo(dlg.FileName);
+                Byte[] content = File.ReadAllBytes(dlg.FileName);
+
+                T202 attachment = new T202(info.Name, info.LastWriteTime, content, BusinessObjects);
+                // Names act as keys. A same-name file updates the existing object in place, and
+                // answering No discards it.
+                if (BusinessObjects.M392(attachment.Name)) // in case file already exists user is asked whether replace or nor.
+                {
+                    if (T169.M335(Texts.FileAlreadyExistsFormat(attachment.Name), MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
+                        T202 existing = BusinessObjects.M393(attachment.Name);
+                        existing.M389(content, info.LastWriteTime);
+                        M193(existing);
+                    }                    
+                }
+                else
+                {
+                    M191(attachment);
+                }
+            }
+
+            dlg.Dispose();
+        }
+
+        protected override void ViewRow()
+        {
+            string path = T11.M20("HELP DESK");
+            // GetFileName drops any directory part of the stored name, and WriteAllBytes
+            // overwrites an earlier copy.
+            string file = Path.Combine(path, Path.GetFileName(SelectedItem.Name));
+            File.WriteAllBytes(file, SelectedItem.Content);
+
+            ProcessStartInfo info = new ProcessStartInfo();
+            // With shell execute, Windows shows its own error when the file cannot be opened.
+            info.ErrorDialog = true;
+            info.FileName = file;
+
+            Process.Start(info);
+        }
+
+        protected override void Dispose( bool disposing )
+        {
+            if( disposing )
+            {
+                if(components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose( disposing );
+        }
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+        #endregion
+    }
+}

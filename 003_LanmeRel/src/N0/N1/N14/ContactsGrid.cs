@@ -1,0 +1,91 @@
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Resources;
+using LanmeRel.Core.Resources;
+using N0.N1.N12;
+using N0.N3;
+using N0.N3.N9;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace N0.N1.N14
+{
+    /// <summary>
+    /// Grid of customer contacts, with a detail form for viewing or editing.
+    /// </summary>
+    public class ContactsGrid : T124<T207, T206>
+    {
+        private System.ComponentModel.IContainer components;
+
+        public ContactsGrid(bool displayOnly, T207 contacts, Guid uid) : base (uid, displayOnly, contacts)
+        {
+            this.InitializeComponent();
+
+            IsComposite = true;
+        }
+
+
+
+        protected override void DoCreateColumns()
+        {
+            // The column order must match the array returned by GetValues.
+            Columns.M325(new T158(CoreTexts.Name1, 350));
+            Columns.M325(new T158(CoreTexts.Description, 350));
+            Columns.M325(new T158(Texts.Phone, 350));
+            Columns.M325(new T158(Texts.Mobile, 350));
+            Columns.M325(new T158(Texts.Fax, 350));
+            Columns.M325(new T158(Texts.Email, 350));
+        }
+
+        protected override object[] GetValues(T206 persistentObject)
+        {
+            return new object[] { 
+            persistentObject.Name, 
+            persistentObject.Description,
+            persistentObject.Phone,
+            persistentObject.Mobile,
+            persistentObject.Fax,
+            persistentObject.Email};
+        }
+
+
+        protected override T138 GetNewForm(T206 persistentObject, bool displayOnly)
+        {
+            T388 form = new T388(persistentObject, displayOnly);
+            return new T138(form);
+        }
+
+
+        /// <summary>
+        /// New contacts are bound to the customer taken from BusinessObjects, so they belong to
+        /// that customer.
+        /// </summary>
+        protected override T206 GetNewBusinessObject()
+        {
+            return new T206(BusinessObjects.Customer);
+        }
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+
+        #endregion
+    }
+}

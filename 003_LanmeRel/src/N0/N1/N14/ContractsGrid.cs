@@ -1,0 +1,116 @@
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Resources;
+using LanmeRel.Core.Resources;
+using N0.N1.N12;
+using N0.N3;
+using N0.N3.N9;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace N0.N1.N14
+{
+    /// <summary>
+    /// Grid of contracts, with a detail form for viewing or editing and creation of new contracts.
+    /// </summary>
+    public class ContractsGrid : T124<T236, T235>
+    {
+        private System.ComponentModel.IContainer components;
+
+        public ContractsGrid(bool displayOnly, T236 agreements, Guid uid) : base (uid, displayOnly, agreements)
+        {
+            this.InitializeComponent();
+        }
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+
+        #endregion
+
+        protected override void DoCreateColumns()
+        {
+            // The column order must match the array returned by GetValues.
+            Columns.M325(new T158(Texts.Pin, 150));
+            Columns.M325(new T158(CoreTexts.Name, 350));
+            Columns.M325(new T158(Texts.Phone, 250));
+            Columns.M325(new T158(Texts.RequiredContact, 250));
+            Columns.M325(new T158(Texts.AgreementGroup, 250));
+            Columns.M325(new T158(Texts.Customer, 350));
+            Columns.M325(new T158(Texts.ProjectManager, 350));
+            Columns.M325(new T158(Texts.AgreementType, 350));
+            Columns.M325(new T165(Texts.ExpireDate, 350, T8.DayMonthYearFormat));
+            Columns.M325(new T158(Texts.ProjectNumber, 350));
+            Columns.M325(new T158(Texts.Email, 250));
+            Columns.M325(new T158(Texts.JobCard, 250));
+            Columns.M325(new T167(Texts.SendNotification, 250));
+        }
+
+        /// <summary>
+        /// Customer and project manager are optional and show as empty text when missing.
+        /// AgreementGroup and AgreementType are read without a check, so every contract must have
+        /// both set.
+        /// </summary>
+        protected override object[] GetValues(T235 persistentObject)
+        {
+            string customerName = "";
+            string projectManagerName = "";
+
+            if (persistentObject.Customer != null)
+            {
+                customerName = persistentObject.Customer.Name;
+            }
+            if (persistentObject.ProjectManager != null)
+            {
+                projectManagerName = persistentObject.ProjectManager.Name;
+            }
+
+            return new Object[] { 
+            persistentObject.Pin, 
+            persistentObject.Name,
+            persistentObject.Phone,
+            persistentObject.RequiredContact,
+            persistentObject.AgreementGroup.Name,
+            customerName,
+            projectManagerName,
+            persistentObject.AgreementType.Name,
+            persistentObject.ExpireDate,
+            persistentObject.ProjectNumber,
+            persistentObject.Email,
+            persistentObject.JobCard,
+            persistentObject.SendNotification};
+        }
+
+
+        protected override T138 GetNewForm(T235 persistentObject, bool displayOnly)
+        {
+            T380 form = new T380(persistentObject, displayOnly);
+            return new T138(form);
+        }
+
+        /// <summary>
+        /// New contracts are bound to the application taken from BusinessObjects.
+        /// </summary>
+        protected override T235 GetNewBusinessObject()
+        {
+            return new T235(BusinessObjects.Application);
+        }
+    }
+}

@@ -1,0 +1,264 @@
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Resources;
+using LanmeRel.Core.Resources;
+using N0.N1.N12;
+using N0.N3;
+using N0.N3.N9;
+using System;
+using System.ComponentModel;
+using System.Text;
+using System.Windows.Forms;
+
+namespace N0.N1.N14
+{
+    /// <summary>
+    /// Grid of delivered messages. Its context menu adds three items: create a support request,
+    /// mark as processed, and reply.
+    /// </summary>
+    public class MessengerGrid : T124<T219, T218>
+    {
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ToolStripMenuItem mniCreateRequest;
+        private System.Windows.Forms.ToolStripMenuItem mniProcess;
+        private System.Windows.Forms.ToolStripMenuItem mniAnswer;
+
+        /// <summary>
+        /// Grid ke správě delivered messages
+        /// </summary>
+        /// <param name="displayOnly">příznak, zda se má grid zobrazit pouze</param>
+        /// <param name="deliveredMessages">kolekce delivered messages</param>
+        /// <param name="uid">identifikátor gridu</param>
+        public MessengerGrid(bool displayOnly, T219 deliveredMessages, Guid uid) : base (uid, displayOnly, deliveredMessages)
+        {
+            this.InitializeComponent();
+
+            hlpProvider.SetHelpKeyword(this, "ApplicationDescription/MessagesGrid.htm");
+
+            // Nová položka Vytvoření požadavku
+            mniCreateRequest = new ToolStripMenuItem();
+            mniCreateRequest.Text = Texts.CreateRequest;
+            // The three added items start disabled. DoRefreshContextMenu enables them from the
+            // current selection.
+            mniCreateRequest.Enabled = false;
+            GridContextMenu.Items.Add(mniCreateRequest);
+            mniCreateRequest.Click += new EventHandler(this.mniCreateRequest_Click);
+
+            // Nová položka Zpracování
+            mniProcess = new ToolStripMenuItem();
+            mniProcess.Text = Texts.MarkAsProcessed;
+            mniProcess.Enabled = false;
+            GridContextMenu.Items.Add(mniProcess);
+            mniProcess.Click += new EventHandler(this.mniProcess_Click);
+
+            // Nová položka Odpovědět
+            mniAnswer = new ToolStripMenuItem();
+            mniAnswer.Text = "Odpovědět";
+            mniAnswer.Enabled = false;
+            GridContextMenu.Items.Add(mniAnswer);
+            mniAnswer.Click += new EventHandler(this.mniAnswer_Click);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+
+
+        #endregion
+
+
+        #region Vytvoření požadavku
+
+        private void mniCreateRequest_Click(object sender, EventArgs e)
+        {
+            // Existuje vazba na požadavek
+            T255 request = new T255(SelectedItem);
+
+            // The message is only marked processed and its row refreshed when the dialog returns
+            // 0. Any other result leaves the message unprocessed, so the item stays available.
+            T382 form = new T382(request, false);
+            var result = T169.M340(form);
+
+            // Uloží se vazba na požadavek
+            if (result == 0)
+            {
+                SelectedItem.M406();
+                this.M193(SelectedItem);
+            }
+        }
+
+
+        #endregion
+
+
+
+
+
+
+        #region Mark as processed
+
+        private void mniProcess_Click(object sender, EventArgs e)
+        {
+            // The row is refreshed after marking so the Processed column and the menu state follow
+            // the change.
+            SelectedItem.M406();
+            this.M193(SelectedItem);            
+        }
+
+
+        #endregion
+
+
+        #region Odpovědět
+
+        private void mniAnswer_Click(object sender, EventArgs e)
+        {
+            Answer(SelectedItem);
+        }
+
+
+
+        /// <summary>
+        /// Static so a reply can be started without a grid instance. Returns null in the demo
+        /// version or when the dialog does not return 0. Otherwise it returns the new message,
+        /// already linked to the delivered one.
+        /// </summary>
+        public static T269 Answer(T218 deliveredMessage)
+        {
+            if (deliveredMessage.Application.M81())
+            {
+                T169.M334("Tato funkce není v demo verzi dostupná.");
+                return null;   
+            }
+
+            T269 message = new T269(deliveredMessage.Application);
+
+            message.DeliveredMessage = deliveredMessage;
+
+            // Keeps the prefix from piling up on repeated replies. The check is case-sensitive, so
+            // "Re: " still gets another "RE: ". Subject must not be null here.
+            if (deliveredMessage.Subject.StartsWith("RE: "))
+            {
+                message.Subject = deliveredMessage.Subject;
+            }
+            else
+            {
+                message.Subject = "RE: " + deliveredMessage.Subject;
+            }
+            
+            // The reply always goes back to the original sender.
+            message.Recipient = deliveredMessage.Sender;
+
+            // Two empty lines come first to leave room for the reply text. They are followed by a
+            // header with the sender, subject and delivery time, a blank line, and the original
+            // body.
+            StringBuilder sb = new StringBuilder();
+            sb.Append("\r\n");
+            sb.Append("\r\n");
+            sb.Append("-----Původní zpráva-----");
+            sb.Append("\r\n");
+            sb.Append("Od: ");
+            sb.Append(deliveredMessage.Sender);
+            sb.Append("\r\n");
+            sb.Append(Texts.Subject);
+            sb.Append(": ");
+            sb.Append(deliveredMessage.Subject);
+            sb.Append("\r\n");
+            sb.Append(CoreTexts.Date);
+            sb.Append(": ");
+            sb.Append(deliveredMessage.DeliveredTime);
+            sb.Append("\r\n");
+            sb.Append("\r\n");
+            sb.Append(deliveredMessage.Body);
+
+            message.Body = sb.ToString();
+
+            T430 newMessage = new T430(message, false);
+            if (T169.M340(newMessage) == 0)
+            {
+                return message;
+            }
+            return null;
+        }
+
+
+        #endregion
+
+
+
+        protected override void DoRefreshContextMenu()
+        {
+            // New messages are never created from this grid, so New stays disabled whatever the
+            // selection.
+            mniNew.Enabled = false;
+            
+            // With no selection, only New is touched. The other items keep their last state.
+            if (SelectedItem != null)
+            {
+                // Vytvoření požadavku
+                mniCreateRequest.Enabled = !SelectedItem.Processed;
+                // Zpracování
+                mniProcess.Enabled = !SelectedItem.Processed;
+                // Odpovědět
+                mniAnswer.Enabled = SelectedItem.MessageType.Type == T266.Email;
+
+                // Smazat
+                if (!SelectedItem.Processed)
+                {
+                    // For processed messages the Delete state set elsewhere is left unchanged.
+                    mniDelete.Enabled = T218.M407(BusinessObjects.Application);
+                }
+            }
+        }
+
+
+        protected override void DoCreateColumns()
+        {
+            Columns.M325(new T160(CoreTexts.Id, 200, T10.NumericFormat));
+            Columns.M325(new T165(Texts.DeliveredTime, 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.M325(new T158(Texts.MessageType, 250));
+            Columns.M325(new T158(Texts.Sender, 250));
+            Columns.M325(new T158(Texts.Subject, 550));
+            Columns.M325(new T167(Texts.Processed, 350));
+        }
+
+
+        /// <summary>
+        /// The order must match the columns added in DoCreateColumns.
+        /// </summary>
+        protected override object[] GetValues(T218 persistentObject)
+        {
+            return new object[] 
+            {
+                persistentObject.Id,
+                persistentObject.DeliveredTime, 
+                persistentObject.MessageType.Name,
+                persistentObject.Sender,
+                persistentObject.Subject,
+                persistentObject.Processed
+            };
+        }
+
+
+        protected override T138 GetNewForm(T218 persistentObject, bool displayOnly)
+        {
+            T434 form = new T434(persistentObject, displayOnly);
+            return new T138(form);
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Resources;
+using LanmeRel.Core.Resources;
+using N0.N1.N12;
+using N0.N3;
+using N0.N3.N9;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace N0.N1.N14
+{
+    /// <summary>
+    /// Grid of sent messages. New messages are opened in the same form that is used for replies.
+    /// </summary>
+    public class MessengerSentGrid : T124<T270, T269>
+    {
+        private System.ComponentModel.IContainer components;
+
+        public MessengerSentGrid(bool displayOnly, T270 sentMessages, Guid uid) : base (uid, displayOnly, sentMessages)
+        {
+            this.InitializeComponent();
+        }
+
+
+        /// <summary>
+        /// In the demo version a notice is shown and the base NewRow is never called, so no message
+        /// or form is created.
+        /// </summary>
+        protected override void NewRow()
+        {
+            if (Application.M81())
+            {
+                T169.M334("Tato funkce není v demo verzi dostupná.");
+                return;
+            }
+
+            base.NewRow ();
+        }
+
+
+        protected override void DoCreateColumns()
+        {
+            // The column order must match GetValues. The three recipient columns hold To, Cc and
+            // Bcc.
+            Columns.M325(new T160(CoreTexts.Id, 200, T10.NumericFormat));
+            Columns.M325(new T165("Čas odeslání", 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.M325(new T158("Komu", 250));
+            Columns.M325(new T158("Kopie", 250));
+            Columns.M325(new T158("Skrytá", 250));
+            Columns.M325(new T158(Texts.Subject, 250));
+        }
+
+
+        protected override object[] GetValues(T269 persistentObject)
+        {
+            return new object[] 
+            {
+                persistentObject.Id,
+                persistentObject.SentTime, 
+                persistentObject.Recipient,
+                persistentObject.RecipientCc,
+                persistentObject.RecipientBcc,
+                persistentObject.Subject
+            };
+        }
+
+
+        protected override T138 GetNewForm(T269 persistentObject, bool displayOnly)
+        {
+            T430 form = new T430(persistentObject, displayOnly);
+            return new T138(form);
+        }
+
+        /// <summary>
+        /// New messages are bound to the application taken from BusinessObjects.
+        /// </summary>
+        protected override T269 GetNewBusinessObject()
+        {
+            return new T269(BusinessObjects.Application);
+        }
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+
+        #endregion
+    }
+}

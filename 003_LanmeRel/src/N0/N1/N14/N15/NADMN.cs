@@ -1,0 +1,802 @@
+using System;
+using System.Windows.Forms;
+
+namespace N0.N1.N14.N15
+{
+    /// <summary>
+    /// Groups administration items under one node. It shows an empty right panel and only serves as
+    /// a parent for its children.
+    /// </summary>
+    public class AdministrationElement : N0.N3.N9.N11.T153
+    {
+        internal AdministrationElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("f9937535-bb31-494a-88a5-d9d88a0daf9c"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Administration; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Administration; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            return new N0.N3.N9.T122();
+        }
+
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+            subElements.Add(new N0.N1.N14.N15.RolesElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.T325(this, Application));
+            // The third child is added only when Application.M81() returns false, so the node has
+            // two or three children depending on that call.
+            if (!Application.M81())
+                subElements.Add(new N0.N1.N14.N15.T401(this, Application));
+        }
+    }
+
+    /// <summary>
+    /// Shows outbound calls in a grid with a navigation panel. It has no children, and Refresh
+    /// reloads nothing.
+    /// </summary>
+    public class OutboundCallsElement : N0.N3.N9.N11.T153
+    {
+        internal OutboundCallsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("a63bb12c-2c1e-43b9-abcb-2e8a7cdc3925"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Outbound; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.OutboundCall; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            N0.N1.N14.N15.T367 requestGrid = new T367(false, new N0.N1.N12.T209(Application), new Guid("a9ce03f8-91eb-4e20-b393-3f0d77240366"));
+            // The navigation is built with T450.Outbound. InboundCallsElement builds the same grid
+            // type with Inbound, so the two nodes differ only in this value and in the grid's
+            // Guid.
+            N0.N1.N14.N15.T366 navigation = new T366((N0.N1.N12.T237)Application, N0.N1.N12.T208.T450.Outbound);
+            N0.N3.N9.T149<N0.N1.N12.T208> panel = new N0.N3.N9.T149<N0.N1.N12.T208>(Application, requestGrid, navigation, FullTitle);
+            return panel;
+        }
+
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+        }
+
+        public override void Refresh()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Lists unclosed requests. It is the only node shown that reports itself as selected.
+    /// </summary>
+    public class UnclosedRequestsElement : N0.N3.N9.N11.T153
+    {
+        internal UnclosedRequestsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("00df800d-a597-44ce-8807-bc21e7acf936"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Unclosed; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.OpenedRequest; }
+        }
+
+        /// <summary>
+        /// This always returns true, so this node is taken as the selected one regardless of user
+        /// interaction.
+        /// </summary>
+        public override bool IsSelected
+        {
+            get { return true; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.T256(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
+            // T436.Unclosed selects which requests the navigation works on. ClosedRequestsElement
+            // uses the same grid with Closed.
+            N0.N1.N14.N15.T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Unclosed, false);
+            N0.N3.N9.T149<N0.N1.N12.T255> panel = new N0.N3.N9.T149<N0.N1.N12.T255>(Application, requestGrid, navigation, FullTitle);
+            return panel;
+        }
+
+        /// <summary>
+        /// Reloads seven data sets on the application in this order. ClosedRequestsElement repeats
+        /// the same sequence, so a change here should be mirrored there.
+        /// </summary>
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M441();
+            ((N0.N1.N12.T237)Application).M438();
+            ((N0.N1.N12.T237)Application).M442();
+            ((N0.N1.N12.T237)Application).M443();
+            ((N0.N1.N12.T237)Application).M440();
+            ((N0.N1.N12.T237)Application).M444();
+            ((N0.N1.N12.T237)Application).M434();
+        }
+    }
+
+    public class ProjectsElement : N0.N3.N9.N11.T153
+    {
+        internal ProjectsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("62408d91-6733-494a-bc3d-3cf0e00955cf"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Projects; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Project; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            N0.N1.N14.N15.T369 requestGrid = new T369(false, new N0.N1.N12.T230(Application), new Guid("c3a66cc8-51ec-4b0d-95d0-79b9c5336b65"));
+            N0.N3.N9.T149<N0.N1.N12.T229> panel = new N0.N3.N9.T149<N0.N1.N12.T229>(Application, requestGrid, new N0.N1.N14.N15.T372((N0.N1.N12.T237)Application), FullTitle);
+            return panel;
+        }
+
+        /// <summary>
+        /// Reloads four data sets on the application. M439 is also the only call made when
+        /// refreshing project groups.
+        /// </summary>
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M439();
+            ((N0.N1.N12.T237)Application).M438();
+            ((N0.N1.N12.T237)Application).M442();
+            ((N0.N1.N12.T237)Application).M443();
+        }
+    }
+
+    public class EmployeesElement : N0.N3.N9.N11.T153
+    {
+        internal EmployeesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("44024e61-9621-4ee1-9c7b-d5dd366e9c85"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Employees; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Employee; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            // The grid is bound to the application's shared Employees collection instead of a new
+            // instance, so it reflects whatever M438 last loaded.
+            N0.N1.N14.N15.T375 requestGrid = new T375(false, ((N0.N1.N12.T237)Application).Employees, new Guid("ea8fb2ff-383e-4a7e-a29e-f67cb2773292"));
+            N0.N3.N9.T149<N0.N1.N12.T200> panel = new N0.N3.N9.T149<N0.N1.N12.T200>(Application, requestGrid, new N0.N1.N14.N15.T414((N0.N1.N12.T237)Application), FullTitle);
+            return panel;
+        }
+
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M438();
+        }
+    }
+
+    /// <summary>
+    /// Shows customer logins. Unlike most nodes, it owns its collection and grid as fields so that
+    /// Refresh can refill them.
+    /// </summary>
+    public class CustomersElement : N0.N3.N9.N11.T153
+    {
+        private N0.N1.N12.T199 logins;
+        private N0.N1.N14.N15.T433 loginCustomerGrid;
+
+        internal CustomersElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("3db747ce-684b-4ed1-8bb9-6de2b3d5b49b"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Customers; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Customer; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            logins = new N0.N1.N12.T199(Application);
+            // The collection is filled before the grid is built on it, so the grid starts with
+            // loaded data.
+            logins.Fill();
+            loginCustomerGrid = new T433(false, logins, new Guid("09bc9623-f699-4a62-8268-f7f0f71ad6ee"));
+            N0.N3.N9.T149<N0.N1.N12.T198> panel = new N0.N3.N9.T149<N0.N1.N12.T198>(Application, loginCustomerGrid, FullTitle);
+            // Rows are created only after the panel has been built around the grid.
+            loginCustomerGrid.CreateRows();
+            return panel;
+        }
+
+        /// <summary>
+        /// Refresh depends on GetRightControl having run first. Before that, logins and
+        /// loginCustomerGrid are null and the last two calls throw.
+        /// </summary>
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M438();
+            ((N0.N1.N12.T237)Application).M443();
+            ((N0.N1.N12.T237)Application).M444();
+
+            // The logins are refilled before the rows are rebuilt. In the other order, the grid
+            // would show the old data.
+            logins.Fill();
+            loginCustomerGrid.CreateRows();
+        }
+    }
+
+    public class SentMessagesElement : N0.N3.N9.N11.T153
+    {
+        /// <summary>
+        /// The Guid is written in brace form here. Guid parses it the same as the hyphen-only form
+        /// used by the other nodes.
+        /// </summary>
+        internal SentMessagesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("{B8106A6F-A2FF-4120-9A8B-2423E0224E6B}"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Sent2; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.SentMessage; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            N0.N1.N14.N15.T411 messageGrid = new T411(false, new N0.N1.N12.T270(Application), new Guid("{AE146CEB-15B1-40aa-BE5A-A1EAC21574EC}"));
+            N0.N3.N9.T149<N0.N1.N12.T269> panel = new N0.N3.N9.T149<N0.N1.N12.T269>(Application, messageGrid, new T389((N0.N1.N12.T237)Application), FullTitle);
+            return panel;
+        }
+
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+        }
+
+        public override void Refresh()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Parent node for message folders. It shows an empty right panel.
+    /// </summary>
+    public class MessagesElement : N0.N3.N9.N11.T153
+    {
+        internal MessagesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("1e541dd2-39b5-4b10-bcc1-8e36d07f52e1"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Messages; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Message; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            return new N0.N3.N9.T122();
+        }
+
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+            subElements.Add(new N0.N1.N14.N15.T361(this, Application));
+            subElements.Add(new N0.N1.N14.N15.SentMessagesElement(this, Application));
+        }
+
+        public override void Refresh()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Top-level requests node. It holds unclosed, closed and one further child and shows no data
+    /// of its own.
+    /// </summary>
+    public class RequestsElement : N0.N3.N9.N11.T153
+    {
+        internal RequestsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("6e781f47-3dd3-4eca-90e8-ba388cfc20dc"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Requests; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Request; }
+        }
+
+        /// <summary>
+        /// Returns true, as CodeListsElement also does. The base type decides what this changes for
+        /// the child nodes.
+        /// </summary>
+        public override bool ExtractSubElements
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            return new N0.N3.N9.T122();
+        }
+
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+            subElements.Add(new N0.N1.N14.N15.UnclosedRequestsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.ClosedRequestsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.T354(this, Application));
+        }
+    }
+
+    /// <summary>
+    /// Parent node for the code lists. The order of the Add calls fixes the order of the child
+    /// nodes.
+    /// </summary>
+    public class CodeListsElement : N0.N3.N9.N11.T153
+    {
+        internal CodeListsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("ee33e2eb-b572-44d9-946c-64554b2827e4"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.CodeLists; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Codelists; }
+        }
+
+        public override bool ExtractSubElements
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            return new N0.N3.N9.T122();
+        }
+
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+            subElements.Add(new N0.N1.N14.N15.LocalitiesElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.T370(this, Application));
+            subElements.Add(new N0.N1.N14.N15.ServiceLevelsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.ProjectGroupsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.T373(this, Application));
+            subElements.Add(new N0.N1.N14.N15.BankHolidaysElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.T383(this, Application));
+            subElements.Add(new N0.N1.N14.N15.T346(this, Application));
+        }
+    }
+
+    public class InboundCallsElement : N0.N3.N9.N11.T153
+    {
+        internal InboundCallsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("7805e0d9-da38-4e43-9b20-87c73ca1a46e"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Inbound; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.InboundCall; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            N0.N1.N14.N15.T367 requestGrid = new T367(false, new N0.N1.N12.T209(Application), new Guid("e03f7d89-7d4d-4729-b625-20a5adeff182"));
+            N0.N1.N14.N15.T366 navigation = new T366((N0.N1.N12.T237)Application, N0.N1.N12.T208.T450.Inbound);
+            N0.N3.N9.T149<N0.N1.N12.T208> panel = new N0.N3.N9.T149<N0.N1.N12.T208>(Application, requestGrid, navigation, FullTitle);
+            return panel;
+        }
+
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+        }
+
+        public override void Refresh()
+        {
+        }
+    }
+
+    /// <summary>
+    /// The tree's root node. It has no parent, which is why null is passed to the base constructor.
+    /// Its empty title means it carries no caption.
+    /// </summary>
+    public class RootElement : N0.N3.N9.N11.T153
+    {
+        public RootElement(N0.N3.N5.T32 application)
+            : base(null, new Guid("9e8b0988-a2f5-408b-a129-6c2456294d79"), application)
+        { }
+
+        public override String Title
+        {
+            get { return ""; }
+        }
+
+        /// <summary>
+        /// This always throws, so the base type must never ask the root for a right panel.
+        /// </summary>
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        /// <summary>
+        /// The order of the Add calls sets the order of the top-level sections.
+        /// </summary>
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+            subElements.Add(new N0.N1.N14.N15.RequestsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.MessagesElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.CallsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.EmployeesElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.T324(this, Application));
+            subElements.Add(new N0.N1.N14.N15.AgreementsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.T394(this, Application));
+            subElements.Add(new N0.N1.N14.N15.ProjectsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.T395(this, Application));
+            subElements.Add(new N0.N1.N14.N15.CodeListsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.AdministrationElement(this, Application));
+        }
+    }
+
+    public class AgreementsElement : N0.N3.N9.N11.T153
+    {
+        internal AgreementsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("8fc39340-dab4-43ae-9a0d-338721f8e401"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Agreements; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Agreement; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            N0.N1.N14.N15.T399 requestGrid = new T399(false, ((N0.N1.N12.T237)Application).Agreements, new Guid("1a19ba02-c2f3-4660-b593-ba4133f97efc"));
+            N0.N3.N9.T149<N0.N1.N12.T235> panel = new N0.N3.N9.T149<N0.N1.N12.T235>(Application, requestGrid, new T334((N0.N1.N12.T237)Application), FullTitle);
+            return panel;
+        }
+
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+        }
+
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M438();
+            ((N0.N1.N12.T237)Application).M437();
+            ((N0.N1.N12.T237)Application).M436();
+            ((N0.N1.N12.T237)Application).M434();
+            ((N0.N1.N12.T237)Application).M442();
+            ((N0.N1.N12.T237)Application).M443();
+        }
+    }
+
+    /// <summary>
+    /// Code list of localities. It keeps its grid in a field so that Refresh can rebuild the rows.
+    /// </summary>
+    public class LocalitiesElement : N0.N3.N9.N11.T153
+    {
+        private N0.N1.N14.N16.T342 localityGrid;
+
+        internal LocalitiesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("291d3345-3485-495f-b2b0-4fd4448a2d18"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Localities; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Locality; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            localityGrid = new N0.N1.N14.N16.T342(false, ((N0.N1.N12.T237)Application).Localities, new Guid("32479ca5-5e6d-41ae-b151-847b41cac053"));
+            N0.N3.N9.T149<N0.N1.N12.T231> panel = new N0.N3.N9.T149<N0.N1.N12.T231>(Application, localityGrid, FullTitle);
+            localityGrid.CreateRows();
+            return panel;
+        }
+
+        /// <summary>
+        /// Refresh throws a null reference if it runs before GetRightControl has assigned
+        /// localityGrid.
+        /// </summary>
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M438();
+
+            // Rebuilds the rows after M438 has reloaded the shared Localities collection that the
+            // grid is bound to.
+            localityGrid.CreateRows();
+        }
+    }
+
+    public class BankHolidaysElement : N0.N3.N9.N11.T153
+    {
+        private N0.N1.N14.N16.T365 bankHolidayGrid;
+
+        internal BankHolidaysElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("8df7cd8b-6f43-4819-b61d-ac3b7e8e0808"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.BankHolidays; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.BankHoliday; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            bankHolidayGrid = new N0.N1.N14.N16.T365(false, ((N0.N1.N12.T237)Application).BankHolidays, new Guid("936764cc-1ade-4a43-8fdd-a4936b8b2e74"));
+            N0.N3.N9.T149<N0.N1.N12.T253> panel = new N0.N3.N9.T149<N0.N1.N12.T253>(Application, bankHolidayGrid, FullTitle);
+            bankHolidayGrid.CreateRows();
+            return panel;
+        }
+
+        /// <summary>
+        /// Like the other code lists, this needs GetRightControl to have run first, or
+        /// bankHolidayGrid is null.
+        /// </summary>
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M435();
+
+            bankHolidayGrid.CreateRows();
+        }
+    }
+
+    public class ServiceLevelsElement : N0.N3.N9.N11.T153
+    {
+        private N0.N1.N14.N16.T428 serviceLevelGrid;
+
+        internal ServiceLevelsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("66222a36-0ffc-4899-bf6c-5ef55ef83397"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.ServiceLevels; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.ServiceLevel; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            serviceLevelGrid = new N0.N1.N14.N16.T428(false, ((N0.N1.N12.T237)Application).ServiceLevels, new Guid("612df85c-9f37-48af-a987-2c4183a198ac"));
+            // Unlike the other code lists, this panel also receives a navigation part and a T340
+            // editor over a new T241, passed true. Refresh reloads data through M436 but does not
+            // rebuild the grid's rows.
+            return new N0.N3.N9.T149<N0.N1.N12.T241>(Application, serviceLevelGrid, new N0.N1.N14.N16.T363((N0.N1.N12.T237)Application), new N0.N1.N14.N16.T340(new N0.N1.N12.T241(Application), true), FullTitle);
+        }
+
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M436();
+        }
+    }
+
+    /// <summary>
+    /// Administration list of roles. The roles collection is created and filled locally, not taken
+    /// from the application.
+    /// </summary>
+    public class RolesElement : N0.N3.N9.N11.T153
+    {
+        private N0.N3.N5.T36 roles;
+        private N0.N3.N9.T357 roleGrid;
+
+        internal RolesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("1c1a58f6-a5ea-46a8-84d9-f1369c40b047"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.Core.Resources.CoreTexts.Roles; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.Core.Resources.CoreIcons.Role; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            roles = new N0.N3.N5.T36(Application);
+            roles.Fill();
+            roleGrid = new N0.N3.N9.T357(false, roles, new Guid("7226a4e8-6833-4778-92c1-96f8da296fd6"));
+            N0.N3.N9.T149<N0.N3.N5.T35> panel = new N0.N3.N9.T149<N0.N3.N5.T35>(Application, roleGrid, FullTitle);
+            roleGrid.CreateRows();
+            return panel;
+        }
+
+        /// <summary>
+        /// Needs GetRightControl to have run first. The data is refilled before the rows are
+        /// rebuilt.
+        /// </summary>
+        public override void Refresh()
+        {
+            roles.Fill();
+
+            roleGrid.CreateRows();
+        }
+    }
+
+    public class ProjectGroupsElement : N0.N3.N9.N11.T153
+    {
+        private N0.N1.N14.N16.T341 projectGroupGrid;
+
+        internal ProjectGroupsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("2184590b-1d5a-4566-8d80-7f4abd74b519"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.ProjectGroups; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.ProjectGroup; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            projectGroupGrid = new N0.N1.N14.N16.T341(false, ((N0.N1.N12.T237)Application).ProjectGroups, new Guid("c988a1ad-aff8-4df0-93e6-44dce5826033"));
+            N0.N3.N9.T149<N0.N1.N12.T221> panel = new N0.N3.N9.T149<N0.N1.N12.T221>(Application, projectGroupGrid, FullTitle);
+            projectGroupGrid.CreateRows();
+            return panel;
+        }
+
+        /// <summary>
+        /// Needs GetRightControl to have run first. It reloads through M439 before rebuilding the
+        /// rows.
+        /// </summary>
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M439();
+
+            projectGroupGrid.CreateRows();
+        }
+    }
+
+    /// <summary>
+    /// Parent node for the inbound and outbound call lists. It shows an empty right panel.
+    /// </summary>
+    public class CallsElement : N0.N3.N9.N11.T153
+    {
+        internal CallsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("02b2c33a-c766-4338-b4d4-bc4da450ac71"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Calls; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.Call; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            return new N0.N3.N9.T122();
+        }
+
+        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        {
+            subElements.Add(new N0.N1.N14.N15.InboundCallsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.OutboundCallsElement(this, Application));
+        }
+
+        public override void Refresh()
+        {
+        }
+    }
+
+    public class ClosedRequestsElement : N0.N3.N9.N11.T153
+    {
+        internal ClosedRequestsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+            : base(parent, new Guid("08108365-4f5c-40d7-ba4b-e4d8337c28e5"), application)
+        { }
+
+        public override String Title
+        {
+            get { return LanmeRel.HelpDesk.Resources.Texts.Closed; }
+        }
+
+        public override System.Drawing.Icon Icon
+        {
+            get { return LanmeRel.HelpDesk.Resources.Icons.ClosedRequest; }
+        }
+
+        protected override N0.N3.N9.T122 GetRightControl()
+        {
+            N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.T256(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
+            N0.N1.N14.N15.T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Closed, false);
+            N0.N3.N9.T149<N0.N1.N12.T255> panel = new N0.N3.N9.T149<N0.N1.N12.T255>(Application, requestGrid, navigation, FullTitle);
+            return panel;
+        }
+
+        /// <summary>
+        /// Uses the same reload sequence as UnclosedRequestsElement, because both show the same
+        /// grid type.
+        /// </summary>
+        public override void Refresh()
+        {
+            ((N0.N1.N12.T237)Application).M441();
+            ((N0.N1.N12.T237)Application).M438();
+            ((N0.N1.N12.T237)Application).M442();
+            ((N0.N1.N12.T237)Application).M443();
+            ((N0.N1.N12.T237)Application).M440();
+            ((N0.N1.N12.T237)Application).M444();
+            ((N0.N1.N12.T237)Application).M434();
+        }
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Resources;
+using N0.N1.N12;
+using N0.N3.N9;
+
+namespace N0.N1.N14.N16
+{
+    /// <summary>
+    /// Tab listing agreement groups, one row per group showing its name and chief.
+    /// </summary>
+    public class AgreementGroupsTab : T124<T285, T284>
+    {
+        private System.ComponentModel.IContainer components;
+
+        public AgreementGroupsTab(bool displayOnly, T285 agreementGroups, Guid uid) : base(uid, displayOnly, agreementGroups) 
+        {
+			InitializeComponent();
+		}
+
+        protected override void DoCreateColumns() 
+        {
+            Columns.M325(new T158(CoreTexts.Name, 150));
+            Columns.M325(new T158(Texts.GroupChief, 150));
+        }
+
+        protected override object[] GetValues(T284 persistentObject) 
+        {
+            // A group without a chief shows an empty cell instead of failing on the null Chief.
+            string chief = "";
+            if (persistentObject.Chief != null) 
+            {
+                chief = persistentObject.Chief.Name;
+            }
+            // Values follow the column order set in DoCreateColumns: name, then chief.
+            return new object[] {persistentObject.Name, chief};
+        }
+
+        protected override T138 GetNewForm(T284 persistentObject, bool displayOnly) 
+        {
+            T379 detailForm = new T379(persistentObject, displayOnly);
+            return new T138(detailForm);
+        }
+
+        protected override T284 GetNewBusinessObject() 
+        {
+            return new T284(BusinessObjects.Application);
+        }
+
+        #region Component Designer generated code
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() 
+        {
+            components = new System.ComponentModel.Container();
+        }
+        #endregion
+
+
+        /// <summary>
+        /// The container is released only on explicit disposal, and base.Dispose runs either way.
+        /// </summary>
+        protected override void Dispose( bool disposing ) 
+        {
+            if( disposing && components != null )
+            {
+                components.Dispose();
+            }
+            base.Dispose( disposing );
+        }
+
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Resources;
+using N0.N1.N12;
+using N0.N3.N9;
+
+namespace N0.N1.N14.N16
+{
+    /// <summary>
+    /// Tab listing business relations with their system and agreement-type flags.
+    /// </summary>
+    public class BusinessRelationsTab : T124<T248,T247>
+    {
+        private System.ComponentModel.IContainer components;
+
+        public BusinessRelationsTab(bool displayOnly, T248 businessRelations, Guid uid) : base(uid, displayOnly, businessRelations) 
+        {
+			InitializeComponent();
+		}
+
+        /// <summary>
+        /// The container is released only on explicit disposal, and base.Dispose runs either way.
+        /// </summary>
+        protected override void Dispose( bool disposing ) 
+        {
+            if( disposing && components != null )
+            {
+                components.Dispose();
+            }
+            base.Dispose( disposing );
+        }
+
+        #region Component Designer generated code
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() 
+        {
+            components = new System.ComponentModel.Container();
+        }
+        #endregion
+
+        protected override void DoCreateColumns() 
+        {
+            // GetValues returns one value per column, in this same order.
+            Columns.M325(new T158(CoreTexts.Name, 350));
+            Columns.M325(new T167(CoreTexts.IsSystem, 90));
+            Columns.M325(new T167(Texts.AgreementType, 90));
+        }
+
+        protected override object[] GetValues(T247 persistentObject) 
+        {
+            // Keep the order name, IsSystem, IsAgreementType so each value lands under its column.
+            return new object[] {persistentObject.Name, persistentObject.IsSystem, persistentObject.IsAgreementType};
+        }
+
+        protected override T138 GetNewForm(T247 persistentObject, bool displayOnly) 
+        {
+            T377 detailForm = new T377(persistentObject, displayOnly);
+            return new T138(detailForm);
+        }
+
+        protected override T247 GetNewBusinessObject() 
+        {
+            return new T247(BusinessObjects.Application);
+        }
+
+
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Resources;
+using N0.N1.N12;
+using N0.N3;
+using N0.N3.N9;
+
+namespace N0.N1.N14.N16
+{
+    /// <summary>
+    /// Tab listing service levels by name, priority and type.
+    /// </summary>
+    public class ServiceLevelsTab : T124<T242, T241>
+    {
+        private System.ComponentModel.IContainer components;
+
+        public ServiceLevelsTab(bool displayOnly, T242 serviceLevels, Guid uid) : base(uid, displayOnly, serviceLevels) 
+        {
+			InitializeComponent();
+		}
+
+        protected override void DoCreateColumns() 
+        {
+            // Name and priority both sort ascending, with 1 given here and 0 for priority.
+            Columns.M325(new T158(CoreTexts.Name, 30, SortOrder.Ascending, 1));
+            Columns.M325(new T161(Texts.Priority, 20, SortOrder.Ascending, 0, T10.NumericFormat));
+            Columns.M325(new T158(CoreTexts.Type, 60));
+        }
+
+        protected override object[] GetValues(T241 persistentObject) 
+        {
+            // LevelType goes to the Priority column as a short, formatted with NumericFormat. The
+            // Type column gets LevelTypeObject's UniqueText. Keep this order in step with
+            // DoCreateColumns.
+            return new object[] {persistentObject.Name, (short)persistentObject.LevelType,
+                                 persistentObject.LevelTypeObject.UniqueText};
+        }
+
+        protected override T138 GetNewForm(T241 persistentObject, bool displayOnly) 
+        {
+            T340 detailForm = new T340(persistentObject, displayOnly);
+            return new T138(detailForm);
+        }
+
+        protected override T241 GetNewBusinessObject() 
+        {
+            return new T241(BusinessObjects.Application);
+        }
+
+        #region Component Designer generated code
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() 
+        {
+            components = new System.ComponentModel.Container();
+        }
+        #endregion
+
+
+        /// <summary>
+        /// The container is released only on explicit disposal, and base.Dispose runs either way.
+        /// </summary>
+        protected override void Dispose( bool disposing ) 
+        {
+            if( disposing && components != null )
+            {
+                components.Dispose();
+            }
+            base.Dispose( disposing );
+        }
+
+
+    }
+}

@@ -1,0 +1,152 @@
+namespace N0.N1.N14
+{
+	using System;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+
+	using N0.N0;
+	using N0.N1;
+	using N0.N1.N12;
+	using N0.N3;
+	using N0.N3.N5;
+	using N0.N3.N7;
+	using N0.N3.N9;
+	using N0.N3.N10.T68;
+
+	using LanmeRel.Core.Data.UI.WinForms;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	/// <summary>
+	/// Contacts on one agreement; new rows are picked from the customer's contacts not yet on it.
+	/// </summary>
+	public class T368 : T124<T190, T189>
+	{
+		private System.ComponentModel.IContainer components;
+
+		private T190 agreementContacts;
+		
+		private T238 customer;
+
+		public T368(bool displayOnly, T190 agreementContacts, Guid uid) : base(uid, displayOnly, agreementContacts, T144.SelectMode)
+		{
+			InitializeComponent();
+			this.agreementContacts = agreementContacts;
+		}
+
+		internal T238 Customer
+		{
+			get { return customer; }
+			set 
+			{
+				// New stays off until a customer is set, because the pick list is built from that
+				// customer's contacts.
+				customer = value;
+				mniNew.Enabled = (customer != null);
+			}
+		}
+
+		protected override void DoCreateColumns()
+		{
+			Columns.Add(new T158(CoreTexts.Name1));
+			Columns.Add(new T158(CoreTexts.Description));
+			Columns.Add(new T158(Texts.Phone));
+			Columns.Add(new T158(Texts.Mobile));
+			Columns.Add(new T158(Texts.Fax));
+			Columns.Add(new T158(Texts.Email));
+		}
+		
+		protected override object[] GetValues(T189 persistentObject)
+		{
+			return new object[] { persistentObject.CustomerContact.Name, 
+									persistentObject.CustomerContact.Description, 
+									persistentObject.CustomerContact.Phone,
+									persistentObject.CustomerContact.Mobile,
+									persistentObject.CustomerContact.Fax,
+									persistentObject.CustomerContact.Email };
+		}
+
+		protected override void NewRow()
+		{
+			// The list passed here holds the contacts still available to add, not those already on
+			// the agreement.
+			T400 customerContactsForm = new T400(true, GetToBeExcludedContacts(), new Guid("7e38303a-cd02-4409-bb70-d91d345c8a7c"));
+			customerContactsForm.MultiSelect = true;
+			customerContactsForm.CreateRows();
+
+			T149<T206> customerContactsDialog = new T149<T206>(BusinessObjects.Application, new Guid("466ea9e8-ca5d-42ae-bdb7-65ea252416f6"), customerContactsForm);
+			if (T169.ShowForm(customerContactsDialog) == DialogResult.OK)
+			{
+				T207 selectedCustomerContacts = customerContactsForm.SelectedItems;
+				if (selectedCustomerContacts != null)
+				{
+					foreach (T206 selectedCustomerContact in selectedCustomerContacts)
+					{
+						// Each picked contact becomes a new agreement contact tied to the current
+						// agreement.
+						T189 contact = new T189(BusinessObjects.Agreement, selectedCustomerContact);
+						AddToGrid(contact);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Returns the customer's contacts that no agreement row refers to, matched by Id. Rows
+		/// marked for delete don't count, so a removed contact can be picked again. Customer must
+		/// not be null.
+		/// </summary>
+		private T207 GetToBeExcludedContacts()
+		{
+			T207 toBeExcludedContacts = new T207(customer);
+
+			bool excludeContact;
+			foreach (T206 contact in customer.Contacts)
+			{
+				excludeContact = false;
+
+				foreach (T189 agreementContact in BusinessObjects)
+				{
+					if (contact.Id == agreementContact.CustomerContact.Id && !agreementContact.IsForDelete)
+					{
+						excludeContact = true;
+						break;
+					}
+				}
+				
+				if (!excludeContact)
+				{
+					toBeExcludedContacts.Add(contact);
+				}
+			}
+
+			return toBeExcludedContacts;
+		}
+
+		protected override void DoRefreshContextMenu()
+		{
+			// Reapplies the Customer setter's rule whenever the menu refreshes.
+			mniNew.Enabled = (customer != null);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if(disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+		}
+		#endregion
+	}
+}

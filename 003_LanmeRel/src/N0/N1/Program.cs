@@ -1,0 +1,67 @@
+using System;
+using System.Windows.Forms;
+using System.Configuration;
+using System.Threading;
+using System.Globalization;
+using N0.N3.N9;
+
+namespace N0.N1
+{
+  internal static class Program
+  {
+    private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+    {
+      // T81 and T82 are shown as plain messages. Any other exception gets the detailed dialog.
+      if (e.Exception is N0.N3.N6.T81 || e.Exception is N0.N3.N6.T82)
+      {
+        T169.M336(e.Exception.Message, MessageBoxButtons.OK);
+      }
+      else
+      {
+        ThreadExceptionDialog dlg = new ThreadExceptionDialog(e.Exception);
+        dlg.ShowDialog();
+        dlg.Dispose();
+      }
+    }
+
+    [STAThread]
+    private static void Main(string[] args)
+    {
+      Application.EnableVisualStyles();
+      Application.SetCompatibleTextRenderingDefault(false);
+
+      string culture = ConfigurationManager.AppSettings["Culture"];
+      // The Culture setting is required, because a null name makes CultureInfo throw. Only the UI
+      // culture is changed here.
+      CultureInfo ci = new CultureInfo(culture);
+      Thread.CurrentThread.CurrentUICulture = ci;
+
+      string loginName = "";
+      if (args.Length > 0)
+      {
+        // An optional first argument prefills the login name.
+        loginName = args[0];
+      }
+
+      T2 logonForm = new T2(loginName);
+
+      logonForm.ShowDialog();
+
+      T172 state = logonForm.State;
+      // Read before Dispose, because the application object outlives the logon form.
+      N0.N1.N12.T237 application = (N0.N1.N12.T237) logonForm.Application;
+      logonForm.Dispose();
+      if (state == T172.Ok)
+      {
+        // The licence must be loaded before its owner and key are read for the splash screen.
+        N0.N3.N6.N7.T110.Instance.M151(application.ApplicationServer.License);
+        string licensedTo = N0.N3.N6.N7.T110.Instance.M156();
+        string licenseKey = N0.N3.N6.N7.T110.Instance.M157();
+
+        // The splash appears before T0 is built. T0's Shown handler closes it.
+        T1.M11( licensedTo, licenseKey);
+        Application.Run(new T0(application));
+      }
+    }
+  }
+}

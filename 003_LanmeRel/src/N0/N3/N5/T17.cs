@@ -1,0 +1,47 @@
+using System;
+
+namespace N0.N3.N5
+{
+  /// <summary>
+  /// Třída obsahující čtyři atributy pro personalizaci uživatelského hlášení o systémové chybě.
+  /// </summary>
+  public class T17
+  {
+    private Guid uidObject;
+    private string objectName;
+    private string actionName;
+    private int actionId;
+
+    /// <summary>
+    /// The UID and display name are resolved once, here. A class without T15 gives Guid.Empty and
+    /// an empty name.
+    /// </summary>
+    public T17(T32 application, Type classType, string actionName, int actionId )
+    {
+      this.uidObject = T16.M32(classType, application);
+      this.objectName = T16.M31(classType, application);
+      this.actionName = actionName;
+      this.actionId = actionId;
+    }
+
+    public Guid UidObject
+    {
+      get { return this.uidObject; }
+    }
+
+    public string ObjectName
+    {
+      get { return this.objectName; }
+    }
+
+    public string ActionName
+    {
+      get { return this.actionName; }
+    }
+
+    public int ActionId
+    {
+      get { return this.actionId; }
+    }
+  }
+}

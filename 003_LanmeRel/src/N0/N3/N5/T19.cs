@@ -1,0 +1,547 @@
+using System;
+
+using N0.N3.N6;
+
+using Cor = LanmeRel.Core.Resources;
+
+namespace N0.N3.N5
+{
+  /// <summary>
+  /// Abstraktní třída pro persistenci dat, která řeší napojení na databázovou tabulku.
+  /// </summary>
+  public abstract class T19 : T18
+  {
+    # region Variables
+    ///<summary>
+    ///Objekt zpracovávající data jako jeden záznam z databázové tabulky.
+    ///</summary> 
+    private T66 daRow;    
+    # endregion
+    /// <summary>
+    /// GetTable is called from the constructors, before a derived constructor body runs, so
+    /// overrides must not rely on derived fields.
+    /// </summary>
+    protected abstract T62 GetTable();
+
+    # region Constructors
+    ///<summary>
+    ///Konstruktor.
+    ///</summary>
+    ///<param name="application">Reference na aplikaci.</param>
+    protected T19(T32 application) : base(application)
+    {
+      // A new row starts with a null key, so Id reports null until the row is inserted.
+      daRow = GetTable().M91();
+      daRow.PrimaryKey.Value = null;
+    }
+
+
+    ///<summary>
+    ///Konstruktor.
+    ///</summary>
+    ///<param name="application">Reference na aplikaci.</param>
+    ///<param name="row">Identifikátor záznamu, pomocí kterého se inicializují hodnoty value all sloupců.
+    ///</param>
+    protected T19(T32 application, T66 row) : base(application)
+    {
+      this.daRow = row;
+    }
+
+
+    ///<summary>
+    ///Konstruktor.
+    ///</summary>
+    ///<param name="application">Reference na aplikaci.</param>
+    ///<param name="id">Identifikátor záznamu, pomocí kterého se inicializují hodnoty value all sloupců.
+    ///</param>
+    protected T19(T32 application, int id) : base(application)
+    {
+      daRow = GetTable().M93(application.DataFactory, id);
+
+      // Thrown when no row with this id was found.
+      if (daRow == null) throw new ArgumentException("id");
+    }
+    # endregion
+
+    # region Properties
+    ///<summary>
+    ///Property vracející identifikátor z databázové tabulky.
+    ///</summary>
+    public int? Id
+    {
+      get
+      {
+        // Id is null when there is no key column or no key value. Otherwise the value must be a
+        // boxed int.
+        if (daRow.PrimaryKey == null) return null;
+        object o = daRow.PrimaryKey.Value;
+        if (o == null) return null;
+        return (int)o;
+      }
+    }
+
+    ///<summary>
+    ///Property vrací stav záznamu.
+    ///</summary>
+    public T65 State
+    {
+      get { return daRow.State; }
+    }
+
+    protected string ClassName
+    {
+      get { return T16.M31(this.GetType(), this.Application); }
+    }
+    #endregion
+
+    public abstract T39 Validate();
+
+    public override void Save()
+    {
+      // Objects marked for deletion are skipped without error.
+      if (IsForDelete) return;
+
+      // Unchanged rows skip validation but still run SaveOthers between M116 and M118.
+      if (State != T65.NotModifiedRow)
+      {
+        T39 valResult = Validate();
+        if (!valResult.IsValid)
+          throw new Exception(valResult.Text);
+      }
+
+      try
+      {
+        // Every failure after this point reaches M119, and the inner catches call it before
+        // rethrowing. M119 therefore runs twice on those paths.
+        Application.DataFactory.M116();
+
+        if (State == T65.AddedRow)
+        {
+          try
+          {
+            M36();
+          }
+          catch (T80 e)
+          {
+            Application.DataFactory.M119();
+
+            // No Refresh here, because an added row has nothing stored to restore from.
+            throw new T80("ReferenceConstraint - insert", e);
+          }
+          catch (T84 e)
+          {
+            Application.DataFactory.M119();
+
+            throw new T84(Cor.CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(this.ClassName, this.UniqueText), e);
+          }
+        }
+        else if (State == T65.ModifiedRow)
+        {
+          try
+          {
+            M37();
+          }
+          catch (T83 e)
+          {
+            Application.DataFactory.M119();
+
+            throw new T83(Cor.CoreTexts.RowNotFoundFormat(this.ClassName, this.UniqueText), e);
+          }
+          catch (T80 e)
+          {
+            Application.DataFactory.M119();
+            // A failed update reloads the stored values, so the object loses its unsaved edits.
+            Refresh();
+
+            throw new T80("ReferenceConstraint - update", e);
+          }
+          catch (T84 e)
+          {
+            Application.DataFactory.M119();
+            Refresh();
+
+            throw new T84(Cor.CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(this.ClassName, this.UniqueText), e);
+          }
+        }
+
+        // SaveOthers runs before M118. If it fails, the outer catch calls M119 for the row write
+        // too.
+        SaveOthers();
+
+        Application.DataFactory.M118();
+      }
+      catch
+      {
+        Application.DataFactory.M119();
+        // Added rows are not refreshed, because they were never stored.
+        if (State == T65.ModifiedRow || State == T65.NotModifiedRow)
+          Refresh();
+
+        throw;
+      }
+    }
+
+    protected virtual void SaveOthers()
+    {
+    }
+
+    protected void M36()
+    {
+      if (Application.M81())
+        this.GetTable().InsertDemo(Application.DataFactory, daRow);
+      else
+        this.GetTable().Insert(Application.DataFactory, daRow);
+    }
+
+    protected void M37()
+    {
+      this.GetTable().Update(Application.DataFactory, daRow);
+    }
+
+    public override void Delete()
+    {
+      // Rows that are new, already deleted or without an Id are skipped.
+      if (State == T65.AddedRow || State == T65.DeletedRow)
+        return;
+      if (!this.Id.HasValue)
+        return;
+
+      try
+      {
+        Application.DataFactory.M116();
+
+        // Dependent data is handled before this row is deleted.
+        DeleteOthers();
+
+        GetTable().Delete(Application.DataFactory, daRow);
+
+        Application.DataFactory.M118();
+      }
+      catch (T80 e)
+      {
+        Application.DataFactory.M119();
+
+        // A reference error on delete is rewrapped with a message naming the class and its unique
+        // text.
+        throw new T80(Cor.CoreTexts.ReferenceConstraintExceptionFormat(this.ClassName, this.UniqueText) + " " + Cor.CoreTexts.RecordCannotBeDeleted, e);
+      }
+      catch
+      {
+        Application.DataFactory.M119();
+
+        throw;
+      }
+    }
+
+    protected virtual void DeleteOthers()
+    {
+    }
+
+    # region Methods for restore data.
+    public virtual void Refresh()
+    {
+      // Refresh does nothing without an Id.
+      if (!this.Id.HasValue)
+        return;
+
+      GetTable().Restore(Application.DataFactory, daRow);
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako číslo int.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected int M38(string columnName)
+    {
+      // Only DBNull maps to 0. The cast unboxes, so the column must hold exactly int; a long value
+      // throws InvalidCastException.
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return 0;
+      else
+        return (int)result;
+    }
+
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako číslo int.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <param name="tableName">Jméno tabulky, ve které se nachází sloupec.</param>
+    /// <returns></returns>
+    protected int M39(string columnName, string tableName)
+    {
+      object result = this.daRow.M101(tableName, columnName).Value;
+      if (result == DBNull.Value)
+        return 0;
+      else
+        return (int)result;
+    }
+
+    /// <summary>
+    /// Metoda získá hodnotu v databázi jako nullable int.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected int? M40(string columnName)
+    {
+      return M41(columnName, GetTable().Name);
+    }
+
+    /// <summary>
+    /// Metoda získá hodnotu v databázi jako nullable int.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <param name="tableName">Jméno tabulky, ve které se nachází sloupec.</param>
+    /// <returns></returns>
+    protected int? M41(string columnName, string tableName)
+    {
+      // Same as M39, but DBNull becomes null instead of 0.
+      object result = this.daRow.M101(tableName, columnName).Value;
+      if (result == DBNull.Value)
+        return null;
+      else
+        return (int)result;
+    }
+
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako nullable short.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected short? M42(string columnName)
+    {
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return null;
+      else
+        return (short)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako nullable double.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected double? M43(string columnName)
+    {
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return null;
+      else
+        return (double)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako short.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected short M44(string columnName)
+    {
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return 0;
+      else
+        return (short)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako byte.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected byte M45(string columnName)
+    {
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return 0;
+      else
+        return (byte)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako decimal.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected decimal M46(string columnName)
+    {
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return 0;
+      else
+        return (decimal)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako float.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected float M47(string columnName)
+    {
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return 0;
+      else
+        return (float)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako string.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected string M48(string columnName)
+    {
+      return M49(columnName, GetTable().Name);
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako string.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <param name="tableName">Jméno tabulky, ve které se nachází sloupec.</param>
+    /// <returns></returns>
+    protected string M49(string columnName, string tableName)
+    {
+      object result = this.daRow.M101(tableName, columnName).Value;
+      if (result == DBNull.Value)
+        return "";
+      else
+        return result.ToString();
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako DateTime.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected DateTime M50(string columnName)
+    {
+      // DBNull gives DateTime.MinValue (0001-01-01), which cannot be told apart from a stored
+      // minimum date.
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return new DateTime();
+      else
+        return (DateTime)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako nullable DateTime.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected DateTime? M51(string columnName)
+    {
+      return M52(columnName, GetTable().Name);
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako nullable DateTime.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <param name="tableName">Jméno tabulky, ve které se nachází sloupec.</param>
+    /// <returns></returns>
+    protected DateTime? M52(string columnName, string tableName)
+    {
+      object result = this.daRow.M101(tableName, columnName).Value;
+      if (result == DBNull.Value)
+        return null;
+      else
+        return (DateTime)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako bool.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected bool M53(string columnName)
+    {
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return false;
+      else
+        return (bool)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu sloupce a vrací výsledek jako Guid.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <returns></returns>
+    protected Guid M54(string columnName)
+    {
+      // DBNull gives Guid.Empty.
+      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (result == DBNull.Value)
+        return new Guid();
+      else
+        return (Guid)result;
+    }
+
+    /// <summary>
+    /// Metoda získá z databáze hodnotu číselníku v příslušném sloupci a vrací na jeho místo 
+    /// odkaz.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <param name="persistentObjects">Odkaz na třídu s patřičným persistentním vrstvou.</param>
+    /// <returns></returns>
+    protected T M55<T>(string columnName, T22<T> persistentObjects) where T : T19
+    {
+      // A non-null value must be a boxed int id, which persistentObjects.M68 resolves to an
+      // object.
+      object valueForId = this.daRow.M101(GetTable().Name, columnName).Value;
+      if (valueForId == DBNull.Value)
+        return null;
+      else
+        return persistentObjects.M68((int)valueForId);
+    }
+
+    /// <summary>
+    /// Metoda nastaví hodnotu value na zvolený sloupec.
+    /// </summary>
+    /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
+    /// <param name="value">Hodnota, kterou chceme nastavit.</param>
+    protected void M56(string columnName, object value)
+    {
+      // A null value is stored as DBNull, which the getters map back to null or to their default.
+      if (value == null)
+        this.daRow.M101(GetTable().Name, columnName).Value = DBNull.Value;
+      else
+        this.daRow.M101(GetTable().Name, columnName).Value = value;
+    }
+
+    /// <summary>
+    /// Metoda nastaví hodnotu value na zvolený sloupec.
+    /// </summary>
+    /// <param name="columnName">Jméno číselníkového sloupce, jehož hodnota bude vrácena.</param>
+    /// <param name="value">Hodnota, kterou chceme nastavit.</param>
+    protected void M57(string columnName, T19 value)
+    {
+      if (value == null)
+        this.daRow.M101(GetTable().Name, columnName).Value = DBNull.Value;
+      else
+        this.daRow.M101(GetTable().Name, columnName).Value = value.Id;
+    }
+    # endregion
+
+    /// <summary>
+    /// Creates a new T19 instance that is a copy of the current instance.
+    /// </summary>
+    /// <returns></returns>
+    public override T18 Clone()
+    {
+      T19 persistentObject = (T19)this.MemberwiseClone();
+      // The clone gets its own copy of the row, so edits to it do not change the original's row.
+      // All other fields are shared.
+      persistentObject.daRow = this.daRow.M102();
+      return persistentObject;
+    }
+  }
+}

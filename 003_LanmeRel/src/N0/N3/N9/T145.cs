@@ -1,0 +1,138 @@
+using System;
+using System.Windows.Forms;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.Resources;
+using LanmeRel.Core.Utility;
+using LanmeRel.HelpDesk.Resources;
+using LanmeRel.HelpDesk.Core.Utility;
+using System.ComponentModel;
+namespace N0.N3.N9
+{
+	public class T145 : T130
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private IContainer components = null;
+		
+		#region Constructor
+
+		public T145()
+		{
+			InitializeComponent();
+		}
+
+		#endregion
+
+		#region Component Designer generated code
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+		}
+
+		#endregion
+
+		#region Override Setting
+
+		public override string Text
+		{
+			get
+			{
+				return base.Text;
+			}
+			set
+			{
+				base.Text = value;
+				// Every assignment to Text is normalised at once, so reading Text back may return
+				// a different string or an empty one.
+				SetTextAndValue();
+			}
+		}
+
+		[DefaultValue(10)]
+		public new int MaxLength
+		{
+			get
+			{	
+				return base.MaxLength;
+			}
+			set
+			{
+				// MaxLength is pinned to 10, the length of dd.MM.yyyy; any other value is ignored.
+				if (value != 10)
+					base.MaxLength = 10;
+			}
+		}
+
+		#endregion
+
+		#region Overriden Help
+
+		protected override void SetTextAndValue()
+		{
+			fValue = null;
+
+			// Short digit input is expanded by length, e.g. "5" becomes "5.3" in March, "0503"
+			// becomes "05.03", and "05032024" becomes "05.03.2024".
+			switch (base.Text.Length)
+			{
+				case 1:
+					// Only day and month are given here, so the year comes from TryParse's
+					// default.
+					base.Text +=  "." + DateTime.Today.Month ;
+					break;
+				case 2:
+					base.Text +=  "." + DateTime.Today.Month;
+					break;
+				case 4:
+					base.Text = base.Text.Substring(0, 2) + "." + base.Text.Substring(2, 2);
+					break;
+				case 6:
+					base.Text = base.Text.Substring(0, 2) + "." + base.Text.Substring(2, 2) + "." + base.Text.Substring(4, 2);
+					break;
+				case 8:
+					base.Text = base.Text.Substring(0, 2) + "." + base.Text.Substring(2, 2) + "." + base.Text.Substring(4, 4);
+					break;
+			}
+
+			DateTime date;
+
+			// Unparsable or out-of-range text is cleared and the value stays null.
+			if (!DateTime.TryParse(base.Text, out date))
+			{
+				base.Text = "";
+				return;
+			}
+
+			if (date < T11.MinDateTime || date > T11.MaxDateTime)
+			{
+				base.Text = "";
+				return;
+			}
+
+			fValue = date;
+			base.Text = fValue.Value.ToString(T11.M17(T8.DayMonthYearFormat));
+
+		}
+
+		#endregion
+	}
+}

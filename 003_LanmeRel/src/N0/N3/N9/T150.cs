@@ -1,0 +1,99 @@
+namespace N0.N3.N9
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using N0.N3.N5;
+    using N0.N3.N6;
+
+    /// <summary>
+    /// Base for filter panels: subclasses override whichever of the three filter kinds they
+    /// produce; the defaults return null, meaning no filter of that kind.
+    /// </summary>
+    public class T150<T> : System.Windows.Forms.UserControl where T: T18
+    {
+        // Fields
+        private IContainer components;
+        private T32 application;
+
+        // Constructors
+        public T150(T32 application)
+        {
+            this.InitializeComponent();
+            this.application = application;
+        }
+
+        // Methods
+        protected override void Dispose(bool disposing)
+        {
+            if ((disposing && (this.components != null)))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            base.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "FilterControl";
+            base.Size = new System.Drawing.Size(0x2e9, 0xc0);
+            base.Load += new System.EventHandler(this.FilterControl_Load);
+            base.ResumeLayout(false);
+        }
+
+        // Properties
+        public T32 Application
+        {
+            get
+            {
+                return this.application;
+            }
+        }
+
+        public virtual T91 DataFilter
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        public virtual T55<T> BusinessFilter
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        public virtual T54<T> CustomFilter
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Subclasses reset their inputs here; the base has nothing to clear.
+        /// </summary>
+        public virtual void Clear()
+        {
+        }
+
+        /// <summary>
+        /// Called on Load, after the constructor, so overrides can apply localized texts once child
+        /// controls exist.
+        /// </summary>
+        protected virtual void UseResources()
+        {
+        }
+        private void FilterControl_Load(object sender, EventArgs e)
+        {
+            this.UseResources();
+        }
+    }
+}
