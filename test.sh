@@ -1,0 +1,15 @@
+#!/bin/bash
+# Builds every part and runs every test under Mono (in Xvfb when no display is set).
+set -e
+cd "$(dirname "$0")"
+dotnet build LanmeRel.sln -nologo -v q -clp:NoSummary
+export MONO_IOMAP=all
+runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+run() { if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a "$@"; fi; }
+set +e
+run mono "$runner" tests/LanmeRel.Tests/bin/Debug/LanmeRel.Tests.dll | tee /tmp/lanmerel-tests.log
+rc=${PIPESTATUS[0]}
+set -e
+awk '/Total: [0-9]+, Errors/ { gsub(",", ""); t=$3; e=$5; f=$7; s=$9;
+     printf "tests: %d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s }' /tmp/lanmerel-tests.log
+exit $rc

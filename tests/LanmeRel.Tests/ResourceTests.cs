@@ -1,0 +1,24 @@
+using System.Drawing;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Resources;
+using Xunit;
+
+namespace LanmeRel.Tests
+{
+    public class ResourceTests
+    {
+        [Fact]
+        public void EachResourceClassReadsAStringAndAnIcon()
+        {
+            Assert.Equal("Acesso", CoreTexts.Access);
+            Assert.Contains("{0}", CoreTexts.RowNotFound);
+            Assert.IsType<Icon>(CoreIcons.ApplicationServer);
+            Assert.IsType<Bitmap>(CoreIcons.Calendar);
+            Assert.Equal("Address", Texts.Address);
+            Assert.Equal("File x.xls not found", Texts.FileNotFoundFormat("x.xls"));
+            Assert.IsType<Icon>(Icons.Agent);
+            Assert.IsType<Bitmap>(Icons.logo);
+            Assert.IsType<Icon>(N0.N1.N2.Resources.favicon);
+        }
+    }
+}
