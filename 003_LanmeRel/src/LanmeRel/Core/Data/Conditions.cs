@@ -1,6 +1,6 @@
 using System;
 
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
 	public enum LogicalOperator
 	{ 
@@ -8,6 +8,9 @@ namespace LanmeRel.Core.Data
 		OperatorAND
 	}
 
+	/// <summary>
+	/// Between takes two values, the others take one.
+	/// </summary>
 	public enum RelationalOperator
 	{ 
 		Equals,

@@ -1,12 +1,14 @@
 using LanmeRel.Core.Resources;
+using DaoRowState = N0.N3.N6.T65;
+using TypeCodes = LanmeRel.Core.DataType;
 
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
 	/// <summary>
 	/// A row of field values in the order of the columns it was built from, with a change state
 	/// that tells whether it is new, modified or deleted.
 	/// </summary>
-	public class DaoRow
+	public class T66
 	{
 		#region Private fields
 
@@ -20,7 +22,7 @@ namespace LanmeRel.Core.Data
 		/// <summary>
 		/// Passing true makes the row start as not modified instead of new.
 		/// </summary>
-		internal DaoRow(TableColumnCollection columns, bool setNotModifiedState) : this(columns)
+		internal T66(TableColumnCollection columns, bool setNotModifiedState) : this(columns)
 		{
 			if (setNotModifiedState)
 			{
@@ -32,7 +34,7 @@ namespace LanmeRel.Core.Data
 
 		#region Public constructors
 
-		public DaoRow(TableColumnCollection colColumn)
+		public T66(TableColumnCollection colColumn)
 		{
 			fields = new DaoField[colColumn.Count];
 
@@ -105,7 +107,7 @@ namespace LanmeRel.Core.Data
 			return null;
 		}
 
-		public DaoField GetField(string tableName, string columnName)
+		public DaoField M101(string tableName, string columnName)
 		{
 			foreach (DaoField field in fields)
 			{
@@ -122,11 +124,11 @@ namespace LanmeRel.Core.Data
 
 		#region Cloning
 
-		public DaoRow Clone()
+		public T66 M102()
 		{
 			// MemberwiseClone would share the field array, so a fresh array of copied fields is
 			// built. The copies still share each TableColumn.
-			DaoRow row = (DaoRow)MemberwiseClone();
+			T66 row = (T66)MemberwiseClone();
 
 			row.fields = new DaoField[fields.Length];
 
@@ -243,7 +245,7 @@ namespace LanmeRel.Core.Data
 		/// <summary>
 		/// Bypasses the change tracking and the key check done by Value.
 		/// </summary>
-		internal void LoadValue(object value)
+		internal void SetValue(object value)
 		{
 			this.value = value;
 		}

@@ -1,24 +1,24 @@
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
 	/// <summary>
 	/// Both exceptions keep the underlying error as InnerException and take their message text from
 	/// CoreTexts.
 	/// </summary>
 	[System.Serializable]
-	public class DatabaseServerIsPausedException : System.Exception
+	public class T81 : System.Exception
 	{
-		public DatabaseServerIsPausedException(System.Exception innerException)
+		public T81(System.Exception innerException)
 			: base(CoreTexts.DatabaseServerIsPaused, innerException)
 		{
 		}
 	}
 
 	[System.Serializable]
-	public class DatabaseServerIsStoppedException : System.Exception
+	public class T82 : System.Exception
 	{
-		public DatabaseServerIsStoppedException(System.Exception innerException)
+		public T82(System.Exception innerException)
 			: base(CoreTexts.DatabaseServerIsStopped, innerException)
 		{
 		}

@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
+using TypeCodes = LanmeRel.Core.DataType;
 
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
 	public class DbParameterInfo
 	{

@@ -1,11 +1,12 @@
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
     /// <summary>
     /// Tracks the state of a row relative to what is stored.
     /// </summary>
-    public enum DataRowVersion
+    public enum T65
     {
         NewRow,
+        AddedRow = NewRow,
         NotModifiedRow,
         ModifiedRow,
         DeletedRow
@@ -18,20 +19,6 @@ namespace LanmeRel.Core.Data
         OperatorAND
     }
     
-    /// <summary>
-    /// Between takes two values, the others take one.
-    /// </summary>
-    public enum RelationalOperator
-    {
-        Equals,
-        NotEquals,
-        GreaterThan,
-        GreaterThanOrEqual,
-        LessThan,
-        LessThanOrEqual,
-        Between
-    }
-
     public enum TextFilter
     {
         Equals,

@@ -1,4 +1,10 @@
-namespace LanmeRel.Core.Data
+using SqlCondition = N0.N3.N6.RdbmsBaseFilter;
+using WhereCondition = N0.N3.N6.T92;
+using WhereParameter = N0.N3.N6.DbParameterInfo;
+using FilterByYear = N0.N3.N6.YearCondition;
+using MapTable = N0.N3.N6.T62;
+
+namespace N0.N3.N6
 {
     public class FilterByDate : SqlCondition
     {
@@ -12,6 +18,24 @@ namespace LanmeRel.Core.Data
 
             parameters = whereCondition.GetParameters();
             condition = whereCondition.GetCondition();
+        }
+    }
+
+    public class FilterByMonth : SqlCondition
+    {
+        public FilterByMonth(int month, TableColumn column)
+        {
+            WhereParameter parameterMonth = parameters.AddParameter(month, LanmeRel.Core.DataType.DataTypeInteger);
+            condition = "(MONTH(" + column.FullName + ") = " + parameterMonth.Name + ")";
+        }
+    }
+
+    public class FilterByDay : SqlCondition
+    {
+        public FilterByDay(int day, TableColumn column)
+        {
+            WhereParameter parameterDay = parameters.AddParameter(day, LanmeRel.Core.DataType.DataTypeInteger);
+            condition = "(DAY(" + column.FullName + ") = " + parameterDay.Name + ")";
         }
     }
 
@@ -32,7 +56,7 @@ namespace LanmeRel.Core.Data
 
             if (!dateFrom.HasValue)
             {
-                parameterDateTo = parameters.GetNextWhereParameter(dateTo, column.DataType);
+                parameterDateTo = parameters.AddParameter(dateTo, column.DataType);
 
                 sb.Append("(");
                 sb.Append(column.FullName);
@@ -42,7 +66,7 @@ namespace LanmeRel.Core.Data
             }
             else if (!dateTo.HasValue)
             {
-                parameterDateFrom = parameters.GetNextWhereParameter(dateFrom, column.DataType);
+                parameterDateFrom = parameters.AddParameter(dateFrom, column.DataType);
 
                 sb.Append("(");
                 sb.Append(column.FullName);
@@ -52,8 +76,8 @@ namespace LanmeRel.Core.Data
             }
             else {
                
-                parameterDateFrom = parameters.GetNextWhereParameter(dateFrom, column.DataType);
-                parameterDateTo = parameters.GetNextWhereParameter(dateTo, column.DataType);
+                parameterDateFrom = parameters.AddParameter(dateFrom, column.DataType);
+                parameterDateTo = parameters.AddParameter(dateTo, column.DataType);
 
                 sb.Append("(");
                 sb.Append(column.FullName);

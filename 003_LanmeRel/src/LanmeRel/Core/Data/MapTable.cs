@@ -3,10 +3,18 @@ using System.Reflection;
 using System.Collections.ObjectModel;
 using System.Data;
 using LanmeRel.Core.Resources;
+using MapTable = N0.N3.N6.T62;
+using MapRecord = N0.N3.N6.T66;
+using DataFactory = N0.N3.N6.T75;
+using Condition = N0.N3.N6.T91;
+using ValueCondition = N0.N3.N6.RelationalCondition;
+using NullCondition = N0.N3.N6.NullValueCondition;
+using OrderByColumnCollection = N0.N3.N6.TableOrderByColumnCollection;
+using RowNotFoundException = N0.N3.N6.T83;
 
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
-	public class MapTable
+	public class T62
 	{
         private TableColumnCollection columns;
         private TableColumnCollection groupByColumns;
@@ -14,7 +22,7 @@ namespace LanmeRel.Core.Data
         private RelationCollection innerJoins;
         private string tableName;
         
-        public MapTable(string tableName)
+        public T62(string tableName)
 		{
             this.tableName = tableName;
 			columns = new TableColumnCollection(tableName);
@@ -71,7 +79,7 @@ namespace LanmeRel.Core.Data
             }
         }
 
-        public MapRecord CreateRow()
+        public MapRecord M91()
         {
             return new MapRecord(Columns);
         }
@@ -100,7 +108,7 @@ namespace LanmeRel.Core.Data
 
             Collection<MapRecord> rows = null;
 
-            factory.BeginTransaction();
+            factory.M116();
 
             try
             {
@@ -126,12 +134,12 @@ namespace LanmeRel.Core.Data
 
                 command = null;
 
-                factory.CommitTransaction();
+                factory.M118();
             }
 
             catch
             {
-                factory.RollbackTransaction();
+                factory.M119();
                 throw;
             }
 
@@ -192,7 +200,14 @@ namespace LanmeRel.Core.Data
         {
             //unique object
             Condition parameter = CreateRowCondition(row);
-            row = this.GetRowByUniqueKey(factory, parameter);
+            MapRecord stored = this.GetRowByUniqueKey(factory, parameter);
+
+            foreach (TableColumn column in Columns)
+            {
+                row.GetField(column.FullName).SetValue(stored.GetField(column.FullName).Value);
+            }
+
+            row.AcceptChanges();
         }
 
         public virtual MapRecord GetRowByUniqueKey(DataFactory factory, Condition filter)
@@ -205,7 +220,7 @@ namespace LanmeRel.Core.Data
 
             try
             {
-                factory.BeginTransaction();
+                factory.M116();
 
                 reader = factory.ExecuteReader(command);
 
@@ -229,7 +244,7 @@ namespace LanmeRel.Core.Data
 
                 reader.Close();
 
-                factory.CommitTransaction();
+                factory.M118();
             }
 
             catch
@@ -239,7 +254,7 @@ namespace LanmeRel.Core.Data
                     reader.Close();
                 }
 
-                factory.RollbackTransaction();
+                factory.M119();
                 throw;
             }
 
@@ -247,7 +262,7 @@ namespace LanmeRel.Core.Data
         }
 
 
-        public  MapRecord GetRowByPrimaryKey(DataFactory factory, object primaryKey)
+        public  MapRecord M93(DataFactory factory, object primaryKey)
         {
             return GetRowByUniqueKey(factory, CreatePrimaryKeyCondition(primaryKey));
         }
@@ -257,7 +272,7 @@ namespace LanmeRel.Core.Data
             return new ValueCondition(row.PrimaryKey.Value, this.Columns[columns.GetPrimaryKeyColumn().Name]);
         }
 
-        public NullCondition CreateNullCondition (string columnName, OperatorForNullValue operatorForNullValue)
+        public NullCondition M95 (string columnName, OperatorForNullValue operatorForNullValue)
         {
             return new NullCondition(this.Columns[columnName], operatorForNullValue);
         }

@@ -1,11 +1,16 @@
 using System.Text;
+using RdbmsFilter = N0.N3.N6.T91;
+using BooleanOperator = N0.N3.N6.LogicalOperator;
+using NullValueOperator = N0.N3.N6.OperatorForNullValue;
+using LikeOperator = N0.N3.N6.TextRelationalOperator;
+using TypeCodes = LanmeRel.Core.DataType;
 
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
 	/// <summary>
 	/// Combines child filters with one boolean operator and is itself a filter, so groups can nest.
 	/// </summary>
-	public class RdbmsFilterCollection : System.Collections.ObjectModel.Collection<RdbmsFilter>, RdbmsFilter
+	public class T92 : System.Collections.ObjectModel.Collection<RdbmsFilter>, RdbmsFilter
 	{
 		#region Private fields
 
@@ -15,7 +20,7 @@ namespace LanmeRel.Core.Data
 
 		#region Public constructors
 
-		public RdbmsFilterCollection(BooleanOperator logicalOperator)
+		public T92(BooleanOperator logicalOperator)
 		{
 			this.logicalOperator = logicalOperator;
 		}
@@ -42,7 +47,7 @@ namespace LanmeRel.Core.Data
 
 				if (atLeastOne)
 				{
-					sb.Append(Translator.TranslateBooleanOperator(logicalOperator));
+					sb.Append(Strings.GetOperator(logicalOperator));
 				}
 
 				atLeastOne = true;
@@ -52,7 +57,7 @@ namespace LanmeRel.Core.Data
 			if (atLeastOne)
 			{
 				// Parentheses are added only when the group is not empty, e.g. "(c1 op c2)" with
-				// op from Translator, so nested groups keep their precedence.
+				// op from Strings.GetOperator, so nested groups keep their precedence.
 				sb.Insert(0, "(");
 				sb.Append(")");
 			}
@@ -115,7 +120,7 @@ namespace LanmeRel.Core.Data
 			StringBuilder sb = new StringBuilder();
 			sb.Append("(");
 			sb.Append(column.FullName);
-			sb.Append(Translator.TranslateRelationalOperator(relationalOperator));
+			sb.Append(Strings.GetOperator(relationalOperator));
 			sb.Append(param.Name);
 			sb.Append(")");
 
@@ -131,7 +136,7 @@ namespace LanmeRel.Core.Data
 			StringBuilder sb = new StringBuilder();
 			sb.Append("(");
 			sb.Append(column.FullName);
-			sb.Append(Translator.TranslateNullValueOperator(operatorForNullValue));
+			sb.Append(Strings.GetOperator(operatorForNullValue));
 			sb.Append(" NULL )");
 
 			condition = sb.ToString();
@@ -167,7 +172,7 @@ namespace LanmeRel.Core.Data
 			StringBuilder sb = new StringBuilder();
 			sb.Append("(");
 			sb.Append(column.FullName);
-			sb.Append(Translator.TranslateLikeOperator(relationalOperator));
+			sb.Append(Strings.GetOperator(relationalOperator));
 			sb.Append(param.Name);
 			sb.Append(")");
 

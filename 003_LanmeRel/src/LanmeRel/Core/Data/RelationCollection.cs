@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
 	public class RelationCollection : System.Collections.IEnumerable, IEnumerable<Relation>
 	{
@@ -47,7 +47,7 @@ namespace LanmeRel.Core.Data
 
 		#endregion
 
-		public string GetJoin()
+		public string GetJoinClause()
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 

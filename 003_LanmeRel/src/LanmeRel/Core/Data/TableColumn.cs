@@ -1,6 +1,7 @@
 using System.Text;
+using TypeCodes = LanmeRel.Core.DataType;
 
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
 	/// <summary>
 	/// Describes one column: its name, owning table, data type and key flags, and the SQL text used
@@ -251,7 +252,7 @@ namespace LanmeRel.Core.Data
 			return sb.ToString();
 		}
 
-		public TableColumn GetPrimaryKey()
+		public TableColumn GetPrimaryKeyColumn()
 		{
 			foreach (TableColumn column in this)
 			{

@@ -1,4 +1,6 @@
-namespace LanmeRel.Core.Data
+using SortDirection = N0.N3.N6.SortOrder;
+
+namespace N0.N3.N6
 {
 	/// <summary>
 	/// One ORDER BY entry: a column and its sort direction.

@@ -1,14 +1,17 @@
 using System.Text;
 using System.Collections.ObjectModel;
 using System.Data;
+using TableInfoBase = N0.N3.N6.T62;
+using DaoRow = N0.N3.N6.T66;
+using RdbmsFilter = N0.N3.N6.T91;
 
-namespace LanmeRel.Core.Data
+namespace N0.N3.N6
 {
 	/// <summary>
 	/// Builds and runs SQL commands on one connection and keeps a nested transaction count. Only
 	/// the outermost begin starts a transaction, and only the matching last commit ends it.
 	/// </summary>
-	public abstract class TableRdbmsBase
+	public abstract class T75
 	{
 		#region Private fields
 
@@ -46,7 +49,7 @@ namespace LanmeRel.Core.Data
 
 		#region Public constructors
 
-		public TableRdbmsBase(string connectionString)
+		public T75(string connectionString)
 		{
 			this.connectionString = connectionString;
 		}
@@ -64,12 +67,12 @@ namespace LanmeRel.Core.Data
 
 		#region Public methods
 
-		public void BeginTransaction()
+		public void M116()
 		{
-			BeginTransaction(IsolationLevel.ReadCommitted);
+			M117(IsolationLevel.ReadCommitted);
 		}
 
-		public void BeginTransaction(IsolationLevel isolationLevel)
+		public void M117(IsolationLevel isolationLevel)
 		{
 			// Only the outermost call opens the connection and starts the transaction; inner calls
 			// just count. OpenConnection has to run before the transaction field is set, because
@@ -89,7 +92,7 @@ namespace LanmeRel.Core.Data
 			transCountStart++;
 		}
 
-		public void CommitTransaction()
+		public void M118()
 		{
 			transCountEnd++;
 
@@ -107,7 +110,7 @@ namespace LanmeRel.Core.Data
 			}
 		}
 
-		public void RollbackTransaction()
+		public void M119()
 		{
 			// Rollback ends the whole transaction at any nesting depth and resets both counters.
 			transCountStart = 0;
@@ -356,7 +359,7 @@ namespace LanmeRel.Core.Data
 			}
 		}
 
-		internal int GetIdentity(IDbCommand command, TableInfoBase table)
+		internal int ExecuteIdentity(IDbCommand command, TableInfoBase table)
 		{
 			return GetMyIdentity(command, table);
 		}

@@ -2,15 +2,22 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlServerCe;
-using LanmeRel.Core.Data;
+using DataFactory = N0.N3.N6.T75;
+using MapTable = N0.N3.N6.T62;
+using MapRecord = N0.N3.N6.T66;
+using RowState = N0.N3.N6.T65;
+using WhereParameter = N0.N3.N6.DbParameterInfo;
+using ColumnDataType = LanmeRel.Core.DataType;
+using ReferenceViolationException = N0.N3.N6.T80;
+using UniqueViolationException = N0.N3.N6.T84;
 
-namespace LanmeRel.Core.Data.SqlServerCe
+namespace N0.N3.N6.N8
 {
-	public class SqlCeFactory : DataFactory
+	public class T116 : DataFactory
 	{
         private SqlCeConnection sqlConnection;
 
-        public SqlCeFactory(String connectionString) : base(connectionString)
+        public T116(String connectionString) : base(connectionString)
 		{
 		}
 
