@@ -1,59 +1,69 @@
 using System;
-using HelpDesk.Core.Data;
-using HelpDesk.Core.Data.Security;
+using BusinessObject = N0.N3.N5.T15;
+using User = HelpDesk.Core.Business.User;
+using HelpDeskApplication = N0.N3.N5.T32;
+using RoleUserCollection = LanmeRel.Core.Objects.UserRoleFilterCollection;
+using Table = N0.N3.N6.T62;
+using EmployeeUserTable = LanmeRel.Core.Data.TableiUserTableInfoBase;
+using PasswordHasher = N0.N3.N6.N7.T115;
+using ValidationResult = N0.N3.N5.T39;
+using ValidationList = N0.N3.N5.T47;
+using LengthValidation = N0.N3.N5.T41;
+using RequiredValidation = N0.N3.N5.T46;
+using ValidationMessage = N0.N3.N5.T40;
 
-namespace HelpDesk.Core.Business
+namespace N0.N3.N5
 {
     [BusinessObject("EmployeeUser", "f6680915-a98a-4e3f-84b7-df613f5fdab5", true)]
-    public class EmployeeUser : User
+    public class T28 : User
     {
         public const int MaxLengthDomain = 32;
 
         private RoleUserCollection roles;
 
-        public EmployeeUser(HelpDeskApplication application)
+        public T28(HelpDeskApplication application)
             : base(application)
         {
         }
 
-        internal EmployeeUser(HelpDeskApplication application, HelpDesk.Core.Data.TableRow row)
+        internal T28(HelpDeskApplication application, N0.N3.N6.T66 row)
             : base(application, row)
         {
         }
 
         public int? IdEmployee
         {
-            get { return GetNullableInt("id_employee"); }
-            set { SetValue("id_employee", value); }
+            get { return M40("id_employee"); }
+            set { M56("id_employee", value); }
         }
 
         public override string LoginName
         {
-            get { return GetString("login_name"); }
-            set { SetValue("login_name", value); }
+            get { return M48("login_name"); }
+            set { M56("login_name", value); }
         }
 
         public override string PasswordHash
         {
-            get { return GetString("password"); }
+            get { return M48("password"); }
         }
 
         public override bool Disabled
         {
-            get { return GetBool("disabled"); }
-            set { SetValue("disabled", value); }
+            get { return M53("disabled"); }
+            set { M56("disabled", value); }
         }
 
         public bool AdAuthentication
         {
-            get { return GetBool("ad_authentication"); }
-            set { SetValue("ad_authentication", value); }
+            get { return M53("ad_authentication"); }
+            set { M56("ad_authentication", value); }
         }
 
         public string AdDomain
         {
-            get { return GetString("ad_domain"); }
-            set { SetValue("ad_domain", value); }
+            get { return M48("ad_domain"); }
+            set { M56("ad_domain", value); }
         }
 
         public RoleUserCollection Roles
@@ -63,7 +73,7 @@ namespace HelpDesk.Core.Business
                 if (roles == null)
                 {
                     roles = new RoleUserCollection(this);
-                    roles.Load();
+                    roles.FillUserRoles();
                 }
                 return roles;
             }
@@ -75,7 +85,7 @@ namespace HelpDesk.Core.Business
             {
                 string result = "";
                 bool first = true;
-                foreach (HelpDesk.Core.Business.RoleUser role_user in Roles)
+                foreach (N0.N3.N5.T48 role_user in Roles)
                 {
                     if (!role_user.IsForDelete)
                     {
@@ -93,7 +103,7 @@ namespace HelpDesk.Core.Business
         {
             get
             {
-                foreach (HelpDesk.Core.Business.RoleUser role_user in Roles)
+                foreach (N0.N3.N5.T48 role_user in Roles)
                 {
                     if (!role_user.IsForDelete)
                     {
@@ -107,8 +117,8 @@ namespace HelpDesk.Core.Business
 
         public override void Save()
         {
-            int total_count = GetTable().GetCount(Application.DataFactory, null);
-            int registration_count = HelpDesk.Core.Data.Security.Registration.Instance.GetMaxUserCount();
+            int total_count = GetTable().GetRowCount(Application.DataFactory, null);
+            int registration_count = N0.N3.N6.N7.T110.Instance.GetKeyCount();
             if (total_count < registration_count)
             {
                 base.Save();
@@ -142,7 +152,7 @@ namespace HelpDesk.Core.Business
 
         public void SetPassword(string password)
         {
-            SetValue("password", PasswordHasher.ComputeHash(password));
+            M56("password", PasswordHasher.GetPassword(password));
         }
 
         public override ValidationResult Validate()
@@ -185,17 +195,17 @@ namespace HelpDesk.Core.Business
                 return new ValidationMessage("");
         }
 
-        public bool HasPermission(Type type, int idAction)
+        public bool M77(Type type, TOperations idAction)
         {
             if (IsAdministrator)
                 return true;
 
-            Guid uid = HelpDesk.Core.Business.BusinessObjectRegistry.GetUid(type, Application);
-            foreach (HelpDesk.Core.Business.RoleUser role_user in Roles)
+            Guid uid = N0.N3.N5.T16.M32(type, Application);
+            foreach (N0.N3.N5.T48 role_user in Roles)
             {
                 if (!role_user.IsForDelete)
                 {
-                    HelpDesk.Core.Business.Permission permission = role_user.Role.Permissions.Find(uid, idAction);
+                    LanmeRel.Framework.Business.Permission permission = role_user.Role.Permissions.FindFirst(uid, (int)idAction);
                     if (permission != null)
                     {
                         if (permission.Allow)

@@ -1,6 +1,10 @@
 using System;
-using HelpDesk.Core.Data;
-using HelpDesk.Core.Data.Settings;
+using BusinessObject = N0.N3.N5.T19;
+using HelpDeskApplication = N0.N3.N5.T32;
+using Table = N0.N3.N6.T62;
+using ValidationResult = N0.N3.N5.T39;
+using ValidationMessage = N0.N3.N5.T40;
+using GridColumnSettingCollection = LanmeRel.Core.Objects.GridColumnSettingCollection;
 
 namespace HelpDesk.Core.Business
 {
@@ -11,11 +15,11 @@ namespace HelpDesk.Core.Business
         public GridSetting(HelpDeskApplication application, Guid uidGrid)
             : base(application)
         {
-            SetValue("uid_grid", uidGrid);
-            SetValue("id_user", Application.UserEmployee.Id.Value);
+            M56("uid_grid", uidGrid);
+            M56("id_user", Application.UserEmployee.Id.Value);
         }
 
-        internal GridSetting(HelpDeskApplication application, HelpDesk.Core.Data.TableRow row)
+        internal GridSetting(HelpDeskApplication application, N0.N3.N6.T66 row)
             : base(application, row)
         {
         }
@@ -27,7 +31,7 @@ namespace HelpDesk.Core.Business
 
         public Guid UidGrid
         {
-            get { return GetGuid("uid_grid"); }
+            get { return M54("uid_grid"); }
         }
 
         public GridColumnSettingCollection GridColumnsSetting
@@ -39,7 +43,7 @@ namespace HelpDesk.Core.Business
                     gridColumnsSetting = new GridColumnSettingCollection(Application, this);
                     if (Id != null)
                     {
-                        HelpDesk.Core.Data.GridColumnSettingRowCollection colSetting = HelpDesk.Core.Data.GridColumnSettingTable.Instance.GetByGridSetting((int)Id);
+                        N0.N3.N6.T91 colSetting = LanmeRel.Core.Data.TableSettingGridColumnTableInfoBase.Instance.FilterIdGrid((int)Id);
                         gridColumnsSetting.Fill(colSetting);
                     }
                 }
@@ -55,7 +59,7 @@ namespace HelpDesk.Core.Business
 
         protected override Table GetTable()
         {
-            return HelpDesk.Core.Data.GridSettingTable.Instance;
+            return LanmeRel.Core.Data.TableSettingGridTableInfoBase.Instance;
         }
 
         public override ValidationResult Validate()

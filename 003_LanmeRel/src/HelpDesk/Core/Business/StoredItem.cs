@@ -1,17 +1,20 @@
 using System;
-using HelpDesk.Core.Data;
-using HelpDesk.Core.Data.Settings;
+using BusinessObject = N0.N3.N5.T19;
+using HelpDeskApplication = N0.N3.N5.T32;
+using Table = N0.N3.N6.T62;
+using ValidationResult = N0.N3.N5.T39;
+using ValidationMessage = N0.N3.N5.T40;
 
-namespace HelpDesk.Core.Business
+namespace N0.N3.N5
 {
-    public class StoredItem : BusinessObject
+    public class T33 : BusinessObject
     {
-        public StoredItem(HelpDeskApplication application)
+        public T33(HelpDeskApplication application)
             : base(application)
         {
         }
 
-        internal StoredItem(HelpDeskApplication application, HelpDesk.Core.Data.TableRow row)
+        internal T33(HelpDeskApplication application, N0.N3.N6.T66 row)
             : base(application, row)
         {
         }
@@ -23,19 +26,19 @@ namespace HelpDesk.Core.Business
 
         public Guid ItemType
         {
-            get { return GetGuid("item_type"); }
-            set { SetValue("item_type", value); }
+            get { return M54("item_type"); }
+            set { M56("item_type", value); }
         }
 
         public string ItemValue
         {
-            get { return GetString("item_value"); }
-            set { SetValue("item_value", value); }
+            get { return M48("item_value"); }
+            set { M56("item_value", value); }
         }
 
         protected override Table GetTable()
         {
-            return HelpDesk.Core.Data.StoredItemTable.Instance;
+            return LanmeRel.Core.Data.ItemConfigurationAdministratorTableInfoBase.Instance;
         }
 
         public override ValidationResult Validate()

@@ -1,3 +1,8 @@
+using BusinessObject = N0.N3.N5.T19;
+using HelpDeskApplication = N0.N3.N5.T32;
+using ValidationResult = N0.N3.N5.T39;
+using LengthValidation = N0.N3.N5.T41;
+
 namespace HelpDesk.Core.Business
 {
     public abstract class User : BusinessObject
@@ -15,7 +20,7 @@ namespace HelpDesk.Core.Business
         {
         }
 
-        protected User(HelpDeskApplication application, HelpDesk.Core.Data.TableRow row)
+        protected User(HelpDeskApplication application, N0.N3.N6.T66 row)
             : base(application, row)
         {
         }

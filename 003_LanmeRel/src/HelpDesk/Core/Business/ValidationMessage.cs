@@ -1,10 +1,12 @@
-namespace HelpDesk.Core.Business
+using ValidationResult = N0.N3.N5.T39;
+
+namespace N0.N3.N5
 {
-    public class ValidationMessage : ValidationResult
+    public class T40 : ValidationResult
     {
         private string text;
 
-        public ValidationMessage(string text)
+        public T40(string text)
         {
             this.text = text;
         }

@@ -1,3 +1,5 @@
+using ObjectEventArgs = LanmeRel.Framework.Business.ItemEventArgs;
+
 namespace LanmeRel.Core.Business
 {
     /// <summary>

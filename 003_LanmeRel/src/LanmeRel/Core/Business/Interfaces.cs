@@ -1,8 +1,8 @@
 using System.Linq.Expressions;
 
-namespace LanmeRel.Core.Business
+namespace N0.N3.N5
 {
-    public interface IValidatable
+    public interface T39
     {
         /// <summary>
         /// Text carries the message shown when IsValid is false.
@@ -11,7 +11,7 @@ namespace LanmeRel.Core.Business
         string Text { get;  }
     }
 
-    public interface IFilter<T> where T : PersistentObject
+    public interface T55<T> where T : T18
     {
         /// <summary>
         /// Filters objects in memory, unlike the expression filters.

@@ -1,15 +1,33 @@
 using System;
 using LanmeRel.Core.Data;
+using N0.N3.N5;
+using PersistentInfo = N0.N3.N5.T15;
+using TablePersistentObject = N0.N3.N5.T19;
+using PersistentObject = N0.N3.N5.T19;
+using Aplikace = N0.N3.N5.T32;
+using User = N0.N3.N5.T28;
+using ObjectRole = N0.N3.N5.T35;
+using ValidationResult = N0.N3.N5.T39;
+using ValidationMessage = N0.N3.N5.T40;
+using GridSetting = HelpDesk.Core.Business.GridSetting;
+using MapRecord = N0.N3.N6.T66;
+using MapTable = N0.N3.N6.T62;
+using ValueCondition = N0.N3.N6.RelationalCondition;
+using WhereCondition = N0.N3.N6.T92;
+using LogicalOperator = N0.N3.N6.LogicalOperator;
+using FilterMapTable = LanmeRel.Core.Data.TableiUserRoleTableInfoBase;
+using PrintToFileMapTable = LanmeRel.Core.Data.TableSettingFormTableInfoBase;
+using GridColumnMapTable = LanmeRel.Core.Data.TableSettingGridColumnTableInfoBase;
 
-namespace LanmeRel.Core.Objects
+namespace N0.N3.N5
 {
     [PersistentInfo("UserRole", "49a42a4b-8995-4cd1-a726-69b164cb6ca8", true)]
-    public class UserRoleFilter : TablePersistentObject
+    public class T48 : TablePersistentObject
     {
         private User user;
         private ObjectRole role;
 
-        public UserRoleFilter(Aplikace application, User user, ObjectRole role)	: base(application)
+        public T48(Aplikace application, User user, ObjectRole role)	: base(application)
 		{
             if (user == null)
             {
@@ -24,10 +42,10 @@ namespace LanmeRel.Core.Objects
 			this.user = user;
 			this.role = role;
 
-            this.SetRelationWithEntity("id_role", this.role);
+            this.M57("id_role", this.role);
 		}
 
-        internal UserRoleFilter(Aplikace application, MapRecord row, User user) : base(application,row)
+        internal T48(Aplikace application, MapRecord row, User user) : base(application,row)
 		{
             if (user == null)
             {
@@ -35,7 +53,7 @@ namespace LanmeRel.Core.Objects
             }
             
             this.user = user;
-            role = GetRelatedEntity<ObjectRole>("id_role", Application.Roles);
+            role = M55<ObjectRole>("id_role", Application.Roles);
 		}
         
         public override string UniqueText
@@ -64,7 +82,7 @@ namespace LanmeRel.Core.Objects
 
         public override void Save()
         {
-            this.SetValue("id_user", this.user.Id);
+            this.M56("id_user", this.user.Id);
             
             base.Save();
         }
@@ -79,9 +97,12 @@ namespace LanmeRel.Core.Objects
             return new ValidationMessage("");
         }
     }
+}
+namespace LanmeRel.Core.Objects
+{
 
     [PersistentInfo("UserRoles", "7f0bbb73-65f3-4ec8-82cd-2dba2a69dda7", true)]
-    public class UserRoleFilterCollection : PersistentCollection<UserRoleFilter>
+    public class UserRoleFilterCollection : T22<T48>
     {
         private User user;
         
@@ -107,9 +128,9 @@ namespace LanmeRel.Core.Objects
         }
 
 
-        protected override UserRoleFilter GetNewPersistentObject(MapRecord row)
+        protected override T48 GetNewPersistentObject(MapRecord row)
         {
-            return new UserRoleFilter(Application, row, user);
+            return new T48(Application, row, user);
         }
 
         public void FillUserRoles()
@@ -119,7 +140,7 @@ namespace LanmeRel.Core.Objects
                 return;
             }
             
-            ValueCondition filter = FilterMapTable.Instance.CreateWhereConditionUser((int)user.Id);
+            ValueCondition filter = FilterMapTable.Instance.FilterIdUser((int)user.Id);
             
             this.Fill(filter);
         }
@@ -131,7 +152,7 @@ namespace LanmeRel.Core.Objects
 
     }
 
-    public class PrintToFileFilter : PersistentCollection<PrintToFile>
+    public class PrintToFileFilter : T22<PrintToFile>
     {
         public PrintToFileFilter(Aplikace application) : base(application)
         {
@@ -159,10 +180,10 @@ namespace LanmeRel.Core.Objects
             }
          
             WhereCondition filter = new WhereCondition(LogicalOperator.OperatorAND);
-            filter.Add(PrintToFileMapTable.Instance.CreateWhereConditionUniqueIdentifier(uidControl));
-            filter.Add(PrintToFileMapTable.Instance.CreateWhereConditionEmployee((int)Application.UserEmployee.Id));
+            filter.Add(PrintToFileMapTable.Instance.FilterUidControl(uidControl));
+            filter.Add(PrintToFileMapTable.Instance.FilterIdUser((int)Application.UserEmployee.Id));
 
-            PrintToFile printItem = GetExceptionalPersistentObject(filter);
+            PrintToFile printItem = FindFirst(filter);
 
             if (printItem != null)
             {
@@ -173,38 +194,16 @@ namespace LanmeRel.Core.Objects
         }
     }
 
-    public class UserFilter : PersistentCollection<UserEmployee>
-    {
-        
-        public UserFilter(Aplikace application) : base(application)
-		{
-			this.IsDictionary = false;
-		}
-        
-        protected override UserEmployee GetNewPersistentObject(MapRecord row)
-        {
-            return new UserEmployee(Application, row);
-        }
-        
-        protected override MapTable GetTable()
-        {
-            return UserMapTable.Instance;
-        }
-
-        public override void Fill()
-        {
-
-            base.Fill(UserMapTable.Instance.GetWhereConditionSortable(Application.UserEmployee.Id.Value));
-        }
-    }
-
-    public abstract class NumericFilter<T> : IObjectFilter<T> where T : PersistentObject
+}
+namespace N0.N3.N5
+{
+    public abstract class T57<T> : T55<T> where T : PersistentObject
     {
         private int numericValue;
 
         protected abstract int? GetComparedValue(T persistentObject);
 
-        public NumericFilter(int numericValue)
+        public T57(int numericValue)
         {
             this.numericValue = numericValue;
         }
@@ -217,13 +216,13 @@ namespace LanmeRel.Core.Objects
         }
     }
 
-    public abstract class TextFilter<T> : IObjectFilter<T> where T : PersistentObject
+    public abstract class T58<T> : T55<T> where T : PersistentObject
     {
         private string stringValue;
 
         protected abstract string GetComparedValue(T persistentObject);
 
-        public TextFilter(string stringValue)
+        public T58(string stringValue)
         {
             this.stringValue = stringValue;
         }
@@ -236,13 +235,13 @@ namespace LanmeRel.Core.Objects
         }
     }
 
-    public abstract class BooleanFilter<T> : IObjectFilter<T> where T : PersistentObject
+    public abstract class T59<T> : T55<T> where T : PersistentObject
     {
         private bool boolValue;
 
         protected abstract bool GetComparedValue(T persistentObject);
 
-        public BooleanFilter(bool boolValue)
+        public T59(bool boolValue)
         {
             this.boolValue = boolValue;
         }
@@ -252,6 +251,9 @@ namespace LanmeRel.Core.Objects
             return GetComparedValue(persistentObject) == boolValue;
         }
     }
+}
+namespace LanmeRel.Core.Objects
+{
 
     public class GridColumnSetting : TablePersistentObject
     {
@@ -287,11 +289,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return GetBool("visible");
+                return M53("visible");
             }
             set
             {
-                SetValue("visible", value);
+                M56("visible", value);
             }
         }
 
@@ -299,11 +301,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return GetInt("visible_index");
+                return M38("visible_index");
             }
             set
             {
-                SetValue("visible_index", value);
+                M56("visible_index", value);
             }
         }
 
@@ -311,11 +313,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return GetInt("absolute_index");
+                return M38("absolute_index");
             }
             set
             {
-                SetValue("absolute_index", value);
+                M56("absolute_index", value);
             }
         }
 
@@ -323,11 +325,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return GetFloat("width");
+                return M47("width");
             }
             set
             {
-                SetValue("width", value);
+                M56("width", value);
             }
         }
 
@@ -335,11 +337,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return GetInt("sort_order");
+                return M38("sort_order");
             }
             set
             {
-                SetValue("sort_order", value);
+                M56("sort_order", value);
             }
         }
 
@@ -347,17 +349,17 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return GetInt("sort_index");
+                return M38("sort_index");
             }
             set
             {
-                SetValue("sort_index", value);
+                M56("sort_index", value);
             }
         }
 
         public override void Save()
         {
-            this.SetValue("id_grid", this.gridSetting.Id);
+            this.M56("id_grid", this.gridSetting.Id);
 
             base.Save();
         }
@@ -373,7 +375,7 @@ namespace LanmeRel.Core.Objects
         }
     }
 
-    public class GridColumnSettingCollection : PersistentCollection<GridColumnSetting>
+    public class GridColumnSettingCollection : T22<GridColumnSetting>
     {
         private GridSetting gridSetting;
 

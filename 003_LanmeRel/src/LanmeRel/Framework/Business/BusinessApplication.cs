@@ -1,13 +1,22 @@
 using System;
 using System.Collections.Generic;
-using LanmeRel.Framework.Data;
-using LanmeRel.Framework.Data.Server;
-namespace LanmeRel.Framework.Business {
+using ApplicationWorkplace = N0.N3.N6.N7.T113;
+using ApplicationServer = N0.N3.N6.N7.T111;
+using AuthenticationResult = N0.N3.N6.N7.T114;
+using DataFactory = N0.N3.N6.T75;
+using EmployeeUser = N0.N3.N5.T28;
+using EmployeeUsers = N0.N3.N5.T29;
+using Roles = N0.N3.N5.T36;
+using PermissionItem = N0.N3.N5.T17;
+using GridSettingsCollection = LanmeRel.Framework.Business.GridSettingsCollection;
+using FormSettingsCollection = LanmeRel.Core.Objects.PrintToFileFilter;
+using MainWindowSettingsCollection = LanmeRel.Framework.Business.MainWindowSettingsCollection;
+namespace N0.N3.N5 {
     /// <summary>
     /// Application-wide context: the data access, the logged-on user, the roles and the saved UI
     /// settings.
     /// </summary>
-    public abstract class BusinessApplication {
+    public abstract class T32 {
         private ApplicationWorkplace applicationWorkplace;
         private EmployeeUser userEmployee;
         private Roles roles;
@@ -23,7 +32,7 @@ namespace LanmeRel.Framework.Business {
         /// <summary>
         /// The settings collections start empty and are filled on demand.
         /// </summary>
-        protected BusinessApplication(ApplicationWorkplace applicationWorkplace) {
+        protected T32(ApplicationWorkplace applicationWorkplace) {
             this.applicationWorkplace = applicationWorkplace;
             this.gridSettings = new GridSettingsCollection(this);
             this.formSettings = new FormSettingsCollection(this);
@@ -50,7 +59,7 @@ namespace LanmeRel.Framework.Business {
             }
         }
         /// <summary>
-        /// Throws until LogonUser succeeds, so any code that depends on the current user fails
+        /// Throws until M79 succeeds, so any code that depends on the current user fails
         /// before logon.
         /// </summary>
         public EmployeeUser UserEmployee {
@@ -83,11 +92,11 @@ namespace LanmeRel.Framework.Business {
         /// The returned result is always passed back to the caller. The current user changes only
         /// when the server supplied a user id.
         /// </summary>
-        public AuthenticationResult LogonUser(string loginName, string password) {
+        public AuthenticationResult M79(string loginName, string password) {
             AuthenticationResult authenticationResult = null;
             authenticationResult = this.applicationWorkplace.ApplicationServer.LogonEmployee(loginName, password);
             if (authenticationResult.IdUser.HasValue) {
-                LogonUser(authenticationResult);
+                M80(authenticationResult);
             }
             return authenticationResult;
         }
@@ -95,11 +104,11 @@ namespace LanmeRel.Framework.Business {
         /// Reads the user from the database each time, using a fresh collection. A missing id
         /// throws ArgumentException.
         /// </summary>
-        public void LogonUser(AuthenticationResult authenticationResult) {
+        public void M80(AuthenticationResult authenticationResult) {
             EmployeeUsers users = new EmployeeUsers(this);
-            this.userEmployee = users.GetById(authenticationResult.IdUser.Value);
+            this.userEmployee = users.M68(authenticationResult.IdUser.Value);
         }
-        public bool IsDemoVersion() {
+        public bool M81() {
             return this.applicationWorkplace.IsDemoVersion();
         }
     }

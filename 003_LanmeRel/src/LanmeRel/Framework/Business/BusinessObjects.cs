@@ -1,18 +1,23 @@
+using BusinessObject = N0.N3.N5.T18;
+using BusinessApplication = N0.N3.N5.T32;
+using ItemEventArgs = LanmeRel.Framework.Business.ItemEventArgs;
+using ItemAddedEventHandler = LanmeRel.Core.Business.ObjectEventHandler;
+using ItemRemovedEventHandler = LanmeRel.Core.Business.ObjectEventHandler;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-namespace LanmeRel.Framework.Business {
+namespace N0.N3.N5 {
     /// <summary>
     /// Base list of business records that raises events as items are added or removed. It is not
     /// thread-safe, and the non-generic ICollection members throw.
     /// </summary>
-    public abstract class BusinessObjects<T> : ICollection, IEnumerable<T>, ICollection<T> where T : BusinessObject {
+    public abstract class T21<T> : ICollection, IEnumerable<T>, ICollection<T> where T : BusinessObject {
         private BusinessApplication application;
         protected List<T> innerCollection = new List<T>();
         public event ItemAddedEventHandler OnItemAdded;
         public event ItemRemovedEventHandler OnItemRemoved;
         public event EventHandler Refreshed;
-        protected BusinessObjects(BusinessApplication application) {
+        protected T21(BusinessApplication application) {
             this.application = application;
         }
         public BusinessApplication Application {
@@ -51,8 +56,8 @@ namespace LanmeRel.Framework.Business {
         /// The shallow copy shares the application and the event subscribers with this collection.
         /// It gets only a fresh, empty list, so the copy never shares items with the original.
         /// </summary>
-        public virtual BusinessObjects<T> GetNewBusinessObjects() {
-            BusinessObjects<T> r = (BusinessObjects<T>)this.MemberwiseClone();
+        public virtual T21<T> GetNewBusinessObjects() {
+            T21<T> r = (T21<T>)this.MemberwiseClone();
             r.innerCollection = new List<T>();
             return r;
         }
@@ -60,8 +65,8 @@ namespace LanmeRel.Framework.Business {
         /// Items are cloned one by one, so changing a clone leaves the original record as it was.
         /// Handlers on OnItemAdded also fire on the copy for each item.
         /// </summary>
-        public BusinessObjects<T> Clone() {
-            BusinessObjects<T> r = GetNewBusinessObjects();
+        public T21<T> Clone() {
+            T21<T> r = GetNewBusinessObjects();
             foreach (T item in this) {
                 T clone = (T)item.Clone();
                 r.Add(clone);
@@ -72,8 +77,8 @@ namespace LanmeRel.Framework.Business {
         /// The result holds the same item instances, not copies, so an edit made through the
         /// filtered set also changes this collection's items.
         /// </summary>
-        public BusinessObjects<T> Filter(BusinessFilter<T> businessFilter) {
-            BusinessObjects<T> r = GetNewBusinessObjects();
+        public T21<T> Filter(T55<T> businessFilter) {
+            T21<T> r = GetNewBusinessObjects();
             foreach (T item in this) {
                 if (businessFilter.MatchWith(item)) {
                     r.Add(item);
@@ -84,7 +89,7 @@ namespace LanmeRel.Framework.Business {
         /// <summary>
         /// Returns null when nothing matches, including when the collection is empty.
         /// </summary>
-        public T FindFirst(BusinessFilter<T> businessFilter) {
+        public T FindFirst(T55<T> businessFilter) {
             foreach (T item in this) {
                 if (businessFilter.MatchWith(item)) {
                     return item;
@@ -133,7 +138,7 @@ namespace LanmeRel.Framework.Business {
         /// This clears the collection first, so despite the name it replaces the contents. Passing
         /// this same collection would empty it.
         /// </summary>
-        public void Append(BusinessObjects<T> businessObjects) {
+        public void Append(T21<T> businessObjects) {
             Clear();
             foreach (T item in businessObjects) {
                 Add(item);
@@ -182,7 +187,7 @@ namespace LanmeRel.Framework.Business {
                 Refreshed(this, new EventArgs());
             }
         }
-        public BusinessObjects<T>.Sorter GetSorter() {
+        public T21<T>.Sorter GetSorter() {
             return new Sorter();
         }
         #region ICollection Members

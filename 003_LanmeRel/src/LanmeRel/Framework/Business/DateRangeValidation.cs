@@ -1,3 +1,4 @@
+using IValidation = N0.N3.N5.T39;
 using System;
 using LanmeRel.Core.Resources;
 namespace LanmeRel.Framework.Business {

@@ -1,12 +1,13 @@
+using IValidation = N0.N3.N5.T39;
 using System;
 using LanmeRel.Core.Resources;
-namespace LanmeRel.Framework.Business {
+namespace N0.N3.N5 {
     /// <summary>
     /// Fails only when the date is null; any date value passes.
     /// </summary>
-    public class DateRequiredValidation : IValidation {
+    public class T44 : IValidation {
         private string text = "";
-        public DateRequiredValidation(DateTime? fieldValue, string fieldName) {
+        public T44(DateTime? fieldValue, string fieldName) {
             if ((fieldValue == null)) {
                 this.text = CoreTexts.FieldNotFillFormat(fieldName);
             }

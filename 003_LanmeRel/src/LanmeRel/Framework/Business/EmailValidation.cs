@@ -1,13 +1,14 @@
+using IValidation = N0.N3.N5.T39;
 using System.Text.RegularExpressions;
 using LanmeRel.Core.Resources;
-namespace LanmeRel.Framework.Business {
+namespace N0.N3.N5 {
     /// <summary>
     /// An empty or null address passes, so this only checks format; pair it with a required check
     /// when the field is mandatory.
     /// </summary>
-    public class EmailValidation : IValidation {
+    public class T42 : IValidation {
         private string text = "";
-        public EmailValidation(string value) {
+        public T42(string value) {
             if (string.IsNullOrEmpty(value)) {
                 this.text = string.Empty;
                 return;

@@ -1,10 +1,17 @@
 using System;
-using LanmeRel.Framework.Data;
+using N0.N3.N5;
+using BusinessApplication = N0.N3.N5.T32;
+using GridSetting = HelpDesk.Core.Business.GridSetting;
+using DbRow = N0.N3.N6.T66;
+using DbTable = N0.N3.N6.T62;
+using GridSettingsTable = LanmeRel.Core.Data.TableSettingGridTableInfoBase;
+using DataFilterGroup = N0.N3.N6.T92;
+using FilterOperator = N0.N3.N6.LogicalOperator;
 namespace LanmeRel.Framework.Business {
     /// <summary>
     /// Grid layouts saved for the logged-on user. Lookups scan the list rather than an Id index.
     /// </summary>
-    public class GridSettingsCollection : PersistentObjects<GridSetting> {
+    public class GridSettingsCollection : T22<GridSetting> {
         public GridSettingsCollection(BusinessApplication application) : base(application) {
             this.IsDictionary = false;
         }
@@ -25,8 +32,8 @@ namespace LanmeRel.Framework.Business {
                 }
             }
             DataFilterGroup filter = new DataFilterGroup(FilterOperator.OperatorAND);
-            filter.Add(GridSettingsTable.Instance.GetUidGridFilter(uidGrid));
-            filter.Add(GridSettingsTable.Instance.GetEmployeeFilter(Application.UserEmployee.Id.Value));
+            filter.Add(GridSettingsTable.Instance.FilterUidGrid(uidGrid));
+            filter.Add(GridSettingsTable.Instance.FilterIdUser(Application.UserEmployee.Id.Value));
             GridSetting resultSettings = FindFirst(filter);
             if (resultSettings != null) {
                 this.Add(resultSettings);

@@ -1,3 +1,4 @@
+using BusinessObject = N0.N3.N5.T18;
 using System;
 namespace LanmeRel.Framework.Business {
     /// <summary>

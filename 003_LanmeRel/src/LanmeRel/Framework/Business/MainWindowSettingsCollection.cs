@@ -1,9 +1,16 @@
-using LanmeRel.Framework.Data;
+using N0.N3.N5;
+using BusinessApplication = N0.N3.N5.T32;
+using MainWindowSetting = LanmeRel.HelpDesk.Business.UserWindowSetting;
+using DbRow = N0.N3.N6.T66;
+using DbTable = N0.N3.N6.T62;
+using MainWindowSettingsTable = LanmeRel.Core.Data.TableSettingMainWindowTableInfoBase;
+using DataFilterGroup = N0.N3.N6.T92;
+using FilterOperator = N0.N3.N6.LogicalOperator;
 namespace LanmeRel.Framework.Business {
     /// <summary>
     /// The current user's main window settings. Lookups are not indexed by Id.
     /// </summary>
-    public class MainWindowSettingsCollection : PersistentObjects<MainWindowSetting> {
+    public class MainWindowSettingsCollection : T22<MainWindowSetting> {
         public MainWindowSettingsCollection(BusinessApplication application) : base(application) {
             this.IsDictionary = false;
         }
@@ -20,7 +27,7 @@ namespace LanmeRel.Framework.Business {
         public MainWindowSetting FindMyFirst() {
             DataFilterGroup filter = new DataFilterGroup(FilterOperator.OperatorAND);
             // Throws if no user is logged on.
-            filter.Add(MainWindowSettingsTable.Instance.GetEmployeeFilter(Application.UserEmployee.Id.Value));
+            filter.Add(MainWindowSettingsTable.Instance.FilterIdUser(Application.UserEmployee.Id.Value));
             MainWindowSetting window = FindFirst(filter);
             if (window != null) {
                 this.Add(window);

@@ -1,5 +1,12 @@
 using System;
-using LanmeRel.Framework.Data;
+using BusinessType = N0.N3.N5.T15;
+using PersistentObject = N0.N3.N5.T19;
+using BusinessApplication = N0.N3.N5.T32;
+using Role = N0.N3.N5.T35;
+using PermissionItem = N0.N3.N5.T17;
+using RowState = N0.N3.N6.T65;
+using IValidation = N0.N3.N5.T39;
+using ValidationMessage = N0.N3.N5.T40;
 using LanmeRel.Core.Resources;
 namespace LanmeRel.Framework.Business {
     [BusinessType("Permission", "ac24358a-db77-469d-bf26-27d665aa42c8", true)]
@@ -24,7 +31,7 @@ namespace LanmeRel.Framework.Business {
         /// Loaded from a row. The Allow flag is not read from the row; the owning collection sets
         /// it.
         /// </summary>
-        internal Permission(BusinessApplication application, LanmeRel.Framework.Data.DbRow row, Role role)
+        internal Permission(BusinessApplication application, N0.N3.N6.T66 row, Role role)
             : base(application, row) {
             this.role = role;
         }
@@ -41,19 +48,19 @@ namespace LanmeRel.Framework.Business {
         }
         public Guid UidObject {
             get {
-                return this.GetGuid("uid_object");
+                return this.M54("uid_object");
             }
             internal set {
-                this.SetValueOn("uid_object", value);
+                this.M56("uid_object", value);
             }
         }
 
         public int ActionNumber {
             get {
-                return this.GetInt32("action_number");
+                return this.M38("action_number");
             }
             internal set {
-                this.SetValueOn("action_number", value);
+                this.M56("action_number", value);
             }
         }
         public string ActionName {
@@ -90,14 +97,14 @@ namespace LanmeRel.Framework.Business {
             if (this.Role.IsAdministrator) {
                 return;
             }
-            this.SetValueOn("id_role", role.Id);
+            this.M56("id_role", role.Id);
             if (IsForDelete) {
                 return;
             }
             try {
-                if (State == RowState.InsertRow) {
+                if (State == RowState.AddedRow) {
                     if (allow) {
-                        this.SaveRow();
+                        this.M36();
                     }
                 } else {
                     if (!allow) {
@@ -113,8 +120,8 @@ namespace LanmeRel.Framework.Business {
                 throw;
             }
         }
-        protected override LanmeRel.Framework.Data.DbTable GetTable() {
-            return LanmeRel.Framework.Data.PermissionsTable.Instance;
+        protected override N0.N3.N6.T62 GetTable() {
+            return LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase.Instance;
         }
         public override IValidation Validate() {
             return new ValidationMessage("");

@@ -1,8 +1,13 @@
 using System;
-using LanmeRel.Framework.Data;
+using N0.N3.N5;
+using BusinessType = N0.N3.N5.T15;
+using Role = N0.N3.N5.T35;
+using PermissionItem = N0.N3.N5.T17;
+using PermissionsTable = LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase;
+using FieldFilter = N0.N3.N6.RelationalCondition;
 namespace LanmeRel.Framework.Business {
     [BusinessType("Permissions", "2bc03a0f-765f-49ea-994a-122d68404e8c", true)]
-    public class Permissions : PersistentObjects<Permission> {
+    public class Permissions : T22<Permission> {
         private Role role;
         public Permissions(Role role)
             : base(role.Application) {
@@ -17,11 +22,11 @@ namespace LanmeRel.Framework.Business {
                 return role;
             }
         }
-        protected override Permission GetNewPersistentObject(LanmeRel.Framework.Data.DbRow row) {
+        protected override Permission GetNewPersistentObject(N0.N3.N6.T66 row) {
             return new Permission(this.Application, row, this.role);
         }
-        protected override LanmeRel.Framework.Data.DbTable GetTable() {
-            return LanmeRel.Framework.Data.PermissionsTable.Instance;
+        protected override N0.N3.N6.T62 GetTable() {
+            return LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase.Instance;
         }
         /// <summary>
         /// Rebuilds the list from the application's items. For a saved role, entries with a
@@ -44,7 +49,7 @@ namespace LanmeRel.Framework.Business {
             }
             //Nastav prvky na zaskrtnuti
             PermissionsTable permissionsTable = PermissionsTable.Instance;
-            FieldFilter filter = permissionsTable.GetRoleFilter(role.Id.Value);
+            FieldFilter filter = permissionsTable.FilterIdRole(role.Id.Value);
             // The stored rows are read into a temporary collection so this list keeps one entry
             // for each application item.
             Permissions permissions = new Permissions(role);

@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
-using LanmeRel.Core.Data.SqlServer;
+using PersistentObject = N0.N3.N5.T19;
+using BusinessApplication = N0.N3.N5.T32;
 using LanmeRel.Core.Resources;
-namespace LanmeRel.Framework.Business {
+namespace N0.N3.N5 {
     /// <summary>
     /// Adds database loading, transactional save and delete, and an optional index by Id on top of
     /// BusinessObjects.
     /// </summary>
-    public abstract class PersistentObjects<T> : BusinessObjects<T> where T : PersistentObject {
+    public abstract class T22<T> : T21<T> where T : PersistentObject {
         protected Dictionary<int, T> innerDictionary = new Dictionary<int, T>();
         /// <summary>
         /// When this is on, every added item must have a non-null Id that is not already present,
@@ -15,7 +16,7 @@ namespace LanmeRel.Framework.Business {
         /// it off.
         /// </summary>
         private bool isDictionary = true;
-        protected PersistentObjects(BusinessApplication application) : base(application) {
+        protected T22(BusinessApplication application) : base(application) {
         }
         public bool IsDictionary {
             get {
@@ -47,20 +48,20 @@ namespace LanmeRel.Framework.Business {
         /// <summary>
         /// Also replaces the dictionary, so the copy does not index the original's items.
         /// </summary>
-        public override BusinessObjects<T> GetNewBusinessObjects() {
-            PersistentObjects<T> r = (PersistentObjects<T>)this.MemberwiseClone();
+        public override T21<T> GetNewBusinessObjects() {
+            T22<T> r = (T22<T>)this.MemberwiseClone();
             r.innerCollection = new List<T>();
             r.innerDictionary = new Dictionary<int, T>();
             return r;
         }
-        protected abstract T GetNewPersistentObject(LanmeRel.Framework.Data.DbRow row);
-        protected abstract LanmeRel.Framework.Data.DbTable GetTable();
+        protected abstract T GetNewPersistentObject(N0.N3.N6.T66 row);
+        protected abstract N0.N3.N6.T62 GetTable();
         /// <summary>
         /// Reads a single row straight from the database and does not add the result to this
         /// collection.
         /// </summary>
-        public T FindFirst(LanmeRel.Framework.Data.DataFilter filter) {
-            LanmeRel.Framework.Data.DbRow row = this.GetTable().GetRowByUniqueKey(this.Application.DataFactory, filter);
+        public T FindFirst(N0.N3.N6.T91 filter) {
+            N0.N3.N6.T66 row = this.GetTable().GetRowByUniqueKey(this.Application.DataFactory, filter);
             T value = null;
             if (row != null) {
                 value = this.GetNewPersistentObject(row);
@@ -73,10 +74,10 @@ namespace LanmeRel.Framework.Business {
         /// <summary>
         /// A null filter loads every row of the table. Refreshed fires once, after all rows are in.
         /// </summary>
-        public virtual void Fill(LanmeRel.Framework.Data.DataFilter filter) {
+        public virtual void Fill(N0.N3.N6.T91 filter) {
             this.Clear();
-            System.Collections.ObjectModel.Collection<LanmeRel.Framework.Data.DbRow> rowCollection = this.GetTable().GetRows(this.Application.DataFactory, filter);
-            foreach (LanmeRel.Framework.Data.DbRow row in rowCollection) {
+            System.Collections.ObjectModel.Collection<N0.N3.N6.T66> rowCollection = this.GetTable().GetRows(this.Application.DataFactory, filter);
+            foreach (N0.N3.N6.T66 row in rowCollection) {
                 T businessObject = this.GetNewPersistentObject(row);
                 this.Add(businessObject);
             }
@@ -90,21 +91,21 @@ namespace LanmeRel.Framework.Business {
         /// </summary>
         public override void Save() {
             try {
-                this.Application.DataFactory.BeginTransaction();
+                this.Application.DataFactory.M116();
                 base.Save();
-                this.Application.DataFactory.Commit();
+                this.Application.DataFactory.M118();
             } catch {
-                this.Application.DataFactory.Rollback();
+                this.Application.DataFactory.M119();
                 throw;
             }
         }
         public override void Delete() {
             try {
-                this.Application.DataFactory.BeginTransaction();
+                this.Application.DataFactory.M116();
                 base.Delete();
-                this.Application.DataFactory.Commit();
+                this.Application.DataFactory.M118();
             } catch {
-                this.Application.DataFactory.Rollback();
+                this.Application.DataFactory.M119();
                 throw;
             }
         }
@@ -112,7 +113,7 @@ namespace LanmeRel.Framework.Business {
         /// Looks the item up in memory first, then falls back to the database and caches what it
         /// finds. An unknown id throws ArgumentException.
         /// </summary>
-        public T GetById(int id) {
+        public T M68(int id) {
             int? collectionId;
             if (isDictionary) {
                 if (this.innerDictionary.ContainsKey(id)) {
@@ -127,7 +128,7 @@ namespace LanmeRel.Framework.Business {
                     }
                 }
             }
-            LanmeRel.Framework.Data.DbRow row = GetTable().GetRowByPrimaryKey(this.Application.DataFactory, id);
+            N0.N3.N6.T66 row = GetTable().M93(this.Application.DataFactory, id);
             if (row == null) {
                 throw new ArgumentException("id");
             }
@@ -138,9 +139,9 @@ namespace LanmeRel.Framework.Business {
         /// <summary>
         /// True if any item is new, modified or marked for delete.
         /// </summary>
-        public bool HasChanges() {
+        public bool HasModifiedRows() {
             foreach (T item in this) {
-                if (item.State == LanmeRel.Framework.Data.RowState.ModifiedRow || item.State == LanmeRel.Framework.Data.RowState.InsertRow || item.IsForDelete) {
+                if (item.State == N0.N3.N6.T65.ModifiedRow || item.State == N0.N3.N6.T65.AddedRow || item.IsForDelete) {
                     return true;
                 }
             }

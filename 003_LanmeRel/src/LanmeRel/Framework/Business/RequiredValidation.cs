@@ -1,11 +1,12 @@
+using IValidation = N0.N3.N5.T39;
 using LanmeRel.Core.Resources;
-namespace LanmeRel.Framework.Business {
+namespace N0.N3.N5 {
     /// <summary>
     /// Fails only on a null reference, so an empty string still passes.
     /// </summary>
-    public class RequiredValidation : IValidation {
+    public class T46 : IValidation {
         private string text = "";
-        public RequiredValidation(object fieldValue, string fieldName) {
+        public T46(object fieldValue, string fieldName) {
             if (fieldValue == null) {
                 this.text = CoreTexts.FieldNotFillFormat(fieldName);
             }

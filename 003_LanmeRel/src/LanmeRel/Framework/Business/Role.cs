@@ -1,8 +1,14 @@
-using LanmeRel.Framework.Data;
+using BusinessType = N0.N3.N5.T15;
+using PersistentObject = N0.N3.N5.T19;
+using BusinessApplication = N0.N3.N5.T32;
+using Permissions = LanmeRel.Framework.Business.Permissions;
+using IValidation = N0.N3.N5.T39;
+using ValidationCollection = N0.N3.N5.T47;
+using StringValidation = N0.N3.N5.T41;
 using LanmeRel.Core.Resources;
-namespace LanmeRel.Framework.Business {
+namespace N0.N3.N5 {
     [BusinessType("Role", "cab5dcac-6fe2-49fd-b73a-128951263ebc", true)]
-    public class Role : PersistentObject {
+    public class T35 : PersistentObject {
         public const int MaxLengthName = 20;
         public const int MaxLengthDescription = 128;
         private Permissions permissions;
@@ -10,14 +16,14 @@ namespace LanmeRel.Framework.Business {
         /// New roles are never system or administrator roles. The setter is private, so the
         /// administrator flag can only come from the database.
         /// </summary>
-        public Role(BusinessApplication application)
+        public T35(BusinessApplication application)
             : base(application) {
-            this.SetValueOn("is_system", false);
+            this.M56("is_system", false);
             this.IsAdministrator = false;
         }
-        internal Role(BusinessApplication application, LanmeRel.Framework.Data.DbRow row)
+        internal T35(BusinessApplication application, N0.N3.N6.T66 row)
             : base(application, row) {
-            this.IsSystem = this.GetBoolean("is_system");
+            this.IsSystem = this.M53("is_system");
         }
         public override string UniqueText {
             get {
@@ -26,18 +32,18 @@ namespace LanmeRel.Framework.Business {
         }
         public string Name {
             get {
-                return this.GetString("name");
+                return this.M48("name");
             }
             set {
-                this.SetValueOn("name", value);
+                this.M56("name", value);
             }
         }
         public string Description {
             get {
-                return this.GetString("description");
+                return this.M48("description");
             }
             set {
-                this.SetValueOn("description", value);
+                this.M56("description", value);
             }
         }
         /// <summary>
@@ -55,18 +61,18 @@ namespace LanmeRel.Framework.Business {
         }
         public bool IsAdministrator {
             get {
-                return this.GetBoolean("is_administrator");
+                return this.M53("is_administrator");
             }
             private set {
-                this.SetValueOn("is_administrator", value);
+                this.M56("is_administrator", value);
             }
         }
         public short AccessType {
             get {
-                return this.GetInt16("access_type");
+                return this.M44("access_type");
             }
             set {
-                this.SetValueOn("access_type", value);
+                this.M56("access_type", value);
             }
         }
         /// <summary>
@@ -85,8 +91,8 @@ namespace LanmeRel.Framework.Business {
             base.Refresh();
             permissions = null;
         }
-        protected override LanmeRel.Framework.Data.DbTable GetTable() {
-            return LanmeRel.Framework.Data.RolesTable.Instance;
+        protected override N0.N3.N6.T62 GetTable() {
+            return LanmeRel.Core.Data.TableAdministrationRoleTableInfoBase.Instance;
         }
         public override IValidation Validate() {
             ValidationCollection collection = new ValidationCollection();

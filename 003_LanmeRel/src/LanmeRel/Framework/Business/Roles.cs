@@ -1,14 +1,16 @@
-using LanmeRel.Framework.Data;
-namespace LanmeRel.Framework.Business {
+using BusinessType = N0.N3.N5.T15;
+using BusinessApplication = N0.N3.N5.T32;
+using Role = N0.N3.N5.T35;
+namespace N0.N3.N5 {
     [BusinessType("Roles", "09407cea-5edd-432b-ac6d-69a8017d4377", true)]
-    public class Roles : PersistentObjects<Role> {
-        public Roles(BusinessApplication application) : base(application) {
+    public class T36 : T22<T35> {
+        public T36(BusinessApplication application) : base(application) {
         }
-        protected override Role GetNewPersistentObject(LanmeRel.Framework.Data.DbRow row) {
+        protected override Role GetNewPersistentObject(N0.N3.N6.T66 row) {
             return new Role(this.Application, row);
         }
-        protected override LanmeRel.Framework.Data.DbTable GetTable() {
-            return LanmeRel.Framework.Data.RolesTable.Instance;
+        protected override N0.N3.N6.T62 GetTable() {
+            return LanmeRel.Core.Data.TableAdministrationRoleTableInfoBase.Instance;
         }
     }
 }

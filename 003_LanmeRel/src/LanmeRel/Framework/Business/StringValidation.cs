@@ -1,12 +1,13 @@
+using IValidation = N0.N3.N5.T39;
 using LanmeRel.Core.Resources;
-namespace LanmeRel.Framework.Business {
+namespace N0.N3.N5 {
     /// <summary>
     /// Checks a string field: it must be filled, and its length must not exceed maxLength. An empty
     /// text means the value is valid.
     /// </summary>
-    public class StringValidation : IValidation {
+    public class T41 : IValidation {
         private string text = "";
-        public StringValidation(string fieldValue, string fieldName, int maxLength) {
+        public T41(string fieldValue, string fieldName, int maxLength) {
             if (string.IsNullOrEmpty(fieldValue)) {
                 this.text = CoreTexts.FieldNotFillFormat(fieldName);
                 return;
@@ -19,7 +20,7 @@ namespace LanmeRel.Framework.Business {
         /// When canBeEmpty is true, null or empty passes, and only the length is checked for
         /// non-empty values.
         /// </summary>
-        public StringValidation(string fieldValue, string fieldName, int maxLength, bool canBeEmpty) {
+        public T41(string fieldValue, string fieldName, int maxLength, bool canBeEmpty) {
             if (string.IsNullOrEmpty(fieldValue)) {
                 if (!canBeEmpty) {
                     this.text = CoreTexts.FieldNotFillFormat(fieldName);

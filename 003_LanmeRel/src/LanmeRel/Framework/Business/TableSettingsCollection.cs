@@ -1,22 +1,24 @@
 using System;
-namespace LanmeRel.Framework.Business {
+using BusinessApplication = N0.N3.N5.T32;
+using TableSetting = N0.N3.N5.T33;
+namespace N0.N3.N5 {
     /// <summary>
     /// Table settings kept in memory. Lookups by type only search items already loaded.
     /// </summary>
-    public class TableSettingsCollection : PersistentObjects<TableSetting> {
-        public TableSettingsCollection(BusinessApplication application) : base(application) {
+    public class T34 : T22<T33> {
+        public T34(BusinessApplication application) : base(application) {
             this.IsDictionary = false;
         }
-        protected override TableSetting GetNewPersistentObject(LanmeRel.Framework.Data.DbRow row) {
+        protected override TableSetting GetNewPersistentObject(N0.N3.N6.T66 row) {
             return new TableSetting(this.Application, row);
         }
-        protected override LanmeRel.Framework.Data.DbTable GetTable() {
-            return LanmeRel.Framework.Data.TableSettingsTable.Instance;
+        protected override N0.N3.N6.T62 GetTable() {
+            return LanmeRel.Core.Data.ItemConfigurationAdministratorTableInfoBase.Instance;
         }
         /// <summary>
         /// Returns null when no loaded setting has this type. It never queries the database.
         /// </summary>
-        public TableSetting GetSettingsByType(Guid itemType) {
+        public TableSetting GetByItemType(Guid itemType) {
             foreach (TableSetting settings in this) {
                 if (settings.ItemType.Equals(itemType)) {
                     return settings;

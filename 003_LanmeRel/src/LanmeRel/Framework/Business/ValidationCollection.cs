@@ -1,12 +1,13 @@
+using IValidation = N0.N3.N5.T39;
 using System.Collections.ObjectModel;
 using System.Text;
-namespace LanmeRel.Framework.Business {
+namespace N0.N3.N5 {
     /// <summary>
     /// Combines several validations. It is valid only when every member is valid, and an empty
     /// collection is valid.
     /// </summary>
-    public class ValidationCollection : Collection<IValidation>, IValidation {
-        public ValidationCollection() {
+    public class T47 : Collection<IValidation>, IValidation {
+        public T47() {
         }
         public bool IsValid {
             get {

@@ -1,4 +1,10 @@
-using LanmeRel.HelpDesk.Data;
+using BusinessObject = N0.N3.N5.T19;
+using BusinessApplication = N0.N3.N5.T32;
+using TableRow = N0.N3.N6.T66;
+using TableDefinition = N0.N3.N6.T62;
+using UserWindowSettingTable = LanmeRel.Core.Data.TableSettingMainWindowTableInfoBase;
+using ValidationResult = N0.N3.N5.T39;
+using SimpleValidationResult = N0.N3.N5.T40;
 
 namespace LanmeRel.HelpDesk.Business
 {
@@ -13,7 +19,7 @@ namespace LanmeRel.HelpDesk.Business
 		{
 			// A new setting is owned by the signed-in employee, so a signed-in user must exist
 			// before one is created.
-			SetValue("id_user", Application.UserEmployee.Id.Value);
+			M56("id_user", Application.UserEmployee.Id.Value);
 		}
 
 		/// <summary>
@@ -39,33 +45,33 @@ namespace LanmeRel.HelpDesk.Business
 
 		public bool IsMaximized
 		{
-			get	{ return GetBoolValue("is_maximized"); }
-			set	{ SetValue("is_maximized", value); }
+			get	{ return M53("is_maximized"); }
+			set	{ M56("is_maximized", value); }
 		}
 		public int Height
 		{
-			get	{ return GetIntValue("height"); }
-			set	{ SetValue("height", value); }
+			get	{ return M38("height"); }
+			set	{ M56("height", value); }
 		}
 		public int Width
 		{
-			get	{ return GetIntValue("width"); }
-			set	{ SetValue("width", value); }
+			get	{ return M38("width"); }
+			set	{ M56("width", value); }
 		}
 		public int LocationX
 		{
-			get	{ return GetIntValue("location_x"); }
-			set	{ SetValue("location_x", value); }
+			get	{ return M38("location_x"); }
+			set	{ M56("location_x", value); }
 		}
 		public int LocationY
 		{
-			get	{ return GetIntValue("location_y"); }
-			set	{ SetValue("location_y", value); }
+			get	{ return M38("location_y"); }
+			set	{ M56("location_y", value); }
 		}
 		public int NavigationPanelWidth
 		{
-			get	{ return GetIntValue("navigation_panel_width"); }
-			set	{ SetValue("navigation_panel_width", value); }
+			get	{ return M38("navigation_panel_width"); }
+			set	{ M56("navigation_panel_width", value); }
 		}
 
 		#endregion

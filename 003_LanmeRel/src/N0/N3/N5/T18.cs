@@ -93,4 +93,13 @@ namespace N0.N3.N5
       return application.UserEmployee.M77(type, default(TOperations));
     }
   }
+
+  /// <summary>
+  /// Action checked by T28.M77. The value is the action number of a T17 permission item; 0 is
+  /// new record, editing and deleting.
+  /// </summary>
+  public enum TOperations
+  {
+    NewEditDelete = 0
+  }
 }

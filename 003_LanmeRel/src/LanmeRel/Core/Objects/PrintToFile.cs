@@ -1,0 +1,48 @@
+using System;
+using TablePersistentObject = N0.N3.N5.T19;
+using Aplikace = N0.N3.N5.T32;
+using ValidationResult = N0.N3.N5.T39;
+using ValidationMessage = N0.N3.N5.T40;
+using MapRecord = N0.N3.N6.T66;
+using MapTable = N0.N3.N6.T62;
+using PrintToFileMapTable = LanmeRel.Core.Data.TableSettingFormTableInfoBase;
+
+namespace LanmeRel.Core.Objects
+{
+    /// <summary>
+    /// One user's stored setting of a form control (setting_form), as PrintToFileFilter loads it.
+    /// It holds only the members its collection reads.
+    /// </summary>
+    public class PrintToFile : TablePersistentObject
+    {
+        internal PrintToFile(Aplikace application, MapRecord row) : base(application, row)
+        {
+        }
+
+        public override string UniqueText
+        {
+            get
+            {
+                return "";
+            }
+        }
+
+        public Guid UidControl
+        {
+            get
+            {
+                return M54("uid_ctrl");
+            }
+        }
+
+        protected override MapTable GetTable()
+        {
+            return PrintToFileMapTable.Instance;
+        }
+
+        public override ValidationResult Validate()
+        {
+            return new ValidationMessage("");
+        }
+    }
+}
