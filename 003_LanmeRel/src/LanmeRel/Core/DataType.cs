@@ -16,6 +16,9 @@ namespace LanmeRel.Core
         DataTypeGuid,
         DataTypeDateTime,
         DataTypeString,
-        DataTypeImage
+        DataTypeImage,
+
+        // Other names callers give the same types.
+        DataTypeFloat = DataTypeSingle
     }
 }

@@ -1,3 +1,7 @@
+using N0.N3.N6;
+using TableInfoBase = N0.N3.N6.T62;
+using TypeCodes = LanmeRel.Core.DataType;
+
 namespace LanmeRel.Core.Data
 {
 	/// <summary>

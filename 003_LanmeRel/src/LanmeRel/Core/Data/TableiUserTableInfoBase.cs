@@ -1,3 +1,8 @@
+using N0.N3.N6;
+using TableInfoBase = N0.N3.N6.T62;
+using TypeCodes = LanmeRel.Core.DataType;
+using LikeOperator = N0.N3.N6.TextRelationalOperator;
+
 namespace LanmeRel.Core.Data
 {
 	/// <summary>
