@@ -1,9 +1,9 @@
-namespace LanmeRel.Core.Security
+namespace N0.N3.N4
 {
     /// <summary>
     /// Numbered from 1, so a zero value matches no algorithm.
     /// </summary>
-    public enum HashAlgorithmType
+    public enum T13
     {
         MD5 = 1,
 
