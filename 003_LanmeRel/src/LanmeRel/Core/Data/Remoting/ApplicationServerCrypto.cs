@@ -4,15 +4,17 @@ using System.Text;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
-using LanmeRel.Core.Security;
+using SecurityObject = N0.N3.N4.T14;
+using SecurityAlgorithm = N0.N3.N4.T13;
+using ApplicationServerCrypto = N0.N3.N6.N7.T110;
 
-namespace LanmeRel.Core.Data.Remoting
+namespace N0.N3.N6.N7
 {
-    public class ApplicationServerCrypto
+    public class T110
     {
         private string[] Key;
 
-        public ApplicationServerCrypto()
+        public T110()
         {
            
         }
@@ -27,7 +29,7 @@ namespace LanmeRel.Core.Data.Remoting
             }
         }
         
-        public void SetKey (byte[] bytes)
+        public void M151 (byte[] bytes)
         {
             ApplicationServerCrypto.Instance.Key = this.GetKey(bytes);
         }
@@ -43,7 +45,7 @@ namespace LanmeRel.Core.Data.Remoting
 
             string pass = "KEY_PASSPHRASE_PLACEHOLDER";
 
-            PasswordDeriveBytes key = new PasswordDeriveBytes(pass, new System.Security.Cryptography.MD5CryptoServiceProvider().ComputeHash(securityObject.ToBytes(pass)));
+            PasswordDeriveBytes key = new PasswordDeriveBytes(pass, new System.Security.Cryptography.MD5CryptoServiceProvider().ComputeHash(securityObject.M30(pass)));
 
             return key.GetBytes(32);
         }
@@ -55,7 +57,7 @@ namespace LanmeRel.Core.Data.Remoting
 
             string pass = "IV_PASSPHRASE_PLACEHOLDER";
 
-            PasswordDeriveBytes key = new PasswordDeriveBytes(pass, new System.Security.Cryptography.MD5CryptoServiceProvider().ComputeHash(securityObject.ToBytes(pass)));
+            PasswordDeriveBytes key = new PasswordDeriveBytes(pass, new System.Security.Cryptography.MD5CryptoServiceProvider().ComputeHash(securityObject.M30(pass)));
 
             return key.GetBytes(16);
         }
@@ -80,12 +82,12 @@ namespace LanmeRel.Core.Data.Remoting
             return keyArray;
         }
 
-        public string GetInfo()
+        public string M156()
         {
             return ApplicationServerCrypto.Instance.Key[0];
         }
 
-        public string GetUserLimit()
+        public string M157()
         {
             return ApplicationServerCrypto.Instance.Key[1];
         }

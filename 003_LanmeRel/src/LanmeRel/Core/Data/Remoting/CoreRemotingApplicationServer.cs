@@ -6,10 +6,13 @@ using System.Runtime.Remoting.Channels.Tcp;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Resources;
+using ICoreApplicationServer = N0.N3.N6.N7.T111;
+using DataFactory = N0.N3.N6.T75;
+using AuthenticationResult = N0.N3.N6.N7.T114;
 
-namespace LanmeRel.Core.Data.Remoting
+namespace N0.N3.N6.N7
 {
-	public abstract class CoreRemotingApplicationServer : ICoreApplicationServer
+	public abstract class T112 : ICoreApplicationServer
 	{
 		string name;
 
@@ -17,7 +20,7 @@ namespace LanmeRel.Core.Data.Remoting
 
         protected DataFactory fDataFactory;
 
-		public CoreRemotingApplicationServer(string applicationServerName, int port, string protocol)
+		public T112(string applicationServerName, int port, string protocol)
 		{
 			/*
 			 * create channel to the remote (to server, ipc, tcp, chanel name)

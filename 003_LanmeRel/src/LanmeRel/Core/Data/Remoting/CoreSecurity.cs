@@ -1,12 +1,19 @@
 using System;
-using LanmeRel.Core.Security;
+using SecurityObject = N0.N3.N4.T14;
+using SecurityAlgorithm = N0.N3.N4.T13;
 using LanmeRel.Core.Resources;
+using AuthenticationResult = N0.N3.N6.N7.T114;
+using ApplicationServerCrypto = N0.N3.N6.N7.T110;
+using DataFactory = N0.N3.N6.T75;
+using MapRecord = N0.N3.N6.T66;
+using TextCondition = N0.N3.N6.LikeCondition;
+using LoginMapTable = LanmeRel.Core.Data.TableiUserTableInfoBase;
 
 
-namespace LanmeRel.Core.Data.Remoting
+namespace N0.N3.N6.N7
 {
     [Serializable]
-    public class AuthenticationResult
+    public class T114
     {
         public bool AccessAllowed;
         public string Description;
@@ -14,14 +21,14 @@ namespace LanmeRel.Core.Data.Remoting
         public string ConnectionString;
         public int? IdUser;
 
-        public AuthenticationResult()
+        public T114()
         {
         }
     }
 
-	public class CoreSecurity
+	public class T115
     {
-        public CoreSecurity()
+        public T115()
         {
         }
 
@@ -29,10 +36,10 @@ namespace LanmeRel.Core.Data.Remoting
         {
             SecurityObject securityObject = new SecurityObject(SecurityAlgorithm.SHA1);
 
-            return securityObject.GetPassword(pswd);
+            return securityObject.M29(pswd);
         }
 
-        public static AuthenticationResult Authenticate(DataFactory dataFactory, String loginName, String password, byte[] licence)
+        public static AuthenticationResult M161(DataFactory dataFactory, String loginName, String password, byte[] licence)
         {
             AuthenticationResult result = new AuthenticationResult();
 
@@ -53,7 +60,7 @@ namespace LanmeRel.Core.Data.Remoting
                 return result;
             }
 
-            TextCondition filter = LoginMapTable.Instance.CreateWhereConditionLogin(loginName, TextRelationalOperator.Equals);
+            TextCondition filter = LoginMapTable.Instance.FilterLoginName(loginName, TextRelationalOperator.Equals);
 
             MapRecord row = LoginMapTable.Instance.GetRowByUniqueKey(dataFactory, filter);
 
@@ -67,7 +74,7 @@ namespace LanmeRel.Core.Data.Remoting
 
                 if (!ApplicationServerCrypto.Instance.IsSet())
                 {
-                    ApplicationServerCrypto.Instance.SetKey(licence);
+                    ApplicationServerCrypto.Instance.M151(licence);
                 }
 
                 if (userCount > ApplicationServerCrypto.Instance.GetKeyCount())
@@ -76,7 +83,7 @@ namespace LanmeRel.Core.Data.Remoting
                     return result;
                 }
 
-                object value = row.GetField(LoginMapTable.Instance.Name, "password").Value;
+                object value = row.M101(LoginMapTable.Instance.Name, "password").Value;
                 String psw = value.ToString();
 
                 if (psw != GetPassword(password))
@@ -85,7 +92,7 @@ namespace LanmeRel.Core.Data.Remoting
                     return result;
                 }
 
-                value = row.GetField(LoginMapTable.Instance.Name, "disabled").Value;
+                value = row.M101(LoginMapTable.Instance.Name, "disabled").Value;
                 bool disabled = (bool)value;
 
                 if (disabled)

@@ -1,6 +1,10 @@
-namespace LanmeRel.Core.Data.Remoting
+using IApplicationServer = N0.N3.N6.N7.T111;
+using TLogon = N0.N3.N6.N7.T114;
+using IDataFactory = N0.N3.N6.T75;
+
+namespace N0.N3.N6.N7
 {
-    public interface IApplicationServer
+    public interface T111
     {
         byte[] License { get; }
 
@@ -13,7 +17,7 @@ namespace LanmeRel.Core.Data.Remoting
         void Logout();
     }
 
-    public interface IApplicationContext
+    public interface T113
     {
         IApplicationServer ApplicationServer { get; }
         
