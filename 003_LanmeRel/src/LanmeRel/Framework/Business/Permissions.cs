@@ -57,7 +57,12 @@ namespace LanmeRel.Framework.Business {
             foreach (Permission permissionInDatabase in permissions) {
                 permission = FindFirst(permissionInDatabase.UidObject, permissionInDatabase.ActionNumber);
                 if (permission != null) {
-                    permission.Allow = true;
+                    // The stored row takes the new entry's place, so that Save can delete it when
+                    // the right is withdrawn and does not insert it a second time.
+                    permissionInDatabase.ActionName = permission.ActionName;
+                    permissionInDatabase.ObjectName = permission.ObjectName;
+                    permissionInDatabase.Allow = true;
+                    innerCollection[innerCollection.IndexOf(permission)] = permissionInDatabase;
                 }
             }
             permissions.Clear();
