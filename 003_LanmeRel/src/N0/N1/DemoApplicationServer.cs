@@ -14,8 +14,8 @@ namespace N0.N1
 
     internal DemoApplicationServer()
     {
-      // The demo database file sits in the Data folder under the path returned by M363().
-      string dbFilePath = Path.Combine(M363(), @"Data\HelpDesk.sdf");
+      // The demo database file sits in the Data folder under the path returned by GetRoot().
+      string dbFilePath = Path.Combine(GetRoot(), @"Data\HelpDesk.sdf");
       string password = "<demo-database-password>";
       // SQL Server Compact connection string for the password-protected demo file.
       dataFactory = new T116("Data Source=" + dbFilePath + "; Password=" + password);

@@ -1,23 +1,25 @@
 using System;
 using System.Net.Mail;
 using System.Configuration;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N3.N6.N7;
-using BRANEVIK.N1.N17;
+using N0.N3.N6;
+using N0.N3.N6.N7;
+using N0.N1.N12;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using HelpDeskApplicationServer = N0.N1.N12.T184;
+using SendMailResult = N0.N1.N12.T187;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// Client-side proxy that forwards each call to the remote server object through the T183
 	/// interface. Logon also initializes the returned security manager locally.
 	/// </summary>
-	public class HelpDeskApplicationServer : N3.N6.N7.T112, T183, N3.N6.N7.T111
+	public class T184 : N3.N6.N7.T112, T183, N3.N6.N7.T111
 	{
 		#region Constructors
 
-		public HelpDeskApplicationServer(string applicationServerName, int port, string protocol)
+		public T184(string applicationServerName, int port, string protocol)
 			: base(applicationServerName, port, protocol)
 		{
 		}
@@ -30,10 +32,10 @@ namespace BRANEVIK.N1.N12
 		{
 			// The cast through object is needed because the field's static type does not implement
 			// T183; it throws if the remote object does not.
-			T114 securityManager = ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).LogonCustomer(loginName, password);
+			T114 securityManager = ((N0.N1.N12.T183)(object)fApplicationServer).LogonCustomer(loginName, password);
 			// Must run before the manager is returned, otherwise callers get a manager without
 			// local setup.
-			InitializeSecurityManager(securityManager);
+			LogonEmployee(securityManager);
 			return securityManager;
 		}
 
@@ -41,7 +43,7 @@ namespace BRANEVIK.N1.N12
 		/// Reads name, protocol and port from appSettings. A missing port key converts to 0, and a
 		/// non-numeric one throws FormatException.
 		/// </summary>
-		public static HelpDeskApplicationServer CreateApplicationServer()
+		public static HelpDeskApplicationServer M362()
 		{
 			string ApplicationServerName = ConfigurationManager.AppSettings["ApplicationServerName"];
 			string ApplicationServerProtocol = ConfigurationManager.AppSettings["ApplicationServerProtocol"];
@@ -51,90 +53,90 @@ namespace BRANEVIK.N1.N12
 
 		public void RefreshMessages()
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).RefreshMessages();
+			((N0.N1.N12.T183)(object)fApplicationServer).RefreshMessages();
 		}
 
 		public void RefreshEmployees()
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).RefreshEmployees();
+			((N0.N1.N12.T183)(object)fApplicationServer).RefreshEmployees();
 		}
 
 		public void RefreshCustomers()
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).RefreshCustomers();
+			((N0.N1.N12.T183)(object)fApplicationServer).RefreshCustomers();
 		}
 
 		public void SendMail(string to, string subject, string body, MailPriority priority, string textAttachment)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SendMail(to, subject, body, priority, textAttachment);
+			((N0.N1.N12.T183)(object)fApplicationServer).SendMail(to, subject, body, priority, textAttachment);
 		}
 
 		public void SaveProject(int idProjectGroup, int idProjectManager, int idCustomer, int projectNumber,
 			string projectName, DateTime created)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SaveProject(idProjectGroup, idProjectManager, idCustomer,
+			((N0.N1.N12.T183)(object)fApplicationServer).SaveProject(idProjectGroup, idProjectManager, idCustomer,
 				projectNumber, projectName, created);
 		}
 
 		public byte[] GetTemplate(string templateName)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetTemplate(templateName);
+			return ((N0.N1.N12.T183)(object)fApplicationServer).GetTemplate(templateName);
 		}
 
 		public bool ExistsTemplate(string templateName)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).ExistsTemplate(templateName);
+			return ((N0.N1.N12.T183)(object)fApplicationServer).ExistsTemplate(templateName);
 		}
 
 		public byte[] GetAttachment(string fileName)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAttachment(fileName);
+			return ((N0.N1.N12.T183)(object)fApplicationServer).GetAttachment(fileName);
 		}
 
 		public void SaveAttachment(byte[] content, string fileName)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SaveAttachment(content, fileName);
+			((N0.N1.N12.T183)(object)fApplicationServer).SaveAttachment(content, fileName);
 		}
 
 		public void DeleteAttachment(string fileName)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).DeleteAttachment(fileName);
+			((N0.N1.N12.T183)(object)fApplicationServer).DeleteAttachment(fileName);
 		}
 
 		public T204[] GetAttachmentsFileInfo(string directory)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAttachmentsFileInfo(directory);
+			return ((N0.N1.N12.T183)(object)fApplicationServer).GetAttachmentsFileInfo(directory);
 		}
 
 		public SendMailResult SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject,
 			string body, MailPriority priority, string directory)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SendMail(to, cc, bcc, subject, body, priority, directory);
+			return ((N0.N1.N12.T183)(object)fApplicationServer).SendMail(to, cc, bcc, subject, body, priority, directory);
 		}
 
 		public Collection<T212> GetCallDetailItems(T213 filter)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetCallDetailItems(filter);
+			return ((N0.N1.N12.T183)(object)fApplicationServer).GetCallDetailItems(filter);
 		}
 
 		public void UpdateNote(string note, string uniqueId)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).UpdateNote(note, uniqueId);
+			((N0.N1.N12.T183)(object)fApplicationServer).UpdateNote(note, uniqueId);
 		}
 
 		public byte[] GetCallFile(string uniqueId)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetCallFile(uniqueId);
+			return ((N0.N1.N12.T183)(object)fApplicationServer).GetCallFile(uniqueId);
 		}
 
 		public void DeleteCall(int id)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).DeleteCall(id);
+			((N0.N1.N12.T183)(object)fApplicationServer).DeleteCall(id);
 		}
 
 		public AsteriskServer GetAsteriskServer()
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAsteriskServer();
+			return ((N0.N1.N12.T183)(object)fApplicationServer).GetAsteriskServer();
 		}
 
 		#endregion

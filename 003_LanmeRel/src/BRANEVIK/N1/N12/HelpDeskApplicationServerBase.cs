@@ -1,21 +1,22 @@
 using System;
 using System.Net.Mail;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N3.N6.N7;
-using BRANEVIK.N1.N17;
+using N0.N3.N6;
+using N0.N3.N6.N7;
+using N0.N1.N12;
 using System.Reflection;
 using System.IO;
 using System.Collections.Specialized;
 using System.Collections.ObjectModel;
+using SendMailResult = N0.N1.N12.T187;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// Server-side base, marshalled by reference so remote clients call it in the server process.
 	/// Templates and attachments live in folders under the parent of the entry assembly's
 	/// directory. Optional features default to no-ops or empty results.
 	/// </summary>
-	public abstract class HelpDeskApplicationServerBase : MarshalByRefObject, T183, N3.N6.N7.T111
+	public abstract class T185 : MarshalByRefObject, T183, N3.N6.N7.T111
 	{
 		#region Properties
 

@@ -1,14 +1,15 @@
 using System;
-using BRANEVIK.N3.N6.N7;
+using N0.N3.N6.N7;
+using HelpDeskApplicationServer = N0.N1.N12.T184;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// Serializable so it is copied to the client. The server reference it holds is marshalled as a
 	/// proxy.
 	/// </summary>
 	[Serializable]
-	public class SecurityManager : N3.N6.N7.T113
+	public class T186 : N3.N6.N7.T113
 	{
 		#region Fields
 
@@ -18,7 +19,7 @@ namespace BRANEVIK.N1.N12
 
 		#region Constructors
 
-		public SecurityManager(HelpDeskApplicationServer helpDeskApplicationServer)
+		public T186(HelpDeskApplicationServer helpDeskApplicationServer)
 		{
 			this.helpDeskApplicationServer = helpDeskApplicationServer;
 		}

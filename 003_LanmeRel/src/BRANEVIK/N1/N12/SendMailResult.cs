@@ -1,12 +1,12 @@
 using System;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// Serializable so it can return across the remoting boundary.
 	/// </summary>
 	[Serializable]
-	public class SendMailResult
+	public class T187
 	{
 		public DateTime SentTime;
 		public string Error;

@@ -2,14 +2,19 @@ using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Net.Mail;
-using LanmeRel.Core.Data.Remoting;
+using IApplicationServer = N0.N3.N6.N7.T111;
+using TLogon = N0.N3.N6.N7.T114;
+using MailResult = N0.N1.N12.T187;
+using AttachmentFileInfo = N0.N1.N12.T204;
+using CallDetailItem = N0.N1.N12.T212;
+using CallDetailFilter = N0.N1.N12.T213;
 
-namespace LanmeRel.HelpDesk.Services
+namespace N0.N1.N12
 {
     /// <summary>
     /// Adds customer logon, mail, attachments and call records to the base server contract.
     /// </summary>
-    public interface IHelpDeskApplicationServer : IApplicationServer
+    public interface T183 : IApplicationServer
     {
         TLogon LogonCustomer(string loginName, string password);
 
