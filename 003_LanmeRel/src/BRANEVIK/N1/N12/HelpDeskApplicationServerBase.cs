@@ -131,9 +131,8 @@ namespace N0.N1.N12
 			{
 				File.Delete(filePath);
 
-				// Removes the folder once its last file is gone; a folder holding only subfolders
-				// is also empty by this test, and Directory.Delete then throws.
-				if (Directory.GetFiles(directoryInfo.FullName).Length == 0)
+				// Removes the folder once nothing is left in it, neither files nor subfolders.
+				if (Directory.GetFileSystemEntries(directoryInfo.FullName).Length == 0)
 				{
 					Directory.Delete(directoryInfo.FullName);
 				}
