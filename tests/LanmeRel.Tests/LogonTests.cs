@@ -1,0 +1,40 @@
+using LanmeRel.Core.Resources;
+using N0.N3.N6;
+using N0.N3.N6.N7;
+using Xunit;
+
+namespace LanmeRel.Tests
+{
+    public class LogonTests
+    {
+        [Fact]
+        public void MissingOrUnknownCredentialsGetTheirOwnMessages()
+        {
+            T75 factory = DemoDatabase.Open();
+
+            T114 noName = T115.M161(factory, "", "heslo", null);
+            Assert.False(noName.AccessAllowed);
+            Assert.Equal(CoreTexts.UserNameRequired, noName.Description);
+
+            T114 noPassword = T115.M161(factory, "demo", "", null);
+            Assert.False(noPassword.AccessAllowed);
+            Assert.Equal(CoreTexts.PasswordRequired, noPassword.Description);
+
+            T114 unknown = T115.M161(factory, "nobody", "heslo", null);
+            Assert.False(unknown.AccessAllowed);
+            Assert.Null(unknown.IdUser);
+            Assert.Equal(CoreTexts.WrongUserNameOrPassword, unknown.Description);
+        }
+
+        [Fact]
+        public void PasswordAlwaysHashesToTheStoredForm()
+        {
+            T75 factory = DemoDatabase.Open();
+            T66 demo = LanmeRel.Core.Data.TableiUserTableInfoBase.Instance.M93(factory, 1);
+
+            Assert.Equal(demo.M101("administration_user", "password").Value, T115.GetPassword("heslo"));
+            Assert.Equal(T115.GetPassword("heslo"), T115.GetPassword("heslo"));
+            Assert.NotEqual(T115.GetPassword("heslo"), T115.GetPassword("Heslo"));
+        }
+    }
+}
