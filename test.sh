@@ -4,10 +4,9 @@ set -e
 cd "$(dirname "$0")"
 dotnet build LanmeRel.sln -nologo -v q -clp:NoSummary
 export MONO_IOMAP=all
-runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 run() { if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a "$@"; fi; }
 set +e
-run mono "$runner" tests/LanmeRel.Tests/bin/Debug/LanmeRel.Tests.dll -noshadow | tee /tmp/lanmerel-tests.log
+run mono tests/LanmeRel.Tests/bin/Debug/xunit.console.exe tests/LanmeRel.Tests/bin/Debug/LanmeRel.Tests.dll -noappdomain -noshadow | tee /tmp/lanmerel-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 awk '/Total: [0-9]+, Errors/ { gsub(",", ""); t=$3; e=$5; f=$7; s=$9;
