@@ -19,6 +19,16 @@ namespace LanmeRel.Core
         DataTypeImage,
 
         // Other names callers give the same types.
-        DataTypeFloat = DataTypeSingle
+        DataTypeFloat = DataTypeSingle,
+        Int = DataTypeInteger,
+        Int32 = DataTypeInteger,
+        Int16 = DataTypeShort,
+        Byte = DataTypeByte,
+        Double = DataTypeDouble,
+        Bool = DataTypeBoolean,
+        Boolean = DataTypeBoolean,
+        Date = DataTypeDateTime,
+        DateTime = DataTypeDateTime,
+        String = DataTypeString
     }
 }

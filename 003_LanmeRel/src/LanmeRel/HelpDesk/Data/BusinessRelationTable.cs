@@ -1,4 +1,7 @@
 using System;
+using PersistentTable = N0.N3.N6.T62;
+using PersistentTableColumn = N0.N3.N6.TableColumn;
+using DbType = LanmeRel.Core.DataType;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -1,4 +1,9 @@
 using System;
+using PersistentTable = N0.N3.N6.T62;
+using PersistentTableColumn = N0.N3.N6.TableColumn;
+using PersistentMemberPredicate = N0.N3.N6.RelationalCondition;
+using PersistentMemberStringPredicate = N0.N3.N6.LikeCondition;
+using DbType = LanmeRel.Core.DataType;
 
 namespace LanmeRel.HelpDesk.Data
 {

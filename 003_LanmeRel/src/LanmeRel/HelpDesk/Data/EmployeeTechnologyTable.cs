@@ -1,4 +1,8 @@
 using System;
+using PersistentTable = N0.N3.N6.T62;
+using PersistentTableColumn = N0.N3.N6.TableColumn;
+using PersistentMemberPredicate = N0.N3.N6.RelationalCondition;
+using DbType = LanmeRel.Core.DataType;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -1,4 +1,11 @@
 using LanmeRel.HelpDesk.Business;
+using N0.N3.N6;
+using PersistentTable = N0.N3.N6.T62;
+using PersistentTableColumn = N0.N3.N6.TableColumn;
+using PersistentTableRelation = N0.N3.N6.Relation;
+using PersistentTableSortColumn = N0.N3.N6.TableOrderByColumn;
+using RequestData = LanmeRel.HelpDesk.Data.THdRequest;
+using RequestCommunicationData = LanmeRel.HelpDesk.Data.THdRequestEscalation;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -1,4 +1,10 @@
 using System;
+using PersistentTable = N0.N3.N6.T62;
+using PersistentTableColumn = N0.N3.N6.TableColumn;
+using PersistentMemberPredicate = N0.N3.N6.RelationalCondition;
+using PersistentMemberStringPredicate = N0.N3.N6.LikeCondition;
+using PersistentMemberDatePredicate = N0.N3.N6.FilterByDate;
+using DbType = LanmeRel.Core.DataType;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -1,5 +1,13 @@
 using System;
 using LanmeRel.HelpDesk.Business;
+using N0.N3.N6;
+using PersistentTable = N0.N3.N6.T62;
+using PersistentTableColumn = N0.N3.N6.TableColumn;
+using PersistentTableRelation = N0.N3.N6.Relation;
+using PersistentTableSortColumn = N0.N3.N6.TableOrderByColumn;
+using PersistentDataAggregateFunction = N0.N3.N6.AggregateFunction;
+using RequestData = LanmeRel.HelpDesk.Data.THdRequest;
+using LocalityData = LanmeRel.HelpDesk.Data.THdLocality;
 
 namespace LanmeRel.HelpDesk.Data
 {

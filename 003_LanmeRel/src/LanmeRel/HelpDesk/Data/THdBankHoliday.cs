@@ -2,6 +2,8 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
+using AbstractTable = N0.N3.N6.T62;
+using DbCoreColumn = N0.N3.N6.TableColumn;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -2,6 +2,10 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
+using AbstractTable = N0.N3.N6.T62;
+using DbCoreColumn = N0.N3.N6.TableColumn;
+using DbCoreCondition = N0.N3.N6.RelationalCondition;
+using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
 
 namespace LanmeRel.HelpDesk.Data
 {

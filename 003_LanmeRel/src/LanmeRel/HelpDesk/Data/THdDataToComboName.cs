@@ -1,5 +1,11 @@
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
+using AbstractTable = N0.N3.N6.T62;
+using DbCoreColumn = N0.N3.N6.TableColumn;
+using DbCoreRelation = N0.N3.N6.Relation;
+using DbCoreOrderByColumn = N0.N3.N6.TableOrderByColumn;
+using OrderByDirection = N0.N3.N6.SortOrder;
+using THdContact = LanmeRel.HelpDesk.Data.AgreementTable;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -2,6 +2,18 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
+using N0.N3.N6;
+using AbstractTable = N0.N3.N6.T62;
+using DbCoreColumn = N0.N3.N6.TableColumn;
+using DbCoreCondition = N0.N3.N6.RelationalCondition;
+using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
+using DbCoreDateCondition = N0.N3.N6.FilterByDate;
+using DbCoreBetweenCondition = N0.N3.N6.FilterByInterval;
+using DbCoreRelation = N0.N3.N6.Relation;
+using DbCoreFactory = N0.N3.N6.T75;
+using DbCoreRow = N0.N3.N6.T66;
+using DbCoreException = LanmeRel.HelpDesk.Exceptions.DataAccessException;
+using THdProject = LanmeRel.HelpDesk.Data.ProjectTable;
 
 namespace LanmeRel.HelpDesk.Data
 {
@@ -137,7 +149,7 @@ namespace LanmeRel.HelpDesk.Data
 		/// </summary>
 		public override void InsertDemo(DbCoreFactory factory, DbCoreRow row)
 		{
-			int count = Count(factory, null);
+			int count = GetRowCount(factory, null);
 			// The check uses >= rather than ==, so a table that already holds more than ten rows
 			// also blocks further inserts.
 			if (count >= 10)

@@ -2,6 +2,9 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
+using AbstractTable = N0.N3.N6.T62;
+using DbCoreColumn = N0.N3.N6.TableColumn;
+using DbCoreCondition = N0.N3.N6.RelationalCondition;
 
 namespace LanmeRel.HelpDesk.Data
 {

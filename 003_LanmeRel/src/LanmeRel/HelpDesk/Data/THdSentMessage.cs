@@ -2,6 +2,11 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
+using AbstractTable = N0.N3.N6.T62;
+using DbCoreColumn = N0.N3.N6.TableColumn;
+using DbCoreCondition = N0.N3.N6.RelationalCondition;
+using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
+using DbCoreBetweenCondition = N0.N3.N6.FilterByInterval;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -2,6 +2,10 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
+using AbstractTable = N0.N3.N6.T62;
+using DbCoreColumn = N0.N3.N6.TableColumn;
+using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
+using LikeOperator = N0.N3.N6.TextRelationalOperator;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -2,6 +2,12 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
+using AbstractTable = N0.N3.N6.T62;
+using DbCoreColumn = N0.N3.N6.TableColumn;
+using DbCoreRelation = N0.N3.N6.Relation;
+using DbCoreOrderByColumn = N0.N3.N6.TableOrderByColumn;
+using OrderByDirection = N0.N3.N6.SortOrder;
+using THdUser = LanmeRel.HelpDesk.Data.EmployeeTable;
 
 namespace LanmeRel.HelpDesk.Data
 {

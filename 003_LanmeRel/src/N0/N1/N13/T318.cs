@@ -1,6 +1,8 @@
 using System;
 using N0.N3.N6;
 using N0.N3;
+using T7 = LanmeRel.Core.DataType;
+using T70 = N0.N3.N6.TableColumn;
 
 namespace N0.N1.N13
 {

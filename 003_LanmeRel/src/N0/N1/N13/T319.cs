@@ -1,6 +1,13 @@
 using System;
 using N0.N3.N6;
 using N0.N3;
+using T69 = N0.N3.N6.AggregateFunction;
+using T70 = N0.N3.N6.TableColumn;
+using T72 = N0.N3.N6.SortOrder;
+using T73 = N0.N3.N6.TableOrderByColumn;
+using T102 = N0.N3.N6.Relation;
+using T298 = LanmeRel.HelpDesk.Data.AgreementTable;
+using T300 = LanmeRel.HelpDesk.Data.THdRequest;
 
 namespace N0.N1.N13
 {

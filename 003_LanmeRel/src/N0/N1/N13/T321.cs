@@ -1,6 +1,10 @@
 using System;
 using N0.N3.N6;
 using N0.N3;
+using T7 = LanmeRel.Core.DataType;
+using T70 = N0.N3.N6.TableColumn;
+using T94 = N0.N3.N6.RelationalCondition;
+using T96 = N0.N3.N6.LikeCondition;
 
 namespace N0.N1.N13
 {
