@@ -62,16 +62,17 @@ namespace N0.N1.N13
         private T320() : base(Table)
         {
             Columns.Add(new T70(ColumnId, T7.Int, true, true));
-            // The type column is a boolean, so a service-level type can only be one of two kinds.
-            Columns.Add(new T70(ColumnType, T7.Bool));
+            // The type column holds the service-level type number (1 to 8), and each limit a number of
+            // hours; both are read and written as short.
+            Columns.Add(new T70(ColumnType, T7.DataTypeShort));
             Columns.Add(new T70(ColumnName, T7.String));            
-            Columns.Add(new T70(ColumnLimit11, T7.Bool));
-            Columns.Add(new T70(ColumnLimit12, T7.Bool));
-            Columns.Add(new T70(ColumnLimit13, T7.Bool));
-            Columns.Add(new T70(ColumnLimit14, T7.Bool));
-            Columns.Add(new T70(ColumnLimit15, T7.Bool));
-            Columns.Add(new T70(ColumnLimit16, T7.Bool));
-            Columns.Add(new T70(ColumnLimit17, T7.Bool));
+            Columns.Add(new T70(ColumnLimit11, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit12, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit13, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit14, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit15, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit16, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit17, T7.DataTypeShort));
             // Times are kept as strings, not dates; nothing in this definition checks their
             // format, so any text is accepted and parsing is left to whoever reads it.
             Columns.Add(new T70(ColumnTime11, T7.String));            
@@ -81,13 +82,13 @@ namespace N0.N1.N13
             Columns.Add(new T70(ColumnTime15, T7.String));
             Columns.Add(new T70(ColumnTime16, T7.String));
             Columns.Add(new T70(ColumnTime17, T7.String));
-            Columns.Add(new T70(ColumnLimit21, T7.Bool));
-            Columns.Add(new T70(ColumnLimit22, T7.Bool));
-            Columns.Add(new T70(ColumnLimit23, T7.Bool));
-            Columns.Add(new T70(ColumnLimit24, T7.Bool));
-            Columns.Add(new T70(ColumnLimit25, T7.Bool));
-            Columns.Add(new T70(ColumnLimit26, T7.Bool));
-            Columns.Add(new T70(ColumnLimit27, T7.Bool));
+            Columns.Add(new T70(ColumnLimit21, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit22, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit23, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit24, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit25, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit26, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit27, T7.DataTypeShort));
             Columns.Add(new T70(ColumnTime21, T7.String));
             Columns.Add(new T70(ColumnTime22, T7.String));
             Columns.Add(new T70(ColumnTime23, T7.String));
@@ -95,13 +96,13 @@ namespace N0.N1.N13
             Columns.Add(new T70(ColumnTime25, T7.String));
             Columns.Add(new T70(ColumnTime26, T7.String));
             Columns.Add(new T70(ColumnTime27, T7.String));
-            Columns.Add(new T70(ColumnLimit31, T7.Bool));
-            Columns.Add(new T70(ColumnLimit32, T7.Bool));
-            Columns.Add(new T70(ColumnLimit33, T7.Bool));
-            Columns.Add(new T70(ColumnLimit34, T7.Bool));
-            Columns.Add(new T70(ColumnLimit35, T7.Bool));
-            Columns.Add(new T70(ColumnLimit36, T7.Bool));
-            Columns.Add(new T70(ColumnLimit37, T7.Bool));
+            Columns.Add(new T70(ColumnLimit31, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit32, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit33, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit34, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit35, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit36, T7.DataTypeShort));
+            Columns.Add(new T70(ColumnLimit37, T7.DataTypeShort));
         }
 
         private static T320 instance = new T320();
