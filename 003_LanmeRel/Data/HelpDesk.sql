@@ -185,8 +185,7 @@ CREATE TABLE hd_request_type (
     is_message_type BIT
 );
 
--- T320; type (1..8) and the limit_* hours are SMALLINT because T241 reads them as short
--- (T320 declares them bool).
+-- T320; type (1..8) and the limit_* hours are short, as T241 reads and writes them.
 CREATE TABLE hd_service_level_type (
     id INTEGER PRIMARY KEY AUTOINCREMENT,
     type SMALLINT,
