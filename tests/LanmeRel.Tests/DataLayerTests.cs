@@ -1,5 +1,8 @@
+using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
 using N0.N3.N6;
 using Xunit;
 
@@ -49,6 +52,32 @@ namespace LanmeRel.Tests
             Assert.Equal("demo", rows[0].GetField("administration_user.login_name").Value);
             Assert.Empty(users.GetRows(factory, users.FilterLoginName("em", TextRelationalOperator.Equals)));
             Assert.Equal(1, users.GetRowCount(factory, users.FilterLoginName("demo", TextRelationalOperator.Equals)));
+        }
+
+        [Fact]
+        public void NullBetweenAndDateConditionsSelectTheRightRequests()
+        {
+            T75 factory = DemoDatabase.Open();
+            THdRequest requests = THdRequest.Instance;
+
+            Assert.Equal(new[] { 2, 3, 4, 5 }, Ids(requests.GetRows(factory, requests.M95("request_end_time", OperatorForNullValue.Is))));
+            Assert.Equal(new[] { 1 }, Ids(requests.GetRows(factory, requests.M95("request_end_time", OperatorForNullValue.IsNot))));
+
+            Assert.Equal(new[] { 2, 3 }, Ids(requests.GetRows(factory, requests.CreateBetweenRequestTime(new DateTime(2025, 11, 10), new DateTime(2025, 11, 14)))));
+            Assert.Equal(new[] { 4, 5 }, Ids(requests.GetRows(factory, requests.CreateBetweenRequestTime(new DateTime(2025, 11, 14), null))));
+            Assert.Equal(new[] { 1 }, Ids(requests.GetRows(factory, requests.CreateBetweenRequestTime(null, new DateTime(2025, 11, 4)))));
+
+            Assert.Equal(new[] { 3 }, Ids(requests.GetRows(factory, requests.CreateByRequestTime(new DateTime(2025, 11, 12)))));
+
+            T92 unclosedNotForwarded = new T92(LogicalOperator.OperatorAND);
+            unclosedNotForwarded.Add(requests.M95("request_end_time", OperatorForNullValue.Is));
+            unclosedNotForwarded.Add(requests.CreateByRequestState(2, RelationalOperator.NotEquals));
+            Assert.Equal(new[] { 2, 4, 5 }, Ids(requests.GetRows(factory, unclosedNotForwarded)));
+        }
+
+        private static int[] Ids(Collection<T66> rows)
+        {
+            return rows.Select(row => (int)row.PrimaryKey.Value).OrderBy(id => id).ToArray();
         }
 
         [Fact]
