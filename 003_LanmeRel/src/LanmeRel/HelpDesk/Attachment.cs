@@ -1,20 +1,32 @@
+using Table = N0.N3.N5.T15;
+using PersistentObject = N0.N3.N5.T18;
+using DbPersistent = N0.N3.N5.T19;
+using HelpDeskApplication = N0.N1.N12.T237;
+using Customer = N0.N1.N12.T238;
+using Employee = N0.N1.N12.T200;
+using Request = N0.N1.N12.T255;
+using Agreement = N0.N1.N12.T235;
+using HelpDeskMessage = N0.N1.N12.T218;
+using SentHelpDeskMessage = N0.N1.N12.T269;
+using Installation = N0.N1.N12.T271;
+using Attachment = N0.N1.N12.T202;
+using Attachments = N0.N1.N12.T203;
+using HelpDeskApplicationFile = N0.N1.N12.T204;
 using System;
 using System.IO;
-using LanmeRel.Core.Data.Common;
 using LanmeRel.Core;
-using LanmeRel.Core.Forms;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Data.SqlServer;
 using System.Text;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N12
 {
   /// <summary>
   /// Attachment content lives in files on the application server, not in the database; these flags
   /// track the pending file operations.
   /// </summary>
   [Table("Attachment", "5eb38da6-e987-4555-aa93-14233829e25b")]
-  public class Attachment : PersistentObject
+  public class T202 : PersistentObject
   {
     private long size;
     private DateTime creationTime;
@@ -32,7 +44,7 @@ namespace LanmeRel.HelpDesk
     /// <summary>
     /// Describes a file already on the server; content is fetched lazily through Content.
     /// </summary>
-    internal Attachment(string fileName, long size, DateTime creationTime, Attachments parent)
+    internal T202(string fileName, long size, DateTime creationTime, Attachments parent)
       : base(parent.Application)
     {
       this.name = fileName;
@@ -45,7 +57,7 @@ namespace LanmeRel.HelpDesk
     /// <summary>
     /// A new attachment keeps its content in memory until Save writes it to the server.
     /// </summary>
-    public Attachment(string fileName, DateTime creationTime, byte[] content, Attachments parent)
+    public T202(string fileName, DateTime creationTime, byte[] content, Attachments parent)
       : base(parent.Application)
     {
       this.name = fileName;
@@ -116,7 +128,7 @@ namespace LanmeRel.HelpDesk
       return Encoding.Default.GetString(Content);
     }
 
-    public void SetContent(byte[] content, DateTime creationTime)
+    public void M389(byte[] content, DateTime creationTime)
     {
       this.content = content;
       this.creationTime = creationTime;
@@ -154,12 +166,12 @@ namespace LanmeRel.HelpDesk
   }
 
   [Table("Attachments", "2f1afe02-a64f-422f-87fb-85d64c7563be")]
-  public class Attachments : PersistentObjectCollection<Attachment>
+  public class T203 : N0.N3.N5.T21<Attachment>
   {
 
     private DbPersistent owner;
 
-    public Attachments(DbPersistent owner)
+    public T203(DbPersistent owner)
       : base(owner.Application)
     {
       this.owner = owner;
@@ -229,7 +241,7 @@ namespace LanmeRel.HelpDesk
     /// <summary>
     /// Items pending deletion are ignored, so a name can be reused before saving.
     /// </summary>
-    public bool Contains(string name)
+    public bool M392(string name)
     {
       foreach (Attachment att in this)
       {
@@ -239,7 +251,7 @@ namespace LanmeRel.HelpDesk
       return false;
     }
 
-    public Attachment GetByName(string name)
+    public Attachment M393(string name)
     {
       foreach (Attachment att in this)
       {
@@ -261,13 +273,13 @@ namespace LanmeRel.HelpDesk
   }
 
   [Serializable]
-  public class HelpDeskApplicationFile
+  public class T204
   {
     string fileName;
     long size;
     DateTime creationTime;
 
-    public HelpDeskApplicationFile(string fileName, long size, DateTime creationTime)
+    public T204(string fileName, long size, DateTime creationTime)
     {
       this.fileName = fileName;
       this.size = size;

@@ -1,16 +1,26 @@
+using Table = N0.N3.N5.T15;
+using PersistentObject = N0.N3.N5.T18;
+using IPersistentObjectOwner = N0.N3.N5.T32;
+using HelpDeskApplication = N0.N1.N12.T237;
+using Agent = N0.N1.N12.T195;
+using Customer = N0.N1.N12.T238;
+using Call = N0.N1.N12.T208;
+using CallTypeObject = N0.N1.N12.T210;
+using CallDetailItem = N0.N1.N12.T212;
+using CallFilter = N0.N1.N12.T213;
+using Settings = LanmeRel.Core.CoreConstants;
 using System;
 using LanmeRel.Core.Data.SqlServer;
 using System.Collections.ObjectModel;
 using LanmeRel.Core.Data;
 using System.IO;
 using LanmeRel.Core.Resources;
-using LanmeRel.Core.Data.Common;
 using LanmeRel.HelpDesk.Resources;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N12
 {
   [Table("Call", "a324357f-46b7-4876-b122-e01c251147c1")]
-  public class Call : PersistentObject
+  public class T208 : PersistentObject
   {
     Agent agent;
     Customer customer;
@@ -18,7 +28,7 @@ namespace LanmeRel.HelpDesk
     DateTime callTime;
     int billsec;
     string phone;
-    CallingType callType;
+    T450 callType;
     string description;
     string contact = "";
     string fullFileName = "";
@@ -27,7 +37,7 @@ namespace LanmeRel.HelpDesk
     /// The contact name is resolved only when a customer is given; Calls.Fill passes null, so those
     /// calls have an empty contact.
     /// </summary>
-    public Call(
+    public T208(
       IPersistentObjectOwner application,
       Agent agent,
       Customer customer,
@@ -36,7 +46,7 @@ namespace LanmeRel.HelpDesk
       int billsec,
       string phone,
       string description,
-      CallingType callType
+      T450 callType
       )
       : base(application)
     {
@@ -108,9 +118,9 @@ namespace LanmeRel.HelpDesk
       {
         if (fullFileName == "")
         {
-          string tempFullFileName = Path.Combine(Settings.GetCommonAppDataPath(Application.ProductName), FileName);
+          string tempFullFileName = Path.Combine(Settings.CreateTemporaryFileDirectory(Application.ProductName), FileName);
 
-          if (Settings.FileExistAtFullPath(FileName, Application.ProductName))
+          if (Settings.ExistsTemporaryFile(FileName, Application.ProductName))
             fullFileName = tempFullFileName;
           else
           {
@@ -147,7 +157,7 @@ namespace LanmeRel.HelpDesk
       set { description = value; }
     }
 
-    public CallingType CallType
+    public T450 CallType
     {
       get { return callType; }
     }
@@ -168,7 +178,7 @@ namespace LanmeRel.HelpDesk
     /// <summary>
     /// The numeric values are explicit, so they must not be renumbered.
     /// </summary>
-    public enum CallingType
+    public enum T450
     {
       Inbound = 1,
       Outbound = 2
@@ -176,9 +186,9 @@ namespace LanmeRel.HelpDesk
   }
 
   [Table("Calls", "5498ebc1-8300-48eb-bb65-f31c76ad4001")]
-  public class Calls : PersistentObjectCollection<Call>
+  public class T209 : N0.N3.N5.T21<Call>
   {
-    public Calls(IPersistentObjectOwner application)
+    public T209(IPersistentObjectOwner application)
       : base(application)
     { }
 
@@ -194,12 +204,12 @@ namespace LanmeRel.HelpDesk
       {
         string phone = "";
         Agent agent = null;
-        if (filter.CallType == Call.CallingType.Inbound)
+        if (filter.CallType == Call.T450.Inbound)
         {
           agent = ((HelpDeskApplication)Application).Agents.GetAgentByPhone(item.Dst);
           phone = item.Src;
         }
-        if (filter.CallType == Call.CallingType.Outbound)
+        if (filter.CallType == Call.T450.Outbound)
         {
           agent = ((HelpDeskApplication)Application).Agents.GetAgentByPhone(item.Src);
           phone = item.Dst;
@@ -214,12 +224,12 @@ namespace LanmeRel.HelpDesk
     }
   }
 
-  public class CallTypeObject : PersistentObject
+  public class T210 : PersistentObject
   {
-    Call.CallingType callingType;
+    Call.T450 callingType;
     string text;
 
-    internal CallTypeObject(IPersistentObjectOwner application, Call.CallingType callingType, string text)
+    internal T210(IPersistentObjectOwner application, Call.T450 callingType, string text)
       : base(application)
     {
       this.callingType = callingType;
@@ -236,22 +246,22 @@ namespace LanmeRel.HelpDesk
       get { return text; }
     }
 
-    public Call.CallingType CallingType
+    public Call.T450 CallingType
     {
       get { return callingType; }
     }
   }
 
-  public class CallTypeObjects : PersistentObjectCollection<CallTypeObject>
+  public class T211 : N0.N3.N5.T21<CallTypeObject>
   {
-    internal CallTypeObjects(IPersistentObjectOwner application)
+    internal T211(IPersistentObjectOwner application)
       : base(application)
     {
-      Add(new CallTypeObject(Application, Call.CallingType.Inbound, Texts.Inbound));
-      Add(new CallTypeObject(Application, Call.CallingType.Outbound, Texts.Outbound));
+      Add(new CallTypeObject(Application, Call.T450.Inbound, Texts.Inbound));
+      Add(new CallTypeObject(Application, Call.T450.Outbound, Texts.Outbound));
     }
 
-    public CallTypeObject GetCallType(Call.CallingType callingType)
+    public CallTypeObject GetCallType(Call.T450 callingType)
     {
       foreach (CallTypeObject call in this)
       {
@@ -263,7 +273,7 @@ namespace LanmeRel.HelpDesk
   }
 
   [System.Serializable]
-  public class CallDetailItem
+  public class T212
   {
     public int Id;
     public DateTime CallDate;
@@ -276,11 +286,11 @@ namespace LanmeRel.HelpDesk
   }
 
   [System.Serializable]
-  public class CallFilter : DataFilter<Call>
+  public class T213 : N0.N3.N5.T54<Call>
   {
     public int Id;
     public int Billsec;
-    public Call.CallingType CallType;
+    public Call.T450 CallType;
     public DateTime? CallDateFrom = null;
     public DateTime? CallDateTo = null;
     public string Src = "";

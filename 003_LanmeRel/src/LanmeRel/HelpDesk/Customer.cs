@@ -1,14 +1,22 @@
+using Table = N0.N3.N5.T15;
+using DbPersistent = N0.N3.N5.T19;
+using DbPersistentRow = N0.N3.N6.T66;
+using TableBase = N0.N3.N6.T62;
+using Customer = N0.N1.N12.T238;
+using CustomerContact = N0.N1.N12.T206;
+using ValidationStatus = N0.N3.N5.T39;
+using ValidationStatusCollection = N0.N3.N5.T47;
+using TextLengthValidationStatus = N0.N3.N5.T41;
 using System;
-using LanmeRel.Core.Data.Common;
 using LanmeRel.Core.Data.SqlServer;
 using System.Collections.Specialized;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N12
 {
   [Table("CustomerContact", "e1b62070-ff9b-4448-9833-3cbf4e9eb8f6")]
-  public class CustomerContact : DbPersistent
+  public class T206 : DbPersistent
   {
     public const int MaxLengthName = 64;
     public const int MaxLengthDescription = 64;
@@ -19,12 +27,12 @@ namespace LanmeRel.HelpDesk
 
     private Customer customer;
 
-    public CustomerContact(Customer customer)
+    public T206(Customer customer)
       : base(customer.Application)
     {
       this.customer = customer;
     }
-    internal CustomerContact(DbPersistentRow row, Customer customer)
+    internal T206(DbPersistentRow row, Customer customer)
       : base(customer.Application, row)
     {
       this.customer = customer;
@@ -45,38 +53,38 @@ namespace LanmeRel.HelpDesk
 
     public string Name
     {
-      get { return GetString("name"); }
-      set { SetValue("name", value); }
+      get { return M48("name"); }
+      set { M56("name", value); }
     }
 
     public string Description
     {
-      get { return GetString("description"); }
-      set { SetValue("description", value); }
+      get { return M48("description"); }
+      set { M56("description", value); }
     }
 
     public string Phone
     {
-      get { return GetString("phone"); }
-      set { SetValue("phone", value); }
+      get { return M48("phone"); }
+      set { M56("phone", value); }
     }
 
     public string Mobile
     {
-      get { return GetString("mobile"); }
-      set { SetValue("mobile", value); }
+      get { return M48("mobile"); }
+      set { M56("mobile", value); }
     }
 
     public string Fax
     {
-      get { return GetString("fax"); }
-      set { SetValue("fax", value); }
+      get { return M48("fax"); }
+      set { M56("fax", value); }
     }
 
     public string Email
     {
-      get { return GetString("email"); }
-      set { SetValue("email", value); }
+      get { return M48("email"); }
+      set { M56("email", value); }
     }
 
     /// <summary>
@@ -85,13 +93,13 @@ namespace LanmeRel.HelpDesk
     /// </summary>
     public override void Save()
     {
-      SetValue("id_customer", customer.Id);
+      M56("id_customer", customer.Id);
       base.Save();
     }
 
     protected override TableBase GetTable()
     {
-      return Tables.CustomerContactTable.Instance;
+      return LanmeRel.HelpDesk.Data.CustomerContactTable.Instance;
     }
 
     /// <summary>
@@ -113,7 +121,7 @@ namespace LanmeRel.HelpDesk
     /// Order is phone, mobile, fax, then email; empty values are skipped, and email is included
     /// although it is not a phone number.
     /// </summary>
-    public StringCollection GetPhoneNumbers()
+    public StringCollection GetAllPhones()
     {
       StringCollection sc = new StringCollection();
       if (!string.IsNullOrEmpty(Phone))
@@ -129,7 +137,7 @@ namespace LanmeRel.HelpDesk
   }
 
   [Table("CustomerContacts", "f41c3e13-1c3f-4439-92dc-92c92cc421be")]
-  public class CustomerContacts : DbPersistentCollection<CustomerContact>
+  public class T207 : N0.N3.N5.T22<CustomerContact>
   {
     private Customer customer;
 
@@ -137,7 +145,7 @@ namespace LanmeRel.HelpDesk
     /// The null check comes after base(customer.Application) has already dereferenced customer, so
     /// a null argument fails there first.
     /// </summary>
-    public CustomerContacts(Customer customer)
+    public T207(Customer customer)
       : base(customer.Application)
     {
       if (customer == null)
@@ -159,13 +167,13 @@ namespace LanmeRel.HelpDesk
 
     protected override TableBase GetTable()
     {
-      return Tables.CustomerContactTable.Instance;
+      return LanmeRel.HelpDesk.Data.CustomerContactTable.Instance;
     }
 
     /// <summary>
     /// Comparison ignores case and returns the first match.
     /// </summary>
-    public CustomerContact GetByName(string name)
+    public CustomerContact GetContactPersonByName(string name)
     {
       foreach (CustomerContact customerContact in this)
       {

@@ -1,18 +1,22 @@
-using LanmeRel.Core.Data.Common;
+using TableAttribute = N0.N3.N5.T15;
+using IPersistentObjectOwner = N0.N3.N5.T32;
+using DbPersistentRow = N0.N3.N6.T66;
+using TableBase = N0.N3.N6.T62;
+using CustomerUser = N0.N1.N12.T198;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Data;
 using LanmeRel.Core;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N12
 {
   /// <summary>
   /// The collection takes its rows from the users table, though the table attribute names it
   /// CustomerUsers.
   /// </summary>
   [TableAttribute("CustomerUsers", "27765dcd-7066-46aa-8758-0a57e1738ddd")]
-  public class CustomerUsers : DbPersistentCollection<CustomerUser>
+  public class T199 : N0.N3.N5.T22<CustomerUser>
   {
-    public CustomerUsers(IPersistentObjectOwner application)
+    public T199(IPersistentObjectOwner application)
       : base(application)
     { }
 
@@ -25,7 +29,7 @@ namespace LanmeRel.HelpDesk
 
     protected override TableBase GetTable()
     {
-      return Tables.UsersTable.Instance;
+      return LanmeRel.HelpDesk.Data.THdUserCustomer.Instance;
     }
   }
 }

@@ -1,18 +1,29 @@
+using Table = N0.N3.N5.T15;
+using IPersistentObjectOwner = N0.N3.N5.T32;
+using DbPersistentRow = N0.N3.N6.T66;
+using TableBase = N0.N3.N6.T62;
+using DataFilter = N0.N3.N6.T91;
+using HelpDeskServerApplication = N0.N1.N12.T183;
+using Employee = N0.N1.N12.T200;
+using Employees = N0.N1.N12.T201;
+using EmployeeTechnologies = N0.N1.N12.T283;
+using EmployeeTechnology = N0.N1.N12.T282;
+using Locality = N0.N1.N12.T231;
+using Technology = N0.N1.N12.T193;
 using System;
 
-using LanmeRel.Core.Data.Common;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Data;
 using LanmeRel.Core;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N12
 {
   [Table("Employees", "af57637d-7c67-4acd-9f0d-d884fef591ed")]
-  public class Employees : DbPersistentCollection<Employee>
+  public class T201 : N0.N3.N5.T22<Employee>
   {
     private EmployeeTechnologies employeeTechnologies = null;
 
-    public Employees(IPersistentObjectOwner application)
+    public T201(IPersistentObjectOwner application)
       : base(application)
     { }
 
@@ -43,7 +54,7 @@ namespace LanmeRel.HelpDesk
 
     protected override TableBase GetTable()
     {
-      return Tables.EmployeesTable.Instance;
+      return LanmeRel.HelpDesk.Data.EmployeeTable.Instance;
     }
 
     /// <summary>
@@ -116,7 +127,7 @@ namespace LanmeRel.HelpDesk
 
     #region Sub Types
 
-    public class LocalityEqualFilter : EqualFilter<Employee>
+    public class LocalityEqualFilter : N0.N3.N5.T57<Employee>
     {
       public LocalityEqualFilter(int locality)
         : base(locality)
@@ -128,7 +139,7 @@ namespace LanmeRel.HelpDesk
       }
     }
 
-    public class PersonalNumberEqualFilter : EqualFilter<Employee>
+    public class PersonalNumberEqualFilter : N0.N3.N5.T57<Employee>
     {
       public PersonalNumberEqualFilter(int personalNumber)
         : base(personalNumber)
@@ -141,7 +152,7 @@ namespace LanmeRel.HelpDesk
 
     }
 
-    public class NameFilter : TextFilter<Employee>
+    public class NameFilter : N0.N3.N5.T58<Employee>
     {
       public NameFilter(string name)
         : base(name)
@@ -153,7 +164,7 @@ namespace LanmeRel.HelpDesk
       }
     }
 
-    public class DepartmentFilter : TextFilter<Employee>
+    public class DepartmentFilter : N0.N3.N5.T58<Employee>
     {
       public DepartmentFilter(string department)
         : base(department)
@@ -165,7 +176,7 @@ namespace LanmeRel.HelpDesk
       }
     }
 
-    public class AddressFilter : TextFilter<Employee>
+    public class AddressFilter : N0.N3.N5.T58<Employee>
     {
       public AddressFilter(string address)
         : base(address)
@@ -177,7 +188,7 @@ namespace LanmeRel.HelpDesk
       }
     }
 
-    public class TownFilter : TextFilter<Employee>
+    public class TownFilter : N0.N3.N5.T58<Employee>
     {
       public TownFilter(string town)
         : base(town)
@@ -189,7 +200,7 @@ namespace LanmeRel.HelpDesk
       }
     }
 
-    public class IsCurrentFilter : FlagFilter<Employee>
+    public class IsCurrentFilter : N0.N3.N5.T59<Employee>
     {
       public IsCurrentFilter(bool isCurrent)
         : base(isCurrent)
@@ -204,7 +215,7 @@ namespace LanmeRel.HelpDesk
     /// <summary>
     /// Matches an employee who holds the technology by id, whatever their current status.
     /// </summary>
-    public class TechnologyFilter : IDataFilter<Employee>
+    public class TechnologyFilter : N0.N3.N5.T55<Employee>
     {
       private Technology technology;
 
@@ -224,7 +235,7 @@ namespace LanmeRel.HelpDesk
       }
     }
 
-    public class PhoneFilter : TextFilter<Employee>
+    public class PhoneFilter : N0.N3.N5.T58<Employee>
     {
       public PhoneFilter(string phone)
         : base(phone)
@@ -236,7 +247,7 @@ namespace LanmeRel.HelpDesk
       }
     }
 
-    public class CarFilter : TextFilter<Employee>
+    public class CarFilter : N0.N3.N5.T58<Employee>
     {
       public CarFilter(string car)
         : base(car)
@@ -251,7 +262,7 @@ namespace LanmeRel.HelpDesk
     /// <summary>
     /// Employees without a chief compare as null and so never match a chief id.
     /// </summary>
-    public class IdChiefFilter : EqualFilter<Employee>
+    public class IdChiefFilter : N0.N3.N5.T57<Employee>
     {
       public IdChiefFilter(int idChief)
         : base(idChief)

@@ -1,23 +1,39 @@
+using Table = N0.N3.N5.T15;
+using DbPersistent = N0.N3.N5.T19;
+using IPersistentObjectOwner = N0.N3.N5.T32;
+using DbPersistentRow = N0.N3.N6.T66;
+using TableBase = N0.N3.N6.T62;
+using DataFilter = N0.N3.N6.T91;
+using PersistentState = N0.N3.N6.T65;
+using HelpDeskApplication = N0.N1.N12.T237;
+using Request = N0.N1.N12.T255;
+using Requests = N0.N1.N12.T256;
+using Employee = N0.N1.N12.T200;
+using Escalation = N0.N1.N12.T214;
+using EscalationTable = LanmeRel.HelpDesk.Data.THdRequestEscalation;
+using ValidationStatus = N0.N3.N5.T39;
+using ValidationStatusCollection = N0.N3.N5.T47;
+using NullDateTimeValidationStatus = N0.N3.N5.T44;
+using EmptyPersistentObjectValidationStatus = N0.N3.N5.T46;
+using DateTimeRangeValidationStatus = LanmeRel.Framework.Business.DateRangeValidation;
 using System;
 using System.Data.Common;
-using LanmeRel.Core.Forms;
-using LanmeRel.Core.Data.Common;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Resources;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Resources;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N12
 {
   [Table("Escalation", "739255e8-022c-4ab4-996b-11e7fb834f37")]
-  public class Escalation : DbPersistent
+  public class T214 : DbPersistent
   {
     public const int MaxLengthInfo = 10000;
     public const int MaxLengthInternalInfo = 512;
 
     Request request;
 
-    public Escalation(Request request)
+    public T214(Request request)
       : base(request.Application)
     {
       this.request = request;
@@ -27,15 +43,15 @@ namespace LanmeRel.HelpDesk
     /// <summary>
     /// Loads a fresh Requests collection to find the owning request by the stored id.
     /// </summary>
-    public Escalation(IPersistentObjectOwner application, int id)
+    public T214(IPersistentObjectOwner application, int id)
       : base(application, id)
     {
       Requests hdr = new Requests(application);
 
-      request = hdr.GetById(IdRequest);
+      request = hdr.M68(IdRequest);
     }
 
-    internal Escalation(DbPersistentRow row, Request request)
+    internal T214(DbPersistentRow row, Request request)
       : base(request.Application, row)
     {
       this.request = request;
@@ -51,7 +67,7 @@ namespace LanmeRel.HelpDesk
 
     public int IdRequest
     {
-      get { return GetInt("id_request"); }
+      get { return M38("id_request"); }
     }
 
     public Request Request
@@ -61,14 +77,14 @@ namespace LanmeRel.HelpDesk
 
     public Employee Technician
     {
-      get { return GetValue("id_technician", ((HelpDeskApplication)Application).Employees); }
-      set { SetValue("id_technician", value); }
+      get { return M55("id_technician", ((HelpDeskApplication)Application).Employees); }
+      set { M57("id_technician", value); }
     }
 
     public string Info
     {
-      get { return GetString("info"); }
-      set { SetValue("info", value); }
+      get { return M48("info"); }
+      set { M56("info", value); }
     }
 
     /// <summary>
@@ -81,8 +97,8 @@ namespace LanmeRel.HelpDesk
 
     public string InternalInfo
     {
-      get { return GetString("internal_info"); }
-      set { SetValue("internal_info", value); }
+      get { return M48("internal_info"); }
+      set { M56("internal_info", value); }
     }
 
     public string InternalInfoHtml
@@ -92,32 +108,32 @@ namespace LanmeRel.HelpDesk
 
     public DateTime HandleTime
     {
-      get { return GetDateTime("handle_time"); }
-      set { SetValue("handle_time", value); }
+      get { return M50("handle_time"); }
+      set { M56("handle_time", value); }
     }
 
     public DateTime? WorkStartTime
     {
-      get { return GetDateTimeNull("work_start_time"); }
-      set { SetValue("work_start_time", value); }
+      get { return M51("work_start_time"); }
+      set { M56("work_start_time", value); }
     }
 
     public DateTime? WorkEndTime
     {
-      get { return GetDateTimeNull("work_end_time"); }
-      set { SetValue("work_end_time", value); }
+      get { return M51("work_end_time"); }
+      set { M56("work_end_time", value); }
     }
 
     public DateTime? ArriveTime
     {
-      get { return GetDateTimeNull("arrive_time"); }
-      set { SetValue("arrive_time", value); }
+      get { return M51("arrive_time"); }
+      set { M56("arrive_time", value); }
     }
 
     public DateTime? DepartureTime
     {
-      get { return GetDateTimeNull("departure_time"); }
-      set { SetValue("departure_time", value); }
+      get { return M51("departure_time"); }
+      set { M56("departure_time", value); }
     }
 
     /// <summary>
@@ -126,19 +142,19 @@ namespace LanmeRel.HelpDesk
     /// </summary>
     public override void Save()
     {
-      SetValue("id_request", request.Id);
+      M56("id_request", request.Id);
 
       PersistentState state = this.State;
 
       base.Save();
 
-      if (state == PersistentState.New)
-        ((HelpDeskApplication)Application).UpdateCurrentEscalation(this);
+      if (state == PersistentState.AddedRow)
+        ((HelpDeskApplication)Application).M447(this);
     }
 
     protected override TableBase GetTable()
     {
-      return Tables.EscalationTable.Instance;
+      return EscalationTable.Instance;
     }
 
     /// <summary>
@@ -186,11 +202,11 @@ namespace LanmeRel.HelpDesk
   }
 
   [Table("Escalations", "c520a27b-ce66-43f2-94c4-418dca17d14f")]
-  public class Escalations : DbPersistentCollection<Escalation>
+  public class T215 : N0.N3.N5.T22<Escalation>
   {
     Request request;
 
-    public Escalations(Request request)
+    public T215(Request request)
       : base(request.Application)
     {
       if (request == null)
@@ -214,7 +230,7 @@ namespace LanmeRel.HelpDesk
 
     protected override TableBase GetTable()
     {
-      return Tables.EscalationTable.Instance;
+      return EscalationTable.Instance;
     }
 
     /// <summary>
@@ -224,7 +240,7 @@ namespace LanmeRel.HelpDesk
     {
       if (!request.Id.HasValue)
         return;
-      DataFilter filter = Tables.EscalationTable.Instance.GetFilterByRequest(request.Id.Value);
+      DataFilter filter = EscalationTable.Instance.CreateByIdRequest(request.Id.Value);
       Fill(filter);
     }
   }

@@ -1,13 +1,18 @@
-namespace LanmeRel.HelpDesk
+using DataBinding = N0.N3.N5.T15;
+using HelpDeskDataBinding = N0.N3.N5.T19;
+using IApplication = N0.N3.N5.T32;
+using HelpDeskEngine = N0.N1.N12.T237;
+using DataRow = N0.N3.N6.T66;
+using DataTable = N0.N3.N6.T62;
+using DataValidationResult = N0.N3.N5.T39;
+using StringLengthValidation = N0.N3.N5.T41;
+namespace N0.N1.N12
 {
     using LanmeRel.Core;
     using LanmeRel.Core.Data;
-    using LanmeRel.Core.Bindings;
-    using LanmeRel.Core.Committing;
-    using LanmeRel.Core.Data.Columns;
 
     [DataBinding("Locality", "c1157355-dcf3-48dd-9f32-637fff103f5e")]
-    public class LocalityBinding : HelpDeskDataBinding
+    public class T231 : HelpDeskDataBinding
     {
         //*** Constants ***************************************************************
 
@@ -27,7 +32,7 @@ namespace LanmeRel.HelpDesk
         #region Constructor
 
         public
-        LocalityBinding(
+        T231(
             IApplication application
             )
             : base(
@@ -39,7 +44,7 @@ namespace LanmeRel.HelpDesk
         #region Constructor ( application, row )
 
         internal
-        LocalityBinding(
+        T231(
             IApplication application,
             DataRow row
             )
@@ -77,11 +82,11 @@ namespace LanmeRel.HelpDesk
         {
             get
             {
-                return (GetString("code"));
+                return (M48("code"));
             }
             set
             {
-                SetValue("code", value);
+                M56("code", value);
             }
         }
 
@@ -93,11 +98,11 @@ namespace LanmeRel.HelpDesk
         {
             get
             {
-                return (GetString("contact"));
+                return (M48("contact"));
             }
             set
             {
-                SetValue("contact", value);
+                M56("contact", value);
             }
         }
 
@@ -111,7 +116,7 @@ namespace LanmeRel.HelpDesk
         protected override DataTable
         GetTable()
         {
-            return (Tables.Locality.Instance);
+            return (LanmeRel.HelpDesk.Data.THdLocality.Instance);
         }
 
         #endregion
@@ -122,7 +127,7 @@ namespace LanmeRel.HelpDesk
         Validate()
         {
             // Only the code length is checked here. Contact is stored as given.
-            return (ValidateCode(Code));
+            return (M422(Code));
         }
 
         #endregion
@@ -130,7 +135,7 @@ namespace LanmeRel.HelpDesk
         #region Static ValidateCode
 
         public DataValidationResult
-        ValidateCode(
+        M422(
             string code
             )
         {

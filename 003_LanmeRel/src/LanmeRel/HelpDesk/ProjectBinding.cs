@@ -1,16 +1,27 @@
-namespace LanmeRel.HelpDesk
+using DataBinding = N0.N3.N5.T15;
+using HelpDeskDataBinding = N0.N3.N5.T19;
+using IApplication = N0.N3.N5.T32;
+using HelpDeskEngine = N0.N1.N12.T237;
+using DataRow = N0.N3.N6.T66;
+using DataTable = N0.N3.N6.T62;
+using DataValidationResult = N0.N3.N5.T39;
+using StringLengthValidation = N0.N3.N5.T41;
+using BindingValidation = N0.N3.N5.T46;
+using CommittingState = N0.N3.N6.T65;
+using IHelpDeskServer = N0.N1.N12.T183;
+using ProjectGroupBinding = N0.N1.N12.T221;
+using EmployeeBinding = N0.N1.N12.T200;
+using CustomerBinding = N0.N1.N12.T238;
+namespace N0.N1.N12
 {
     using System;
     using LanmeRel.Core;
     using LanmeRel.Core.Data;
-    using LanmeRel.Core.Bindings;
-    using LanmeRel.Core.Data.Columns;
     using LanmeRel.Core.Resources;
     using LanmeRel.HelpDesk.Resources;
-    using LanmeRel.Core.Committing;
 
     [DataBinding("Project", "83c9acc5-f0c0-4a5b-b078-b03c1d9e5675")]
-    public class ProjectBinding : HelpDeskDataBinding
+    public class T229 : HelpDeskDataBinding
     {
         //*** Constants ***************************************************************
 
@@ -30,7 +41,7 @@ namespace LanmeRel.HelpDesk
         #region Constructor
 
         public
-        ProjectBinding(
+        T229(
             IApplication application
             )
             : base(
@@ -44,7 +55,7 @@ namespace LanmeRel.HelpDesk
         #region Constructor ( application, row )
 
         internal
-        ProjectBinding(
+        T229(
             IApplication application,
             DataRow row
             )
@@ -83,11 +94,11 @@ namespace LanmeRel.HelpDesk
             {
                 // The stored id is resolved against the engine's ProjectGroups collection. The
                 // setter writes the binding itself to id_project_group.
-                return (GetBinding<ProjectGroupBinding>("id_project_group", ((HelpDeskEngine)this.Application).ProjectGroups));
+                return (M55<ProjectGroupBinding>("id_project_group", ((HelpDeskEngine)this.Application).ProjectGroups));
             }
             set
             {
-                SetValue("id_project_group", value);
+                M57("id_project_group", value);
             }
         }
 
@@ -101,11 +112,11 @@ namespace LanmeRel.HelpDesk
             {
                 // Resolved against the engine's Employees collection, in the same way as the
                 // project group.
-                return (GetBinding<EmployeeBinding>("id_project_manager", ((HelpDeskEngine)this.Application).Employees));
+                return (M55<EmployeeBinding>("id_project_manager", ((HelpDeskEngine)this.Application).Employees));
             }
             set
             {
-                SetValue("id_project_manager", value);
+                M57("id_project_manager", value);
             }
         }
 
@@ -117,11 +128,11 @@ namespace LanmeRel.HelpDesk
         {
             get
             {
-                return (GetBinding<CustomerBinding>("id_customer", ((HelpDeskEngine)this.Application).Customers));
+                return (M55<CustomerBinding>("id_customer", ((HelpDeskEngine)this.Application).Customers));
             }
             set
             {
-                SetValue("id_customer", value);
+                M57("id_customer", value);
             }
         }
 
@@ -134,11 +145,11 @@ namespace LanmeRel.HelpDesk
         {
             get
             {
-                return (GetString("name"));
+                return (M48("name"));
             }
             set
             {
-                SetValue("name", value);
+                M56("name", value);
             }
         }
 
@@ -150,11 +161,11 @@ namespace LanmeRel.HelpDesk
         {
             get
             {
-                return (GetDateTime("created"));
+                return (M50("created"));
             }
             set
             {
-                SetValue("created", value);
+                M56("created", value);
             }
         }
 
@@ -175,10 +186,10 @@ namespace LanmeRel.HelpDesk
             // The local save runs first, so if it throws, the server is never told.
             base.Save();
 
-            // The server is told only when the earlier state was CommittingState.None. The project
+            // The server is told only when the earlier state was CommittingState.AddedRow. The project
             // group, manager, customer and this project's Id must all have values here, or reading
             // Value fails before the call is made.
-            if (saveState == CommittingState.None)
+            if (saveState == CommittingState.AddedRow)
             {
                 ((IHelpDeskServer)Application.ApplicationServer).SaveProject(
                     ProjectGroup.Id.Value,
@@ -197,7 +208,7 @@ namespace LanmeRel.HelpDesk
         protected override DataTable
         GetTable()
         {
-            return (Tables.Project.Instance);
+            return (LanmeRel.HelpDesk.Data.ProjectTable.Instance);
         }
 
         #endregion
@@ -207,15 +218,15 @@ namespace LanmeRel.HelpDesk
         public override DataValidationResult
         Validate()
         {
-            DataValidationResult
-                result = new DataValidationResult();
+            N0.N3.N5.T47
+                result = new N0.N3.N5.T47();
 
             // All four checks feed one result, so an overlong name and every missing link are
             // reported together.
-            result.Add(ValidateName(Name));
-            result.Add(ValidateProjectGroup(ProjectGroup));
-            result.Add(ValidateCustomer(Customer));
-            result.Add(ValidateProjectManager(ProjectManager));
+            result.Add(M418(Name));
+            result.Add(M419(ProjectGroup));
+            result.Add(M420(Customer));
+            result.Add(M421(ProjectManager));
 
             return (result);
         }
@@ -224,7 +235,7 @@ namespace LanmeRel.HelpDesk
         #region Static ValidateName
 
         public DataValidationResult
-        ValidateName(
+        M418(
             string name
             )
         {
@@ -237,33 +248,33 @@ namespace LanmeRel.HelpDesk
         #region Static ValidateProjectGroup
 
         public DataValidationResult
-        ValidateProjectGroup(
+        M419(
             ProjectGroupBinding projectGroup
             )
         {
-            return (new BindingValidation(projectGroup, Resources.Texts.ProjectGroup));
+            return (new BindingValidation(projectGroup, LanmeRel.HelpDesk.Resources.Texts.ProjectGroup));
         }
 
         #endregion
         #region Static ValidateCustomer
 
         public DataValidationResult
-        ValidateCustomer(
+        M420(
             CustomerBinding customer
             )
         {
-            return (new BindingValidation(customer, Resources.Texts.Customer));
+            return (new BindingValidation(customer, LanmeRel.HelpDesk.Resources.Texts.Customer));
         }
 
         #endregion
         #region Static ValidateProjectManager
 
         public DataValidationResult
-        ValidateProjectManager(
+        M421(
             EmployeeBinding projectManager
             )
         {
-            return (new BindingValidation(projectManager, Resources.Texts.ProjectManager));
+            return (new BindingValidation(projectManager, LanmeRel.HelpDesk.Resources.Texts.ProjectManager));
         }
 
         #endregion

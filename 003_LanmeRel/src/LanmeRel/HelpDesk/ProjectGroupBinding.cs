@@ -1,15 +1,20 @@
-namespace LanmeRel.HelpDesk
+using DataBinding = N0.N3.N5.T15;
+using HelpDeskDataBinding = N0.N3.N5.T19;
+using IApplication = N0.N3.N5.T32;
+using HelpDeskEngine = N0.N1.N12.T237;
+using DataRow = N0.N3.N6.T66;
+using DataTable = N0.N3.N6.T62;
+using DataValidationResult = N0.N3.N5.T39;
+using StringLengthValidation = N0.N3.N5.T41;
+namespace N0.N1.N12
 {
     using LanmeRel.Core;
     using LanmeRel.Core.Data;
     using LanmeRel.Core.Resources;
     using LanmeRel.HelpDesk.Resources;
-    using LanmeRel.Core.Data.Columns;
-    using LanmeRel.Core.Bindings;
-    using LanmeRel.Core.Committing;
 
     [DataBinding("ProjectGroup", "fcad6561-471a-4c28-82cd-93ac3d76d509")]
-    public class ProjectGroupBinding : HelpDeskDataBinding
+    public class T221 : HelpDeskDataBinding
     {
         //*** Constants ***************************************************************
 
@@ -34,7 +39,7 @@ namespace LanmeRel.HelpDesk
         #region Constructor
 
         public
-        ProjectGroupBinding(
+        T221(
             IApplication application
             )
             : base(
@@ -46,7 +51,7 @@ namespace LanmeRel.HelpDesk
         #region Constructor ( application, row )
 
         internal
-        ProjectGroupBinding(
+        T221(
             IApplication application,
             DataRow row
             )
@@ -85,11 +90,11 @@ namespace LanmeRel.HelpDesk
         {
             get
             {
-                return (GetString("name"));
+                return (M48("name"));
             }
             set
             {
-                SetValue("name", value);
+                M56("name", value);
             }
         }
 
@@ -102,11 +107,11 @@ namespace LanmeRel.HelpDesk
         {
             get
             {
-                return (GetString("code"));
+                return (M48("code"));
             }
             set
             {
-                SetValue("code", value);
+                M56("code", value);
             }
         }
 
@@ -120,7 +125,7 @@ namespace LanmeRel.HelpDesk
         protected override DataTable
         GetTable()
         {
-            return (Tables.ProjectGroup.Instance);
+            return (LanmeRel.HelpDesk.Data.THdProjectGroup.Instance);
         }
 
         #endregion
@@ -130,8 +135,8 @@ namespace LanmeRel.HelpDesk
         public override DataValidationResult
         Validate()
         {
-            DataValidationResult
-                result = new DataValidationResult();
+            N0.N3.N5.T47
+                result = new N0.N3.N5.T47();
 
             // Both checks go into one result, so name and code failures are reported together
             // rather than stopping at the first.

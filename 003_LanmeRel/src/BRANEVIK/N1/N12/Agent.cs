@@ -1,20 +1,21 @@
+using T304 = LanmeRel.HelpDesk.Data.THdAgent;
 using System;
-using BRANEVIK.N3.N5;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N1.N13;
-using BRANEVIK.N1.N17;
+using N0.N3.N5;
+using N0.N3.N6;
+using N0.N1.N13;
+using N0.N1.N12;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// Telephony agents. Lookups scan linearly and return the first match, or null.
 	/// </summary>
 	[T15("Agents", "17842b24-6d4e-4b59-a26f-03ff88c53308")]
-	public class Agents : N3.N5.T22<T195>
+	public class T196 : N3.N5.T22<T195>
 	{
 		#region Constructors
 
-		public Agents(N3.N5.T32 application)
+		public T196(N3.N5.T32 application)
 			: base(application)
 		{
 		}
@@ -30,14 +31,14 @@ namespace BRANEVIK.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return N1.N13.T304.Instance;
+			return T304.Instance;
 		}
 
 		#endregion
 
 		#region Public Methods
 
-		public T195 GetByIdUser(int idUser)
+		public T195 M374(int idUser)
 		{
 			foreach (T195 agent in this)
 			{
@@ -50,7 +51,7 @@ namespace BRANEVIK.N1.N12
 			return null;
 		}
 
-		public T195 GetByExten(string exten)
+		public T195 GetAgentByPhone(string exten)
 		{
 			foreach (T195 agent in this)
 			{

@@ -1,17 +1,18 @@
+using T294 = LanmeRel.HelpDesk.Data.AgreementContactTable;
 using System;
-using BRANEVIK.N3.N5;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N1.N17;
-using BRANEVIK.N1.N13;
+using N0.N3.N5;
+using N0.N3.N6;
+using N0.N1.N12;
+using N0.N1.N13;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// The agreement is dereferenced for the base call before the null checks run, so a null
 	/// agreement throws NullReferenceException instead of ArgumentNullException.
 	/// </summary>
 	[T15("AgreementContact", "e30f670a-fb0f-462c-ba61-364678dd9d72")]
-	public class AgreementContact : N3.N5.T19
+	public class T189 : N3.N5.T19
 	{
 		#region Fields
 
@@ -22,7 +23,7 @@ namespace BRANEVIK.N1.N12
 
 		#region Constructors
 
-		public AgreementContact(T235 agreement, T206 contact)
+		public T189(T235 agreement, T206 contact)
 			: base(agreement.Application)
 		{
 			if (agreement == null) throw new ArgumentNullException("agreement");
@@ -32,7 +33,7 @@ namespace BRANEVIK.N1.N12
 			M56("id_customer_contact", this.contact.Id);
 		}
 
-		internal AgreementContact(N3.N6.T66 row, T235 agreement)
+		internal T189(N3.N6.T66 row, T235 agreement)
 			: base(agreement.Application, row)
 		{
 			this.agreement = agreement;
@@ -80,7 +81,7 @@ namespace BRANEVIK.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return N1.N13.T294.Instance;
+			return T294.Instance;
 		}
 
 		#endregion

@@ -1,17 +1,19 @@
+using T294 = LanmeRel.HelpDesk.Data.AgreementContactTable;
+using AgreementContact = N0.N1.N12.T189;
 using System;
-using BRANEVIK.N3.N5;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N1.N13;
-using BRANEVIK.N1.N17;
+using N0.N3.N5;
+using N0.N3.N6;
+using N0.N1.N13;
+using N0.N1.N12;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// Contacts of one agreement. The same base-call ordering in the constructor applies as in
 	/// AgreementContact.
 	/// </summary>
 	[T15("AgreementContacts", "8a1ef06b-7392-44c0-a0ac-e043da20d158")]
-	public class AgreementContacts : N3.N5.T22<AgreementContact>
+	public class T190 : N3.N5.T22<AgreementContact>
 	{
 		#region Fields
 
@@ -21,7 +23,7 @@ namespace BRANEVIK.N1.N12
 
 		#region Constructors
 
-		public AgreementContacts(T235 agreement) : base(agreement.Application)
+		public T190(T235 agreement) : base(agreement.Application)
 		{
 			if (agreement == null) throw new ArgumentNullException("agreement");
 			this.agreement = agreement;
@@ -70,14 +72,14 @@ namespace BRANEVIK.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return N1.N13.T294.Instance;
+			return T294.Instance;
 		}
 
 		/// <summary>
 		/// Builds a list bound to the agreement's customer holding only the contacts attached to
 		/// the agreement.
 		/// </summary>
-		public T207 GetSelectListContacts()
+		public T207 GetAgreementContactsByPriority()
 		{
 			T207 contacts = new T207(agreement.Customer);
 

@@ -1,15 +1,15 @@
-using BRANEVIK.N3.N6;
-using BRANEVIK.N3.N5;
-using BRANEVIK.N1.N13;
-using BRANEVIK.N1.N17;
+using N0.N3.N6;
+using N0.N3.N5;
+using N0.N1.N13;
+using N0.N1.N12;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// The six notification settings share one item list loaded once in the constructor. Saving the
 	/// list saves all of them together.
 	/// </summary>
-	public class NotificationCollection : N3.N5.T18
+	public class T188 : N3.N5.T18
 	{
 		#region Fields
 
@@ -25,7 +25,7 @@ namespace BRANEVIK.N1.N12
 
 		#region Constructors
 
-		public NotificationCollection(N1.N17.T237 application)
+		public T188(N1.N12.T237 application)
 			: base(application)
 		{
 			// Must be filled before the settings are built, because each reads from it.

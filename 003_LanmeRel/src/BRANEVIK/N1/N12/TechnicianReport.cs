@@ -1,11 +1,12 @@
+using T291 = LanmeRel.HelpDesk.Data.RequestResultTable;
 using System;
-using BRANEVIK.N3;
-using BRANEVIK.N3.N5;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N1.N13;
-using BRANEVIK.N1.N17;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N6;
+using N0.N1.N13;
+using N0.N1.N12;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// One technician's aggregate row. Its detail counts come from a separate lazy query over the
@@ -51,7 +52,7 @@ namespace BRANEVIK.N1.N12
 
 		public string TechnicianFullName
 		{
-			get { return T200.GetEmployeeFullName(TechnicianName, TechnicianPersonalNumber, LocalityCode); }
+			get { return T200.FormatUniqueText(TechnicianName, TechnicianPersonalNumber, LocalityCode); }
 		}
 
 		public int TechnicianPersonalNumber
@@ -140,7 +141,7 @@ namespace BRANEVIK.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return N1.N13.T291.Instance;
+			return T291.Instance;
 		}
 
 		#endregion

@@ -1,11 +1,11 @@
 using System;
-using BRANEVIK.N3;
-using BRANEVIK.N3.N5;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N1.N13;
-using BRANEVIK.N1.N17;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N6;
+using N0.N1.N13;
+using N0.N1.N12;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	public class TechnicianReportDetail : N3.N5.T19
 	{

@@ -1,11 +1,14 @@
+using T104 = N0.N3.N6.LogicalOperator;
+using T300 = LanmeRel.HelpDesk.Data.THdRequest;
+using T107 = N0.N3.N6.OperatorForNullValue;
 using System;
-using BRANEVIK.N3;
-using BRANEVIK.N3.N5;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N1.N13;
-using BRANEVIK.N1.N17;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N6;
+using N0.N1.N13;
+using N0.N1.N12;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// Closed requests of one technician. Technician name and number are handed to every row, since
@@ -178,11 +181,11 @@ namespace BRANEVIK.N1.N12
 		{
 			T92 filter = new T92(T104.OperatorAND);
 			filter.Add(T300.Instance.M95("request_end_time", T107.IsNot));
-			filter.Add(T300.Instance.M556(idTechnician));
+			filter.Add(T300.Instance.CreateByIdTechnician(idTechnician));
 
 			if (dateFrom != null || dateTo != null)
 			{
-				filter.Add(T300.Instance.M572(N3.T11.M25(dateFrom), N3.T11.M26(dateTo)));
+				filter.Add(T300.Instance.CreateBetweenRequestTime(LanmeRel.Core.CoreConstants.DateTimeFrom(dateFrom), LanmeRel.Core.CoreConstants.DateTimeTo(dateTo)));
 			}
 
 			Fill(filter);

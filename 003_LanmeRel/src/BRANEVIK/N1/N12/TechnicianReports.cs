@@ -1,11 +1,15 @@
+using T104 = N0.N3.N6.LogicalOperator;
+using T300 = LanmeRel.HelpDesk.Data.THdRequest;
+using T107 = N0.N3.N6.OperatorForNullValue;
+using T291 = LanmeRel.HelpDesk.Data.RequestResultTable;
 using System;
-using BRANEVIK.N3;
-using BRANEVIK.N3.N5;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N1.N13;
-using BRANEVIK.N1.N17;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N6;
+using N0.N1.N13;
+using N0.N1.N12;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// List of technician report rows with totals across all technicians.
@@ -158,7 +162,7 @@ namespace BRANEVIK.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return N1.N13.T291.Instance;
+			return T291.Instance;
 		}
 
 		#endregion
@@ -181,7 +185,7 @@ namespace BRANEVIK.N1.N12
 
 			if (dateFrom != null || dateTo != null)
 			{
-				filter.Add(T300.Instance.M572(N3.T11.M25(dateFrom), N3.T11.M26(dateTo)));
+				filter.Add(T300.Instance.CreateBetweenRequestTime(LanmeRel.Core.CoreConstants.DateTimeFrom(dateFrom), LanmeRel.Core.CoreConstants.DateTimeTo(dateTo)));
 			}
 
 			Fill(filter);

@@ -1,19 +1,20 @@
-using BRANEVIK.N3.N5;
-using BRANEVIK.N3.N6;
-using BRANEVIK.N1.N13;
-using BRANEVIK.N1.N17;
+using T305 = LanmeRel.HelpDesk.Data.THdTechnology;
+using N0.N3.N5;
+using N0.N3.N6;
+using N0.N1.N13;
+using N0.N1.N12;
 
-namespace BRANEVIK.N1.N12
+namespace N0.N1.N12
 {
 	/// <summary>
 	/// Plain list of technologies read from their table.
 	/// </summary>
 	[T15("Technologies", "0d995d28-acff-43f0-90a6-4455d997651d")]
-	public class Technologies : N3.N5.T22<T193>
+	public class T194 : N3.N5.T22<T193>
 	{
 		#region Constructors
 
-		public Technologies(N3.N5.T32 application)
+		public T194(N3.N5.T32 application)
 			: base(application)
 		{
 		}
@@ -29,7 +30,7 @@ namespace BRANEVIK.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return N1.N13.T305.Instance;
+			return T305.Instance;
 		}
 
 		#endregion

@@ -1,7 +1,8 @@
-using LanmeRel.Core.Application;
+using Application = N0.N3.N5.T32;
+using DictionaryText = N0.N3.N5.T18;
 using LanmeRel.HelpDesk.Resources;
 
-namespace LanmeRel.HelpDesk.AClasses
+namespace N0.N1.N12
 {
     /// <summary>
     /// Read-only pairing of a service level kind with the text used as its unique name.
@@ -33,7 +34,7 @@ namespace LanmeRel.HelpDesk.AClasses
     /// Fixed list of service level kinds, one entry per T241.T467 value, each paired with its
     /// display text.
     /// </summary>
-    public class T245 : DictionarySystemSmall<T244>
+    public class T245 : N0.N3.N5.T21<T244>
     {
         internal T245(Application application)
             : base(application)
@@ -52,7 +53,7 @@ namespace LanmeRel.HelpDesk.AClasses
         /// Linear search over the fixed entries; returns null when the kind has no entry in the
         /// list.
         /// </summary>
-        public T244 GetServiceLevelType(T241.T467 levelType)
+        public T244 M476(T241.T467 levelType)
         {
             foreach (T244 t in this)
                 if (t.ServiceLevelType == levelType)

@@ -1,20 +1,21 @@
+using Metadata = N0.N3.N5.T15;
+using Application = N0.N3.N5.T32;
+using Row = N0.N3.N6.T66;
+using Table = N0.N3.N6.T62;
+using ServiceLevel = N0.N1.N13.T320;
 using LanmeRel.Core.Data;
-using LanmeRel.Core.Application;
-using LanmeRel.Core.Data.Table;
 using LanmeRel.HelpDesk.Data;
-using LanmeRel.Core.Data.Dictionary;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.Core.Data.Query;
 
-namespace LanmeRel.HelpDesk.AClasses
+namespace N0.N1.N12
 {
     /// <summary>
     /// Dictionary of service levels read from the ServiceLevel table; each row becomes a T241 bound
     /// to the same application.
     /// </summary>
     [Metadata("ServiceLevels","3c53bce3-9257-4208-9348-5c4507966d9a")]
-    public class T242 : DictionaryLocal<T241>
+    public class T242 : N0.N3.N5.T22<T241>
     {
         public T242(Application application) : base(application)
         {
@@ -31,7 +32,7 @@ namespace LanmeRel.HelpDesk.AClasses
         }
     }
 
-    public class T243 : DictionaryFilterInteger<T241>
+    public class T243 : N0.N3.N5.T57<T241>
     {
         public T243(int type)
             : base(type)

@@ -1,14 +1,17 @@
+using Metadata = N0.N3.N5.T15;
+using Application = N0.N3.N5.T32;
+using Row = N0.N3.N6.T66;
+using Table = N0.N3.N6.T62;
+using PersistentObject = N0.N3.N5.T19;
+using CException = N0.N3.N5.T39;
+using BusinessRelation = LanmeRel.HelpDesk.Data.BusinessRelationTable;
+using T246 = LanmeRel.HelpDesk.Services.ContractType;
 using System;
-using LanmeRel.Core.Data.Table;
-using LanmeRel.Core.Application;
 using LanmeRel.HelpDesk.Data;
 using LanmeRel.Core.Data;
-using LanmeRel.Core.Data.Dictionary;
-using LanmeRel.Core.Data.Query;
-using LanmeRel.Core.Service;
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.HelpDesk.AClasses
+namespace N0.N1.N12
 {
     /// <summary>
     /// Business relation type stored in the BusinessRelation table; system rows are read back with
@@ -32,13 +35,13 @@ namespace LanmeRel.HelpDesk.AClasses
         public T247(Application application)
             : base(application)
         {
-            SetFieldValue("is_system", false);
+            M56("is_system", false);
         }
 
         internal T247(Application application, Row row)
             : base(application, row)
         {
-            IsSystem = GetFieldBoolean("is_system");
+            IsSystem = M53("is_system");
         }
 
         #endregion ==========  CONSTRUCTOR  ==================
@@ -52,14 +55,14 @@ namespace LanmeRel.HelpDesk.AClasses
 
         public string Name
         {
-            get { return GetFieldString("name"); }
-            set { SetFieldValue("name", value); }
+            get { return M48("name"); }
+            set { M56("name", value); }
         }
 
         public bool IsAgreementType
         {
-            get { return GetFieldBoolean("is_agreement_type"); }
-            set { SetFieldValue("is_agreement_type", value); }
+            get { return M53("is_agreement_type"); }
+            set { M56("is_agreement_type", value); }
         }
 
         /// <summary>
@@ -100,14 +103,14 @@ namespace LanmeRel.HelpDesk.AClasses
         /// </summary>
         public CException ValidateName(string name)
         {
-            return new CException(name, CoreTexts.Name, MaxLengthName);
+            return new N0.N3.N5.T41(name, CoreTexts.Name, MaxLengthName);
         }
 
         #endregion ==========  METHODS - PUBLIC  ==================
     }
 
     [Metadata("BusinessRelations","90578773-b936-422c-8311-d210b3eaa70f")]
-    public class T248 : DictionaryLocal<T247>
+    public class T248 : N0.N3.N5.T22<T247>
     {
         #region ==========  CONSTRUCTOR  ==================
 

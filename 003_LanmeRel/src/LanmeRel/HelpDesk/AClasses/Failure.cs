@@ -1,12 +1,17 @@
+using Metadata = N0.N3.N5.T15;
+using Application = N0.N3.N5.T32;
+using Row = N0.N3.N6.T66;
+using Table = N0.N3.N6.T62;
+using PersistentObject = N0.N3.N5.T19;
+using CException = N0.N3.N5.T39;
+using CExceptionGroup = N0.N3.N5.T47;
+using Failure = LanmeRel.HelpDesk.Data.FailureTable;
 using System;
 using LanmeRel.Core.Data;
-using LanmeRel.Core.Data.Table;
 using LanmeRel.HelpDesk.Data;
-using LanmeRel.Core.Application;
-using LanmeRel.Core.Data.Dictionary;
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.HelpDesk.AClasses
+namespace N0.N1.N12
 {
     /// <summary>
     /// Failure that can occur on one piece of equipment, with help for operators and instructions
@@ -62,20 +67,20 @@ namespace LanmeRel.HelpDesk.AClasses
 
         public string Name
         {
-            get { return GetFieldString("name"); }
-            set { SetFieldValue("name", value); }
+            get { return M48("name"); }
+            set { M56("name", value); }
         }
 
         public string OperatorHelp
         {
-            get { return GetFieldString("operator_help"); }
-            set { SetFieldValue("operator_help", value); }
+            get { return M48("operator_help"); }
+            set { M56("operator_help", value); }
         }
 
         public string TechnicianInstruction
         {
-            get { return GetFieldString("technician_instruction"); }
-            set { SetFieldValue("technician_instruction", value); }
+            get { return M48("technician_instruction"); }
+            set { M56("technician_instruction", value); }
         }
 
         #endregion ==========  PROPERTIES  ==================
@@ -88,7 +93,7 @@ namespace LanmeRel.HelpDesk.AClasses
         /// </summary>
         public override void Save()
         {
-            SetFieldValue("id_equipment", equipment.Id);
+            M56("id_equipment", equipment.Id);
 
             base.Save();
         }
@@ -121,14 +126,14 @@ namespace LanmeRel.HelpDesk.AClasses
 
         public CException ValidateName(string name)
         {
-            return new CException(name, CoreTexts.Name, MaxLengthName);
+            return new N0.N3.N5.T41(name, CoreTexts.Name, MaxLengthName);
         }
 
         #endregion ==========  METHODS - PRIVATE  ==================
     }
     
     [Metadata("Failures","1c6daa93-82b8-4a51-b927-777556926c15")]
-    public class T252 : DictionaryLocal<T251>
+    public class T252 : N0.N3.N5.T22<T251>
     {
         private T261 equipment;
 
@@ -158,7 +163,7 @@ namespace LanmeRel.HelpDesk.AClasses
         public override void Fill()
         {
             if (equipment.Id != null)
-                Fill(Failure.Instance.GetConditionByEquipment(equipment.Id.Value));
+                Fill(Failure.Instance.GetIdEquipmentPredicate(equipment.Id.Value));
         }
 
         protected override T251 GetNewPersistentObject(Row row)

@@ -1,17 +1,19 @@
+using Metadata = N0.N3.N5.T15;
+using Application = N0.N3.N5.T32;
+using Row = N0.N3.N6.T66;
+using Table = N0.N3.N6.T62;
+using Holidays = LanmeRel.HelpDesk.Data.THdBankHoliday;
 using System;
 using LanmeRel.Core.Data;
-using LanmeRel.Core.Application;
-using LanmeRel.Core.Data.Table;
-using LanmeRel.Core.Data.Dictionary;
 using LanmeRel.HelpDesk.Data;
 
-namespace LanmeRel.HelpDesk.AClasses
+namespace N0.N1.N12
 {
     /// <summary>
     /// Bank holidays from the Holidays table, loaded as a plain list rather than a dictionary.
     /// </summary>
     [Metadata("BankHolidays", "141e5990-2bd8-40a5-84b0-9c2a792eec21")]
-    public class T254 : DictionaryLocal<T253>
+    public class T254 : N0.N3.N5.T22<T253>
     {
         public T254(Application application)
             : base(application)
@@ -33,7 +35,7 @@ namespace LanmeRel.HelpDesk.AClasses
         /// Compares only year, month and day, so the time of day on either value is ignored; scans
         /// every holiday on each call.
         /// </summary>
-        public bool ThisDateIsHoliday(DateTime date)
+        public bool M482(DateTime date)
         {
             foreach (T253 h in this)
             {

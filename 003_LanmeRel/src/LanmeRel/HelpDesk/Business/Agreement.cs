@@ -1,3 +1,26 @@
+using DatabaseTable = N0.N3.N5.T15;
+using DataRecord = N0.N3.N5.T19;
+using ApplicationServices = N0.N3.N5.T32;
+using HelpDeskApplicationServices = N0.N1.N12.T237;
+using DataRow = N0.N3.N6.T66;
+using DataTable = N0.N3.N6.T62;
+using AgreementTable = LanmeRel.HelpDesk.Data.AgreementTable;
+using ServiceLevelTable = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
+using AgreementContactTable = LanmeRel.HelpDesk.Data.AgreementContactTable;
+using DataRecordValidation = N0.N3.N5.T39;
+using DataRecordValidationGroup = N0.N3.N5.T47;
+using DataRecordValidationString = N0.N3.N5.T41;
+using DataRecordValidationObject = N0.N3.N5.T46;
+using DataRecordValidationDate = N0.N3.N5.T44;
+using DataRecordValidationEmail = N0.N3.N5.T42;
+using DataRecordValidationMessage = N0.N3.N5.T40;
+using Customer = N0.N1.N12.T238;
+using AgreementGroup = N0.N1.N12.T284;
+using AgreementType = N0.N1.N12.T247;
+using Employee = N0.N1.N12.T200;
+using ServiceLevels = N0.N1.N12.T265;
+using AgreementContacts = N0.N1.N12.T190;
+using Attachments = N0.N1.N12.T203;
 using System;
 using LanmeRel.Core;
 using LanmeRel.Core.Business;
@@ -7,14 +30,14 @@ using LanmeRel.HelpDesk.Data;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
     /// <summary>
     /// Field length limits. Of these, Validate only checks Name, through ValidateName against
     /// MaxLengthName.
     /// </summary>
     [DatabaseTable("Agreement", "f7fcd1e2-f202-4a7b-ae8a-06a2d0c3d9bf")]
-    public class Agreement : DataRecord
+    public class T235 : DataRecord
     {
         public const Int32 MaxLengthPin = 4;
         public const Int32 MaxLengthName = 64;
@@ -30,7 +53,7 @@ namespace LanmeRel.HelpDesk.Business
         private AgreementContacts contacts = null;
         private Attachments attachments = null;
 
-        public Agreement(ApplicationServices application)
+        public T235(ApplicationServices application)
             : base(application)
         {
             // A new agreement starts with a far-future expiry, so IsExpired stays false until a
@@ -38,7 +61,7 @@ namespace LanmeRel.HelpDesk.Business
             this.ExpireDate = new DateTime(2099, 12, 31);
         }
 
-        internal Agreement(ApplicationServices application, DataRow row) : base(application, row) { }
+        internal T235(ApplicationServices application, DataRow row) : base(application, row) { }
 
         public override String UniqueText
         {
@@ -59,80 +82,80 @@ namespace LanmeRel.HelpDesk.Business
 
         public Customer Customer
         {
-            get { return this.ReferenceGet<Customer>("id_customer", ((HelpDeskApplicationServices)Application).Customers); }
-            set { this.ReferenceSet("id_customer", value); }
+            get { return this.M55<Customer>("id_customer", ((HelpDeskApplicationServices)Application).Customers); }
+            set { this.M57("id_customer", value); }
         }
 
         public AgreementGroup AgreementGroup
         {
-            get { return this.ReferenceGet<AgreementGroup>("id_agreement_group", ((HelpDeskApplicationServices)Application).AgreementGroups); }
-            set { this.ReferenceSet("id_agreement_group", value); }
+            get { return this.M55<AgreementGroup>("id_agreement_group", ((HelpDeskApplicationServices)Application).AgreementGroups); }
+            set { this.M57("id_agreement_group", value); }
         }
 
         public AgreementType AgreementType
         {
-            get { return this.ReferenceGet<AgreementType>("id_agreement_type", ((HelpDeskApplicationServices)Application).BusinessRelations); }
-            set { this.ReferenceSet("id_agreement_type", value); }
+            get { return this.M55<AgreementType>("id_agreement_type", ((HelpDeskApplicationServices)Application).BusinessRelations); }
+            set { this.M57("id_agreement_type", value); }
         }
 
         public Employee ProjectManager
         {
-            get { return this.ReferenceGet<Employee>("id_project_manager", ((HelpDeskApplicationServices)Application).Employees); }
-            set { this.ReferenceSet("id_project_manager", value); }
+            get { return this.M55<Employee>("id_project_manager", ((HelpDeskApplicationServices)Application).Employees); }
+            set { this.M57("id_project_manager", value); }
         }
 
         public String Name
         {
-            get { return this.StringGet("name"); }
-            set { this.StringSet("name", value); }
+            get { return this.M48("name"); }
+            set { this.M56("name", value); }
         }
 
         public String Phone
         {
-            get { return this.StringGet("phone"); }
-            set { this.StringSet("phone", value); }
+            get { return this.M48("phone"); }
+            set { this.M56("phone", value); }
         }
 
         public String RequiredContact
         {
-            get { return this.StringGet("required_contact"); }
-            set { this.StringSet("required_contact", value); }
+            get { return this.M48("required_contact"); }
+            set { this.M56("required_contact", value); }
         }
 
         public String Info
         {
-            get { return this.StringGet("info"); }
-            set { this.StringSet("info", value); }
+            get { return this.M48("info"); }
+            set { this.M56("info", value); }
         }
 
         public DateTime ExpireDate
         {
-            get { return this.DateTimeGet("expire_date"); }
-            set { this.StringSet("expire_date", value); }
+            get { return this.M50("expire_date"); }
+            set { this.M56("expire_date", value); }
         }
 
         public String ProjectNumber
         {
-            get { return this.StringGet("project_number"); }
-            set { this.StringSet("project_number", value); }
+            get { return this.M48("project_number"); }
+            set { this.M56("project_number", value); }
         }
 
         public String Email
         {
-            get { return this.StringGet("email"); }
-            set { this.StringSet("email", value); }
+            get { return this.M48("email"); }
+            set { this.M56("email", value); }
         }
 
         public String JobCard
         {
-            get { return this.StringGet("job_card"); }
-            set { this.StringSet("job_card", value); }
+            get { return this.M48("job_card"); }
+            set { this.M56("job_card", value); }
         }
 
         public Boolean SendNotification
         {
-            get { return this.BoolGet("send_notification"); }
-            set { this.StringSet("send_notification", value); }
+            get { return this.M53("send_notification"); }
+            set { this.M56("send_notification", value); }
         }
 
         public ServiceLevels ServiceLevels
@@ -145,7 +168,7 @@ namespace LanmeRel.HelpDesk.Business
                 {
                     this.serviceLevels = new ServiceLevels(this);
                     if (this.Id.HasValue)
-                        this.serviceLevels.Fill(ServiceLevelTable.Instance.ByAgreement(this.Id.Value));
+                        this.serviceLevels.Fill(ServiceLevelTable.Instance.GetIdAgreementPredicate(this.Id.Value));
                 }
                 return this.serviceLevels;
             }
@@ -159,7 +182,7 @@ namespace LanmeRel.HelpDesk.Business
                 {
                     this.contacts = new AgreementContacts(this);
                     if (this.Id.HasValue)
-                        this.contacts.Fill(AgreementContactTable.Instance.ByAgreement(this.Id.Value));
+                        this.contacts.Fill(AgreementContactTable.Instance.GetIdAgreementPredicate(this.Id.Value));
                 }
                 return this.contacts;
             }
@@ -174,7 +197,7 @@ namespace LanmeRel.HelpDesk.Business
                 if (this.attachments == null)
                 {
                     this.attachments = new Attachments(this);
-                    this.attachments.Load();
+                    this.attachments.Fill();
                 }
                 return this.attachments;
             }
@@ -182,12 +205,12 @@ namespace LanmeRel.HelpDesk.Business
 
         /// <summary>
         /// The expiry day itself still counts as valid, and the agreement is expired from the next
-        /// day. With ExpireDate on day D, today D gives false and today D+1 gives true. A date that
-        /// CleanDate turns into null never counts as expired.
+        /// day. With ExpireDate on day D, today D gives false and today D+1 gives true; the time of
+        /// day is dropped before the comparison.
         /// </summary>
         public Boolean IsExpired()
         {
-            DateTime? expDate = DataUtils.CleanDate(this.ExpireDate);
+            DateTime? expDate = LanmeRel.Core.CoreConstants.DateTimeFrom(this.ExpireDate);
 
             return expDate.HasValue && expDate.Value < DateTime.Today;
         }
@@ -242,7 +265,7 @@ namespace LanmeRel.HelpDesk.Business
 
         public DataRecordValidation ValidateName(String name)
         {
-            return new DataRecordValidationString(name, CoreTexts.Name, Agreement.MaxLengthName);
+            return new DataRecordValidationString(name, CoreTexts.Name, T235.MaxLengthName);
         }
 
         public DataRecordValidation ValidateAgreementGroup(AgreementGroup agreementGroup)

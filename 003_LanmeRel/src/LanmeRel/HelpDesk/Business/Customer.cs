@@ -1,3 +1,21 @@
+using DatabaseTable = N0.N3.N5.T15;
+using DataRecord = N0.N3.N5.T19;
+using ApplicationServices = N0.N3.N5.T32;
+using HelpDeskApplicationServices = N0.N1.N12.T237;
+using DataRow = N0.N3.N6.T66;
+using DataTable = N0.N3.N6.T62;
+using CustomerTable = LanmeRel.HelpDesk.Data.THdCustomer;
+using CustomerContactTable = LanmeRel.HelpDesk.Data.CustomerContactTable;
+using DataRecordValidation = N0.N3.N5.T39;
+using DataRecordValidationGroup = N0.N3.N5.T47;
+using DataRecordValidationString = N0.N3.N5.T41;
+using DataRecordValidationObject = N0.N3.N5.T46;
+using DataRecordValidationEmail = N0.N3.N5.T42;
+using DataRecordValidationMessage = N0.N3.N5.T40;
+using Locality = N0.N1.N12.T231;
+using CustomerContacts = N0.N1.N12.T207;
+using CustomerContact = N0.N1.N12.T206;
+using Attachments = N0.N1.N12.T203;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
@@ -6,10 +24,10 @@ using LanmeRel.HelpDesk.Data;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
     [DatabaseTable("Customer", "fc2333c0-cbdf-4817-8083-7135b807d301")]
-    public class Customer : DataRecord
+    public class T238 : DataRecord
     {
         /// <summary>
         /// Field length limits. Validate only checks the Ic and Name limits.
@@ -29,15 +47,15 @@ namespace LanmeRel.HelpDesk.Business
         private CustomerContacts contacts = null;
         private Attachments attachments = null;
 
-        public Customer(ApplicationServices application) : base(application) { }
+        public T238(ApplicationServices application) : base(application) { }
         /// <summary>
         /// This is the only way to set RowNumber, because its setter is private.
         /// </summary>
-        public Customer(ApplicationServices application, Int32 rowNumber) : base(application)
+        public T238(ApplicationServices application, Int32 rowNumber) : base(application)
         {
             this.RowNumber = rowNumber;
         }
-        internal Customer(ApplicationServices application, DataRow row) : base(application, row) { }
+        internal T238(ApplicationServices application, DataRow row) : base(application, row) { }
 
         public override String UniqueText
         {
@@ -59,80 +77,80 @@ namespace LanmeRel.HelpDesk.Business
 
         public Locality Locality
         {
-            get { return this.ReferenceGet<Locality>("id_locality", ((HelpDeskApplicationServices)Application).Localities); }
-            set { this.ReferenceSet("id_locality", value); }
+            get { return this.M55<Locality>("id_locality", ((HelpDeskApplicationServices)Application).Localities); }
+            set { this.M57("id_locality", value); }
         }
 
         public String Ic
         {
-            get { return this.StringGet("ic"); }
-            set { this.StringSet("ic", value); }
+            get { return this.M48("ic"); }
+            set { this.M56("ic", value); }
         }
 
         public String Name
         {
-            get { return this.StringGet("name"); }
-            set { this.StringSet("name", value); }
+            get { return this.M48("name"); }
+            set { this.M56("name", value); }
         }
 
         public String Address1
         {
-            get { return this.StringGet("address1"); }
-            set { this.StringSet("address1", value); }
+            get { return this.M48("address1"); }
+            set { this.M56("address1", value); }
         }
 
         public String Address2
         {
-            get { return this.StringGet("address2"); }
-            set { this.StringSet("address2", value); }
+            get { return this.M48("address2"); }
+            set { this.M56("address2", value); }
         }
 
         public String Town
         {
-            get { return this.StringGet("town"); }
-            set { this.StringSet("town", value); }
+            get { return this.M48("town"); }
+            set { this.M56("town", value); }
         }
 
         public String ContactPerson
         {
-            get { return this.StringGet("contact_person"); }
-            set { this.StringSet("contact_person", value); }
+            get { return this.M48("contact_person"); }
+            set { this.M56("contact_person", value); }
         }
 
         public String Phone
         {
-            get { return this.StringGet("phone"); }
-            set { this.StringSet("phone", value); }
+            get { return this.M48("phone"); }
+            set { this.M56("phone", value); }
         }
 
         public String Fax
         {
-            get { return this.StringGet("fax"); }
-            set { this.StringSet("fax", value); }
+            get { return this.M48("fax"); }
+            set { this.M56("fax", value); }
         }
 
         public String Email
         {
-            get { return this.StringGet("email"); }
-            set { this.StringSet("email", value); }
+            get { return this.M48("email"); }
+            set { this.M56("email", value); }
         }
 
         public String JobCard
         {
-            get { return this.StringGet("job_card"); }
-            set { this.StringSet("job_card", value); }
+            get { return this.M48("job_card"); }
+            set { this.M56("job_card", value); }
         }
 
         public Boolean SendNotification
         {
-            get { return this.BoolGet("send_notification"); }
-            set { this.StringSet("send_notification", value); }
+            get { return this.M53("send_notification"); }
+            set { this.M56("send_notification", value); }
         }
 
         public Int32? RowNumber
         {
-            get { return this.Int32Get("row_number"); }
-            private set { this.StringSet("row_number", value); }
+            get { return this.M40("row_number"); }
+            private set { this.M56("row_number", value); }
         }
 
         public CustomerContacts Contacts
@@ -145,7 +163,7 @@ namespace LanmeRel.HelpDesk.Business
                 {
                     this.contacts = new CustomerContacts(this);
                     if (this.Id.HasValue)
-                        this.contacts.Fill(CustomerContactTable.Instance.ByCustomer(this.Id.Value));
+                        this.contacts.Fill(CustomerContactTable.Instance.GetIdCustomerPredicate(this.Id.Value));
                 }
                 return this.contacts;
             }
@@ -159,7 +177,7 @@ namespace LanmeRel.HelpDesk.Business
                 {
                     // Attachments call Load even when Id has no value.
                     this.attachments = new Attachments(this);
-                    this.attachments.Load();
+                    this.attachments.Fill();
                 }
                 return this.attachments;
             }
@@ -209,12 +227,12 @@ namespace LanmeRel.HelpDesk.Business
 
         public DataRecordValidation ValidateIc(String ic)
         {
-            return new DataRecordValidationString(ic, Texts.Ic, Customer.MaxLengthIc);
+            return new DataRecordValidationString(ic, Texts.Ic, T238.MaxLengthIc);
         }
 
         public DataRecordValidation ValidateName(String name)
         {
-            return new DataRecordValidationString(name, CoreTexts.Name, Customer.MaxLengthName);
+            return new DataRecordValidationString(name, CoreTexts.Name, T238.MaxLengthName);
         }
 
         public DataRecordValidation ValidateLocality(Locality locality)
@@ -244,7 +262,7 @@ namespace LanmeRel.HelpDesk.Business
         /// wins, and the contacts are then not searched. Among contacts the last match wins,
         /// because the loop does not stop. Returns an empty string when nothing matches.
         /// </summary>
-        public String GetContact(String phone)
+        public String GetContactNameForPhone(String phone)
         {
             String contact = "";
             if (this.Phone.Trim() == phone)

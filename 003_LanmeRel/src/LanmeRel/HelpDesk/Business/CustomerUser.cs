@@ -1,19 +1,33 @@
+using Entity = N0.N3.N5.T15;
+using UserBase = HelpDesk.Core.Business.User;
+using ApplicationBase = N0.N3.N5.T32;
+using HelpDeskApplication = N0.N1.N12.T237;
+using TableRow = N0.N3.N6.T66;
+using DatabaseTable = N0.N3.N6.T62;
+using CustomerUsersTable = LanmeRel.HelpDesk.Data.THdUserCustomer;
+using PasswordHasher = N0.N3.N6.N7.T115;
+using ErrorLog = N0.N3.N5.T39;
+using ErrorLogList = N0.N3.N5.T47;
+using StringValidator = N0.N3.N5.T41;
+using EmailValidator = N0.N3.N5.T42;
+using RequiredEntityValidator = N0.N3.N5.T46;
+using RequiredNumberValidator = LanmeRel.Framework.Business.IntegerRequiredValidation;
+using Customer = N0.N1.N12.T238;
+using Agreement = N0.N1.N12.T235;
 using System.Linq;
 using LanmeRel.Core.Resources;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.HelpDesk.Business.Data;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
-using LanmeRel.Core.Data.Security;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
     /// <summary>
     /// Represents a customer user.
     /// </summary>
     [Entity("CustomerUser", "23e830e0-5d79-4774-ab86-8cde56940bb1")]
-    public class CustomerUser : UserBase
+    public class T198 : UserBase
     {
         #region Constructors
 
@@ -22,7 +36,7 @@ namespace LanmeRel.HelpDesk.Business
         /// application.
         /// </summary>
         /// <param name="application">Application object.</param>
-        public CustomerUser(ApplicationBase application)
+        public T198(ApplicationBase application)
             : base(application)
         {
         }
@@ -32,7 +46,7 @@ namespace LanmeRel.HelpDesk.Business
         /// </summary>
         /// <param name="application">Application object.</param>
         /// <param name="row">Data row.</param>
-        internal CustomerUser(ApplicationBase application, TableRow row)
+        internal T198(ApplicationBase application, TableRow row)
             : base(application, row)
         {
         }
@@ -46,7 +60,7 @@ namespace LanmeRel.HelpDesk.Business
         /// </summary>
         public int? IdCustomer
         {
-            get { return GetNullableInt("id_customer"); }
+            get { return M40("id_customer"); }
         }
 
         /// <summary>
@@ -55,22 +69,22 @@ namespace LanmeRel.HelpDesk.Business
         /// </summary>
         public int? Pin
         {
-            get { return GetNullableInt("pin"); }
+            get { return M40("pin"); }
         }
 
         public Customer Customer
         {
             // Shares the "id_customer" column with IdCustomer, so both always agree.
-            get { return GetEntityRef<Customer>("id_customer", ((HelpDeskApplication)Application).Customers); }
-            set { SetEntityRef("id_customer", value); }
+            get { return M55<Customer>("id_customer", ((HelpDeskApplication)Application).Customers); }
+            set { M57("id_customer", value); }
         }
 
         public Agreement Agreement
         {
             // The agreement link is kept in the "pin" column, so Pin returns the id of the
             // agreement set here, and setting Agreement changes Pin.
-            get { return GetEntityRef<Agreement>("pin", ((HelpDeskApplication)Application).Agreements); }
-            set { SetEntityRef("pin", value); }
+            get { return M55<Agreement>("pin", ((HelpDeskApplication)Application).Agreements); }
+            set { M57("pin", value); }
         }
 
         /// <summary>
@@ -78,15 +92,15 @@ namespace LanmeRel.HelpDesk.Business
         /// </summary>
         public override string LoginName
         {
-            get { return GetString("login_name"); }
-            set { SetValue("login_name", value); }
+            get { return M48("login_name"); }
+            set { M56("login_name", value); }
         }
 
         public override string PasswordHash
         {
             // The "password" column holds the hash, not the plain text; SetPassword is the only
             // writer in this class.
-            get { return GetString("password"); }
+            get { return M48("password"); }
         }
 
         /// <summary>
@@ -94,8 +108,8 @@ namespace LanmeRel.HelpDesk.Business
         /// </summary>
         public override bool Disabled
         {
-            get { return GetBool("disabled"); }
-            set { SetValue("disabled", value); }
+            get { return M53("disabled"); }
+            set { M56("disabled", value); }
         }
 
         #endregion
@@ -120,7 +134,7 @@ namespace LanmeRel.HelpDesk.Business
         public void SetPassword(string password)
         {
             // Only the computed hash is stored; the plain password is not kept on the entity.
-            SetValue("password", PasswordHasher.ComputeHash(password));
+            M56("password", PasswordHasher.GetPassword(password));
         }
 
         #endregion

@@ -1,13 +1,26 @@
+using BusinessException = N0.N3.N5.T39;
+using BusinessExceptions = N0.N3.N5.T47;
+using StringException = N0.N3.N5.T41;
+using DateNotNullException = N0.N3.N5.T44;
+using NotNullException = N0.N3.N5.T46;
+using DateRangeException = LanmeRel.Framework.Business.DateRangeValidation;
+using ClassInfo = N0.N3.N5.T15;
+using BusinessItem = N0.N3.N5.T19;
+using Application = N0.N3.N5.T32;
+using Row = N0.N3.N6.T66;
+using Table = N0.N3.N6.T62;
+using AgreementGroup = N0.N1.N12.T284;
+using Employee = N0.N1.N12.T200;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Resources;
 using SR = LanmeRel.HelpDesk.Resources.Texts;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
 	[ClassInfo("EmergencyService", "43a9195a-5aec-4f58-b721-4804f92ddeb8")]
-	public class EmergencyService : BusinessItem
+	public class T273 : BusinessItem
 	{
 		public const int MaxLengthPhone = 16;
 
@@ -15,17 +28,17 @@ namespace LanmeRel.HelpDesk.Business
 		/// A new shift defaults to today's working-day bounds. If either helper returns null,
 		/// .Value throws InvalidOperationException.
 		/// </summary>
-		public EmergencyService(Application application)
+		public T273(Application application)
 			: base(application)
 		{
-			EmergencyFrom = LanmeRel.Core.Lib.GetWorkingDay( DateTime.Now ).Value;
-			EmergencyTo = LanmeRel.Core.Lib.GetFullWorkingDay( DateTime.Now ).Value;
+			EmergencyFrom = LanmeRel.Core.CoreConstants.DateTimeFrom( DateTime.Now ).Value;
+			EmergencyTo = LanmeRel.Core.CoreConstants.DateTimeTo( DateTime.Now ).Value;
 		}
 
 		/// <summary>
 		/// Values loaded from the row are kept as they are, with no defaults applied.
 		/// </summary>
-		internal EmergencyService(Application application, Row row)
+		internal T273(Application application, Row row)
 			: base(application, row)
 		{
 		}
@@ -40,12 +53,12 @@ namespace LanmeRel.HelpDesk.Business
 		{
 			get
 			{
-				return (AgreementGroup) GetJoinedItem("id_agreement_group", Application.AgreementGroups);
+				return (AgreementGroup) M55("id_agreement_group", ((N0.N1.N12.T237)Application).AgreementGroups);
 			}
 
 			set
 			{
-				SetJoinedItem("id_agreement_group", value);
+				M57("id_agreement_group", value);
 			}
 		}
 
@@ -53,38 +66,38 @@ namespace LanmeRel.HelpDesk.Business
 		{
 			get
 			{
-				return (Employee) GetJoinedItem("id_technician", Application.Employees);
+				return (Employee) M55("id_technician", ((N0.N1.N12.T237)Application).Employees);
 			}
 
 			set
 			{
-				SetJoinedItem("id_technician", value);
+				M57("id_technician", value);
 			}
 		}
 
 		public DateTime EmergencyFrom
 		{
-			get { return GetDateTime("emergency_from"); }
+			get { return M50("emergency_from"); }
 			// Casting to object selects the untyped SetValue overload, not the string one used by
 			// Phone.
-			set { SetValue("emergency_from", (object)value); }
+			set { M56("emergency_from", (object)value); }
 		}
 
 		public DateTime EmergencyTo
 		{
-			get { return GetDateTime("emergency_to"); }
-			set { SetValue("emergency_to", (object)value); }
+			get { return M50("emergency_to"); }
+			set { M56("emergency_to", (object)value); }
 		}
 
 		public string Phone
 		{
-			get { return GetValue("phone"); }
-			set { SetValue("phone", value); }
+			get { return M48("phone"); }
+			set { M56("phone", value); }
 		}
 
 		protected override Table GetTable()
 		{
-			return HelpDesk.Dtc.Tables.ServiceEmergencies;
+			return N0.N1.N13.T318.Instance;
 		}
 
 		public override BusinessException Validate()

@@ -1,16 +1,31 @@
+using Entity = N0.N3.N5.T15;
+using EntityBase = N0.N3.N5.T19;
+using ApplicationBase = N0.N3.N5.T32;
+using HelpDeskApplication = N0.N1.N12.T237;
+using TableRow = N0.N3.N6.T66;
+using DatabaseTable = N0.N3.N6.T62;
+using EmployeesTable = LanmeRel.HelpDesk.Data.EmployeeTable;
+using EmployeeTechnologyCollection = N0.N1.N12.T283;
+using EmployeeAttachmentCollection = N0.N1.N12.T203;
+using ErrorLog = N0.N3.N5.T39;
+using ErrorLogList = N0.N3.N5.T47;
+using StringValidator = N0.N3.N5.T41;
+using EmailValidator = N0.N3.N5.T42;
+using RequiredEntityValidator = N0.N3.N5.T46;
+using RequiredNumberValidator = LanmeRel.Framework.Business.IntegerRequiredValidation;
+using Locality = N0.N1.N12.T231;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Resources;
-using LanmeRel.HelpDesk.Business.Data;
 using LanmeRel.HelpDesk.Resources;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
     /// <summary>
     /// Represent the employee.
     /// </summary>
     [Entity("Employee", "6d5cd342-fae2-4bb4-a9cd-165c225dff86")]
-    public class Employee : EntityBase
+    public class T200 : EntityBase
     {
         #region Constants
 
@@ -69,12 +84,12 @@ namespace LanmeRel.HelpDesk.Business
 
         #region Constructors
 
-        public Employee(ApplicationBase application) : base(application) { }
+        public T200(ApplicationBase application) : base(application) { }
         /// <summary>
         /// Records the row's position in a query result; RowNumber has no public setter.
         /// </summary>
-        public Employee(ApplicationBase application, int rowNumber) : base(application) { this.RowNumber = rowNumber; }
-        internal Employee(ApplicationBase application, TableRow row) : base(application, row) { }
+        public T200(ApplicationBase application, int rowNumber) : base(application) { this.RowNumber = rowNumber; }
+        internal T200(ApplicationBase application, TableRow row) : base(application, row) { }
 
         #endregion
 
@@ -96,13 +111,13 @@ namespace LanmeRel.HelpDesk.Business
         /// Get or set locality.
         /// </summary>
         public Locality Locality
-        { get { return GetEntityRef<Locality>("id_locality", ((HelpDeskApplication)Application).Localities); } set { SetEntityRef("id_locality", value); } }
+        { get { return M55<Locality>("id_locality", ((HelpDeskApplication)Application).Localities); } set { M57("id_locality", value); } }
 
         /// <summary>
         /// Get or set employee´s chief.
         /// </summary>
-        public Employee Chief
-        { get { return GetEntityRef<Employee>("id_chief", ((HelpDeskApplication)Application).Employees); } set { SetEntityRef("id_chief", value); } }
+        public T200 Chief
+        { get { return M55<T200>("id_chief", ((HelpDeskApplication)Application).Employees); } set { M57("id_chief", value); } }
 
         /// <summary>
         /// Get name of employee´s chief.
@@ -113,73 +128,73 @@ namespace LanmeRel.HelpDesk.Business
         /// Get or set personal number of the employee.
         /// </summary>
         public int PersonalNumber
-        { get { return GetInt("personal_number"); } set { SetValue("personal_number", value); } }
+        { get { return M38("personal_number"); } set { M56("personal_number", value); } }
 
         /// <summary>
         /// Get or set name of the employee.
         /// </summary>
         public string Name
-        { get { return GetString("name"); } set { SetValue("name", value); } }
+        { get { return M48("name"); } set { M56("name", value); } }
 
         /// <summary>
         /// Get or set department.
         /// </summary>
         public string Department
-        { get { return GetString("department"); } set { SetValue("department", value); } }
+        { get { return M48("department"); } set { M56("department", value); } }
 
         /// <summary>
         /// Get or set employee address.
         /// </summary>
         public string Address
-        { get { return GetString("address"); } set { SetValue("address", value); } }
+        { get { return M48("address"); } set { M56("address", value); } }
 
         /// <summary>
         /// Get or set town.
         /// </summary>
         public string Town
-        { get { return GetString("town"); } set { SetValue("town", value); } }
+        { get { return M48("town"); } set { M56("town", value); } }
 
         /// <summary>
         /// Get or set number of the zip code.
         /// </summary>
         public int? ZipCode
-        { get { return GetNullableInt("zip_code"); } set { SetValue("zip_code", value); } }
+        { get { return M40("zip_code"); } set { M56("zip_code", value); } }
 
         /// <summary>
         /// Get or set phone number.
         /// </summary>
         public string Phone
-        { get { return GetString("phone"); } set { SetValue("phone", value); } }
+        { get { return M48("phone"); } set { M56("phone", value); } }
 
         /// <summary>
         /// Get or set number of the car.
         /// </summary>
         public string Car
-        { get { return GetString("car"); } set { SetValue("car", value); } }
+        { get { return M48("car"); } set { M56("car", value); } }
 
         /// <summary>
         /// Get or set e-mail address.
         /// </summary>
         public string Email
-        { get { return GetString("email"); } set { SetValue("email", value); } }
+        { get { return M48("email"); } set { M56("email", value); } }
 
         /// <summary>
         /// Get or set flag that indicates whether the employee is current.
         /// </summary>
         public bool IsCurrent
-        { get { return GetBool("is_current"); } set { SetValue("is_current", value); } }
+        { get { return M53("is_current"); } set { M56("is_current", value); } }
 
         /// <summary>
         /// Get row order in the result for database query.
         /// </summary>
         public int? RowNumber
-        { get { return GetNullableInt("row_number"); } private set { SetValue("row_number", value); } }
+        { get { return M40("row_number"); } private set { M56("row_number", value); } }
 
         /// <summary>
         /// Get collection of turned on technologies of the employee.
         /// </summary>
         public EmployeeTechnologyCollection EmployeeTechnologies
-        { get { if (employeeTechnologies == null) { employeeTechnologies = new EmployeeTechnologyCollection(this); employeeTechnologies.Load(); }  return employeeTechnologies; } }
+        { get { if (employeeTechnologies == null) { employeeTechnologies = new EmployeeTechnologyCollection(this); employeeTechnologies.FillFromEmployeeTechnologies(); }  return employeeTechnologies; } }
 
         /// <summary>
         /// Get collection of edited attachments.
@@ -193,7 +208,7 @@ namespace LanmeRel.HelpDesk.Business
                 if (attachments == null)
                 {
                     attachments = new EmployeeAttachmentCollection(this);
-                    attachments.Load();
+                    attachments.Fill();
                 }
 
                 return attachments;

@@ -1,23 +1,35 @@
+using BusinessTable = N0.N3.N5.T15;
+using BusinessObject = N0.N3.N5.T19;
+using Application = N0.N3.N5.T32;
+using HelpDeskApplication = N0.N1.N12.T237;
+using DatabaseRow = N0.N3.N6.T66;
+using IDatabaseTable = N0.N3.N6.T62;
+using IErrors = N0.N3.N5.T39;
+using Errors = N0.N3.N5.T47;
+using Textuality = N0.N3.N5.T41;
+using CannotBeEmpty = N0.N3.N5.T46;
+using TechnologyEquipments = N0.N1.N12.T262;
+using User = N0.N3.N5.T28;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Data;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {	
 	#region Ticket
 	/// <summary>
 	/// Tecnico que resolveu o chamado
 	/// </summary>
 	public class Ticket : BusinessObject {
-		internal Ticket(Core.Business.Application application, DatabaseRow row) : base(application, row) {}       
+		internal Ticket(Application application, DatabaseRow row) : base(application, row) {}       
 
         public override String UniqueText
         {
             get
             {
-               	return Work.GetUniqueText(TechnicianName, TechnicianPersonalNumber, TechnicianLocalityName);
+               	return T200.FormatUniqueText(TechnicianName, TechnicianPersonalNumber, TechnicianLocalityName);
             }
         }
 
@@ -25,7 +37,7 @@ namespace LanmeRel.HelpDesk.Business
         {
             get
             {
-                return GetInt("id_technician", "hd_request");
+                return M39("id_technician", "hd_request");
             }
         }
 
@@ -33,7 +45,7 @@ namespace LanmeRel.HelpDesk.Business
         {
             get
             {
-                return GetString("name", "hd_employee");
+                return M49("name", "hd_employee");
             }
         }
 
@@ -41,7 +53,7 @@ namespace LanmeRel.HelpDesk.Business
         {
             get
             {
-                return GetString("code", "hd_locality");
+                return M49("code", "hd_locality");
             }
         }
 
@@ -49,7 +61,7 @@ namespace LanmeRel.HelpDesk.Business
         {
             get
             {
-                return GetInt("personal_number", "hd_employee");
+                return M39("personal_number", "hd_employee");
             }
         }
 
@@ -62,7 +74,7 @@ namespace LanmeRel.HelpDesk.Business
 
         protected override IDatabaseTable GetTable()
         {
-            return LanmeRel.HelpDesk.Data.TicketPauseTable.Instance;
+            return LanmeRel.HelpDesk.Data.RequestResultTable.Instance;
         }
 
         public override IErrors Validate()
@@ -74,13 +86,13 @@ namespace LanmeRel.HelpDesk.Business
 	
 	#region Technology
 	[BusinessTable("Technology", "83f1e078-7ef1-4d8e-8a49-5b7fd52d92fc")]	
-	public class Technology : BusinessObject {
+	public class T193 : BusinessObject {
 		public const int MaxLengthName = 96;
 		
 		private TechnologyEquipments equipments;
 
-		public Technology(Core.Business.Application application) : base(application) {}
-		internal Technology(Core.Business.Application application, DatabaseRow row) : base(application, row) {}
+		public T193(Application application) : base(application) {}
+		internal T193(Application application, DatabaseRow row) : base(application, row) {}
 		
         public override string UniqueText
         {
@@ -92,7 +104,7 @@ namespace LanmeRel.HelpDesk.Business
 
 		public String Name
 		{
-			get { return GetString("name"); } set { SetValue("name", value); }
+			get { return M48("name"); } set { M56("name", value); }
 		}
 		
 		/// <summary>
@@ -138,7 +150,7 @@ namespace LanmeRel.HelpDesk.Business
 
         protected override IDatabaseTable GetTable()
         {
-            return LanmeRel.HelpDesk.Data.TechnologyTable.Instance;
+            return LanmeRel.HelpDesk.Data.THdTechnology.Instance;
         }
 
         /// <summary>
@@ -161,13 +173,13 @@ namespace LanmeRel.HelpDesk.Business
 	/// Contato telefonico 
 	/// </summary>
 	[BusinessTable("Agent", "a79e2c7a-cd1f-46a0-9e91-911d867ad7cd")]	
-	public class Agent : BusinessObject {
+	public class T195 : BusinessObject {
 		public const int MaxLengthName = 16;
 		public const int MaxLengthExten = 8;
 		public const int MaxLengthContext = 16;
 
-		public Agent(Core.Business.Application application) : base(application) {}
-		internal Agent(Core.Business.Application application, DatabaseRow row) : base(application, row) {}
+		public T195(Application application) : base(application) {}
+		internal T195(Application application, DatabaseRow row) : base(application, row) {}
 
         public override String UniqueText
         {
@@ -185,41 +197,41 @@ namespace LanmeRel.HelpDesk.Business
         {
             get
             {
-                return ((HelpDesk.Business.HelpDeskApplication) Application).Employees.GetById((int) User.IdEmployee).Name;
+                return ((HelpDeskApplication) Application).Employees.M68((int) User.IdEmployee).Name;
             }
         }
 
         public User User
         {
-            get { return GetForeignKey<User> ("id_user", ((HelpDeskApplication) Application).UserEmployees); } set { SetValue ("id_user", value); }
+            get { return M55<User> ("id_user", ((HelpDeskApplication) Application).UserEmployees); } set { M57 ("id_user", value); }
         }
         
         public String UserName
         {
             get
             {
-                return ((HelpDeskApplication)Application).Employees.GetById ((int) User.IdEmployee).Name;
+                return ((HelpDeskApplication)Application).Employees.M68 ((int) User.IdEmployee).Name;
             }
         }
 
 		public String Name
 		{
-			get { return GetString ("name"); } set { SetValue ("name", value); }
+			get { return M48 ("name"); } set { M56 ("name", value); }
 		}
 
 		public String Exten
 		{
-			get { return GetString ("exten"); } set { SetValue ("exten", value); }
+			get { return M48 ("exten"); } set { M56 ("exten", value); }
 		}
 
 		public String Context
 		{
-			get { return GetString ("context"); } set { SetValue ("context", value); }
+			get { return M48 ("context"); } set { M56 ("context", value); }
 		}
 		
     	protected override IDatabaseTable GetTable()
         {
-            return LanmeRel.HelpDesk.Data.AgentTable.Instance;
+            return LanmeRel.HelpDesk.Data.THdAgent.Instance;
         }
 
         /// <summary>

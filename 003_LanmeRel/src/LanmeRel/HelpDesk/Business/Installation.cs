@@ -1,3 +1,19 @@
+using BusinessException = N0.N3.N5.T39;
+using BusinessExceptions = N0.N3.N5.T47;
+using StringException = N0.N3.N5.T41;
+using DateNotNullException = N0.N3.N5.T44;
+using NotNullException = N0.N3.N5.T46;
+using DateRangeException = LanmeRel.Framework.Business.DateRangeValidation;
+using ClassInfo = N0.N3.N5.T15;
+using BusinessItem = N0.N3.N5.T19;
+using Application = N0.N3.N5.T32;
+using Row = N0.N3.N6.T66;
+using Table = N0.N3.N6.T62;
+using Customer = N0.N1.N12.T238;
+using Agreement = N0.N1.N12.T235;
+using Technology = N0.N1.N12.T193;
+using Equipment = N0.N1.N12.T261;
+using Attachments = N0.N1.N12.T203;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Resources;
@@ -5,10 +21,10 @@ using LanmeRel.HelpDesk.Resources;
 using SR=LanmeRel.HelpDesk.Resources.Texts;
 using SC=LanmeRel.Core.Resources.CoreTexts;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
 	[ClassInfo("Installation", "5919a5d1-7942-4aed-bdf6-5dc6815d055f")]
-	public class Installation: BusinessItem
+	public class T271: BusinessItem
 	{
 		public const int MaxLengthName = 64;
 		public const int MaxLengthCode = 32;
@@ -23,8 +39,8 @@ namespace LanmeRel.HelpDesk.Business
 		/// </summary>
 		private Attachments attachments = null;
 		
-		public Installation( Application application ) : base( application ) {}
-		internal Installation( Application application, Row row ):base( application, row ) { }
+		public T271( Application application ) : base( application ) {}
+		internal T271( Application application, Row row ):base( application, row ) { }
 
 		public override string UniqueText { get { return Name; } }
 		
@@ -33,20 +49,20 @@ namespace LanmeRel.HelpDesk.Business
 
 		public Customer Customer 
 		{
-			get { return (Customer) GetJoinedItem( "id_customer" , Application.Customers); }
-			set { SetJoinedItem( "id_customer", value );}
+			get { return (Customer) M55( "id_customer" , ((N0.N1.N12.T237)Application).Customers); }
+			set { M57( "id_customer", value );}
 		}
 
 		public Agreement Agreement 
 		{
-			get { return (Agreement) GetJoinedItem( "pin" , Application.Agreements); }
-			set { SetJoinedItem( "pin", value );}
+			get { return (Agreement) M55( "pin" , ((N0.N1.N12.T237)Application).Agreements); }
+			set { M57( "pin", value );}
 		}
 
 		public Technology Technology 
 		{
-			get { return (Technology) GetJoinedItem( "id_technology" , Application.Technologies); }
-			set { SetJoinedItem( "id_technology", value );}
+			get { return (Technology) M55( "id_technology" , ((N0.N1.N12.T237)Application).Technologies); }
+			set { M57( "id_technology", value );}
 		}
 
 		public Equipment Equipment 
@@ -56,24 +72,24 @@ namespace LanmeRel.HelpDesk.Business
 				// Equipment is looked up among the current technology's equipments, so it reads as
 				// null whenever Technology is null.
 				if( Technology != null ) 
-					return (Equipment) GetJoinedItem( "id_equipment" , Technology.Equipments);
+					return (Equipment) M55( "id_equipment" , Technology.Equipments);
 				else
 					return null;
 			}
-			set { SetJoinedItem( "id_equipment", value );}
+			set { M57( "id_equipment", value );}
 		}
 
 		#endregion
 
 		#region properties
 
-		public string Name { get { return this.GetValue( "name" ); } set { this.SetValue( "name", value ); } }
-		public string Code { get { return this.GetValue( "code" ); } set { this.SetValue( "code", value ); } }
-		public string Info { get { return this.GetValue( "info" ); } set { this.SetValue( "info", value ); } }
-		public string EquipmentString { get { return this.GetValue( "equipment_string" ); } set { this.SetValue( "equipment_string", value ); } }
+		public string Name { get { return this.M48( "name" ); } set { this.M56( "name", value ); } }
+		public string Code { get { return this.M48( "code" ); } set { this.M56( "code", value ); } }
+		public string Info { get { return this.M48( "info" ); } set { this.M56( "info", value ); } }
+		public string EquipmentString { get { return this.M48( "equipment_string" ); } set { this.M56( "equipment_string", value ); } }
 
-		public string Town { get { return this.GetValue( "town" ); } set { this.SetValue( "town", value ); } }
-		public string Address { get { return this.GetValue( "address" ); } set { this.SetValue( "address", value ); } }
+		public string Town { get { return this.M48( "town" ); } set { this.M56( "town", value ); } }
+		public string Address { get { return this.M48( "address" ); } set { this.M56( "address", value ); } }
 
 		public Attachments Attachments
 		{
@@ -84,7 +100,7 @@ namespace LanmeRel.HelpDesk.Business
 				if( attachments == null )
 				{
 					attachments = new Attachments( this );
-					attachments.LoadList();
+					attachments.Fill();
 				}
 
 				return attachments;
@@ -114,7 +130,7 @@ namespace LanmeRel.HelpDesk.Business
 			attachments = null;
 		}
 
-		protected override Table GetTable() { return HelpDesk.Dtc.Tables.Installations; }
+		protected override Table GetTable() { return N0.N1.N13.T321.Instance; }
 
 		/// <summary>
 		/// Both checks are added to one BusinessExceptions and returned together.

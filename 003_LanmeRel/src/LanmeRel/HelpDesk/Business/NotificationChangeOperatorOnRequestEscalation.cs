@@ -1,11 +1,17 @@
+using NotificationMessage = N0.N1.N12.T275;
+using NotificationEvents = N0.N3.N5.T34;
+using Application = N0.N1.N12.T237;
+using Request = N0.N1.N12.T255;
+using RequestEscalation = N0.N1.N12.T214;
+using Employee = N0.N1.N12.T200;
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Business;
 using LanmeRel.HelpDesk.Resources;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
-	public class NotificationChangeOperatorOnRequestEscalation : NotificationMessage
+	public class T278 : NotificationMessage
 	{
 		/// <summary>
 		/// This token receives the escalation's own id, not the request's.
@@ -13,14 +19,14 @@ namespace LanmeRel.HelpDesk.Business
 		private const string IdTask = "#id_task";
 		private const string Operator = "#operator";
 
-		internal NotificationChangeOperatorOnRequestEscalation( Application application, NotificationEvents items )
+		internal T278( Application application, NotificationEvents items )
 			: base( application, items ) { }
 
 		protected override Guid IsAllowedUid { get { return new Guid( "3f698f49-c696-43c4-963e-33fd3a5bfa82" ); } }
 		protected override Guid SubjectUid { get { return new Guid( "0dcc4704-9c32-4b02-8c0b-9bd2fff10147" ); } }
 		protected override Guid BodyUid { get { return new Guid( "75d25ccf-c252-4704-bde9-1760d5a4cc03" ); } }
 
-		public bool RequestEscalationChanged( RequestEscalation requestEscalation )
+		public bool M520( RequestEscalation requestEscalation )
 		{
 			Dictionary<string, string> replacements = new Dictionary<string, string>();
 			replacements.Add( IdTask, requestEscalation.Id.ToString() );
@@ -29,7 +35,7 @@ namespace LanmeRel.HelpDesk.Business
 			
 			// This overload also passes the request's full description, unlike the other
 			// notifications.
-			return Send( requestEscalation.Technician.Email, System.Net.Mail.MailPriority.Normal, requestEscalation.Request.RequestFullDescription, replacements );
+			return SendMail( requestEscalation.Technician.Email, System.Net.Mail.MailPriority.Normal, requestEscalation.Request.RequestFullDescription, replacements );
 		}
 	}
 }

@@ -1,16 +1,22 @@
+using NotificationMessage = N0.N1.N12.T275;
+using NotificationEvents = N0.N3.N5.T34;
+using Application = N0.N1.N12.T237;
+using Request = N0.N1.N12.T255;
+using RequestEscalation = N0.N1.N12.T214;
+using Employee = N0.N1.N12.T200;
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Business;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
-	public class NotificationChiefChangeOperatorRequest : NotificationMessage
+	public class T280 : NotificationMessage
 	{
 		private const string IdRequest = "#id_request";
 		private const string Deadline = "#deadline";
 		private const string TechnicianName = "#technician";
 
-		internal NotificationChiefChangeOperatorRequest(Application application, NotificationEvents items)
+		internal T280(Application application, NotificationEvents items)
 			: base(application, items) { }
 
 		protected override Guid IsAllowedUid { get { return new Guid("9d14be25-adea-41f7-8da1-d6fa46b2081b"); } }
@@ -38,7 +44,7 @@ namespace LanmeRel.HelpDesk.Business
 
 				// A chief with no e-mail falls through to false.
 				if (!string.IsNullOrEmpty(chief.Email))
-					return Send(chief.Email, System.Net.Mail.MailPriority.High, replacements);
+					return SendMail(chief.Email, System.Net.Mail.MailPriority.High, replacements);
 			}
 
 			return false;

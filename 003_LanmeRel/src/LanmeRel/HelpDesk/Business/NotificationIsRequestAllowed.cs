@@ -1,24 +1,30 @@
+using NotificationMessage = N0.N1.N12.T275;
+using NotificationEvents = N0.N3.N5.T34;
+using Application = N0.N1.N12.T237;
+using Request = N0.N1.N12.T255;
+using RequestEscalation = N0.N1.N12.T214;
+using Employee = N0.N1.N12.T200;
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Business;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
-	public class NotificationIsRequestAllowed : NotificationMessage
+	public class T276 : NotificationMessage
 	{
 		/// <summary>
 		/// Token in the message template that is replaced by the request id.
 		/// </summary>
 		private const string IdRequest = "#id_request";
 
-		internal NotificationIsRequestAllowed( Application application, NotificationEvents items )
+		internal T276( Application application, NotificationEvents items )
 			: base( application, items) {}
 
 		protected override Guid IsAllowedUid { get { return new Guid( "d07cdfd9-892a-4b2b-b384-171acb418d25" ); } }
 		protected override Guid SubjectUid { get { return new Guid( "ba3f11b3-6ff5-4592-9e26-bac76efd3a68" ); } }
 		protected override Guid BodyUid { get { return new Guid( "649d89bf-ac35-4822-b7cd-fa203cbf8ed3" ); } }
 
-		public bool RequestIsCreated( Request request )
+		public bool M518( Request request )
 		{
 			Dictionary<string, string> replacements = new Dictionary<string, string>();
 			replacements.Add( IdRequest, request.Id.ToString() );
@@ -28,10 +34,10 @@ namespace LanmeRel.HelpDesk.Business
 			if ( request.Agreement != null )
 			{
 				if ( request.Agreement.SendNotification )
-					return Send( request.Agreement.Email, System.Net.Mail.MailPriority.Normal, replacements );
+					return SendMail( request.Agreement.Email, System.Net.Mail.MailPriority.Normal, replacements );
 			}
 			else if ( request.Customer != null && request.Customer.SendNotification )
-				return Send( request.Customer.Email, System.Net.Mail.MailPriority.Normal, replacements );
+				return SendMail( request.Customer.Email, System.Net.Mail.MailPriority.Normal, replacements );
 
 			// Returns false when nobody opted in, or when the request has neither an agreement nor
 			// a customer.

@@ -1,15 +1,21 @@
+using NotificationMessage = N0.N1.N12.T275;
+using NotificationEvents = N0.N3.N5.T34;
+using Application = N0.N1.N12.T237;
+using Request = N0.N1.N12.T255;
+using RequestEscalation = N0.N1.N12.T214;
+using Employee = N0.N1.N12.T200;
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Business;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
-	public class NotificationNewChangeOperatorRequest : NotificationMessage
+	public class T279 : NotificationMessage
 	{
 		private const string IdRequest = "#id_request";
 		private const string Deadline = "#deadline";
 
-		internal NotificationNewChangeOperatorRequest(Application application, NotificationEvents items)
+		internal T279(Application application, NotificationEvents items)
 			: base(application, items) { }
 
 		protected override Guid IsAllowedUid { get { return new Guid("3634b83a-6d7b-4b3f-9bfc-d0d178fe52e5"); } }
@@ -27,7 +33,7 @@ namespace LanmeRel.HelpDesk.Business
 			// Short-circuit: Send runs only for an assigned technician with a non-empty e-mail, at
 			// high priority. Otherwise it returns false without sending.
 			return request.Technician != null && !string.IsNullOrEmpty(request.Technician.Email)
-				&& Send(request.Technician.Email, System.Net.Mail.MailPriority.High, replacements);
+				&& SendMail(request.Technician.Email, System.Net.Mail.MailPriority.High, replacements);
 		}
 	}
 }

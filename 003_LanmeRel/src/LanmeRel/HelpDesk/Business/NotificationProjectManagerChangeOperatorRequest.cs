@@ -1,16 +1,22 @@
+using NotificationMessage = N0.N1.N12.T275;
+using NotificationEvents = N0.N3.N5.T34;
+using Application = N0.N1.N12.T237;
+using Request = N0.N1.N12.T255;
+using RequestEscalation = N0.N1.N12.T214;
+using Employee = N0.N1.N12.T200;
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Business;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
-	public class NotificationProjectManagerChangeOperatorRequest : NotificationMessage
+	public class T281 : NotificationMessage
 	{
 		private const string IdRequest = "#id_request";
 		private const string Deadline = "#deadline";
 		private const string TechnicianName = "#technician";
 
-		internal NotificationProjectManagerChangeOperatorRequest(Application application, NotificationEvents items)
+		internal T281(Application application, NotificationEvents items)
 			: base(application, items) { }
 
 		protected override Guid IsAllowedUid { get { return new Guid("427c6720-06ee-4668-a832-4aba6a624068"); } }
@@ -42,7 +48,7 @@ namespace LanmeRel.HelpDesk.Business
 
 				// A manager with an empty e-mail falls through to false, and nothing is sent.
 				if (!string.IsNullOrEmpty(projectManager.Email))
-					return Send(projectManager.Email, System.Net.Mail.MailPriority.High, replacements);
+					return SendMail(projectManager.Email, System.Net.Mail.MailPriority.High, replacements);
 			}
 
 			return false;

@@ -1,24 +1,30 @@
+using NotificationMessage = N0.N1.N12.T275;
+using NotificationEvents = N0.N3.N5.T34;
+using Application = N0.N1.N12.T237;
+using Request = N0.N1.N12.T255;
+using RequestEscalation = N0.N1.N12.T214;
+using Employee = N0.N1.N12.T200;
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Business;
 
-namespace LanmeRel.HelpDesk.Business
+namespace N0.N1.N12
 {
-	public class NotificationRequestClarificationOnRequest : NotificationMessage
+	public class T277 : NotificationMessage
 	{
 		/// <summary>
 		/// Template token that receives the request id.
 		/// </summary>
 		private const string IdRequest = "#id_request";
 
-		internal NotificationRequestClarificationOnRequest(Application application, NotificationEvents items)
+		internal T277(Application application, NotificationEvents items)
 			: base(application, items) { }
 
 		protected override Guid IsAllowedUid { get { return new Guid("40d9765c-092f-4fa3-8153-287eb1972b24"); } }
 		protected override Guid SubjectUid { get { return new Guid("cf3cbd2b-59db-438f-9f14-5792ac35cd68"); } }
 		protected override Guid BodyUid { get { return new Guid("66b14f0c-898e-46cf-a93d-383f14bab0ac"); } }
 
-		public bool RequestIsCreated(Request request)
+		public bool M519(Request request)
 		{
 			Dictionary<string, string> replacements = new Dictionary<string, string>();
 			replacements.Add(IdRequest, request.Id.ToString());
@@ -28,10 +34,10 @@ namespace LanmeRel.HelpDesk.Business
 			if (request.Agreement != null)
 			{
 				if (request.Agreement.SendNotification)
-					return Send(request.Agreement.Email, System.Net.Mail.MailPriority.Normal, replacements);
+					return SendMail(request.Agreement.Email, System.Net.Mail.MailPriority.Normal, replacements);
 			}
 			else if (request.Customer != null && request.Customer.SendNotification)
-				return Send(request.Customer.Email, System.Net.Mail.MailPriority.Normal, replacements);
+				return SendMail(request.Customer.Email, System.Net.Mail.MailPriority.Normal, replacements);
 
 			// Returns false when nothing was sent because no recipient opted in.
 			return false;

@@ -1,4 +1,8 @@
-namespace LanmeRel.HelpDesk.Business {
+using N0.N3.N5;
+using N0.N3.N6;
+using VersionInfo = N0.N3.N5.T15;
+using DDeliveredMessages = LanmeRel.HelpDesk.Data.THdDeliveredMessage;
+namespace N0.N1.N12 {
 	using System;
 	using System.Resources;
 	
@@ -57,77 +61,74 @@ namespace LanmeRel.HelpDesk.Business {
 
 		public T267 MessageType {
 			get {
-				return this.GetForeignPersistentObject
-					<T267>("id_message_type", 
+				return this.M55<T267>("id_message_type", 
 					((T237)Application).RequestTypes);
 			}
 			private set {
-				SetValue("id_message_type", value);
+				M57("id_message_type", value);
 			}
 		}
 
 		public DateTime DeliveredTime {
 			get {
-				return GetValueDateTime("delivered_time");
+				return M50("delivered_time");
 			}
 			private set {
-				SetValue("delivered_time", value);
+				M56("delivered_time", value);
 			}
 		}
 
 		public string Sender {
 			get {
-				return GetValueString("sender");
+				return M48("sender");
 			}
 			private set {
-				SetValue("sender", value);
+				M56("sender", value);
 			}
 		}
 
 		public string Subject {
 			get {
-				return GetValueString("subject");
+				return M48("subject");
 			}
 			private set {
-				SetValue("subject", value);
+				M56("subject", value);
 			}
 		}
 
 		public bool Processed {
 			get {
-				return GetValueBoolean("processed");
+				return M53("processed");
 			}
 			private set {
-				SetValue("processed", value);
+				M56("processed", value);
 			}
 		}
 
 		public T238 Customer {
 			get {
-				return this.GetForeignPersistentObject
-					<T238>("id_customer", ((T237)Application).Customers);
+				return this.M55<T238>("id_customer", ((T237)Application).Customers);
 			}
 			private set {
-				SetValue("id_customer", value);
+				M57("id_customer", value);
 			}
 		}
 
 		public T235 Agreement {
 			get {
-				return this.GetForeignPersistentObject
-					<T235>("pin", ((T237)Application).Agreements);
+				return this.M55<T235>("pin", ((T237)Application).Agreements);
 			}
 			private set {
-				SetValue("pin", value);
+				M57("pin", value);
 			}
 		}
 
 		public string Body {
 			get {
-				return GetValueString("body");
+				return M48("body");
 			}
 			private set {
-				SetValue("body", value);
+				M56("body", value);
 			}
 		}
 
@@ -146,7 +147,7 @@ namespace LanmeRel.HelpDesk.Business {
 
 		#region methods
 
-		public void Process() {
+		public void M406() {
 			Processed = true;
 			Save();
 		}
@@ -171,9 +172,9 @@ namespace LanmeRel.HelpDesk.Business {
 		}
 		#endregion
 
-		public static bool DeliveredMessagesAvailable(T32 application) {
-			return application.UserEmployee.HasRolePermission
-				                              (typeof(T218), T36.ViewModeDetails);
+		public static bool M407(T32 application) {
+			return application.UserEmployee.M77
+				                              (typeof(T218), (TOperations)1);
 		}
 
 	}

@@ -1,4 +1,5 @@
-namespace LanmeRel.HelpDesk.Business {
+using N0.N3.N5;
+namespace N0.N1.N12 {
 	using System.Resources;
 	
 	using LanmeRel.Core.Data;

@@ -1,4 +1,9 @@
-namespace LanmeRel.HelpDesk.Business {
+using N0.N3.N5;
+using N0.N3.N6;
+using VersionInfo = N0.N3.N5.T15;
+using DCommunications = LanmeRel.HelpDesk.Data.RequestCommunicationTable;
+using T266 = LanmeRel.HelpDesk.Services.ContactType;
+namespace N0.N1.N12 {
 	using System;
 	using LanmeRel.Core.Data;
 	using LanmeRel.HelpDesk.Resources;
@@ -17,7 +22,7 @@ namespace LanmeRel.HelpDesk.Business {
 
 			this.request = request;
 			CommunicationTime = DateTime.Now;
-			CommunicationType = ((T237)Application).RequestTypes.GetById(T266.Email);
+			CommunicationType = ((T237)Application).RequestTypes.GetByRequestType(T266.Email);
 		}
 
 		public T223(T255 request, T218 deliveredMessage) :
@@ -34,7 +39,7 @@ namespace LanmeRel.HelpDesk.Business {
 			: base(request.Application) {
 			this.request = request;
 			CommunicationTime = sentMessage.SentTime;
-			CommunicationType = ((T237)Application).RequestTypes.GetById(T266.Email);
+			CommunicationType = ((T237)Application).RequestTypes.GetByRequestType(T266.Email);
 			Person = sentMessage.Recipient;
 			SentMessage = sentMessage;
 			Description = "";
@@ -44,7 +49,7 @@ namespace LanmeRel.HelpDesk.Business {
 			: base(request.Application) {
 			this.request = request;
 			CommunicationTime = DateTime.Now;
-			CommunicationType = ((T237)Application).RequestTypes.GetById(T266.Phone);
+			CommunicationType = ((T237)Application).RequestTypes.GetByRequestType(T266.Phone);
 			CallUniqueId = call.UniqueId;
 			if (string.IsNullOrEmpty(call.ContactName)) {
 				Person = call.Phone;
@@ -74,30 +79,29 @@ namespace LanmeRel.HelpDesk.Business {
 
 		public DateTime CommunicationTime {
 			get {
-				return GetValueDateTime("communication_time");
+				return M50("communication_time");
 			}
 			set {
-				SetValue("communication_time", value);
+				M56("communication_time", value);
 			}
 		}
 
 		public T267 CommunicationType {
 			get {
-				return this.GetForeignPersistentObject
-					<T267>("id_communication_type", 
+				return this.M55<T267>("id_communication_type", 
 					((T237)Application).RequestTypes);
 			}
 			set {
-				SetValue("id_communication_type", value);
+				M57("id_communication_type", value);
 			}
 		}
 
 		public string Person {
 			get {
-				return GetValueString("person");
+				return M48("person");
 			}
 			set {
-				SetValue("person", value);
+				M56("person", value);
 			}
 		}
 
@@ -111,10 +115,10 @@ namespace LanmeRel.HelpDesk.Business {
 				    !string.IsNullOrEmpty(SentMessage.Body)) {
 					return SentMessage.Body;
 				}
-				return GetValueString("description");
+				return M48("description");
 			}
 			set {
-				SetValue("description", value);
+				M56("description", value);
 			}
 		}
 
@@ -127,32 +131,30 @@ namespace LanmeRel.HelpDesk.Business {
 
 		public T218 DeliveredMessage {
 			get {
-				return this.GetForeignPersistentObject
-					<T218>("id_delivered_message", 
+				return this.M55<T218>("id_delivered_message", 
 					((T237)Application).DeliveredMessages);
 			}
 			private set {
-				SetValue("id_delivered_message", value);
+				M57("id_delivered_message", value);
 			}
 		}
 
 		public T269 SentMessage {
 			get {
-				return this.GetForeignPersistentObject
-					<T269>("id_sent_message",
+				return this.M55<T269>("id_sent_message",
 					((T237)Application).SentMessages);
 			}
 			private set {
-				SetValue("id_sent_message", value);
+				M57("id_sent_message", value);
 			}
 		}
 
 		public string CallUniqueId {
 			get {
-				return GetValueString("id_call");
+				return M48("id_call");
 			}
 			private set {
-				SetValue("id_call", value);
+				M56("id_call", value);
 			}
 		}
 
@@ -170,7 +172,7 @@ namespace LanmeRel.HelpDesk.Business {
 		}
 
 		public override void Save() {
-			SetValue("id_request", request.Id);
+			M56("id_request", request.Id);
 			base.Save();
 		}
 

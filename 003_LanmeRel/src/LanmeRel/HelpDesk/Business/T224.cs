@@ -1,4 +1,9 @@
-namespace LanmeRel.HelpDesk.Business {
+using N0.N3.N5;
+using N0.N3.N6;
+using VersionInfo = N0.N3.N5.T15;
+using DCommunications = LanmeRel.HelpDesk.Data.RequestCommunicationTable;
+using T94 = N0.N3.N6.RelationalCondition;
+namespace N0.N1.N12 {
 	using System;
 	using System.Resources;
 	
@@ -34,7 +39,7 @@ namespace LanmeRel.HelpDesk.Business {
 
 		public void Fill() {
 			if (!request.Id.HasValue) return;
-			T94 filter = DCommunications.Instance.EqualsIdRequest(request.Id.Value);
+			T94 filter = DCommunications.Instance.GetIdRequestPredicate(request.Id.Value);
 			Fill(filter);
 		}
 	}

@@ -1,4 +1,8 @@
-namespace LanmeRel.HelpDesk.Business {
+using N0.N3.N5;
+using N0.N3.N6;
+using VersionInfo = N0.N3.N5.T15;
+using DLocalities = LanmeRel.HelpDesk.Data.THdLocality;
+namespace N0.N1.N12 {
 	using System.Resources;
 
 	using System.Xml.Schema;

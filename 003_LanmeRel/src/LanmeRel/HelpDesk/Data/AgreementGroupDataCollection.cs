@@ -1,15 +1,22 @@
-namespace LanmeRel.HelpDesk.Data
+using PersistentClass = N0.N3.N5.T15;
+using PersistentApplication = N0.N3.N5.T32;
+using LanmerelApplication = N0.N1.N12.T237;
+using PersistentMemberRow = N0.N3.N6.T66;
+using PersistentTable = N0.N3.N6.T62;
+using AgreementGroupData = N0.N1.N12.T284;
+using AgreementGroupTable = LanmeRel.HelpDesk.Data.THdAgreementGroup;
+namespace N0.N1.N12
 {
     /// <summary>
     /// AgreementGroupDataCollection defines database structure and behavior of the table AgreementGroup.
     /// </summary>
     [PersistentClass("AgreementGroups", "daee19c1-a588-473a-925d-f3516967aeb8")]
-    public class AgreementGroupDataCollection : TPersistentObjectCollection<AgreementGroupData>
+    public class T285 : N0.N3.N5.T22<AgreementGroupData>
     {
         /// <summary>
         /// Creates new AgreementGroupDataCollection object.
         /// </summary>
-        public AgreementGroupDataCollection(PersistentApplication application)
+        public T285(PersistentApplication application)
             : base(application)
         { }
 

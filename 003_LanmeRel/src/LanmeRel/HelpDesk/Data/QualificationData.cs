@@ -1,14 +1,26 @@
+using PersistentClass = N0.N3.N5.T15;
+using PersistentApplication = N0.N3.N5.T32;
+using LanmerelApplication = N0.N1.N12.T237;
+using PersistentMemberRow = N0.N3.N6.T66;
+using PersistentTable = N0.N3.N6.T62;
+using PersistentObject = N0.N3.N5.T19;
+using EmployeeTCData = N0.N1.N12.T200;
+using TechnologyData = N0.N1.N12.T193;
+using EmployeeTechnologyTable = LanmeRel.HelpDesk.Data.EmployeeTechnologyTable;
+using PersistentObjectValidateResult = N0.N3.N5.T39;
+using PersistentObjectValidateResultCollection = N0.N3.N5.T47;
+using NotEmptyValidateResult = N0.N3.N5.T46;
 using System;
 using LanmeRel.HelpDesk.Business;
 
-namespace LanmeRel.HelpDesk.Data
+namespace N0.N1.N12
 {
 
     /// <summary>
     /// QualificationData defines database structure and behavior of the table Qualification.
     /// </summary>
     [PersistentClass("Qualification", "6d16b226-639c-4491-b807-70f9384ba5f6")]
-    public class QualificationData : PersistentObject
+    public class T282 : PersistentObject
     {
 
         /// <summary>
@@ -20,7 +32,7 @@ namespace LanmeRel.HelpDesk.Data
         /// Initializes a new instance of the QualificationData class. Used when a new object is created.
         /// </summary>
         /// <param name="employee">Parent</param>
-        public QualificationData(EmployeeTCData employee) :
+        public T282(EmployeeTCData employee) :
             base(employee.Application)
         {
             // The parent's Application is passed to the base, so a null employee fails with a
@@ -33,7 +45,7 @@ namespace LanmeRel.HelpDesk.Data
         /// </summary>
         /// <param name="row">Database row</param>
         /// <param name="employee">Parent</param>
-        internal QualificationData(PersistentMemberRow row, EmployeeTCData employee)
+        internal T282(PersistentMemberRow row, EmployeeTCData employee)
             : base(employee.Application, row)
         {
             this.employee = employee;
@@ -67,8 +79,8 @@ namespace LanmeRel.HelpDesk.Data
         {
             // Resolves the stored technology id through the application's Technologies list, which
             // requires Application to be a LanmerelApplication.
-            get { return GetReferenceAttributeValue<TechnologyData>(EmployeeTechnologyTable.ColumnIdTechnology, ((LanmerelApplication)Application).Technologies); }
-            set { SetReferenceAttributeValue(EmployeeTechnologyTable.ColumnIdTechnology, value); }
+            get { return M55<TechnologyData>(EmployeeTechnologyTable.ColumnIdTechnology, ((LanmerelApplication)Application).Technologies); }
+            set { M57(EmployeeTechnologyTable.ColumnIdTechnology, value); }
         }
 
         /// <summary>
@@ -77,8 +89,8 @@ namespace LanmeRel.HelpDesk.Data
         public Nullable<short> EskalLevel
         {
             // Maps the Int16 eskal_level column; null when no escalation level is stored.
-            get { return GetShortAttributeValue(EmployeeTechnologyTable.ColumnEskalLevel); }
-            set { SetAttributeValue(EmployeeTechnologyTable.ColumnEskalLevel, value); }
+            get { return M42(EmployeeTechnologyTable.ColumnEskalLevel); }
+            set { M56(EmployeeTechnologyTable.ColumnEskalLevel, value); }
         }
 
         /// <summary>
@@ -88,7 +100,7 @@ namespace LanmeRel.HelpDesk.Data
         {
             // The technician id is written on every save, so a qualification always follows its
             // current parent employee.
-            SetAttributeValue(EmployeeTechnologyTable.ColumnIdTechnician, employee.Id);
+            M56(EmployeeTechnologyTable.ColumnIdTechnician, employee.Id);
             base.Save();
         }
 
@@ -116,7 +128,7 @@ namespace LanmeRel.HelpDesk.Data
         /// </summary>
         public PersistentObjectValidateResult NotEmptyValidate(TechnologyData technology)
         {
-            return new NotEmptyValidateResult(technology, Resources.Texts.Technology);
+            return new NotEmptyValidateResult(technology, LanmeRel.HelpDesk.Resources.Texts.Technology);
         }
     }
 }

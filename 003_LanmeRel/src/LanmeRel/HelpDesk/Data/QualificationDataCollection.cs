@@ -1,13 +1,21 @@
+using PersistentClass = N0.N3.N5.T15;
+using PersistentApplication = N0.N3.N5.T32;
+using LanmerelApplication = N0.N1.N12.T237;
+using PersistentMemberRow = N0.N3.N6.T66;
+using PersistentTable = N0.N3.N6.T62;
+using QualificationData = N0.N1.N12.T282;
+using EmployeeTCData = N0.N1.N12.T200;
+using EmployeeTechnologyTable = LanmeRel.HelpDesk.Data.EmployeeTechnologyTable;
 using System;
 using LanmeRel.HelpDesk.Business;
 
-namespace LanmeRel.HelpDesk.Data
+namespace N0.N1.N12
 {
     /// <summary>
     /// QualificationDataCollection defines database structure and behavior of the table Qualification.
     /// </summary>
     [PersistentClass("Qualifications", "57811dd6-36d8-4e40-8239-f63f5d141d07")]
-    public class QualificationDataCollection : TPersistentObjectCollection<QualificationData>
+    public class T283 : N0.N3.N5.T22<QualificationData>
     {
         /// <summary>
         /// Null when built through the application-only constructor; each loaded row then resolves
@@ -21,7 +29,7 @@ namespace LanmeRel.HelpDesk.Data
         /// </summary>
         /// <param name="employee">Parent</param>
         /// <exception cref="System.ArgumentNullException">employee is a null reference.</exception>
-        public QualificationDataCollection(EmployeeTCData employee)
+        public T283(EmployeeTCData employee)
             : base(employee.Application)
         {
             // This check runs after the base call has already read employee.Application, so a null
@@ -37,7 +45,7 @@ namespace LanmeRel.HelpDesk.Data
         /// <summary>
         /// Used for a collection that spans all employees, such as Employees.EmployeeTechnologies.
         /// </summary>
-        internal QualificationDataCollection(PersistentApplication application)
+        internal T283(PersistentApplication application)
             : base(application)
         {
             this.IsDictionary = false;
@@ -60,10 +68,10 @@ namespace LanmeRel.HelpDesk.Data
             if (employee == null)
             {
                 // Reads id_technician as a non-null int; a row with a null technician throws here.
-                int idEmployee = (int)row.GetAttributeValue(GetTable().Name, EmployeeTechnologyTable.ColumnIdTechnician).Value;
+                int idEmployee = (int)row.M101(GetTable().Name, EmployeeTechnologyTable.ColumnIdTechnician).Value;
                 // Looks up the parent in the application's employee list so each qualification
                 // gets its real technician.
-                EmployeeTCData technician = ((LanmerelApplication)this.Application).Employees.GetEmployeeById(idEmployee);
+                EmployeeTCData technician = ((LanmerelApplication)this.Application).Employees.M68(idEmployee);
                 return new QualificationData(row, technician);
             }
             return new QualificationData(row, employee);

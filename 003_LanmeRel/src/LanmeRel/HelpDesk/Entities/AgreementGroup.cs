@@ -1,18 +1,28 @@
-using LanmeRel.HelpDesk.Tables;
+using EntityAttribute = N0.N3.N5.T15;
+using Entity = N0.N3.N5.T19;
+using BusinessApplication = N0.N3.N5.T32;
+using HelpDeskApplication = N0.N1.N12.T237;
+using TableRow = N0.N3.N6.T66;
+using Table = N0.N3.N6.T62;
+using Employee = N0.N1.N12.T200;
+using AgreementGroupTable = LanmeRel.HelpDesk.Data.THdAgreementGroup;
+using ValidationResult = N0.N3.N5.T39;
+using CompositeValidation = N0.N3.N5.T47;
+using StringLengthValidation = N0.N3.N5.T41;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using System.Drawing.Design;
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.HelpDesk.Entities {
+namespace N0.N1.N12 {
     [EntityAttribute("AgreementGroup", "82a3601f-be40-43f6-b62d-7a56b2eb04df")]
-    public class AgreementGroup : Entity {
+    public class T284 : Entity {
         public const int MaxLengthName = 32;
 
-        public AgreementGroup(BusinessApplication application) : base(application) {
+        public T284(BusinessApplication application) : base(application) {
         }
 
-        internal AgreementGroup(BusinessApplication application, TableRow row) : base(application, row) {
+        internal T284(BusinessApplication application, TableRow row) : base(application, row) {
         }
         
         /// <summary>
@@ -25,15 +35,15 @@ namespace LanmeRel.HelpDesk.Entities {
         }
 
         public string Name {
-            get { return GetString("name"); }
-            set { SetString("name", value); }
+            get { return M48("name"); }
+            set { M56("name", value); }
         }
 
         public Employee Chief {
             // The cast assumes the owning application is a HelpDeskApplication; any other
             // application type throws InvalidCastException here.
-            get { return GetEntity<Employee>("id_chief", ((HelpDeskApplication) Application).Employees); }
-            set { SetEntity("id_chief", value); }
+            get { return M55<Employee>("id_chief", ((HelpDeskApplication) Application).Employees); }
+            set { M57("id_chief", value); }
         }
         protected override Table GetTable() {
             return AgreementGroupTable.Instance;

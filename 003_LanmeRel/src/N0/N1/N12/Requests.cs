@@ -1,9 +1,25 @@
+using TBoolStringResult = LanmeRel.Core.ReturnArgument;
+using TRequest = N0.N1.N12.T255;
+using TRequests = N0.N1.N12.T256;
+using TRequestStateObjects = N0.N1.N12.T258;
+using BusinessObject = N0.N3.N5.T15;
+using DataRow = N0.N3.N6.T66;
+using DataState = N0.N3.N6.T65;
+using T300 = LanmeRel.HelpDesk.Data.THdRequest;
+using T266 = LanmeRel.HelpDesk.Services.ContactType;
+using T11 = LanmeRel.Core.CoreConstants;
+using T8 = LanmeRel.Core.DateTimeFormat;
+using TransactionalObjectValidationMessage = N0.N3.N5.T39;
+using TransactionalObjectValidationResult = N0.N3.N5.T47;
+using TransactionalObjectValidationMessageIsEmpty = N0.N3.N5.T44;
+using TransactionalObjectValidationMessageIsOk = N0.N3.N5.T40;
+using TransactionalObjectValidationMessageIsNull = N0.N3.N5.T46;
+using TransactionalObjectValidationMessageDateIsNotGreaterThenDate = LanmeRel.Framework.Business.DateRangeValidation;
 using System;
 using System.Collections.Generic;
 using System.Text;
 using N0.N3;
 using N0.N3.N5;
-using N0.N3.N5.N9;
 using N0.N3.N6;
 using N0.N1.N13;
 
@@ -12,7 +28,7 @@ namespace N0.N1.N12
 	#region Request
 
 	[BusinessObject("Request", "3e631524-2ffb-45df-9f0a-0b3f65deed6a")]
-	public class TRequest : T19
+	public class T255 : T19
 	{
 		public const int MaxLengthStatusInfo = 128;
 		public const int MaxLengthInternalInfo = 2048;
@@ -97,18 +113,18 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetIntNullableValueFromDataRow("id_project");
+				return M40("id_project");
 			}
 		}
 		public T229 Project
 		{
 			get
 			{
-				return GetValueObject<T229>("id_project", ((T237)Application).Projects);
+				return M55<T229>("id_project", ((T237)Application).Projects);
 			}
 			set
 			{
-				SetValue("id_project", value);
+				M57("id_project", value);
 				// The cached project name is refreshed only for a non-null project; clearing the
 				// project keeps the previous name in ProjectName.
 				if (value != null)
@@ -130,22 +146,22 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetValueObject<T200>("id_operator", ((T237)Application).Employees);
+				return M55<T200>("id_operator", ((T237)Application).Employees);
 			}
 			private set
 			{
-				SetValue("id_operator", value);
+				M57("id_operator", value);
 			}
 		}
 		public T267 RequestType
 		{
 			get
 			{
-				return GetValueObject<T267>("id_request_type", ((T237)Application).RequestTypes);
+				return M55<T267>("id_request_type", ((T237)Application).RequestTypes);
 			}
 			set
 			{
-				SetValue("id_request_type", value);
+				M57("id_request_type", value);
 			}
 		}
 		public string RequestTypeName
@@ -163,11 +179,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetValueObject<T247>("id_business_relation", ((T237)Application).BusinessRelations);
+				return M55<T247>("id_business_relation", ((T237)Application).BusinessRelations);
 			}
 			set
 			{
-				SetValue("id_business_relation", value);
+				M57("id_business_relation", value);
 			}
 		}
 		public string BusinessRelationName
@@ -190,11 +206,11 @@ namespace N0.N1.N12
 				if (Agreement == null)
 					return null;
 				else
-					return GetValueObject<T264>("id_service_level_type", Agreement.ServiceLevels);
+					return M55<T264>("id_service_level_type", Agreement.ServiceLevels);
 			}
 			set
 			{
-				SetValue("id_service_level_type", value);
+				M57("id_service_level_type", value);
 			}
 		}
 		public string ServiceLevelTypeName
@@ -213,11 +229,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetValueObject<T193>("id_technology", ((T237)Application).Technologies);
+				return M55<T193>("id_technology", ((T237)Application).Technologies);
 			}
 			set
 			{
-				SetValue("id_technology", value);
+				M57("id_technology", value);
 			}
 		}
 		public string TechnologyName
@@ -240,11 +256,11 @@ namespace N0.N1.N12
 				if (Technology == null)
 					return null;
 				else
-					return GetValueObject<T261>("id_equipment", Technology.Equipments);
+					return M55<T261>("id_equipment", Technology.Equipments);
 			}
 			set
 			{
-				SetValue("id_equipment", value);
+				M57("id_equipment", value);
 			}
 		}
 		public string EquipmentName
@@ -265,11 +281,11 @@ namespace N0.N1.N12
 				if (Equipment == null)
 					return null;
 				else
-					return GetValueObject<T251>("id_failure", Equipment.Failures);
+					return M55<T251>("id_failure", Equipment.Failures);
 			}
 			set
 			{
-				SetValue("id_failure", value);
+				M57("id_failure", value);
 			}
 		}
 		public string FailureName
@@ -287,11 +303,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetValueObject<T271>("id_installation", ((T237)Application).Installations);
+				return M55<T271>("id_installation", ((T237)Application).Installations);
 			}
 			set
 			{
-				SetValue("id_installation", value);
+				M57("id_installation", value);
 			}
 		}
 		public string InstallationName
@@ -309,18 +325,18 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetIntNullableValueFromDataRow("id_installation");
+				return M40("id_installation");
 			}
 		}
 		public T238 Customer
 		{
 			get
 			{
-				return GetValueObject<T238>("id_customer", ((T237)Application).Customers);
+				return M55<T238>("id_customer", ((T237)Application).Customers);
 			}
 			set
 			{
-				SetValue("id_customer", value);
+				M57("id_customer", value);
 			}
 		}
 		public string CustomerName
@@ -338,11 +354,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetValueObject<T235>("pin", ((T237)Application).Agreements);
+				return M55<T235>("pin", ((T237)Application).Agreements);
 			}
 			set
 			{
-				SetValue("pin", value);
+				M57("pin", value);
 				// Assigning an agreement also moves the customer to the agreement's customer;
 				// assigning null leaves the customer unchanged.
 				if (value != null)
@@ -364,22 +380,22 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetValueObject<T247>("id_business_relation_technician", ((T237)Application).BusinessRelations);
+				return M55<T247>("id_business_relation_technician", ((T237)Application).BusinessRelations);
 			}
 			set
 			{
-				SetValue("id_business_relation_technician", value);
+				M57("id_business_relation_technician", value);
 			}
 		}
 		public T200 Technician
 		{
 			get
 			{
-				return GetValueObject<T200>("id_technician", ((T237)Application).Employees);
+				return M55<T200>("id_technician", ((T237)Application).Employees);
 			}
 			set
 			{
-				SetValue("id_technician", value);
+				M57("id_technician", value);
 			}
 		}
 		public string TechnicianName
@@ -401,22 +417,22 @@ namespace N0.N1.N12
 				if (Agreement == null)
 					return null;
 				else
-					return GetValueObject<T264>("id_service_level_type_technician", Agreement.ServiceLevels);
+					return M55<T264>("id_service_level_type_technician", Agreement.ServiceLevels);
 			}
 			set
 			{
-				SetValue("id_service_level_type_technician", value);
+				M57("id_service_level_type_technician", value);
 			}
 		}
 		public T193 TechnologyTechnician
 		{
 			get
 			{
-				return GetValueObject<T193>("id_technology_technician", ((T237)Application).Technologies);
+				return M55<T193>("id_technology_technician", ((T237)Application).Technologies);
 			}
 			set
 			{
-				SetValue("id_technology_technician", value);
+				M57("id_technology_technician", value);
 			}
 		}
 		public T261 EquipmentTechnician
@@ -428,11 +444,11 @@ namespace N0.N1.N12
 				if (Technology == null)
 					return null;
 				else
-					return GetValueObject<T261>("id_equipment_technician", Technology.Equipments);
+					return M55<T261>("id_equipment_technician", Technology.Equipments);
 			}
 			set
 			{
-				SetValue("id_equipment_technician", value);
+				M57("id_equipment_technician", value);
 			}
 		}
 		public T251 FailureTechnician
@@ -442,33 +458,33 @@ namespace N0.N1.N12
 				if (Equipment == null)
 					return null;
 				else
-					return GetValueObject<T251>("id_failure_technician", Equipment.Failures);
+					return M55<T251>("id_failure_technician", Equipment.Failures);
 			}
 			set
 			{
-				SetValue("id_failure_technician", value);
+				M57("id_failure_technician", value);
 			}
 		}
 		public double? ServiceLevelLimitTechnician
 		{
 			get
 			{
-				return GetDoubleNullableValueFromDataRow("service_level_limit_technician");
+				return M43("service_level_limit_technician");
 			}
 			set
 			{
-				SetValue("service_level_limit_technician", value);
+				M56("service_level_limit_technician", value);
 			}
 		}
 		public DateTime? LevelEstimatedTimeTechnician
 		{
 			get
 			{
-				return GetDateTimeNullableValueFromDataRow("level_estimated_time_technician");
+				return M51("level_estimated_time_technician");
 			}
 			set
 			{
-				SetValue("level_estimated_time_technician", value);
+				M56("level_estimated_time_technician", value);
 			}
 		}
 
@@ -476,44 +492,44 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetDateTimeNullableValueFromDataRow("request_time");
+				return M51("request_time");
 			}
 			set
 			{
-				SetValue("request_time", value);
+				M56("request_time", value);
 			}
 		}
 		public DateTime? ActionEndTime
 		{
 			get
 			{
-				return GetDateTimeNullableValueFromDataRow("action_end_time");
+				return M51("action_end_time");
 			}
 			set
 			{
-				SetValue("action_end_time", value);
+				M56("action_end_time", value);
 			}
 		}
 		public DateTime? RequestEndTime
 		{
 			get
 			{
-				return GetDateTimeNullableValueFromDataRow("request_end_time");
+				return M51("request_end_time");
 			}
 			private set
 			{
-				SetValue("request_end_time", value);
+				M56("request_end_time", value);
 			}
 		}
 		public DateTime? HandleTime
 		{
 			get
 			{
-				return GetDateTimeNullableValueFromDataRow("handle_time");
+				return M51("handle_time");
 			}
 			set
 			{
-				SetValue("handle_time", value);
+				M56("handle_time", value);
 			}
 		}
 		public DateTime? Deadline
@@ -532,11 +548,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetDateTimeNullableValueFromDataRow("level_estimated_time");
+				return M51("level_estimated_time");
 			}
 			set
 			{
-				SetValue("level_estimated_time", value);
+				M56("level_estimated_time", value);
 				// Seeds the put-off with the first estimated time; because the getter hides a
 				// put-off equal to the estimate, this stays invisible until the estimate or the
 				// put-off is changed separately.
@@ -548,7 +564,7 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				DateTime? date = GetDateTimeNullableValueFromDataRow("put_off_time");
+				DateTime? date = M51("put_off_time");
 
 				// A stored put-off equal to the estimated time is reported as no put-off at all,
 				// so Deadline falls back to LevelEstimatedTime and callers see PutOffTime only
@@ -560,18 +576,18 @@ namespace N0.N1.N12
 			}
 			set
 			{
-				SetValue("put_off_time", value);
+				M56("put_off_time", value);
 			}
 		}
 		public double? ServiceLevelLimit
 		{
 			get
 			{
-				return GetDoubleNullableValueFromDataRow("service_level_limit");
+				return M43("service_level_limit");
 			}
 			set
 			{
-				SetValue("service_level_limit", value);
+				M56("service_level_limit", value);
 			}
 		}
 		public enum TRequestStatus
@@ -585,11 +601,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return (TRequestStatus)GetShortValueFromDataRow("request_state");
+				return (TRequestStatus)M44("request_state");
 			}
 			private set
 			{
-				SetValue("request_state", (short)value);
+				M56("request_state", (short)value);
 			}
 		}
 		public TRequestStateObject RequestStatusObject
@@ -610,22 +626,22 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetStringValueFromDataRow("status_info");
+				return M48("status_info");
 			}
 			set
 			{
-				SetValue("status_info", value);
+				M56("status_info", value);
 			}
 		}
 		public string CustomerDescription
 		{
 			get
 			{
-				return GetStringValueFromDataRow("customer_description");
+				return M48("customer_description");
 			}
 			set
 			{
-				SetValue("customer_description", value);
+				M56("customer_description", value);
 			}
 		}
 		public string CustomerDescriptionHtml
@@ -639,11 +655,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetStringValueFromDataRow("internal_description");
+				return M48("internal_description");
 			}
 			set
 			{
-				SetValue("internal_description", value);
+				M56("internal_description", value);
 			}
 		}
 		public string InternalDescriptionHtml
@@ -657,33 +673,33 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetStringValueFromDataRow("calling_person");
+				return M48("calling_person");
 			}
 			set
 			{
-				SetValue("calling_person", value);
+				M56("calling_person", value);
 			}
 		}
 		public string BackwardContact
 		{
 			get
 			{
-				return GetStringValueFromDataRow("backward_contact");
+				return M48("backward_contact");
 			}
 			set
 			{
-				SetValue("backward_contact", value);
+				M56("backward_contact", value);
 			}
 		}
 		public bool ProjectCreated
 		{
 			get
 			{
-				return GetBoolValueFromDataRow("project_created");
+				return M53("project_created");
 			}
 			set
 			{
-				SetValue("project_created", value);
+				M56("project_created", value);
 			}
 		}
 
@@ -739,7 +755,7 @@ namespace N0.N1.N12
 					// Without a project the request is its own only sub-request; with one, all
 					// requests of that project are loaded.
 					if (IdProject.HasValue)
-						subRequests.Fill(T300.Instance.GetRowsByIdProject(IdProject.Value));
+						subRequests.Fill(T300.Instance.CreateByIdProject(IdProject.Value));
 					else
 						subRequests.Add(this);
 				}
@@ -823,22 +839,22 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetValueObject<T200>("last_change_user", ((T237)Application).Employees);
+				return M55<T200>("last_change_user", ((T237)Application).Employees);
 			}
 			private set
 			{
-				SetValue("last_change_user", value);
+				M57("last_change_user", value);
 			}
 		}
 		public DateTime? LastChangeDate
 		{
 			get
 			{
-				return GetDateTimeNullableValueFromDataRow("last_change_date");
+				return M51("last_change_date");
 			}
 			private set
 			{
-				SetValue("last_change_date", value);
+				M56("last_change_date", value);
 			}
 		}
 
@@ -849,18 +865,18 @@ namespace N0.N1.N12
 		/// <summary>
 		/// Vytvoří novou business request.  Dodatečně je ukládán do databáze.
 		/// </summary>
-		public TRequest(T32 application) : base(application)
+		public T255(T32 application) : base(application)
 		{
 			// A new request records the current user's employee as operator and starts Opened with
 			// the current time; this fails if the user has no employee id.
-			this.Operator = ((T237)Application).Employees.GetEmploye(((T237)Application).UserEmployee.IdEmployee.Value);
+			this.Operator = ((T237)Application).Employees.M68(((T237)Application).UserEmployee.IdEmployee.Value);
 			RequestStatus = TRequestStatus.Opened;
 			RequestTime = DateTime.Now;
 		}
 		/// <summary>
 		/// Vytvoří novou business request napolněnou podle info ve zprávě.  Dodatečně je ukládána do databáze.
 		/// </summary>
-		public TRequest(T218 message)
+		public T255(T218 message)
 			: this(message.Application)
 		{
 			// The check runs after the chained constructor has already read message.Application,
@@ -903,12 +919,12 @@ namespace N0.N1.N12
 				BusinessRelation = Agreement.AgreementType;
 		}
 
-		internal TRequest(T32 application, DataRow row)
+		internal T255(T32 application, DataRow row)
 			: base(application, row)
 		{
 			// Project name is read from the joined project table when the row is loaded, not
 			// looked up again later.
-			this.projectName = GetStringValueFromSourceDataRow("name", "hd_project");
+			this.projectName = M49("name", "hd_project");
 		}
 
 		#endregion
@@ -967,7 +983,7 @@ namespace N0.N1.N12
 			// modified rows; a freshly inserted request with unchanged children gets no stamp
 			// here.
 			if ((State == DataState.NotModifiedRow || State == DataState.ModifiedRow) ||
-				Escalations.HasModifiedRows() || CustomerCommunications.HasModifiedRows() || Attachments.HasModifiedRows())
+				Escalations.HasModifiedRows() || CustomerCommunications.HasModifiedRows() || Attachments.ContainsChanges())
 			{
 				LastChangeDate = DateTime.Now;
 				LastChangeUser = ((T237)Application).LoggedEmployee;
@@ -977,10 +993,10 @@ namespace N0.N1.N12
 
 			// Notifications run only after base.Save() has succeeded, so a failing save raises
 			// neither event.
-			if (ds == DataState.InsertedRow)
-				((T237)Application).Requests_RequestCreated(this);
+			if (ds == DataState.AddedRow)
+				((T237)Application).M448(this);
 			if (requestClosedChanged)
-				((T237)Application).Requests_RequestClosedChanged(this);
+				((T237)Application).M449(this);
 
 		}
 		protected override void SaveOthers()
@@ -1113,17 +1129,17 @@ namespace N0.N1.N12
 		{
 			TransactionalObjectValidationResult result = new TransactionalObjectValidationResult();
 
-			result.Add(ValidateRequestTimeIsNotNull(RequestTime));
-			result.Add(ValidateLevelEstimatedTimeIsNotAfterPutOffTime(LevelEstimatedTime, PutOffTime));
-			result.Add(ValidateActionEndTimeIsAfterHandleTime(HandleTime, ActionEndTime));
-            result.Add(ValidateTechnicianIsNotNull(Technician, HandleTime));
-			result.Add(ValidateRequestEndTimeIsAfterActionEndTime(ActionEndTime, RequestEndTime));
-			result.Add(ValidateRequestTimeIsAfterAgreementExpireDate(Agreement, RequestTime));
+			result.Add(ValidateRequestTimeX(RequestTime));
+			result.Add(ValidateLevelEstimatedTimeX(LevelEstimatedTime, PutOffTime));
+			result.Add(ValidateHandleTimeX(HandleTime, ActionEndTime));
+            result.Add(ValidateTechnicianX(Technician, HandleTime));
+			result.Add(ValidateActionEndTimeX(ActionEndTime, RequestEndTime));
+			result.Add(ValidateAgreementX(Agreement, RequestTime));
 
 			return result;
 		}
 
-		public TransactionalObjectValidationMessage ValidateRequestTimeIsNotNull(DateTime? requestTime)
+		public TransactionalObjectValidationMessage ValidateRequestTimeX(DateTime? requestTime)
 		{
 			if (!requestTime.HasValue)
 				return new TransactionalObjectValidationMessageIsEmpty(requestTime, LanmeRel.HelpDesk.Resources.Texts.FoundationTime);
@@ -1131,13 +1147,13 @@ namespace N0.N1.N12
 				return new TransactionalObjectValidationMessageIsOk("");
 		}
 
-		public TransactionalObjectValidationMessage ValidateLevelEstimatedTimeIsNotAfterPutOffTime(DateTime? levelEstimatedTime, DateTime? putOffTime)
+		public TransactionalObjectValidationMessage ValidateLevelEstimatedTimeX(DateTime? levelEstimatedTime, DateTime? putOffTime)
 		{
 			return new TransactionalObjectValidationMessageDateIsNotGreaterThenDate(levelEstimatedTime, LanmeRel.HelpDesk.Resources.Texts.EstimatedTime, 
 				putOffTime, LanmeRel.HelpDesk.Resources.Texts.PutOffTime);
 		}
 
-		public TransactionalObjectValidationMessage ValidateActionEndTimeIsAfterHandleTime(DateTime? handleTime, DateTime? actionEndTime)
+		public TransactionalObjectValidationMessage ValidateHandleTimeX(DateTime? handleTime, DateTime? actionEndTime)
 		{
 			// Non-short-circuit operator; both operands are evaluated but the result equals a
 			// logical AND here.
@@ -1148,7 +1164,7 @@ namespace N0.N1.N12
 					actionEndTime, LanmeRel.HelpDesk.Resources.Texts.ServiceActionEndTime);
 		}
 
-		public TransactionalObjectValidationMessage ValidateTechnicianIsNotNull(T200 technician, DateTime? handleTime)
+		public TransactionalObjectValidationMessage ValidateTechnicianX(T200 technician, DateTime? handleTime)
 		{
 			// Handle time and technician must be both set or both empty; either one alone is
 			// reported.
@@ -1160,13 +1176,13 @@ namespace N0.N1.N12
 				return new TransactionalObjectValidationMessageIsOk("");
 		}
 
-		public TransactionalObjectValidationMessage ValidateRequestEndTimeIsAfterActionEndTime(DateTime? actionEndTime, DateTime? requestEndTime)
+		public TransactionalObjectValidationMessage ValidateActionEndTimeX(DateTime? actionEndTime, DateTime? requestEndTime)
 		{
 			return new TransactionalObjectValidationMessageDateIsNotGreaterThenDate(actionEndTime, LanmeRel.HelpDesk.Resources.Texts.ServiceActionEndTime, 
 				requestEndTime, LanmeRel.HelpDesk.Resources.Texts.RequestEndTime);
 		}
 
-		public TransactionalObjectValidationMessage ValidateRequestTimeIsAfterAgreementExpireDate(T235 agreement, DateTime? requestTime)
+		public TransactionalObjectValidationMessage ValidateAgreementX(T235 agreement, DateTime? requestTime)
 		{
 			// Only checked when both the request time and the agreement exist.
 			if (requestTime.HasValue & agreement != null)
@@ -1185,7 +1201,7 @@ namespace N0.N1.N12
 		/// </summary>
 		public static new bool IsUserAuthorized(T32 application)
 		{
-			return application.UserEmployee.IsAuthorized(typeof(TRequest), (int)TAccessRightLevelType.VIEW);
+			return application.UserEmployee.M77(typeof(TRequest), default(TOperations));
 		}
 
 		#endregion
@@ -1306,11 +1322,11 @@ namespace N0.N1.N12
 
 	#region Requests
 	[BusinessObject("Requests", "4ff42c95-cb6c-4459-a3af-5706fb1ca439")]
-	public class TRequests : T22<TRequest>
+	public class T256 : T22<TRequest>
 	{
 		#region Constructors
 
-		public TRequests(T32 application)
+		public T256(T32 application)
 			: base(application)
 		{
 			// Request lists are not kept as dictionaries.
@@ -1375,11 +1391,11 @@ namespace N0.N1.N12
 	#endregion
 
 	#region RequestStateObjects
-	public class TRequestStateObjects : T21<TRequestStateObject>
+	public class T258 : T21<TRequestStateObject>
 	{
 		#region Constructors
 
-		internal TRequestStateObjects(T32 application)
+		internal T258(T32 application)
 			: base(application)
 		{
 			Add(new TRequestStateObject(Application, TRequest.TRequestStatus.Opened, LanmeRel.HelpDesk.Resources.Texts.StateOpened));
@@ -1517,7 +1533,7 @@ namespace N0.N1.N12
 
 				// Description and internal description are appended directly after the text, with
 				// no separator before the description part.
-				return date.ToString(T11.M17(T8.DayMonthYearHourMinuteFormat)) + " " + text + strDescription;
+				return date.ToString(T11.DateTimeToString(T8.DayMonthYearHourMinuteFormat)) + " " + text + strDescription;
 			}
 		}
 	}

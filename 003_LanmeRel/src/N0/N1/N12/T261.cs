@@ -1,3 +1,4 @@
+using T292 = LanmeRel.HelpDesk.Data.EquipmentTable;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using N0.N1.N13;
@@ -76,8 +77,8 @@ namespace N0.N1.N12
         {
             // The value is not checked here. Validate checks it against MaxLengthName (64) and
             // whatever else T41 requires.
-            get { return GetString("name"); }
-            set { SetValue("name", value); }
+            get { return M48("name"); }
+            set { M56("name", value); }
         }
 
         /// <summary>
@@ -108,7 +109,7 @@ namespace N0.N1.N12
         {
             // The parent key is copied just before saving so the row always follows the current
             // Technology, including one saved after this object was created.
-            SetValue("id_technology", technology.Id);
+            M56("id_technology", technology.Id);
             // The base Save is expected to call SaveOthers, which saves the failures after this
             // row so that they can refer to it.
             base.Save();
@@ -153,7 +154,7 @@ namespace N0.N1.N12
         {
             // The same table is used by the collection of equipments, so entities and collections
             // stay on one table.
-            return N0.N1.N13.T292.Instance;
+            return T292.Instance;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using T292 = LanmeRel.HelpDesk.Data.EquipmentTable;
 using N0.N1.N13;
 
 namespace N0.N1.N12
@@ -49,7 +50,7 @@ namespace N0.N1.N12
             if (technology.Id.HasValue)
             {
                 // The query is limited to equipments of this Technology.
-                N0.N3.N6.T94 query = T292.Instance.GetQueryByTechnology(technology.Id.Value);
+                N0.N3.N6.RelationalCondition query = T292.Instance.GetIdTechnologyPredicate(technology.Id.Value);
                 Fill(query);
             }
         }
@@ -72,7 +73,7 @@ namespace N0.N1.N12
         /// <returns>'Equipment' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return N0.N1.N13.T292.Instance;
+            return T292.Instance;
         }
     }
 }

@@ -1,3 +1,4 @@
+using T297 = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
 using System;
 using N0.N1.N13;
 
@@ -44,7 +45,7 @@ namespace N0.N1.N12
 
             // The service level is fixed at construction. Only the agreement key is refreshed in
             // Save.
-            SetValue("id_service_level_type", this.serviceLevel.Id);
+            M56("id_service_level_type", this.serviceLevel.Id);
         }
 
         /// <summary>
@@ -59,7 +60,7 @@ namespace N0.N1.N12
             this.agreement = agreement;
             // The service level is resolved from the application's cached ServiceLevels by the id
             // stored in the row, not loaded separately.
-            serviceLevel = this.Query<T241>("id_service_level_type", ((T237)Application).ServiceLevels);
+            serviceLevel = this.M55<T241>("id_service_level_type", ((T237)Application).ServiceLevels);
         }
 
         /// <summary>
@@ -95,7 +96,7 @@ namespace N0.N1.N12
         {
             // The agreement Id is written at save time, so an agreement saved after this object
             // was created still gets its key. The column name is the table's own.
-            SetValue("pin", agreement.Id);
+            M56("pin", agreement.Id);
             base.Save();
         }
 
@@ -105,7 +106,7 @@ namespace N0.N1.N12
         /// <returns>'Agreement_service_level' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return N0.N1.N13.T297.Instance;
+            return T297.Instance;
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using T266 = LanmeRel.HelpDesk.Services.ContactType;
+using T308 = LanmeRel.HelpDesk.Data.THdRequestType;
 using LanmeRel.Core.Resources;
 using N0.N1.N13;
 
@@ -23,7 +25,7 @@ namespace N0.N1.N12
         {
             // Request types created in the application are user types, so they start as
             // non-system.
-            SetValue("is_system", false);
+            M56("is_system", false);
         }
 
         /// <summary>
@@ -37,7 +39,7 @@ namespace N0.N1.N12
         {
             // The flag is read from the row so that system request types loaded from the database
             // stay marked as system.
-            this.IsSystem = GetBool("is_system");
+            this.IsSystem = M53("is_system");
         }
 
         /// <summary>
@@ -53,8 +55,8 @@ namespace N0.N1.N12
         /// </summary>
         public string Name
         {
-            get { return GetString("name"); }
-            set { SetValue("name", value); }
+            get { return M48("name"); }
+            set { M56("name", value); }
         }
 
         /// <summary>
@@ -64,8 +66,8 @@ namespace N0.N1.N12
         public bool IsDeliveredMessage
         {
             // Only types with this flag are listed by MessageTypes in the collection.
-            get { return GetBool("is_message_type"); }
-            set { SetValue("is_message_type", value); }
+            get { return M53("is_message_type"); }
+            set { M56("is_message_type", value); }
         }
 
         /// <summary>
@@ -93,7 +95,7 @@ namespace N0.N1.N12
         /// <returns>'Request_type' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return N0.N1.N13.T308.Instance;
+            return T308.Instance;
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using T266 = LanmeRel.HelpDesk.Services.ContactType;
+using T308 = LanmeRel.HelpDesk.Data.THdRequestType;
 using N0.N1.N13;
 
 namespace N0.N1.N12
@@ -55,7 +57,7 @@ namespace N0.N1.N12
         /// <returns>'Request_type' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return N0.N1.N13.T308.Instance;
+            return T308.Instance;
         }
 
         /// <summary>

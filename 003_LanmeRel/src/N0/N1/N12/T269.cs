@@ -1,3 +1,4 @@
+using T311 = LanmeRel.HelpDesk.Data.THdSentMessage;
 using System;
 using System.Net.Mail;
 using System.Collections.Specialized;
@@ -94,8 +95,8 @@ namespace N0.N1.N12
         {
             // The message is resolved through the application's cached DeliveredMessages each time
             // it is read. It is not stored in a field.
-            get { return Query<T218>("id_delivered_message", ((T237)Application).DeliveredMessages); }
-            set { SetObject("id_delivered_message", value); }
+            get { return M55<T218>("id_delivered_message", ((T237)Application).DeliveredMessages); }
+            set { M57("id_delivered_message", value); }
         }
 
         /// <summary>
@@ -103,8 +104,8 @@ namespace N0.N1.N12
         /// </summary>
         public System.DateTime SentTime
         {
-            get { return GetDateTime("sent_time"); }
-            private set { SetValue("sent_time", value); }
+            get { return M50("sent_time"); }
+            private set { M56("sent_time", value); }
         }
 
         /// <summary>
@@ -112,8 +113,8 @@ namespace N0.N1.N12
         /// </summary>
         public string Recipient
         {
-            get { return GetString("recipient"); }
-            set { SetValue("recipient", value); }
+            get { return M48("recipient"); }
+            set { M56("recipient", value); }
         }
 
         /// <summary>
@@ -121,8 +122,8 @@ namespace N0.N1.N12
         /// </summary>
         public string RecipientCc
         {
-            get { return GetString("recipient_cc"); }
-            set { SetValue("recipient_cc", value); }
+            get { return M48("recipient_cc"); }
+            set { M56("recipient_cc", value); }
         }
 
         /// <summary>
@@ -130,8 +131,8 @@ namespace N0.N1.N12
         /// </summary>
         public string RecipientBcc
         {
-            get { return GetString("recipient_bcc"); }
-            set { SetValue("recipient_bcc", value); }
+            get { return M48("recipient_bcc"); }
+            set { M56("recipient_bcc", value); }
         }
 
         /// <summary>
@@ -139,8 +140,8 @@ namespace N0.N1.N12
         /// </summary>
         public string Subject
         {
-            get { return GetString("subject"); }
-            set { SetValue("subject", value); }
+            get { return M48("subject"); }
+            set { M56("subject", value); }
         }
 
         /// <summary>
@@ -148,8 +149,8 @@ namespace N0.N1.N12
         /// </summary>
         public string Body
         {
-            get { return GetString("body"); }
-            set { SetValue("body", value); }
+            get { return M48("body"); }
+            set { M56("body", value); }
         }
 
         /// <summary>
@@ -159,8 +160,8 @@ namespace N0.N1.N12
         {
             // Priority is stored as a small integer and cast back to the enum. The setter writes
             // the enum's numeric value.
-            get { return (MailPriority)GetTinyInt("priority"); }
-            set { SetValue("priority", (short)value); }
+            get { return (MailPriority)M45("priority"); }
+            set { M56("priority", (short)value); }
         }
 
         /// <summary>
@@ -177,7 +178,7 @@ namespace N0.N1.N12
                     attachments = new T203(this);
                     if (Id.HasValue)
                     {
-                        attachments.FillByMessage();
+                        attachments.Fill();
                     }
                 }
 
@@ -238,7 +239,7 @@ namespace N0.N1.N12
                 Subject, 
                 Body, 
                 Priority, 
-                Attachments.ConvertToPaths());
+                Attachments.GetDir());
             // The mail is sent only after the row and attachments are stored. If sending fails,
             // the exception follows a save that has already happened.
             if (!String.IsNullOrEmpty(result.Error))
@@ -270,7 +271,7 @@ namespace N0.N1.N12
         /// <returns>'Sent_Message' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return N0.N1.N13.T311.Instance;
+            return T311.Instance;
         }
 
         /// <summary>

@@ -45,9 +45,17 @@ namespace N0.N1.N12
         /// <returns>Installation with specified ID</returns>
         public T271 GetByIdEquipmentAutocomplete(string equipmentString)
         {
-            // The autocomplete text is passed as given to the table query. What comes back when
-            // nothing matches depends on Get.
-            return Get(T321.Instance.GetQueryByIdEquipmentAutocomplete(equipmentString));
-        }    
+            // The autocomplete text is passed as given to the table query; null when nothing
+            // matches.
+            return FindFirst(T321.Instance.WithEquipmentString(equipmentString));
+        }
+
+        /// <summary>
+        /// Reads the installation whose code equals the given text, or null when there is none.
+        /// </summary>
+        public T271 GetByCode(string code)
+        {
+            return FindFirst(new N0.N3.N6.RelationalCondition(code, T321.Instance.Columns[T321.ColumnCode]));
+        }
     }
 }
