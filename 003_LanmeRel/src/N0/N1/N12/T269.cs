@@ -158,10 +158,10 @@ namespace N0.N1.N12
         /// </summary>
         public MailPriority Priority
         {
-            // Priority is stored as a small integer and cast back to the enum. The setter writes
+            // Priority is stored as a byte (TINYINT) and cast back to the enum. The setter writes
             // the enum's numeric value.
             get { return (MailPriority)M45("priority"); }
-            set { M56("priority", (short)value); }
+            set { M56("priority", (byte)value); }
         }
 
         /// <summary>
