@@ -1,27 +1,56 @@
 using System;
 using System.IO;
+using N0.N1;
+using N0.N1.N12;
 using N0.N3.N6;
+using N0.N3.N6.N7;
 using N0.N3.N6.N8;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace LanmeRel.Tests
 {
     /// <summary>
-    /// A fresh copy of the demo database that the build made from the shipped script, opened through
-    /// the program's SQL CE factory.
+    /// Fresh copies of the demo database that the build made from the shipped script.
     /// </summary>
     internal static class DemoDatabase
     {
+        private static string Built
+        {
+            get { return Path.Combine(Path.GetDirectoryName(typeof(DemoDatabase).Assembly.Location), "HelpDesk.sdf"); }
+        }
+
         internal static string CopyFile()
         {
-            string built = Path.Combine(Path.GetDirectoryName(typeof(DemoDatabase).Assembly.Location), "..", "Data", "HelpDesk.sdf");
             string copy = Path.Combine(Path.GetTempPath(), "helpdesk-test-" + Guid.NewGuid().ToString("N") + ".sdf");
-            File.Copy(built, copy);
+            File.Copy(Built, copy);
             return copy;
         }
 
         internal static T75 Open()
         {
             return new T116("Data Source=" + CopyFile() + "; Password=test");
+        }
+
+        /// <summary>
+        /// The state a successful logon of the demo user leaves, behind the licence check: the demo
+        /// application server on a fresh demo database, the application with its logged-on employee
+        /// and its cached lists.
+        /// </summary>
+        internal static T237 LogOn()
+        {
+            string data = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Built)), "Data");
+            Directory.CreateDirectory(data);
+            File.Copy(Built, Path.Combine(data, "HelpDesk.sdf"), true);
+
+            T237 application = new T237(new DemoApplicationServerProvider(new DemoApplicationServer()));
+            T114 logon = new T114();
+            logon.AccessAllowed = true;
+            logon.IdUser = 1;
+            application.M80(logon);
+            application.LoadCacheData();
+            return application;
         }
     }
 }

@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using LanmeRel.Core.Resources;
+using N0.N1.N12;
+using N0.N3.N5;
+using N0.N3.N6;
+using Xunit;
+
+namespace LanmeRel.Tests
+{
+    public class BusinessTests
+    {
+        [Fact]
+        public void ObjectIsSavedChangedAndDeletedThroughItsCollection()
+        {
+            T237 application = DemoDatabase.LogOn();
+            T231 locality = new T231(application);
+            locality.Code = "OVA";
+            locality.Contact = "Ostrava";
+            locality.Save();
+            int id = locality.Id.Value;
+
+            T232 localities = new T232(application);
+            localities.Fill();
+            Assert.Equal("Ostrava", localities.M68(id).Contact);
+
+            localities.M68(id).Contact = "Ostrava-Poruba";
+            localities.Save();
+            localities.Fill();
+            Assert.Equal("Ostrava-Poruba", localities.M68(id).Contact);
+
+            localities.M68(id).IsForDelete = true;
+            localities.Save();
+            localities.Fill();
+            Assert.DoesNotContain(localities, l => l.Id == id);
+        }
+    
+        [Fact]
+        public void FailedValidationStopsTheSaveWithItsMessage()
+        {
+            T237 application = DemoDatabase.LogOn();
+            T231 locality = new T231(application);
+            locality.Code = "OSTR";
+
+            Exception error = Assert.Throws<Exception>(() => locality.Save());
+            Assert.Equal(CoreTexts.StringExceedMaxLengthFormat(CoreTexts.Code, T231.MaxLengthCode), error.Message);
+            Assert.False(locality.Id.HasValue);
+        }
+
+        [Fact]
+        public void UniqueKeyClashReachesTheCallerWithItsText()
+        {
+            T237 application = DemoDatabase.LogOn();
+            T231 locality = new T231(application);
+            locality.Code = "BRN";
+
+            T84 error = Assert.Throws<T84>(() => locality.Save());
+            Assert.Equal(CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(T16.M31(typeof(T231), application), "BRN"), error.Message);
+        }
+
+        [Fact]
+        public void RolePermissionsAnswerForTheLoggedOnEmployee()
+        {
+            T237 application = DemoDatabase.LogOn();
+            Assert.True(application.UserEmployee.M77(typeof(T231), default(TOperations)));
+
+            T28 demo = application.UserEmployee;
+            foreach (T48 link in demo.Roles)
+            {
+                link.IsForDelete = true;
+            }
+            demo.Roles.Add(new T48(application, demo, application.Roles.M68(2)));
+            demo.Roles.Save();
+
+            N0.N3.N6.N7.T114 logon = new N0.N3.N6.N7.T114();
+            logon.IdUser = 1;
+            application.M80(logon);
+
+            Assert.False(application.UserEmployee.IsAdministrator);
+            Assert.True(application.UserEmployee.M77(typeof(T255), default(TOperations)));
+            Assert.False(application.UserEmployee.M77(typeof(T231), default(TOperations)));
+            Assert.True(application.M433(T237.T460.Desktop));
+            Assert.False(application.M433(T237.T460.TechnicianSection | T237.T460.ManagerSection));
+        }
+    }
+}
