@@ -205,12 +205,12 @@ namespace N0.N1.N12
 
         /// <summary>
         /// The expiry day itself still counts as valid, and the agreement is expired from the next
-        /// day. With ExpireDate on day D, today D gives false and today D+1 gives true; the time of
-        /// day is dropped before the comparison.
+        /// day. With ExpireDate on day D, today D gives false and today D+1 gives true. A date that
+        /// CleanDate turns into null never counts as expired.
         /// </summary>
         public Boolean IsExpired()
         {
-            DateTime? expDate = LanmeRel.Core.CoreConstants.DateTimeFrom(this.ExpireDate);
+            DateTime? expDate = DataUtils.CleanDate(this.ExpireDate);
 
             return expDate.HasValue && expDate.Value < DateTime.Today;
         }
