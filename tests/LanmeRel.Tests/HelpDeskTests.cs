@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using LanmeRel.HelpDesk.Exceptions;
+using LanmeRel.HelpDesk.Resources;
+using N0.N1.N12;
+using Xunit;
+
+namespace LanmeRel.Tests
+{
+    public class HelpDeskTests
+    {
+        [Fact]
+        public void RequestIsForwardedSolvedAndClosedThroughItsEscalation()
+        {
+            T237 application = DemoDatabase.LogOn();
+            T255 request = new T255(application);
+            request.Customer = application.Customers.M68(1);
+            request.Agreement = application.Agreements.M68(1001);
+            request.Technician = application.Employees.M68(2);
+            request.HandleTime = DateTime.Now.AddHours(-2);
+            request.Save();
+
+            Assert.Equal(T255.TRequestStatus.Forwarded, request.RequestStatus);
+            Assert.Single(request.Escalations);
+            request.Save();
+            Assert.Single(request.Escalations);
+            Assert.False(request.CanCloseRequest());
+
+            Assert.False(request.CloseAction().BoolValue);
+            request.Escalations[0].WorkStartTime = DateTime.Now.AddHours(-1);
+            request.Escalations[0].WorkEndTime = DateTime.Now;
+            request.Escalations.Save();
+            Assert.True(request.CloseAction().BoolValue);
+            Assert.Equal(T255.TRequestStatus.Solved, request.RequestStatus);
+
+            request.CloseRequest();
+            T256 requests = new T256(application);
+            requests.Fill();
+            T255 stored = requests.M68(request.Id.Value);
+            Assert.Equal(T255.TRequestStatus.Closed, stored.RequestStatus);
+            Assert.True(stored.RequestEndTime.HasValue);
+            Assert.Equal(application.Employees.M68(2).Id, stored.Escalations.Single().Technician.Id);
+        }
+
+        [Fact]
+        public void DemoRefusesTheEleventhRequest()
+        {
+            T237 application = DemoDatabase.LogOn();
+            for (int i = 0; i < 5; i++)
+            {
+                new T255(application).Save();
+            }
+
+            DataAccessException error = Assert.Throws<DataAccessException>(() => new T255(application).Save());
+            Assert.Equal(Texts.DemoVersionLimitRequests, error.Message);
+        }
+
+        [Fact]
+        public void AgreementExpiresTheDayAfterItsExpiryDate()
+        {
+            T237 application = DemoDatabase.LogOn();
+            T235 agreement = application.Agreements.M68(1003);
+
+            agreement.ExpireDate = DateTime.Today;
+            Assert.False(agreement.IsExpired());
+            agreement.ExpireDate = DateTime.Today.AddDays(-1);
+            Assert.True(agreement.IsExpired());
+            agreement.ExpireDate = DateTime.MinValue;
+            Assert.False(agreement.IsExpired());
+
+            agreement.ExpireDate = DateTime.Today.AddDays(-1);
+            T255 request = new T255(application);
+            request.Agreement = agreement;
+            Assert.False(request.Validate().IsValid);
+        }
+
+        [Fact]
+        public void LoadCacheDataFillsTheListsOfTheDemoDatabase()
+        {
+            T237 application = DemoDatabase.LogOn();
+
+            Assert.Equal(new[] { "BRN", "OST", "PRG" }, application.Localities.Select(l => l.Code).OrderBy(c => c).ToArray());
+            Assert.Equal(4, application.Employees.Count);
+            Assert.Equal(3, application.Customers.Count);
+            Assert.Equal(3, application.Agreements.Count);
+            Assert.Equal(3, application.Technologies.Count);
+            Assert.Single(application.UserEmployees);
+            Assert.Empty(application.Agents);
+            Assert.NotNull(application.Configuration);
+        }
+    }
+}
