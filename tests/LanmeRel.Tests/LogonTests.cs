@@ -1,4 +1,8 @@
+using System;
+using System.IO;
 using LanmeRel.Core.Resources;
+using N0.N1;
+using N0.N1.N12;
 using N0.N3.N6;
 using N0.N3.N6.N7;
 using Xunit;
@@ -35,6 +39,29 @@ namespace LanmeRel.Tests
             Assert.Equal(demo.M101("administration_user", "password").Value, T115.GetPassword("heslo"));
             Assert.Equal(T115.GetPassword("heslo"), T115.GetPassword("heslo"));
             Assert.NotEqual(T115.GetPassword("heslo"), T115.GetPassword("Heslo"));
+        }
+    
+        [Fact]
+        public void LogonWithoutKeyFileIsRefusedInDemoMode()
+        {
+            DemoDatabase.LogOn();
+            T237 application = new T237(new DemoApplicationServerProvider(new DemoApplicationServer()));
+
+            FileNotFoundException error = Assert.Throws<FileNotFoundException>(() => application.M79("demo", "heslo"));
+            Assert.EndsWith("HelpDesk.key", error.FileName);
+            Exception notLoggedOn = Assert.Throws<Exception>(() => application.UserEmployee);
+            Assert.Equal(CoreTexts.UnauthorizedAccess, notLoggedOn.Message);
+        }
+
+        [Fact]
+        public void LogonWithoutKeyFileIsRefusedByTheRemoteServer()
+        {
+            ApplicationServer.StandInApplicationServer.Publish("tcp", 18085);
+            T237 application = new T237(new T186(new T184("localhost", 18085, "tcp")));
+
+            Assert.True(application.ApplicationServer is T184);
+            Assert.Throws<FileNotFoundException>(() => application.M79("demo", "heslo"));
+            Assert.Throws<Exception>(() => application.UserEmployee);
         }
     }
 }
