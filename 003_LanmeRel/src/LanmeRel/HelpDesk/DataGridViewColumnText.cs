@@ -1,15 +1,19 @@
 using System;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
+using DataGridViewColumnBase = N0.N3.N9.T157;
+using DataGridViewColumnFormatted = N0.N3.N9.T159;
+using NumberFormat = LanmeRel.Core.NumberStringFormat;
+using Globals = LanmeRel.Core.CoreConstants;
 
-namespace LanmeRel.HelpDesk {
+namespace N0.N3.N9 {
     // FORMATED
-    public class DataGridViewColumnShort : DataGridViewColumnFormatted
+    public class T161 : DataGridViewColumnFormatted
     {
-        public DataGridViewColumnShort(string headerText, NumberFormat format) : base(headerText, format) {}
-        public DataGridViewColumnShort(string headerText, NumberFormat format, bool visible) : base(headerText, format, visible) {}
-        public DataGridViewColumnShort(string headerText, float width, NumberFormat format) : base(headerText, width, format) {}
-        public DataGridViewColumnShort(string headerText, float width, SortOrder sortType, int sortIndex, NumberFormat format) 
+        public T161(string headerText, NumberFormat format) : base(headerText, format) {}
+        public T161(string headerText, NumberFormat format, bool visible) : base(headerText, format, visible) {}
+        public T161(string headerText, float width, NumberFormat format) : base(headerText, width, format) {}
+        public T161(string headerText, float width, SortOrder sortType, int sortIndex, NumberFormat format) 
             : base(headerText, width,   sortType,  sortIndex, format) {}
 
         /// <summary>
@@ -25,18 +29,18 @@ namespace LanmeRel.HelpDesk {
         /// </summary>
         protected internal override string GetStringValue(object value) {
             if (value == null) return "";
-            return ((short)value).ToString(Globals.GetFormatString(format));
+            return ((short)value).ToString(Globals.NumberToString(format));
         }
     }
 
     
     // FORMATED
-    public class DataGridViewColumnLong : DataGridViewColumnFormatted
+    public class T162 : DataGridViewColumnFormatted
     {
-        public DataGridViewColumnLong(string headerText, NumberFormat format) : base(headerText, format) {}
-        public DataGridViewColumnLong(string headerText, NumberFormat format, bool visible) : base(headerText, format, visible) {}
-        public DataGridViewColumnLong(string headerText, float width, NumberFormat format) : base(headerText, width, format) {}
-        public DataGridViewColumnLong(string headerText, float width, SortOrder sortType, int sortIndex, NumberFormat format) 
+        public T162(string headerText, NumberFormat format) : base(headerText, format) {}
+        public T162(string headerText, NumberFormat format, bool visible) : base(headerText, format, visible) {}
+        public T162(string headerText, float width, NumberFormat format) : base(headerText, width, format) {}
+        public T162(string headerText, float width, SortOrder sortType, int sortIndex, NumberFormat format) 
             : base(headerText, width,   sortType,  sortIndex, format) {}
 
         /// <summary>
@@ -51,7 +55,7 @@ namespace LanmeRel.HelpDesk {
         }
         protected internal override string GetStringValue(object value) {
             if (value == null) return "";
-            return ((Int64)value).ToString(Globals.GetFormatString(format));
+            return ((Int64)value).ToString(Globals.NumberToString(format));
         }
     }
 
@@ -184,24 +188,24 @@ namespace LanmeRel.HelpDesk {
         }
     }
 
-    public class DataGridViewColumnCheckBox : DataGridViewColumnBase
+    public class T167 : DataGridViewColumnBase
     {
-        public DataGridViewColumnCheckBox(string headerText)
+        public T167(string headerText)
             : this(headerText, true)
         {
         }
 
-        public DataGridViewColumnCheckBox(string headerText, bool visible)
+        public T167(string headerText, bool visible)
             : base(new DataGridViewCheckBoxColumn(), headerText, visible)
         {
         }
 
-        public DataGridViewColumnCheckBox(string headerText, float width)
+        public T167(string headerText, float width)
             : this(headerText)
         {
             this.Width = width;
         }
-        public DataGridViewColumnCheckBox(string headerText, float width, SortOrder sortType, int sortIndex)
+        public T167(string headerText, float width, SortOrder sortType, int sortIndex)
             : this(headerText, width)
         {
             this.Width = width;

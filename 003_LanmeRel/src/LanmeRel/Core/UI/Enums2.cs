@@ -1,9 +1,9 @@
-namespace LanmeRel.Core.UI
+namespace N0.N3.N9
 {
     /// <summary>
     /// Storno means the form was cancelled.
     /// </summary>
-    public enum FormReturn
+    public enum T172
     {
         Ok,
         Storno
@@ -12,7 +12,7 @@ namespace LanmeRel.Core.UI
     /// <summary>
     /// Which buttons the form shows.
     /// </summary>
-    public enum FormMode
+    public enum T173
     {
         Ok,
         OkStorno,

@@ -1,13 +1,16 @@
 using System.Windows.Forms;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
+using LanmeRel.Core.UI;
+using N0.N3.N5;
+using IExpressionFactory = N0.N3.N6.T91;
 
-namespace LanmeRel.Core.UI
+namespace N0.N3.N9
 {
     /// <summary>
     /// Grid bound to persistent objects of type U, filled by one of the CreateRows overloads.
     /// </summary>
-    public interface IGrid<U> where U : PersistentObject
+    public interface T121<U> where U : T18
     {
         int CountRows { get; }
         
@@ -21,9 +24,9 @@ namespace LanmeRel.Core.UI
         /// The overloads differ only in where filtering happens: in memory, by expression or by a
         /// condition factory.
         /// </summary>
-        void CreateRows(IFilter<U> filter);
+        void CreateRows(T55<U> filter);
 
-        void CreateRows(IExpressionFilter<U> filter);
+        void CreateRows(T54<U> filter);
 
         void CreateRows(IExpressionFactory filter);
 
@@ -43,7 +46,7 @@ namespace LanmeRel.Core.UI
     /// <summary>
     /// The events and menu of a grid, without its element type.
     /// </summary>
-    public interface IGridControl
+    public interface T148
     {
         ContextMenuStrip GridContextMenu { get; }
         event BeginCreateRowsEventHandler OnBeginCreateRows;

@@ -1,9 +1,9 @@
-namespace LanmeRel.Core.UI
+namespace N0.N3.N9
 {
     /// <summary>
     /// Choose between editing rows and picking one.
     /// </summary>
-    public enum LayoutMode
+    public enum T144
     {
         EditMode,
         

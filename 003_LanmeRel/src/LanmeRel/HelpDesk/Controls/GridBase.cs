@@ -12,15 +12,28 @@ using System.Net;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using LanmeRel.Core;
-using LanmeRel.Core.Exceptions;
+using LanmeRel.Core.UI;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Resources;
+using N0.N3.N5;
+using BaseControl = N0.N3.N9.T122;
+using GridColumnsCollection = N0.N3.N9.T168;
+using GridRowsCollection = N0.N3.N9.T156;
+using GridRowItem = N0.N3.N9.T155;
+using GridColumn = N0.N3.N9.T157;
+using GridOperationMode = N0.N3.N9.T144;
+using ComplexBaseForm = N0.N3.N9.T138;
+using OperationResult = N0.N3.N9.T172;
+using GridSetting = HelpDesk.Core.Business.GridSetting;
+using GridColumnSetting = LanmeRel.Core.Objects.GridColumnSetting;
+using ObjectState = N0.N3.N6.T65;
+using MRUFile = LanmeRel.Core.CoreConstants;
 
 #endregion using
 
-namespace LanmeRel.HelpDesk.Controls
+namespace N0.N3.N9
 {
-  public abstract class GridBase<T, U> : BaseControl, IGridBase<U> where T : BusinessObject<U> where U : IPersistable
+  public abstract class T124<T, U> : BaseControl, T121<U> where T : T21<U> where U : T18
   {
     #region Event
 
@@ -46,17 +59,17 @@ namespace LanmeRel.HelpDesk.Controls
 
     #region Constructors
 
-    internal GridBase()
+    internal T124()
     {
       InitializeComponent();
     }
 
-    protected GridBase(Guid uid, bool displayOnly, T businessObjects)
+    protected T124(Guid uid, bool displayOnly, T businessObjects)
       : this(uid, displayOnly, businessObjects, GridOperationMode.EditMode)
     {
     }
 
-    protected GridBase(Guid uid, bool displayOnly, T businessObjects, GridOperationMode mode) : base(businessObjects.Application, uid, displayOnly)
+    protected T124(Guid uid, bool displayOnly, T businessObjects, GridOperationMode mode) : base(businessObjects.Application, uid, displayOnly)
     {
       InitializeComponent();
 
@@ -302,7 +315,7 @@ namespace LanmeRel.HelpDesk.Controls
       // SaveUserSetting returns early for the same reason.
       if (Uid.Equals(Guid.Empty)) return;
 
-      gridSetting = businessObjects.Application.GridSettings.GetGridSetting(Uid);
+      gridSetting = businessObjects.Application.GridSettings.FindByUid(Uid);
       // With no stored setting, a default is built from the columns as DoCreateColumns left them.
       // It is saved later only if something differs (see SaveUserSetting).
       if (gridSetting == null)
@@ -350,7 +363,7 @@ namespace LanmeRel.HelpDesk.Controls
 
       // A setting still in Insert state has never been stored. It is written only if the user
       // changed something since it was built, so grids left untouched leave no record.
-      if (gridSetting.State == ObjectState.Insert)
+      if (gridSetting.State == ObjectState.NewRow)
       {
         bool changed = false;
 
@@ -434,7 +447,7 @@ namespace LanmeRel.HelpDesk.Controls
         //  Vyhledat sloupce co nejsou v settings
         foreach (GridColumn gc in Columns)
         {
-          if (!gridSetting.GridColumnsSetting.Contains(gc.DataGridViewColumn.Index))
+          if (!gridSetting.GridColumnsSetting.ContainsAbsoluteIndex(gc.DataGridViewColumn.Index))
           {
             GridColumnSetting gcs = null;
             gcs = new GridColumnSetting(businessObjects.Application, gridSetting);
@@ -470,13 +483,13 @@ namespace LanmeRel.HelpDesk.Controls
       }
     }
 
-    public virtual void CreateRows(DataFilter<U> filter)
+    public virtual void CreateRows(T55<U> filter)
     {
       try
       {
         StartCreateRows();
         // The filtered list is a new collection. BusinessObjects itself keeps its contents.
-        CreateRows((T)BusinessObjects.GetList(filter));
+        CreateRows((T)BusinessObjects.Filter(filter));
       }
       finally
       {
@@ -484,11 +497,11 @@ namespace LanmeRel.HelpDesk.Controls
       }
     }
 
-    public virtual void CreateRows(CompositeFilter filter)
+    public virtual void CreateRows(N0.N3.N6.T91 filter)
     {
     }
 
-    public virtual void CreateRows(SimpleFilter<U> filter)
+    public virtual void CreateRows(T54<U> filter)
     {
     }
 
@@ -534,7 +547,7 @@ namespace LanmeRel.HelpDesk.Controls
 
     private DataGridViewRow AddRow(U businessObject)
     {
-      DataGridViewRow row = rows.AddRow(new GridRowItem(GetValues(businessObject), businessObject));
+      DataGridViewRow row = rows.M317(new GridRowItem(GetValues(businessObject), businessObject));
       row.DefaultCellStyle = GetFormatRowStyle(businessObject);
       row.Tag = businessObject;
       return row;
@@ -552,7 +565,7 @@ namespace LanmeRel.HelpDesk.Controls
 
     public void ClearRows()
     {
-      rows.ClearRows();
+      rows.M320();
       RefreshControlData();
     }
 
@@ -652,13 +665,13 @@ namespace LanmeRel.HelpDesk.Controls
       }
 
       // Database rights apply last, so they win over every other rule above.
-      if (!BusinessObject<U>.CanCreateInDatabase(typeof(U), businessObjects.Application))
+      if (!T18.M33(typeof(U), businessObjects.Application))
         mniNew.Enabled = false;
 
-      if (!BusinessObject<U>.CanChangeInDatabase(typeof(U), businessObjects.Application))
+      if (!T18.M34(typeof(U), businessObjects.Application))
         mniEdit.Enabled = false;
 
-      if (!BusinessObject<U>.CanDeleteInDatabase(typeof(U), businessObjects.Application))
+      if (!T18.M35(typeof(U), businessObjects.Application))
         mniDelete.Enabled = false;
     }
 
@@ -674,10 +687,10 @@ namespace LanmeRel.HelpDesk.Controls
       ComplexBaseForm frmAdd = GetNewForm(businessObject, false);
       // Only a dialog closed with changes adds a row. Cancelling leaves the new object out of both
       // the grid and the BusinessObjects list.
-      frmAdd.HeaderText = CoreTexts.NewRecord + " - " + BusinessObject<U>.GetTheme(typeof(U), businessObjects.Application);
+      frmAdd.HeaderText = CoreTexts.NewRecord + " - " + T16.M31(typeof(U), businessObjects.Application);
 
       frmAdd.ShowDialog();
-      if (frmAdd.State == OperationResult.Changes)
+      if (frmAdd.State == OperationResult.Ok)
         AddNewRow(businessObject);
 
       frmAdd.FormControl.Dispose();
@@ -691,7 +704,7 @@ namespace LanmeRel.HelpDesk.Controls
     /// </summary>
     protected void AddNewRow(U businessObject)
     {
-      DataGridViewRow row = rows.InsertRow(0, new GridRowItem(GetValues(businessObject), businessObject));
+      DataGridViewRow row = rows.M318(0, new GridRowItem(GetValues(businessObject), businessObject));
       row.Tag = businessObject;
       row.DefaultCellStyle = GetFormatRowStyle(businessObject);
       row.Selected = true;
@@ -733,11 +746,11 @@ namespace LanmeRel.HelpDesk.Controls
         return;
 
       ComplexBaseForm frmEdit = GetNewForm(SelectedItem, false);
-      frmEdit.HeaderText = CoreTexts.EditRecord + " - " + BusinessObject<U>.GetTheme(typeof(U), businessObjects.Application);
+      frmEdit.HeaderText = CoreTexts.EditRecord + " - " + T16.M31(typeof(U), businessObjects.Application);
       frmEdit.ShowDialog();
 
-      if (frmEdit.State == OperationResult.Changes)
-        RefreshRow(SelectedItem);
+      if (frmEdit.State == OperationResult.Ok)
+        M193(SelectedItem);
 
       frmEdit.Dispose();
     }
@@ -746,7 +759,7 @@ namespace LanmeRel.HelpDesk.Controls
     /// GetValues must return values in the column creation order, because they are written to cells
     /// by position. For example, values {id, name} fill cells 0 and 1.
     /// </summary>
-    protected void RefreshRow(U businessObject)
+    protected void M193(U businessObject)
     {
       object[] val = GetValues(businessObject);
 
@@ -799,7 +812,7 @@ namespace LanmeRel.HelpDesk.Controls
       // both leave the record untouched.
       if (!isComposite)
         dlgResult = MessageBox.Show(CoreTexts.DeleteRecordQuestion, CoreTexts.DeleteRecord + " - " +
-                                    BusinessObject<U>.GetTheme(typeof(U), businessObjects.Application),
+                                    T16.M31(typeof(U), businessObjects.Application),
                                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
       if (dlgResult == DialogResult.Yes)
@@ -821,11 +834,11 @@ namespace LanmeRel.HelpDesk.Controls
             businessObject.Delete();
             businessObjects.Remove(businessObject);
           }
-          rows.RemoveAt(row.Index);
+          rows.M319(row.Index);
           RefreshControlState();
           RefreshControlData();
         }
-        catch (ApplicationException ex)
+        catch (N0.N3.N6.T80 ex)
         {
           MessageBox.Show(ex.Message, CoreTexts.CannotDelete, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
@@ -836,7 +849,7 @@ namespace LanmeRel.HelpDesk.Controls
 
     private string GetGridTheme()
     {
-      return BusinessObject<U>.GetTheme(typeof(U), businessObjects.Application);
+      return T16.M31(typeof(U), businessObjects.Application);
     }
 
     /// <summary>
@@ -897,7 +910,7 @@ namespace LanmeRel.HelpDesk.Controls
     {
       Collection<GridColumn> columns = GetVisibleColumns();
 
-      FileStream fs = MRUFile.GetFileStream("csv", businessObjects.Application.ProductName);
+      FileStream fs = MRUFile.CreateTemporaryFileStream("csv", businessObjects.Application.ProductName);
 
       StreamWriter sw = null;
 
@@ -955,7 +968,7 @@ namespace LanmeRel.HelpDesk.Controls
     {
       Collection<GridColumn> columns = GetVisibleColumns();
 
-      FileStream fs = MRUFile.GetFileStream("xml", businessObjects.Application.ProductName);
+      FileStream fs = MRUFile.CreateTemporaryFileStream("xml", businessObjects.Application.ProductName);
 
       XmlTextWriter tw = null;
 
@@ -970,12 +983,12 @@ namespace LanmeRel.HelpDesk.Controls
 
         // XML names cannot contain spaces, so spaces in the themes become underscores. The root
         // uses the list type's theme and each record uses the item type's theme.
-        tw.WriteStartElement(BusinessObject<U>.GetTheme(typeof(T), businessObjects.Application).Replace(' ', '_'));
+        tw.WriteStartElement(T16.M31(typeof(T), businessObjects.Application).Replace(' ', '_'));
 
         // DATA
         foreach (DataGridViewRow row in dataGridView.Rows)
         {
-          tw.WriteStartElement(BusinessObject<U>.GetTheme(typeof(U), businessObjects.Application).Replace(' ', '_'));
+          tw.WriteStartElement(T16.M31(typeof(U), businessObjects.Application).Replace(' ', '_'));
 
           foreach (GridColumn gc in columns)
           {
@@ -1006,7 +1019,7 @@ namespace LanmeRel.HelpDesk.Controls
     {
       Collection<GridColumn> columns = GetVisibleColumns();
 
-      FileStream fs = MRUFile.GetFileStream("html", businessObjects.Application.ProductName);
+      FileStream fs = MRUFile.CreateTemporaryFileStream("html", businessObjects.Application.ProductName);
 
       StreamWriter sw = null;
 
@@ -1024,7 +1037,7 @@ namespace LanmeRel.HelpDesk.Controls
         sw.WriteLine("<body>");
         sw.WriteLine("<table border=\"1\" cellpadding=\"6\" cellspacing=\"0\">");
         sw.WriteLine("<caption>");
-        sw.WriteLine(WebUtility.HtmlEncode(BusinessObject<U>.GetTheme(typeof(T), businessObjects.Application)));
+        sw.WriteLine(WebUtility.HtmlEncode(T16.M31(typeof(T), businessObjects.Application)));
         sw.WriteLine("</caption>");
 
         sw.WriteLine("<tr>");

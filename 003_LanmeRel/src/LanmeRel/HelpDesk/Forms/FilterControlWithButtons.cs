@@ -1,27 +1,29 @@
-namespace LanmeRel.HelpDesk.Forms
+namespace N0.N3.N9
 {
 	using System;
 	using System.Drawing;
     using System.Windows.Forms;
     using LanmeRel.Core.Resources;
 
-    using LanmeRel.Apl.Common;
-    using LanmeRel.Apl.Common.ControlFilter;
+    using N0.N3.N5;
+    using ApplicationUserControl = N0.N3.N9.T122;
+    using PersistentObject = N0.N3.N5.T18;
+    using DataFilter = N0.N3.N6.T91;
 
 
-    public class FilterControlWithButtons<TPersistentObject> : ApplicationUserControl
+    public class T126<TPersistentObject> : ApplicationUserControl
         where TPersistentObject : PersistentObject
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel pnlFilter;
         private System.Windows.Forms.Button btnClear;
         private System.Windows.Forms.Button btnRefresh;
-        private FilterControl<TPersistentObject> filter;
-        private FormControlWithButtonsList<TPersistentObject> grid;
+        private T150<TPersistentObject> filter;
+        private T121<TPersistentObject> grid;
 
-        public FilterControlWithButtons(
-            FormControlWithButtonsList<TPersistentObject> grid,
-            FilterControl<TPersistentObject> filter)
+        public T126(
+            T121<TPersistentObject> grid,
+            T150<TPersistentObject> filter)
         {
             InitializeComponent();
             hlpProvider.SetHelpKeyword(this, "ApplicationControl/Filters.htm");
@@ -118,8 +120,8 @@ namespace LanmeRel.HelpDesk.Forms
 
         private void BtnRefresh_Click(object sender, System.EventArgs e)
         {
-            Filter<TPersistentObject> businessFilter = filter.BusinessFilter;
-            CustomFilter<TPersistentObject> customFilter = filter.CustomFilter;
+            T55<TPersistentObject> businessFilter = filter.BusinessFilter;
+            T54<TPersistentObject> customFilter = filter.CustomFilter;
             DataFilter dataFilter = filter.DataFilter;
 
             if (dataFilter != null)

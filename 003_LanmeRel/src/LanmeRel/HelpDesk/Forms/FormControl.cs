@@ -1,4 +1,4 @@
-namespace LanmeRel.HelpDesk.Forms
+namespace N0.N3.N9
 {
     using System;
     using System.Collections.ObjectModel;
@@ -7,14 +7,19 @@ namespace LanmeRel.HelpDesk.Forms
     using System.Reflection;
     using System.Windows.Forms;
 
-    using LanmeRel.Apl.Common;
-    using LanmeRel.Apl.Common.Exceptions;
-    using LanmeRel.Apl.Common.Utils;
+    using ApplicationUserControl = N0.N3.N9.T122;
+    using PersistentObject = N0.N3.N5.T18;
+    using InputException = N0.N3.N5.T47;
+    using InputExceptionItem = N0.N3.N5.T40;
+    using NullValueException = N0.N3.N6.T83;
+    using EmptyValueException = N0.N3.N6.T80;
+    using UniqueValueException = N0.N3.N6.T84;
+    using BusinessException = LanmeRel.HelpDesk.Exceptions.ValidationException;
 
     /// <summary>
     /// Description of FormControl.
     /// </summary>
-    public class FormControl<TPersistentObject> : ApplicationUserControl
+    public class T128<TPersistentObject> : ApplicationUserControl
         where TPersistentObject : PersistentObject
     {
         /// <summary>
@@ -49,7 +54,7 @@ namespace LanmeRel.HelpDesk.Forms
         /// </summary>
         protected System.Windows.Forms.ErrorProvider errProvider;
 
-        public FormControl(TPersistentObject persistentObject, Guid uid, bool displayOnly)
+        public T128(TPersistentObject persistentObject, Guid uid, bool displayOnly)
             : base(persistentObject.Application, uid, displayOnly)
         {
             InitializeComponent();
@@ -63,7 +68,7 @@ namespace LanmeRel.HelpDesk.Forms
         /*
          * Internal constructor
          */
-        internal FormControl()
+        internal T128()
         {
             InitializeComponent();
         }
@@ -148,7 +153,7 @@ namespace LanmeRel.HelpDesk.Forms
         /*
          * Vykoná požadovanou operaci
          */
-        protected override bool DoActionOk()
+        protected internal override bool DoActionOk()
         {
             if (DisplayOnly)
             {
@@ -281,7 +286,7 @@ namespace LanmeRel.HelpDesk.Forms
             }
             else
             {
-                MessageBoxes.Exclamation(inputException.Text);
+                T169.M337(inputException.Text, MessageBoxButtons.OK);
 
                 // Nastav focus na control s chybou
                 Control fromControl = (Control)controlsWithError[0];

@@ -1,4 +1,4 @@
-namespace LanmeRel.HelpDesk.Forms
+namespace N0.N3.N9
 {
     using System;
     using System.ComponentModel;
@@ -6,33 +6,34 @@ namespace LanmeRel.HelpDesk.Forms
 
     using LanmeRel.Core.Resources;
     using LanmeRel.HelpDesk.Resources;
-    using LanmeRel.Apl.Common;
-    using LanmeRel.Apl.Common.ControlFilter;
-    using LanmeRel.Apl.Common.Exceptions;
-    using LanmeRel.Apl.Common.Utils;
+    using N0.N3.N5;
+    using EditModeEnum = N0.N3.N9.T144;
+    using FormWindow = N0.N3.N9.T138;
+    using DataFilter = N0.N3.N6.T91;
+    using PersistentBase = N0.N3.N5.T16;
 
 
-    public class FormControlWithButtonsList<TBusinessObject, TPersistentObject> : FormControlWithButtons<TBusinessObject, TPersistentObject>
-          where TBusinessObject : BusinessObjects<TPersistentObject>
-          where TPersistentObject : PersistentRecord
+    public class T123<TBusinessObject, TPersistentObject> : T124<TBusinessObject, TPersistentObject>
+          where TBusinessObject : T22<TPersistentObject>
+          where TPersistentObject : T19
     {
         private System.ComponentModel.IContainer components = null;
 
-        private FormControlWithButtonsList()
+        private T123()
         {
             InitializeComponent();
         }
 
-        protected FormControlWithButtonsList(Guid uid, bool displayOnly, TBusinessObject businessObjects)
+        protected T123(Guid uid, bool displayOnly, TBusinessObject businessObjects)
             : this(uid, displayOnly, businessObjects, EditModeEnum.EditMode) { }
 
-        protected FormControlWithButtonsList(Guid uid, bool displayOnly, TBusinessObject businessObjects, EditModeEnum mode)
+        protected T123(Guid uid, bool displayOnly, TBusinessObject businessObjects, EditModeEnum mode)
             : base(uid, displayOnly, businessObjects, mode)
         {
             InitializeComponent();
         }
 
-        public override void CreateRows(Filter<TPersistentObject> filter)
+        public override void CreateRows(T55<TPersistentObject> filter)
         {
             TBusinessObject bol = this.BusinessObjects;
 
@@ -47,10 +48,10 @@ namespace LanmeRel.HelpDesk.Forms
         /// <param name="filter">filtr</param>
         public override void CreateRows(DataFilter filter)
         {
-            NewWaitCursor();
+            StartCreateRows();
             
             TBusinessObject bol = this.BusinessObjects;
-            TBusinessObject bolNew = (TBusinessObject)((BusinessObjectsBase<TPersistentObject>)bol).GetNewBusinessObjects();
+            TBusinessObject bolNew = (TBusinessObject)((T21<TPersistentObject>)bol).GetNewBusinessObjects();
 
             try
             {
@@ -58,9 +59,9 @@ namespace LanmeRel.HelpDesk.Forms
             }
             finally
             {
-                RestoreCursor(bolNew);
+                CreateRows(bolNew);
                 
-                RestoreWaitCursor();
+                EndCreateRows();
             }
         }
 
@@ -73,8 +74,8 @@ namespace LanmeRel.HelpDesk.Forms
             TPersistentObject persistentObject = (TPersistentObject)row.Tag;
 
             FormWindow form = GetNewForm(persistentObject, true);
-            ((FormControl<TPersistentObject>)form.FormControl).DataGridView = DataGridView;
-            form.HeaderText = CoreTexts.ViewRecord + " - " + PersistentBase.GetEvidence(typeof(TPersistentObject), this.BusinessObjects.Application);
+            ((T128<TPersistentObject>)form.FormControl).DataGridView = DataGridView;
+            form.HeaderText = CoreTexts.ViewRecord + " - " + PersistentBase.M31(typeof(TPersistentObject), this.BusinessObjects.Application);
 
             form.ShowDialog();
 

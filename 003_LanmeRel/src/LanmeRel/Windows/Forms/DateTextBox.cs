@@ -3,18 +3,21 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using LanmeRel.Core.Resources;
-namespace LanmeRel.Windows.Forms
+using DateTimeTextBoxBase = N0.N3.N9.T130;
+using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
+using DateTimeBase = LanmeRel.Core.CoreConstants;
+namespace N0.N3.N9
 {
    /// <summary>
    /// Text box that expands short digit input into a full date on assignment and re-renders it in
    /// the chosen format; fValue is cleared whenever the text cannot be parsed or falls outside the
    /// allowed range.
    /// </summary>
-   public class DateTextBox : DateTimeTextBoxBase
+   public class T131 : DateTimeTextBoxBase
     {
         private DateTimeFormat format;        
         private IContainer components;
-    public DateTextBox()
+    public T131()
     {
         InitializeComponent();
         format = DateTimeFormat.DayMonthYearHourMinuteFormat;
@@ -119,7 +122,7 @@ namespace LanmeRel.Windows.Forms
         fValue = dateTime;
         // Writing back the formatted value gives every accepted entry the same shape, whatever
         // shorthand was typed.
-        base.Text = fValue.Value.ToString(DateTimeBase.GetFormat(format));        
+        base.Text = fValue.Value.ToString(DateTimeBase.DateTimeToString(format));        
     } 
     protected override void Dispose(bool disposing)
     {
@@ -132,7 +135,6 @@ namespace LanmeRel.Windows.Forms
     private void InitializeComponent()
     {
         components = new Container();
-        this.AutoScaleMode = AutoScaleMode.Font;
     }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Globalization;
+using Int16Format = LanmeRel.Core.NumberStringFormat;
 namespace LanmeRel.Windows.Forms
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using N1;
-using N5;
 using System;
 using System.Windows.Forms;
 using System.Drawing;

@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core.Resources;
-using LanmeRel.Core.Utility;
+using T8 = LanmeRel.Core.DateTimeFormat;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.HelpDesk.Core.Utility;
+using T11 = LanmeRel.Core.CoreConstants;
 using System.ComponentModel;
 namespace N0.N3.N9
 {
@@ -129,7 +129,7 @@ namespace N0.N3.N9
 			}
 
 			fValue = date;
-			base.Text = fValue.Value.ToString(T11.M17(T8.DayMonthYearFormat));
+			base.Text = fValue.Value.ToString(T11.DateTimeToString(T8.DayMonthYearFormat));
 
 		}
 

@@ -7,6 +7,9 @@ namespace N0.N3.N9
     using System.Windows.Forms;
     using N0.N3.N5;
     using LanmeRel.Core.Resources;
+    using T118 = LanmeRel.Core.UI.BeginCreateRowsEventHandler;
+    using T119 = LanmeRel.Core.UI.EndCreateRowsEventHandler;
+    using T120 = LanmeRel.Core.UI.SelectedRowChangedEventHandler;
 
     /// <summary>
     /// Hosts a grid in the middle pane with an optional collapsible filter pane above and an

@@ -4,6 +4,7 @@ namespace N0.N3.N9
     using System.ComponentModel;
     using System.Globalization;
     using System.Windows.Forms;
+    using T10 = LanmeRel.Core.NumberStringFormat;
 
     /// <summary>
     /// Text box holding a whole number; Value is null when the text is not a number and AllowNull

@@ -1,6 +1,8 @@
 namespace N0.N3.N9
 {
     using System.Windows.Forms;
+    using T10 = LanmeRel.Core.NumberStringFormat;
+    using T11 = LanmeRel.Core.CoreConstants;
 
     /// <summary>
     /// Right-aligned numeric column whose display format comes from the given T10 value.
@@ -20,7 +22,7 @@ namespace N0.N3.N9
             this.format= format;
             // The format sets only how cells are shown; sorting is left to the subclass's
             // DoCompare.
-            cellstyle.Format = T11.M19(format);
+            cellstyle.Format = T11.NumberToString(format);
             base.DataGridViewColumn.DefaultCellStyle = cellstyle;
         }
 

@@ -1,18 +1,21 @@
 using System.Windows.Forms;
+using FormattedColumn = N0.N3.N9.T159;
+using ColumnFormat = LanmeRel.Core.NumberStringFormat;
+using ColumnFormatHelper = LanmeRel.Core.CoreConstants;
 
-namespace HelpDesk.Windows.Api.Components
+namespace N0.N3.N9
 {
 	/// <summary>
 	/// A column used to present integer values, additional to IntegerColumn there are strict rules for presentation format
 	/// </summary>
-	public class FormattedIntegerColumn : FormattedColumn
+	public class T160 : FormattedColumn
 	{
 		#region Constructors
 
-		public FormattedIntegerColumn(string headerText, ColumnFormat format) : base(headerText, format){}
-		public FormattedIntegerColumn(string headerText, ColumnFormat format, bool visible) : base(headerText, format, visible){}
-		public FormattedIntegerColumn(string headerText, float width, ColumnFormat format) : base(headerText, width, format){} 
-		public FormattedIntegerColumn(string headerText, float width, SortOrder sortType, int sortIndex, ColumnFormat format) : base(headerText, width, sortType, sortIndex, format){} 
+		public T160(string headerText, ColumnFormat format) : base(headerText, format){}
+		public T160(string headerText, ColumnFormat format, bool visible) : base(headerText, format, visible){}
+		public T160(string headerText, float width, ColumnFormat format) : base(headerText, width, format){} 
+		public T160(string headerText, float width, SortOrder sortType, int sortIndex, ColumnFormat format) : base(headerText, width, sortType, sortIndex, format){} 
 
 		#endregion
 
@@ -32,7 +35,7 @@ namespace HelpDesk.Windows.Api.Components
 			}
 
 			// A non-null value must be a boxed int.
-			return ((int)value).ToString(ColumnFormatHelper.GetFormatString(format));
+			return ((int)value).ToString(ColumnFormatHelper.NumberToString(format));
 		}
 		#endregion Overriden Methods
 	}

@@ -1,0 +1,214 @@
+namespace N0.N3.N9
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using LanmeRel.Core.Resources;
+
+    /// <summary>
+    /// Dialog window around a control: a header, the control and the buttons of its mode. OK asks
+    /// the control to finish its work (DoActionOk) and closes only when it succeeds; State then
+    /// is Ok, otherwise it stays Storno.
+    /// </summary>
+    public class T138 : Form
+    {
+        // Fields
+        private IContainer components;
+        private T122 formControl;
+        private T172 state = T172.Storno;
+        private Panel pnlHeader;
+        private Label lblHeader;
+        private Panel pnlControl;
+        private Panel pnlButtons;
+        private Button btnOk;
+        private Button btnCancel;
+        private Button btnApply;
+
+        // Constructors
+        public T138(T122 formControl) : this(formControl, T173.OkStorno)
+        {
+        }
+
+        public T138(T122 formControl, T173 mode)
+        {
+            this.InitializeComponent();
+            this.formControl = formControl;
+            this.UseResources();
+
+            // The window is fitted to the control; only a sizable control lets the user resize it.
+            this.ClientSize = new Size(formControl.Width, formControl.Height + this.pnlHeader.Height + this.pnlButtons.Height);
+            formControl.Location = new Point(0, 0);
+            formControl.Dock = DockStyle.Fill;
+            this.pnlControl.Controls.Add(formControl);
+            if (formControl.IsSizable)
+            {
+                this.FormBorderStyle = FormBorderStyle.Sizable;
+                this.MaximizeBox = true;
+            }
+
+            this.btnCancel.Visible = mode != T173.Ok;
+            this.btnApply.Visible = mode == T173.OkStornoApply;
+        }
+
+        // Properties
+        public string HeaderText
+        {
+            get
+            {
+                return this.lblHeader.Text;
+            }
+            set
+            {
+                this.lblHeader.Text = value;
+                this.Text = value;
+            }
+        }
+
+        public T172 State
+        {
+            get
+            {
+                return this.state;
+            }
+        }
+
+        public T122 FormControl
+        {
+            get
+            {
+                return this.formControl;
+            }
+        }
+
+        // Methods
+        private void UseResources()
+        {
+            this.btnOk.Text = CoreTexts.OK;
+            this.btnCancel.Text = CoreTexts.Cancel1;
+            this.btnApply.Text = CoreTexts.Apply;
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            if (this.formControl.DoActionOk())
+            {
+                this.state = T172.Ok;
+                this.Close();
+            }
+        }
+
+        private void btnApply_Click(object sender, EventArgs e)
+        {
+            if (this.formControl.DoActionOk())
+            {
+                this.state = T172.Ok;
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// Escape closes the window like Cancel, unless the control keeps it open.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Escape)
+            {
+                if (this.formControl.CanCloseAfterEscape())
+                {
+                    this.Close();
+                }
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if ((disposing && (this.components != null)))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlHeader = new System.Windows.Forms.Panel();
+            this.lblHeader = new System.Windows.Forms.Label();
+            this.pnlControl = new System.Windows.Forms.Panel();
+            this.pnlButtons = new System.Windows.Forms.Panel();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.btnApply = new System.Windows.Forms.Button();
+            this.pnlHeader.SuspendLayout();
+            this.pnlButtons.SuspendLayout();
+            base.SuspendLayout();
+            this.pnlHeader.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.pnlHeader.Controls.Add(this.lblHeader);
+            this.pnlHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlHeader.Location = new System.Drawing.Point(0, 0);
+            this.pnlHeader.Name = "pnlHeader";
+            this.pnlHeader.Size = new System.Drawing.Size(0x1c8, 0x17);
+            this.pnlHeader.TabIndex = 0;
+            this.lblHeader.AutoSize = true;
+            this.lblHeader.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0xee);
+            this.lblHeader.Location = new System.Drawing.Point(3, 4);
+            this.lblHeader.Name = "lblHeader";
+            this.lblHeader.TabIndex = 0;
+            this.pnlControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlControl.Location = new System.Drawing.Point(0, 0x17);
+            this.pnlControl.Name = "pnlControl";
+            this.pnlControl.TabIndex = 1;
+            this.pnlButtons.Controls.Add(this.btnApply);
+            this.pnlButtons.Controls.Add(this.btnCancel);
+            this.pnlButtons.Controls.Add(this.btnOk);
+            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlButtons.Name = "pnlButtons";
+            this.pnlButtons.Size = new System.Drawing.Size(0x1c8, 0x23);
+            this.pnlButtons.TabIndex = 2;
+            this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnOk.Location = new System.Drawing.Point(0xd8, 6);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(0x4b, 0x17);
+            this.btnOk.TabIndex = 0;
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCancel.Location = new System.Drawing.Point(0x129, 6);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(0x4b, 0x17);
+            this.btnCancel.TabIndex = 1;
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            this.btnApply.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnApply.Location = new System.Drawing.Point(0x17a, 6);
+            this.btnApply.Name = "btnApply";
+            this.btnApply.Size = new System.Drawing.Size(0x4b, 0x17);
+            this.btnApply.TabIndex = 2;
+            this.btnApply.UseVisualStyleBackColor = true;
+            this.btnApply.Click += new System.EventHandler(this.btnApply_Click);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(0x1c8, 0x12c);
+            base.Controls.Add(this.pnlControl);
+            base.Controls.Add(this.pnlButtons);
+            base.Controls.Add(this.pnlHeader);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            base.Name = "FormWindow";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.pnlHeader.ResumeLayout(false);
+            this.pnlHeader.PerformLayout();
+            this.pnlButtons.ResumeLayout(false);
+            base.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,61 @@
+namespace N0.N3.N9
+{
+    using System;
+    using System.Windows.Forms;
+    using T8 = LanmeRel.Core.DateTimeFormat;
+    using T11 = LanmeRel.Core.CoreConstants;
+
+    /// <summary>
+    /// Date and time column shown in the given T8 format and ordered by the dates themselves.
+    /// </summary>
+    public class T165 : T157
+    {
+        // Fields
+        private T8 format;
+
+        // Constructors
+        public T165(string headerText, T8 format) : this(headerText, format, true)
+        {
+        }
+
+        public T165(string headerText, T8 format, bool visible) : base(new DataGridViewTextBoxColumn(), headerText, visible)
+        {
+            DataGridViewCellStyle cellstyle = new DataGridViewCellStyle();
+            this.format = format;
+            cellstyle.Format = T11.DateTimeToString(format);
+            base.DataGridViewColumn.DefaultCellStyle = cellstyle;
+        }
+
+        public T165(string headerText, float width, T8 format) : this(headerText, format)
+        {
+            this.Width = width;
+        }
+
+        public T165(string headerText, float width, SortOrder sortType, int sortIndex, T8 format) : this(headerText, width, format)
+        {
+            this.SortType = sortType;
+            this.SortIndex = sortIndex;
+        }
+
+        // Methods
+        /// <summary>
+        /// Both items must be boxed DateTime values.
+        /// </summary>
+        protected override int DoCompare(object item1, object item2)
+        {
+            return DateTime.Compare((DateTime) item1, (DateTime) item2);
+        }
+
+        /// <summary>
+        /// The exported text has the same format as the cell.
+        /// </summary>
+        protected internal override string GetStringValue(object value)
+        {
+            if (value == null)
+            {
+                return "";
+            }
+            return ((DateTime) value).ToString(T11.DateTimeToString(this.format));
+        }
+    }
+}

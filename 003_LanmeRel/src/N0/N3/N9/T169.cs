@@ -1,0 +1,74 @@
+namespace N0.N3.N9
+{
+    using System;
+    using System.Windows.Forms;
+    using N0.N3.N5;
+    using LanmeRel.Core.Resources;
+
+    /// <summary>
+    /// Message boxes of the four kinds (information, question, error, warning) and the dialogs
+    /// that show a control in a T138 window.
+    /// </summary>
+    public static class T169
+    {
+        // Methods
+        public static DialogResult M334(string text)
+        {
+            return MessageBox.Show(text, CoreTexts.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public static DialogResult M335(string text, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, CoreTexts.Question, buttons, MessageBoxIcon.Question);
+        }
+
+        public static DialogResult M336(string text, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, CoreTexts.Error, buttons, MessageBoxIcon.Error);
+        }
+
+        public static DialogResult M337(string text, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, CoreTexts.Warning, buttons, MessageBoxIcon.Exclamation);
+        }
+
+        /// <summary>
+        /// Shows the control with OK and Cancel; the result is Ok when OK saved it.
+        /// </summary>
+        public static T172 M340(T122 control)
+        {
+            return M344(control, "", T173.OkStorno);
+        }
+
+        /// <summary>
+        /// Shows the control for the given object, headed with the object's kind; only closes.
+        /// </summary>
+        public static void M343(T122 control, T18 persistentObject)
+        {
+            M344(control, CoreTexts.ViewRecord + " - " + T16.M31(persistentObject.GetType(), persistentObject.Application), T173.Ok);
+        }
+
+        public static T172 M344(T122 control, string headerText, T173 mode)
+        {
+            T172 state;
+            T138 form = new T138(control, mode);
+            form.HeaderText = headerText;
+            form.ShowDialog();
+            state = form.State;
+            form.Dispose();
+            return state;
+        }
+
+        /// <summary>
+        /// Shows a grid panel as a dialog for choosing its selected item.
+        /// </summary>
+        public static DialogResult ShowForm<T>(T149<T> control) where T : T18
+        {
+            if (M344(control, "", T173.OkStorno) == T172.Ok)
+            {
+                return DialogResult.OK;
+            }
+            return DialogResult.Cancel;
+        }
+    }
+}
