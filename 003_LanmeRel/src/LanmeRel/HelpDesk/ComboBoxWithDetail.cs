@@ -4,9 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LanmeRel.Core.Resources;
-namespace LanmeRel.HelpDesk
+using ViewDetailButton = LanmeRel.Windows.Forms.SearchFormulaBasisButton;
+namespace N0.N3.N9
 {
-	public class ComboBoxWithDetail : UserControl
+	public class T178 : UserControl
 	{
 		private IContainer components;
 		private ComboBox comboBox1;
@@ -14,7 +15,7 @@ namespace LanmeRel.HelpDesk
 		private ToolTip toolTip1;
 		private Size mySize;
 
-		public ComboBoxWithDetail()
+		public T178()
 		{
 			InitializeComponent();
 
@@ -35,7 +36,7 @@ namespace LanmeRel.HelpDesk
 		private void InitializeComponent()
 		{
 			this.components = new Container();
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(ComboBoxWithDetail));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(T178));
 			this.comboBox1 = new ComboBox();
 			this.viewDetailButton1 = new ViewDetailButton();
 			this.toolTip1 = new ToolTip(this.components);

@@ -1,0 +1,122 @@
+namespace N0.N3.N9.N11
+{
+    using System;
+    using System.Drawing;
+    using N0.N3.N5;
+
+    /// <summary>
+    /// Navigation element that shows a control in the right half of the main window. The control
+    /// is made once, the first time it is asked for, and then kept.
+    /// </summary>
+    public abstract class T153 : T152
+    {
+        // Fields
+        private T153 parent;
+        private Guid uid;
+        private T32 application;
+        private T122 rightControl;
+
+        // Constructors
+        protected T153(T153 parent, Guid uid, T32 application)
+        {
+            this.parent = parent;
+            this.uid = uid;
+            this.application = application;
+        }
+
+        // Properties
+        public T153 Parent
+        {
+            get
+            {
+                return this.parent;
+            }
+        }
+
+        public Guid Uid
+        {
+            get
+            {
+                return this.uid;
+            }
+        }
+
+        public T32 Application
+        {
+            get
+            {
+                return this.application;
+            }
+        }
+
+        public abstract string Title { get; }
+
+        /// <summary>
+        /// Null means the tree's default image.
+        /// </summary>
+        public virtual Icon Icon
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The titles from the top of the tree down to this element; elements without a title,
+        /// such as the root, are left out.
+        /// </summary>
+        public string FullTitle
+        {
+            get
+            {
+                if (this.parent == null || this.parent.FullTitle == "")
+                {
+                    return this.Title;
+                }
+                if (this.Title == "")
+                {
+                    return this.parent.FullTitle;
+                }
+                return this.parent.FullTitle + " - " + this.Title;
+            }
+        }
+
+        /// <summary>
+        /// Whether the element is selected when the tree is built.
+        /// </summary>
+        public virtual bool IsSelected
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Whether the element's node is expanded when the tree is built.
+        /// </summary>
+        public virtual bool ExtractSubElements
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public T122 RightControl
+        {
+            get
+            {
+                if (this.rightControl == null)
+                {
+                    this.rightControl = this.GetRightControl();
+                }
+                return this.rightControl;
+            }
+        }
+
+        // Methods
+        protected abstract T122 GetRightControl();
+    }
+}
