@@ -5,13 +5,28 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
+using Application = N0.N3.N5.T32;
+using ControlWithSettings = N0.N3.N9.T122;
+using DataGridControlWithSettings = N0.N3.N9.T148;
+using NavigationElement = N0.N3.N9.N11.T152;
+using DataNavigationElement = N0.N3.N9.N11.T153;
+using ToolStripItemConverter = N0.N3.N9.T140;
+using ToolStripControlButton = N0.N3.N9.T141;
+using ToolStripControlItem = N0.N3.N9.T142;
+using ToolStripMenuStripItem = N0.N3.N9.T143;
+using MainWindowSetting = LanmeRel.HelpDesk.Business.UserWindowSetting;
+using RenreZaState = N0.N3.N6.T65;
+using ApplicationPaths = LanmeRel.Core.CoreConstants;
+using FormMDIChild = LanmeRel.HelpDesk.Forms.ChangePasswordControl;
+using FormManager = N0.N3.N9.T138;
+using FormManagerFlowState = N0.N3.N9.T172;
 
-namespace RenreZa
+namespace N0.N3.N9
 {
     /// <summary>
     /// Formulář, který reprezentuje základní hlavní okno.
     /// </summary>
-    public partial class MainFormBase : Form
+    public partial class T139 : Form
     {
         /// <summary>
         /// The grid or panel shown in the right half; null until the first node is selected.
@@ -26,7 +41,7 @@ namespace RenreZa
         /// <summary>
         /// Leaves application null; used only where nothing reads it.
         /// </summary>
-        private MainFormBase()
+        private T139()
         {
             InitializeComponent();
 
@@ -35,11 +50,11 @@ namespace RenreZa
         /// Konstruktor inicializuje třídu <see cref="MainFormBase"/>.
         /// </summary>
         /// <param name="application">Aplikace</param>
-        protected MainFormBase(Application application)
+        protected T139(Application application)
         {
             InitializeComponent();
             // Overrides the designer's default help file path.
-            hlpProvider.HelpNamespace = ApplicationPaths.ApplicationHelpPath();
+            hlpProvider.HelpNamespace = ApplicationPaths.GetLanmeRelHelpFileName();
 
             #region Přidání tlačítka na hlavní lištu aplikace
 
@@ -253,8 +268,8 @@ namespace RenreZa
                         // Each context menu item is converted twice, once for the toolbar and once
                         // for the Action menu. The foreach cast requires the context menu to hold
                         // only ToolStripMenuItem entries.
-                        tlbMain.Items.Add(ToolStripItemConverter.ToolStripItemToControlToolStripControlButton(item));
-                        mniAction.DropDownItems.Add(ToolStripItemConverter.ToolStripMenuItemToToolStripMenuStripItem(item));
+                        tlbMain.Items.Add(ToolStripItemConverter.M283(item));
+                        mniAction.DropDownItems.Add(ToolStripItemConverter.M284(item));
                     }
 
                     ((DataGridControlWithSettings)rightControl).OnBeginCreateRows += this.rightControl_OnBeginCreateRows;
@@ -317,7 +332,7 @@ namespace RenreZa
             {
                 // Pročistím dočasnou složku aplikace
 
-                string[] files = System.IO.Directory.GetFiles(ApplicationPaths.LocalTempDataDirectory(application.ProductName));
+                string[] files = System.IO.Directory.GetFiles(ApplicationPaths.CreateTemporaryFileDirectory(application.ProductName));
                 foreach (string file in files)
                 {
                     // Each file has its own try, so one file that cannot be deleted does not stop
@@ -444,7 +459,7 @@ namespace RenreZa
         #region Parametry main okna
         private void LoadMainWindowSettings()
         {
-            mainWindowSetting = Application.MainWindowSettings.GetMainWindowSetting();
+            mainWindowSetting = Application.MainWindowSettings.FindMyFirst();
             // With no stored setting, the designer's current layout becomes the baseline, so the
             // save on close can tell whether anything changed.
             if (mainWindowSetting == null)
@@ -518,7 +533,7 @@ namespace RenreZa
 
             // A setting that was never stored is saved only if something differs from the
             // baseline; a stored one is saved on every close.
-            if (mainWindowSetting.State == RenreZaState.New)
+            if (mainWindowSetting.State == RenreZaState.NewRow)
             {
                 if (needDbUpdate)
                 {
@@ -545,9 +560,9 @@ namespace RenreZa
             formManager.ShowDialog();
             // The success message appears only when the dialog ended in the Save state; the dialog
             // is disposed either way.
-            if (formManager.State == FormManagerFlowState.Save)
+            if (formManager.State == FormManagerFlowState.Ok)
             {
-                RenreZa.Info.InfoMessageBox(CoreTexts.PasswordSuccessfullyChanged);
+                T169.M334(CoreTexts.PasswordSuccessfullyChanged);
             }
             formManager.Dispose();
         }
@@ -807,6 +822,7 @@ namespace RenreZa
             this.mniRefresh.ShortcutKeys = System.Windows.Forms.Keys.F5;
             this.mniRefresh.Size = new System.Drawing.Size(163, 22);
             this.mniRefresh.Text = "Aktualizovat";
+            this.mniRefresh.Click += new System.EventHandler(this.mniRefresh_Click);
             // 
             // toolStripMenuItem1
             // 

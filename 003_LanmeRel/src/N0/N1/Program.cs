@@ -29,6 +29,7 @@ namespace N0.N1
     {
       Application.EnableVisualStyles();
       Application.SetCompatibleTextRenderingDefault(false);
+      Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 
       string culture = ConfigurationManager.AppSettings["Culture"];
       // The Culture setting is required, because a null name makes CultureInfo throw. Only the UI

@@ -14,6 +14,7 @@ using Cor = LanmeRel.Core.Resources;
 
 using N0.N3.N9;
 using N0.N3.N9.N11;
+using T422 = N0.N1.N14.N15.RootElement;
 namespace N0.N1
 {
   public partial class T0 : T139
