@@ -1,4 +1,4 @@
-using LanmeRel.Common.Business.Controls;
+using MaskedDateTimePicker = N0.N3.N9.T131;
 using System.Windows.Forms;
 
 

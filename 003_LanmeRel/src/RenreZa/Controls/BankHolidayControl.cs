@@ -1,5 +1,6 @@
 using LanmeRel.HelpDesk.Business;
-using LanmeRel.Common.Business.Controls;
+using IBankHoliday = N0.N1.N12.T253;
+using N0.N3.N9;
 using LanmeRel.Core.Resources;
 using System;
 using System.ComponentModel;
@@ -7,7 +8,7 @@ using System.Windows.Forms;
 
 namespace RenreZa.Controls
 {
-    public partial class BankHolidayControl : FormInputControl<IBankHoliday>
+    public partial class BankHolidayControl : T128<IBankHoliday>
     {
 
         #region Constructor
@@ -75,7 +76,7 @@ namespace RenreZa.Controls
             if (item == null ||
                 item == this.txtDate)
             {
-                this.errProvider.SetError(this.txtDate, this.PersistentObject.ValidateDate(this.txtDate.Value).Text);
+                this.errProvider.SetError(this.txtDate, this.PersistentObject.CreateRuleDate(this.txtDate.Value).Text);
             }
         }
 

@@ -1,5 +1,6 @@
 using LanmeRel.HelpDesk.Business;
-using LanmeRel.Common.Business.Controls;
+using IFailure = N0.N1.N12.T251;
+using N0.N3.N9;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using System;
@@ -8,7 +9,7 @@ using System.Windows.Forms;
 
 namespace RenreZa.Controls
 {
-    public partial class FailureControl : FormInputControl<IFailure>
+    public partial class FailureControl : T128<IFailure>
     {
         #region Constructor
 

@@ -1,5 +1,4 @@
 using LanmeRel.HelpDesk.Business;
-using LanmeRel.Common.Business;
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -1,5 +1,6 @@
 using LanmeRel.HelpDesk.Business;
-using LanmeRel.Common.Business.Controls;
+using IRequestType = N0.N1.N12.T267;
+using N0.N3.N9;
 using LanmeRel.Core.Resources;
 using System;
 using System.ComponentModel;
@@ -8,7 +9,7 @@ using LanmeRel.HelpDesk.Resources;
 
 namespace RenreZa.Controls
 {
-    public partial class RequestTypeControl : FormInputControl<IRequestType>
+    public partial class RequestTypeControl : T128<IRequestType>
     {
         #region Constructor
 

@@ -1,5 +1,5 @@
 using LanmeRel.HelpDesk.Business;
-using LanmeRel.Common.Business;
+using IEquipmentList = N0.N1.N12.T262;
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -1,14 +1,17 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LanmeRel.Common.Business.Controls;
+using ITechnology = N0.N1.N12.T193;
+using IEquipmentList = N0.N1.N12.T262;
+using EquipmentsControl = LanmeRel.Windows.HelpDesk.Equipments;
+using N0.N3.N9;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;
 
 namespace RenreZa.Controls
 {
-    public partial class TechnologyControl : FormInputControl<ITechnology>
+    public partial class TechnologyControl : T128<ITechnology>
     {
         #region Constructor
 
@@ -27,7 +30,7 @@ namespace RenreZa.Controls
             this.txtName.MaxLength = 96;
 
 			// vytvori se kopie seznamu zarizeni
-            this.equipmentsClone = (IEquipmentList)technology.Equipments.CreateObjectClone();
+            this.equipmentsClone = (IEquipmentList)technology.Equipments.Clone();
 
             // 
             // Zarizeni
@@ -88,7 +91,7 @@ namespace RenreZa.Controls
             this.PersistentObject.Name = this.txtName.Text;
 				
 			// zkopirujeme zpet obsah listu z kloniku
-            this.PersistentObject.Equipments.CopyFrom(this.equipmentsClone);
+            this.PersistentObject.Equipments.Append(this.equipmentsClone);
         }
 
         #endregion

@@ -1,21 +1,24 @@
 using System;
+using N0.N1.N12;
+using N0.N3.N9;
+using RenreZa.Controls;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.Windows.HelpDesk
+namespace N0.N1.N14.N16
 {
 	/// <summary>
 	/// Summary description for BankHolidays.
 	/// </summary>
-	public class BankHolidays : LanmeRel.XXXCore.XXXWindows.GridList<BusinessObjects.BankHolidays, BusinessObjects.BankHoliday>
+	public class T365 : T124<T254, T253>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public BankHolidays(bool displayOnly, BusinessObjects.BankHolidays bankHolidays, Guid uid) : base(uid, displayOnly, bankHolidays)
+		public T365(bool displayOnly, T254 bankHolidays, Guid uid) : base(uid, displayOnly, bankHolidays)
 		{
             components = new System.ComponentModel.Container();
 		}
@@ -35,27 +38,27 @@ namespace LanmeRel.Windows.HelpDesk
 		{
             // The date column uses the shared DayMonthYearFormat setting, so changing that setting
             // changes how every holiday date appears here.
-            this.Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListDateColumnStyle(CoreTexts.Date, 350, LanmeRel.XXXCore.Settings.DayMonthYearFormat));
+            this.Columns.M325(new T165(CoreTexts.Date, 350, LanmeRel.Core.DateTimeFormat.DayMonthYearFormat));
         }
         
-        protected override object[] GetValues(BusinessObjects.BankHoliday persistentObject)
+        protected override object[] GetValues(T253 persistentObject)
 		{
             // Returns the Date value itself rather than a string, so the date column applies the
             // formatting.
             return new object[] {persistentObject.Date};
 		}
         
-        protected override LanmeRel.XXXCore.XXXWindows.Form GetNewForm(BusinessObjects.BankHoliday persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(T253 persistentObject, bool displayOnly)
 		{
-            return new LanmeRel.XXXCore.XXXWindows.Form(new LanmeRel.Windows.HelpDesk.BankHoliday(persistentObject, displayOnly));
+            return new T138(new BankHolidayControl(persistentObject, displayOnly));
         }
 
         /// <summary>
         /// New bank holidays are created tied to BusinessObjects.Application.
         /// </summary>
-        protected override BusinessObjects.BankHoliday GetNewBusinessObject()
+        protected override T253 GetNewBusinessObject()
 		{
-            return new BusinessObjects.BankHoliday(BusinessObjects.Application);
+            return new T253(BusinessObjects.Application);
         }	
 	}
 }

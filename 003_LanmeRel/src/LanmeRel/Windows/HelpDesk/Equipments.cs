@@ -1,4 +1,7 @@
 using System;
+using N0.N1.N12;
+using N0.N3.N9;
+using N0.N1.N14.N16;
 using LanmeRel.Core.Resources;
 
 namespace LanmeRel.Windows.HelpDesk
@@ -6,13 +9,13 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Equipments.
 	/// </summary>
-	public class Equipments : LanmeRel.XXXCore.XXXWindows.GridList<BusinessObjects.Equipments, BusinessObjects.Equipment>
+	public class Equipments : T124<T262, T261>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public Equipments(bool displayOnly, BusinessObjects.Equipments equipments, Guid uid) : base(uid, displayOnly, equipments)
+		public Equipments(bool displayOnly, T262 equipments, Guid uid) : base(uid, displayOnly, equipments)
 		{
             components = new System.ComponentModel.Container();
             // IsComposite is set here as in Failures, whose new records are created with
@@ -36,24 +39,24 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            this.Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListColumnStyle(CoreTexts.Name, 350));
+            this.Columns.M325(new T158(CoreTexts.Name, 350));
         }
         
-        protected override object[] GetValues(BusinessObjects.Equipment persistentObject)
+        protected override object[] GetValues(T261 persistentObject)
 		{
             return new object[] {persistentObject.Name};
         }
         
-        protected override LanmeRel.XXXCore.XXXWindows.Form GetNewForm(BusinessObjects.Equipment persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(T261 persistentObject, bool displayOnly)
 		{
-            return new LanmeRel.XXXCore.XXXWindows.Form(new LanmeRel.Windows.HelpDesk.Equipment(persistentObject, displayOnly));
+            return new T138(new T376(persistentObject, displayOnly));
         }
 
-        protected override BusinessObjects.Equipment GetNewBusinessObject()
+        protected override T261 GetNewBusinessObject()
 		{
             // New equipment is created tied to BusinessObjects.Technology rather than to the
             // application.
-            return new BusinessObjects.Equipment(BusinessObjects.Technology);
+            return new T261(BusinessObjects.Technology);
         }
 	}
 }

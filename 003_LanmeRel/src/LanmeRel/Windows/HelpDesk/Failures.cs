@@ -1,4 +1,7 @@
 using System;
+using N0.N1.N12;
+using N0.N3.N9;
+using RenreZa.Controls;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -9,13 +12,13 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Failures.
 	/// </summary>
-	public class Failures : LanmeRel.XXXCore.XXXWindows.GridList<BusinessObjects.Failures, BusinessObjects.Failure>
+	public class Failures : T124<T252, T251>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public Failures(bool displayOnly, BusinessObjects.Failures failures, Guid uid) : base(uid, displayOnly, failures)
+		public Failures(bool displayOnly, T252 failures, Guid uid) : base(uid, displayOnly, failures)
 		{
             components = new System.ComponentModel.Container();
             // Only this list and Equipments set IsComposite among these grids.
@@ -36,26 +39,26 @@ namespace LanmeRel.Windows.HelpDesk
         protected override void DoCreateColumns()
 		{
             // One Name column. GetValues returns a single value to match.
-            this.Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListColumnStyle(CoreTexts.Name,          350));
+            this.Columns.M325(new T158(CoreTexts.Name,          350));
         }
         
-        protected override object[] GetValues(BusinessObjects.Failure persistentObject)
+        protected override object[] GetValues(T251 persistentObject)
 		{
             return new object[] {persistentObject.Name};
 		}
         
-        protected override LanmeRel.XXXCore.XXXWindows.Form GetNewForm(BusinessObjects.Failure persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(T251 persistentObject, bool displayOnly)
 		{
-            return new LanmeRel.XXXCore.XXXWindows.Form(new LanmeRel.Windows.HelpDesk.Failure(persistentObject, displayOnly));
+            return new T138(new FailureControl(persistentObject, displayOnly));
         }
 
         /// <summary>
         /// New failures are created tied to BusinessObjects.Equipment, not to the application as
         /// the administration lists do.
         /// </summary>
-        protected override BusinessObjects.Failure GetNewBusinessObject()
+        protected override T251 GetNewBusinessObject()
 		{
-            return new BusinessObjects.Failure(BusinessObjects.Equipment);
+            return new T251(BusinessObjects.Equipment);
         }
     }
 }

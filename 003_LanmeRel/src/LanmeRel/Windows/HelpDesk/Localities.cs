@@ -1,19 +1,21 @@
 using System;
+using N0.N1.N12;
+using N0.N3.N9;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.Windows.HelpDesk
+namespace N0.N1.N14.N16
 {
 	/// <summary>
 	/// Summary description for Localities.
 	/// </summary>
-	public class Localities : LanmeRel.XXXCore.XXXWindows.GridList<BusinessObjects.Localities, BusinessObjects.Locality>
+	public class T342 : T124<T232, T231>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public Localities(bool displayOnly, BusinessObjects.Localities localities, Guid uid) : base(uid, displayOnly, localities)
+		public T342(bool displayOnly, T232 localities, Guid uid) : base(uid, displayOnly, localities)
 		{
             components = new System.ComponentModel.Container();
 		}
@@ -35,14 +37,14 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            this.Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListColumnStyle(CoreTexts.Code, 80));
-            this.Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListColumnStyle(Texts.Contact, 80));
+            this.Columns.M325(new T158(CoreTexts.Code, 80));
+            this.Columns.M325(new T158(Texts.Contact, 80));
         }
         
         /// <summary>
         /// One entry per column, in column order: Code, then Contact.
         /// </summary>
-        protected override object[] GetValues(BusinessObjects.Locality persistentObject)
+        protected override object[] GetValues(T231 persistentObject)
 		{
             return new object[] {persistentObject.Code,
                 persistentObject.Contact};
@@ -51,17 +53,17 @@ namespace LanmeRel.Windows.HelpDesk
         /// <summary>
         /// The displayOnly argument is passed straight to the Locality form.
         /// </summary>
-        protected override LanmeRel.XXXCore.XXXWindows.Form GetNewForm(BusinessObjects.Locality persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(T231 persistentObject, bool displayOnly)
 		{
-            return new LanmeRel.XXXCore.XXXWindows.Form(new LanmeRel.Windows.HelpDesk.Locality(persistentObject, displayOnly));
+            return new T138(new LocalityControl(persistentObject, displayOnly));
         }
 
         /// <summary>
         /// New localities are created tied to BusinessObjects.Application.
         /// </summary>
-        protected override BusinessObjects.Locality GetNewBusinessObject()
+        protected override T231 GetNewBusinessObject()
 		{
-            return new BusinessObjects.Locality(BusinessObjects.Application);
+            return new T231(BusinessObjects.Application);
         }
      	
 	}

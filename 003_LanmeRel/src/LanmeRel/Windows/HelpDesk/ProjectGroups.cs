@@ -1,4 +1,6 @@
 using System;
+using N0.N1.N12;
+using N0.N3.N9;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -6,12 +8,12 @@ using LanmeRel.Core.Resources;
 
 using LanmeRel.HelpDesk.Resources;
 
-namespace LanmeRel.Windows.HelpDesk
+namespace N0.N1.N14.N16
 {
 	/// <summary>
 	/// Summary description for ProjectGroups.
 	/// </summary>
-	public class ProjectGroups : LanmeRel.XXXCore.XXXWindows.GridList<BusinessObjects.ProjectGroups, BusinessObjects.ProjectGroup>
+	public class T341 : T124<T222, T221>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -21,7 +23,7 @@ namespace LanmeRel.Windows.HelpDesk
 		/// The base list receives uid, displayOnly and the collection; this class only supplies
 		/// columns, row values and the record form.
 		/// </summary>
-		public ProjectGroups(bool displayOnly, BusinessObjects.ProjectGroups projectGroups, Guid uid) : base(uid, displayOnly, projectGroups)
+		public T341(bool displayOnly, T222 projectGroups, Guid uid) : base(uid, displayOnly, projectGroups)
 		{
             components = new System.ComponentModel.Container();
 		}
@@ -44,11 +46,11 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListColumnStyle(CoreTexts.Code,             350));
-            Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListColumnStyle(CoreTexts.Name,               350));
+            Columns.M325(new T158(CoreTexts.Code,             350));
+            Columns.M325(new T158(CoreTexts.Name,               350));
         }
         
-        protected override object[] GetValues(BusinessObjects.ProjectGroup persistentObject)
+        protected override object[] GetValues(T221 persistentObject)
 		{
             return new object[] {persistentObject.Code,
                 persistentObject.Name};
@@ -58,17 +60,17 @@ namespace LanmeRel.Windows.HelpDesk
         /// The record form gets the displayOnly flag passed in here, so a display-only request
         /// opens a read-only form.
         /// </summary>
-        protected override LanmeRel.XXXCore.XXXWindows.Form GetNewForm(BusinessObjects.ProjectGroup persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(T221 persistentObject, bool displayOnly)
 		{
-            return new LanmeRel.XXXCore.XXXWindows.Form(new LanmeRel.Windows.HelpDesk.ProjectGroup(persistentObject, displayOnly));
+            return new T138(new LanmeRel.Windows.HelpDesk.ProjectGroup(persistentObject, displayOnly));
         }
 
         /// <summary>
         /// New project groups are created tied to BusinessObjects.Application.
         /// </summary>
-        protected override BusinessObjects.ProjectGroup GetNewBusinessObject()
+        protected override T221 GetNewBusinessObject()
 		{
-            return new BusinessObjects.ProjectGroup(BusinessObjects.Application);
+            return new T221(BusinessObjects.Application);
         }	
 	}
 }

@@ -1,4 +1,7 @@
 using System;
+using N0.N1.N12;
+using N0.N3.N9;
+using RenreZa.Controls;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -10,13 +13,13 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for RequestTypes.
 	/// </summary>
-	public class RequestTypes : LanmeRel.XXXCore.XXXWindows.GridList<BusinessObjects.RequestTypes, BusinessObjects.RequestType>
+	public class RequestTypes : T124<T268, T267>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public RequestTypes(bool displayOnly, BusinessObjects.RequestTypes requestTypes, Guid uid) : base(uid, displayOnly, requestTypes)
+		public RequestTypes(bool displayOnly, T268 requestTypes, Guid uid) : base(uid, displayOnly, requestTypes)
 		{
             components = new System.ComponentModel.Container();
 		}
@@ -38,16 +41,16 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            this.Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListColumnStyle(CoreTexts.Name,              350));
-            this.Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListCheckBoxColumnStyle(Texts.DeliveredMessage,120));
-            this.Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListCheckBoxColumnStyle(CoreTexts.IsSystem,    90));
+            this.Columns.M325(new T158(CoreTexts.Name,              350));
+            this.Columns.M325(new T167(Texts.DeliveredMessage,120));
+            this.Columns.M325(new T167(CoreTexts.IsSystem,    90));
         }
         
         /// <summary>
         /// The second and third entries feed the check box columns: IsDeliveredMessage, then
         /// IsSystem. Swapping them would show each flag under the other heading.
         /// </summary>
-        protected override object[] GetValues(BusinessObjects.RequestType persistentObject)
+        protected override object[] GetValues(T267 persistentObject)
 		{
             return new object[] {persistentObject.Name,
                 persistentObject.IsDeliveredMessage,
@@ -57,17 +60,17 @@ namespace LanmeRel.Windows.HelpDesk
         /// <summary>
         /// The displayOnly argument is passed straight to the RequestType form.
         /// </summary>
-        protected override LanmeRel.XXXCore.XXXWindows.Form GetNewForm(BusinessObjects.RequestType persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(T267 persistentObject, bool displayOnly)
 		{
-            return new LanmeRel.XXXCore.XXXWindows.Form(new LanmeRel.Windows.HelpDesk.RequestType(persistentObject, displayOnly));
+            return new T138(new RequestTypeControl(persistentObject, displayOnly));
         }
 
         /// <summary>
         /// New request types are created tied to BusinessObjects.Application.
         /// </summary>
-        protected override BusinessObjects.RequestType GetNewBusinessObject()
+        protected override T267 GetNewBusinessObject()
 		{
-            return new BusinessObjects.RequestType(BusinessObjects.Application);
+            return new T267(BusinessObjects.Application);
         }
 	}
 }

@@ -1,4 +1,7 @@
 using System;
+using N0.N1.N12;
+using N0.N3.N9;
+using RenreZa.Controls;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -10,13 +13,13 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Technologies.
 	/// </summary>
-	public class Technologies : LanmeRel.XXXCore.XXXWindows.GridList<BusinessObjects.Technologies, BusinessObjects.Technology>
+	public class Technologies : T124<T194, T193>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public Technologies(bool displayOnly, BusinessObjects.Technologies technologies, Guid uid) : base(uid, displayOnly, technologies)
+		public Technologies(bool displayOnly, T194 technologies, Guid uid) : base(uid, displayOnly, technologies)
 		{
             components = new System.ComponentModel.Container();
 		}
@@ -37,10 +40,10 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            Columns.Add(new LanmeRel.XXXCore.XXXWindows.GridListColumnStyle(CoreTexts.Name, 350));
+            Columns.M325(new T158(CoreTexts.Name, 350));
         }
         
-        protected override object[] GetValues(BusinessObjects.Technology persistentObject)
+        protected override object[] GetValues(T193 persistentObject)
 		{
             return new object[] {persistentObject.Name};
 		}
@@ -48,18 +51,18 @@ namespace LanmeRel.Windows.HelpDesk
         /// <summary>
         /// The form is built read-only when displayOnly is true.
         /// </summary>
-        protected override LanmeRel.XXXCore.XXXWindows.Form GetNewForm(BusinessObjects.Technology persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(T193 persistentObject, bool displayOnly)
 		{
-            return new LanmeRel.XXXCore.XXXWindows.Form(new LanmeRel.Windows.HelpDesk.Technology(persistentObject, displayOnly));
+            return new T138(new TechnologyControl(persistentObject, displayOnly));
         }
 
         /// <summary>
         /// New technologies are tied to BusinessObjects.Application. Equipment records in turn take
-        /// BusinessObjects.Technology as their owner.
+        /// T193 as their owner.
         /// </summary>
-        protected override BusinessObjects.Technology GetNewBusinessObject()
+        protected override T193 GetNewBusinessObject()
 		{
-            return new BusinessObjects.Technology(BusinessObjects.Application);
+            return new T193(BusinessObjects.Application);
         }	
 	}
 }

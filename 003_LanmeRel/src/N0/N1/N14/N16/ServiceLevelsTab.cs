@@ -12,11 +12,11 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Tab listing service levels by name, priority and type.
     /// </summary>
-    public class ServiceLevelsTab : T124<T242, T241>
+    public class T428 : T124<T242, T241>
     {
         private System.ComponentModel.IContainer components;
 
-        public ServiceLevelsTab(bool displayOnly, T242 serviceLevels, Guid uid) : base(uid, displayOnly, serviceLevels) 
+        public T428(bool displayOnly, T242 serviceLevels, Guid uid) : base(uid, displayOnly, serviceLevels) 
         {
 			InitializeComponent();
 		}
