@@ -2,17 +2,21 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LanmeRel.Terminals;
-using Helpdesk.DataTierBO;
+using MaskedTextBoxTime = LanmeRel.Windows.Forms.Int16TextBox;
+using MaskedLabelHourMinutes = LanmeRel.Windows.Forms.TimeTextBox;
+using ServiceLevel = N0.N1.N12.T241;
+using ServiceLevelType = N0.N1.N12.T244;
+using HelpdeskApplication = N0.N1.N12.T237;
+using N0.N3.N9;
 
-namespace RenreZa
+namespace N0.N1.N14.N16
 {
 	/// <summary>
 	/// Editor for one ServiceLevel: name, type, and for each weekday three limits (Limit 1 to 3)
 	/// and two timeouts (Time 1 and 2). Only the name and the type are checked and given error
 	/// marks.
 	/// </summary>
-	public class ServiceLevelControl : LanmeRelControl<ServiceLevel>
+	public class T340 : T128<ServiceLevel>
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label lblName;
@@ -25,59 +29,59 @@ namespace RenreZa
 		/// weekday, from 1 for Monday to 7 for Sunday. D is not the DayOfWeek value, where Sunday
 		/// is 0, so each field is matched to its day by hand in the fill methods.
 		/// </summary>
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit11;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime11;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit21;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime21;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit31;
+		private MaskedTextBoxTime txtLimit11;
+		private MaskedLabelHourMinutes txtTime11;
+		private MaskedTextBoxTime txtLimit21;
+		private MaskedLabelHourMinutes txtTime21;
+		private MaskedTextBoxTime txtLimit31;
 		private System.Windows.Forms.Label lblTuesday;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit12;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime12;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit22;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit32;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime22;
+		private MaskedTextBoxTime txtLimit12;
+		private MaskedLabelHourMinutes txtTime12;
+		private MaskedTextBoxTime txtLimit22;
+		private MaskedTextBoxTime txtLimit32;
+		private MaskedLabelHourMinutes txtTime22;
 		private System.Windows.Forms.Label lblWednesday;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit13;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime13;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit23;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit33;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime23;
+		private MaskedTextBoxTime txtLimit13;
+		private MaskedLabelHourMinutes txtTime13;
+		private MaskedTextBoxTime txtLimit23;
+		private MaskedTextBoxTime txtLimit33;
+		private MaskedLabelHourMinutes txtTime23;
 		private System.Windows.Forms.Label lblThursday;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit14;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime14;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit24;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit34;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime24;
+		private MaskedTextBoxTime txtLimit14;
+		private MaskedLabelHourMinutes txtTime14;
+		private MaskedTextBoxTime txtLimit24;
+		private MaskedTextBoxTime txtLimit34;
+		private MaskedLabelHourMinutes txtTime24;
 		private System.Windows.Forms.Label lblFriday;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit15;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime15;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit25;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit35;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime25;
+		private MaskedTextBoxTime txtLimit15;
+		private MaskedLabelHourMinutes txtTime15;
+		private MaskedTextBoxTime txtLimit25;
+		private MaskedTextBoxTime txtLimit35;
+		private MaskedLabelHourMinutes txtTime25;
 		private System.Windows.Forms.Label lblSaturday;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit16;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime16;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit26;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit36;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime26;
+		private MaskedTextBoxTime txtLimit16;
+		private MaskedLabelHourMinutes txtTime16;
+		private MaskedTextBoxTime txtLimit26;
+		private MaskedTextBoxTime txtLimit36;
+		private MaskedLabelHourMinutes txtTime26;
 		private System.Windows.Forms.Label lblSunday;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit17;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime17;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit27;
-		private LanmeRel.Terminals.MaskedTextBoxTime txtLimit37;
-		private LanmeRel.Terminals.MaskedLabelHourMinutes txtTime27;
+		private MaskedTextBoxTime txtLimit17;
+		private MaskedLabelHourMinutes txtTime17;
+		private MaskedTextBoxTime txtLimit27;
+		private MaskedTextBoxTime txtLimit37;
+		private MaskedLabelHourMinutes txtTime27;
 		private System.Windows.Forms.Label lblLimit1;
 		private System.Windows.Forms.Label lblTime1;
 		private System.Windows.Forms.Label lblLimit2;
 		private System.Windows.Forms.Label lblTime2;
 		private System.Windows.Forms.Label lblLimit3;
-		private ComboBoxHelper<ServiceLevelType> comboBoxLevelType;
+		private T174<ServiceLevelType> comboBoxLevelType;
 
 		/// <summary>
 		/// displayOnly goes both to the base and to the combo helper, so the two agree on whether
 		/// editing is allowed.
 		/// </summary>
-		public ServiceLevelControl(ServiceLevel serviceLevel, bool displayOnly) : base(serviceLevel, new Guid("5be49d47-0ce9-4e6a-87c1-ac542385ca15"), displayOnly)
+		public T340(ServiceLevel serviceLevel, bool displayOnly) : base(serviceLevel, new Guid("5be49d47-0ce9-4e6a-87c1-ac542385ca15"), displayOnly)
 		{
 			InitializeComponent();
 
@@ -87,11 +91,11 @@ namespace RenreZa
 			// 32-character limit on the name.
 			txtName.MaxLength = 32;
 
-			this.comboBoxLevelType = new ComboBoxHelper<ServiceLevelType>(cboLevelType, displayOnly);
+			this.comboBoxLevelType = new T174<ServiceLevelType>(cboLevelType, displayOnly);
 			// Type choices are loaded only when editing. In display-only mode the combo shows just
 			// the item set in FillControlFromObject.
 			if(!DisplayOnly)
-				this.comboBoxLevelType.Fill(((HelpdeskApplication)base.PersistentObject.Application).ServiceLevelTypeObjects);
+				this.comboBoxLevelType.FillData(((HelpdeskApplication)base.PersistentObject.Application).ServiceLevelTypeObjects);
 		}
 
 		/// <summary>
@@ -121,47 +125,47 @@ namespace RenreZa
 			this.lblTyp = new System.Windows.Forms.Label();
 			this.cboLevelType = new System.Windows.Forms.ComboBox();
 			this.lblMonday = new System.Windows.Forms.Label();
-			this.txtLimit11 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime11 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
-			this.txtLimit21 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime21 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
-			this.txtLimit31 = new LanmeRel.Terminals.MaskedTextBoxTime();
+			this.txtLimit11 = new MaskedTextBoxTime();
+			this.txtTime11 = new MaskedLabelHourMinutes();
+			this.txtLimit21 = new MaskedTextBoxTime();
+			this.txtTime21 = new MaskedLabelHourMinutes();
+			this.txtLimit31 = new MaskedTextBoxTime();
 			this.lblTuesday = new System.Windows.Forms.Label();
-			this.txtLimit12 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime12 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
-			this.txtLimit22 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtLimit32 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime22 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
+			this.txtLimit12 = new MaskedTextBoxTime();
+			this.txtTime12 = new MaskedLabelHourMinutes();
+			this.txtLimit22 = new MaskedTextBoxTime();
+			this.txtLimit32 = new MaskedTextBoxTime();
+			this.txtTime22 = new MaskedLabelHourMinutes();
 			this.lblWednesday = new System.Windows.Forms.Label();
-			this.txtLimit13 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime13 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
-			this.txtLimit23 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtLimit33 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime23 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
+			this.txtLimit13 = new MaskedTextBoxTime();
+			this.txtTime13 = new MaskedLabelHourMinutes();
+			this.txtLimit23 = new MaskedTextBoxTime();
+			this.txtLimit33 = new MaskedTextBoxTime();
+			this.txtTime23 = new MaskedLabelHourMinutes();
 			this.lblThursday = new System.Windows.Forms.Label();
-			this.txtLimit14 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime14 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
-			this.txtLimit24 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtLimit34 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime24 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
+			this.txtLimit14 = new MaskedTextBoxTime();
+			this.txtTime14 = new MaskedLabelHourMinutes();
+			this.txtLimit24 = new MaskedTextBoxTime();
+			this.txtLimit34 = new MaskedTextBoxTime();
+			this.txtTime24 = new MaskedLabelHourMinutes();
 			this.lblFriday = new System.Windows.Forms.Label();
-			this.txtLimit15 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime15 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
-			this.txtLimit25 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtLimit35 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime25 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
+			this.txtLimit15 = new MaskedTextBoxTime();
+			this.txtTime15 = new MaskedLabelHourMinutes();
+			this.txtLimit25 = new MaskedTextBoxTime();
+			this.txtLimit35 = new MaskedTextBoxTime();
+			this.txtTime25 = new MaskedLabelHourMinutes();
 			this.lblSaturday = new System.Windows.Forms.Label();
-			this.txtLimit16 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime16 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
-			this.txtLimit26 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtLimit36 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime26 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
+			this.txtLimit16 = new MaskedTextBoxTime();
+			this.txtTime16 = new MaskedLabelHourMinutes();
+			this.txtLimit26 = new MaskedTextBoxTime();
+			this.txtLimit36 = new MaskedTextBoxTime();
+			this.txtTime26 = new MaskedLabelHourMinutes();
 			this.lblSunday = new System.Windows.Forms.Label();
-			this.txtLimit17 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime17 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
-			this.txtLimit27 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtLimit37 = new LanmeRel.Terminals.MaskedTextBoxTime();
-			this.txtTime27 = new LanmeRel.Terminals.MaskedLabelHourMinutes();
+			this.txtLimit17 = new MaskedTextBoxTime();
+			this.txtTime17 = new MaskedLabelHourMinutes();
+			this.txtLimit27 = new MaskedTextBoxTime();
+			this.txtLimit37 = new MaskedTextBoxTime();
+			this.txtTime27 = new MaskedLabelHourMinutes();
 			this.lblLimit1 = new System.Windows.Forms.Label();
 			this.lblTime1 = new System.Windows.Forms.Label();
 			this.lblLimit2 = new System.Windows.Forms.Label();
@@ -712,46 +716,46 @@ namespace RenreZa
 
 			this.comboBoxLevelType.SelectedItem = base.PersistentObject.LevelTypeObject;
 
-			this.txtLimit11.Value = base.PersistentObject.GetLimit1MTime(DayOfWeek.Monday);
-			this.txtLimit12.Value = base.PersistentObject.GetLimit1MTime(DayOfWeek.Tuesday);
-			this.txtLimit13.Value = base.PersistentObject.GetLimit1MTime(DayOfWeek.Wednesday);
-			this.txtLimit14.Value = base.PersistentObject.GetLimit1MTime(DayOfWeek.Thursday);
-			this.txtLimit15.Value = base.PersistentObject.GetLimit1MTime(DayOfWeek.Friday);
-			this.txtLimit16.Value = base.PersistentObject.GetLimit1MTime(DayOfWeek.Saturday);
-			this.txtLimit17.Value = base.PersistentObject.GetLimit1MTime(DayOfWeek.Sunday);
+			this.txtLimit11.Value = base.PersistentObject.GetLimit1(DayOfWeek.Monday);
+			this.txtLimit12.Value = base.PersistentObject.GetLimit1(DayOfWeek.Tuesday);
+			this.txtLimit13.Value = base.PersistentObject.GetLimit1(DayOfWeek.Wednesday);
+			this.txtLimit14.Value = base.PersistentObject.GetLimit1(DayOfWeek.Thursday);
+			this.txtLimit15.Value = base.PersistentObject.GetLimit1(DayOfWeek.Friday);
+			this.txtLimit16.Value = base.PersistentObject.GetLimit1(DayOfWeek.Saturday);
+			this.txtLimit17.Value = base.PersistentObject.GetLimit1(DayOfWeek.Sunday);
 			
-			// The Time 1 column shows GetTimeoutString, while Time 2 uses GetTimeout2String.
-			this.txtTime11.Text = base.PersistentObject.GetTimeoutString(DayOfWeek.Monday);
-			this.txtTime12.Text = base.PersistentObject.GetTimeoutString(DayOfWeek.Tuesday);
-			this.txtTime13.Text = base.PersistentObject.GetTimeoutString(DayOfWeek.Wednesday);
-			this.txtTime14.Text = base.PersistentObject.GetTimeoutString(DayOfWeek.Thursday);
-			this.txtTime15.Text = base.PersistentObject.GetTimeoutString(DayOfWeek.Friday);
-			this.txtTime16.Text = base.PersistentObject.GetTimeoutString(DayOfWeek.Saturday);
-			this.txtTime17.Text = base.PersistentObject.GetTimeoutString(DayOfWeek.Sunday);
+			// The Time 1 column shows GetTime1, while Time 2 uses GetTime2.
+			this.txtTime11.Text = base.PersistentObject.GetTime1(DayOfWeek.Monday);
+			this.txtTime12.Text = base.PersistentObject.GetTime1(DayOfWeek.Tuesday);
+			this.txtTime13.Text = base.PersistentObject.GetTime1(DayOfWeek.Wednesday);
+			this.txtTime14.Text = base.PersistentObject.GetTime1(DayOfWeek.Thursday);
+			this.txtTime15.Text = base.PersistentObject.GetTime1(DayOfWeek.Friday);
+			this.txtTime16.Text = base.PersistentObject.GetTime1(DayOfWeek.Saturday);
+			this.txtTime17.Text = base.PersistentObject.GetTime1(DayOfWeek.Sunday);
 
-			this.txtLimit21.Value = base.PersistentObject.GetLimit2MTime(DayOfWeek.Monday);
-			this.txtLimit22.Value = base.PersistentObject.GetLimit2MTime(DayOfWeek.Tuesday);
-			this.txtLimit23.Value = base.PersistentObject.GetLimit2MTime(DayOfWeek.Wednesday);
-			this.txtLimit24.Value = base.PersistentObject.GetLimit2MTime(DayOfWeek.Thursday);
-			this.txtLimit25.Value = base.PersistentObject.GetLimit2MTime(DayOfWeek.Friday);
-			this.txtLimit26.Value = base.PersistentObject.GetLimit2MTime(DayOfWeek.Saturday);
-			this.txtLimit27.Value = base.PersistentObject.GetLimit2MTime(DayOfWeek.Sunday);
+			this.txtLimit21.Value = base.PersistentObject.GetLimit2(DayOfWeek.Monday);
+			this.txtLimit22.Value = base.PersistentObject.GetLimit2(DayOfWeek.Tuesday);
+			this.txtLimit23.Value = base.PersistentObject.GetLimit2(DayOfWeek.Wednesday);
+			this.txtLimit24.Value = base.PersistentObject.GetLimit2(DayOfWeek.Thursday);
+			this.txtLimit25.Value = base.PersistentObject.GetLimit2(DayOfWeek.Friday);
+			this.txtLimit26.Value = base.PersistentObject.GetLimit2(DayOfWeek.Saturday);
+			this.txtLimit27.Value = base.PersistentObject.GetLimit2(DayOfWeek.Sunday);
 
-			this.txtTime21.Text = base.PersistentObject.GetTimeout2String(DayOfWeek.Monday);
-			this.txtTime22.Text = base.PersistentObject.GetTimeout2String(DayOfWeek.Tuesday);
-			this.txtTime23.Text = base.PersistentObject.GetTimeout2String(DayOfWeek.Wednesday);
-			this.txtTime24.Text = base.PersistentObject.GetTimeout2String(DayOfWeek.Thursday);
-			this.txtTime25.Text = base.PersistentObject.GetTimeout2String(DayOfWeek.Friday);
-			this.txtTime26.Text = base.PersistentObject.GetTimeout2String(DayOfWeek.Saturday);
-			this.txtTime27.Text = base.PersistentObject.GetTimeout2String(DayOfWeek.Sunday);
+			this.txtTime21.Text = base.PersistentObject.GetTime2(DayOfWeek.Monday);
+			this.txtTime22.Text = base.PersistentObject.GetTime2(DayOfWeek.Tuesday);
+			this.txtTime23.Text = base.PersistentObject.GetTime2(DayOfWeek.Wednesday);
+			this.txtTime24.Text = base.PersistentObject.GetTime2(DayOfWeek.Thursday);
+			this.txtTime25.Text = base.PersistentObject.GetTime2(DayOfWeek.Friday);
+			this.txtTime26.Text = base.PersistentObject.GetTime2(DayOfWeek.Saturday);
+			this.txtTime27.Text = base.PersistentObject.GetTime2(DayOfWeek.Sunday);
 
-			this.txtLimit31.Value = base.PersistentObject.GetLimit3MTime(DayOfWeek.Monday);
-			this.txtLimit32.Value = base.PersistentObject.GetLimit3MTime(DayOfWeek.Tuesday);
-			this.txtLimit33.Value = base.PersistentObject.GetLimit3MTime(DayOfWeek.Wednesday);
-			this.txtLimit34.Value = base.PersistentObject.GetLimit3MTime(DayOfWeek.Thursday);
-			this.txtLimit35.Value = base.PersistentObject.GetLimit3MTime(DayOfWeek.Friday);
-			this.txtLimit36.Value = base.PersistentObject.GetLimit3MTime(DayOfWeek.Saturday);
-			this.txtLimit37.Value = base.PersistentObject.GetLimit3MTime(DayOfWeek.Sunday);
+			this.txtLimit31.Value = base.PersistentObject.GetLimit3(DayOfWeek.Monday);
+			this.txtLimit32.Value = base.PersistentObject.GetLimit3(DayOfWeek.Tuesday);
+			this.txtLimit33.Value = base.PersistentObject.GetLimit3(DayOfWeek.Wednesday);
+			this.txtLimit34.Value = base.PersistentObject.GetLimit3(DayOfWeek.Thursday);
+			this.txtLimit35.Value = base.PersistentObject.GetLimit3(DayOfWeek.Friday);
+			this.txtLimit36.Value = base.PersistentObject.GetLimit3(DayOfWeek.Saturday);
+			this.txtLimit37.Value = base.PersistentObject.GetLimit3(DayOfWeek.Sunday);
 		}
 
 		/// <summary>
@@ -766,45 +770,45 @@ namespace RenreZa
 
 			base.PersistentObject.LevelTypeObject = this.comboBoxLevelType.SelectedItem;
 
-			base.PersistentObject.SetLimit1MTime(txtLimit11.Value, DayOfWeek.Monday);
-			base.PersistentObject.SetLimit1MTime(txtLimit12.Value, DayOfWeek.Tuesday);
-			base.PersistentObject.SetLimit1MTime(txtLimit13.Value, DayOfWeek.Wednesday);
-			base.PersistentObject.SetLimit1MTime(txtLimit14.Value, DayOfWeek.Thursday);
-			base.PersistentObject.SetLimit1MTime(txtLimit15.Value, DayOfWeek.Friday);
-			base.PersistentObject.SetLimit1MTime(txtLimit16.Value, DayOfWeek.Saturday);
-			base.PersistentObject.SetLimit1MTime(txtLimit17.Value, DayOfWeek.Sunday);
+			base.PersistentObject.SetLimit1(txtLimit11.Value, DayOfWeek.Monday);
+			base.PersistentObject.SetLimit1(txtLimit12.Value, DayOfWeek.Tuesday);
+			base.PersistentObject.SetLimit1(txtLimit13.Value, DayOfWeek.Wednesday);
+			base.PersistentObject.SetLimit1(txtLimit14.Value, DayOfWeek.Thursday);
+			base.PersistentObject.SetLimit1(txtLimit15.Value, DayOfWeek.Friday);
+			base.PersistentObject.SetLimit1(txtLimit16.Value, DayOfWeek.Saturday);
+			base.PersistentObject.SetLimit1(txtLimit17.Value, DayOfWeek.Sunday);
 
-			base.PersistentObject.SetTimeoutString(txtTime11.Text, DayOfWeek.Monday);
-			base.PersistentObject.SetTimeoutString(txtTime12.Text, DayOfWeek.Tuesday);
-			base.PersistentObject.SetTimeoutString(txtTime13.Text, DayOfWeek.Wednesday);
-			base.PersistentObject.SetTimeoutString(txtTime14.Text, DayOfWeek.Thursday);
-			base.PersistentObject.SetTimeoutString(txtTime15.Text, DayOfWeek.Friday);
-			base.PersistentObject.SetTimeoutString(txtTime16.Text, DayOfWeek.Saturday);
-			base.PersistentObject.SetTimeoutString(txtTime17.Text, DayOfWeek.Sunday);
+			base.PersistentObject.SetTime1(txtTime11.Text, DayOfWeek.Monday);
+			base.PersistentObject.SetTime1(txtTime12.Text, DayOfWeek.Tuesday);
+			base.PersistentObject.SetTime1(txtTime13.Text, DayOfWeek.Wednesday);
+			base.PersistentObject.SetTime1(txtTime14.Text, DayOfWeek.Thursday);
+			base.PersistentObject.SetTime1(txtTime15.Text, DayOfWeek.Friday);
+			base.PersistentObject.SetTime1(txtTime16.Text, DayOfWeek.Saturday);
+			base.PersistentObject.SetTime1(txtTime17.Text, DayOfWeek.Sunday);
 
-			base.PersistentObject.SetLimit2MTime(txtLimit21.Value, DayOfWeek.Monday);
-			base.PersistentObject.SetLimit2MTime(txtLimit22.Value, DayOfWeek.Tuesday);
-			base.PersistentObject.SetLimit2MTime(txtLimit23.Value, DayOfWeek.Wednesday);
-			base.PersistentObject.SetLimit2MTime(txtLimit24.Value, DayOfWeek.Thursday);
-			base.PersistentObject.SetLimit2MTime(txtLimit25.Value, DayOfWeek.Friday);
-			base.PersistentObject.SetLimit2MTime(txtLimit26.Value, DayOfWeek.Saturday);
-			base.PersistentObject.SetLimit2MTime(txtLimit27.Value, DayOfWeek.Sunday);
+			base.PersistentObject.SetLimit2(txtLimit21.Value, DayOfWeek.Monday);
+			base.PersistentObject.SetLimit2(txtLimit22.Value, DayOfWeek.Tuesday);
+			base.PersistentObject.SetLimit2(txtLimit23.Value, DayOfWeek.Wednesday);
+			base.PersistentObject.SetLimit2(txtLimit24.Value, DayOfWeek.Thursday);
+			base.PersistentObject.SetLimit2(txtLimit25.Value, DayOfWeek.Friday);
+			base.PersistentObject.SetLimit2(txtLimit26.Value, DayOfWeek.Saturday);
+			base.PersistentObject.SetLimit2(txtLimit27.Value, DayOfWeek.Sunday);
 
-			base.PersistentObject.SetTimeout2String(txtTime21.Text, DayOfWeek.Monday);
-			base.PersistentObject.SetTimeout2String(txtTime22.Text, DayOfWeek.Tuesday);
-			base.PersistentObject.SetTimeout2String(txtTime23.Text, DayOfWeek.Wednesday);
-			base.PersistentObject.SetTimeout2String(txtTime24.Text, DayOfWeek.Thursday);
-			base.PersistentObject.SetTimeout2String(txtTime25.Text, DayOfWeek.Friday);
-			base.PersistentObject.SetTimeout2String(txtTime26.Text, DayOfWeek.Saturday);
-			base.PersistentObject.SetTimeout2String(txtTime27.Text, DayOfWeek.Sunday);
+			base.PersistentObject.SetTime2(txtTime21.Text, DayOfWeek.Monday);
+			base.PersistentObject.SetTime2(txtTime22.Text, DayOfWeek.Tuesday);
+			base.PersistentObject.SetTime2(txtTime23.Text, DayOfWeek.Wednesday);
+			base.PersistentObject.SetTime2(txtTime24.Text, DayOfWeek.Thursday);
+			base.PersistentObject.SetTime2(txtTime25.Text, DayOfWeek.Friday);
+			base.PersistentObject.SetTime2(txtTime26.Text, DayOfWeek.Saturday);
+			base.PersistentObject.SetTime2(txtTime27.Text, DayOfWeek.Sunday);
 
-			base.PersistentObject.SetLimit3MTime(txtLimit31.Value, DayOfWeek.Monday);
-			base.PersistentObject.SetLimit3MTime(txtLimit32.Value, DayOfWeek.Tuesday);
-			base.PersistentObject.SetLimit3MTime(txtLimit33.Value, DayOfWeek.Wednesday);
-			base.PersistentObject.SetLimit3MTime(txtLimit34.Value, DayOfWeek.Thursday);
-			base.PersistentObject.SetLimit3MTime(txtLimit35.Value, DayOfWeek.Friday);
-			base.PersistentObject.SetLimit3MTime(txtLimit36.Value, DayOfWeek.Saturday);
-			base.PersistentObject.SetLimit3MTime(txtLimit37.Value, DayOfWeek.Sunday);
+			base.PersistentObject.SetLimit3(txtLimit31.Value, DayOfWeek.Monday);
+			base.PersistentObject.SetLimit3(txtLimit32.Value, DayOfWeek.Tuesday);
+			base.PersistentObject.SetLimit3(txtLimit33.Value, DayOfWeek.Wednesday);
+			base.PersistentObject.SetLimit3(txtLimit34.Value, DayOfWeek.Thursday);
+			base.PersistentObject.SetLimit3(txtLimit35.Value, DayOfWeek.Friday);
+			base.PersistentObject.SetLimit3(txtLimit36.Value, DayOfWeek.Saturday);
+			base.PersistentObject.SetLimit3(txtLimit37.Value, DayOfWeek.Sunday);
 		}
 
 		/// <summary>
@@ -817,9 +821,9 @@ namespace RenreZa
 			// The check reads the current text box contents, not the object, so it reports on what
 			// is typed before it is written back.
 			if (item == null || item == this.txtName)
-				this.errProvider.SetError(this.txtName, this.PersistentObject.ValidName(this.txtName.Text).Text);
+				this.errProvider.SetError(this.txtName, this.PersistentObject.CreateRuleName(this.txtName.Text).Text);
 			if (item == null || item == this.cboLevelType)
-				this.errProvider.SetError(this.cboLevelType, this.PersistentObject.ValidTypeObject(this.comboBoxLevelType.SelectedItem).Text);
+				this.errProvider.SetError(this.cboLevelType, this.PersistentObject.CreateRuleLevelTypeObject(this.comboBoxLevelType.SelectedItem).Text);
 		}
 
  

@@ -1,10 +1,9 @@
 using LanmeRel.HelpDesk.Business;
-using LanmeRel.Common.Business.Filters;
 using System.Windows.Forms;
 
-namespace RenreZa.Controls
+namespace N0.N1.N14.N16
 {
-    partial class ServiceLevelFilter
+    partial class T363
     {
         /// <summary> 
         /// Required designer variable.

@@ -1,26 +1,30 @@
-using LanmeRel.Common.Business.Controls;
+using N0.N3.N9;
+using IServiceLevel = N0.N1.N12.T241;
+using IServiceLevelType = N0.N1.N12.T244;
+using IApplication = N0.N1.N12.T237;
+using ServiceLevelBusinessFilter = N0.N1.N12.T243;
 using LanmeRel.HelpDesk.Business;
-using LanmeRel.Common.Business.Filters;
+using N0.N3.N5;
 using LanmeRel.Core.Resources;
 using System;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources;
 
-namespace RenreZa.Controls
+namespace N0.N1.N14.N16
 {
-    public partial class ServiceLevelFilter : CPFilterControl<IServiceLevel>
+    public partial class T363 : T150<IServiceLevel>
     {
-        ComboBoxEx<IServiceLevelType> _comboBoxLevelType;
+        T174<IServiceLevelType> _comboBoxLevelType;
 
         #region Constructor
 
-        public ServiceLevelFilter(IApplication application)
+        public T363(IApplication application)
             : base(application)
         {
             this.InitializeComponent();
 
-            this._comboBoxLevelType = new ComboBoxEx<IServiceLevelType>(this.cboType, false);
-            this._comboBoxLevelType.Fill(application.ServiceLevelTypeObjects);
+            this._comboBoxLevelType = new T174<IServiceLevelType>(this.cboType, false);
+            this._comboBoxLevelType.FillData(application.ServiceLevelTypeObjects);
 
             this.lblType.Text = CoreTexts.Type;
         }
@@ -32,16 +36,16 @@ namespace RenreZa.Controls
         /// <summary>
         /// A new filter is built on each read, so it always reflects the current combo selection.
         /// </summary>
-        public override IFilter<IServiceLevel> BusinessFilter
+        public override T55<IServiceLevel> BusinessFilter
         {
             get
             {
-                Filter<IServiceLevel> result = new Filter<IServiceLevel>();
+                T56<IServiceLevel> result = new T56<IServiceLevel>();
 
                 // With no type selected, the filter has no conditions and narrows nothing.
                 // Otherwise the selected type's ServiceLevelType is cast to short for the business
                 // filter.
-                if (!this._comboBoxLevelType.HasEmptyValue())
+                if (!this._comboBoxLevelType.IsEmpty())
                     result.Add(new ServiceLevelBusinessFilter((short)this._comboBoxLevelType.SelectedItem.ServiceLevelType));
 
                 return result;
@@ -53,7 +57,7 @@ namespace RenreZa.Controls
         /// </summary>
         public override void Clear()
         {
-            this._comboBoxLevelType.ClearSelection();
+            this._comboBoxLevelType.Clear();
         }
 
         #endregion

@@ -6,6 +6,7 @@ using LanmeRel.HelpDesk.Resources;
 using N0.N1.N12;
 using N0.N3;
 using N0.N3.N9;
+using T10 = LanmeRel.Core.NumberStringFormat;
 
 namespace N0.N1.N14.N16
 {
