@@ -2,7 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.Core.Business;
-using LanmeRel.HelpDesk.Business;
+using N0.N3.N9;
+using Role = N0.N3.N5.T35;
+using PermissionCollection = LanmeRel.Framework.Business.Permissions;
+using RoleAccessType = N0.N1.N12.T237.T460;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 
@@ -12,7 +15,7 @@ namespace LanmeRel.Core.UI
     /// Edits a Role; permissions are edited on a clone and copied back only when the object is
     /// filled from the controls.
     /// </summary>
-    public class RoleControl : ObjectControl<Role>
+    public class RoleControl : T128<Role>
     {
         #region Fields
 
@@ -311,12 +314,12 @@ namespace LanmeRel.Core.UI
             this.chkIsSystem.Checked = this.PersistentObject.IsSystem;
 
             /* Oprávnění */
-            this.chkWindows.Checked = ((this.PersistentObject.AccessType & RoleAccessType.Windows) != 0) ? true : false;
-            this.chkTechnicianSection.Checked = ((this.PersistentObject.AccessType & RoleAccessType.TechnicianSection) != 0) ? true : false;
-            this.chkManagerSection.Checked = ((this.PersistentObject.AccessType & RoleAccessType.ManagerSection) != 0) ? true : false;
+            this.chkWindows.Checked = (((RoleAccessType)this.PersistentObject.AccessType & RoleAccessType.Desktop) != 0) ? true : false;
+            this.chkTechnicianSection.Checked = (((RoleAccessType)this.PersistentObject.AccessType & RoleAccessType.TechnicianSection) != 0) ? true : false;
+            this.chkManagerSection.Checked = (((RoleAccessType)this.PersistentObject.AccessType & RoleAccessType.ManagerSection) != 0) ? true : false;
             // Cloned with untouched entry state, so loading the form does not mark permissions as
             // changed.
-            this.permissionClone = (PermissionCollection)this.PersistentObject.Permissions.CloneWithUntouchedEntryState();
+            this.permissionClone = (PermissionCollection)this.PersistentObject.Permissions.Clone();
 
             this.permissionGrid.BusinessObjects = this.permissionClone;
             // Rows must be rebuilt after BusinessObjects is replaced, or the grid keeps showing
@@ -330,18 +333,18 @@ namespace LanmeRel.Core.UI
             this.PersistentObject.Description = this.txtDescription.Text;
             // Reset to None first, so each flag is XORed onto a clear value and acts as a plain
             // set.
-            this.PersistentObject.AccessType = RoleAccessType.None;
+            this.PersistentObject.AccessType = (short)RoleAccessType.None;
             if (this.chkWindows.Checked)
-                this.PersistentObject.AccessType ^= RoleAccessType.Windows;
+                this.PersistentObject.AccessType ^= (short)RoleAccessType.Desktop;
             if (this.chkTechnicianSection.Checked)
-                this.PersistentObject.AccessType ^= RoleAccessType.TechnicianSection;
+                this.PersistentObject.AccessType ^= (short)RoleAccessType.TechnicianSection;
             if (this.chkManagerSection.Checked)
-                this.PersistentObject.AccessType ^= RoleAccessType.ManagerSection;
+                this.PersistentObject.AccessType ^= (short)RoleAccessType.ManagerSection;
 
             // Grid rows are written into the clone before the clone is copied onto the role;
             // reversing these loses the last grid edits.
             this.permissionGrid.FillObjectFromRows();
-            this.PersistentObject.Permissions.CopyFrom(this.permissionClone);
+            this.PersistentObject.Permissions.Append(this.permissionClone);
         }
 
         /// <summary>

@@ -1,22 +1,24 @@
 using System.Windows.Forms;
 
 using LanmeRel.Core.UI;
-using LanmeRel.HelpDesk.Business;
+using Role = N0.N3.N5.T35;
+using GridTextColumn = N0.N3.N9.T158;
+using GridCheckBoxColumn = N0.N3.N9.T167;
 using LanmeRel.HelpDesk.Resources;
 
 using MFC = LanmeRel.Core.Resources.CoreTexts;
 
-namespace LanmeRel.HelpDesk.UI
+namespace N0.N3.N9
 {
     /// <summary>
     /// Lists roles in a grid; GetValues must return values in the same order as the columns from
     /// DoCreateColumns.
     /// </summary>
-    public class RolesGrid : BasicEntityGrid<Role.PersistentList, Role> 
+    public class T357 : T124<N0.N3.N5.T36, Role> 
     {
         private System.ComponentModel.IContainer components = null;
 
-        public RolesGrid(bool displayOnly, Role.PersistentList roles, System.Guid uid)
+        public T357(bool displayOnly, N0.N3.N5.T36 roles, System.Guid uid)
             : base(uid, displayOnly, roles)
         {
             InitializeComponent();
@@ -24,9 +26,9 @@ namespace LanmeRel.HelpDesk.UI
 
         protected override void DoCreateColumns()
         {
-            Columns.Add(new GridTextColumn(MFC.Name, 100f));
-            Columns.Add(new GridTextColumn(MFC.Description, 150f));
-            Columns.Add(new GridCheckBoxColumn(MFC.IsSystem, 150f));
+            Columns.M325(new GridTextColumn(MFC.Name, 100f));
+            Columns.M325(new GridTextColumn(MFC.Description, 150f));
+            Columns.M325(new GridCheckBoxColumn(MFC.IsSystem, 150f));
         }
 
         /// <summary>
@@ -42,18 +44,18 @@ namespace LanmeRel.HelpDesk.UI
         }
 
         /// <summary>
-        /// Viewing or editing a role opens a RoleForm, wrapped for the base grid.
+        /// Viewing or editing a role opens a RoleControl in a dialog window.
         /// </summary>
-        protected override LanmeRel.Core.UI.FormWrapper GetNewForm(Role persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(Role persistentObject, bool displayOnly)
         {
-            LanmeRel.Core.UI.BasicForm form = new RoleForm(persistentObject, displayOnly);
-            return new LanmeRel.Core.UI.FormWrapper(form);
+            T122 form = new RoleControl(persistentObject, displayOnly);
+            return new T138(form);
         }
 
         /// <summary>
         /// New roles are created against the current application object.
         /// </summary>
-        protected override LanmeRel.HelpDesk.Business.Role GetNewBusinessObject()
+        protected override Role GetNewBusinessObject()
         {
             return new Role(BusinessObjects.Application);
         }

@@ -2,35 +2,41 @@ namespace LanmeRel.HelpDesk.UI
 {
     using System.Windows.Forms;
 
-    using BLL = LanmeRel.HelpDesk.Business;
-    using Res = LanmeRel.HelpDesk.Resources.ProjectTexts;
+    using N0.N3.N9;
+    using UserRole = N0.N3.N5.T48;
+    using UserRoleList = LanmeRel.Core.Objects.UserRoleFilterCollection;
+    using Role = N0.N3.N5.T35;
+    using RoleList = N0.N3.N5.T36;
+    using RolesGrid = N0.N3.N9.T357;
+    using GridTextColumn = N0.N3.N9.T158;
+    using GridCheckBoxColumn = N0.N3.N9.T167;
     using MFC = LanmeRel.Core.Resources.CoreTexts;
     using LanmeRel.Core.UI;
 
     /// <summary>
     /// Lists a user's roles in select mode, showing each linked role's fields.
     /// </summary>
-    public class UserRoleGrid : BasicEntityGrid<BLL.UserRole.PersistentList, BLL.UserRole> 
+    public class UserRoleGrid : T124<UserRoleList, UserRole> 
     {
         private System.ComponentModel.IContainer components = null;
 
-        public UserRoleGrid(bool displayOnly, BLL.UserRole.PersistentList userRoles, System.Guid uid)
-            : base(uid, displayOnly, userRoles, DisplayMode.SelectMode)
+        public UserRoleGrid(bool displayOnly, UserRoleList userRoles, System.Guid uid)
+            : base(uid, displayOnly, userRoles, T144.SelectMode)
         {
             InitializeComponent();
         }
 
         protected override void DoCreateColumns()
         {
-            Columns.Add(new GridTextColumn(MFC.Name, 100f));
-            Columns.Add(new GridTextColumn(MFC.Description, 150f));
-            Columns.Add(new GridCheckBoxColumn(MFC.IsSystem, 150f));
+            Columns.M325(new GridTextColumn(MFC.Name, 100f));
+            Columns.M325(new GridTextColumn(MFC.Description, 150f));
+            Columns.M325(new GridCheckBoxColumn(MFC.IsSystem, 150f));
         }
 
         /// <summary>
         /// Reads through Role, so a UserRole without a Role throws here.
         /// </summary>
-        protected override object[] GetValues(BLL.UserRole persistentObject)
+        protected override object[] GetValues(UserRole persistentObject)
         {
             return new object[] 
                 {persistentObject.Role.Name,
@@ -43,7 +49,7 @@ namespace LanmeRel.HelpDesk.UI
         /// </summary>
         protected override void NewRow()
         {
-            BLL.Role.PersistentList avlbRoles = GetAvailableRoles();
+            RoleList avlbRoles = GetAvailableRoles();
 
             // The picker grid is display-only and multi-select, so several roles can be added in
             // one pass.
@@ -51,19 +57,19 @@ namespace LanmeRel.HelpDesk.UI
             persistentList.MultiSelect = true;
             persistentList.CreateRows();
 
-            BaseSelectForm<BLL.Role> form = new BaseSelectForm<BLL.Role>(BusinessObjects.Application, new System.Guid("5df51727-e4d7-4750-b971-1ea0235deb73"), persistentList);
+            T149<Role> form = new T149<Role>(BusinessObjects.Application, new System.Guid("5df51727-e4d7-4750-b971-1ea0235deb73"), persistentList);
 
-            if (FormDialogs.Show(form) == FormDialogResult.OK)
+            if (T169.ShowForm(form) == DialogResult.OK)
             {
-                BLL.Role.PersistentList roles = persistentList.SelectedItems;
+                RoleList roles = persistentList.SelectedItems;
    
                 // Nothing is added when the dialog is not confirmed or the selection is null.
                 if (roles != null)
                 {
-                    foreach (BLL.Role rol in roles)
+                    foreach (Role rol in roles)
                     {
-                        BLL.UserRole userRole = new BLL.UserRole(BusinessObjects.Application, BusinessObjects.User, rol);
-                        AddNewPersistentObject(userRole);
+                        UserRole userRole = new UserRole(BusinessObjects.Application, BusinessObjects.User, rol);
+                        AddNewRow(userRole);
                     }
                 }
             }
@@ -74,16 +80,16 @@ namespace LanmeRel.HelpDesk.UI
         /// count, so a role being removed can be picked again. Example: roles A, B, C with A held
         /// and B marked for delete gives B and C.
         /// </summary>
-        private BLL.Role.PersistentList GetAvailableRoles()
+        private RoleList GetAvailableRoles()
         {
-            BLL.Role.PersistentList roles = new BLL.Role.PersistentList(Application);
+            RoleList roles = new RoleList(Application);
             bool found = false;
 
-            foreach (BLL.Role rol in BusinessObjects.Application.Roles)
+            foreach (Role rol in BusinessObjects.Application.Roles)
             {
                 // Reset for each role so a match on an earlier role does not exclude later ones.
                 found = false;
-                foreach (BLL.UserRole ur in BusinessObjects)
+                foreach (UserRole ur in BusinessObjects)
                 {
                     if (rol.Id == ur.Role.Id && !ur.IsForDelete)
                     {
