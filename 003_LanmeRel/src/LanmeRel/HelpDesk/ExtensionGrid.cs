@@ -2,10 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using N0.N3.N9;
+using HelpDeskUserCollection = N0.N1.N12.T196;
+using HelpDeskUser = N0.N1.N12.T195;
+using gridColInfo = N0.N3.N9.T158;
+using HelpDeskBaseFormWindow = N0.N3.N9.T138;
 
 namespace LanmeRel.HelpDesk
 {
-	public class ExtensionGrid : HelpDeskBaseGrid<HelpDeskUserCollection, HelpDeskUser>
+	public class ExtensionGrid : T124<HelpDeskUserCollection, HelpDeskUser>
 	{
 		private System.ComponentModel.IContainer components;
 
@@ -34,13 +39,13 @@ namespace LanmeRel.HelpDesk
 		}
 		protected override void DoCreateColumns()
 		{
-			Columns.Add(
+			Columns.M325(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.User,350));
-			Columns.Add(
+			Columns.M325(
 				new gridColInfo(LanmeRel.Core.Resources.CoreTexts.Name,350));
-			Columns.Add(
+			Columns.M325(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.Exten,350));
-			Columns.Add(
+			Columns.M325(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.Context,350));
 		}
 

@@ -2,14 +2,21 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using N0.N3.N9;
+using LoginCollection = N0.N1.N12.T199;
+using Login = N0.N1.N12.T198;
+using gridColInfo = N0.N3.N9.T158;
+using gridColBool = N0.N3.N9.T167;
+using HelpDeskBaseFormWindow = N0.N3.N9.T138;
+using LoginForm = LanmeRel.HelpDesk.Client.UserCustomerControl;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N14.N15
 {
-	public class UserGrid : HelpDeskBaseGrid<LoginCollection, Login>
+	public class T433 : T124<LoginCollection, Login>
 	{
 		private System.ComponentModel.IContainer components;
 
-		public UserGrid(bool displayOnly, LoginCollection logins, Guid uid)
+		public T433(bool displayOnly, LoginCollection logins, Guid uid)
 			: base(uid,  displayOnly, logins)
 		{
 			InitializeComponent();
@@ -35,13 +42,13 @@ namespace LanmeRel.HelpDesk
 
 		protected override void DoCreateColumns()
 		{
-			Columns.Add(
+			Columns.M325(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.Customer,350));
-			Columns.Add(
+			Columns.M325(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.Pin, 150));
-			Columns.Add(
+			Columns.M325(
 				new gridColInfo(LanmeRel.Core.Resources.CoreTexts.UserName,350));
-			Columns.Add(
+			Columns.M325(
 				new gridColBool(LanmeRel.Core.Resources.CoreTexts.AccountIsBlocked,150));
 		}
 

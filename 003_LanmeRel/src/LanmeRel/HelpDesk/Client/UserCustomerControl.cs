@@ -1,19 +1,32 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using LanmeRel.Core.Client;
+using N0.N1.N12;
+using N0.N1.N14;
+using N0.N1.N14.N15;
+using N0.N3.N9;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.HelpDesk.Business;
 
 namespace LanmeRel.HelpDesk.Client
 {
+	using Locality = T231;
+	using Customer = T238;
+	using Agreement = T235;
+	using CustomerDisplayControl = T338;
+	using CustomerLV = T410;
+	using AgreementDisplayControl = T399;
+	using AgreementLV = T334;
+	using CustomerControl = T353;
+	using AgreementControl = T380;
+
 	/// <summary>
 	/// Edit control for one customer help-desk login account. The customer, IC, locality and
 	/// agreement combo boxes are kept in step with each other through their SelectedValueChanged
 	/// handlers.
 	/// </summary>
-	public class UserCustomerControl : LoggableControl<LanmeRel.HelpDesk.Business.User>
+	public class UserCustomerControl : T128<T198>
 	{
 		#region Private data members
 		/// <summary>
@@ -21,18 +34,18 @@ namespace LanmeRel.HelpDesk.Client
 		/// such as writing the placeholder, do not set it.
 		/// </summary>
 		private bool PasswordChanged = false;
-		private ObjectControl<Agreement> comboBoxAgreementPin;
-		private ObjectControl<Agreement> comboBoxAgreementName;
-		private ObjectControl<Locality> comboBoxCustomerLocality;
-		private ObjectControl<Customer> comboBoxCustomerIc;
-		private ObjectControl<Customer> comboBoxCustomerName;
+		private T174<Agreement> comboBoxAgreementPin;
+		private T174<Agreement> comboBoxAgreementName;
+		private T174<Locality> comboBoxCustomerLocality;
+		private T174<Customer> comboBoxCustomerIc;
+		private T174<Customer> comboBoxCustomerName;
 		#endregion
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 		#region Implementing interface
-		public UserCustomerControl(LanmeRel.HelpDesk.Business.User userCustomer, bool displayOnly)
+		public UserCustomerControl(T198 userCustomer, bool displayOnly)
 			: base(userCustomer, new Guid("3cf6bf4f-ee1a-4c02-80f3-3a8927840ce4"), displayOnly)
 		{
 			InitializeComponent();
@@ -45,24 +58,24 @@ namespace LanmeRel.HelpDesk.Client
 			txtPassword.MaxLength = 16;
 
 			// Combo Customer
-			comboBoxCustomerLocality = new ObjectControl<Locality>(cboCustomerLocality, displayOnly);
-			comboBoxCustomerName = new ObjectControl<Customer>(cboCustomerName.ComboBox, displayOnly);
-			comboBoxCustomerIc = new ObjectControl<Customer>(cboCustomerIc, displayOnly, true);
+			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, displayOnly);
+			comboBoxCustomerName = new T174<Customer>(cboCustomerName.ComboBox, displayOnly);
+			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, displayOnly, true);
 
 			// Code Agreement
-			comboBoxAgreementPin = new ObjectControl<Agreement>(cboAgreementPin, displayOnly);
+			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, displayOnly);
 
 			// Name Agreement
-			comboBoxAgreementName = new ObjectControl<Agreement>(cboAgreementName.ComboBox, displayOnly, true);
+			comboBoxAgreementName = new T174<Agreement>(cboAgreementName.ComboBox, displayOnly, true);
 
 			// Prepare combo boxes if not only for display
 			if (! displayOnly)
 			{
 				// The customer lists are not filled here. FillCustomerComboBox fills them once a
 				// locality is selected or FillControlFromObject runs.
-				comboBoxAgreementPin.PrepareItems(this.PersistentObject.Application.Agreements);
-				comboBoxAgreementName.PrepareItems(this.PersistentObject.Application.Agreements);
-				comboBoxCustomerLocality.PrepareItems(this.PersistentObject.Application.Localities);
+				comboBoxAgreementPin.FillData(((T237)this.PersistentObject.Application).Agreements);
+				comboBoxAgreementName.FillData(((T237)this.PersistentObject.Application).Agreements);
+				comboBoxCustomerLocality.FillData(((T237)this.PersistentObject.Application).Localities);
 			}
 		}
 		#endregion
@@ -74,11 +87,11 @@ namespace LanmeRel.HelpDesk.Client
 		/// </summary>
 		private void lblCustomer_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			CustomerDisplayControl customerDisplay = new CustomerDisplayControl(true, PersistentObject.Application.Customers, new Guid("249d2dbe-3b7b-4aea-9670-818efee3c84a"));
-			FormForChoiceAndValueReturn<Customer> formForChoice = new FormForChoiceAndValueReturn<Customer>(this.PersistentObject.Application, new Guid("401fdf86-9036-4361-9fff-be256d67d327"), customerDisplay, new CustomerLV(this.PersistentObject.Application));
-			// The chosen item is applied only when ShowMyForm returns DialogResult.None. Any other
-			// result leaves the combos unchanged.
-			if (Common.ShowMyForm(formForChoice) == DialogResult.None)
+			CustomerDisplayControl customerDisplay = new CustomerDisplayControl(true, ((T237)PersistentObject.Application).Customers, new Guid("249d2dbe-3b7b-4aea-9670-818efee3c84a"));
+			T149<Customer> formForChoice = new T149<Customer>(this.PersistentObject.Application, new Guid("401fdf86-9036-4361-9fff-be256d67d327"), customerDisplay, new CustomerLV(this.PersistentObject.Application));
+			// The chosen item is applied only when the dialog is closed with OK. Any other result
+			// leaves the combos unchanged.
+			if (T169.ShowForm(formForChoice) == DialogResult.OK)
 			{
 				// change values select customer combo box
 				if (customerDisplay.SelectedItem != null)
@@ -110,13 +123,13 @@ namespace LanmeRel.HelpDesk.Client
 
 			// A cleared name also clears the IC. That change runs the IC handler, which empties
 			// the agreement.
-			if (!comboBoxCustomerName.IsEmptySelection())
+			if (!comboBoxCustomerName.IsEmpty())
 			{
 				comboBoxCustomerIc.SelectedItem = comboBoxCustomerName.SelectedItem;
 			}
 			else
 			{
-				comboBoxCustomerIc.MakeEmptySelection();
+				comboBoxCustomerIc.Clear();
 			}
 			// Validate selected name of Customers
 			ValidateControl(cboCustomerName);
@@ -128,23 +141,23 @@ namespace LanmeRel.HelpDesk.Client
 		{
 			if (DisplayOnly) return;
 
-			if (!comboBoxCustomerIc.IsEmptySelection())
+			if (!comboBoxCustomerIc.IsEmpty())
 			{
 				// select the same occurences of customer ic and customer name
 				comboBoxCustomerName.SelectedItem = comboBoxCustomerIc.SelectedItem;
 
 				// If same Customer is not selected combobox Agreement is empty
-				if (!comboBoxAgreementPin.IsEmptySelection() && comboBoxCustomerIc.SelectedItem != comboBoxAgreementPin.SelectedItem.Customer)
+				if (!comboBoxAgreementPin.IsEmpty() && comboBoxCustomerIc.SelectedItem != comboBoxAgreementPin.SelectedItem.Customer)
 				{
-					comboBoxAgreementPin.MakeEmptySelection();
+					comboBoxAgreementPin.Clear();
 				}
 			}
 			else
 			{
 				// With no customer selected, the agreement is cleared too. Clearing the PIN combo
 				// also empties the name combo through its handler.
-				comboBoxCustomerName.MakeEmptySelection();
-				comboBoxAgreementPin.MakeEmptySelection();
+				comboBoxCustomerName.Clear();
+				comboBoxAgreementPin.Clear();
 			}
 		}
 
@@ -153,14 +166,14 @@ namespace LanmeRel.HelpDesk.Client
 		/// </summary>
 		private void lblAgreement_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			AgreementDisplayControl agreementDisplay = new AgreementDisplayControl(true, PersistentObject.Application.Agreements, new Guid("85ee7dd0-3801-4702-a3d1-6a350f4cdf05"));
+			AgreementDisplayControl agreementDisplay = new AgreementDisplayControl(true, ((T237)PersistentObject.Application).Agreements, new Guid("85ee7dd0-3801-4702-a3d1-6a350f4cdf05"));
 			AgreementLV agreementSettings = new AgreementLV(PersistentObject.Application);
 			// Limits the agreement dialog to the customer chosen in the name combo. The value is
 			// null when no customer is selected.
 			agreementSettings.Customer = comboBoxCustomerName.SelectedItem;
 
-			FormForChoiceAndValueReturn<Agreement> formForChoice = new FormForChoiceAndValueReturn<Agreement>(this.PersistentObject.Application, new Guid("9984a031-1159-4b79-b53c-e5b614daa680"), agreementDisplay, agreementSettings);
-			if (Common.ShowMyForm(formForChoice) == DialogResult.None)
+			T149<Agreement> formForChoice = new T149<Agreement>(this.PersistentObject.Application, new Guid("9984a031-1159-4b79-b53c-e5b614daa680"), agreementDisplay, agreementSettings);
+			if (T169.ShowForm(formForChoice) == DialogResult.OK)
 			{
 				// change values select customer combo box
 				if (agreementDisplay.SelectedItem != null)
@@ -179,7 +192,7 @@ namespace LanmeRel.HelpDesk.Client
 			if (DisplayOnly) return;
 
 			// Chnage combo box alle VALUES
-			if (!comboBoxAgreementPin.IsEmptySelection())
+			if (!comboBoxAgreementPin.IsEmpty())
 			{
 				// The same order applies here: locality first, so the customer lists are refilled
 				// before the agreement's customer is selected in them.
@@ -195,7 +208,7 @@ namespace LanmeRel.HelpDesk.Client
 			}
 			else
 			{
-				comboBoxAgreementName.MakeEmptySelection();
+				comboBoxAgreementName.Clear();
 			}
 		}
 		/// <summary>
@@ -204,7 +217,7 @@ namespace LanmeRel.HelpDesk.Client
 		private void cboAgreementName_SelectedValueChanged(object sender, System.EventArgs e)
 		{
 			if (DisplayOnly) return; 
-			if (!comboBoxAgreementName.IsEmptySelection())
+			if (!comboBoxAgreementName.IsEmpty())
 			{
 				// Copying to the PIN combo triggers its handler, which aligns the locality and
 				// customer with the agreement.
@@ -212,7 +225,7 @@ namespace LanmeRel.HelpDesk.Client
 			}
 			else
 			{
-				comboBoxAgreementPin.MakeEmptySelection();
+				comboBoxAgreementPin.Clear();
 			}
 		}
 		/// <summary>
@@ -254,7 +267,7 @@ namespace LanmeRel.HelpDesk.Client
 			if (cust != null)
 			{
 				CustomerControl customerGUIControl = new CustomerControl(cust, true);
-				Common.ShowControlInMyForm(customerGUIControl, cust);
+				T169.M343(customerGUIControl, cust);
 			}
 		}
 		private void cboAgreementName_ViewDetailButtonClick(object sender, System.EventArgs e)
@@ -274,7 +287,7 @@ namespace LanmeRel.HelpDesk.Client
 			if (agr != null)
 			{
 				AgreementControl agrGUIControl = new AgreementControl(agr, true);
-				Common.ShowControlInMyForm(agrGUIControl, agr);
+				T169.M343(agrGUIControl, agr);
 			}
 		}
 		#endregion
@@ -374,17 +387,17 @@ namespace LanmeRel.HelpDesk.Client
 			// With no locality, both customer combos get the whole customer list. Otherwise each
 			// gets only the customers of the selected locality. Both combos always receive the
 			// same set, so selecting one customer in the other works.
-			if (comboBoxCustomerLocality.IsEmptySelection())
+			if (comboBoxCustomerLocality.IsEmpty())
 			{
 				// no locality selected: display all customers
-				comboBoxCustomerName.PrepareItems(this.PersistentObject.Application.Customers.GetNewBusinessObjects());
-				comboBoxCustomerIc.PrepareItems(this.PersistentObject.Application.Customers.GetNewBusinessObjects());
+				comboBoxCustomerName.FillData(((T237)this.PersistentObject.Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerIc.FillData(((T237)this.PersistentObject.Application).Customers.GetNewBusinessObjects());
 			}
 			else
 			{
 				// clear old items and put there new items
-				comboBoxCustomerName.PrepareItems(this.PersistentObject.Application.Customers.GetCustomersForLocality(comboBoxCustomerLocality.SelectedItem));
-                comboBoxCustomerIc.PrepareItems(this.PersistentObject.Application.Customers.GetCustomersForLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((T237)this.PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+                comboBoxCustomerIc.FillData(((T237)this.PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 		/// <summary>
@@ -398,18 +411,18 @@ namespace LanmeRel.HelpDesk.Client
 			{
 				// Passing null validates every field. Each branch writes the check's message into
 				// the error provider, so an empty message removes an earlier error mark.
-				errProvider.SetError(this.cboCustomerName, this.PersistentObject.CheckFieldCustomer(this.comboBoxCustomerName.SelectedItem).Text);
+				errProvider.SetError(this.cboCustomerName, this.PersistentObject.ValidateCustomer(this.comboBoxCustomerName.SelectedItem).Text);
 			}
             // LoginNAme
             if (item == null || item == txtLoginName)
             {
-                errProvider.SetError(this.txtLoginName, this.PersistentObject.CheckFieldName(this.txtLoginName.Text).Text);
+                errProvider.SetError(this.txtLoginName, this.PersistentObject.ValidateLoginName(this.txtLoginName.Text).Text);
             }
 
 			// Password
 			if (item == null || item == txtPassword)
 			{
-                errProvider.SetError(this.txtPassword, this.PersistentObject.CheckFieldPassword(this.txtPassword.Text).Text);
+                errProvider.SetError(this.txtPassword, this.PersistentObject.ValidatePassword(this.txtPassword.Text).Text);
 			}
 		}
         #region Implementation of IDisposable Interface.
@@ -430,8 +443,8 @@ namespace LanmeRel.HelpDesk.Client
         /// </summary>
         private void InitializeComponent()
 		{
-			this.cboCustomerName = new LanmeRel.Core.Client.ObjectControl();
-			this.cboAgreementName = new LanmeRel.Core.Client.ObjectControl();
+			this.cboCustomerName = new T178();
+			this.cboAgreementName = new T178();
             this.lblAgreement = new System.Windows.Forms.LinkLabel();
             this.lblCustomer = new System.Windows.Forms.LinkLabel();
             this.cboCustomerLocality = new System.Windows.Forms.ComboBox();
@@ -572,8 +585,8 @@ namespace LanmeRel.HelpDesk.Client
             this.PerformLayout();
 		}
 
-		private LanmeRel.Core.Client.ObjectControl cboCustomerName;
-		private LanmeRel.Core.Client.ObjectControl cboAgreementName;
+		private T178 cboCustomerName;
+		private T178 cboAgreementName;
 		private System.Windows.Forms.LinkLabel lblAgreement;
 		private System.Windows.Forms.LinkLabel lblCustomer;
 		private System.Windows.Forms.ComboBox cboCustomerLocality;

@@ -9,6 +9,7 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
+using T409 = N0.N1.N14.N15.CustomersElement;
 
 namespace N0.N1.N14.N15
 {
