@@ -4,15 +4,16 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LanmeRel.HelpDesk.Business;
-using LanmeRel.Apl.Common;
-using LanmeRel.Apl.Common.Utils;
+using N0.N3.N9;
+using LoginEmployee = N0.N3.N5.T28;
+using PasswordHasher = N0.N3.N6.N7.T115;
 
 namespace LanmeRel.HelpDesk.Forms
 {
 	/// <summary>
 	/// Description of ChangePasswordControl.
 	/// </summary>
-    public class ChangePasswordControl : FormControl<LoginEmployee>    
+    public class ChangePasswordControl : T128<LoginEmployee>    
 	{
         System.ComponentModel.IContainer components;
         private Label lblOriginalPassword;
@@ -45,13 +46,13 @@ namespace LanmeRel.HelpDesk.Forms
 		//
 		// Provedení operace "Ok"
 		/// </summary>
-		protected override bool DoActionOk()
+		protected internal override bool DoActionOk()
 		{
-            if (Crypter.Hash_MD5(this.txtOriginalPassword.Text) != this.PersistentObject.PasswordHash)
+            if (PasswordHasher.GetPassword(this.txtOriginalPassword.Text) != this.PersistentObject.PasswordHash)
             {
                 ClearPasswords();
                 
-                MessageBoxes.Exclamation(LanmeRel.Core.Resources.CoreTexts.WrongOriginalPassword);
+                T169.M337(LanmeRel.Core.Resources.CoreTexts.WrongOriginalPassword, MessageBoxButtons.OK);
                 
                 return false;
             }
@@ -60,7 +61,7 @@ namespace LanmeRel.HelpDesk.Forms
             {
                 ClearPasswords(); 
                 
-                MessageBoxes.Exclamation(LanmeRel.Core.Resources.CoreTexts.NewPasswordRequired);
+                T169.M337(LanmeRel.Core.Resources.CoreTexts.NewPasswordRequired, MessageBoxButtons.OK);
 
                 return false;
             }
@@ -69,7 +70,7 @@ namespace LanmeRel.HelpDesk.Forms
             {
                 ClearPasswords(); 
                 
-                MessageBoxes.Exclamation(LanmeRel.Core.Resources.CoreTexts.PasswordsDoNotEqual);
+                T169.M337(LanmeRel.Core.Resources.CoreTexts.PasswordsDoNotEqual, MessageBoxButtons.OK);
                 
                 return false;
             }
@@ -106,7 +107,7 @@ namespace LanmeRel.HelpDesk.Forms
 		/// </summary>
 		protected override void FillObjectFromControl()
 		{
-			PersistentObject.SetNewPassword(this.txtNewPassword.Text);
+			PersistentObject.SetPassword(this.txtNewPassword.Text);
 		}
 		
 
