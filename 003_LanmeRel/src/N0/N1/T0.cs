@@ -109,6 +109,18 @@ namespace N0.N1
       }
     }
 
+    /// <summary>
+    /// Creates the CTI manager for the signed-in user's agent (null when the user is no agent) at
+    /// the Asterisk server the application server names, and attaches the two handlers.
+    /// </summary>
+    private void M9()
+    {
+      T195 agent = helpDeskApplication.Agents.M374(helpDeskApplication.UserEmployee.Id.Value);
+      Cti = new CtiManager(helpDeskApplication.HelpDeskApplicationServer.GetAsteriskServer(), agent);
+      Cti.AgentCalled += new EventHandler<AgentCalledEventArgs>(Cti_AgentCalled);
+      Cti.QueueMemberPaused += new EventHandler<QueueMemberPausedEventArgs>(Cti_QueueMemberPaused);
+    }
+
     private void btnAgentState_Click(object sender, EventArgs e)
     {
       ToggleAgentState();

@@ -39,12 +39,12 @@ namespace LanmeRel.HelpDesk.Forms
         #region Event handling
 
         /// <summary>
-        /// Passes the whole call object and leaves it to AsteriskService to locate and play its
-        /// recording.
+        /// Passes the whole call object and leaves it to the calls grid's PlayAsterisk to locate and
+        /// play its recording.
         /// </summary>
         private void btnPlay_Click(object sender, EventArgs e)
         {
-            AsteriskService.Play(PersistentObject);
+            N0.N1.N14.T367.PlayAsterisk(PersistentObject);
         }
 
         #endregion
