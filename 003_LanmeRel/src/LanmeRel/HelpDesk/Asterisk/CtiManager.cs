@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
@@ -13,8 +14,9 @@ namespace LanmeRel.HelpDesk.Asterisk
 	/// "Key: value" lines closed by an empty line over TCP, to the server the application server
 	/// names. The agent's queue member is the interface Local/exten@context; Ready unpauses it and
 	/// Not ready pauses it in the queues it belongs to. The first of them logs on to the server.
-	/// A background thread reads what the server sends and raises QueueMemberPaused and AgentCalled
-	/// for this member, on that thread.
+	/// A background thread reads what the server sends; a second one raises QueueMemberPaused and
+	/// AgentCalled for this member, in the order they came, so that a handler which waits for the
+	/// UI thread never holds up the response the UI thread waits for.
 	/// </summary>
 	public class CtiManager
 	{
@@ -33,6 +35,11 @@ namespace LanmeRel.HelpDesk.Asterisk
 		/// Responses by their ActionID, put here by the reader thread; senders wait on this lock.
 		/// </summary>
 		private Dictionary<string, Dictionary<string, string>> responses = new Dictionary<string, Dictionary<string, string>>();
+
+		/// <summary>
+		/// Events read and not yet raised.
+		/// </summary>
+		private BlockingCollection<Dictionary<string, string>> events;
 
 		#endregion
 
@@ -114,6 +121,13 @@ namespace LanmeRel.HelpDesk.Asterisk
 			Thread thread = new Thread(delegate() { Read(connection, reader); });
 			thread.IsBackground = true;
 			thread.Start();
+			if (events == null)
+			{
+				events = new BlockingCollection<Dictionary<string, string>>();
+				thread = new Thread(RaiseEvents);
+				thread.IsBackground = true;
+				thread.Start();
+			}
 
 			if (IsSuccess(Send("Login", "Username", server.UserName, "Secret", server.Password)))
 			{
@@ -181,8 +195,8 @@ namespace LanmeRel.HelpDesk.Asterisk
 		}
 
 		/// <summary>
-		/// The reader thread: hands responses to the senders and raises the events, until the
-		/// connection ends.
+		/// The reader thread: hands responses to the senders and events to the raising thread, until
+		/// the connection ends.
 		/// </summary>
 		private void Read(TcpClient connection, TextReader reader)
 		{
@@ -202,7 +216,7 @@ namespace LanmeRel.HelpDesk.Asterisk
 					}
 					else if (packet.ContainsKey("Event"))
 					{
-						OnEvent(packet);
+						events.Add(packet);
 					}
 				}
 			}
@@ -214,6 +228,14 @@ namespace LanmeRel.HelpDesk.Asterisk
 			{
 			}
 			Close(connection);
+		}
+
+		private void RaiseEvents()
+		{
+			foreach (Dictionary<string, string> packet in events.GetConsumingEnumerable())
+			{
+				OnEvent(packet);
+			}
 		}
 
 		private static Dictionary<string, string> ReadPacket(TextReader reader)
