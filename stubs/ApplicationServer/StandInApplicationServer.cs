@@ -55,6 +55,16 @@ namespace ApplicationServer
 		}
 
 		/// <summary>
+		/// Names the Asterisk stand-in (stubs/Asterisk) by the host, port, manager user and secret in
+		/// this server's settings.
+		/// </summary>
+		public override AsteriskServer GetAsteriskServer()
+		{
+			return new AsteriskServer(ConfigurationManager.AppSettings["AsteriskHostName"], Convert.ToInt32(ConfigurationManager.AppSettings["AsteriskPort"]),
+				ConfigurationManager.AppSettings["AsteriskUserName"], ConfigurationManager.AppSettings["AsteriskSecret"]);
+		}
+
+		/// <summary>
 		/// Registers the server channel on 127.0.0.1 (tcp) or the port's name (ipc) and publishes a
 		/// server object as "ApplicationServer", the address the program's client asks for.
 		/// </summary>
