@@ -1,13 +1,19 @@
+using Application = N0.N3.N5.T32;
+using Row = N0.N3.N6.T66;
+using Table = N0.N3.N6.T62;
+using PersistentObject = N0.N3.N5.T19;
+using CException = N0.N3.N5.T39;
+using Bargains = N0.N1.N13.T319;
+using RequestFields = LanmeRel.HelpDesk.Data.THdRequest;
+using QueryCondition = N0.N3.N6.T92;
+using QueryConditionOperator = N0.N3.N6.LogicalOperator;
+using QueryFieldOperator = N0.N3.N6.OperatorForNullValue;
+using CoreService = LanmeRel.Core.CoreConstants;
 using System;
 using LanmeRel.Core.Data;
-using LanmeRel.Core.Application;
-using LanmeRel.Core.Service;
-using LanmeRel.Core.Data.Dictionary;
-using LanmeRel.Core.Data.Table;
-using LanmeRel.Core.Data.Query;
 using LanmeRel.HelpDesk.Data;
 
-namespace LanmeRel.HelpDesk.AClasses
+namespace N0.N1.N12
 {
     /// <summary>
     /// One report row per agreement: the request count comes from the query, the remaining figures
@@ -44,17 +50,17 @@ namespace LanmeRel.HelpDesk.AClasses
 
         public string AgreementName
         {
-            get { return GetFieldString("name", "hd_agreement"); }
+            get { return M49("name", "hd_agreement"); }
         }
 
         public int AgreementPin
         {
-            get { return GetFieldInteger("pin", "hd_request"); }
+            get { return M39("pin", "hd_request"); }
         }
 
         public int ActionCount
         {
-            get { return GetFieldInteger("RequestCount"); }
+            get { return M38("RequestCount"); }
         }
 
         /// <summary>
@@ -68,7 +74,7 @@ namespace LanmeRel.HelpDesk.AClasses
                 if (agreementReportDetails == null)
                 {
                     agreementReportDetails = new T228(Application, AgreementPin, AgreementName);
-                    agreementReportDetails.SetTimeInterval(dateFrom, dateTo);
+                    agreementReportDetails.Fill(dateFrom, dateTo);
                 }
                 return agreementReportDetails;
             }
@@ -161,7 +167,7 @@ namespace LanmeRel.HelpDesk.AClasses
     /// <summary>
     /// Totals over the per-agreement report rows; a plain list rather than a dictionary.
     /// </summary>
-    public class T250 : DictionaryLocal<T249>
+    public class T250 : N0.N3.N5.T22<T249>
     {
         #region ==========  FIELDS  ==================
 
@@ -255,7 +261,7 @@ namespace LanmeRel.HelpDesk.AClasses
         /// <summary>
         /// Averages only agreements with a nonzero average length, so agreements without measured
         /// requests do not pull the mean down. For rows 4, 0 and 8 the result is 6. With no nonzero
-        /// row the division is 0 by 0 and gives NaN.
+        /// row the result is 0.
         /// </summary>
         public double AverageLength
         {
@@ -273,18 +279,24 @@ namespace LanmeRel.HelpDesk.AClasses
                         count++;
                     }
                 }
+                if (count == 0) return 0;
+
                 return result / count;
             }
         }
 
         /// <summary>
         /// Share of limited requests that were timely, as a percentage: 45 timely of 60 limited
-        /// gives 75. With no limited requests the double division gives NaN or infinity instead of
-        /// throwing.
+        /// gives 75. With no limited requests the result is 0.
         /// </summary>
         public double Fruitfulness
         {
-            get { return ((double)TimelyActionCount / (double)ActionWithLimitCount) * 100; }
+            get
+            {
+                if (ActionWithLimitCount == 0) return 0;
+
+                return ((double)TimelyActionCount / (double)ActionWithLimitCount) * 100;
+            }
         }
 
         #endregion ==========  PROPERTIES
@@ -319,14 +331,14 @@ namespace LanmeRel.HelpDesk.AClasses
 
             QueryCondition where = new QueryCondition(QueryConditionOperator.OperatorAND);
 
-            where.Add(RequestFields.Instance.GetCondition("request_end_time", QueryFieldOperator.IsNot));
-            where.Add(RequestFields.Instance.GetCondition("pin", QueryFieldOperator.IsNot));
+            where.Add(RequestFields.Instance.M95("request_end_time", QueryFieldOperator.IsNot));
+            where.Add(RequestFields.Instance.M95("pin", QueryFieldOperator.IsNot));
 
             // Either bound may be null; the date filter is skipped only when both are missing and
             // the helpers widen a missing one.
             if (dateFrom != null || dateTo != null)
             {
-                where.Add(RequestFields.Instance.IsComparedBetween(CoreService.GetDateFrom(dateFrom), CoreService.GetDateTo(dateTo)));
+                where.Add(RequestFields.Instance.CreateBetweenRequestTime(CoreService.DateTimeFrom(dateFrom), CoreService.DateTimeTo(dateTo)));
             }
 
             Fill(where);

@@ -1,4 +1,7 @@
-namespace LanmeRel.HelpDesk.Business {
+using N0.N3.N5;
+using N0.N3.N6;
+using DActions = N0.N1.N13.T317;
+namespace N0.N1.N12 {
 	using System;
 	using System.Resources;
 
@@ -27,7 +30,7 @@ namespace LanmeRel.HelpDesk.Business {
 		
 		public int? IdProject {
 			get {
-				return GetValueInt("id_project");
+				return M40("id_project");
 			}
 		}
 
@@ -45,25 +48,25 @@ namespace LanmeRel.HelpDesk.Business {
 		
 		public DateTime RequestTime {
 			get {
-				return GetValueDateTimeNullable("request_time").Value;
+				return M51("request_time").Value;
 			}
 		}
 		
 		public DateTime ActionEndTime {
 			get {
-				return GetValueDateTimeNullable("action_end_time").Value;
+				return M51("action_end_time").Value;
 			}
 		}
 		
 		public DateTime? LevelEstimatedTime {
 			get {
-				return GetValueDateTimeNullable("level_estimated_time");
+				return M51("level_estimated_time");
 			}
 		}
 		
 		public DateTime? PutOffTime {
 			get {
-				return GetValueDateTimeNullable("put_off_time");
+				return M51("put_off_time");
 			}
 		}
 
@@ -78,7 +81,7 @@ namespace LanmeRel.HelpDesk.Business {
 					}
 				}
 				if (limit == null) {
-				  limit = GetValueShort("service_level_limit");	
+				  limit = M43("service_level_limit");	
 				}
 				return limit;
 			}

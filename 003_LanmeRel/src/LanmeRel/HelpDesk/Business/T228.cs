@@ -1,4 +1,11 @@
-namespace LanmeRel.HelpDesk.Business {
+using N0.N3.N5;
+using N0.N3.N6;
+using DActions = N0.N1.N13.T317;
+using DAgreements = LanmeRel.HelpDesk.Data.THdRequest;
+using T104 = N0.N3.N6.LogicalOperator;
+using T107 = N0.N3.N6.OperatorForNullValue;
+using Ext = LanmeRel.Core.CoreConstants;
+namespace N0.N1.N12 {
 	using System;
 	using LanmeRel.Core.Data;
 
@@ -89,12 +96,12 @@ namespace LanmeRel.HelpDesk.Business {
 
 		public void Fill(DateTime? dateFrom, DateTime? dateTo) {
 			T92 filter = new T92(T104.OperatorAND);
-			filter.Add(DAgreements.Instance.CompareNull("request_end_time", T107.IsNot));
-			filter.Add(DAgreements.Instance.EqualsPin(agreementPin));
+			filter.Add(DAgreements.Instance.M95("request_end_time", T107.IsNot));
+			filter.Add(DAgreements.Instance.CreateByPin(agreementPin));
 			if (dateFrom != null || dateTo != null) {
 				filter.Add(DAgreements.Instance.
-				           CreatedTimeBetween(Ext.DateFrom(dateFrom), 
-				                              Ext.DateTo(dateTo)));
+				           CreateBetweenRequestTime(Ext.DateTimeFrom(dateFrom), 
+				                              Ext.DateTimeTo(dateTo)));
 			}
 
 			Fill(filter);
