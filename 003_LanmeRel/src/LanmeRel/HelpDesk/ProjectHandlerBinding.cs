@@ -1,20 +1,25 @@
+using HelpDeskDataBinding = N0.N3.N5.T19;
+using IApplication = N0.N3.N5.T32;
+using DataRow = N0.N3.N6.T66;
+using DataTable = N0.N3.N6.T62;
+using DataValidationResult = N0.N3.N5.T39;
 using System;
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N12
 {
     /// <summary>
     /// No property has a setter, and the only constructor is internal and takes an existing row.
     /// </summary>
-    public class ProjectHandlerBinding : HelpDeskDataBinding
+    public class T225 : HelpDeskDataBinding
     {
         //*** Constructors ************************************************************
 
         #region Constructor
 
         internal
-        ProjectHandlerBinding(
+        T225(
             IApplication application,
             DataRow row
             )
@@ -51,7 +56,7 @@ namespace LanmeRel.HelpDesk
             {
                 // The project id comes from the hd_request table, not from this binding's own row.
                 // It is null when that value is missing there.
-                return (GetNullableInt32("id_project", "hd_request"));
+                return (M41("id_project", "hd_request"));
             }
         }
 
@@ -64,7 +69,7 @@ namespace LanmeRel.HelpDesk
         {
             get
             {
-                return (GetString("name", "hd_project"));
+                return (M49("name", "hd_project"));
             }
         }
 
@@ -79,7 +84,7 @@ namespace LanmeRel.HelpDesk
             {
                 // Unlike the project id and the estimated time, the handle time is read from this
                 // binding's own row.
-                return (GetNullableDateTime("handle_time"));
+                return (M51("handle_time"));
             }
         }
 
@@ -94,7 +99,7 @@ namespace LanmeRel.HelpDesk
             {
                 // This is the estimated time stored with the request in hd_request, not a value of
                 // the handler row.
-                return (GetNullableDateTime("level_estimated_time", "hd_request"));
+                return (M52("level_estimated_time", "hd_request"));
             }
         }
 
@@ -108,7 +113,7 @@ namespace LanmeRel.HelpDesk
         protected override DataTable
         GetTable()
         {
-            return (Tables.ProjectHandler.Instance);
+            return (LanmeRel.HelpDesk.Data.EscalatedRequestTable.Instance);
         }
 
         #endregion

@@ -1,4 +1,10 @@
-namespace LanmeRel.HelpDesk.Business {
+using N0.N3.N5;
+using N0.N3.N6;
+using DWorkItems = LanmeRel.HelpDesk.Data.EscalatedRequestTable;
+using DRequestWorkloads = LanmeRel.HelpDesk.Data.THdRequestEscalation;
+using T104 = N0.N3.N6.LogicalOperator;
+using T107 = N0.N3.N6.OperatorForNullValue;
+namespace N0.N1.N12 {
 	using System.Resources;
 	
 	using LanmeRel.Core.Data;
@@ -21,8 +27,8 @@ namespace LanmeRel.HelpDesk.Business {
 		public void FilterCurrent(int idTechnician) {
 			T92 filter = new T92(T104.OperatorAND);
 			filter.Add(DRequestWorkloads.Instance.
-			           EqualsIdTechnician(idTechnician));
-			filter.Add(DRequestWorkloads.Instance.CompareNull("work_end_time", T107.Is));
+			           CreateByIdTechnician(idTechnician));
+			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", T107.Is));
 
 			Fill(filter);
 		}
@@ -30,8 +36,8 @@ namespace LanmeRel.HelpDesk.Business {
 		public void FilterHistory(int idTechnician) {
 			T92 filter = new T92(T104.OperatorAND);
 			filter.Add(DRequestWorkloads.Instance.
-			           EqualsIdTechnician(idTechnician));
-			filter.Add(DRequestWorkloads.Instance.CompareNull("work_end_time", T107.IsNot));
+			           CreateByIdTechnician(idTechnician));
+			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", T107.IsNot));
 
 			Fill(filter);
 		}
