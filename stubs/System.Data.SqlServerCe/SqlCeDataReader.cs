@@ -101,7 +101,8 @@ namespace System.Data.SqlServerCe
 
 		/// <summary>
 		/// The value converted by the column's declared type; a column without one (an
-		/// expression) keeps SQLite's value, except GETDATE(), which is a DateTime.
+		/// expression) keeps SQLite's value, except GETDATE(), which is a DateTime, and an integer
+		/// that fits an int (COUNT and the like), which is an int as SQL Server Compact gives it.
 		/// </summary>
 		public object GetValue(int i)
 		{
@@ -159,6 +160,10 @@ namespace System.Data.SqlServerCe
 				case "VARBINARY":
 					return (byte[])value;
 				default:
+					if (value is long && (long)value >= int.MinValue && (long)value <= int.MaxValue)
+					{
+						return (int)(long)value;
+					}
 					return value;
 			}
 		}

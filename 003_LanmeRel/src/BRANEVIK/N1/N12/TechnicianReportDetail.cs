@@ -100,7 +100,7 @@ namespace N0.N1.N12
 
 				if (serviceLevelLimit == null)
 				{
-					short? levelEstimatedTime = M42("service_level_limit");
+					double? levelEstimatedTime = M43("service_level_limit");
 					serviceLevelLimit = levelEstimatedTime != null ? (double?)levelEstimatedTime : null;
 				}
 
