@@ -88,5 +88,26 @@ namespace LanmeRel.Tests
             Assert.Empty(application.Agents);
             Assert.NotNull(application.Configuration);
         }
+    
+        [Fact]
+        public void ReportsCountTheClosedRequestsOfEachAgreementAndTechnician()
+        {
+            T237 application = DemoDatabase.LogOn();
+            T250 agreements = new T250(application);
+            agreements.SetTimeInterval(new DateTime(2025, 11, 1), new DateTime(2025, 11, 30));
+            Assert.Equal(1, agreements.ActionCount);
+
+            T256 requests = new T256(application);
+            requests.Fill();
+            requests.M68(2).CloseRequest();
+
+            agreements.SetTimeInterval(new DateTime(2025, 11, 1), new DateTime(2025, 11, 30));
+            Assert.Equal(2, agreements.Single(report => report.AgreementPin == 1001).ActionCount);
+            Assert.Equal(2, agreements.ActionCount);
+
+            TechnicianReports technicians = new TechnicianReports(application);
+            technicians.Fill(new DateTime(2025, 11, 4), null);
+            Assert.Equal(1, technicians.Single().ActionCount);
+        }
     }
 }
