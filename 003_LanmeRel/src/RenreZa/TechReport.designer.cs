@@ -1,10 +1,16 @@
 using System;
 
 using LanmeRel.Core.Data;
-using LanmeRel.HelpDesk.Tasks;
+using N0.N3.N9;
+using TechnicianReportDetailsCollection = N0.N1.N12.TechnicianReports;
+using TechnicianReportDetails = N0.N1.N12.TechnicianReport;
+using ObjectsTextObjectColumn = N0.N3.N9.T158;
+using ObjectsFormattedObjectColumn = N0.N3.N9.T160;
+using ObjectsPercentObjectColumn = N0.N3.N9.DataGridViewColumnDouble;
+using ObjectsColumn = LanmeRel.Core.NumberStringFormat;
 
 namespace RenreZa {
-    public class TechReport : ObjectsCardControl<TechnicianReportDetailsCollection, TechnicianReportDetails> {
+    public class TechReport : T124<TechnicianReportDetailsCollection, TechnicianReportDetails> {
         private System.ComponentModel.IContainer components;
 
         public TechReport(bool displayOnly, TechnicianReportDetailsCollection projects, Guid uid) : base(uid, displayOnly, projects) {
@@ -26,19 +32,19 @@ namespace RenreZa {
         #endregion
 
         protected override void DoCreateColumns() {
-            this.Columns.Add(new ObjectsTextObjectColumn(
+            this.Columns.M325(new ObjectsTextObjectColumn(
                 "Jméno technika", 150));
-            this.Columns.Add(new ObjectsFormattedObjectColumn(
+            this.Columns.M325(new ObjectsFormattedObjectColumn(
                 "Osobní číslo", ObjectsColumn.NoFormat));
-            this.Columns.Add(new ObjectsPercentObjectColumn(
+            this.Columns.M325(new ObjectsPercentObjectColumn(
                 "Úspěšnost[%]", 350));
-            this.Columns.Add(new ObjectsPercentObjectColumn(
+            this.Columns.M325(new ObjectsPercentObjectColumn(
                 "Délka[%]", 250));
-            this.Columns.Add(new ObjectsFormattedObjectColumn(
+            this.Columns.M325(new ObjectsFormattedObjectColumn(
                 "Celkem zásahů", ObjectsColumn.NumericFormat));
-            this.Columns.Add(new ObjectsFormattedObjectColumn(
+            this.Columns.M325(new ObjectsFormattedObjectColumn(
                 "Zásahů v limitu", ObjectsColumn.NumericFormat));
-            this.Columns.Add(new ObjectsFormattedObjectColumn(
+            this.Columns.M325(new ObjectsFormattedObjectColumn(
                 "Zásahů mimo limit", ObjectsColumn.NumericFormat));
         }
 
