@@ -317,7 +317,10 @@ namespace N0.N3.N9
             Control c = this.GetNextControl(container, true);
             if (c != null)
             {
-                string error = this.errProvider.GetError(c);
+                // Under Mono, asking the error provider about a control adds an error window beside
+                // it: a tab control refuses one, and asking about an error window adds another, without
+                // end. Neither a tab page nor an error window ever carries an error mark.
+                string error = (c is TabPage || c.GetType().DeclaringType == typeof(ErrorProvider)) ? null : this.errProvider.GetError(c);
                 if (!string.IsNullOrEmpty(error))
                 {
                     controlsWithError.Add(c);

@@ -25,9 +25,10 @@ namespace N0.N1.N14
             this.configuration = configuration;
 
             configurationAdministratorControl = new ConfigurationAdministratorControl(configuration.ConfigurationAdministrator);
+            // The page takes the size of the settings control, which the dialog then fits.
+            Size = configurationAdministratorControl.Size;
             configurationAdministratorControl.Dock = DockStyle.Fill;
             Controls.Add(configurationAdministratorControl);
-            Size = configurationAdministratorControl.Size;
 
             configurationAdministratorControl.RefreshProperties();
         }
