@@ -6,8 +6,10 @@ using System.Windows.Forms;
 using N0.N1.N12;
 using N0.N3.N9;
 using N0.N3;
+using T8 = LanmeRel.Core.DateTimeFormat;
+using T10 = LanmeRel.Core.NumberStringFormat;
+using T11 = LanmeRel.Core.CoreConstants;
 
-using LanmeRel.HelpDesk.Asterisk;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
@@ -18,7 +20,7 @@ namespace N0.N1.N14
     /// Lists request attachments by name, size and date. Files are added from disk and opened
     /// through the shell.
     /// </summary>
-    public class AttachmentsDialog : T123<T203, T202>
+    public class AttachmentsDialog : T124<T203, T202>
     {
         private System.ComponentModel.IContainer components;
         public AttachmentsDialog(bool displayOnly, T203 attachments, Guid uid)
@@ -76,7 +78,7 @@ namespace N0.N1.N14
                 }
                 else
                 {
-                    M191(attachment);
+                    AddNewRow(attachment);
                 }
             }
 
@@ -85,7 +87,7 @@ namespace N0.N1.N14
 
         protected override void ViewRow()
         {
-            string path = T11.M20("HELP DESK");
+            string path = T11.CreateTemporaryFileDirectory("HELP DESK");
             // GetFileName drops any directory part of the stored name, and WriteAllBytes
             // overwrites an earlier copy.
             string file = Path.Combine(path, Path.GetFileName(SelectedItem.Name));

@@ -3,6 +3,8 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 using N0.N1.N12;
 using N0.N3;
+using T8 = LanmeRel.Core.DateTimeFormat;
+using T10 = LanmeRel.Core.NumberStringFormat;
 using N0.N3.N9;
 using System;
 using System.ComponentModel;

@@ -5,18 +5,15 @@ namespace N0.N1.N14
 	using System.Diagnostics;
 	using System.Windows.Forms;
 
-	using N0.N0;
 	using N0.N1;
 	using N0.N1.N12;
-	using N0.N1.N12.Filters;
 	using N0.N3;
 	using N0.N3.N5;
-	using N0.N3.N7;
 	using N0.N3.N9;
-	using N0.N3.N10.T68;
+	using T8 = LanmeRel.Core.DateTimeFormat;
+	using T10 = LanmeRel.Core.NumberStringFormat;
 
 	using LanmeRel.Core.Data;
-	using LanmeRel.Core.Data.UI.WinForms;
 	using LanmeRel.Core.Resources;
 	using LanmeRel.HelpDesk.Business;
 	using LanmeRel.HelpDesk.Resources;
@@ -25,7 +22,7 @@ namespace N0.N1.N14
 	/// Grid of recorded calls where New and Delete are off and a context item plays the selected
 	/// recording.
 	/// </summary>
-	public class T367 : T123<T209, T208>
+	public class T367 : T124<T209, T208>
 	{
 		private System.ComponentModel.IContainer components;
 		
@@ -85,7 +82,7 @@ namespace N0.N1.N14
 			}
 			else
 			{
-				T169.ShowMessageBox(Texts.FileNotFoundFormat(call.FileName), MessageBoxButtons.OK);
+				T169.M335(Texts.FileNotFoundFormat(call.FileName), MessageBoxButtons.OK);
 			}
 		}
 		
@@ -125,21 +122,21 @@ namespace N0.N1.N14
 
 		public override void CreateRows(T54<T208> filter)
 		{
-			ResetRowsAndEmpty();
+			StartCreateRows();
 
 			T209 calls = new T209(Application);
 			try
 			{
 				// Casting through object lets the generic filter convert at run time; any other
 				// filter type throws InvalidCastException.
-				calls.SelectAll((T213)(object)filter);
+				calls.Fill((T213)(object)filter);
 			}
 			finally
 			{
 				// Runs even if the selection throws, so the grid shows what was loaded and
 				// completion is always signalled.
-				Fill(calls);
-				VisualizationCompleted();
+				CreateRows(calls);
+				EndCreateRows();
 			}
 		}
 		

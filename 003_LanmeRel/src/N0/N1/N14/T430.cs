@@ -3,7 +3,8 @@ using System.Windows.Forms;
 using N0.N1.N12;
 using N0.N3.N9;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.HelpDesk.Asterisk;
+using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
+using ObjectState = N0.N3.N6.T65;
 
 namespace N0.N1.N14
 {
@@ -334,7 +335,7 @@ namespace N0.N1.N14
         {
             // A new message has no send time yet, so the time box is filled only for a message
             // that already exists.
-            if (PersistentObject.State != ObjectState.New)
+            if (PersistentObject.State != ObjectState.NewRow)
             {
                 this.txtSentTime.Text = PersistentObject.SentTime.ToString();
             }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using N0.N1.N12;
 using N0.N3.N9;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.HelpDesk.Asterisk;
+using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
 
 namespace N0.N1.N14
 {
