@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 using LanmeRel.Core.Data.SqlServer;
-using LanmeRel.Core.Forms;
-using LanmeRel.HelpDesk.Asterisk;
-using LanmeRel.HelpDesk.Business;
+using N0.N3.N9;
 using LanmeRel.HelpDesk.Resources;
+using Call = N0.N1.N12.T208;
+using AsteriskService = N0.N1.N14.N15.T367;
 
 namespace LanmeRel.HelpDesk.Forms
 {
@@ -12,7 +12,7 @@ namespace LanmeRel.HelpDesk.Forms
     /// Shows one call's id, number and time read-only, and lets only the note be edited; the fixed
     /// Guid passed to the base is this control's identifier for AccessControl.
     /// </summary>
-    public class CallingControl : AccessControl<Call>
+    public class CallingControl : T128<Call>
     {
         public CallingControl(Call call, bool displayOnly)
             : base(call, new Guid("e23ac09c-5b37-4e91-ae90-af0db6d8de28"), displayOnly)
@@ -44,7 +44,7 @@ namespace LanmeRel.HelpDesk.Forms
         /// </summary>
         private void btnPlay_Click(object sender, EventArgs e)
         {
-            AsteriskService.Play(PersistentObject);
+            AsteriskService.PlayAsterisk(PersistentObject);
         }
 
         #endregion

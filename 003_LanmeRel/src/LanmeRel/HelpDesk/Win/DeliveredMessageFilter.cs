@@ -2,15 +2,23 @@ using System;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Data;
 using LanmeRel.Core.Data;
-using LanmeRel.Core.Win;
-using LanmeRel.HelpDesk.Business;
+using N0.N3.N6;
+using N0.N3.N9;
+using HelpDeskApplication = N0.N1.N12.T237;
+using DeliveredMessage = N0.N1.N12.T218;
+using MessageType = N0.N1.N12.T267;
+using DateTimeBox = N0.N3.N9.T131;
+using DataFilter = N0.N3.N6.T91;
+using AndFilter = N0.N3.N6.T92;
+using Relation = N0.N3.N6.RelationalOperator;
+using DeliveredMessageTable = LanmeRel.HelpDesk.Data.THdDeliveredMessage;
 
 namespace LanmeRel.HelpDesk.Win
 {
   /// <summary>
   /// Filtr dorucenych zprav.
   /// </summary>
-  public class DeliveredMessageFilter : FilterControl<DeliveredMessage>
+  public class DeliveredMessageFilter : T150<DeliveredMessage>
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label lblMessageType;
@@ -24,7 +32,7 @@ namespace LanmeRel.HelpDesk.Win
 		private System.Windows.Forms.RadioButton rdbProcessed;
 		private System.Windows.Forms.RadioButton rdbUnprocessed;
 		private System.Windows.Forms.RadioButton rdbAll;
-		private ComboBoxHelper<MessageType> messageTypeComboBox;
+		private T174<MessageType> messageTypeComboBox;
 
     /// <summary>
     /// Konstruktor.
@@ -36,8 +44,8 @@ namespace LanmeRel.HelpDesk.Win
       InitializeComponent();
       // The false argument is the same flag CustomerControl passes as displayOnly, so the combo
       // stays editable here.
-      messageTypeComboBox = new ComboBoxHelper<MessageType>(cboMessageType, false);
-      messageTypeComboBox.AddItems(application.RequestTypes.MessageTypes);
+      messageTypeComboBox = new T174<MessageType>(cboMessageType, false);
+      messageTypeComboBox.FillData(application.RequestTypes.MessageTypes);
 
       // Ten characters fit a date written as dd.MM.yyyy; a longer format would be cut off.
       txtDeliveredTime.MaxLength = 10;
@@ -214,42 +222,41 @@ namespace LanmeRel.HelpDesk.Win
       {
         AndFilter aFilter = new AndFilter(LogicalOperator.OperatorAND);
 
-        if (!messageTypeComboBox.IsItemNull())
+        if (!messageTypeComboBox.IsEmpty())
         {
-          // IsItemNull guards this line, so SelectedItem is set here; Id.Value still expects the
+          // IsEmpty guards this line, so SelectedItem is set here; Id.Value still expects the
           // chosen type to carry an id.
-          aFilter.Add(DeliveredMessageTable.Instance.MessageType(messageTypeComboBox.SelectedItem.Id.Value, Relation.Equals));
+          aFilter.Add(DeliveredMessageTable.Instance.CreateByIdMessageType(messageTypeComboBox.SelectedItem.Id.Value, Relation.Equals));
         }
 
         // Only Text is tested here, while Value.Value is read; text that the DateTimeBox cannot
         // turn into a date would leave Value null and make the read below throw.
         if (txtDeliveredTime.Text != "")
         {
-          // Keeps messages delivered after the given date; this is a lower bound, not an exact day
-          // match.
-          aFilter.Add(DeliveredMessageTable.Instance.AfterDeliveredTime(txtDeliveredTime.Value.Value));
+          // Keeps messages delivered on the given day; the time of day is not compared.
+          aFilter.Add(DeliveredMessageTable.Instance.CreateBetweenDeliveredTime(txtDeliveredTime.Value.Value));
         }
 
         if (txtSender.Text != "")
         {
-          aFilter.Add(DeliveredMessageTable.Instance.Sender(txtSender.Text));
+          aFilter.Add(DeliveredMessageTable.Instance.CreateLikeSender(txtSender.Text));
         }
 
         if (txtSubject.Text != "")
         {
-          aFilter.Add(DeliveredMessageTable.Instance.Subject(txtSubject.Text));
+          aFilter.Add(DeliveredMessageTable.Instance.CreateLikeSubject(txtSubject.Text));
         }
 
         // The three radio buttons are exclusive, so at most one Processed condition is added; with
         // rdbAll checked no condition on processed state is added.
         if (rdbProcessed.Checked)
         {
-          aFilter.Add(DeliveredMessageTable.Instance.Processed(true));
+          aFilter.Add(DeliveredMessageTable.Instance.CreateByProcessed(true));
         }
 
         if (rdbUnprocessed.Checked)
         {
-          aFilter.Add(DeliveredMessageTable.Instance.Processed(false));
+          aFilter.Add(DeliveredMessageTable.Instance.CreateByProcessed(false));
         }
 
         return aFilter;
@@ -262,7 +269,7 @@ namespace LanmeRel.HelpDesk.Win
     /// </summary>
     public override void Clear()
     {
-      messageTypeComboBox.SetToNullItem();
+      messageTypeComboBox.Clear();
       txtDeliveredTime.Text = "";
       txtSender.Text = "";
       txtSubject.Text = "";

@@ -1,4 +1,4 @@
-namespace N0.N1.N14
+namespace N0.N1.N14.N15
 {
 	using System;
 	using System.IO;
@@ -17,6 +17,7 @@ namespace N0.N1.N14
 	using LanmeRel.Core.Resources;
 	using LanmeRel.HelpDesk.Business;
 	using LanmeRel.HelpDesk.Resources;
+	using T421 = LanmeRel.HelpDesk.Forms.CallingControl;
 
 	/// <summary>
 	/// Grid of recorded calls where New and Delete are off and a context item plays the selected
@@ -112,12 +113,12 @@ namespace N0.N1.N14
 		
 		protected override void DoCreateColumns()
 		{
-			Columns.Add(new T158(Texts.CallNumber, 200));
-			Columns.Add(new T158(Texts.Phone, 250));
-			Columns.Add(new T158(Texts.Agent, 250));
-			Columns.Add(new T165("Čas volání", 200, T8.DayMonthYearHourMinuteSecondFormat));
-			Columns.Add(new T160("Délka hovoru [s]", 200, T10.NoFormat));
-			Columns.Add(new T158(CoreTexts.Description, 250));
+			Columns.M325(new T158(Texts.CallNumber, 200));
+			Columns.M325(new T158(Texts.Phone, 250));
+			Columns.M325(new T158(Texts.Agent, 250));
+			Columns.M325(new T165("Čas volání", 200, T8.DayMonthYearHourMinuteSecondFormat));
+			Columns.M325(new T160("Délka hovoru [s]", 200, T10.NoFormat));
+			Columns.M325(new T158(CoreTexts.Description, 250));
 		}
 
 		public override void CreateRows(T54<T208> filter)
