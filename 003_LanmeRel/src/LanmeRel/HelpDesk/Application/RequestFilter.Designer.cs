@@ -1,8 +1,9 @@
 using LanmeRel.Core;
-using LanmeRel.Core.Controls;
+using CustomMaskedTextBox = N0.N3.N9.T151;
 using LanmeRel.Core.Resources;
-using LanmeRel.HelpDesk.Business;
+using CustomDateTimePicker = N0.N3.N9.T145;
 using LanmeRel.HelpDesk.Resources;
+using FormatType = LanmeRel.Core.NumberStringFormat;
 
 namespace LanmeRel.HelpDesk.Application
 {

@@ -1,8 +1,27 @@
 using System;
 using System.Windows.Forms;
 using LanmeRel.Core;
-using LanmeRel.Core.Controls;
+using N0.N3.N6;
+using N0.N3.N9;
 using LanmeRel.Core.Data;
+using Request = N0.N1.N12.T255;
+using RequestType = N0.N1.N12.T267;
+using BusinessRelation = N0.N1.N12.T247;
+using Technology = N0.N1.N12.T193;
+using Equipment = N0.N1.N12.T261;
+using Failure = N0.N1.N12.T251;
+using Locality = N0.N1.N12.T231;
+using Customer = N0.N1.N12.T238;
+using Employee = N0.N1.N12.T200;
+using Agreement = N0.N1.N12.T235;
+using RequestApplication = N0.N1.N12.T237;
+using RequestStateType = N0.N1.N14.N15.T436;
+using DataFilter = N0.N3.N6.T91;
+using DataFilterList = N0.N3.N6.T92;
+using ListOperatorType = N0.N3.N6.LogicalOperator;
+using OperatorType = N0.N3.N6.RelationalOperator;
+using DateTimeHelper = LanmeRel.Core.CoreConstants;
+using RequestTable = LanmeRel.HelpDesk.Data.THdRequest;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Business;
@@ -15,28 +34,28 @@ namespace LanmeRel.HelpDesk.Application
 	/// <summary>
 	/// Zajišťuje uživatelské rozhraní pro určení filtru nad seznamem požadavků.
 	/// </summary>
-	public partial class RequestFilter : ACustomFilterControl<Request>
+	public partial class RequestFilter : T150<Request>
 	{
 		private RequestStateType requestStateType;
 		private bool enabledChangeRequestState;
 
 		// Definice comboBoxů se speciálním chováním
-		private MyComboBox<RequestType> comboBoxRequestType;
-		private MyComboBox<BusinessRelation> comboBoxBusinessRelation;
+		private T174<RequestType> comboBoxRequestType;
+		private T174<BusinessRelation> comboBoxBusinessRelation;
 
-		private MyComboBox<Technology> comboBoxTechnology;
-		private MyComboBox<Equipment> comboBoxEquipment;
-		private MyComboBox<Failure> comboBoxFailure;
+		private T174<Technology> comboBoxTechnology;
+		private T174<Equipment> comboBoxEquipment;
+		private T174<Failure> comboBoxFailure;
 
-		private MyComboBox<Locality> comboBoxCustomerLocality;
-		private MyComboBox<Customer> comboBoxCustomerIc;
-		private MyComboBox<Customer> comboBoxCustomerName;
+		private T174<Locality> comboBoxCustomerLocality;
+		private T174<Customer> comboBoxCustomerIc;
+		private T174<Customer> comboBoxCustomerName;
 
 
-		private MyComboBox<Employee> comboBoxOperatorName;
-		private MyComboBox<Agreement> comboBoxAgreementPin;
-		private MyComboBox<Agreement> comboBoxAgreementName;
-		private MyComboBox<Employee> comboBoxTechnicianName;
+		private T174<Employee> comboBoxOperatorName;
+		private T174<Agreement> comboBoxAgreementPin;
+		private T174<Agreement> comboBoxAgreementName;
+		private T174<Employee> comboBoxTechnicianName;
 
 		/// <summary>
 		/// Vytvoří instanci uživatelského rozhraní pro určení filtru nad seznamem požadavků.
@@ -63,50 +82,50 @@ namespace LanmeRel.HelpDesk.Application
 			// Definice comboBoxů se speciálním chováním
 
 			// Druh požadavku
-			comboBoxRequestType = new MyComboBox<RequestType>(cboRequestType, false);
+			comboBoxRequestType = new T174<RequestType>(cboRequestType, false);
 			// These pickers are filled once from the application lists. Equipment and failure
 			// start empty and are filled only by the technology and equipment handlers.
-			comboBoxRequestType.SetBusinessObjects(application.RequestTypes);
+			comboBoxRequestType.FillData(application.RequestTypes);
 
 			// Obchodní vztah
-			comboBoxBusinessRelation = new MyComboBox<BusinessRelation>(cboBusinessRelation, false);
-			comboBoxBusinessRelation.SetBusinessObjects(application.BusinessRelations);
+			comboBoxBusinessRelation = new T174<BusinessRelation>(cboBusinessRelation, false);
+			comboBoxBusinessRelation.FillData(application.BusinessRelations);
 
 			// Technologie
-			comboBoxTechnology = new MyComboBox<Technology>(cboTechnology, false);
-			comboBoxTechnology.SetBusinessObjects(application.Technologies);
+			comboBoxTechnology = new T174<Technology>(cboTechnology, false);
+			comboBoxTechnology.FillData(application.Technologies);
 			
             // Typ zařízení
-			comboBoxEquipment = new MyComboBox<Equipment>(cboEquipment, false);
+			comboBoxEquipment = new T174<Equipment>(cboEquipment, false);
 
 			// Typ závady
-			comboBoxFailure = new MyComboBox<Failure>(cboFailure, false);
+			comboBoxFailure = new T174<Failure>(cboFailure, false);
 			
             // Lokalita
-			comboBoxCustomerLocality = new MyComboBox<Locality>(cboCustomerLocality, false);
-			comboBoxCustomerLocality.SetBusinessObjects(application.Localities);
+			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, false);
+			comboBoxCustomerLocality.FillData(application.Localities);
 			
             // Zákazník - IČ
-			comboBoxCustomerIc = new MyComboBox<Customer>(cboCustomerIc, false, true);
+			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, false, true);
 			
             // Zákazník - nazeu
-			comboBoxCustomerName = new MyComboBox<Customer>(cboCustomerName, false);
+			comboBoxCustomerName = new T174<Customer>(cboCustomerName, false);
 
 			// Operátor
-			comboBoxOperatorName = new MyComboBox<Employee>(cboOperatorName, false);
-			comboBoxOperatorName.SetBusinessObjects(application.Employees);
+			comboBoxOperatorName = new T174<Employee>(cboOperatorName, false);
+			comboBoxOperatorName.FillData(application.Employees);
 			
             // Číslo smlouvy
-			comboBoxAgreementPin = new MyComboBox<Agreement>(cboAgreementPin, false);
-			comboBoxAgreementPin.SetBusinessObjects(application.Agreements);
+			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, false);
+			comboBoxAgreementPin.FillData(application.Agreements);
 			
             // Název smlouvy
-			comboBoxAgreementName = new MyComboBox<Agreement>(cboAgreementName, false, true);
-			comboBoxAgreementName.SetBusinessObjects(application.Agreements);
+			comboBoxAgreementName = new T174<Agreement>(cboAgreementName, false, true);
+			comboBoxAgreementName.FillData(application.Agreements);
 
 			// Technik
-			comboBoxTechnicianName = new MyComboBox<Employee>(cboTechnicianName, false);
-			comboBoxTechnicianName.SetBusinessObjects(application.Employees);
+			comboBoxTechnicianName = new T174<Employee>(cboTechnicianName, false);
+			comboBoxTechnicianName.FillData(application.Employees);
 
 			//- Registrace obsluh událostí interních prvků rozhraní --------------------
 
@@ -170,7 +189,7 @@ namespace LanmeRel.HelpDesk.Application
 		private void cboAgreementPin_SelectedValueChanged(object sender, EventArgs e)
 		{
 			// Pokud je vybráno číslo smlouvy, nastaví se odpovídající zákazník.
-			if (!comboBoxAgreementPin.IsNothingSelected())
+			if (!comboBoxAgreementPin.IsEmpty())
 			{
 				// Nastaví odpovídající lokalitu zákazníka.
 				comboBoxCustomerLocality.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer.Locality;
@@ -229,92 +248,92 @@ namespace LanmeRel.HelpDesk.Application
 
 				// Id
 				if (txtId.Text != "")
-					dataFilter.Add(RequestTable.Instance.FilterById(txtId.Value.Value));
+					dataFilter.Add(RequestTable.Instance.CreatePrimaryKeyCondition(txtId.Value.Value));
 
 				// Číslo projektu
 				if (txtProjectNumber.Text != "")
-					dataFilter.Add(RequestTable.Instance.FilterByProjectNumber(txtProjectNumber.Value.Value));
+					dataFilter.Add(RequestTable.Instance.CreateByIdProject(txtProjectNumber.Value.Value));
 
 				// Název projektu
 				if (txtProjectName.Text != "")
-					dataFilter.Add(ProjectTable.Instance.FilterByProjectName(txtProjectName.Text));
+					dataFilter.Add(ProjectTable.Instance.GetNamePredicate(txtProjectName.Text));
 				
                 // Operátor
-				if (!comboBoxOperatorName.IsNothingSelected())
-					dataFilter.Add(RequestTable.Instance.FilterByOperatorId(comboBoxOperatorName.SelectedItem.Id.Value));
+				if (!comboBoxOperatorName.IsEmpty())
+					dataFilter.Add(RequestTable.Instance.CreateByIdOperator(comboBoxOperatorName.SelectedItem.Id.Value));
 
 				// Druh požadavku
-				if (!comboBoxRequestType.IsNothingSelected())
-					dataFilter.Add(RequestTable.Instance.FilterByRequestTypeId(comboBoxRequestType.SelectedItem.Id.Value));
+				if (!comboBoxRequestType.IsEmpty())
+					dataFilter.Add(RequestTable.Instance.CreateByIdRequestType(comboBoxRequestType.SelectedItem.Id.Value));
 
 				// Obchodní vztah
-				if (!comboBoxBusinessRelation.IsNothingSelected())
-					dataFilter.Add(RequestTable.Instance.FilterByBusinessRelationId(comboBoxBusinessRelation.SelectedItem.Id.Value));
+				if (!comboBoxBusinessRelation.IsEmpty())
+					dataFilter.Add(RequestTable.Instance.CreateByIdBusinessRelation(comboBoxBusinessRelation.SelectedItem.Id.Value));
 
 				// Technologie
-				if (!comboBoxTechnology.IsNothingSelected())
-					dataFilter.Add(RequestTable.Instance.FilterByTechnologyId(comboBoxTechnology.SelectedItem.Id.Value));
+				if (!comboBoxTechnology.IsEmpty())
+					dataFilter.Add(RequestTable.Instance.CreateByIdTechnology(comboBoxTechnology.SelectedItem.Id.Value));
 
 				// Typ zařízení
-				if (!comboBoxEquipment.IsNothingSelected())
-					dataFilter.Add(RequestTable.Instance.FilterByEquipmentId(comboBoxEquipment.SelectedItem.Id.Value));
+				if (!comboBoxEquipment.IsEmpty())
+					dataFilter.Add(RequestTable.Instance.CreateByIdEquipment(comboBoxEquipment.SelectedItem.Id.Value));
 
 				// Typ závady
-				if (!comboBoxFailure.IsNothingSelected())
-					dataFilter.Add(RequestTable.Instance.FilterByFailureId(comboBoxFailure.SelectedItem.Id.Value)); 
+				if (!comboBoxFailure.IsEmpty())
+					dataFilter.Add(RequestTable.Instance.CreateByIdFailure(comboBoxFailure.SelectedItem.Id.Value)); 
 
 				// Zákazník nebo smlouva
-				if (comboBoxAgreementPin.IsNothingSelected())
+				if (comboBoxAgreementPin.IsEmpty())
 				{
 					// Zákazník
-					if (!comboBoxCustomerName.IsNothingSelected())
-						dataFilter.Add(RequestTable.Instance.FilterByCustomerId(comboBoxCustomerName.SelectedItem.Id.Value));
+					if (!comboBoxCustomerName.IsEmpty())
+						dataFilter.Add(RequestTable.Instance.CreateByIdCustomer(comboBoxCustomerName.SelectedItem.Id.Value));
 				}
 				else
 				{
 					// Smlouva
-					dataFilter.Add(RequestTable.Instance.FilterByAgreementId(comboBoxAgreementPin.SelectedItem.Id.Value));
+					dataFilter.Add(RequestTable.Instance.CreateByPin(comboBoxAgreementPin.SelectedItem.Id.Value));
 				}
 
 				// Popis
 				if (txtDescription.Text != "")
-					dataFilter.Add(RequestTable.Instance.FilterByDescription(txtDescription.Text));
+					dataFilter.Add(RequestTable.Instance.CreateLikeCustomerDescription(txtDescription.Text));
 
 				// Interní popis
 				if (txtInternalDescription.Text != "")
-					dataFilter.Add(RequestTable.Instance.FilterByInternalDescription(txtInternalDescription.Text));
+					dataFilter.Add(RequestTable.Instance.CreateLikeInternalDescription(txtInternalDescription.Text));
 
 				// Stav požadavku
 				if (!chkOpened.Checked)
-					dataFilter.Add(RequestTable.Instance.FilterByStateId(1, OperatorType.NotEquals));
+					dataFilter.Add(RequestTable.Instance.CreateByRequestState(1, OperatorType.NotEquals));
 				// Each cleared state box adds a "state not equal" condition under the outer AND,
 				// so clearing all four boxes excludes states 1, 2, 3 and 99 together. Checked
 				// boxes add nothing, so with all four checked the state is not restricted at all.
 				if (!chkForwarded.Checked)
-					dataFilter.Add(RequestTable.Instance.FilterByStateId(2, OperatorType.NotEquals));
+					dataFilter.Add(RequestTable.Instance.CreateByRequestState(2, OperatorType.NotEquals));
 				if (!chkSolved.Checked)
-					dataFilter.Add(RequestTable.Instance.FilterByStateId(3, OperatorType.NotEquals));
+					dataFilter.Add(RequestTable.Instance.CreateByRequestState(3, OperatorType.NotEquals));
 				if (!chkClosed.Checked)
-					dataFilter.Add(RequestTable.Instance.FilterByStateId(99, OperatorType.NotEquals));
+					dataFilter.Add(RequestTable.Instance.CreateByRequestState(99, OperatorType.NotEquals));
 
 				// Technik
-				if (!comboBoxTechnicianName.IsNothingSelected())
-					dataFilter.Add(RequestTable.Instance.FilterByTechnicianId(comboBoxTechnicianName.SelectedItem.Id.Value));
+				if (!comboBoxTechnicianName.IsEmpty())
+					dataFilter.Add(RequestTable.Instance.CreateByIdTechnician(comboBoxTechnicianName.SelectedItem.Id.Value));
 
 				// Zalozeno
 				if (txtRequestTimeFrom.Value != null || txtRequestTimeTo.Value != null)
-					dataFilter.Add(RequestTable.Instance.FilterByRequestTime(
-						DateTimeHelper.ToDateFrom(txtRequestTimeFrom.Value), DateTimeHelper.ToDateTo(txtRequestTimeTo.Value)));
+					dataFilter.Add(RequestTable.Instance.CreateBetweenRequestTime(
+						DateTimeHelper.DateTimeFrom(txtRequestTimeFrom.Value), DateTimeHelper.DateTimeTo(txtRequestTimeTo.Value)));
 
 				// Termin ukonceni
 				if (txtLevelEstimatedTimeFrom.Value != null || txtLevelEstimatedTimeTo.Value != null)
-					dataFilter.Add(RequestTable.Instance.FilterByEstimatedTime(
-						DateTimeHelper.ToDateFrom(txtLevelEstimatedTimeFrom.Value), DateTimeHelper.ToDateTo(txtLevelEstimatedTimeTo.Value)));
+					dataFilter.Add(RequestTable.Instance.CreateBetweenLevelEstimatedTime(
+						DateTimeHelper.DateTimeFrom(txtLevelEstimatedTimeFrom.Value), DateTimeHelper.DateTimeTo(txtLevelEstimatedTimeTo.Value)));
 
 				// Skutecne ukonceno
 				if (txtRequestEndTimeFrom.Value != null || txtRequestEndTimeTo.Value != null)
-					dataFilter.Add(RequestTable.Instance.FilterByRequestEndTime(
-						DateTimeHelper.ToDateFrom(txtRequestEndTimeFrom.Value), DateTimeHelper.ToDateTo(txtRequestEndTimeTo.Value)));
+					dataFilter.Add(RequestTable.Instance.CreateBetweenRequestEndTime(
+						DateTimeHelper.DateTimeFrom(txtRequestEndTimeFrom.Value), DateTimeHelper.DateTimeTo(txtRequestEndTimeTo.Value)));
 
 				return dataFilter;
 			}
@@ -340,10 +359,10 @@ namespace LanmeRel.HelpDesk.Application
 		private void ReFillEquipment()
 		{
 			// Naplní comboBox s typem zařízení na základě vybrané technologie
-			if (comboBoxTechnology.IsNothingSelected())
-				comboBoxEquipment.SetBusinessObjects(null);
+			if (comboBoxTechnology.IsEmpty())
+				comboBoxEquipment.FillData(null);
 			else
-				comboBoxEquipment.SetBusinessObjects(comboBoxTechnology.SelectedItem.Equipments);
+				comboBoxEquipment.FillData(comboBoxTechnology.SelectedItem.Equipments);
 		}
 
 		/// <summary>
@@ -352,10 +371,10 @@ namespace LanmeRel.HelpDesk.Application
 		private void ReFillFailure()
 		{
 			// Naplní comboBox s typem závady na základě vybraného typu zařízení
-			if (comboBoxEquipment.IsNothingSelected())
-				comboBoxFailure.SetBusinessObjects(null);
+			if (comboBoxEquipment.IsEmpty())
+				comboBoxFailure.FillData(null);
 			else
-				comboBoxFailure.SetBusinessObjects(comboBoxEquipment.SelectedItem.Failures);
+				comboBoxFailure.FillData(comboBoxEquipment.SelectedItem.Failures);
 		}
 
 		/// <summary>
@@ -364,18 +383,18 @@ namespace LanmeRel.HelpDesk.Application
 		private void ReFillCustomer()
 		{
 			// Naplní comboBox s zákazníkem na základě vybrané lokality
-			if (comboBoxCustomerLocality.IsNothingSelected())
+			if (comboBoxCustomerLocality.IsEmpty())
 			{
 				// Both pickers get separate result lists from separate calls, which keeps the IČ
 				// and name pickers from sharing one item list. With no locality selected, they get
 				// GetNewBusinessObjects instead of a locality-restricted list.
-				comboBoxCustomerName.SetBusinessObjects(((RequestApplication)Application).Customers.GetNewBusinessObjects());
-				comboBoxCustomerIc.SetBusinessObjects(((RequestApplication)Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerName.FillData(((RequestApplication)Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerIc.FillData(((RequestApplication)Application).Customers.GetNewBusinessObjects());
 			}
 			else
 			{
-				comboBoxCustomerName.SetBusinessObjects(((RequestApplication)Application).Customers.FillByLocality(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.SetBusinessObjects(((RequestApplication)Application).Customers.FillByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((RequestApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((RequestApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 
@@ -389,20 +408,20 @@ namespace LanmeRel.HelpDesk.Application
 			txtId.Text = "";
 			txtProjectNumber.Text = "";
 			txtProjectName.Text = "";
-			comboBoxRequestType.SetNothingSelected();
-			comboBoxBusinessRelation.SetNothingSelected();
-			comboBoxTechnology.SetNothingSelected();
+			comboBoxRequestType.Clear();
+			comboBoxBusinessRelation.Clear();
+			comboBoxTechnology.Clear();
 			txtDescription.Text = "";
 			txtInternalDescription.Text = "";
-			comboBoxOperatorName.SetNothingSelected();
-			comboBoxCustomerLocality.SetNothingSelected();
-			comboBoxCustomerIc.SetNothingSelected();
-			comboBoxCustomerName.SetNothingSelected();
+			comboBoxOperatorName.Clear();
+			comboBoxCustomerLocality.Clear();
+			comboBoxCustomerIc.Clear();
+			comboBoxCustomerName.Clear();
 			// Clearing the agreement pin runs its handler, which copies the empty selection to the
 			// agreement name picker before that picker is cleared itself.
-			comboBoxAgreementPin.SetNothingSelected();
-			comboBoxAgreementName.SetNothingSelected();
-			comboBoxTechnicianName.SetNothingSelected();
+			comboBoxAgreementPin.Clear();
+			comboBoxAgreementName.Clear();
+			comboBoxTechnicianName.Clear();
 
 			// Podle předaného typu stavu zaškrtne checknoxy.
 			SetByAccessRights();

@@ -5,6 +5,8 @@ using N0.N1.N12;
 using N0.N3;
 using T8 = LanmeRel.Core.DateTimeFormat;
 using T10 = LanmeRel.Core.NumberStringFormat;
+using T266 = LanmeRel.HelpDesk.Services.ContactType;
+using T382 = N0.N1.N14.RequestControl;
 using N0.N3.N9;
 using System;
 using System.ComponentModel;
@@ -17,7 +19,7 @@ namespace N0.N1.N14
     /// Grid of delivered messages. Its context menu adds three items: create a support request,
     /// mark as processed, and reply.
     /// </summary>
-    public class MessengerGrid : T124<T219, T218>
+    public class MessengerGrid : T123<T219, T218>
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripMenuItem mniCreateRequest;

@@ -4,12 +4,23 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using LanmeRel.HelpDesk.Resources;
-using Forms = Ixledor.Win.Forms;
-using Core = Ixledor.Win.Core;
+using N0.N1.N12;
+using N0.N3.N9;
+using ColumnInteger = N0.N3.N9.T160;
+using ColumnString = N0.N3.N9.T158;
+using ColumnDateTime = N0.N3.N9.T165;
+using ColumnBoolean = N0.N3.N9.T167;
+using ColumnDouble = N0.N3.N9.DataGridViewColumnDouble;
+using FormatType = LanmeRel.Core.NumberStringFormat;
+using DateTimeFormatType = LanmeRel.Core.DateTimeFormat;
+using MessageDialog = N0.N3.N9.T169;
+using Globals = LanmeRel.Core.CoreConstants;
+using ExcelCommander = LanmeRel.Core.Data.ExcelCommander;
+using Request = N0.N1.N14.RequestControl;
 
-namespace RenreZa.Forms.DataControl
+namespace N0.N1.N14.N15
 {
-    public class RequestsDataGrid : Forms.BaseGrid<Business.RequestList, Business.Request>
+    public class T392 : T123<T256, T255>
     {
         #region Fields
 
@@ -21,9 +32,9 @@ namespace RenreZa.Forms.DataControl
 
         #region Constructors
 
-        public RequestsDataGrid(
+        public T392(
             bool displayOnly,
-            Business.RequestList requests,
+            T256 requests,
             Guid uid)
             : base(uid, displayOnly, requests)
         {
@@ -71,21 +82,21 @@ namespace RenreZa.Forms.DataControl
 
         private void mniCreateJobCard_Click(object sender, System.EventArgs e)
         {
-            Business.Request request = SelectedItem;
+            T255 request = SelectedItem;
             // The "xls" extension matters: the file is later opened through its file association,
             // so the spreadsheet application is chosen by this extension.
-            string documentPath = Core.Common.FileSystem.GetTempFilePath("xls", Application.ProductName);
+            string documentPath = Globals.CreateTemporaryFile("xls", Application.ProductName);
 
-            // The server template has to be on disk before PrepareDocument runs, because that call
+            // The server template has to be on disk before SetText runs, because that call
             // works on the file at this path.
             File.WriteAllBytes(
                 documentPath,
-                ((Business.BaseApplication)Application).HelpDeskApplicationServer.GetTemplate(request.JobCard));
+                ((T237)Application).HelpDeskApplicationServer.GetTemplate(request.JobCard));
 
             // The document is filled with the selected request's data before it is opened, so the
             // user never sees the bare template.
-            Common.FileSystem.PrepareDocument(
-                request.GetRequestName(),
+            ExcelCommander.SetText(
+                request.GetTextFields(),
                 documentPath);
 
             ProcessStartInfo psi = new ProcessStartInfo();
@@ -102,16 +113,16 @@ namespace RenreZa.Forms.DataControl
         private void mniCloseRequest_Click(object sender, System.EventArgs e)
         {
             // Nothing changes unless the user answers Yes.
-            if (Forms.MessageDialog.ShowQuestion(
+            if (MessageDialog.M335(
                 Texts.ReallyCloseRequest,
                 MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                // The close is first applied to the object in memory and then saved. The success
-                // message is shown only after SaveObject returns.
+                // CloseRequest sets the end time and saves the request; its row is then refreshed
+                // and the success message follows.
                 SelectedItem.CloseRequest();
-                SaveObject(SelectedItem);
+                M193(SelectedItem);
 
-                Forms.MessageDialog.ShowInformation(
+                MessageDialog.M334(
                     Texts.RequestSuccessfullyClosed);
             }
         }
@@ -138,10 +149,10 @@ namespace RenreZa.Forms.DataControl
             {                
                 // A closed request can still be edited only with the rights the check grants, and
                 // it can never be deleted from this menu.
-                if (SelectedItem.RequestStatus == LanmeRel.HelpDesk.Business.Request.RequestStatusTypeEnum.Closed)
+                if (SelectedItem.RequestStatus == T255.TRequestStatus.Closed)
                 {
                     this.mniEdit.Enabled = 
-                        Business.Request.CheckRights(
+                        T255.IsUserAuthorized(
                             BusinessObjects.Application);
 
                     this.mniDelete.Enabled = false;
@@ -149,7 +160,7 @@ namespace RenreZa.Forms.DataControl
 
                 // The request itself decides whether closing is offered, so already closed or
                 // otherwise unsuitable requests keep the item disabled.
-                this.mniCloseRequest.Enabled = SelectedItem.ShowCloseRequest();
+                this.mniCloseRequest.Enabled = SelectedItem.CanCloseRequest();
                 this.mniCreateJobCard.Enabled = true;
             }
             else
@@ -164,169 +175,169 @@ namespace RenreZa.Forms.DataControl
         /// </summary>
         protected override void DoCreateColumns()
         {
-            Columns.Add(
-                new Forms.ColumnInteger(
+            Columns.M325(
+                new ColumnInteger(
                     LanmeRel.Core.Resources.CoreTexts.Id,
                     240f,
-                    Core.Common.FormatType.NumericFormat));
+                    FormatType.NumericFormat));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.Established,
                     340f));
 
-            Columns.Add(
-                new Forms.ColumnDateTime(
+            Columns.M325(
+                new ColumnDateTime(
                     Texts.FoundationTime,
-                    Core.Common.DateTimeFormatType.DayMonthYearHourMinuteFormat,
+                    DateTimeFormatType.DayMonthYearHourMinuteFormat,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.DeliverType,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnBoolean(
+            Columns.M325(
+                new ColumnBoolean(
                     Texts.ProjectCreated,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnInteger(
+            Columns.M325(
+                new ColumnInteger(
                     Texts.ProjectNumber,
                     250f,
-                    Core.Common.FormatType.NoFormat));
+                    FormatType.NoFormat));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.ProjectName,
                     250f));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.Customer,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnInteger(
+            Columns.M325(
+                new ColumnInteger(
                     Texts.Pin,
-                    Core.Common.FormatType.NoFormat,
+                    FormatType.NoFormat,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.BusinessRelation,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.ServiceLevelType,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.Technology,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.Equipment,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.Failure,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnDouble(
+            Columns.M325(
+                new ColumnDouble(
                     Texts.Deadline,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnDateTime(
+            Columns.M325(
+                new ColumnDateTime(
                     Texts.EstimatedTime,
-                    Core.Common.DateTimeFormatType.DayMonthYearHourMinuteFormat));
+                    DateTimeFormatType.DayMonthYearHourMinuteFormat));
 
-            Columns.Add(
-                new Forms.ColumnDateTime(
+            Columns.M325(
+                new ColumnDateTime(
                     Texts.PutOffTime,
-                    Core.Common.DateTimeFormatType.DayMonthYearHourMinuteFormat));
+                    DateTimeFormatType.DayMonthYearHourMinuteFormat));
 
-            Columns.Add(
-                new Forms.ColumnDouble(
+            Columns.M325(
+                new ColumnDouble(
                     Texts.RemainingTimeInHour,
                     250f));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     LanmeRel.Core.Resources.CoreTexts.State,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.Technician,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.CallingPerson,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.BackwardContact,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.Installation,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     LanmeRel.Core.Resources.CoreTexts.Description,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     Texts.InternalDescription,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnDateTime(
+            Columns.M325(
+                new ColumnDateTime(
                     Texts.HandleTime,
-                    Core.Common.DateTimeFormatType.DayMonthYearHourMinuteFormat,
+                    DateTimeFormatType.DayMonthYearHourMinuteFormat,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnDateTime(
+            Columns.M325(
+                new ColumnDateTime(
                     Texts.ServiceActionEndTime,
-                    Core.Common.DateTimeFormatType.DayMonthYearHourMinuteFormat,
+                    DateTimeFormatType.DayMonthYearHourMinuteFormat,
                     false));
 
-            Columns.Add(
-                new Forms.ColumnDateTime(
+            Columns.M325(
+                new ColumnDateTime(
                     Texts.FinishedTime,
-                    Core.Common.DateTimeFormatType.DayMonthYearHourMinuteFormat,
+                    DateTimeFormatType.DayMonthYearHourMinuteFormat,
                     false));
 
             // This header is built from two resource texts at run time, so its wording follows the
             // current language.
-            Columns.Add(
-                new Forms.ColumnString(
+            Columns.M325(
+                new ColumnString(
                     LanmeRel.Core.Resources.CoreTexts.State + " " + Texts.Info.ToLower(),
                     false));
 
-            Columns.Add(
-               new Forms.ColumnString(
+            Columns.M325(
+               new ColumnString(
                    Texts.Changed,
                    false));
 
-            Columns.Add(
-               new Forms.ColumnDateTime(
+            Columns.M325(
+               new ColumnDateTime(
                    Texts.LastChange,
-                   Core.Common.DateTimeFormatType.DayMonthYearHourMinuteFormat,
+                   DateTimeFormatType.DayMonthYearHourMinuteFormat,
                    false));
         }
 
@@ -335,7 +346,7 @@ namespace RenreZa.Forms.DataControl
         /// </summary>
         /// <param name="persistentObject">Request</param>
         /// <returns>column values</returns>
-        protected override object[] GetValues(Business.Request persistentObject)
+        protected override object[] GetValues(T255 persistentObject)
         {
             int? pin = null;
             double remainingTimeInHour = 0d;
@@ -350,9 +361,9 @@ namespace RenreZa.Forms.DataControl
 
             // Closed requests show a remaining time of 0 instead of a computed value, so a
             // finished request never shows a negative figure.
-            if (persistentObject.RequestStatus != Business.Request.RequestStatusTypeEnum.Closed)
+            if (persistentObject.RequestStatus != T255.TRequestStatus.Closed)
             {
-                remainingTimeInHour = Request.GetRemainingTime(
+                remainingTimeInHour = Request.RemainingTimeAsNumber(
                     persistentObject.LevelEstimatedTime,
                     persistentObject.PutOffTime);
             }
@@ -407,15 +418,15 @@ namespace RenreZa.Forms.DataControl
         /// </summary>
         /// <param name="persistentObject">Reqest</param>
         /// <returns>Format Style</returns>
-        protected override DataGridViewCellStyle GetFormatRowStyle(Business.Request persistentObject)
+        protected override DataGridViewCellStyle GetFormatRowStyle(T255 persistentObject)
         {
             DataGridViewCellStyle result = new DataGridViewCellStyle();
 
             // The red row uses the same remaining-time call as GetValues. A row is red only when
             // the request is not closed and that value is below zero; keep both conditions in step
             // with the remaining-time column.
-            if (persistentObject.RequestStatus != Business.Request.RequestStatusTypeEnum.Closed
-                && Request.GetRemainingTime(persistentObject.LevelEstimatedTime, persistentObject.PutOffTime) < 0)
+            if (persistentObject.RequestStatus != T255.TRequestStatus.Closed
+                && Request.RemainingTimeAsNumber(persistentObject.LevelEstimatedTime, persistentObject.PutOffTime) < 0)
             {
                 result.BackColor = System.Drawing.Color.Red;
             }
@@ -429,8 +440,8 @@ namespace RenreZa.Forms.DataControl
         /// <param name="persistentObject">Request</param>
         /// <param name="displayOnly">Display only mode on</param>
         /// <returns>new object form</returns>
-        protected override Forms.FormControl GetNewForm(
-            Business.Request persistentObject,
+        protected override T138 GetNewForm(
+            T255 persistentObject,
             bool displayOnly)
         {
             // The same form type serves both display-only and editable mode; the caller's flag
@@ -439,21 +450,20 @@ namespace RenreZa.Forms.DataControl
                 persistentObject,
                 displayOnly);
 
-            return new Forms.FormControl(
+            return new T138(
                 form,
-                Forms.FormControlButtonsType.OkStorno,
-                true);
+                T173.OkStorno);
         }
 
         /// <summary>
         /// Get new persistent object
         /// </summary>
         /// <returns>new Request object</returns>
-        protected override Business.Request GetNewBusinessObject()
+        protected override T255 GetNewBusinessObject()
         {
             // New requests are bound to the current application object, the same one used for the
             // edit rights check.
-            return new Business.Request(BusinessObjects.Application);
+            return new T255(BusinessObjects.Application);
         }
     }
 }
