@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;
+using RequestForm = N0.N1.N14.RequestControl;
 
 namespace LanmeRel.HelpDesk.Controls
 {
@@ -18,7 +19,7 @@ namespace LanmeRel.HelpDesk.Controls
 		/// <summary>
 		/// Zobrazovany pozadavek, nemusi jit o hlavni pozadavek
 		/// </summary>
-		private LanmeRel.HelpDesk.Entities.HelpDeskRequest request;
+		private N0.N1.N12.T255 request;
 
 		private IContainer components;
 		private TreeView treeSubRequests;
@@ -28,7 +29,7 @@ namespace LanmeRel.HelpDesk.Controls
 		#endregion
 
 		#region Initialization
-		public SubRequestsTreeList(LanmeRel.HelpDesk.Entities.HelpDeskRequest request)
+		public SubRequestsTreeList(N0.N1.N12.T255 request)
 		{
 			InitializeComponent();
 			// The tree is not filled here; ShowSubRequests must be called to show anything.
@@ -41,7 +42,7 @@ namespace LanmeRel.HelpDesk.Controls
 		/// <summary>
 		/// Aktualni pozadavek
 		/// </summary>
-		public LanmeRel.HelpDesk.Entities.HelpDeskRequest Request
+		public N0.N1.N12.T255 Request
 		{
 			get { return request; }
 			// Setting the request does not rebuild the tree; call ShowSubRequests afterwards.
@@ -61,10 +62,10 @@ namespace LanmeRel.HelpDesk.Controls
 			// or for history lines.
 			if (treeSubRequests.SelectedNode != null && treeSubRequests.SelectedNode.Tag != null)
 			{
-				LanmeRel.HelpDesk.Entities.HelpDeskRequest selectedSubRequest = (LanmeRel.HelpDesk.Entities.HelpDeskRequest)treeSubRequests.SelectedNode.Tag;
+				N0.N1.N12.T255 selectedSubRequest = (N0.N1.N12.T255)treeSubRequests.SelectedNode.Tag;
 
 				RequestForm requestForm = new RequestForm(selectedSubRequest, true, new Guid("8ba81a5a-d004-4de3-b27e-3cd9618216bf"));
-				LanmeRel.Core.Forms.FormManager.ShowForm( requestForm, selectedSubRequest );
+				N0.N3.N9.T169.M343( requestForm, selectedSubRequest );
 			}
 		}
 
@@ -81,7 +82,7 @@ namespace LanmeRel.HelpDesk.Controls
 			treeSubRequests.Nodes.Clear();
 
 			// Nejsou podrizene svazky, ktere by se dali zobrazit
-			if ( request.State == LanmeRel.HelpDesk.Enums.RequestState.None)
+			if ( request.State == N0.N3.N6.T65.NewRow)
 			{
 				// The tree stays empty here, since the old nodes were already cleared.
 				return;
@@ -103,17 +104,17 @@ namespace LanmeRel.HelpDesk.Controls
 			}
 			treeSubRequests.Nodes.Add( projectNode);
 
-			LanmeRel.HelpDesk.Entities.HelpDeskRequest requestItem;
+			N0.N1.N12.T255 requestItem;
 			for(int i = 0; i < request.SubRequests.Count; ++i)
 			{
-				requestItem = ( LanmeRel.HelpDesk.Entities.HelpDeskRequest)request.SubRequests[i];
+				requestItem = ( N0.N1.N12.T255)request.SubRequests[i];
 				
 				// RequestTime and Id are read through Value, so every sub-request, and the current
 				// request, needs both set or building the tree throws.
 				TreeNode requestNode = new TreeNode(
 					Texts.Request + ": " + requestItem.Id + 
 					", " + Texts.FoundationTime + ": " + 
-					requestItem.RequestTime.Value.ToString( LanmeRel.Core.Formatting.GetFormat( LanmeRel.Core.FormatNames.DayMonthYearHourMinuteFormat ) ) );
+					requestItem.RequestTime.Value.ToString( LanmeRel.Core.CoreConstants.DateTimeToString( LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat ) ) );
 				requestNode.Tag = requestItem;
 
 				// Pokud jde o prave zobrazovany pozadavek, zobrazime ho zvyraznene
@@ -127,7 +128,7 @@ namespace LanmeRel.HelpDesk.Controls
 				// Kazdy zaznam zmen vlozime do uzlu pozadavku
 				for(int j = 0; j < requestItem.History.Count; ++j)
 				{
-					LanmeRel.HelpDesk.Entities.RequestHistoryItem testHistory = requestItem.History[ j ];
+					N0.N1.N12.THistoryEvent testHistory = requestItem.History[ j ];
 					requestNode.Nodes.Add(testHistory.ItemString);
 				}
 			}

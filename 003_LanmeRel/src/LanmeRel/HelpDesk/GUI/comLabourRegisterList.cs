@@ -1,14 +1,18 @@
 namespace LanmeRel.HelpDesk.GUI
 {
-	public class comLabourRegisterList : LanmeRel.GUIControls.ListForm<LanmeRel.HelpDesk.Common.Escalation, LanmeRel.HelpDesk.Common.LabourRegister> {
+	using N0.N3.N9;
+	using comLabourRegisterForm = LanmeRel.HelpDesk.Controls.RequestEscalation.RequestEscalationControl;
+	using T8 = LanmeRel.Core.DateTimeFormat;
+
+	public class comLabourRegisterList : T124<N0.N1.N12.T215, N0.N1.N12.T214> {
 		private System.ComponentModel.IContainer components;
 
-		private LanmeRel.HelpDesk.Common.Escalation escalations;
+		private N0.N1.N12.T215 escalations;
 
 		/// <summary>
 		/// Constructor de la clase.
 		/// </summary>
-		public comLabourRegisterList(bool displayOnly, LanmeRel.HelpDesk.Common.Escalation escalations, System.Guid uid)
+		public comLabourRegisterList(bool displayOnly, N0.N1.N12.T215 escalations, System.Guid uid)
 			: base(uid, displayOnly, escalations) {
 			InitializeComponent();
 			IsComposite = true;
@@ -44,16 +48,16 @@ namespace LanmeRel.HelpDesk.GUI
 		/// </summary>
 		protected override void DoCreateColumns() {
 			// Title, Width, Format.
-			Columns.Add(new LanmeRel.GUIControls.ColumnCompare(LanmeRel.HelpDesk.Resources.Texts.HandleTime, 250, LanmeRel.Common.Format.DayMonthYearHourMinuteFormat));
+			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.HandleTime, 250, T8.DayMonthYearHourMinuteFormat));
 			// The five time columns share one date-and-minute format and are compared as values.
-			Columns.Add(new LanmeRel.GUIControls.ColumnCompare(LanmeRel.HelpDesk.Resources.Texts.WorkStartTime, 250, LanmeRel.Common.Format.DayMonthYearHourMinuteFormat));
-			Columns.Add(new LanmeRel.GUIControls.ColumnCompare(LanmeRel.HelpDesk.Resources.Texts.LocalityArriveTime, 250, LanmeRel.Common.Format.DayMonthYearHourMinuteFormat));
-			Columns.Add(new LanmeRel.GUIControls.ColumnCompare(LanmeRel.HelpDesk.Resources.Texts.LocalityDepartureTime, 250, LanmeRel.Common.Format.DayMonthYearHourMinuteFormat));
-			Columns.Add(new LanmeRel.GUIControls.ColumnCompare(LanmeRel.HelpDesk.Resources.Texts.WorkEndTime, 250, LanmeRel.Common.Format.DayMonthYearHourMinuteFormat));
+			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.WorkStartTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.LocalityArriveTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.LocalityDepartureTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.WorkEndTime, 250, T8.DayMonthYearHourMinuteFormat));
 
-			Columns.Add(new LanmeRel.GUIControls.Column(LanmeRel.HelpDesk.Resources.Texts.Technician, 250));
-			Columns.Add(new LanmeRel.GUIControls.Column(LanmeRel.Core.Resources.CoreTexts.Description, 450));
-			Columns.Add(new LanmeRel.GUIControls.Column(LanmeRel.HelpDesk.Resources.Texts.InternalDescription, 450));
+			Columns.M325(new T158(LanmeRel.HelpDesk.Resources.Texts.Technician, 250));
+			Columns.M325(new T158(LanmeRel.Core.Resources.CoreTexts.Description, 450));
+			Columns.M325(new T158(LanmeRel.HelpDesk.Resources.Texts.InternalDescription, 450));
 		}
 
 		/// <summary>
@@ -61,7 +65,7 @@ namespace LanmeRel.HelpDesk.GUI
 		/// </summary>
 		/// <returns>The values to be stored in an element of the list.</returns>
 		/// <param name="persistentObject">The object with the data.</param>
-		protected override object[] GetValues(LanmeRel.HelpDesk.Common.LabourRegister persistentObject) {
+		protected override object[] GetValues(N0.N1.N12.T214 persistentObject) {
 			// The order here must match the column order in DoCreateColumns: five times,
 			// technician, description, internal description.
 			return new object [] { 
@@ -79,8 +83,8 @@ namespace LanmeRel.HelpDesk.GUI
 		protected override void DoRefreshContextMenu(){
 			// Non-administrators lose New, Edit and Delete while the request is Closed or Solved;
 			// administrators keep the menu as the base class left it.
-			if(escalations.Request.RequestStatus == LanmeRel.HelpDesk.Common.RequestStatus.Closed || escalations.Request.RequestStatus == LanmeRel.HelpDesk.Common.RequestStatus.Solved){
-				if(!LanmeRel.HelpDesk.GUI.Application.UserEmployee.IsAdministrator){
+			if(escalations.Request.RequestStatus == N0.N1.N12.T255.TRequestStatus.Closed || escalations.Request.RequestStatus == N0.N1.N12.T255.TRequestStatus.Solved){
+				if(!Application.UserEmployee.IsAdministrator){
 					this.mniNew.Enabled = false;
 					this.mniEdit.Enabled = false;
 					this.mniDelete.Enabled = false;
@@ -88,15 +92,15 @@ namespace LanmeRel.HelpDesk.GUI
 			}
 		}
 
-		protected override LanmeRel.GUIControls.Window GetNewForm(LanmeRel.HelpDesk.Common.LabourRegister persistentObject, bool displayOnly) {
+		protected override T138 GetNewForm(N0.N1.N12.T214 persistentObject, bool displayOnly) {
 			// displayOnly is passed through, so a read-only list opens read-only edit forms.
-			return new comLabourRegisterForm(persistentObject, displayOnly);
+			return new T138(new comLabourRegisterForm(persistentObject, displayOnly));
 		}
 
-		protected override LanmeRel.HelpDesk.Common.LabourRegister GetNewBusinessObject() {
+		protected override N0.N1.N12.T214 GetNewBusinessObject() {
 			// The new record is built against the Request of BusinessObjects, not the escalation
 			// itself.
-			LanmeRel.HelpDesk.Common.LabourRegister l = new LanmeRel.HelpDesk.Common.LabourRegister(BusinessObjects.Request);
+			N0.N1.N12.T214 l = new N0.N1.N12.T214(BusinessObjects.Request);
 			return l;
 		}
 

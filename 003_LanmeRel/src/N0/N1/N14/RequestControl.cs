@@ -8,6 +8,13 @@ using N0.N1.N13;
 using N0.N1.N14.N16;
 using N0.N3.N9;
 using N0.N3;
+using ApplicationHelper = N0.N3.N9.T169;
+using tFormResult = System.Windows.Forms.DialogResult;
+using ObjectState = N0.N3.N6.T65;
+using T300 = LanmeRel.HelpDesk.Data.THdRequest;
+using T333 = N0.N1.N14.AttachmentsDialog;
+using T335 = LanmeRel.HelpDesk.GUI.comLabourRegisterList;
+using T381 = LanmeRel.HelpDesk.Controls.SubRequestsTreeList;
 
 namespace N0.N1.N14 {
 	public class RequestControl : T128<T255> {
@@ -87,7 +94,7 @@ namespace N0.N1.N14 {
 			// Closed or Solved requests are frozen for everyone except administrators. Only the
 			// intake and customer fields are locked here; the technician evaluation fields stay
 			// editable.
-			if (PersistentObject.RequestStatus == T255.tRequestStatus.Closed || PersistentObject.RequestStatus == T255.tRequestStatus.Solved) {
+			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed || PersistentObject.RequestStatus == T255.TRequestStatus.Solved) {
 				if (!Application.UserEmployee.IsAdministrator) {
 					txtRequestTime.ReadOnly = true;
 					comboBoxRequestType.DisplayOnly = true;
@@ -158,9 +165,9 @@ namespace N0.N1.N14 {
 					txtProjectName.Tag = project;
 					txtRequestTime.Value = DateTime.Now;
 					ValidateControl(txtRequestTime);
-					if (PersistentObject.State == ObjectState.New) {
+					if (PersistentObject.State == ObjectState.NewRow) {
 						var projectContractions = new T256(Application);
-						projectContractions.Fill(T300.Instance.GetProjectContractionsByProjectId(project.Id.Value));
+						projectContractions.Fill(T300.Instance.CreateByIdProject(project.Id.Value));
 						if ((projectContractions.Count > 0)) {
 							// Setting the agreement also sets the customer through its handler, so
 							// the customer is only set directly when there is no agreement.
@@ -357,7 +364,7 @@ namespace N0.N1.N14 {
 
 		private void lblServiceLevel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			if (!comboBoxAgreementPin.IsEmpty()) {
-				var serviceLevelGrid = new T428(true, comboBoxAgreementPin.SelectedItem.ServiceLevels.GetContractionServiceLevels(), new Guid("10B40948-4FFF-4684-B8AE-83244A72A047"));
+				var serviceLevelGrid = new T428(true, comboBoxAgreementPin.SelectedItem.ServiceLevels.ToComboBoxItems(), new Guid("10B40948-4FFF-4684-B8AE-83244A72A047"));
 				serviceLevelGrid.CreateRows();
 				var serviceLevelData = new T149<T241>(Application, new Guid("51D3304B-C573-4F1A-9D8C-EFEA4653B52A"), serviceLevelGrid, new T340(new T241(Application), true));
 				if (ApplicationHelper.ShowForm(serviceLevelData) == tFormResult.OK) {
@@ -366,7 +373,7 @@ namespace N0.N1.N14 {
 						// The grid shows service-level data, but the combo holds the agreement's
 						// own entries, so the pick is mapped back by id to the matching entry of
 						// this agreement.
-						comboBoxServiceLevel.SelectedItem = comboBoxAgreementPin.SelectedItem.ServiceLevels.GetContractionServiceLevelById(serviceLevel.Id.Value);
+						comboBoxServiceLevel.SelectedItem = comboBoxAgreementPin.SelectedItem.ServiceLevels.GetByIdServiceLevel(serviceLevel.Id.Value);
 					}
 				}
 			}
@@ -401,7 +408,7 @@ namespace N0.N1.N14 {
 			comboBoxServiceLevelTechnician.SelectedItem = comboBoxServiceLevel.SelectedItem;
 			txtLimitTechnician.Text = txtLimit.Text;
 			txtLevelEstimatedTimeTechnician.Value = txtLevelEstimatedTime.Value;
-			if (PersistentObject.RequestStatus == T255.tRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed) {
 				txtRemainingTimeTechnician.Text = "";
 			} else {
 				// Solved still counts down here; only Closed blanks it.
@@ -417,7 +424,7 @@ namespace N0.N1.N14 {
 		/// which FillControlFromObject sets to empty.
 		/// </summary>
 		private void timer1_Tick(object sender, EventArgs e) {
-			if (PersistentObject.RequestStatus != T255.tRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus != T255.TRequestStatus.Closed) {
 				// The customer-side countdown honours the put-off time; the technician countdown
 				// below deliberately passes null and follows only its own deadline.
 				var remainingTime = RemainingTime(txtLevelEstimatedTime.Value, txtPutOffTime.Value);
@@ -431,7 +438,7 @@ namespace N0.N1.N14 {
 			var project = (T229)txtProjectName.Tag;
 			if (project != null) {
 				var projectEditor = new T323(project, true);
-				ApplicationHelper.ShowForm(projectEditor, project);
+				ApplicationHelper.M343(projectEditor, project);
 			}
 		}
 
@@ -446,14 +453,14 @@ namespace N0.N1.N14 {
 			}
 			if (customer != null) {
 				var customerEditor = new T353(customer, true);
-				ApplicationHelper.ShowForm(customerEditor, customer);
+				ApplicationHelper.M343(customerEditor, customer);
 			}
 		}
 
 		private void cboInstallation_ViewDetailButtonClick(object sender, EventArgs e) {
 			if (txtInstallation.Tag != null) {
 				var installation = new T397((T271)txtInstallation.Tag, true);
-				ApplicationHelper.ShowForm(installation, (T271)txtInstallation.Tag);
+				ApplicationHelper.M343(installation, (T271)txtInstallation.Tag);
 			}
 		}
 
@@ -466,7 +473,7 @@ namespace N0.N1.N14 {
 			}
 			if (agreement != null) {
 				var agreementEditor = new T380(agreement, true);
-				ApplicationHelper.ShowForm(agreementEditor, agreement);
+				ApplicationHelper.M343(agreementEditor, agreement);
 			}
 		}
 
@@ -479,7 +486,7 @@ namespace N0.N1.N14 {
 			}
 			if (serviceLevelType != null) {
 				var serviceLevel = new T340(serviceLevelType.ServiceLevel, true);
-				ApplicationHelper.ShowForm(serviceLevel, serviceLevelType);
+				ApplicationHelper.M343(serviceLevel, serviceLevelType);
 			}
 		}
 
@@ -492,7 +499,7 @@ namespace N0.N1.N14 {
 			}
 			if (technology != null) {
 				var technologyEditor = new T362(technology, true);
-				ApplicationHelper.ShowForm(technologyEditor, technology);
+				ApplicationHelper.M343(technologyEditor, technology);
 			}
 		}
 
@@ -505,7 +512,7 @@ namespace N0.N1.N14 {
 			}
 			if (failure != null) {
 				var failureEditor = new T343(failure, true);
-				ApplicationHelper.ShowForm(failureEditor, failure);
+				ApplicationHelper.M343(failureEditor, failure);
 			}
 		}
 
@@ -518,7 +525,7 @@ namespace N0.N1.N14 {
 			}
 			if (equipment != null) {
 				var equipmentEditor = new T376(equipment, true);
-				ApplicationHelper.ShowForm(equipmentEditor, equipment);
+				ApplicationHelper.M343(equipmentEditor, equipment);
 			}
 		}
 
@@ -526,7 +533,7 @@ namespace N0.N1.N14 {
 			var technician = (T200)txtTechnicianName.Tag;
 			if (technician != null) {
 				var technicianEditor = new T351(technician, true);
-				ApplicationHelper.ShowForm(technicianEditor, technician);
+				ApplicationHelper.M343(technicianEditor, technician);
 			}
 		}
 
@@ -542,14 +549,14 @@ namespace N0.N1.N14 {
 			if (!chkProjectCreated.Checked) {
 				return;
 			}
-			if (ApplicationHelper.ShowMessageBox("Založit nový projekt?", MessageBoxButtons.YesNo) == DialogResult.Yes) {
+			if (ApplicationHelper.M335("Založit nový projekt?", MessageBoxButtons.YesNo) == DialogResult.Yes) {
 				var project = new T229(PersistentObject.Application);
 				project.Customer = comboBoxCustomerIc.SelectedItem;
 				if (!comboBoxAgreementPin.IsEmpty()) {
 					project.ProjectManager = comboBoxAgreementPin.SelectedItem.ProjectManager;
 				}
 				var projectEditor = new T323(project, false);
-				if (ApplicationHelper.ShowForm(projectEditor) == tFormResult.OK) {
+				if (ApplicationHelper.M340(projectEditor) == T172.Ok) {
 					txtProjectNumber.Text = project.Id.ToString();
 					txtProjectName.Text = project.Name;
 					txtProjectNumber.Tag = project;
@@ -773,7 +780,7 @@ namespace N0.N1.N14 {
 			cboAgreementName.SelectedValueChanged += cboAgreementName_SelectedValueChanged;
 			// Solved is not stopped here, so a Solved request still gets the edit handlers even
 			// when its fields are display-only.
-			if (PersistentObject.RequestStatus == T255.tRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed) {
 				return;
 			}
 			cboCustomerLocality.SelectedValueChanged += cboCustomerLocality_SelectedValueChanged;
@@ -911,7 +918,7 @@ namespace N0.N1.N14 {
 			comboBoxBackwardContact.SelectedItem = PersistentObject.BackwardContact;
 			// Closed requests show no countdown; any other status, including Solved, still counts
 			// down.
-			if (PersistentObject.RequestStatus == T255.tRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed) {
 				txtRemainingTime.Text = "";
 			} else {
 				txtRemainingTime.Text = RemainingTime(PersistentObject.LevelEstimatedTime, PersistentObject.PutOffTime);
@@ -945,7 +952,7 @@ namespace N0.N1.N14 {
 			comboBoxServiceLevelTechnician.SelectedItem = PersistentObject.ServiceLevelTypeTechnician;
 			txtLimitTechnician.Text = PersistentObject.ServiceLevelLimitTechnician.ToString();
 			txtLevelEstimatedTimeTechnician.Value = PersistentObject.LevelEstimatedTimeTechnician;
-			if (PersistentObject.RequestStatus == T255.tRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed) {
 				txtRemainingTimeTechnician.Text = "";
 			} else {
 				txtRemainingTimeTechnician.Text = RemainingTime(PersistentObject.LevelEstimatedTimeTechnician, null);
@@ -963,15 +970,15 @@ namespace N0.N1.N14 {
 			// The grids edit clones, not the request's own collections. Changes reach the request
 			// only through Assign in FillObjectFromControl, so cancelling the editor leaves the
 			// collections as they were.
-			escalationsClone = (T215)PersistentObject.Escalations.GetClone();
+			escalationsClone = (T215)PersistentObject.Escalations.Clone();
 			requestEscalationGrid.BusinessObjects = escalationsClone;
 			requestEscalationGrid.CreateRows();
-			customerCommunicationsClone = (T224)PersistentObject.CustomerCommunications.GetClone();
+			customerCommunicationsClone = (T224)PersistentObject.CustomerCommunications.Clone();
 			requestCustomerCommunicationGrid.BusinessObjects = customerCommunicationsClone;
 			requestCustomerCommunicationGrid.CreateRows();
 			subRequestTreeList.Request = PersistentObject;
-			subRequestTreeList.FillTree();
-			attachmentsClone = (T203)PersistentObject.Attachments.GetClone();
+			subRequestTreeList.ShowSubRequests();
+			attachmentsClone = (T203)PersistentObject.Attachments.Clone();
 			attachmentGrid.BusinessObjects = attachmentsClone;
 			attachmentGrid.CreateRows();
 		}
@@ -1016,9 +1023,9 @@ namespace N0.N1.N14 {
 			PersistentObject.FailureTechnician = comboBoxFailureTechnician.SelectedItem;
 			// Copies the grid edits back into the request. Each clone must already exist, which
 			// holds only after FillControlFromObject has run.
-			PersistentObject.Escalations.Assign(escalationsClone);
-			PersistentObject.CustomerCommunications.Assign(customerCommunicationsClone);
-			PersistentObject.Attachments.Assign(attachmentsClone);
+			PersistentObject.Escalations.Append(escalationsClone);
+			PersistentObject.CustomerCommunications.Append(customerCommunicationsClone);
+			PersistentObject.Attachments.Append(attachmentsClone);
 		}
 
 		/// <summary>
@@ -1057,8 +1064,8 @@ namespace N0.N1.N14 {
 				comboBoxCustomerName.FillData(((T237)PersistentObject.Application).Customers.GetNewBusinessObjects());
 				comboBoxCustomerIc.FillData(((T237)PersistentObject.Application).Customers.GetNewBusinessObjects());
 			} else {
-				comboBoxCustomerName.FillData(((T237)PersistentObject.Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.FillData(((T237)PersistentObject.Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((T237)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((T237)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 

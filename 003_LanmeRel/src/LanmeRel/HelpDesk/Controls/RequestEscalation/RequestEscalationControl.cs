@@ -2,21 +2,25 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
 {
     using System;
     using System.Windows.Forms;
-    using LanmeRel.HelpDesk.DomainObjects;
-    using LanmeRel.HelpDesk.Forms.Employee;
-
-    using LanmeRel.Core.Controls;
-    using LanmeRel.Core.FormsFramework;
-    using LanmeRel.Core.DomainFramework;
+    using N0.N3.N9;
+    using RequestEscalation = N0.N1.N12.T214;
+    using Technician = N0.N1.N12.T200;
+    using Locality = N0.N1.N12.T231;
+    using ApplicationObject = N0.N1.N12.T237;
+    using RowState = N0.N3.N6.T65;
+    using DetailComboBox = N0.N3.N9.T178;
+    using DateTimeTextBox = N0.N3.N9.T131;
+    using ObjectDisplayer = N0.N3.N9.T169;
+    using formEmployeeTechnician = LanmeRel.HelpDesk.EmployeeControl;
 
     /// <summary>
     /// Řízení práce technika na žádosti o eskalaci.
     /// </summary>
-    public class RequestEscalationControl : BusinessObjectControl<RequestEscalation>
+    public class RequestEscalationControl : T128<RequestEscalation>
     {
 
-        ObjectComboBox<Technician> comboBoxTechnicianName;
-        ObjectComboBox<Locality> comboBoxTechnicianLocality;
+        T174<Technician> comboBoxTechnicianName;
+        T174<Locality> comboBoxTechnicianLocality;
         
         public RequestEscalationControl(RequestEscalation requestEscalation, Boolean displayOnly)
             : base(requestEscalation, new Guid("6f53361b-3149-46b3-8516-8144a26ad5cc"), displayOnly)
@@ -37,13 +41,13 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
               this.txtWorkStartTime.Value = DateTime.Now;
               this.txtWorkEndTime.Value = DateTime.Now;
 
-              this.comboBoxTechnicianLocality = new ObjectComboBox<Locality>(this.cboTechnicianLocality, displayOnly);
-              this.comboBoxTechnicianName = new ObjectComboBox<Technician>(this.cboTechnicianName.ComboBox, displayOnly);
+              this.comboBoxTechnicianLocality = new T174<Locality>(this.cboTechnicianLocality, displayOnly);
+              this.comboBoxTechnicianName = new T174<Technician>(this.cboTechnicianName.ComboBox, displayOnly);
               if (!displayOnly)
               {
                   // Localities are loaded only for editing. The display-only combo gets no items
                   // and only shows the selected value.
-                  this.comboBoxTechnicianLocality.FillCombo(((ApplicationObject)this.PersistentObject.Application).Localities);
+                  this.comboBoxTechnicianLocality.FillData(((ApplicationObject)this.PersistentObject.Application).Localities);
               }
           }
 
@@ -116,7 +120,7 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
             if (technician != null)
             {
                 formEmployeeTechnician form = new formEmployeeTechnician(technician, true);
-                ObjectDisplayer.MoveToObject(form, technician);
+                ObjectDisplayer.M343(form, technician);
             }
         }
         #endregion
@@ -222,17 +226,17 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
                 return;
             }
 
-            if (this.comboBoxTechnicianLocality.IsNull())
+            if (this.comboBoxTechnicianLocality.IsEmpty())
             {
                 // With no locality chosen, the name combo is refilled from an empty set of new
                 // objects so that no stale technician from the previous locality stays selectable.
-                this.comboBoxTechnicianName.FillCombo(((ApplicationObject)this.PersistentObject.Application).Employees.GetNewBusinessObjects()); // vynulování
+                this.comboBoxTechnicianName.FillData(((ApplicationObject)this.PersistentObject.Application).Employees.GetNewBusinessObjects()); // vynulování
                 return;
             }
 
             // The second argument is true only for an unsaved row. It changes which technicians
             // the locality query returns for new and existing escalations.
-            this.comboBoxTechnicianName.FillCombo(((ApplicationObject)this.PersistentObject.Application).Employees.GetTechniciansInTechnicianLocality(this.comboBoxTechnicianLocality.SelectedItem, this.PersistentObject.State == RowState.NewRow));
+            this.comboBoxTechnicianName.FillData(((ApplicationObject)this.PersistentObject.Application).Employees.GetByLocality(this.comboBoxTechnicianLocality.SelectedItem, this.PersistentObject.State == RowState.NewRow));
         }
 
         /// <summary>
@@ -248,19 +252,19 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
             // field clears the error shown on the first.
             if (item == null || item == this.txtHandleTime || item == this.txtWorkStartTime)
             {
-                this.errProvider.SetError(this.txtHandleTime, this.PersistentObject.ValidateHandleTime(this.txtHandleTime.Value, this.txtWorkStartTime.Value).Text);
+                this.errProvider.SetError(this.txtHandleTime, this.PersistentObject.GetHandleTimeStatus(this.txtHandleTime.Value, this.txtWorkStartTime.Value).Text);
             }
             if (item == null || item == this.txtWorkStartTime || item == this.txtWorkEndTime)
             {
-                this.errProvider.SetError(this.txtWorkStartTime, this.PersistentObject.ValidateWorkStartTime(this.txtWorkStartTime.Value, this.txtWorkEndTime.Value).Text);
+                this.errProvider.SetError(this.txtWorkStartTime, this.PersistentObject.GetWorkTimeStatus(this.txtWorkStartTime.Value, this.txtWorkEndTime.Value).Text);
             }
             if (item == null || item == this.txtArriveTime || item == this.txtDepartureTime)
             {
-                this.errProvider.SetError(this.txtArriveTime, this.PersistentObject.ValidateArriveTime(this.txtArriveTime.Value, this.txtDepartureTime.Value).Text);
+                this.errProvider.SetError(this.txtArriveTime, this.PersistentObject.GetArriveTimeStatus(this.txtArriveTime.Value, this.txtDepartureTime.Value).Text);
             }
             if (item == null || item == this.cboTechnicianName)
             {
-                this.errProvider.SetError(this.cboTechnicianName, this.PersistentObject.ValidateTechnician(this.comboBoxTechnicianName.SelectedItem).Text);
+                this.errProvider.SetError(this.cboTechnicianName, this.PersistentObject.GetTechnicianStatus(this.comboBoxTechnicianName.SelectedItem).Text);
             }
         }
         #endregion Private Members
@@ -293,20 +297,20 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
             this.lblArriveTime = new System.Windows.Forms.Label();
             this.lblWorkEndTime = new System.Windows.Forms.Label();
             this.lblDepartureTime = new System.Windows.Forms.Label();
-            this.cboTechnicianName = new LanmeRel.Core.Controls.DetailComboBox();
+            this.cboTechnicianName = new DetailComboBox();
             this.cboTechnicianLocality = new System.Windows.Forms.ComboBox();
             this.lblTechnician = new System.Windows.Forms.Label();
-            this.txtWorkStartTime = new LanmeRel.Core.Controls.DateTimeTextBox();
-            this.txtArriveTime = new LanmeRel.Core.Controls.DateTimeTextBox();
-            this.txtWorkEndTime = new LanmeRel.Core.Controls.DateTimeTextBox();
-            this.txtDepartureTime = new LanmeRel.Core.Controls.DateTimeTextBox();
+            this.txtWorkStartTime = new DateTimeTextBox();
+            this.txtArriveTime = new DateTimeTextBox();
+            this.txtWorkEndTime = new DateTimeTextBox();
+            this.txtDepartureTime = new DateTimeTextBox();
             this.txtDescription = new System.Windows.Forms.TextBox();
             this.tabInfo = new System.Windows.Forms.TabControl();
             this.tpgInfo = new System.Windows.Forms.TabPage();
             this.tpgInternalInfo = new System.Windows.Forms.TabPage();
             this.txtInternalDescription = new System.Windows.Forms.TextBox();
             this.lblHandleTime = new System.Windows.Forms.Label();
-            this.txtHandleTime = new LanmeRel.Core.Controls.DateTimeTextBox();
+            this.txtHandleTime = new DateTimeTextBox();
             this.tabInfo.SuspendLayout();
             this.tpgInfo.SuspendLayout();
             this.tpgInternalInfo.SuspendLayout();
@@ -376,7 +380,7 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
             // 
             // txtWorkStartTime
             // 
-            this.txtWorkStartTime.Format = LanmeRel.Core.DateTimeFormats.DayMonthYearHourMinuteFormat;
+            this.txtWorkStartTime.Format = LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat;
             this.txtWorkStartTime.Location = new System.Drawing.Point(128, 62);
             this.txtWorkStartTime.MaxLength = 16;
             this.txtWorkStartTime.Name = "txtWorkStartTime";
@@ -387,7 +391,7 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
             // 
             // txtArriveTime
             // 
-            this.txtArriveTime.Format = LanmeRel.Core.DateTimeFormats.DayMonthYearHourMinuteFormat;
+            this.txtArriveTime.Format = LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat;
             this.txtArriveTime.Location = new System.Drawing.Point(381, 62);
             this.txtArriveTime.MaxLength = 16;
             this.txtArriveTime.Name = "txtArriveTime";
@@ -398,7 +402,7 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
             // 
             // txtWorkEndTime
             // 
-            this.txtWorkEndTime.Format = LanmeRel.Core.DateTimeFormats.DayMonthYearHourMinuteFormat;
+            this.txtWorkEndTime.Format = LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat;
             this.txtWorkEndTime.Location = new System.Drawing.Point(128, 88);
             this.txtWorkEndTime.MaxLength = 16;
             this.txtWorkEndTime.Name = "txtWorkEndTime";
@@ -409,7 +413,7 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
             // 
             // txtDepartureTime
             // 
-            this.txtDepartureTime.Format = LanmeRel.Core.DateTimeFormats.DayMonthYearHourMinuteFormat;
+            this.txtDepartureTime.Format = LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat;
             this.txtDepartureTime.Location = new System.Drawing.Point(381, 88);
             this.txtDepartureTime.MaxLength = 16;
             this.txtDepartureTime.Name = "txtDepartureTime";
@@ -486,7 +490,7 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
             // 
             // txtHandleTime
             // 
-            this.txtHandleTime.Format = LanmeRel.Core.DateTimeFormats.DayMonthYearHourMinuteFormat;
+            this.txtHandleTime.Format = LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat;
             this.txtHandleTime.Location = new System.Drawing.Point(128, 36);
             this.txtHandleTime.MaxLength = 16;
             this.txtHandleTime.Name = "txtHandleTime";
