@@ -10,16 +10,16 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace N0.N1.N14
+namespace N0.N1.N14.N15
 {
     /// <summary>
     /// Grid of sent messages. New messages are opened in the same form that is used for replies.
     /// </summary>
-    public class MessengerSentGrid : T123<T270, T269>
+    public class T411 : T123<T270, T269>
     {
         private System.ComponentModel.IContainer components;
 
-        public MessengerSentGrid(bool displayOnly, T270 sentMessages, Guid uid) : base (uid, displayOnly, sentMessages)
+        public T411(bool displayOnly, T270 sentMessages, Guid uid) : base (uid, displayOnly, sentMessages)
         {
             this.InitializeComponent();
         }

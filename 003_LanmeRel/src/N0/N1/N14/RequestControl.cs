@@ -15,6 +15,7 @@ using T300 = LanmeRel.HelpDesk.Data.THdRequest;
 using T333 = N0.N1.N14.AttachmentsDialog;
 using T335 = LanmeRel.HelpDesk.GUI.comLabourRegisterList;
 using T381 = LanmeRel.HelpDesk.Controls.SubRequestsTreeList;
+using T8 = LanmeRel.Core.DateTimeFormat;
 
 namespace N0.N1.N14 {
 	public class RequestControl : T128<T255> {
@@ -684,9 +685,9 @@ namespace N0.N1.N14 {
 		private void FillCboLimit() {
 			if (!comboBoxServiceLevel.IsEmpty()) {
 				if (txtRequestTime.Value.HasValue) {
-					// GetLimit takes the request time, so the same service level can give a
+					// CalculateDueDate takes the request time, so the same service level can give a
 					// different limit depending on when the request was made.
-					var limit = comboBoxServiceLevel.SelectedItem.ServiceLevel.GetLimit(txtRequestTime.Value.Value);
+					var limit = comboBoxServiceLevel.SelectedItem.ServiceLevel.CalculateDueDate(txtRequestTime.Value.Value);
 					if (limit.HasValue) {
 						txtLimit.Text = limit.Value.TotalHours.ToString();
 						// Deadline = request time + limit hours, e.g. a request at 10:00 with a
@@ -968,7 +969,7 @@ namespace N0.N1.N14 {
 			// attached in DoCreateEventHandlers only when the request is not Closed.
 			timer1.Enabled = true;
 			// The grids edit clones, not the request's own collections. Changes reach the request
-			// only through Assign in FillObjectFromControl, so cancelling the editor leaves the
+			// only through Append in FillObjectFromControl, so cancelling the editor leaves the
 			// collections as they were.
 			escalationsClone = (T215)PersistentObject.Escalations.Clone();
 			requestEscalationGrid.BusinessObjects = escalationsClone;

@@ -8,6 +8,7 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
+using T393 = LanmeRel.HelpDesk.Application.RequestFilter;
 
 namespace N0.N1.N14.N15
 {

@@ -8,6 +8,8 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
+using T398 = N0.N1.N14.MessengerGrid;
+using T352 = LanmeRel.HelpDesk.Win.DeliveredMessageFilter;
 
 namespace N0.N1.N14.N15
 {
