@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LanmeRel.Core.Resources;
+using Globals = LanmeRel.Core.CoreConstants;
+using DateSelectedEventHandler = System.EventHandler;
 
 namespace LanmeRel.HelpDesk
 {
