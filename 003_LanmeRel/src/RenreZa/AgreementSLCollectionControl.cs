@@ -4,17 +4,22 @@ using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using CommonTexts = LanmeRel.Core.Resources.CoreTexts;
 using LanmeRel.Core.Data;
-using ConfigOptions = LanmeRel.Core.Resources.ConfigurationParameters;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.HelpDesk.Tasks;
+using N0.N3.N9;
+using N0.N1.N14.N16;
+using AgreementSLColl = N0.N1.N12.T265;
+using AgreementSLItem = N0.N1.N12.T264;
+using ServiceLevelColl = N0.N1.N12.T242;
+using ServiceLevelItem = N0.N1.N12.T241;
+using HelpDeskApplication = N0.N1.N12.T237;
 
 namespace RenreZa {
     public class AgreementSLCollectionControl
-            : ObjectsCardControl<AgreementSLColl, AgreementSLItem> {
+            : T124<AgreementSLColl, AgreementSLItem> {
         private System.ComponentModel.IContainer components;
         
         public AgreementSLCollectionControl(bool displayOnly, AgreementSLColl agreementServiceLevels, Guid uid)
-            : base(uid, displayOnly, agreementServiceLevels, ObjectsCardControlState.SelectMode) {
+            : base(uid, displayOnly, agreementServiceLevels, T144.SelectMode) {
             InitializeComponent();
         }
 
@@ -22,11 +27,11 @@ namespace RenreZa {
         protected override void DoCreateColumns()
         {
           // The name and priority columns sort ascending by the matching ServiceLevelColl field.
-          Columns.Add(new ObjectsTextObjectColumn(CommonTexts.Name, 30, SortOrder.Ascending,
-                                                   (int) ServiceLevelColl.FieldID.Name));
-          Columns.Add(new ObjectsNumericObjectColumn(Texts.Priority, 20, SortOrder.Ascending,
-                                                    (int) ServiceLevelColl.FieldID.LevelType, ObjectsColumn.NumericFormat));
-          Columns.Add(new ObjectsTextObjectColumn(CommonTexts.Type, 60));
+          Columns.M325(new T158(CommonTexts.Name, 30, SortOrder.Ascending,
+                                                   1));
+          Columns.M325(new T161(Texts.Priority, 20, SortOrder.Ascending,
+                                                    0, LanmeRel.Core.NumberStringFormat.NumericFormat));
+          Columns.M325(new T158(CommonTexts.Type, 60));
         }
 
         /// <summary>
@@ -43,18 +48,18 @@ namespace RenreZa {
         protected override void NewRow() {
             ServiceLevelColl serviceLevels = GetUnselectedObjectsFromAgreement();
 
-            SelectMultipleObjectsCardControl<ServiceLevelColl, ServiceLevelItem> selectCardCtrl =
-                    new SelectMultipleObjectsCardControl<ServiceLevelColl, ServiceLevelItem>(
+            T428 selectCardCtrl =
+                    new T428(
                     false, serviceLevels, new Guid("aab01e1d-2c0d-4f05-8f1d-c9da5d51965c"));
             // Several levels can be attached in one pass through the dialog.
             selectCardCtrl.MultiSelect = true;
 
-            SelectObjectsCtrl<ServiceLevelColl, ServiceLevelItem> selectObjectsCtrl =
-                    new SelectObjectsCtrl<ServiceLevelColl, ServiceLevelItem>(
-                    new ServiceLevelColl(BusinessObjects.Application), true);
+            T363 selectObjectsCtrl =
+                    new T363(
+                    (HelpDeskApplication)BusinessObjects.Application);
 
-            SelectObjectsDialog<ServiceLevelColl, ServiceLevelItem> selectDialog =
-                    new SelectObjectsDialog<ServiceLevelColl, ServiceLevelItem>(BusinessObjects.Application,
+            T149<ServiceLevelItem> selectDialog =
+                    new T149<ServiceLevelItem>(BusinessObjects.Application,
                     new Guid("0cc4c3d1-bff9-4f93-b151-9da50d07dd6b"), selectCardCtrl, selectObjectsCtrl);
 
             // Rows are filled before the dialog opens, so the offered levels are listed when it
@@ -62,14 +67,14 @@ namespace RenreZa {
             selectCardCtrl.CreateRows();
 
             // Cancelling adds nothing. Each chosen level becomes a new link to this agreement.
-            if (selectDialog.ShowDialog() == DialogResult.OK) {
+            if (T169.ShowForm(selectDialog) == DialogResult.OK) {
                 ServiceLevelColl selectedItems = selectCardCtrl.SelectedItems;
                 // A null selection is handled like an empty one.
                 if (selectedItems != null) {
                     foreach (ServiceLevelItem item in selectedItems) {
                         AgreementSLItem agreementSLItem =
                                 new AgreementSLItem(BusinessObjects.Agreement, item);
-                        AddToCurrentList(agreementSLItem);
+                        AddNewRow(agreementSLItem);
                     }
                 }
             }
@@ -83,7 +88,7 @@ namespace RenreZa {
         private ServiceLevelColl GetUnselectedObjectsFromAgreement() {
             ServiceLevelColl result = new ServiceLevelColl(Application);
             bool addServiceLevel;
-            foreach (ServiceLevelItem serviceLevel in ((ServiceLevelColl)Application.ServiceLevels)) {
+            foreach (ServiceLevelItem serviceLevel in ((ServiceLevelColl)((HelpDeskApplication)Application).ServiceLevels)) {
                 addServiceLevel = false;
                 foreach (AgreementSLItem agreementSL in BusinessObjects) {
                     // A service level counts as attached only while its link is not marked for

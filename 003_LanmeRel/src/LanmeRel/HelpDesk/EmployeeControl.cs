@@ -1,13 +1,22 @@
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 using LanmeRel.Core;
-using LanmeRel.Core.Validation;
 using LanmeRel.HelpDesk.Data;
-using LanmeRel.HelpDesk.Business;
+using N0.N3.N9;
+using Employee = N0.N1.N12.T200;
+using Locality = N0.N1.N12.T231;
+using Application = N0.N1.N12.T237;
+using AttachmentCollection = N0.N1.N12.T203;
+using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
+using EmployeeTechnologyCollection = N0.N1.N12.T283;
+using EmployeeTechnologyGrid = N0.N1.N14.T350;
+using LookUpControl = N0.N3.N9.T178;
+using DataRowState = N0.N3.N6.T65;
+using DialogUtility = N0.N3.N9.T169;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N14
 {
-	public class EmployeeControl : LanmeRelControl<Employee>
+	public class T351 : T128<Employee>
 	{
 		#region Components
 
@@ -28,11 +37,11 @@ namespace LanmeRel.HelpDesk
 		private System.Windows.Forms.TabControl tabEmployee;
 		private System.Windows.Forms.TabPage tpgGeneral;
 		private System.Windows.Forms.Label lblZipCode;
-		private LanmeRel.Core.NumericTextBox txtZipCode;
+		private T151 txtZipCode;
 		private System.Windows.Forms.TabPage tpgAttachments;
 		private System.Windows.Forms.ComboBox cboLocality;
 		private System.Windows.Forms.Label lblLocality;
-		private LanmeRel.Core.NumericTextBox txtPersonalNumber;
+		private T151 txtPersonalNumber;
 		private System.Windows.Forms.Label lblPersonalNumber;
 		private System.Windows.Forms.TabPage tpgQualification;
 		private System.Windows.Forms.CheckBox chkIsCurrent;
@@ -43,9 +52,9 @@ namespace LanmeRel.HelpDesk
 		private System.Windows.Forms.Label lblEmail;
 
 		//Combo boxes
-		private ComboBoxFiller<Locality> comboBoxLocality;
-		private ComboBoxFiller<Locality> comboBoxChiefLocality;
-		private ComboBoxFiller<Employee> comboBoxChief;
+		private T174<Locality> comboBoxLocality;
+		private T174<Locality> comboBoxChiefLocality;
+		private T174<Employee> comboBoxChief;
 
 		//Attachment grid
 		private AttachmentCollection attachmentsClone;
@@ -63,7 +72,7 @@ namespace LanmeRel.HelpDesk
 		/// </summary>
 		/// <param name="employee">Employee</param>
 		/// <param name="displayOnly">Display only</param>
-		public EmployeeControl(Employee employee, bool displayOnly) :
+		public T351(Employee employee, bool displayOnly) :
 			base(employee, new System.Guid("00bb7c02-6e8a-4e42-a495-09bc2c2710ec"), displayOnly)
 		{
 			InitializeComponent();
@@ -83,9 +92,9 @@ namespace LanmeRel.HelpDesk
 
 			// The fillers must exist before FillCombos and before any handler from
 			// DoCreateEventHandlers uses them.
-			this.comboBoxLocality = new ComboBoxFiller<Locality>(cboLocality, displayOnly);
-			this.comboBoxChiefLocality = new ComboBoxFiller<Locality>(cboChiefLocality, displayOnly);
-			this.comboBoxChief = new ComboBoxFiller<Employee>(cboChief.ComboBox, displayOnly);
+			this.comboBoxLocality = new T174<Locality>(cboLocality, displayOnly);
+			this.comboBoxChiefLocality = new T174<Locality>(cboChiefLocality, displayOnly);
+			this.comboBoxChief = new T174<Employee>(cboChief.ComboBox, displayOnly);
 
 			// Combos are filled only for editing, so a display-only panel does not load the
 			// locality lists.
@@ -147,16 +156,16 @@ namespace LanmeRel.HelpDesk
 			this.tpgGeneral = new System.Windows.Forms.TabPage();
 			this.txtEmail = new System.Windows.Forms.TextBox();
 			this.lblEmail = new System.Windows.Forms.Label();
-			this.cboChief = new LanmeRel.Core.LookUpControl();
+			this.cboChief = new T178();
 			this.cboChiefLocality = new System.Windows.Forms.ComboBox();
 			this.lblChief = new System.Windows.Forms.Label();
 			this.chkIsCurrent = new System.Windows.Forms.CheckBox();
-			this.txtPersonalNumber = new LanmeRel.Core.NumericTextBox();
+			this.txtPersonalNumber = new T151();
 			this.lblPersonalNumber = new System.Windows.Forms.Label();
 			this.cboLocality = new System.Windows.Forms.ComboBox();
 			this.lblLocality = new System.Windows.Forms.Label();
 			this.lblZipCode = new System.Windows.Forms.Label();
-			this.txtZipCode = new LanmeRel.Core.NumericTextBox();
+			this.txtZipCode = new T151();
 			this.tpgQualification = new System.Windows.Forms.TabPage();
 			this.tpgAttachments = new System.Windows.Forms.TabPage();
 			this.tabEmployee.SuspendLayout();
@@ -421,7 +430,7 @@ namespace LanmeRel.HelpDesk
 			// 
 			this.txtZipCode.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.txtZipCode.Format = LanmeRel.Core.Format.NoFormat;
+			this.txtZipCode.Format = LanmeRel.Core.NumberStringFormat.NoFormat;
 			this.txtZipCode.Location = new System.Drawing.Point(78, 142);
 			this.txtZipCode.Name = "txtZipCode";
 			this.txtZipCode.Size = new System.Drawing.Size(292, 20);
@@ -507,8 +516,8 @@ namespace LanmeRel.HelpDesk
 			}
 			if(chief != null)
 			{
-				EmployeeControl employeeControl = new EmployeeControl(chief, true);
-				DialogUtility.DialogEdit(employeeControl, chief);
+				T351 employeeControl = new T351(chief, true);
+				DialogUtility.M343(employeeControl, chief);
 			}
 		}
 		#endregion
@@ -607,16 +616,16 @@ namespace LanmeRel.HelpDesk
 			this.PersistentObject.IsCurrent = this.chkIsCurrent.Checked;
 			
 			// Set cloned collection to object after eventual changes
-			this.PersistentObject.EmployeeTechnologies.CopyFrom(this.employeeTechnologiesClone);
-			this.PersistentObject.Attachments.CopyFrom(this.attachmentsClone);
+			this.PersistentObject.EmployeeTechnologies.Append(this.employeeTechnologiesClone);
+			this.PersistentObject.Attachments.Append(this.attachmentsClone);
 		}
 		#endregion
 
 		#region Private Methods
 		private void FillCombos()
 		{
-			this.comboBoxLocality.Fill(((Application)this.PersistentObject.Application).Localities);
-			this.comboBoxChiefLocality.Fill(((Application)this.PersistentObject.Application).Localities);
+			this.comboBoxLocality.FillData(((Application)this.PersistentObject.Application).Localities);
+			this.comboBoxChiefLocality.FillData(((Application)this.PersistentObject.Application).Localities);
 		}
 
 		private void FillChief()
@@ -630,13 +639,13 @@ namespace LanmeRel.HelpDesk
 			// When every locality is selected the full employee list is loaded; otherwise only
 			// employees of the chosen locality, with the flag passed for a record that is still
 			// new.
-			if(comboBoxChiefLocality.AllItemSelected())
+			if(comboBoxChiefLocality.IsEmpty())
 			{
-				comboBoxChief.Fill(((Application)this.PersistentObject.Application).Employees.GetNewBusinessObjects());
+				comboBoxChief.FillData(((Application)this.PersistentObject.Application).Employees.GetNewBusinessObjects());
 			}
 			else
 			{
-				comboBoxChief.Fill(((Application)this.PersistentObject.Application).Employees.GetByLocality(this.comboBoxChiefLocality.SelectedItem, this.PersistentObject.State == DataRowState.NewRow));
+				comboBoxChief.FillData(((Application)this.PersistentObject.Application).Employees.GetByLocality(this.comboBoxChiefLocality.SelectedItem, this.PersistentObject.State == DataRowState.NewRow));
 			}
 		}
 		#endregion

@@ -1,15 +1,33 @@
 using System;
-using LanmeRel.Core.Presentation;
 using LanmeRel.Core;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
-using LanmeRel.HelpDesk.Business;
+using N0.N3.N9;
+using N0.N1.N14.N15;
+using N0.N1.N14.N16;
+using Installation = N0.N1.N12.T271;
+using Agreement = N0.N1.N12.T235;
+using Locality = N0.N1.N12.T231;
+using Customer = N0.N1.N12.T238;
+using Technology = N0.N1.N12.T193;
+using Equipment = N0.N1.N12.T261;
+using HelpDeskApplication = N0.N1.N12.T237;
+using AttachmentList = N0.N1.N12.T203;
+using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
+using ListDetailComboBox = N0.N3.N9.T178;
+using AgreementHandleListControl = N0.N1.N14.N15.T399;
+using InstallationNewFormController = N0.N1.N14.N15.T334;
+using CustomerHandleListControl = N0.N1.N14.N15.T338;
+using NewCustomerFormController = N0.N1.N14.N15.T410;
+using AgreementControl = N0.N1.N14.T380;
+using CustomerControl = N0.N1.N14.T353;
+using Controller = N0.N3.N9.T169;
 using LanmeRel.HelpDesk.Resources;
 using System.Drawing;
 
-namespace LanmeRel.HelpDesk
+namespace N0.N1.N14
 {
-	public class InstallationControl : PersistentObjectControl<Installation>
+	public class T397 : T128<Installation>
 	{
 		private TabControl tabInstallation;
 		private TabPage tpgGeneral;
@@ -28,12 +46,12 @@ namespace LanmeRel.HelpDesk
 		private Label lblEquipmentString;
 
 
-		private ObjectComboBoxLogic<Agreement> comboBoxAgreementPin;
-		private ObjectComboBoxLogic<Agreement> comboBoxAgreementName;
-		private ObjectComboBoxLogic<Locality> comboBoxCustomerLocality;
-		private ObjectComboBoxLogic<Customer> comboBoxCustomerName;
-		private ObjectComboBoxLogic<Technology> comboBoxTechnology;
-		private ObjectComboBoxLogic<Equipment> comboBoxEquipment;
+		private T174<Agreement> comboBoxAgreementPin;
+		private T174<Agreement> comboBoxAgreementName;
+		private T174<Locality> comboBoxCustomerLocality;
+		private T174<Customer> comboBoxCustomerName;
+		private T174<Technology> comboBoxTechnology;
+		private T174<Equipment> comboBoxEquipment;
 
 
 		private ListDetailComboBox cboAgreementName;
@@ -49,7 +67,7 @@ namespace LanmeRel.HelpDesk
 		private AttachmentGrid attachmentGrid;
 		private TabPage tpgAttachments;
 
-		public InstallationControl(Installation installation, bool displayOnly)
+		public T397(Installation installation, bool displayOnly)
 			: base(installation, new Guid("a57111f6-69c7-4195-86a1-62d982cd67d1"), displayOnly)
 		{
 			InitializeComponent();
@@ -63,20 +81,20 @@ namespace LanmeRel.HelpDesk
 			txtTown.MaxLength = 32;
 			txtAddress.MaxLength = 64;
 
-			comboBoxCustomerLocality = new ObjectComboBoxLogic<Locality>(cboCustomerLocality, displayOnly);
-			comboBoxCustomerName = new ObjectComboBoxLogic<Customer>(cboCustomerName.ComboBox, displayOnly);
-			comboBoxAgreementPin = new ObjectComboBoxLogic<Agreement>(cboAgreementPin, displayOnly);
-			comboBoxAgreementName = new ObjectComboBoxLogic<Agreement>(cboAgreementName.ComboBox, displayOnly, true);
-			comboBoxTechnology = new ObjectComboBoxLogic<Technology>(cboTechnology.ComboBox, displayOnly);
-			comboBoxEquipment = new ObjectComboBoxLogic<Equipment>(cboEquipment.ComboBox, displayOnly);
+			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, displayOnly);
+			comboBoxCustomerName = new T174<Customer>(cboCustomerName.ComboBox, displayOnly);
+			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, displayOnly);
+			comboBoxAgreementName = new T174<Agreement>(cboAgreementName.ComboBox, displayOnly, true);
+			comboBoxTechnology = new T174<Technology>(cboTechnology.ComboBox, displayOnly);
+			comboBoxEquipment = new T174<Equipment>(cboEquipment.ComboBox, displayOnly);
 			// Lists are loaded only for editing; a display-only panel shows just the stored
 			// values.
 			if (!displayOnly)
 			{
-				comboBoxAgreementPin.FillComboBox(PersistentObject.Application.Agreements);
-				comboBoxAgreementName.FillComboBox(PersistentObject.Application.Agreements);
-				comboBoxCustomerLocality.FillComboBox(PersistentObject.Application.Localities);
-				comboBoxTechnology.FillComboBox(PersistentObject.Application.Technologies);
+				comboBoxAgreementPin.FillData(((HelpDeskApplication)PersistentObject.Application).Agreements);
+				comboBoxAgreementName.FillData(((HelpDeskApplication)PersistentObject.Application).Agreements);
+				comboBoxCustomerLocality.FillData(((HelpDeskApplication)PersistentObject.Application).Localities);
+				comboBoxTechnology.FillData(((HelpDeskApplication)PersistentObject.Application).Technologies);
 			}
 
 			// The grid starts on a list built from the persisted object; FillControlFromObject
@@ -99,7 +117,7 @@ namespace LanmeRel.HelpDesk
 			{
 				// Selecting an agreement by pin also sets its customer's locality, the customer
 				// and the agreement name, so every combo agrees with the chosen agreement.
-				if (!comboBoxAgreementPin.IsNoItem())
+				if (!comboBoxAgreementPin.IsEmpty())
 				{
 					comboBoxCustomerLocality.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer.Locality;
 					comboBoxCustomerName.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer;
@@ -109,7 +127,7 @@ namespace LanmeRel.HelpDesk
 				{
 					// An empty pin empties the name combo as well, so neither shows a stale
 					// agreement.
-					comboBoxAgreementName.SetNoItem();
+					comboBoxAgreementName.Clear();
 				}
 			}
 		}
@@ -120,7 +138,7 @@ namespace LanmeRel.HelpDesk
 			{
 				// Mirrors the pin handler: a chosen agreement sets locality, customer and pin, and
 				// an empty one clears the pin.
-				if (!comboBoxAgreementName.IsNoItem())
+				if (!comboBoxAgreementName.IsEmpty())
 				{
 					comboBoxCustomerLocality.SelectedItem = comboBoxAgreementName.SelectedItem.Customer.Locality;
 					comboBoxCustomerName.SelectedItem = comboBoxAgreementName.SelectedItem.Customer;
@@ -128,7 +146,7 @@ namespace LanmeRel.HelpDesk
 				}
 				else
 				{
-					comboBoxAgreementPin.SetNoItem();
+					comboBoxAgreementPin.Clear();
 				}
 			}
 		}
@@ -140,11 +158,11 @@ namespace LanmeRel.HelpDesk
 				// Clears the agreement only when both a customer and an agreement are chosen and
 				// the agreement belongs to another customer; that clearing reaches the agreement
 				// name handler, which then clears the pin combo.
-				if (!comboBoxCustomerName.IsNoItem()
-					&& !comboBoxAgreementName.IsNoItem()
+				if (!comboBoxCustomerName.IsEmpty()
+					&& !comboBoxAgreementName.IsEmpty()
 					&& comboBoxCustomerName.SelectedItem != comboBoxAgreementName.SelectedItem.Customer)
 				{
-					comboBoxAgreementName.SetNoItem();
+					comboBoxAgreementName.Clear();
 				}
 			}
 		}
@@ -161,16 +179,16 @@ namespace LanmeRel.HelpDesk
 
 		private void lblAgreement_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			AgreementHandleListControl agreementListControl = new AgreementHandleListControl(true, PersistentObject.Application.Agreements, new Guid("66ab36d1-6058-4dc8-b878-8b6627120bfa"));
-			InstallationNewFormController NewFormController = new InstallationNewFormController(PersistentObject.Application);
+			AgreementHandleListControl agreementListControl = new AgreementHandleListControl(true, ((HelpDeskApplication)PersistentObject.Application).Agreements, new Guid("66ab36d1-6058-4dc8-b878-8b6627120bfa"));
+			InstallationNewFormController NewFormController = new InstallationNewFormController((HelpDeskApplication)PersistentObject.Application);
 			// The agreement list opened from here proposes the currently chosen customer for a new
 			// agreement; this may be null when no customer is chosen.
 			NewFormController.Customer = comboBoxCustomerName.SelectedItem;
-			FormControllerBase<Agreement> formController = new FormControllerBase<Agreement>(PersistentObject.Application, new Guid("1b64ffb1-5348-4658-8779-c03f34e8928e"), agreementListControl, NewFormController);
+			T149<Agreement> formController = new T149<Agreement>(PersistentObject.Application, new Guid("1b64ffb1-5348-4658-8779-c03f34e8928e"), agreementListControl, NewFormController);
 
 			// The picked agreement is taken only when the dialog closes with DialogResult.None;
 			// any other result leaves the selection as it was.
-			if (formController.Show() == System.Windows.Forms.DialogResult.None)
+			if (T169.ShowForm(formController) == System.Windows.Forms.DialogResult.OK)
 			{
 				Agreement agreement = agreementListControl.SelectedItem;
 
@@ -181,10 +199,10 @@ namespace LanmeRel.HelpDesk
 
 		private void lblCustomer_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			CustomerHandleListControl customerListControl = new CustomerHandleListControl(true, PersistentObject.Application.Customers, new Guid("d3bcef06-0f83-4517-b38d-c32d9c43d8cc"));
-			FormControllerBase<Customer> formController = new FormControllerBase<Customer>(PersistentObject.Application, new Guid("8c6439c8-8b9d-4d18-8192-78e9ad6f3911"), customerListControl, new NewCustomerFormController(PersistentObject.Application));
+			CustomerHandleListControl customerListControl = new CustomerHandleListControl(true, ((HelpDeskApplication)PersistentObject.Application).Customers, new Guid("d3bcef06-0f83-4517-b38d-c32d9c43d8cc"));
+			T149<Customer> formController = new T149<Customer>(PersistentObject.Application, new Guid("8c6439c8-8b9d-4d18-8192-78e9ad6f3911"), customerListControl, new NewCustomerFormController((HelpDeskApplication)PersistentObject.Application));
 			// As with agreements, the pick is used only on DialogResult.None.
-			if(formController.Show() == DialogResult.None)
+			if(T169.ShowForm(formController) == DialogResult.OK)
 			{
 				Customer customer = customerListControl.SelectedItem;
 
@@ -215,7 +233,7 @@ namespace LanmeRel.HelpDesk
 			if (agreement != null)
 			{
 				AgreementControl control = new AgreementControl(agreement, true);
-				Controller.ShowDetailDisplay(control, agreement);
+				Controller.M343(control, agreement);
 			}
 		}
 		private void cboCustomerName_ViewDetailButtonClick(object sender, EventArgs e)
@@ -228,7 +246,7 @@ namespace LanmeRel.HelpDesk
 			if (customer != null)
 			{
 				CustomerControl control = new CustomerControl(customer, true);
-				Controller.ShowDetailDisplay(control, customer);
+				Controller.M343(control, customer);
 			}
 		}
 		private void cboTechnology_ViewDetailButtonClick(object sender, EventArgs e)
@@ -240,8 +258,8 @@ namespace LanmeRel.HelpDesk
 				technology = comboBoxTechnology.SelectedItem;
 			if (technology != null)
 			{
-				ForumBase.TechnologyControl control = new ForumBase.TechnologyControl(technology, true);
-				Controller.ShowDetailDisplay(control, technology);
+				T362 control = new T362(technology, true);
+				Controller.M343(control, technology);
 			}
 		}
 		private void cboEquipment_ViewDetailButtonClick(object sender, EventArgs e)
@@ -253,8 +271,8 @@ namespace LanmeRel.HelpDesk
 				equipment = comboBoxEquipment.SelectedItem;
 			if (equipment != null)
 			{
-				ForumBase.EquipmentControl control = new ForumBase.EquipmentControl(equipment, true);
-				Controller.ShowDetailDisplay(control, equipment);
+				T376 control = new T376(equipment, true);
+				Controller.M343(control, equipment);
 			}
 		}
 
@@ -333,7 +351,7 @@ namespace LanmeRel.HelpDesk
 
 			// Attachments are edited on a clone, so rows added or removed in the grid reach the
 			// object only when FillObjectFromControl copies them back.
-			attachmentsClone = (AttachmentList)PersistentObject.Attachments.GetClone();
+			attachmentsClone = (AttachmentList)PersistentObject.Attachments.Clone();
 			attachmentGrid.BusinessObjects = attachmentsClone;
 			attachmentGrid.CreateRows();
 		}
@@ -355,7 +373,7 @@ namespace LanmeRel.HelpDesk
 
 			// Copies the edited attachment clone back into the object, so this must follow
 			// FillControlFromObject, which creates the clone.
-			PersistentObject.Attachments.SetFrom(attachmentsClone); 
+			PersistentObject.Attachments.Append(attachmentsClone); 
 		}
 
 		private void FillCustomerNameCombo()
@@ -365,26 +383,26 @@ namespace LanmeRel.HelpDesk
 				// With no locality chosen the name list is filled from
 				// Customers.GetNewBusinessObjects(); otherwise it is limited to customers of that
 				// locality.
-				if (comboBoxCustomerLocality.IsNoItem())
-					comboBoxCustomerName.FillComboBox(PersistentObject.Application.Customers.GetNewBusinessObjects());
+				if (comboBoxCustomerLocality.IsEmpty())
+					comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetNewBusinessObjects());
 				else
-					comboBoxCustomerName.FillComboBox(PersistentObject.Application.Customers.SelectByLocality(comboBoxCustomerLocality.SelectedItem));
+					comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 		private void FillEquipmentCombo()
 		{
 			if (!DisplayOnly)
 			{
-				if (comboBoxTechnology.IsNoItem())
+				if (comboBoxTechnology.IsEmpty())
 				{
 					// With no technology the equipment list is filled from null, as there is no
 					// technology to list equipment for.
-					comboBoxEquipment.FillComboBox(null);
+					comboBoxEquipment.FillData(null);
 				}
 				else
 				{
 					// Equipment choices come only from the selected technology's Equipments.
-					comboBoxEquipment.FillComboBox(comboBoxTechnology.SelectedItem.Equipments);
+					comboBoxEquipment.FillData(comboBoxTechnology.SelectedItem.Equipments);
 				}
 			}
 		}

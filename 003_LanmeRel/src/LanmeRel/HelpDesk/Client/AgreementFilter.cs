@@ -5,16 +5,27 @@ using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
+using N0.N3.N5;
+using N0.N3.N9;
+using Agreement = N0.N1.N12.T235;
+using AgreementGroup = N0.N1.N12.T284;
+using AgreementType = N0.N1.N12.T247;
+using Locality = N0.N1.N12.T231;
+using Customer = N0.N1.N12.T238;
+using Employee = N0.N1.N12.T200;
+using HelpDeskApplication = N0.N1.N12.T237;
+using AgreementQueryCriteria = N0.N1.N12.T236;
+using NumberField = N0.N3.N9.T151;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.HelpDesk.Client
+namespace N0.N1.N14.N15
 {
     /// <summary>
     /// Search panel for agreements. The BusinessFilter property turns every non-empty field into
     /// one criterion of a composite query, and Clear returns every field to its unfiltered state.
     /// </summary>
-    public class AgreementFilter : BusinessFilter<Agreement>
+    public class T334 : T150<Agreement>
     {
         private IContainer components;
         private Label lblPin;
@@ -40,16 +51,16 @@ namespace LanmeRel.HelpDesk.Client
         private ComboBox cboProjectManagerLocality;
         private ComboBox cboProjectManagerPersonalNumber;
         private ComboBox cboProjectManagerName;
-        private ComboBoxHelper<AgreementGroup> agreementGroupComboBox;
-        private ComboBoxHelper<AgreementType> agreementTypeComboBox;
-        private ComboBoxHelper<Locality> comboBoxCustomerLocality;
-        private ComboBoxHelper<Customer> comboBoxCustomerIc;
-        private ComboBoxHelper<Customer> comboBoxCustomerName;
-        private ComboBoxHelper<Locality> comboBoxProjectManagerLocality;
-        private ComboBoxHelper<Employee> comboBoxProjectManagerPersonalNumber;
-        private ComboBoxHelper<Employee> comboBoxProjectManagerName;
+        private T174<AgreementGroup> agreementGroupComboBox;
+        private T174<AgreementType> agreementTypeComboBox;
+        private T174<Locality> comboBoxCustomerLocality;
+        private T174<Customer> comboBoxCustomerIc;
+        private T174<Customer> comboBoxCustomerName;
+        private T174<Locality> comboBoxProjectManagerLocality;
+        private T174<Employee> comboBoxProjectManagerPersonalNumber;
+        private T174<Employee> comboBoxProjectManagerName;
 
-        public AgreementFilter(HelpDeskApplication application)
+        public T334(HelpDeskApplication application)
             : base(application)
         {
             // Must run first: every control used below is created here.
@@ -64,24 +75,24 @@ namespace LanmeRel.HelpDesk.Client
             txtDescription.MaxLength = 20;
 
             // combo box helpers
-            agreementGroupComboBox = new ComboBoxHelper<AgreementGroup>(cboAgreementGroup, false);
+            agreementGroupComboBox = new T174<AgreementGroup>(cboAgreementGroup, false);
             // Group, type and both locality lists are filled once here. The customer and project
             // manager lists stay empty until a locality is chosen.
-            agreementGroupComboBox.SetItems(application.AgreementGroups);
-            agreementTypeComboBox = new ComboBoxHelper<AgreementType>(cboAgreementType, false);
-            agreementTypeComboBox.SetItems(application.BusinessRelations.AgreementTypes);
-            comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, false);
-            comboBoxCustomerLocality.SetItems(application.Localities);
+            agreementGroupComboBox.FillData(application.AgreementGroups);
+            agreementTypeComboBox = new T174<AgreementType>(cboAgreementType, false);
+            agreementTypeComboBox.FillData(application.BusinessRelations.AgreementTypes);
+            comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, false);
+            comboBoxCustomerLocality.FillData(application.Localities);
             // The identifier combo and the name combo show the same customers. The handlers below
             // keep their selections in step.
-            comboBoxCustomerIc = new ComboBoxHelper<Customer>(cboCustomerIc, false, true);
-            comboBoxCustomerName = new ComboBoxHelper<Customer>(cboCustomerName, false);
-            comboBoxProjectManagerLocality = new ComboBoxHelper<Locality>(cboProjectManagerLocality, false);
-            comboBoxProjectManagerLocality.SetItems(application.Localities);
+            comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, false, true);
+            comboBoxCustomerName = new T174<Customer>(cboCustomerName, false);
+            comboBoxProjectManagerLocality = new T174<Locality>(cboProjectManagerLocality, false);
+            comboBoxProjectManagerLocality.FillData(application.Localities);
             // The personal number combo mirrors the name combo in the same way as the customer
             // pair.
-            comboBoxProjectManagerPersonalNumber = new ComboBoxHelper<Employee>(cboProjectManagerPersonalNumber, false, true);
-            comboBoxProjectManagerName = new ComboBoxHelper<Employee>(cboProjectManagerName, false);
+            comboBoxProjectManagerPersonalNumber = new T174<Employee>(cboProjectManagerPersonalNumber, false, true);
+            comboBoxProjectManagerName = new T174<Employee>(cboProjectManagerName, false);
 
             // event handlers
             InitializeEventHandlers();
@@ -109,7 +120,7 @@ namespace LanmeRel.HelpDesk.Client
         private void InitializeComponent()
         {
             this.lblPin = new System.Windows.Forms.Label();
-            this.txtPin = new LanmeRel.Core.Data.NumberField();
+            this.txtPin = new NumberField();
             this.lblName = new System.Windows.Forms.Label();
             this.txtName = new System.Windows.Forms.TextBox();
             this.lblAgreementGroup = new System.Windows.Forms.Label();
@@ -144,7 +155,7 @@ namespace LanmeRel.HelpDesk.Client
             // 
             // txtPin
             // 
-            this.txtPin.Format = LanmeRel.Core.NumberFormat.NoFormat;
+            this.txtPin.Format = LanmeRel.Core.NumberStringFormat.NoFormat;
             this.txtPin.Location = new System.Drawing.Point(37, 9);
             this.txtPin.Name = "txtPin";
             this.txtPin.Size = new System.Drawing.Size(53, 20);
@@ -390,7 +401,7 @@ namespace LanmeRel.HelpDesk.Client
         }
 
         //Prekryti
-        public override BusinessQueryCriteria<Agreement> BusinessFilter
+        public override T55<Agreement> BusinessFilter
         {
             // A new composite is built on every read, so it always reflects the current field
             // values. With every field empty, the composite holds no criteria.
@@ -398,56 +409,56 @@ namespace LanmeRel.HelpDesk.Client
             {
                 // Criteria are only added for fields the user filled in. An empty text box or an
                 // empty combo adds nothing.
-                CompositeBusinessQueryCriteria<Agreement> agreementFilter = new CompositeBusinessQueryCriteria<Agreement>();
+                T56<Agreement> agreementFilter = new T56<Agreement>();
 
                 // create Agreement filter
                 if (txtName.Text != "")
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementNameCriteria(txtName.Text));
+                    agreementFilter.Add(new AgreementQueryCriteria.T452(txtName.Text));
                 }
                 if (txtPin.Text != "")
                 {
                     // Reached only when the PIN text is non-empty, and then reads its numeric
                     // value.
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementPinCriteria(txtPin.Value.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.T451(txtPin.Value.Value));
                 }
                 if (!agreementGroupComboBox.IsEmpty())
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementAgreementGroupCriteria(agreementGroupComboBox.SelectedItem.Id.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.T453(agreementGroupComboBox.SelectedItem.Id.Value));
                 }
                 if (!agreementTypeComboBox.IsEmpty())
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementAgreementTypeCriteria(agreementTypeComboBox.SelectedItem.Id.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.T454(agreementTypeComboBox.SelectedItem.Id.Value));
                 }
                 // Validity flag mapping: "valid" passes false and "invalid" passes true. The "all"
                 // option adds no validity criterion.
                 if (rdbValid.Checked)
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementValidityCriteria(false));
+                    agreementFilter.Add(new AgreementQueryCriteria.T455(false));
                 }
                 if (rdbInvalid.Checked)
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementValidityCriteria(true));
+                    agreementFilter.Add(new AgreementQueryCriteria.T455(true));
                 }
                 if (txtDescription.Text != "")
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementDescriptionCriteria(txtDescription.Text));
+                    agreementFilter.Add(new AgreementQueryCriteria.T456(txtDescription.Text));
                 }
                 if (txtProjectNumber.Text != "")
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementProjectNumberCriteria(txtProjectNumber.Text));
+                    agreementFilter.Add(new AgreementQueryCriteria.T457(txtProjectNumber.Text));
                 }
                 // The customer criterion is read from the identifier combo. Because the two combos
                 // are kept in sync, this matches the name combo.
                 if (!comboBoxCustomerIc.IsEmpty())
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementCustomerCriteria(comboBoxCustomerIc.SelectedItem.Id.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.T458(comboBoxCustomerIc.SelectedItem.Id.Value));
                 }
                 // The project manager criterion is read from the name combo. It mirrors the
                 // personal number combo.
                 if (!comboBoxProjectManagerName.IsEmpty())
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.AgreementProjectManagerCriteria(comboBoxProjectManagerName.SelectedItem.Id.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.T459(comboBoxProjectManagerName.SelectedItem.Id.Value));
                 }
                 return agreementFilter;
             }
@@ -565,18 +576,18 @@ namespace LanmeRel.HelpDesk.Client
             if (comboBoxCustomerLocality.IsEmpty())
             {
                 // Fill empty
-                comboBoxCustomerName.SetItems(((HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
+                comboBoxCustomerName.FillData(((HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
                 // Each combo is given its own list from a separate call, so the two combos do not
                 // share one item collection.
-                comboBoxCustomerIc.SetItems(((HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
+                comboBoxCustomerIc.FillData(((HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
             }
             else
             {
                 // Fill new items
-                comboBoxCustomerName.SetItems(((HelpDeskApplication)Application).Customers.FindByLocality(comboBoxCustomerLocality.SelectedItem));
+                comboBoxCustomerName.FillData(((HelpDeskApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
                 // Customers are loaded for the chosen locality only. A customer from another
                 // locality cannot be selected until the locality changes.
-                comboBoxCustomerIc.SetItems(((HelpDeskApplication)Application).Customers.FindByLocality(comboBoxCustomerLocality.SelectedItem));
+                comboBoxCustomerIc.FillData(((HelpDeskApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
             }
         }
 
@@ -600,17 +611,17 @@ namespace LanmeRel.HelpDesk.Client
             if (comboBoxProjectManagerLocality.IsEmpty())
             {
                 // Fill empty
-                comboBoxProjectManagerName.SetItems(((HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
+                comboBoxProjectManagerName.FillData(((HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
                 // With no locality selected, both combos get empty lists, just as for customers.
-                comboBoxProjectManagerPersonalNumber.SetItems(((HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
+                comboBoxProjectManagerPersonalNumber.FillData(((HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
             }
             else
             {
                 // Fill new items
-                comboBoxProjectManagerName.SetItems(((HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
+                comboBoxProjectManagerName.FillData(((HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
                 // Both combos get the same employee set for the locality, fetched twice so that
                 // each combo has its own list.
-                comboBoxProjectManagerPersonalNumber.SetItems(((HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
+                comboBoxProjectManagerPersonalNumber.FillData(((HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
             }
         }
 
@@ -628,20 +639,20 @@ namespace LanmeRel.HelpDesk.Client
             txtPin.Text = "";
             // Empty text means the matching criterion is skipped in BusinessFilter.
             txtName.Text = "";
-            agreementGroupComboBox.MakeEmpty();
-            agreementTypeComboBox.MakeEmpty();
+            agreementGroupComboBox.Clear();
+            agreementTypeComboBox.Clear();
             //rdbAll radio button
             rdbAll.Checked = true;
             txtDescription.Text = "";
             txtProjectNumber.Text = "";
             // The localities are cleared together with their dependent combos, so no customer or
             // manager selection is left behind.
-            comboBoxCustomerLocality.MakeEmpty();
-            comboBoxCustomerIc.MakeEmpty();
-            comboBoxCustomerName.MakeEmpty();
-            comboBoxProjectManagerLocality.MakeEmpty();
-            comboBoxProjectManagerPersonalNumber.MakeEmpty();
-            comboBoxProjectManagerName.MakeEmpty();
+            comboBoxCustomerLocality.Clear();
+            comboBoxCustomerIc.Clear();
+            comboBoxCustomerName.Clear();
+            comboBoxProjectManagerLocality.Clear();
+            comboBoxProjectManagerPersonalNumber.Clear();
+            comboBoxProjectManagerName.Clear();
         }
 
         //=== Initialize using resource texts ===

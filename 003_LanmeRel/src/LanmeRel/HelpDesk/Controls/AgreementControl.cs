@@ -1,36 +1,50 @@
 using System;
 using System.Windows.Forms;
-using NativeBusinessObjects = LanmeRel.HelpDesk.Base.BusinessObjects;
-using BusinessObjects = LanmeRel.HelpDesk.Business.BusinessObjects;
 using LanmeRel.Core.Resources;
-using LanmeRel.Core.Common;
-using LanmeRel.Core.Forms;
-using LanmeRel.Core.Forms.Controls;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.Core.Base.BusinessObjects;
-using LanmeRel.Core.Base.Common;
-using LanmeRel.HelpDesk.Base.BusinessObjects.SystemFolders;
+using N0.N3.N9;
+using Agreement = N0.N1.N12.T235;
+using EmployeeGroup = N0.N1.N12.T284;
+using AgreementType = N0.N1.N12.T247;
+using Customer = N0.N1.N12.T238;
+using Locality = N0.N1.N12.T231;
+using Employee = N0.N1.N12.T200;
+using AgreementLevelCollection = N0.N1.N12.T265;
+using AgreementContactCollection = N0.N1.N12.T190;
+using AttachmentCollection = N0.N1.N12.T203;
+using HelpDeskApplication = N0.N1.N12.T237;
+using AgreementAgreementLevelGridControl = RenreZa.AgreementSLCollectionControl;
+using AgreementContactGridControl = N0.N1.N14.T368;
+using AttachmentGridControl = N0.N1.N14.AttachmentsDialog;
+using CustomerControl = N0.N1.N14.T353;
+using EmployeeControl = N0.N1.N14.T351;
+using IntegerBox = N0.N3.N9.T151;
+using ObjectSelector = N0.N3.N9.T178;
+using DateBox = N0.N3.N9.T145;
+using DateUtils = LanmeRel.Core.CoreConstants;
+using BaseDialog = N0.N3.N9.T169;
+using PersistentObjectState = N0.N3.N6.T65;
 
-namespace LanmeRel.HelpDesk.Controls
+namespace N0.N1.N14
 {
     /// <summary>
     /// Edit form for one agreement. Grid tabs edit copies of the agreement's collections, and
     /// values go back to the object only in FillObjectFromControl.
     /// </summary>
-    public class AgreementControl : EditObjectControl<BusinessObjects.Agreement>
+    public class T380 : T128<Agreement>
     {
-        private ComboBoxHandler<BusinessObjects.EmployeeGroup> comboBoxAgreementGroup;
-        private ComboBoxHandler<BusinessObjects.AgreementType> comboBoxAgreementType;
-        private ComboBoxHandler<BusinessObjects.Customer> comboBoxCustomer;
-        private ComboBoxHandler<BusinessObjects.Locality> comboBoxCustomerLocality;
-        private ComboBoxHandler<BusinessObjects.Employee> comboBoxProjectManager;
-        private ComboBoxHandler<BusinessObjects.Locality> comboBoxProjectManagerLocality;
+        private T174<EmployeeGroup> comboBoxAgreementGroup;
+        private T174<AgreementType> comboBoxAgreementType;
+        private T174<Customer> comboBoxCustomer;
+        private T174<Locality> comboBoxCustomerLocality;
+        private T174<Employee> comboBoxProjectManager;
+        private T174<Locality> comboBoxProjectManagerLocality;
 
-        private BusinessObjects.AgreementLevelCollection levelsClone;
+        private AgreementLevelCollection levelsClone;
         private AgreementAgreementLevelGridControl agreementLevelGrid;
-        private BusinessObjects.AgreementContactCollection contactsClone;
+        private AgreementContactCollection contactsClone;
         private AgreementContactGridControl agreementContactGrid;
-        private BusinessObjects.AttachmentCollection attachmentsClone;
+        private AttachmentCollection attachmentsClone;
         private AttachmentGridControl attachmentGrid;
 
 		#region Private fields
@@ -76,7 +90,7 @@ namespace LanmeRel.HelpDesk.Controls
 		/// With displayOnly set, the selection lists are never filled, so any code that reads a
 		/// value in that mode must take it from PersistentObject rather than from a combo.
 		/// </summary>
-		public AgreementControl(BusinessObjects.Agreement agreement, bool displayOnly)
+		public T380(Agreement agreement, bool displayOnly)
             : base(agreement, new Guid("00579c14-a19a-4fbf-8fab-4a6a9bdf0427"), displayOnly)
         {
             InitializeComponent();
@@ -91,12 +105,12 @@ namespace LanmeRel.HelpDesk.Controls
             txtEmail.MaxLength = 50;
             txtJobCard.MaxLength = 32;
 
-            comboBoxAgreementGroup = new ComboBoxHandler<BusinessObjects.EmployeeGroup>(cboAgreementGroup, displayOnly);
-            comboBoxAgreementType = new ComboBoxHandler<BusinessObjects.AgreementType>(cboAgreementType, displayOnly);
-            comboBoxCustomerLocality = new ComboBoxHandler<BusinessObjects.Locality>(cboCustomerLocality, displayOnly);
-            comboBoxProjectManagerLocality = new ComboBoxHandler<BusinessObjects.Locality>(cboProjectManagerLocality, displayOnly);
-            comboBoxCustomer = new ComboBoxHandler<BusinessObjects.Customer>(cboCustomerName.ComboBox, displayOnly);
-            comboBoxProjectManager = new ComboBoxHandler<BusinessObjects.Employee>(cboProjectManagerName.ComboBox, displayOnly);
+            comboBoxAgreementGroup = new T174<EmployeeGroup>(cboAgreementGroup, displayOnly);
+            comboBoxAgreementType = new T174<AgreementType>(cboAgreementType, displayOnly);
+            comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, displayOnly);
+            comboBoxProjectManagerLocality = new T174<Locality>(cboProjectManagerLocality, displayOnly);
+            comboBoxCustomer = new T174<Customer>(cboCustomerName.ComboBox, displayOnly);
+            comboBoxProjectManager = new T174<Employee>(cboProjectManagerName.ComboBox, displayOnly);
             // Only editable forms load the group, type and locality lists. The customer and
             // manager lists are loaded later, from the chosen locality.
             if (!displayOnly)
@@ -107,15 +121,15 @@ namespace LanmeRel.HelpDesk.Controls
             // Each grid starts with an empty collection bound to this agreement.
             // FillControlFromObject then swaps in a clone of the real collection and builds the
             // rows.
-            agreementLevelGrid = new AgreementAgreementLevelGridControl(displayOnly, new BusinessObjects.AgreementLevelCollection(PersistentObject), new Guid("347a10b7-848c-48b7-8fa5-2cfdcf0bd483"));
+            agreementLevelGrid = new AgreementAgreementLevelGridControl(displayOnly, new AgreementLevelCollection(PersistentObject), new Guid("347a10b7-848c-48b7-8fa5-2cfdcf0bd483"));
             agreementLevelGrid.Dock = DockStyle.Fill;
             tpgServiceLevels.Controls.Add(agreementLevelGrid);
 
-            agreementContactGrid = new AgreementContactGridControl(displayOnly, new BusinessObjects.AgreementContactCollection(PersistentObject), new Guid("1ab00b5c-d9a6-4039-a95c-81226cf7bd52"));
+            agreementContactGrid = new AgreementContactGridControl(displayOnly, new AgreementContactCollection(PersistentObject), new Guid("1ab00b5c-d9a6-4039-a95c-81226cf7bd52"));
             agreementContactGrid.Dock = DockStyle.Fill;
             tpgContacts.Controls.Add(agreementContactGrid);
 
-            attachmentGrid = new AttachmentGridControl(displayOnly, new BusinessObjects.AttachmentCollection(PersistentObject), new Guid("85f8ccda-08f1-404f-bdc7-955acd7707ab"));
+            attachmentGrid = new AttachmentGridControl(displayOnly, new AttachmentCollection(PersistentObject), new Guid("85f8ccda-08f1-404f-bdc7-955acd7707ab"));
             attachmentGrid.Dock = DockStyle.Fill;
             tpgAttachments.Controls.Add(attachmentGrid);
 		}
@@ -205,7 +219,7 @@ namespace LanmeRel.HelpDesk.Controls
         /// </summary>
         void cboCustomerName_ViewDetailButtonClick(object sender, EventArgs e)
         {
-            BusinessObjects.Customer customer = null;
+            Customer customer = null;
             if (DisplayOnly)
             {
                 customer = PersistentObject.Customer;
@@ -217,7 +231,7 @@ namespace LanmeRel.HelpDesk.Controls
             if (customer != null)
             {
                 CustomerControl cone = new CustomerControl(customer, true);
-                BaseDialog.DisplayControl(cone, customer);
+                BaseDialog.M343(cone, customer);
             }
         }
 
@@ -227,7 +241,7 @@ namespace LanmeRel.HelpDesk.Controls
         /// </summary>
         void cboProjectManagerName_ViewDetailButtonClick(object sender, EventArgs e)
         {
-            BusinessObjects.Employee employee = null;
+            Employee employee = null;
             if (DisplayOnly)
             {
                 employee = PersistentObject.ProjectManager;
@@ -239,7 +253,7 @@ namespace LanmeRel.HelpDesk.Controls
             if (employee != null)
             {
                 EmployeeControl cone = new EmployeeControl(employee, true);
-                BaseDialog.DisplayControl(cone, employee);
+                BaseDialog.M343(cone, employee);
             }
         }
 
@@ -256,33 +270,33 @@ namespace LanmeRel.HelpDesk.Controls
         {
             if (item == null || item == txtName)
             {
-                errProvider.SetError(txtName, PersistentObject.NameIsValid(txtName.Text).Text);
+                errProvider.SetError(txtName, PersistentObject.ValidateName(txtName.Text).Text);
             }
             if (item == null || item == txtEmail)
             {
-                errProvider.SetError(txtEmail, PersistentObject.EmailIsValid(txtEmail.Text).Text);
+                errProvider.SetError(txtEmail, PersistentObject.ValidateEmail(txtEmail.Text).Text);
             }
             if (item == null || item == txtJobCard)
             {
-                errProvider.SetError(txtJobCard, PersistentObject.JobCardIsValid(txtJobCard.Text).Text);
+                errProvider.SetError(txtJobCard, PersistentObject.ValidateJobCard(txtJobCard.Text).Text);
             }
             if (item == null || item == cboAgreementGroup)
             {
-                errProvider.SetError(cboAgreementGroup, PersistentObject.AgreementGroupIsValid(comboBoxAgreementGroup.SelectedItem).Text);
+                errProvider.SetError(cboAgreementGroup, PersistentObject.ValidateAgreementGroup(comboBoxAgreementGroup.SelectedItem).Text);
             }
             if (item == null || item == cboAgreementType)
             {
-                errProvider.SetError(cboAgreementType, PersistentObject.AgreementTypeIsValid(comboBoxAgreementType.SelectedItem).Text);
+                errProvider.SetError(cboAgreementType, PersistentObject.ValidateAgreementType(comboBoxAgreementType.SelectedItem).Text);
             }
             if (item == null || item == cboCustomerName)
             {
-                errProvider.SetError(cboCustomerName, PersistentObject.CustomerIsValid(comboBoxCustomer.SelectedItem).Text);
+                errProvider.SetError(cboCustomerName, PersistentObject.ValidateCustomer(comboBoxCustomer.SelectedItem).Text);
             }
             if (item == null || item == txtExpireDate)
             {
                 // The raw box value is checked here, before any conversion, so a missing date is
                 // reported by the object's rule.
-                errProvider.SetError(txtExpireDate, PersistentObject.ExpireDateIsValid(txtExpireDate.Value).Text);
+                errProvider.SetError(txtExpireDate, PersistentObject.ValidateExpireDate(txtExpireDate.Value).Text);
             }
         }
         #endregion
@@ -357,16 +371,16 @@ namespace LanmeRel.HelpDesk.Controls
 
             // The grids edit clones. Discarding the dialog therefore leaves the agreement's own
             // collections unchanged until FillObjectFromControl replaces them.
-            levelsClone = (BusinessObjects.AgreementLevelCollection)PersistentObject.ServiceLevels.CreateClone();
+            levelsClone = (AgreementLevelCollection)PersistentObject.ServiceLevels.Clone();
             agreementLevelGrid.BusinessObjects = levelsClone;
             agreementLevelGrid.CreateRows();
 
 
-            contactsClone = (BusinessObjects.AgreementContactCollection)PersistentObject.AgreementContacts.CreateClone();
+            contactsClone = (AgreementContactCollection)PersistentObject.AgreementContacts.Clone();
             agreementContactGrid.BusinessObjects = contactsClone;
             agreementContactGrid.CreateRows();
 
-            attachmentsClone = (BusinessObjects.AttachmentCollection)PersistentObject.Attachments.CreateClone();
+            attachmentsClone = (AttachmentCollection)PersistentObject.Attachments.Clone();
             attachmentGrid.BusinessObjects = attachmentsClone;
             attachmentGrid.CreateRows();
 
@@ -385,16 +399,16 @@ namespace LanmeRel.HelpDesk.Controls
             PersistentObject.RequiredContact = txtRequiredContact.Text;
             PersistentObject.AgreementGroup = comboBoxAgreementGroup.SelectedItem;
             PersistentObject.AgreementType = comboBoxAgreementType.SelectedItem;
-            PersistentObject.ExpireDate = DateUtils.GetDate(txtExpireDate.Value).Value;
+            PersistentObject.ExpireDate = DateUtils.DateTimeFrom(txtExpireDate.Value).Value;
             PersistentObject.ProjectNumber = txtProjectNumber.Text;
             PersistentObject.Info = txtDescription.Text;
             PersistentObject.Email = txtEmail.Text;
             PersistentObject.JobCard = txtJobCard.Text;
             PersistentObject.SendNotification = chkSendNotification.Checked;
 
-            PersistentObject.ServiceLevels.Replace(levelsClone);
-            PersistentObject.AgreementContacts.Replace(contactsClone);
-            PersistentObject.Attachments.Replace(attachmentsClone);
+            PersistentObject.ServiceLevels.Append(levelsClone);
+            PersistentObject.AgreementContacts.Append(contactsClone);
+            PersistentObject.Attachments.Append(attachmentsClone);
         }
         #endregion
 
@@ -407,10 +421,10 @@ namespace LanmeRel.HelpDesk.Controls
         /// </summary>
         private void FillComboBoxes()
         {
-            comboBoxAgreementGroup.FillItems(PersistentObject.Application.AgreementGroups);
-            comboBoxAgreementType.FillItems(PersistentObject.Application.BusinessRelations.AgreementTypes);
-            comboBoxCustomerLocality.FillItems(PersistentObject.Application.Localities);
-            comboBoxProjectManagerLocality.FillItems(PersistentObject.Application.Localities);
+            comboBoxAgreementGroup.FillData(((HelpDeskApplication)PersistentObject.Application).AgreementGroups);
+            comboBoxAgreementType.FillData(((HelpDeskApplication)PersistentObject.Application).BusinessRelations.AgreementTypes);
+            comboBoxCustomerLocality.FillData(((HelpDeskApplication)PersistentObject.Application).Localities);
+            comboBoxProjectManagerLocality.FillData(((HelpDeskApplication)PersistentObject.Application).Localities);
         }
 
         /// <summary>
@@ -426,15 +440,15 @@ namespace LanmeRel.HelpDesk.Controls
 
             // With no locality chosen, the list is taken from GetNewBusinessObjects instead of
             // being filtered.
-            if (comboBoxProjectManagerLocality.SelectedItemIsNullOrEmpty())
+            if (comboBoxProjectManagerLocality.IsEmpty())
             {
-                comboBoxProjectManager.FillItems(PersistentObject.Application.Employees.GetNewBusinessObjects());
+                comboBoxProjectManager.FillData(((HelpDeskApplication)PersistentObject.Application).Employees.GetNewBusinessObjects());
             }
             else
             {
                 // The lookup is also told whether the agreement is still a new row. Only the
                 // manager lookup gets this flag; the customer lookup does not.
-                comboBoxProjectManager.FillItems(PersistentObject.Application.Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, (PersistentObject.State == PersistentObjectState.NewRow)));
+                comboBoxProjectManager.FillData(((HelpDeskApplication)PersistentObject.Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, (PersistentObject.State == PersistentObjectState.NewRow)));
             }
         }
 
@@ -448,13 +462,13 @@ namespace LanmeRel.HelpDesk.Controls
             {
             	return;
             }
-            if (comboBoxCustomerLocality.SelectedItemIsNullOrEmpty())
+            if (comboBoxCustomerLocality.IsEmpty())
             {
-                comboBoxCustomer.FillItems(PersistentObject.Application.Customers.GetNewBusinessObjects());
+                comboBoxCustomer.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetNewBusinessObjects());
             }
             else
             {
-                comboBoxCustomer.FillItems(PersistentObject.Application.Customers.GetByLocality(comboBoxCustomerLocality.SelectedItem));
+                comboBoxCustomer.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
             }
         }
         #endregion
@@ -499,9 +513,9 @@ namespace LanmeRel.HelpDesk.Controls
 			this.lblEmail = new System.Windows.Forms.Label();
 			this.lblJobCard = new System.Windows.Forms.Label();
 			this.txtJobCard = new System.Windows.Forms.TextBox();
-			this.txtExpireDate = new LanmeRel.Core.Forms.Controls.DateBox();
-			this.cboProjectManagerName = new LanmeRel.Core.Forms.Controls.ObjectSelector();
-			this.cboCustomerName = new LanmeRel.Core.Forms.Controls.ObjectSelector();
+			this.txtExpireDate = new DateBox();
+			this.cboProjectManagerName = new ObjectSelector();
+			this.cboCustomerName = new ObjectSelector();
 			this.cboAgreementType = new System.Windows.Forms.ComboBox();
 			this.cboAgreementGroup = new System.Windows.Forms.ComboBox();
 			this.cboCustomerLocality = new System.Windows.Forms.ComboBox();
@@ -511,7 +525,7 @@ namespace LanmeRel.HelpDesk.Controls
 			this.txtRequiredContact = new System.Windows.Forms.TextBox();
 			this.txtPhone = new System.Windows.Forms.TextBox();
 			this.txtName = new System.Windows.Forms.TextBox();
-			this.txtPin = new LanmeRel.Core.Forms.Controls.IntegerBox();
+			this.txtPin = new IntegerBox();
 			this.lblDescription = new System.Windows.Forms.Label();
 			this.lblAgreementType = new System.Windows.Forms.Label();
 			this.lblProjectNumber = new System.Windows.Forms.Label();
@@ -731,7 +745,7 @@ namespace LanmeRel.HelpDesk.Controls
 			// 
 			// txtPin
 			// 
-			this.txtPin.Format = LanmeRel.Core.Forms.Controls.MoneyFormat.NoFormat;
+			this.txtPin.Format = LanmeRel.Core.NumberStringFormat.NoFormat;
 			this.txtPin.Location = new System.Drawing.Point(98, 9);
 			this.txtPin.Name = "txtPin";
 			this.txtPin.ReadOnly = true;

@@ -3,21 +3,27 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core.Business;
-using LanmeRel.Core.Forms;
+using N0.N1.N12;
+using N0.N3.N5;
+using N0.N3.N9;
+using Employee = N0.N1.N12.T200;
+using Locality = N0.N1.N12.T231;
+using Technology = N0.N1.N12.T193;
+using EmployeeFilterItems = N0.N1.N12.T201;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Resources;
 
-namespace LanmeRel.HelpDesk.Forms
+namespace N0.N1.N14.N15
 {
     /// <summary>
     /// Filter panel for staff records; BusinessFilter turns every filled field into one filter
     /// item, and Clear resets the fields to the state where only the current-staff condition
     /// applies.
     /// </summary>
-    public class EmployeeFilter : FilterControl<Employee>
+    public class T414 : T150<Employee>
     {
-        public EmployeeFilter(Business.Application application)
+        public T414(T237 application)
             : base(application)
         {
             InitializeComponent();
@@ -33,13 +39,13 @@ namespace LanmeRel.HelpDesk.Forms
             // The false passed to each ListComboBox is kept the same for all four wrappers; the
             // chief-name wrapper gets no list here because its contents depend on the chief
             // locality choice.
-            comboBoxLocality = new ListComboBox<Locality>(cboLocality, false);
-            comboBoxLocality.SetList(application.Localities);
-            comboBoxChiefLocality = new ListComboBox<Locality>(cboChiefLocality, false);
-            comboBoxChiefLocality.SetList(application.Localities);
-            comboBoxTechnology = new ListComboBox<Technology>(cboTechnology, false);
-            comboBoxTechnology.SetList(application.Technologies);
-            comboBoxChiefName = new ListComboBox<Employee>(cboChiefName, false);
+            comboBoxLocality = new T174<Locality>(cboLocality, false);
+            comboBoxLocality.FillData(application.Localities);
+            comboBoxChiefLocality = new T174<Locality>(cboChiefLocality, false);
+            comboBoxChiefLocality.FillData(application.Localities);
+            comboBoxTechnology = new T174<Technology>(cboTechnology, false);
+            comboBoxTechnology.FillData(application.Technologies);
+            comboBoxChiefName = new T174<Employee>(cboChiefName, false);
 
             // Runs after the combo wrappers exist, since the chief-locality handler refills
             // comboBoxChiefName through its wrapper.
@@ -69,7 +75,7 @@ namespace LanmeRel.HelpDesk.Forms
         private System.Windows.Forms.Label lblTown;
         private System.Windows.Forms.TextBox txtTown;
         private System.Windows.Forms.Label lblPersonalNumber;
-        private Core.Forms.DecimalNumberBox txtPersonalNumber;
+        private T151 txtPersonalNumber;
         private System.Windows.Forms.Label lblTechnology;
         private System.Windows.Forms.ComboBox cboTechnology;
         private System.Windows.Forms.CheckBox chkOnlyCurrent;
@@ -100,7 +106,7 @@ namespace LanmeRel.HelpDesk.Forms
             this.lblTown = new System.Windows.Forms.Label();
             this.txtTown = new System.Windows.Forms.TextBox();
             this.lblPersonalNumber = new System.Windows.Forms.Label();
-            this.txtPersonalNumber = new LanmeRel.Core.Forms.DecimalNumberBox();
+            this.txtPersonalNumber = new T151();
             this.lblTechnology = new System.Windows.Forms.Label();
             this.cboTechnology = new System.Windows.Forms.ComboBox();
             this.chkOnlyCurrent = new System.Windows.Forms.CheckBox();
@@ -333,10 +339,10 @@ namespace LanmeRel.HelpDesk.Forms
 
         #region List comboboxes
 
-        private ListComboBox<Locality> comboBoxLocality;
-        private ListComboBox<Locality> comboBoxChiefLocality;
-        private ListComboBox<Employee> comboBoxChiefName;
-        private ListComboBox<Technology> comboBoxTechnology;
+        private T174<Locality> comboBoxLocality;
+        private T174<Locality> comboBoxChiefLocality;
+        private T174<Employee> comboBoxChiefName;
+        private T174<Technology> comboBoxTechnology;
 
         #endregion List comboboxes
 
@@ -356,65 +362,65 @@ namespace LanmeRel.HelpDesk.Forms
             }
         }
 
-        public override FilterItem<Employee> BusinessFilter
+        public override T55<Employee> BusinessFilter
         {
             get
             {
-                FilterGroup<Employee> res = new FilterGroup<Employee>();
+                T56<Employee> res = new T56<Employee>();
 
                 // Each condition is added only when its field is filled, so an empty form yields
                 // an empty group; whether an empty group matches everything depends on
                 // FilterGroup.
-                if (!comboBoxLocality.IsNone())
+                if (!comboBoxLocality.IsEmpty())
                 {
                     // Id.Value throws if the selected locality has no Id.
-                    res.Add(new EmployeeFilterItems.LocalityFilterItem(comboBoxLocality.SelectedItem.Id.Value));
+                    res.Add(new EmployeeFilterItems.LocalityEqualFilter(comboBoxLocality.SelectedItem.Id.Value));
                 }
                 if (txtName.Text != "")
                 {
-                    res.Add(new EmployeeFilterItems.NameFilterItem(txtName.Text));
+                    res.Add(new EmployeeFilterItems.NameFilter(txtName.Text));
                 }
                 // Gates on the text but reads Value.Value, so any non-empty text must also parse
                 // to a number, otherwise reading the nullable Value throws.
                 if (txtPersonalNumber.Text != "")
                 {
-                    res.Add(new EmployeeFilterItems.PersonalNumberFilterItem(txtPersonalNumber.Value.Value));
+                    res.Add(new EmployeeFilterItems.PersonalNumberEqualFilter(txtPersonalNumber.Value.Value));
                 }
                 if (txtDepartment.Text != "")
                 {
-                    res.Add(new EmployeeFilterItems.DepartmentFilterItem(txtDepartment.Text));
+                    res.Add(new EmployeeFilterItems.DepartmentFilter(txtDepartment.Text));
                 }
                 if (txtAddress.Text != "")
                 {
-                    res.Add(new EmployeeFilterItems.AddressFilterItem(txtAddress.Text));
+                    res.Add(new EmployeeFilterItems.AddressFilter(txtAddress.Text));
                 }
                 if (txtTown.Text != "")
                 {
-                    res.Add(new EmployeeFilterItems.TownFilterItem(txtTown.Text));
+                    res.Add(new EmployeeFilterItems.TownFilter(txtTown.Text));
                 }
-                if (!comboBoxTechnology.IsNone())
+                if (!comboBoxTechnology.IsEmpty())
                 {
-                    res.Add(new EmployeeFilterItems.TechnologyFilterItem(comboBoxTechnology.SelectedItem));
+                    res.Add(new EmployeeFilterItems.TechnologyFilter(comboBoxTechnology.SelectedItem));
                 }
                 // Adds the item only when checked, so an unchecked box means no status restriction
                 // at all, not an item with false.
                 if (chkOnlyCurrent.Checked)
                 {
-                    res.Add(new EmployeeFilterItems.CurrentFilterItem(chkOnlyCurrent.Checked));
+                    res.Add(new EmployeeFilterItems.IsCurrentFilter(chkOnlyCurrent.Checked));
                 }
                 if (txtPhone.Text != "")
                 {
-                    res.Add(new EmployeeFilterItems.PhoneFilterItem(txtPhone.Text));
+                    res.Add(new EmployeeFilterItems.PhoneFilter(txtPhone.Text));
                 }
                 if (txtCar.Text != "")
                 {
-                    res.Add(new EmployeeFilterItems.CarFilterItem(txtCar.Text));
+                    res.Add(new EmployeeFilterItems.CarFilter(txtCar.Text));
                 }
                 // Only the chief name is turned into a filter item; the chief locality alone only
                 // narrows the name list and adds no condition.
-                if (!comboBoxChiefName.IsNone())
+                if (!comboBoxChiefName.IsEmpty())
                 {
-                    res.Add(new EmployeeFilterItems.ChiefFilterItem(comboBoxChiefName.SelectedItem.Id.Value));
+                    res.Add(new EmployeeFilterItems.IdChiefFilter(comboBoxChiefName.SelectedItem.Id.Value));
                 }
 
                 return res;
@@ -447,10 +453,10 @@ namespace LanmeRel.HelpDesk.Forms
         /// </summary>
         void FillChiefNameCombo()
         {
-            if(comboBoxChiefLocality.IsNone())
-                comboBoxChiefName.SetList(((Business.Application)Application).Employees.GetNewBusinessObjects());
+            if(comboBoxChiefLocality.IsEmpty())
+                comboBoxChiefName.FillData(((T237)Application).Employees.GetNewBusinessObjects());
             else
-                comboBoxChiefName.SetList(((Business.Application)Application).Employees.GetEmployees(comboBoxChiefLocality.SelectedItem, false));
+                comboBoxChiefName.FillData(((T237)Application).Employees.GetByLocality(comboBoxChiefLocality.SelectedItem, false));
         }
 
         #endregion Controlling locality/chief
@@ -464,20 +470,20 @@ namespace LanmeRel.HelpDesk.Forms
         /// </summary>
         public override void Clear()
         {
-            comboBoxLocality.SelectNone();
+            comboBoxLocality.Clear();
             txtName.Text = "";
             txtPersonalNumber.Text = "";
             txtDepartment.Text = "";
             chkOnlyCurrent.Checked = true;
             txtAddress.Text = "";
             txtTown.Text = "";
-            comboBoxTechnology.SelectNone();
+            comboBoxTechnology.Clear();
             txtPhone.Text = "";
             txtCar.Text = "";
             // Chief locality is cleared before the chief name because that change can trigger
             // FillChiefNameCombo and reload the name list.
-            comboBoxChiefLocality.SelectNone();
-            comboBoxChiefName.SelectNone();
+            comboBoxChiefLocality.Clear();
+            comboBoxChiefName.Clear();
         }
 
         #endregion Filter functions

@@ -1,20 +1,22 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LanmeRel.Common.Forms;
-using LanmeRel.Core.BusinessEntities;
-using LanmeRel.HelpDesk.BusinessEntities;
+using N0.N3.N9;
+using EmployeeTechnology = N0.N1.N12.T282;
+using Technology = N0.N1.N12.T193;
+using Application = N0.N1.N12.T237;
+using NumericTextBox = LanmeRel.Windows.Forms.Int16TextBox;
 using LanmeRel.HelpDesk.Resources;
 
-namespace LanmeRel.HelpDesk.Forms
+namespace N0.N1.N14
 {
 	/// <summary>
 	/// Edits one employee's technology and qualification level; the technology choice is validated
 	/// whenever it changes.
 	/// </summary>
-	public class EmployeeTechnologyControl : PersistenceControl<EmployeeTechnology>
+	public class T327 : T128<EmployeeTechnology>
 	{
-		private ComboBoxHelper<Technology> comboBoxTechnology;
+		private T174<Technology> comboBoxTechnology;
 		private IContainer components;
 		private Label lblTechnology;
 		private ComboBox cboTechnology;
@@ -23,7 +25,7 @@ namespace LanmeRel.HelpDesk.Forms
 
 
 
-        public EmployeeTechnologyControl(EmployeeTechnology employeeTechnology, bool displayOnly)
+        public T327(EmployeeTechnology employeeTechnology, bool displayOnly)
             : base(employeeTechnology, new Guid("41f5618e-9b5a-438d-a717-c434f4a014dc"), displayOnly)
         {
             InitializeComponent();
@@ -31,9 +33,9 @@ namespace LanmeRel.HelpDesk.Forms
             // At most three digits can be typed for the qualification level.
             txtEskalLevel.MaxLength = 3;
 
-            comboBoxTechnology = new ComboBoxHelper<Technology>(cboTechnology, displayOnly);
+            comboBoxTechnology = new T174<Technology>(cboTechnology, displayOnly);
             // In display-only mode no technology list is loaded; only the current value is shown.
-            if (!displayOnly) comboBoxTechnology.SetDataView(((Application)PersistentObject.Application).Technologies);
+            if (!displayOnly) comboBoxTechnology.FillData(((Application)PersistentObject.Application).Technologies);
             // Marks the control as composite in the base class.
             IsComposite = true;
         }
@@ -74,7 +76,7 @@ namespace LanmeRel.HelpDesk.Forms
 			{
 				// The error text comes from the entity's own validation of the selected
 				// technology.
-				errProvider.SetError(cboTechnology, PersistentObject.GetValidationResult(comboBoxTechnology.SelectedItem).Text);
+				errProvider.SetError(cboTechnology, PersistentObject.NotEmptyValidate(comboBoxTechnology.SelectedItem).Text);
 			}
 		}
 

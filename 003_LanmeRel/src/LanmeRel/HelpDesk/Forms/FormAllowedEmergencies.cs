@@ -2,28 +2,31 @@ using System;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources; 
 using LanmeRel.Core;
-using LanmeRel.HelpDesk.Business;
-using LanmeRel.Core.Controls; 
+using N0.N3.N9;
+using EmergencyService = N0.N1.N12.T273;
+using DateTimeColumn = N0.N3.N9.T165;
+using DateTimeFormats = LanmeRel.Core.DateTimeFormat;
+using FormAllowedEmergency = LanmeRel.HelpDesk.WinUI.EmergencyServiceControl;
 
-namespace LanmeRel.HelpDesk.Forms { 
+namespace N0.N1.N14.N15 { 
 	/// <summary>
 	/// Summary description for FormAllowedEmergencies.
 	/// </summary>
-	public class FormAllowedEmergencies : LanmeRel.Core.Controls.ListForm<LanmeRel.HelpDesk.Business.EmergencyServices,LanmeRel.HelpDesk.Business.EmergencyService> {
+	public class T328 : T124<N0.N1.N12.T274,N0.N1.N12.T273> {
 		private System.ComponentModel.IContainer components;
 
-		public FormAllowedEmergencies (bool displayOnly, LanmeRel.HelpDesk.Business.EmergencyServices emergencyServices, System.Guid uid) : base(uid, displayOnly, emergencyServices) { 
+		public T328 (bool displayOnly, N0.N1.N12.T274 emergencyServices, System.Guid uid) : base(uid, displayOnly, emergencyServices) { 
 
 			InitializeComponent();
 		}
 
 		protected override void DoCreateColumns () { 
-			Columns.Add(new LanmeRel.Core.Controls.TextColumn(Texts.AgreementGroup, 250));
+			Columns.M325(new T158(Texts.AgreementGroup, 250));
 			// Both period bounds show the full date and time, down to seconds.
-			Columns.Add(new DateTimeColumn(Texts.EmergencyFrom, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
-			Columns.Add(new DateTimeColumn(Texts.EmergencyTo, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
-			Columns.Add(new LanmeRel.Core.Controls.TextColumn(Texts.Technician, 250));
-			Columns.Add(new LanmeRel.Core.Controls.TextColumn(Texts.Phone, 250));
+			Columns.M325(new DateTimeColumn(Texts.EmergencyFrom, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
+			Columns.M325(new DateTimeColumn(Texts.EmergencyTo, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
+			Columns.M325(new T158(Texts.Technician, 250));
+			Columns.M325(new T158(Texts.Phone, 250));
 		}
 		protected override object[] GetValues (EmergencyService persistentObject)
 		{
@@ -32,11 +35,11 @@ namespace LanmeRel.HelpDesk.Forms {
 			return new object[] { persistentObject.AgreementGroup.Name, persistentObject.EmergencyFrom, persistentObject.EmergencyTo, persistentObject.Technician.Name, persistentObject.Phone};
 		}
 
-		protected override LanmeRel.Core.Controls.FormHolder GetNewForm (EmergencyService persistentObject, bool displayOnly)
+		protected override T138 GetNewForm (EmergencyService persistentObject, bool displayOnly)
 		{
 			// Each row opens its own detail form with the displayOnly flag given by the caller.
 			FormAllowedEmergency allowedEmergencyForm = new FormAllowedEmergency(persistentObject, displayOnly);
-			return new LanmeRel.Core.Controls.FormHolder(allowedEmergencyForm);
+			return new T138(allowedEmergencyForm);
 		}
 
 		protected override EmergencyService GetNewBusinessObject ()

@@ -3,14 +3,16 @@ using System.Windows.Forms;
 using LanmeRel.Core.Resources; 
 using LanmeRel.HelpDesk.Resources; 
 using LanmeRel.Core;
-using LanmeRel.HelpDesk.Business;
-using LanmeRel.Core.Controls; 
+using N0.N3.N9;
+using Employees = N0.N1.N12.T201;
+using Employee = N0.N1.N12.T200;
+using FormEmployee = N0.N1.N14.T351;
 
 namespace LanmeRel.HelpDesk.Forms { 
 	/// <summary>
 	/// Summary description for FormEmployeesForDesktop.
 	/// </summary>
-	public class FormEmployeesForDesktop : LanmeRel.Core.Controls.ListForm<Employees,Employee> {
+	public class FormEmployeesForDesktop : T124<Employees,Employee> {
 		private System.ComponentModel.IContainer components;
 
 		public FormEmployeesForDesktop (bool displayOnly, Employees employees, System.Guid uid) : base(uid, displayOnly, employees) { 
@@ -49,11 +51,11 @@ namespace LanmeRel.HelpDesk.Forms {
 			mniNew.Enabled = false;
 			mniDelete.Enabled = false;
 		}
-		protected override LanmeRel.Core.Controls.FormHolder GetNewForm (Employee persistentObject, bool displayOnly)
+		protected override T138 GetNewForm (Employee persistentObject, bool displayOnly)
 		{
 			// Employees open in the same detail form that the technology list uses.
 			FormEmployee form = new FormEmployee(persistentObject, displayOnly);
-			return new LanmeRel.Core.Controls.FormHolder(form);
+			return new T138(form);
 		}
 
 		protected override Employee GetNewBusinessObject ()

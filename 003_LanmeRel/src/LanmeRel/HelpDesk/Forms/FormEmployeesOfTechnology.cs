@@ -3,14 +3,19 @@ using System.Windows.Forms;
 using LanmeRel.Core.Resources; 
 using LanmeRel.HelpDesk.Resources; 
 using LanmeRel.Core;
-using LanmeRel.HelpDesk.Business;
-using LanmeRel.Core.Controls; 
+using N0.N3.N9;
+using Employees = N0.N1.N12.T201;
+using Employee = N0.N1.N12.T200;
+using Technology = N0.N1.N12.T193;
+using HelpDeskApplication = N0.N1.N12.T237;
+using NumberFormats = LanmeRel.Core.NumberStringFormat;
+using FormEmployee = N0.N1.N14.T351;
 
-namespace LanmeRel.HelpDesk.Forms { 
+namespace N0.N1.N14 { 
 	/// <summary>
 	/// Summary description for FormEmployeesOfTechnology.
 	/// </summary>
-	public class FormEmployeesOfTechnology : LanmeRel.Core.Controls.ListForm<Employees,Employee> {
+	public class T330 : T124<Employees,Employee> {
 		private System.ComponentModel.IContainer components;
 		private Technology technology;
 
@@ -18,7 +23,7 @@ namespace LanmeRel.HelpDesk.Forms {
 		/// The rows are the employees returned by GetForTechnology for this technology. Its
 		/// Application must be a HelpDeskApplication, or the cast throws.
 		/// </summary>
-		public FormEmployeesOfTechnology (bool displayOnly, Technology technology, System.Guid uid) : base(uid, displayOnly, ((HelpDeskApplication)technology.Application).Employees.GetForTechnology(technology)) { 
+		public T330 (bool displayOnly, Technology technology, System.Guid uid) : base(uid, displayOnly, ((HelpDeskApplication)technology.Application).Employees.GetByTechnology(technology)) { 
 
 			InitializeComponent();
 			// This is set only after the base constructor has run, so code called from that
@@ -48,22 +53,22 @@ namespace LanmeRel.HelpDesk.Forms {
 		#endregion
 
 		protected override void DoCreateColumns () { 
-			Columns.Add(new LanmeRel.Core.Controls.TextColumn(Texts.Locality, 80));
-			Columns.Add(new LanmeRel.Core.Controls.NumberColumn(Texts.PersonalNumber, 100, NumberFormats.NoFormat));
-			Columns.Add(new LanmeRel.Core.Controls.TextColumn(CoreTexts.Name1, 250));
+			Columns.M325(new T158(Texts.Locality, 80));
+			Columns.M325(new T160(Texts.PersonalNumber, 100, NumberFormats.NoFormat));
+			Columns.M325(new T158(CoreTexts.Name1, 250));
 			// Qualification is the column given an ascending sort.
-			Columns.Add(new LanmeRel.Core.Controls.SortedNumberColumn(Texts.Qualification, 100, SortOrder.Ascending, 0, NumberFormats.NoFormat));
+			Columns.M325(new T161(Texts.Qualification, 100, SortOrder.Ascending, 0, NumberFormats.NoFormat));
 		}
 		protected override object[] GetValues (Employee persistentObject)
 		{
 			// Values follow the column order above. The qualification is the EskalLevel for this
 			// technology, found by its id, so the technology must already have an Id.
-			return new object[] { persistentObject.Locality.Code, persistentObject.PersonalNumber, persistentObject.Name, persistentObject.EmployeeTechnologies.FindByTechnologyId(technology.Id.Value).EskalLevel };
+			return new object[] { persistentObject.Locality.Code, persistentObject.PersonalNumber, persistentObject.Name, persistentObject.EmployeeTechnologies.GetQualificationByTechnologyId(technology.Id.Value).EskalLevel };
 		}
-		protected override LanmeRel.Core.Controls.FormHolder GetNewForm (Employee persistentObject, bool displayOnly)
+		protected override T138 GetNewForm (Employee persistentObject, bool displayOnly)
 		{
 			FormEmployee employeeForm = new FormEmployee(persistentObject, displayOnly);
-			return new LanmeRel.Core.Controls.FormHolder(employeeForm);
+			return new T138(employeeForm);
 		}
 	}
 }

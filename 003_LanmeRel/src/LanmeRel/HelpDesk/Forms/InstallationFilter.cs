@@ -1,20 +1,28 @@
-namespace LanmeRel.HelpDesk.Forms
+namespace N0.N1.N14.N15
 {
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using LanmeRel.Common.Forms;
-	using LanmeRel.Core.BusinessEntities;
-	using LanmeRel.Core.Filtering;
-	using LanmeRel.HelpDesk.BusinessEntities;
+	using N0.N3.N6;
+	using N0.N3.N9;
+	using Installation = N0.N1.N12.T271;
+	using Locality = N0.N1.N12.T231;
+	using Customer = N0.N1.N12.T238;
+	using Agreement = N0.N1.N12.T235;
+	using Technology = N0.N1.N12.T193;
+	using Equipment = N0.N1.N12.T261;
+	using Application = N0.N1.N12.T237;
+	using FilterExpression = N0.N3.N6.T91;
+	using FilterAnd = N0.N3.N6.T92;
+	using InstallationView = N0.N1.N13.T321;
 	using LanmeRel.HelpDesk.Resources;
 
 	/// <summary>
 	/// Filter panel for installations: each filled field or chosen combo adds one condition, and
 	/// all conditions are combined with AND.
 	/// </summary>
-	public class InstallationFilter : FilterControl<Installation>
+	public class T326 : T150<Installation>
 	{
 		#region controls
 
@@ -43,17 +51,17 @@ namespace LanmeRel.HelpDesk.Forms
 
 
 
-		private ComboBoxHelper<Locality> comboBoxCustomerLocality;
-		private ComboBoxHelper<Customer> comboBoxCustomerIc;
-		private ComboBoxHelper<Customer> comboBoxCustomerName;
-		private ComboBoxHelper<Agreement> comboBoxAgreementPin;
-		private ComboBoxHelper<Agreement> comboBoxAgreementName;
-		private ComboBoxHelper<Technology> comboBoxTechnology;
-		private ComboBoxHelper<Equipment> comboBoxEquipment;
+		private T174<Locality> comboBoxCustomerLocality;
+		private T174<Customer> comboBoxCustomerIc;
+		private T174<Customer> comboBoxCustomerName;
+		private T174<Agreement> comboBoxAgreementPin;
+		private T174<Agreement> comboBoxAgreementName;
+		private T174<Technology> comboBoxTechnology;
+		private T174<Equipment> comboBoxEquipment;
 
 		#endregion
 
-		public InstallationFilter(Application application) : base(application)
+		public T326(Application application) : base(application)
 		{
 			InitializeComponent();
 			// Length limits on the free-text fields; text beyond them cannot be typed, so a search
@@ -64,27 +72,27 @@ namespace LanmeRel.HelpDesk.Forms
 			txtAddress.MaxLength = 64;
 			txtEquipmentString.MaxLength = 16;
 
-			comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, false);
-			comboBoxCustomerLocality.SetDataView(application.Localities);
+			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, false);
+			comboBoxCustomerLocality.FillData(application.Localities);
 
 			// Customer name and IC combos get no data here; their lists are loaded by
 			// ChangeCboCustomerView when the locality selection changes.
-			comboBoxCustomerIc = new ComboBoxHelper<Customer>(cboCustomerIc, false, true);
-			comboBoxCustomerName = new ComboBoxHelper<Customer>(cboCustomerName, false);
+			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, false, true);
+			comboBoxCustomerName = new T174<Customer>(cboCustomerName, false);
 
-			comboBoxAgreementPin = new ComboBoxHelper<Agreement>(cboAgreementPin, false);
-			comboBoxAgreementPin.SetDataView(application.Agreements);
+			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, false);
+			comboBoxAgreementPin.FillData(application.Agreements);
 			// Both agreement combos share one data view so the same Agreement object can be
 			// selected in either and mirrored to the other.
-			comboBoxAgreementName = new ComboBoxHelper<Agreement>(cboAgreementName, false, true);
-			comboBoxAgreementName.SetDataView(application.Agreements);
+			comboBoxAgreementName = new T174<Agreement>(cboAgreementName, false, true);
+			comboBoxAgreementName.FillData(application.Agreements);
 
-			comboBoxTechnology = new ComboBoxHelper<Technology>(cboTechnology, false);
-			comboBoxTechnology.SetDataView(application.Technologies);
+			comboBoxTechnology = new T174<Technology>(cboTechnology, false);
+			comboBoxTechnology.FillData(application.Technologies);
 
 			// Equipment list stays unloaded until a technology is chosen, because its items come
 			// from that technology.
-			comboBoxEquipment = new ComboBoxHelper<Equipment>(cboEquipment, false);
+			comboBoxEquipment = new T174<Equipment>(cboEquipment, false);
 
 			// Handlers are attached only after all helpers exist, since each handler reads or sets
 			// another helper.
@@ -371,34 +379,34 @@ namespace LanmeRel.HelpDesk.Forms
 		{
 			get
 			{
-				FilterAnd filter = new FilterAnd();
+				FilterAnd filter = new FilterAnd(LogicalOperator.OperatorAND);
 
 				if (txtName.Text != "")
-					filter.Add(InstallationView.Instance.NameEquals(txtName.Text));
+					filter.Add(InstallationView.Instance.WithName(txtName.Text));
 				if (txtCode.Text != "")
-					filter.Add(InstallationView.Instance.CodeEquals(txtCode.Text));
+					filter.Add(InstallationView.Instance.WithCode(txtCode.Text));
 				if (txtEquipmentString.Text != "")
-					filter.Add(InstallationView.Instance.StringEquals(txtEquipmentString.Text));
+					filter.Add(InstallationView.Instance.WithEquipmentString(txtEquipmentString.Text));
 				if (txtTown.Text != "")
-					filter.Add(InstallationView.Instance.TownEquals(txtTown.Text));
+					filter.Add(InstallationView.Instance.WithTown(txtTown.Text));
 				if (txtAddress.Text != "")
-					filter.Add(InstallationView.Instance.AddressEquals(txtAddress.Text));
+					filter.Add(InstallationView.Instance.WithAddress(txtAddress.Text));
 
 				// An agreement takes precedence over a customer: when an agreement is chosen, the
 				// customer choice is not added to the filter.
-				if (comboBoxAgreementPin.IsEmptyItemSelected())
+				if (comboBoxAgreementPin.IsEmpty())
 				{
-					if (!comboBoxCustomerName.IsEmptyItemSelected())
-						filter.Add(InstallationView.Instance.CustomerEquals(comboBoxCustomerName.SelectedItem.Id.Value));
+					if (!comboBoxCustomerName.IsEmpty())
+						filter.Add(InstallationView.Instance.WithIdCustomer(comboBoxCustomerName.SelectedItem.Id.Value));
 				}
 				else
 				{
-					filter.Add(InstallationView.Instance.AgreementEquals(comboBoxAgreementPin.SelectedItem.Id.Value));
+					filter.Add(InstallationView.Instance.WithPin(comboBoxAgreementPin.SelectedItem.Id.Value));
 				}
-				if (!comboBoxTechnology.IsEmptyItemSelected())
-					filter.Add(InstallationView.Instance.TechnologyEquals(comboBoxTechnology.SelectedItem.Id.Value));
-				if (!comboBoxEquipment.IsEmptyItemSelected())
-					filter.Add(InstallationView.Instance.EquipmentEquals(comboBoxEquipment.SelectedItem.Id.Value));
+				if (!comboBoxTechnology.IsEmpty())
+					filter.Add(InstallationView.Instance.WithIdTechnology(comboBoxTechnology.SelectedItem.Id.Value));
+				if (!comboBoxEquipment.IsEmpty())
+					filter.Add(InstallationView.Instance.WithIdEquipment(comboBoxEquipment.SelectedItem.Id.Value));
 
 				return filter;
 			}
@@ -431,7 +439,7 @@ namespace LanmeRel.HelpDesk.Forms
 		{
 			// Choosing an agreement also selects its customer's locality and then the customer, so
 			// the customer combos show the agreement's owner.
-			if (!comboBoxAgreementPin.IsEmptyItemSelected())
+			if (!comboBoxAgreementPin.IsEmpty())
 			{
 				comboBoxCustomerLocality.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer.Locality;
 				if (comboBoxAgreementPin.SelectedItem != null)
@@ -456,28 +464,28 @@ namespace LanmeRel.HelpDesk.Forms
 		{
 			// With no locality chosen, both customer combos list all customers; otherwise only
 			// customers of that locality.
-			if (comboBoxCustomerLocality.IsEmptyItemSelected())
+			if (comboBoxCustomerLocality.IsEmpty())
 			{
-				comboBoxCustomerName.SetDataView(((Application) Application).Customers.GetNewBusinessObjects());
-				comboBoxCustomerIc.SetDataView(((Application) Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerName.FillData(((Application) Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerIc.FillData(((Application) Application).Customers.GetNewBusinessObjects());
 			}
 			else
 			{
-				comboBoxCustomerName.SetDataView(((Application) Application).Customers.FindByLocality(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.SetDataView(((Application) Application).Customers.FindByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((Application) Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((Application) Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 
 		private void ChangeCboEquipmentView()
 		{
-			if (comboBoxTechnology.IsEmptyItemSelected())
+			if (comboBoxTechnology.IsEmpty())
 			{
 				// Without a technology the equipment combo is given no data.
-				comboBoxEquipment.SetDataView(null);
+				comboBoxEquipment.FillData(null);
 			}
 			else
 			{
-				comboBoxEquipment.SetDataView(comboBoxTechnology.SelectedItem.Equipments);
+				comboBoxEquipment.FillData(comboBoxTechnology.SelectedItem.Equipments);
 			}
 		}
 
@@ -505,13 +513,13 @@ namespace LanmeRel.HelpDesk.Forms
 			txtEquipmentString.Text = "";
 			txtTown.Text = "";
 			txtAddress.Text = "";
-			comboBoxCustomerLocality.ClearItem();
-			comboBoxCustomerIc.ClearItem();
-			comboBoxCustomerName.ClearItem();
-			comboBoxAgreementPin.ClearItem();
-			comboBoxAgreementName.ClearItem();
-			comboBoxTechnology.ClearItem();
-			comboBoxEquipment.ClearItem();
+			comboBoxCustomerLocality.Clear();
+			comboBoxCustomerIc.Clear();
+			comboBoxCustomerName.Clear();
+			comboBoxAgreementPin.Clear();
+			comboBoxAgreementName.Clear();
+			comboBoxTechnology.Clear();
+			comboBoxEquipment.Clear();
 		}
 
 		protected override void UseResources()

@@ -2,30 +2,35 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LanmeRel.HelpDesk.Application;
 using LanmeRel.Core.Resources;
-using LanmeRel.HelpDesk.Core.Filters;
-using LanmeRel.Core.Forms;
-using LanmeRel.Core.Forms.Components;
-using LanmeRel.HelpDesk.BusinessObjects;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.Core.Filters;
-using LanmeRel.Core.Application;
+using N0.N3.N6;
+using N0.N3.N9;
+using Project = N0.N1.N12.T229;
+using ProjectGroup = N0.N1.N12.T221;
+using Locality = N0.N1.N12.T231;
+using Customer = N0.N1.N12.T238;
+using Employee = N0.N1.N12.T200;
+using DataFilter = N0.N3.N6.T91;
+using DataFilterCollection = N0.N3.N6.T92;
+using ProjectFilterItems = LanmeRel.HelpDesk.Data.ProjectTable;
+using TextBoxNumber = N0.N3.N9.T151;
+using TextBoxDateTime = N0.N3.N9.T131;
 
-namespace LanmeRel.HelpDesk.Forms
+namespace N0.N1.N14.N15
 {
-	public class ProjectFilter : FilterUserControl<Project>
+	public class T372 : T150<Project>
 	{
-		private ComboBoxUsingResources<ProjectGroup> projectGroupComboBox;
+		private T174<ProjectGroup> projectGroupComboBox;
 		
-		private ComboBoxUsingResources<Locality> comboBoxCustomerLocality;
-		private ComboBoxUsingResources<Customer> comboBoxCustomerIc;
-		private ComboBoxUsingResources<Customer> comboBoxCustomerName;
-		private ComboBoxUsingResources<Locality> comboBoxProjectManagerLocality;
-		private ComboBoxUsingResources<Employee> comboBoxProjectManagerPersonalNumber;
-		private ComboBoxUsingResources<Employee> comboBoxProjectManagerName;
+		private T174<Locality> comboBoxCustomerLocality;
+		private T174<Customer> comboBoxCustomerIc;
+		private T174<Customer> comboBoxCustomerName;
+		private T174<Locality> comboBoxProjectManagerLocality;
+		private T174<Employee> comboBoxProjectManagerPersonalNumber;
+		private T174<Employee> comboBoxProjectManagerName;
 
-		public ProjectFilter(Application.Application application)
+		public T372(N0.N1.N12.T237 application)
 			: base(application)
 		{
 			InitializeComponent();
@@ -35,22 +40,22 @@ namespace LanmeRel.HelpDesk.Forms
 			txtName.MaxLength = 50;
 
 			// Initializing the Filter "Project Group" ComboBox
-			projectGroupComboBox = new ComboBoxUsingResources<ProjectGroup>(cboProjectGroup, false);
+			projectGroupComboBox = new T174<ProjectGroup>(cboProjectGroup, false);
 			// Customer and manager boxes get no data source here. They are filled only when a
 			// locality selection changes.
-			projectGroupComboBox.SetDataSource(application.ProjectGroups);
+			projectGroupComboBox.FillData(application.ProjectGroups);
 			
 			// Initializing the Filter "Customer" ComboBoxes
-			comboBoxCustomerLocality = new ComboBoxUsingResources<Locality>(cboCustomerLocality, false);
-			comboBoxCustomerLocality.SetDataSource(application.Localities);
-			comboBoxCustomerIc = new ComboBoxUsingResources<Customer>(cboCustomerIc, false, true);
-			comboBoxCustomerName = new ComboBoxUsingResources<Customer>(cboCustomerName, false);
+			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, false);
+			comboBoxCustomerLocality.FillData(application.Localities);
+			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, false, true);
+			comboBoxCustomerName = new T174<Customer>(cboCustomerName, false);
 
 			// Initializing the Filter "Project Manager" ComboBoxes
-			comboBoxProjectManagerLocality = new ComboBoxUsingResources<Locality>(cboProjectManagerLocality, false);
-			comboBoxProjectManagerLocality.SetDataSource(application.Localities);
-			comboBoxProjectManagerPersonalNumber = new ComboBoxUsingResources<Employee>(cboProjectManagerPersonalNumber, false, true);
-			comboBoxProjectManagerName = new ComboBoxUsingResources<Employee>(cboProjectManagerName, false);
+			comboBoxProjectManagerLocality = new T174<Locality>(cboProjectManagerLocality, false);
+			comboBoxProjectManagerLocality.FillData(application.Localities);
+			comboBoxProjectManagerPersonalNumber = new T174<Employee>(cboProjectManagerPersonalNumber, false, true);
+			comboBoxProjectManagerName = new T174<Employee>(cboProjectManagerName, false);
 
 			// Handlers are wired after all wrappers and data sources exist, so the setup above
 			// raises no cascading reloads.
@@ -85,29 +90,29 @@ namespace LanmeRel.HelpDesk.Forms
 				// Text, not Value, is what decides whether a criterion applies; a non-empty text
 				// is taken to hold a parsed number, so Value.Value is read without a null check.
 				if (txtNumber.Text != "")
-					collection.Add(ProjectFilterItems.Instance.GetProjectNumberFilter(txtNumber.Value.Value));
+					collection.Add(ProjectFilterItems.Instance.CreatePrimaryKeyCondition(txtNumber.Value.Value));
 
 				if (txtName.Text != "")
-					collection.Add(ProjectFilterItems.Instance.GetProjectNameFilter(txtName.Text));
+					collection.Add(ProjectFilterItems.Instance.GetNamePredicate(txtName.Text));
 
-				if (!projectGroupComboBox.IsNoItemSelected())
-					collection.Add(ProjectFilterItems.Instance.GetProjectGroupIdFilter(projectGroupComboBox.SelectedItem.Id.Value));
+				if (!projectGroupComboBox.IsEmpty())
+					collection.Add(ProjectFilterItems.Instance.GetIdProjectGroupPredicate(projectGroupComboBox.SelectedItem.Id.Value));
 
 				// Only the IC box feeds the filter. The name box stays in step with it through the
 				// paired SelectedValueChanged handlers, so selecting by either one filters the
 				// same customer.
-				if (!comboBoxCustomerIc.IsNoItemSelected())
-					collection.Add(ProjectFilterItems.Instance.GetCustomerIdFilter(comboBoxCustomerIc.SelectedItem.Id.Value));
+				if (!comboBoxCustomerIc.IsEmpty())
+					collection.Add(ProjectFilterItems.Instance.GetIdCustomerPredicate(comboBoxCustomerIc.SelectedItem.Id.Value));
 
 				// Only the personal-number box feeds the filter; the name box mirrors it through
 				// the paired handlers.
-				if (!comboBoxProjectManagerPersonalNumber.IsNoItemSelected())
-					collection.Add(ProjectFilterItems.Instance.GetProjectManagerIdFilter(comboBoxProjectManagerPersonalNumber.SelectedItem.Id.Value));
+				if (!comboBoxProjectManagerPersonalNumber.IsEmpty())
+					collection.Add(ProjectFilterItems.Instance.GetIdProjectManagerPredicate(comboBoxProjectManagerPersonalNumber.SelectedItem.Id.Value));
 
 				// Same rule as the number box: a non-empty date text is taken to carry a parsed
 				// value.
 				if (txtCreatedDate.Text != "")
-					collection.Add(ProjectFilterItems.Instance.GetCreatedDateFilter(txtCreatedDate.Value.Value));
+					collection.Add(ProjectFilterItems.Instance.GetCreatedDatePredicate(txtCreatedDate.Value.Value));
 
 				return collection;
 			}
@@ -163,17 +168,17 @@ namespace LanmeRel.HelpDesk.Forms
 		/// </summary>
 		private void LoadCustomerComboBox()
 		{
-			if (comboBoxCustomerLocality.IsNoItemSelected())
+			if (comboBoxCustomerLocality.IsEmpty())
 			{
 				// Replacing the data source can drop the current selection, and the IC and name
 				// boxes are refilled one after the other.
-				comboBoxCustomerName.SetDataSource(Application.Customers.GetNewBusinessObjects());
-				comboBoxCustomerIc.SetDataSource(Application.Customers.GetNewBusinessObjects());
+				comboBoxCustomerName.FillData(((N0.N1.N12.T237)Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerIc.FillData(((N0.N1.N12.T237)Application).Customers.GetNewBusinessObjects());
 			}
 			else
 			{
-				comboBoxCustomerName.SetDataSource(Application.Customers.GetBusinessObjectsByLocality(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.SetDataSource(Application.Customers.GetBusinessObjectsByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((N0.N1.N12.T237)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((N0.N1.N12.T237)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 
@@ -184,15 +189,15 @@ namespace LanmeRel.HelpDesk.Forms
 		/// </summary>
 		private void LoadProjectManagerComboBox()
 		{
-			if (comboBoxProjectManagerLocality.IsNoItemSelected())
+			if (comboBoxProjectManagerLocality.IsEmpty())
 			{
-				comboBoxProjectManagerName.SetDataSource(Application.Employees.GetNewBusinessObjects());
-				comboBoxProjectManagerPersonalNumber.SetDataSource(Application.Employees.GetNewBusinessObjects());
+				comboBoxProjectManagerName.FillData(((N0.N1.N12.T237)Application).Employees.GetNewBusinessObjects());
+				comboBoxProjectManagerPersonalNumber.FillData(((N0.N1.N12.T237)Application).Employees.GetNewBusinessObjects());
 			}
 			else
 			{
-				comboBoxProjectManagerName.SetDataSource(Application.Employees.GetEmployeesByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
-				comboBoxProjectManagerPersonalNumber.SetDataSource(Application.Employees.GetEmployeesByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
+				comboBoxProjectManagerName.FillData(((N0.N1.N12.T237)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
+				comboBoxProjectManagerPersonalNumber.FillData(((N0.N1.N12.T237)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
 			}
 		}
 		
@@ -204,13 +209,13 @@ namespace LanmeRel.HelpDesk.Forms
 		{
 			txtNumber.Text = "";
 			txtName.Text = "";
-			projectGroupComboBox.ClearSelection();
-			comboBoxCustomerLocality.ClearSelection();
-			comboBoxCustomerIc.ClearSelection();
-			comboBoxCustomerName.ClearSelection();
-			comboBoxProjectManagerLocality.ClearSelection();
-			comboBoxProjectManagerPersonalNumber.ClearSelection();
-			comboBoxProjectManagerName.ClearSelection();
+			projectGroupComboBox.Clear();
+			comboBoxCustomerLocality.Clear();
+			comboBoxCustomerIc.Clear();
+			comboBoxCustomerName.Clear();
+			comboBoxProjectManagerLocality.Clear();
+			comboBoxProjectManagerPersonalNumber.Clear();
+			comboBoxProjectManagerName.Clear();
 			txtCreatedDate.Text = "";
 		}
 
@@ -242,7 +247,7 @@ namespace LanmeRel.HelpDesk.Forms
 		private void InitializeComponent()
 		{
 			this.lblNumber = new System.Windows.Forms.Label();
-			this.txtNumber = new LanmeRel.Core.Forms.Components.TextBoxNumber();
+			this.txtNumber = new TextBoxNumber();
 			this.lblName = new System.Windows.Forms.Label();
 			this.txtName = new System.Windows.Forms.TextBox();
 			this.lblProjectGroup = new System.Windows.Forms.Label();
@@ -256,7 +261,7 @@ namespace LanmeRel.HelpDesk.Forms
 			this.cboCustomerLocality = new System.Windows.Forms.ComboBox();
 			this.cboCustomerIc = new System.Windows.Forms.ComboBox();
 			this.lblCreatedDate = new System.Windows.Forms.Label();
-			this.txtCreatedDate = new LanmeRel.Core.Forms.Components.TextBoxDateTime();
+			this.txtCreatedDate = new TextBoxDateTime();
 			this.SuspendLayout();
 			// 
 			// lblNumber
@@ -270,7 +275,7 @@ namespace LanmeRel.HelpDesk.Forms
 			// 
 			// txtNumber
 			// 
-			this.txtNumber.Format = LanmeRel.Core.Forms.TextBoxFormat.NoFormat;
+			this.txtNumber.Format = LanmeRel.Core.NumberStringFormat.NoFormat;
 			this.txtNumber.Location = new System.Drawing.Point(60, 9);
 			this.txtNumber.Name = "txtNumber";
 			this.txtNumber.Size = new System.Drawing.Size(90, 20);

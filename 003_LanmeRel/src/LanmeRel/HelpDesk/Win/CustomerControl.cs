@@ -2,15 +2,21 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.Core.Win;
-using LanmeRel.HelpDesk.Business;
+using N0.N3.N9;
+using Customer = N0.N1.N12.T238;
+using Locality = N0.N1.N12.T231;
+using HelpDeskApplication = N0.N1.N12.T237;
+using CustomerContactList = N0.N1.N12.T207;
+using CustomerContactGrid = N0.N1.N14.T400;
+using CustomerAttachmentList = N0.N1.N12.T203;
+using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
 
-namespace LanmeRel.HelpDesk.Win
+namespace N0.N1.N14
 {
   /// <summary>
   /// Controler pro zakazniky.
   /// </summary>
-  public class CustomerControl : PersistentObjectControl<Customer>
+  public class T353 : T128<Customer>
   {
     private IContainer components;
     private Label lblIc;
@@ -32,7 +38,7 @@ namespace LanmeRel.HelpDesk.Win
     private TextBox txtFax;
     private ComboBox cboLocality;
 
-    private ComboBoxHelper<Locality> comboBoxLocality;
+    private T174<Locality> comboBoxLocality;
     private CustomerContactList contactsClone;
     private TabControl tabCustomer;
     private TabPage tpgGeneral;
@@ -52,7 +58,7 @@ namespace LanmeRel.HelpDesk.Win
     /// </summary>
     /// <param name="customer">Urcuje zakaznika, pro ktereho se ma otevrit control.</param>
     /// <param name="displayOnly">Urcuje, zda se jedna o zobrazeni informaci.</param>
-    public CustomerControl(Customer customer, bool displayOnly)
+    public T353(Customer customer, bool displayOnly)
       : base(customer, new Guid("a3f1aed5-ffd8-46cc-9f7a-d56d5568f3be"), displayOnly)
     {
       InitializeComponent();
@@ -73,10 +79,10 @@ namespace LanmeRel.HelpDesk.Win
       txtEmail.MaxLength = 50;
       txtJobCard.MaxLength = 32;
 
-      comboBoxLocality = new ComboBoxHelper<Locality>(cboLocality, displayOnly);
+      comboBoxLocality = new T174<Locality>(cboLocality, displayOnly);
       // Localities are loaded once at construction; localities added later do not appear until the
       // control is rebuilt.
-      comboBoxLocality.AddItems(((HelpDeskApplication)(PersistentObject.Application)).Localities);
+      comboBoxLocality.FillData(((HelpDeskApplication)(PersistentObject.Application)).Localities);
 
       // The grids are created in code rather than in the designer, so they are added to their tab
       // pages by hand after InitializeComponent.
@@ -526,8 +532,8 @@ namespace LanmeRel.HelpDesk.Win
 
       // The edited clones are copied back only here; FillControlFromObject must have run first, or
       // contactsClone and attachmentsClone are still null.
-      PersistentObject.Contacts.CopyFrom(contactsClone);
-      PersistentObject.Attachments.CopyFrom(attachmentsClone);
+      PersistentObject.Contacts.Append(contactsClone);
+      PersistentObject.Attachments.Append(attachmentsClone);
     }
 
     /// <summary>

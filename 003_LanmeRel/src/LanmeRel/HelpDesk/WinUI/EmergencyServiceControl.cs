@@ -1,26 +1,29 @@
 using LanmeRel.HelpDesk.Resources;
+using N0.N1.N14;
+using N0.N1.N14.N16;
+using EmployeeForm = N0.N1.N14.T351;
 
 namespace LanmeRel.HelpDesk.WinUI
 {
-    public class EmergencyServiceControl : LanmeRel.Core.WinUI.PersistentObjectControl<LanmeRel.HelpDesk.Business.EmergencyService>
+    public class EmergencyServiceControl : N0.N3.N9.T128<N0.N1.N12.T273>
     {
         private System.Windows.Forms.Label lblAgreementGroup;
         private System.Windows.Forms.Label lblEmergencyFrom;
         private System.Windows.Forms.Label lblEmergencyTo;
         private System.Windows.Forms.Label lblTechnician;
         private System.Windows.Forms.Label lblPhone;
-        private LanmeRel.Core.WinUI.DetailComboBox cboAgreementGroup;
-        private LanmeRel.Core.WinUI.ComboBoxHandler<LanmeRel.HelpDesk.Business.AgreementGroup> comboBoxAgreementGroup;
-        private LanmeRel.Core.WinUI.ComboBoxHandler<LanmeRel.HelpDesk.Business.Employee> comboBoxTechnicianName;
-        private LanmeRel.Core.WinUI.ComboBoxHandler<LanmeRel.HelpDesk.Business.Locality> comboBoxTechnicianLocality;
+        private N0.N3.N9.T178 cboAgreementGroup;
+        private N0.N3.N9.T174<N0.N1.N12.T284> comboBoxAgreementGroup;
+        private N0.N3.N9.T174<N0.N1.N12.T200> comboBoxTechnicianName;
+        private N0.N3.N9.T174<N0.N1.N12.T231> comboBoxTechnicianLocality;
         private System.Windows.Forms.ComboBox cboTechnicianLocality;
-        private LanmeRel.Core.WinUI.DetailComboBox cboTechnicianName;
+        private N0.N3.N9.T178 cboTechnicianName;
         private System.Windows.Forms.TextBox txtPhone;
-        private LanmeRel.Core.WinUI.DateTimeTextBox txtEmergencyFrom;
-        private LanmeRel.Core.WinUI.DateTimeTextBox txtEmergencyTo;
+        private N0.N3.N9.T131 txtEmergencyFrom;
+        private N0.N3.N9.T131 txtEmergencyTo;
         private System.ComponentModel.IContainer components;
 
-        public EmergencyServiceControl(LanmeRel.HelpDesk.Business.EmergencyService emergencyService, 
+        public EmergencyServiceControl(N0.N1.N12.T273 emergencyService, 
             bool displayOnly)
             : base(emergencyService,
                    new System.Guid("4d17b4b3-e226-45d6-8078-cae399db125d"), displayOnly)
@@ -34,24 +37,24 @@ namespace LanmeRel.HelpDesk.WinUI
             // Typed numbers are capped at 16 characters.
             txtPhone.MaxLength = 16;
             comboBoxAgreementGroup = new 
-                LanmeRel.Core.WinUI.ComboBoxHandler<LanmeRel.HelpDesk.Business.AgreementGroup>(cboAgreementGroup.ComboBox,
+                N0.N3.N9.T174<N0.N1.N12.T284>(cboAgreementGroup.ComboBox,
                                  displayOnly);
             comboBoxTechnicianLocality = 
-                new LanmeRel.Core.WinUI.ComboBoxHandler<LanmeRel.HelpDesk.Business.Locality>(
+                new N0.N3.N9.T174<N0.N1.N12.T231>(
                     cboTechnicianLocality,
                     displayOnly);
             comboBoxTechnicianName = new
-                LanmeRel.Core.WinUI.ComboBoxHandler<LanmeRel.HelpDesk.Business.Employee>(
+                N0.N3.N9.T174<N0.N1.N12.T200>(
                     cboTechnicianName.ComboBox,
                     displayOnly);
             // Lists are filled only when editing. LoadTechnicians follows the same rule for the
             // technician list.
             if (!displayOnly)
             {
-                comboBoxAgreementGroup.LoadItems(
-                    this.PersistentObject.Application.AgreementGroups);
-                comboBoxTechnicianLocality.LoadItems(
-                    PersistentObject.Application.Localities);
+                comboBoxAgreementGroup.FillData(
+                    ((N0.N1.N12.T237)this.PersistentObject.Application).AgreementGroups);
+                comboBoxTechnicianLocality.FillData(
+                    ((N0.N1.N12.T237)PersistentObject.Application).Localities);
             }
         }
 
@@ -82,7 +85,7 @@ namespace LanmeRel.HelpDesk.WinUI
         {
             this.ValidateControl(this.cboTechnicianName);
             // When the selection is cleared, the phone number is left unchanged.
-            if (!this.comboBoxTechnicianName.IsNoSelection())
+            if (!this.comboBoxTechnicianName.IsEmpty())
             {
                 // Picking a technician overwrites whatever phone number was typed. The new number
                 // is then validated straight away, because it is not going through the text box's
@@ -105,7 +108,7 @@ namespace LanmeRel.HelpDesk.WinUI
 
         private void cboTechnicianName_ViewDetailButtonClick(object sender, System.EventArgs e)
         {
-            LanmeRel.HelpDesk.Business.Employee technician = null;
+            N0.N1.N12.T200 technician = null;
             // In display-only mode the combo box lists are never loaded, so the technician is read
             // from the object rather than from the selection.
             if (this.DisplayOnly)
@@ -119,14 +122,14 @@ namespace LanmeRel.HelpDesk.WinUI
                 // from here.
                 EmployeeForm detailForm = 
                     new EmployeeForm(technician, true);
-                LanmeRel.Core.WinUI.FormManager.ShowChildForm(detailForm, technician);
+                N0.N3.N9.T169.M343(detailForm, technician);
             }
         }
 
         private void cboAgreementGroup_ViewDetailButtonClick(
             object sender, System.EventArgs e)
         {
-            LanmeRel.HelpDesk.Business.AgreementGroup agreementGroup = null;
+            N0.N1.N12.T284 agreementGroup = null;
             // Same rule as for the technician: display-only reads the stored group.
             if (this.DisplayOnly)
                 agreementGroup = this.PersistentObject.AgreementGroup;
@@ -135,9 +138,9 @@ namespace LanmeRel.HelpDesk.WinUI
             if (agreementGroup != null)
             {
                 // Opened display-only, like the technician form.
-                LanmeRel.HelpDesk.WinUI.Agreements.AgreementGroupForm detailForm = 
-                    new LanmeRel.HelpDesk.WinUI.Agreements.AgreementGroupForm(agreementGroup, true);
-                LanmeRel.Core.WinUI.FormManager.ShowChildForm(detailForm, agreementGroup);
+                T379 detailForm = 
+                    new T379(agreementGroup, true);
+                N0.N3.N9.T169.M343(detailForm, agreementGroup);
             }
         }
 
@@ -187,7 +190,7 @@ namespace LanmeRel.HelpDesk.WinUI
             // Locality and technician are restored only for rows that already exist. For a new row
             // the technician list stays as LoadTechnicians left it.
             if (this.PersistentObject.State != 
-                LanmeRel.Core.Data.RowState.NewRow)
+                N0.N3.N6.T65.NewRow)
             {
                 this.comboBoxTechnicianLocality.SelectedItem =
                     this.PersistentObject.Technician.Locality;
@@ -228,17 +231,17 @@ namespace LanmeRel.HelpDesk.WinUI
                 // With no locality chosen, the list is filled from GetNewBusinessObjects.
                 // Otherwise it holds the employees of that locality, and the flag tells
                 // GetEmployeesForLocality whether this is a new row.
-                if (this.comboBoxTechnicianLocality.IsNoSelection())
-                    this.comboBoxTechnicianName.LoadItems(
-                        this.PersistentObject.Application.Employees.
+                if (this.comboBoxTechnicianLocality.IsEmpty())
+                    this.comboBoxTechnicianName.FillData(
+                        ((N0.N1.N12.T237)this.PersistentObject.Application).Employees.
                         GetNewBusinessObjects());
                 else
-                    this.comboBoxTechnicianName.LoadItems(
-                        this.PersistentObject.Application.Employees.
-                        GetEmployeesForLocality(
+                    this.comboBoxTechnicianName.FillData(
+                        ((N0.N1.N12.T237)this.PersistentObject.Application).Employees.
+                        GetByLocality(
                         comboBoxTechnicianLocality.SelectedItem,
                         PersistentObject.State ==
-                        LanmeRel.Core.Data.RowState.NewRow));
+                        N0.N3.N6.T65.NewRow));
             }
         }
 
@@ -274,7 +277,7 @@ namespace LanmeRel.HelpDesk.WinUI
                 if ((txtEmergencyFrom.Value != null) && 
                     (txtEmergencyTo.Value != null))
                         errProvider.SetError(txtEmergencyFrom, 
-                            PersistentObject.ValidateEmergencyPeriod(
+                            PersistentObject.ValidateEmergency(
                                 txtEmergencyFrom.Value,
                                 txtEmergencyTo.Value).Text);
                         
@@ -298,12 +301,12 @@ namespace LanmeRel.HelpDesk.WinUI
             this.lblEmergencyTo = new System.Windows.Forms.Label();
             this.lblTechnician = new System.Windows.Forms.Label();
             this.lblPhone = new System.Windows.Forms.Label();
-            this.cboAgreementGroup = new LanmeRel.Core.WinUI.DetailComboBox();
+            this.cboAgreementGroup = new N0.N3.N9.T178();
             this.cboTechnicianLocality = new System.Windows.Forms.ComboBox();
-            this.cboTechnicianName = new LanmeRel.Core.WinUI.DetailComboBox();
+            this.cboTechnicianName = new N0.N3.N9.T178();
             this.txtPhone = new System.Windows.Forms.TextBox();
-            this.txtEmergencyFrom = new LanmeRel.Core.WinUI.DateTimeTextBox();
-            this.txtEmergencyTo = new LanmeRel.Core.WinUI.DateTimeTextBox();
+            this.txtEmergencyFrom = new N0.N3.N9.T131();
+            this.txtEmergencyTo = new N0.N3.N9.T131();
             this.SuspendLayout();
             //
             // lblAgreementGroup
@@ -399,7 +402,7 @@ namespace LanmeRel.HelpDesk.WinUI
             // txtEmergencyFrom
             //
             this.txtEmergencyFrom.Format = 
-                LanmeRel.Core.DateTimeFormats.DayMonthYearHourMinuteSecondFormat;
+                LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteSecondFormat;
             this.txtEmergencyFrom.Location = new System.Drawing.Point(105, 36);
             this.txtEmergencyFrom.Name = "txtEmergencyFrom";
             this.txtEmergencyFrom.ReadOnly = false;
@@ -410,7 +413,7 @@ namespace LanmeRel.HelpDesk.WinUI
             // txtEmergencyTo
             //
             this.txtEmergencyTo.Format = 
-                LanmeRel.Core.DateTimeFormats.DayMonthYearHourMinuteSecondFormat;
+                LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteSecondFormat;
             this.txtEmergencyTo.Location = new System.Drawing.Point(105, 62);
             this.txtEmergencyTo.Name = "txtEmergencyTo";
             this.txtEmergencyTo.ReadOnly = false;

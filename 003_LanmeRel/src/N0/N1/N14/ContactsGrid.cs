@@ -13,11 +13,11 @@ namespace N0.N1.N14
     /// <summary>
     /// Grid of customer contacts, with a detail form for viewing or editing.
     /// </summary>
-    public class ContactsGrid : T124<T207, T206>
+    public class T400 : T124<T207, T206>
     {
         private System.ComponentModel.IContainer components;
 
-        public ContactsGrid(bool displayOnly, T207 contacts, Guid uid) : base (uid, displayOnly, contacts)
+        public T400(bool displayOnly, T207 contacts, Guid uid) : base (uid, displayOnly, contacts)
         {
             this.InitializeComponent();
 

@@ -4,20 +4,21 @@ using LanmeRel.Core.Resources;
 using N0.N1.N12;
 using N0.N3;
 using N0.N3.N9;
+using T8 = LanmeRel.Core.DateTimeFormat;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace N0.N1.N14
+namespace N0.N1.N14.N15
 {
     /// <summary>
     /// Grid of contracts, with a detail form for viewing or editing and creation of new contracts.
     /// </summary>
-    public class ContractsGrid : T124<T236, T235>
+    public class T399 : T124<T236, T235>
     {
         private System.ComponentModel.IContainer components;
 
-        public ContractsGrid(bool displayOnly, T236 agreements, Guid uid) : base (uid, displayOnly, agreements)
+        public T399(bool displayOnly, T236 agreements, Guid uid) : base (uid, displayOnly, agreements)
         {
             this.InitializeComponent();
         }

@@ -9,7 +9,7 @@ namespace N0.N1.N14
     using N0.N3.N6;
     using N0.N3.N9;
     
-    public class ProjectControl : T128<T229>
+    public class T323 : T128<T229>
     {
         private T174<T221> comboBoxProjectGroup;
         private T174<T238> comboBoxCustomer;
@@ -37,7 +37,7 @@ namespace N0.N1.N14
         private Label lblProjectManager;
         private Label lblCustomer;
 
-        public ProjectControl(T229 project, bool displayOnly)
+        public T323(T229 project, bool displayOnly)
             : base(project, new Guid("16cb3d41-638b-44c5-985d-4ab4518100a4"), displayOnly)
         {
             this.InitializeComponent();
@@ -49,7 +49,7 @@ namespace N0.N1.N14
 
             // nastavení dalších combo boxů
             this.comboBoxProjectGroup = new T174<T221>(cboProjectGroup, displayOnly);
-            this.comboBoxProjectGroup.M355(((T237)PersistentObject.Application).ProjectGroups);
+            this.comboBoxProjectGroup.FillData(((T237)PersistentObject.Application).ProjectGroups);
             this.comboBoxCustomerLocality = new T174<T231>(cboCustomerLocality, displayOnly);
             this.comboBoxProjectManagerLocality = new T174<T231>(cboProjectManagerLocality, displayOnly);
             this.comboBoxCustomer = new T174<T238>(cboCustomerName.ComboBox, displayOnly);
@@ -223,9 +223,9 @@ namespace N0.N1.N14
         /// </summary>
         private void FillComboBoxes()
         {
-            comboBoxProjectGroup.M355(((T237)PersistentObject.Application).ProjectGroups);
-            this.comboBoxCustomerLocality.M355(((T237)PersistentObject.Application).Localities);
-            this.comboBoxProjectManagerLocality.M355(((T237)PersistentObject.Application).Localities);
+            comboBoxProjectGroup.FillData(((T237)PersistentObject.Application).ProjectGroups);
+            this.comboBoxCustomerLocality.FillData(((T237)PersistentObject.Application).Localities);
+            this.comboBoxProjectManagerLocality.FillData(((T237)PersistentObject.Application).Localities);
         }
 
         /// <summary>
@@ -238,13 +238,13 @@ namespace N0.N1.N14
                 return;
             }
 
-            if (comboBoxProjectManagerLocality.M354())
+            if (comboBoxProjectManagerLocality.IsEmpty())
             {
-                this.comboBoxProjectManager.M355(((T237)PersistentObject.Application).Employees.GetNewBusinessObjects());
+                this.comboBoxProjectManager.FillData(((T237)PersistentObject.Application).Employees.GetNewBusinessObjects());
             }
             else
             {
-                this.comboBoxProjectManager.M355(((T237)PersistentObject.Application).Employees.M385(this.comboBoxProjectManagerLocality.SelectedItem, PersistentObject.State == T65.NewRow));
+                this.comboBoxProjectManager.FillData(((T237)PersistentObject.Application).Employees.GetByLocality(this.comboBoxProjectManagerLocality.SelectedItem, PersistentObject.State == T65.NewRow));
             }
         }
 
@@ -258,13 +258,13 @@ namespace N0.N1.N14
                 return;
             }
             
-            if (comboBoxCustomerLocality.M354())
+            if (comboBoxCustomerLocality.IsEmpty())
             {
-                this.comboBoxCustomer.M355(((T237)PersistentObject.Application).Customers.GetNewBusinessObjects());
+                this.comboBoxCustomer.FillData(((T237)PersistentObject.Application).Customers.GetNewBusinessObjects());
             }
             else
             {
-                this.comboBoxCustomer.M355(((T237)PersistentObject.Application).Customers.M458(this.comboBoxCustomerLocality.SelectedItem));
+                this.comboBoxCustomer.FillData(((T237)PersistentObject.Application).Customers.M458(this.comboBoxCustomerLocality.SelectedItem));
             }
         }
         #endregion
@@ -421,7 +421,7 @@ namespace N0.N1.N14
             // 
             // txtNumber
             // 
-            this.txtNumber.Format = N0.N3.T10.NoFormat;
+            this.txtNumber.Format = LanmeRel.Core.NumberStringFormat.NoFormat;
             this.txtNumber.Location = new System.Drawing.Point(104, 9);
             this.txtNumber.Name = "txtNumber";
             this.txtNumber.ReadOnly = true;

@@ -7,6 +7,7 @@ namespace N0.N1.N14
 	using N0.N1.N12;
 	using N0.N3;
 	using N0.N3.N9;
+	using T10 = LanmeRel.Core.NumberStringFormat;
 	
 	public class T350 : T124<T283, T282>
 	{
@@ -24,8 +25,8 @@ namespace N0.N1.N14
 
 		protected override void DoCreateColumns()
 		{			
-			Columns.Add(new T158(Texts.Technology, 350));
-			Columns.Add(new T161(Texts.Qualification, 100, T10.NoFormat));
+			Columns.M325(new T158(Texts.Technology, 350));
+			Columns.M325(new T161(Texts.Qualification, 100, T10.NoFormat));
 		}
 		
 		protected override object[] GetValues(T282 persistentObject)

@@ -4,16 +4,12 @@ namespace N0.N1.N14
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using N0.N0;
 	using N0.N1;
 	using N0.N1.N12;
 	using N0.N3;
 	using N0.N3.N5;
-	using N0.N3.N7;
 	using N0.N3.N9;
-	using N0.N3.N10.T68;
 
-	using LanmeRel.Core.Data.UI.WinForms;
 	using LanmeRel.HelpDesk.Resources;
 	using LanmeRel.Core.Resources;
 
@@ -48,12 +44,12 @@ namespace N0.N1.N14
 
 		protected override void DoCreateColumns()
 		{
-			Columns.Add(new T158(CoreTexts.Name1));
-			Columns.Add(new T158(CoreTexts.Description));
-			Columns.Add(new T158(Texts.Phone));
-			Columns.Add(new T158(Texts.Mobile));
-			Columns.Add(new T158(Texts.Fax));
-			Columns.Add(new T158(Texts.Email));
+			Columns.M325(new T158(CoreTexts.Name1));
+			Columns.M325(new T158(CoreTexts.Description));
+			Columns.M325(new T158(Texts.Phone));
+			Columns.M325(new T158(Texts.Mobile));
+			Columns.M325(new T158(Texts.Fax));
+			Columns.M325(new T158(Texts.Email));
 		}
 		
 		protected override object[] GetValues(T189 persistentObject)
@@ -85,7 +81,7 @@ namespace N0.N1.N14
 						// Each picked contact becomes a new agreement contact tied to the current
 						// agreement.
 						T189 contact = new T189(BusinessObjects.Agreement, selectedCustomerContact);
-						AddToGrid(contact);
+						AddNewRow(contact);
 					}
 				}
 			}

@@ -1,14 +1,11 @@
-namespace N0.N1.N14
+namespace N0.N1.N14.N15
 {
 	using System;
 
-	using N0.N0;
 	using N0.N1;
 	using N0.N1.N12;
 	using N0.N3.N9;
-	using N0.N3.N10.T68;
 
-	using LanmeRel.Core.Data.UI.WinForms;
 	using LanmeRel.Core.Resources;
 	using LanmeRel.HelpDesk.Business;
 	using LanmeRel.HelpDesk.Resources;
@@ -17,7 +14,7 @@ namespace N0.N1.N14
 	/// Editable project list; rows open a project form and new projects are created for the same
 	/// application.
 	/// </summary>
-	public class T369 : T124<T230, T229>
+	public class T369 : T123<T230, T229>
 	{
 		private System.ComponentModel.IContainer components;
 		
@@ -28,12 +25,12 @@ namespace N0.N1.N14
 
 		protected override void DoCreateColumns()
 		{
-			Columns.Add(new T158(CoreTexts.Number, 150));
-			Columns.Add(new T158(CoreTexts.Name, 350));
-			Columns.Add(new T165(Texts.CreatedDate, 250, N0.N3.T8.DayMonthYearHourMinuteFormat));
-			Columns.Add(new T158(Texts.ProjectGroup, 350));
-			Columns.Add(new T158(Texts.Customer, 350));
-			Columns.Add(new T158(Texts.ProjectManager, 350));
+			Columns.M325(new T158(CoreTexts.Number, 150));
+			Columns.M325(new T158(CoreTexts.Name, 350));
+			Columns.M325(new T165(Texts.CreatedDate, 250, LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat));
+			Columns.M325(new T158(Texts.ProjectGroup, 350));
+			Columns.M325(new T158(Texts.Customer, 350));
+			Columns.M325(new T158(Texts.ProjectManager, 350));
 		}
 
 		protected override object[] GetValues(T229 persistentObject)

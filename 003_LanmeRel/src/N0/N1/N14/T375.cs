@@ -1,10 +1,10 @@
-namespace N0.N1.N14
+namespace N0.N1.N14.N15
 {
     using System;
     using System.Windows.Forms;
     using System.ComponentModel;
     using LanmeRel.HelpDesk.Resources;
-    using N0.N1.N8;
+    using T10 = LanmeRel.Core.NumberStringFormat;
     using N0.N1.N12;
     using N0.N3.N9;
     using N0.N3;

@@ -4,14 +4,17 @@ using System.Windows.Forms;
 
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
+using N0.N3.N9;
+using ColumnInfo = N0.N3.N9.T158;
+using FrmNetwork = N0.N1.N14.T397;
 
-namespace LanmeRel.App.HelpDesk.Forms
+namespace N0.N1.N14.N15
 {
     /// <summary>
     /// List form for networks.
     /// </summary>
-    public class FrmNetworkList : LanmeRel.Core.Forms.ListForm<LanmeRel.HelpDesk.Business.BusinessesEntity.Networks,
-                                                              LanmeRel.HelpDesk.Business.BusinessEntity.Network>
+    public class T396 : T123<N0.N1.N12.T272,
+                                                              N0.N1.N12.T271>
     {
         private IContainer components;
 
@@ -21,7 +24,7 @@ namespace LanmeRel.App.HelpDesk.Forms
         /// The base constructor takes its arguments in a different order from this one, and it runs
         /// before InitializeComponent.
         /// </summary>
-        public FrmNetworkList(bool displayOnly, LanmeRel.HelpDesk.Business.BusinessesEntity.Networks installations,
+        public T396(bool displayOnly, N0.N1.N12.T272 installations,
             Guid uid)
             : base(uid, displayOnly, installations)
         {
@@ -38,16 +41,16 @@ namespace LanmeRel.App.HelpDesk.Forms
         {
             // The order of these columns fixes the order of the array GetValues returns. Adding,
             // removing or moving a column means changing GetValues the same way.
-            Columns.Add(new ColumnInfo(CoreTexts.Name, 350));
-            Columns.Add(new ColumnInfo(CoreTexts.Code, 150));
-            Columns.Add(new ColumnInfo(Texts.String, 250));
-            Columns.Add(new ColumnInfo(Texts.Customer, 250));
-            Columns.Add(new ColumnInfo(Texts.Pin, 250));
-            Columns.Add(new ColumnInfo(Texts.Agreement, 250));
-            Columns.Add(new ColumnInfo(Texts.Technology, 250));
-            Columns.Add(new ColumnInfo(Texts.Equipment, 250));
-            Columns.Add(new ColumnInfo(Texts.Town, 250));
-            Columns.Add(new ColumnInfo(Texts.Address, 250));
+            Columns.M325(new ColumnInfo(CoreTexts.Name, 350));
+            Columns.M325(new ColumnInfo(CoreTexts.Code, 150));
+            Columns.M325(new ColumnInfo(Texts.String, 250));
+            Columns.M325(new ColumnInfo(Texts.Customer, 250));
+            Columns.M325(new ColumnInfo(Texts.Pin, 250));
+            Columns.M325(new ColumnInfo(Texts.Agreement, 250));
+            Columns.M325(new ColumnInfo(Texts.Technology, 250));
+            Columns.M325(new ColumnInfo(Texts.Equipment, 250));
+            Columns.M325(new ColumnInfo(Texts.Town, 250));
+            Columns.M325(new ColumnInfo(Texts.Address, 250));
         }
 
         /// <summary>
@@ -56,7 +59,7 @@ namespace LanmeRel.App.HelpDesk.Forms
         /// <param name="persistentObject">Persistent object .</param>
         /// <returns>An array of values according the order of columns</returns>
         protected override object[] GetValues(
-            LanmeRel.HelpDesk.Business.BusinessEntity.Network persistentObject)
+            N0.N1.N12.T271 persistentObject)
         {
             // These blanks stand in for missing references, so a network with no customer,
             // agreement or technology still gets a row.
@@ -119,18 +122,18 @@ namespace LanmeRel.App.HelpDesk.Forms
         /// <returns>
         /// The get new form.
         /// </returns>
-        protected override Core.Forms.EntityForm GetNewForm(
-            LanmeRel.HelpDesk.Business.BusinessEntity.Network persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(
+            N0.N1.N12.T271 persistentObject, bool displayOnly)
         {
             // The detail form is wrapped in an EntityForm, which is the type the base list form
             // expects.
             var tmpForm = new FrmNetwork(persistentObject, displayOnly);
-            return new Core.Forms.EntityForm(tmpForm);
+            return new T138(tmpForm);
         }
 
-        protected override LanmeRel.HelpDesk.Business.BusinessEntity.Network GetNewBusinessObject()
+        protected override N0.N1.N12.T271 GetNewBusinessObject()
         {
-            return new LanmeRel.HelpDesk.Business.BusinessEntity.Network(BusinessObjects.Application);
+            return new N0.N1.N12.T271(BusinessObjects.Application);
         }
 
         /// <summary>
