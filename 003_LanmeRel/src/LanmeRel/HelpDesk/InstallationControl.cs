@@ -22,6 +22,7 @@ using NewCustomerFormController = N0.N1.N14.N15.T410;
 using AgreementControl = N0.N1.N14.T380;
 using CustomerControl = N0.N1.N14.T353;
 using Controller = N0.N3.N9.T169;
+using TechnologyControl = RenreZa.Controls.TechnologyControl;
 using LanmeRel.HelpDesk.Resources;
 using System.Drawing;
 
@@ -258,7 +259,7 @@ namespace N0.N1.N14
 				technology = comboBoxTechnology.SelectedItem;
 			if (technology != null)
 			{
-				T362 control = new T362(technology, true);
+				TechnologyControl control = new TechnologyControl(technology, true);
 				Controller.M343(control, technology);
 			}
 		}
