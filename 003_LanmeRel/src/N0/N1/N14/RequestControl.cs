@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using N0.N1.N12;
 using N0.N1.N13;
+using N0.N1.N14.N15;
 using N0.N1.N14.N16;
 using N0.N3.N9;
 using N0.N3;
