@@ -3,21 +3,23 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 using N0.N1.N12;
 using N0.N3;
+using T8 = LanmeRel.Core.DateTimeFormat;
+using T10 = LanmeRel.Core.NumberStringFormat;
 using N0.N3.N9;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace N0.N1.N14
+namespace N0.N1.N14.N15
 {
     /// <summary>
     /// Grid of sent messages. New messages are opened in the same form that is used for replies.
     /// </summary>
-    public class MessengerSentGrid : T124<T270, T269>
+    public class T411 : T123<T270, T269>
     {
         private System.ComponentModel.IContainer components;
 
-        public MessengerSentGrid(bool displayOnly, T270 sentMessages, Guid uid) : base (uid, displayOnly, sentMessages)
+        public T411(bool displayOnly, T270 sentMessages, Guid uid) : base (uid, displayOnly, sentMessages)
         {
             this.InitializeComponent();
         }
