@@ -88,7 +88,7 @@ namespace LanmeRel.HelpDesk.Client
 		private void lblCustomer_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			CustomerDisplayControl customerDisplay = new CustomerDisplayControl(true, ((T237)PersistentObject.Application).Customers, new Guid("249d2dbe-3b7b-4aea-9670-818efee3c84a"));
-			T149<Customer> formForChoice = new T149<Customer>(this.PersistentObject.Application, new Guid("401fdf86-9036-4361-9fff-be256d67d327"), customerDisplay, new CustomerLV(this.PersistentObject.Application));
+			T149<Customer> formForChoice = new T149<Customer>(this.PersistentObject.Application, new Guid("401fdf86-9036-4361-9fff-be256d67d327"), customerDisplay, new CustomerLV((T237)this.PersistentObject.Application));
 			// The chosen item is applied only when the dialog is closed with OK. Any other result
 			// leaves the combos unchanged.
 			if (T169.ShowForm(formForChoice) == DialogResult.OK)
@@ -167,7 +167,7 @@ namespace LanmeRel.HelpDesk.Client
 		private void lblAgreement_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			AgreementDisplayControl agreementDisplay = new AgreementDisplayControl(true, ((T237)PersistentObject.Application).Agreements, new Guid("85ee7dd0-3801-4702-a3d1-6a350f4cdf05"));
-			AgreementLV agreementSettings = new AgreementLV(PersistentObject.Application);
+			AgreementLV agreementSettings = new AgreementLV((T237)PersistentObject.Application);
 			// Limits the agreement dialog to the customer chosen in the name combo. The value is
 			// null when no customer is selected.
 			agreementSettings.Customer = comboBoxCustomerName.SelectedItem;
