@@ -17,6 +17,8 @@ using T333 = N0.N1.N14.AttachmentsDialog;
 using T335 = LanmeRel.HelpDesk.GUI.comLabourRegisterList;
 using T381 = LanmeRel.HelpDesk.Controls.SubRequestsTreeList;
 using T8 = LanmeRel.Core.DateTimeFormat;
+using T362 = RenreZa.Controls.TechnologyControl;
+using T343 = RenreZa.Controls.FailureControl;
 
 namespace N0.N1.N14 {
 	public class RequestControl : T128<T255> {

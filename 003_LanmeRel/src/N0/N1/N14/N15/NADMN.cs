@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using T393 = LanmeRel.HelpDesk.Application.RequestFilter;
 
 namespace N0.N1.N14.N15
 {
@@ -112,7 +113,7 @@ namespace N0.N1.N14.N15
             N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.T256(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
             // T436.Unclosed selects which requests the navigation works on. ClosedRequestsElement
             // uses the same grid with Closed.
-            N0.N1.N14.N15.T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Unclosed, false);
+            T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Unclosed, false);
             N0.N3.N9.T149<N0.N1.N12.T255> panel = new N0.N3.N9.T149<N0.N1.N12.T255>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
@@ -779,7 +780,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.T122 GetRightControl()
         {
             N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.T256(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
-            N0.N1.N14.N15.T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Closed, false);
+            T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Closed, false);
             N0.N3.N9.T149<N0.N1.N12.T255> panel = new N0.N3.N9.T149<N0.N1.N12.T255>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
