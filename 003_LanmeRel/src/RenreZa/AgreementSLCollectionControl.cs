@@ -15,7 +15,7 @@ using HelpDeskApplication = N0.N1.N12.T237;
 
 namespace RenreZa {
     public class AgreementSLCollectionControl
-            : T124<AgreementSLColl, AgreementSLItem> {
+            : T123<AgreementSLColl, AgreementSLItem> {
         private System.ComponentModel.IContainer components;
         
         public AgreementSLCollectionControl(bool displayOnly, AgreementSLColl agreementServiceLevels, Guid uid)

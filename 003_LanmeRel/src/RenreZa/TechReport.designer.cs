@@ -10,7 +10,7 @@ using ObjectsPercentObjectColumn = N0.N3.N9.DataGridViewColumnDouble;
 using ObjectsColumn = LanmeRel.Core.NumberStringFormat;
 
 namespace RenreZa {
-    public class TechReport : T124<TechnicianReportDetailsCollection, TechnicianReportDetails> {
+    public class TechReport : T123<TechnicianReportDetailsCollection, TechnicianReportDetails> {
         private System.ComponentModel.IContainer components;
 
         public TechReport(bool displayOnly, TechnicianReportDetailsCollection projects, Guid uid) : base(uid, displayOnly, projects) {

@@ -10,7 +10,7 @@ using HelpDeskBaseFormWindow = N0.N3.N9.T138;
 
 namespace LanmeRel.HelpDesk
 {
-	public class ExtensionGrid : T124<HelpDeskUserCollection, HelpDeskUser>
+	public class ExtensionGrid : T123<HelpDeskUserCollection, HelpDeskUser>
 	{
 		private System.ComponentModel.IContainer components;
 

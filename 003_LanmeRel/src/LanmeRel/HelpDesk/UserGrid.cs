@@ -12,7 +12,7 @@ using LoginForm = LanmeRel.HelpDesk.Client.UserCustomerControl;
 
 namespace N0.N1.N14.N15
 {
-	public class T433 : T124<LoginCollection, Login>
+	public class T433 : T123<LoginCollection, Login>
 	{
 		private System.ComponentModel.IContainer components;
 

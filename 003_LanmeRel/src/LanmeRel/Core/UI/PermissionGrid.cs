@@ -12,7 +12,7 @@ namespace LanmeRel.Core.UI
     /// check box that grants it. Rows are neither added nor removed; FillObjectFromRows writes the
     /// check boxes back into the permissions.
     /// </summary>
-    public class PermissionGrid : T124<PermissionCollection, Permission>
+    public class PermissionGrid : T123<PermissionCollection, Permission>
     {
         private System.ComponentModel.IContainer components = null;
         private T167 allowColumn;

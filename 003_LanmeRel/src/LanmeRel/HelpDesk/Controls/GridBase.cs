@@ -33,7 +33,7 @@ using MRUFile = LanmeRel.Core.CoreConstants;
 
 namespace N0.N3.N9
 {
-  public abstract class T124<T, U> : BaseControl, T121<U> where T : T21<U> where U : T18
+  public abstract class T123<T, U> : BaseControl, T121<U> where T : T21<U> where U : T18
   {
     #region Event
 
@@ -59,17 +59,17 @@ namespace N0.N3.N9
 
     #region Constructors
 
-    internal T124()
+    internal T123()
     {
       InitializeComponent();
     }
 
-    protected T124(Guid uid, bool displayOnly, T businessObjects)
+    protected T123(Guid uid, bool displayOnly, T businessObjects)
       : this(uid, displayOnly, businessObjects, GridOperationMode.EditMode)
     {
     }
 
-    protected T124(Guid uid, bool displayOnly, T businessObjects, GridOperationMode mode) : base(businessObjects.Application, uid, displayOnly)
+    protected T123(Guid uid, bool displayOnly, T businessObjects, GridOperationMode mode) : base(businessObjects.Application, uid, displayOnly)
     {
       InitializeComponent();
 

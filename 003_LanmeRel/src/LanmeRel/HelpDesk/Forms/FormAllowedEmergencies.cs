@@ -12,7 +12,7 @@ namespace N0.N1.N14.N15 {
 	/// <summary>
 	/// Summary description for FormAllowedEmergencies.
 	/// </summary>
-	public class T328 : T124<N0.N1.N12.T274,N0.N1.N12.T273> {
+	public class T328 : T123<N0.N1.N12.T274,N0.N1.N12.T273> {
 		private System.ComponentModel.IContainer components;
 
 		public T328 (bool displayOnly, N0.N1.N12.T274 emergencyServices, System.Guid uid) : base(uid, displayOnly, emergencyServices) { 

@@ -13,21 +13,21 @@ namespace N0.N3.N9
     using PersistentBase = N0.N3.N5.T16;
 
 
-    public class T123<TBusinessObject, TPersistentObject> : T124<TBusinessObject, TPersistentObject>
+    public class T124<TBusinessObject, TPersistentObject> : T123<TBusinessObject, TPersistentObject>
           where TBusinessObject : T22<TPersistentObject>
           where TPersistentObject : T19
     {
         private System.ComponentModel.IContainer components = null;
 
-        private T123()
+        private T124()
         {
             InitializeComponent();
         }
 
-        protected T123(Guid uid, bool displayOnly, TBusinessObject businessObjects)
+        protected T124(Guid uid, bool displayOnly, TBusinessObject businessObjects)
             : this(uid, displayOnly, businessObjects, EditModeEnum.EditMode) { }
 
-        protected T123(Guid uid, bool displayOnly, TBusinessObject businessObjects, EditModeEnum mode)
+        protected T124(Guid uid, bool displayOnly, TBusinessObject businessObjects, EditModeEnum mode)
             : base(uid, displayOnly, businessObjects, mode)
         {
             InitializeComponent();

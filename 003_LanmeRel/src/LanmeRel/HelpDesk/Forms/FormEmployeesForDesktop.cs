@@ -12,7 +12,7 @@ namespace LanmeRel.HelpDesk.Forms {
 	/// <summary>
 	/// Summary description for FormEmployeesForDesktop.
 	/// </summary>
-	public class FormEmployeesForDesktop : T124<Employees,Employee> {
+	public class FormEmployeesForDesktop : T123<Employees,Employee> {
 		private System.ComponentModel.IContainer components;
 
 		public FormEmployeesForDesktop (bool displayOnly, Employees employees, System.Guid uid) : base(uid, displayOnly, employees) { 

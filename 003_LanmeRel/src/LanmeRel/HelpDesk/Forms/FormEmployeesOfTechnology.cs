@@ -15,7 +15,7 @@ namespace N0.N1.N14 {
 	/// <summary>
 	/// Summary description for FormEmployeesOfTechnology.
 	/// </summary>
-	public class T330 : T124<Employees,Employee> {
+	public class T330 : T123<Employees,Employee> {
 		private System.ComponentModel.IContainer components;
 		private Technology technology;
 

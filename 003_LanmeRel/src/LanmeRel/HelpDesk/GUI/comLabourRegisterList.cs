@@ -4,7 +4,7 @@ namespace LanmeRel.HelpDesk.GUI
 	using comLabourRegisterForm = LanmeRel.HelpDesk.Controls.RequestEscalation.RequestEscalationControl;
 	using T8 = LanmeRel.Core.DateTimeFormat;
 
-	public class comLabourRegisterList : T124<N0.N1.N12.T215, N0.N1.N12.T214> {
+	public class comLabourRegisterList : T123<N0.N1.N12.T215, N0.N1.N12.T214> {
 		private System.ComponentModel.IContainer components;
 
 		private N0.N1.N12.T215 escalations;

@@ -16,7 +16,7 @@ namespace LanmeRel.HelpDesk.UI
     /// <summary>
     /// Lists a user's roles in select mode, showing each linked role's fields.
     /// </summary>
-    public class UserRoleGrid : T124<UserRoleList, UserRole> 
+    public class UserRoleGrid : T123<UserRoleList, UserRole> 
     {
         private System.ComponentModel.IContainer components = null;
 

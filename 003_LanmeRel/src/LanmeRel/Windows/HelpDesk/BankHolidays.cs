@@ -12,7 +12,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for BankHolidays.
 	/// </summary>
-	public class T365 : T124<T254, T253>
+	public class T365 : T123<T254, T253>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;

@@ -9,7 +9,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Equipments.
 	/// </summary>
-	public class Equipments : T124<T262, T261>
+	public class Equipments : T123<T262, T261>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;

@@ -12,7 +12,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Failures.
 	/// </summary>
-	public class Failures : T124<T252, T251>
+	public class Failures : T123<T252, T251>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;

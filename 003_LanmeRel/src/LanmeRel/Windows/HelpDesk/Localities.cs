@@ -9,7 +9,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for Localities.
 	/// </summary>
-	public class T342 : T124<T232, T231>
+	public class T342 : T123<T232, T231>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;

@@ -13,7 +13,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for ProjectGroups.
 	/// </summary>
-	public class T341 : T124<T222, T221>
+	public class T341 : T123<T222, T221>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;

@@ -13,7 +13,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for RequestTypes.
 	/// </summary>
-	public class RequestTypes : T124<T268, T267>
+	public class RequestTypes : T123<T268, T267>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;

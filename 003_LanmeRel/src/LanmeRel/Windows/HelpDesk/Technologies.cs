@@ -13,7 +13,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Technologies.
 	/// </summary>
-	public class Technologies : T124<T194, T193>
+	public class Technologies : T123<T194, T193>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;

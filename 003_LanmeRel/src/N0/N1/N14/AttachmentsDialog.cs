@@ -20,7 +20,7 @@ namespace N0.N1.N14
     /// Lists request attachments by name, size and date. Files are added from disk and opened
     /// through the shell.
     /// </summary>
-    public class AttachmentsDialog : T124<T203, T202>
+    public class AttachmentsDialog : T123<T203, T202>
     {
         private System.ComponentModel.IContainer components;
         public AttachmentsDialog(bool displayOnly, T203 attachments, Guid uid)

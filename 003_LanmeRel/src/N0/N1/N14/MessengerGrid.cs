@@ -19,7 +19,7 @@ namespace N0.N1.N14
     /// Grid of delivered messages. Its context menu adds three items: create a support request,
     /// mark as processed, and reply.
     /// </summary>
-    public class MessengerGrid : T123<T219, T218>
+    public class MessengerGrid : T124<T219, T218>
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripMenuItem mniCreateRequest;

@@ -15,7 +15,7 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Grid of sent messages. New messages are opened in the same form that is used for replies.
     /// </summary>
-    public class T411 : T123<T270, T269>
+    public class T411 : T124<T270, T269>
     {
         private System.ComponentModel.IContainer components;
 

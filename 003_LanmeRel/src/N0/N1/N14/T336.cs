@@ -12,7 +12,7 @@ namespace N0.N1.N14
     /// Grid of a request's communication with the customer (time, type, person, description). Like
     /// the escalation grid it works on the request's own list: changes are saved with the request.
     /// </summary>
-    public class T336 : T124<T224, T223>
+    public class T336 : T123<T224, T223>
     {
         private System.ComponentModel.IContainer components;
 

@@ -23,7 +23,7 @@ namespace N0.N1.N14.N15
 	/// Grid of recorded calls where New and Delete are off and a context item plays the selected
 	/// recording.
 	/// </summary>
-	public class T367 : T124<T209, T208>
+	public class T367 : T123<T209, T208>
 	{
 		private System.ComponentModel.IContainer components;
 		

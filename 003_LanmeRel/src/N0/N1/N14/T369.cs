@@ -14,7 +14,7 @@ namespace N0.N1.N14.N15
 	/// Editable project list; rows open a project form and new projects are created for the same
 	/// application.
 	/// </summary>
-	public class T369 : T123<T230, T229>
+	public class T369 : T124<T230, T229>
 	{
 		private System.ComponentModel.IContainer components;
 		

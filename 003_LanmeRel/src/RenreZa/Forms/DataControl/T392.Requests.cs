@@ -20,7 +20,7 @@ using Request = N0.N1.N14.RequestControl;
 
 namespace N0.N1.N14.N15
 {
-    public class T392 : T123<T256, T255>
+    public class T392 : T124<T256, T255>
     {
         #region Fields
 

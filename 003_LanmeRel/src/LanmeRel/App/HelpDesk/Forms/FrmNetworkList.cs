@@ -13,7 +13,7 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// List form for networks.
     /// </summary>
-    public class T396 : T123<N0.N1.N12.T272,
+    public class T396 : T124<N0.N1.N12.T272,
                                                               N0.N1.N12.T271>
     {
         private IContainer components;
