@@ -1,6 +1,11 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Resources;
 using N0.N1;
+using N0.N1.N12;
 using N0.N3.N9;
 using Xunit;
 
@@ -21,6 +26,45 @@ namespace LanmeRel.Tests
                 Assert.Equal(T172.Storno, dialog.State);
                 Assert.Null(dialog.User);
                 Assert.True(dialog.Visible);
+            }
+        }
+    
+        [Fact]
+        public void MainWindowBuildsTheTreeAndShowsTheSelectedNodesPanel()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = new T0(application))
+            {
+                main.Show();
+                Application.DoEvents();
+                TreeView tree = All<TreeView>(main).Single();
+
+                Assert.Equal(new[] { Texts.Requests, Texts.Messages, Texts.Calls, Texts.Employees, Texts.Customers, Texts.Agreements,
+                    Texts.Installations, Texts.Projects, Texts.EmergencyService, Texts.CodeLists, Texts.Administration },
+                    tree.Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
+                Assert.Equal(Texts.Unclosed, tree.SelectedNode.Text);
+                All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
+                Assert.Equal(4, All<DataGridView>(main).Single().Rows.Count);
+
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(node => node.Text == Texts.Customers);
+                Application.DoEvents();
+                All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
+                Assert.Equal(3, All<DataGridView>(main).Single().Rows.Count);
+            }
+        }
+
+        private static IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T && child.Visible)
+                {
+                    yield return (T)child;
+                }
+                foreach (T inner in All<T>(child))
+                {
+                    yield return inner;
+                }
             }
         }
     }
