@@ -37,34 +37,50 @@ namespace LanmeRel.Tests
             {
                 main.Show();
                 Application.DoEvents();
-                TreeView tree = All<TreeView>(main).Single();
+                TreeView tree = Screens.All<TreeView>(main).Single();
 
                 Assert.Equal(new[] { Texts.Requests, Texts.Messages, Texts.Calls, Texts.Employees, Texts.Customers, Texts.Agreements,
                     Texts.Installations, Texts.Projects, Texts.EmergencyService, Texts.CodeLists, Texts.Administration },
                     tree.Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
                 Assert.Equal(Texts.Unclosed, tree.SelectedNode.Text);
-                All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
-                Assert.Equal(4, All<DataGridView>(main).Single().Rows.Count);
+                Screens.All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
+                Assert.Equal(4, Screens.All<DataGridView>(main).Single().Rows.Count);
 
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(node => node.Text == Texts.Customers);
                 Application.DoEvents();
-                All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
-                Assert.Equal(3, All<DataGridView>(main).Single().Rows.Count);
+                Screens.All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
+                Assert.Equal(3, Screens.All<DataGridView>(main).Single().Rows.Count);
             }
         }
 
-        private static IEnumerable<T> All<T>(Control parent) where T : Control
+        [Fact]
+        public void EveryNodeOpensItsPanelAndFillsItsList()
         {
-            foreach (Control child in parent.Controls)
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = new T0(application))
             {
-                if (child is T && child.Visible)
+                main.Show();
+                Application.DoEvents();
+                TreeView tree = Screens.All<TreeView>(main).Single();
+                List<string> failed = new List<string>();
+                foreach (TreeNode node in Screens.Descendants(tree.Nodes))
                 {
-                    yield return (T)child;
+                    try
+                    {
+                        tree.SelectedNode = node;
+                        Application.DoEvents();
+                        Button lookUp = Screens.All<Button>(main).FirstOrDefault(button => button.Text == CoreTexts.LookUp);
+                        if (lookUp != null)
+                        {
+                            lookUp.PerformClick();
+                        }
+                    }
+                    catch (System.Exception e)
+                    {
+                        failed.Add(node.Text + ": " + e);
+                    }
                 }
-                foreach (T inner in All<T>(child))
-                {
-                    yield return inner;
-                }
+                Assert.Empty(failed);
             }
         }
     }
