@@ -707,6 +707,8 @@ namespace N0.N3.N9
       DataGridViewRow row = rows.M318(0, new GridRowItem(GetValues(businessObject), businessObject));
       row.Tag = businessObject;
       row.DefaultCellStyle = GetFormatRowStyle(businessObject);
+      // Under Mono, selecting a row in code keeps the rows selected before, even without MultiSelect.
+      dataGridView.ClearSelection();
       row.Selected = true;
       dataGridView.FirstDisplayedScrollingRowIndex = 0;
       dataGridView.Focus();
