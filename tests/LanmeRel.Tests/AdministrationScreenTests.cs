@@ -1,12 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using LanmeRel.Core;
+using LanmeRel.Core.Resources;
+using LanmeRel.Framework.Business;
 using LanmeRel.HelpDesk.Resources;
 using N0.N1;
 using N0.N1.N12;
+using N0.N1.N14;
 using N0.N1.N14.N16;
+using N0.N3.N5;
+using N0.N3.N6.N7;
 using N0.N3.N9;
 using Xunit;
 
@@ -35,6 +44,105 @@ namespace LanmeRel.Tests
                 Assert.DoesNotContain(stored, holiday => holiday.Date.Year == 2031);
                 Assert.Equal(rows, grid.CountRows);
             }
+        }
+
+        [Fact]
+        public void RolePermissionGrantedInTheRoleFormTakesEffectForItsUser()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Administration, CoreTexts.Roles))
+            {
+                T357 roles = Screens.All<T357>(main).Single();
+                Select(roles, role => ((T35)role).Id == 2);
+                InDialogs(() => Menu(roles, 1).PerformClick(), dialog =>
+                {
+                    Field<TabControl>(dialog.FormControl, "tabRole").SelectedIndex = 1;
+                    DataGridView permissions = Screens.All<DataGridView>(Field<Control>(dialog.FormControl, "permissionGrid")).First();
+                    permissions.Rows.Cast<DataGridViewRow>().Single(row => ((Permission)row.Tag).ObjectName == T16.M31(typeof(T231), application)
+                        && ((Permission)row.Tag).ActionNumber == 0).Cells[2].Value = true;
+                });
+            }
+
+            T28 demo = application.UserEmployee;
+            demo.Roles.Single().IsForDelete = true;
+            demo.Roles.Add(new T48(application, demo, application.Roles.M68(2)));
+            demo.Roles.Save();
+            application.M80(new T114 { IdUser = 1 });
+            using (T0 main = Open(application, Texts.CodeLists, Texts.Localities))
+            {
+                Assert.True(Menu(Screens.All<T342>(main).Single(), 0).Enabled);
+            }
+            using (T0 main = Open(application, Texts.CodeLists, Texts.ProjectGroups))
+            {
+                Assert.False(Menu(Screens.All<T341>(main).Single(), 0).Enabled);
+            }
+        }
+
+        [Fact]
+        public void NewEmployeeLoginWithItsRoleIsNotSavedWithoutTheLicencesUserCount()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Administration, Texts.Users, Texts.Employees))
+            {
+                T349 logins = Screens.All<T349>(main).Single();
+                List<string> shown = InDialogs(() => Menu(logins, 0).PerformClick(), dialog =>
+                {
+                    Field<ComboBox>(dialog.FormControl, "cboEmployee").SelectedIndex = 1;
+                    Type(dialog, "txtUserName", "novak");
+                    Type(dialog, "txtPassword", "tajne");
+                    Field<TabControl>(dialog.FormControl, "tabLogin").SelectedIndex = 1;
+                    T122 roles = Field<T122>(dialog.FormControl, "roleGrid");
+                    Menu(roles, 0).PerformClick();
+                    Assert.Equal("Operátor", ((T48)Screens.All<DataGridView>(roles).First().Rows[0].Tag).Role.Name);
+                }, picker => Select(Screens.All<T357>(picker).Single(), role => ((T35)role).Id == 2));
+
+                // Save asks the licence for its user count; with no licence loaded that read fails.
+                Assert.Equal(new[] { Record.Exception(() => T110.Instance.GetKeyCount()).Message }, shown);
+                Assert.Equal(1, logins.CountRows);
+                T29 stored = new T29(application);
+                stored.Fill();
+                Assert.DoesNotContain(stored, login => login.LoginName == "novak");
+            }
+        }
+
+        [Fact]
+        public void PasswordChangeRefusesAWrongOldPassword()
+        {
+            T237 application = DemoDatabase.LogOn();
+            string hash = application.UserEmployee.PasswordHash;
+            using (T0 main = Open(application, Texts.Requests))
+            {
+                List<string> shown = InDialogs(() => Field<ToolStripMenuItem>(main, "mniChangePassword").PerformClick(), dialog =>
+                {
+                    Type(dialog, "txtOriginalPassword", "spatne");
+                    Type(dialog, "txtNewPassword", "nove");
+                    Type(dialog, "txtConfirmNewPassword", "nove");
+                });
+
+                Assert.Equal(new[] { CoreTexts.WrongOriginalPassword }, shown);
+                T29 stored = new T29(application);
+                stored.Fill();
+                Assert.Equal(hash, stored.M68(1).PasswordHash);
+            }
+        }
+
+        [Fact]
+        public void ListExportedToExcelHoldsItsRows()
+        {
+            T237 application = DemoDatabase.LogOn();
+            string folder = CoreConstants.CreateTemporaryFileDirectory(application.ProductName);
+            string[] before = Directory.GetFiles(folder, "*.csv");
+            using (T0 main = Open(application, Texts.CodeLists, Texts.Localities))
+            {
+                // The file is written, then opened in its program: Mono here has no program for it.
+                Exception opening = Record.Exception(() => Menu(Screens.All<T342>(main).Single(), 4).DropDownItems[0].PerformClick());
+                Assert.True(opening == null || opening is Win32Exception);
+            }
+
+            string[] lines = File.ReadAllLines(Directory.GetFiles(folder, "*.csv").Except(before).Single(), Encoding.Default);
+            Assert.Equal(CoreTexts.Code + ";" + Texts.Contact, lines[0]);
+            Assert.Equal(4, lines.Length);
+            Assert.Contains("BRN;Brno - pobočka, tel. 543 210 987", lines);
         }
 
         /// <summary>The main window, shown, with the node of the given path selected.</summary>
@@ -118,37 +226,41 @@ namespace LanmeRel.Tests
         /// <summary>
         /// Runs the action; each form dialog it opens (one inside another too) is handed to the next
         /// user action and confirmed with OK, then closed if OK leaves it open. Returns the texts of
-        /// the message boxes shown.
+        /// the message boxes shown. Mono fires no timer inside its own tick: one timer a dialog.
         /// </summary>
         private static List<string> InDialogs(Action open, params Action<T138>[] users)
         {
             List<T138> handled = new List<T138>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
+            List<Timer> timers = users.Select((user, index) =>
             {
-                T138 dialog = Application.OpenForms.OfType<T138>().LastOrDefault(form => form.Visible && !handled.Contains(form));
-                if (dialog != null && handled.Count < users.Length)
+                Timer timer = new Timer();
+                timer.Interval = 50;
+                timer.Tick += delegate
                 {
-                    handled.Add(dialog);
-                    users[handled.Count - 1](dialog);
-                    Button ok = Field<Button>(dialog, "btnOk");
-                    ok.Focus();
-                    ok.PerformClick();
-                    if (dialog.Visible)
+                    T138 dialog = Application.OpenForms.OfType<T138>().LastOrDefault(form => form.Visible && !handled.Contains(form));
+                    if (dialog != null && handled.Count == index)
                     {
-                        dialog.Close();
+                        handled.Add(dialog);
+                        user(dialog);
+                        Button ok = Field<Button>(dialog, "btnOk");
+                        ok.Focus();
+                        ok.PerformClick();
+                        if (dialog.Visible)
+                        {
+                            dialog.Close();
+                        }
                     }
-                }
-            };
-            timer.Start();
+                };
+                timer.Start();
+                return timer;
+            }).ToList();
             try
             {
                 return Answering(open);
             }
             finally
             {
-                timer.Dispose();
+                timers.ForEach(timer => timer.Dispose());
             }
         }
     }
