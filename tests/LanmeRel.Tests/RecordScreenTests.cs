@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Resources;
+using N0.N1;
+using N0.N1.N12;
+using N0.N3.N9;
+using Xunit;
+
+namespace LanmeRel.Tests
+{
+    /// <summary>
+    /// The record screens as the user works them: a node of the main window, its list and filter,
+    /// and the edit form that the list's New opens.
+    /// </summary>
+    public class RecordScreenTests
+    {
+        [Fact]
+        public void EmployeeSavedThroughItsFormIsFoundByTheFilterAndNeedsAName()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Employees))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Pick(form, "cboLocality", "BRN");
+                    Field<T151>(form, "txtPersonalNumber").Text = "2001";
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtName").Text = "Malá Hana";
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(CoreTexts.Name) + "\n" }, refused);
+
+                application.M442();
+                Control filter = Filter(main);
+                Field<TextBox>(filter, "txtName").Text = "Malá";
+                Assert.Empty(LookUp(main, 2));
+                Field<CheckBox>(filter, "chkOnlyCurrent").Checked = false;
+                Assert.Equal(new[] { "Malá Hana" }, LookUp(main, 2));
+            }
+        }
+
+        [Fact]
+        public void CustomerSavedWithAContactIsFoundByTheFilterAndNeedsAnIc()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Customers))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Pick(form, "cboLocality", "OST");
+                    Field<TextBox>(form, "txtName").Text = "Delta Doprava";
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtIc").Text = "45678901";
+                    Tab(form, "tpgContacts");
+                    New(form, contact =>
+                    {
+                        Field<TextBox>(contact, "txtName").Text = "Jan Malý";
+                        Assert.Empty(Ok(contact));
+                    });
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(Texts.Ic) + "\n" }, refused);
+
+                application.M443();
+                Control filter = Filter(main);
+                Pick(filter, "cboLocality", "OST");
+                Assert.Equal(new[] { "Nemocnice Gama", "Delta Doprava" }, LookUp(main, 2));
+                Field<TextBox>(filter, "txtIc").Text = "8901";
+                Assert.Equal(new[] { "Delta Doprava" }, LookUp(main, 2));
+                Assert.Equal("Jan Malý", application.Customers.Single(customer => customer.Ic == "45678901").Contacts.Single().Name);
+            }
+        }
+
+        private static T0 Open(T237 application, string node)
+        {
+            T0 main = new T0(application);
+            main.Show();
+            Application.DoEvents();
+            TreeView tree = Screens.All<TreeView>(main).Single();
+            tree.SelectedNode = Screens.Descendants(tree.Nodes).First(item => item.Text == node);
+            Application.DoEvents();
+            return main;
+        }
+
+        private static T Field<T>(Control control, string name)
+        {
+            return (T)control.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+        }
+
+        private static void Pick(Control control, string combo, string text)
+        {
+            ComboBox box = Field<ComboBox>(control, combo);
+            box.SelectedIndex = box.FindStringExact(text);
+        }
+
+        private static Control Filter(T0 main)
+        {
+            return Screens.All<Control>(main).First(control => control.GetType().BaseType.IsGenericType
+                && control.GetType().BaseType.GetGenericTypeDefinition() == typeof(T150<>));
+        }
+
+        /// <summary>Presses Look up and returns the texts of the list's given column.</summary>
+        private static string[] LookUp(T0 main, int column)
+        {
+            Screens.All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
+            return Screens.All<DataGridView>(main).Single().Rows.Cast<DataGridViewRow>()
+                .Select(row => Convert.ToString(row.Cells[column].Value)).ToArray();
+        }
+
+        /// <summary>
+        /// Presses New in the menu of the list inside parent; the dialog with the edit form that it
+        /// opens is handed to drive, then closed.
+        /// </summary>
+        private static void New(Control parent, Action<Control> drive)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            Exception error = null;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                T138 dialog = Application.OpenForms.OfType<T138>().FirstOrDefault(form => form.Visible && !before.Contains(form));
+                if (dialog == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                try
+                {
+                    drive(dialog.FormControl);
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                dialog.Close();
+            };
+            timer.Start();
+            Control grid = Screens.All<Control>(parent).First(control => control.GetType().GetProperty("GridContextMenu") != null);
+            ContextMenuStrip menu = (ContextMenuStrip)grid.GetType().GetProperty("GridContextMenu").GetValue(grid, null);
+            menu.Items.Cast<ToolStripItem>().Single(item => item.Text == CoreTexts.New).PerformClick();
+            timer.Dispose();
+            if (error != null)
+            {
+                throw new Exception("in the form", error);
+            }
+        }
+
+        private static void Tab(Control form, string page)
+        {
+            TabPage tab = Field<TabPage>(form, page);
+            ((TabControl)tab.Parent).SelectedTab = tab;
+        }
+
+        /// <summary>Checks the fields as leaving them does, presses OK, and returns the messages shown.</summary>
+        private static List<string> Ok(Control form)
+        {
+            Form dialog = form.FindForm();
+            dialog.ValidateChildren();
+            return Screens.AnsweringMessageBoxes(() =>
+                Screens.All<Button>(dialog).Single(button => button.Text == CoreTexts.OK).PerformClick());
+        }
+    }
+}
