@@ -77,6 +77,43 @@ namespace LanmeRel.Tests
             }
         }
 
+        [Fact]
+        public void AgreementSavedWithServiceLevelAndContactIsFoundAsExpiredAndNeedsACustomer()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Agreements))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Field<TextBox>(form, "txtName").Text = "Údržba výtahů";
+                    Pick(form, "cboAgreementGroup", "Telekomunikace");
+                    Pick(form, "cboAgreementType", "Objednávka");
+                    Field<T145>(form, "txtExpireDate").Text = "01012020";
+                    refused = Ok(form);
+                    Pick(form, "cboCustomerLocality", "PRG");
+                    Pick(Field<T178>(form, "cboCustomerName").ComboBox, "Alfa Logistika s.r.o.");
+                    Tab(form, "tpgServiceLevels");
+                    New(form, picker => { Choose(picker, "Konzultace"); Assert.Empty(Ok(picker)); });
+                    Tab(form, "tpgContacts");
+                    New(form, picker => { Choose(picker, "Jana Bílá"); Assert.Empty(Ok(picker)); });
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(Texts.Customer) + "\n" }, refused);
+
+                application.M444();
+                Control filter = Filter(main);
+                Field<TextBox>(filter, "txtName").Text = "výtah";
+                Field<RadioButton>(filter, "rdbValid").Checked = true;
+                Assert.Empty(LookUp(main, 1));
+                Field<RadioButton>(filter, "rdbInvalid").Checked = true;
+                Assert.Equal(new[] { "Údržba výtahů" }, LookUp(main, 1));
+                T235 saved = application.Agreements.Single(agreement => agreement.Name == "Údržba výtahů");
+                Assert.Equal("Konzultace", saved.ServiceLevels.Single().ServiceLevel.Name);
+                Assert.Equal("Jana Bílá", saved.AgreementContacts.Single().CustomerContact.Name);
+            }
+        }
+
         private static T0 Open(T237 application, string node)
         {
             T0 main = new T0(application);
@@ -95,8 +132,21 @@ namespace LanmeRel.Tests
 
         private static void Pick(Control control, string combo, string text)
         {
-            ComboBox box = Field<ComboBox>(control, combo);
-            box.SelectedIndex = box.FindStringExact(text);
+            Pick(Field<ComboBox>(control, combo), text);
+        }
+
+        private static void Pick(ComboBox box, string text)
+        {
+            box.SelectedIndex = box.FindString(text);
+        }
+
+        /// <summary>Selects the rows of the list in picker whose first cell is one of texts.</summary>
+        private static void Choose(Control picker, params string[] texts)
+        {
+            foreach (DataGridViewRow row in Screens.All<DataGridView>(picker).Single().Rows)
+            {
+                row.Selected = texts.Contains(Convert.ToString(row.Cells[0].Value));
+            }
         }
 
         private static Control Filter(T0 main)

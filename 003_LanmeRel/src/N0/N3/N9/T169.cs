@@ -55,6 +55,9 @@ namespace N0.N3.N9
             form.HeaderText = headerText;
             form.ShowDialog();
             state = form.State;
+            // Under Mono, disposing the window disposes the control with it and empties its grid,
+            // whose selection the caller reads next; the control is taken out of the window first.
+            control.Parent.Controls.Remove(control);
             form.Dispose();
             return state;
         }
