@@ -35,7 +35,6 @@ namespace LanmeRel.Tests
                 });
                 Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(CoreTexts.Name) + "\n" }, refused);
 
-                application.M442();
                 Control filter = Filter(main);
                 Field<TextBox>(filter, "txtName").Text = "Malá";
                 Assert.Empty(LookUp(main, 2));
@@ -101,7 +100,6 @@ namespace LanmeRel.Tests
                 });
                 Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(Texts.Customer) + "\n" }, refused);
 
-                application.M444();
                 Control filter = Filter(main);
                 Field<TextBox>(filter, "txtName").Text = "výtah";
                 Field<RadioButton>(filter, "rdbValid").Checked = true;
@@ -111,6 +109,32 @@ namespace LanmeRel.Tests
                 T235 saved = application.Agreements.Single(agreement => agreement.Name == "Údržba výtahů");
                 Assert.Equal("Konzultace", saved.ServiceLevels.Single().ServiceLevel.Name);
                 Assert.Equal("Jana Bílá", saved.AgreementContacts.Single().CustomerContact.Name);
+            }
+        }
+
+        [Fact]
+        public void InstallationSavedUnderAnAgreementTakesItsCustomerIsFoundByTheFilterAndNeedsAName()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Installations))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Field<TextBox>(form, "txtCode").Text = "BETA-UPS-01";
+                    Pick(form, "cboAgreementPin", "1002");
+                    Pick(Field<T178>(form, "cboTechnology").ComboBox, "Počítačové sítě");
+                    Pick(Field<T178>(form, "cboEquipment").ComboBox, "Wi-Fi");
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtName").Text = "Záložní zdroj Beta";
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(CoreTexts.Name) + "\n" }, refused);
+
+                Control filter = Filter(main);
+                Pick(filter, "cboAgreementPin", "1002");
+                Assert.Equal(new[] { "Páteřní přepínač Beta", "Záložní zdroj Beta" }, LookUp(main, 0).OrderBy(name => name));
+                Field<TextBox>(filter, "txtCode").Text = "UPS";
+                Assert.Equal(new[] { "Beta Strojírny a.s." }, LookUp(main, 3));
             }
         }
 
