@@ -138,6 +138,34 @@ namespace LanmeRel.Tests
             }
         }
 
+        [Fact]
+        public void ProjectSavedThroughItsFormIsFoundByTheFilterAndNeedsAName()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Projects))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Pick(form, "cboProjectGroup", "INS");
+                    Pick(form, "cboCustomerLocality", "BRN");
+                    Pick(Field<T178>(form, "cboCustomerName").ComboBox, "Beta");
+                    Pick(form, "cboProjectManagerLocality", "BRN");
+                    Pick(Field<T178>(form, "cboProjectManagerName").ComboBox, "Dvořák");
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtName").Text = "Wi-Fi v hale B";
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(CoreTexts.Name) + "\n" }, refused);
+
+                Control filter = Filter(main);
+                Pick(filter, "cboCustomerLocality", "BRN");
+                Pick(filter, "cboCustomerName", "Beta");
+                Assert.Equal(new[] { "Modernizace sítě Beta", "Wi-Fi v hale B" }, LookUp(main, 1).OrderBy(name => name));
+                Field<TextBox>(filter, "txtName").Text = "Wi-Fi";
+                Assert.Equal(new[] { "Dvořák Martin" }, LookUp(main, 5));
+            }
+        }
+
         private static T0 Open(T237 application, string node)
         {
             T0 main = new T0(application);
