@@ -166,6 +166,34 @@ namespace LanmeRel.Tests
             }
         }
 
+        [Fact]
+        public void EmergencyServiceSavedThroughItsFormTakesTheTechniciansPhoneAndNeedsAGroupAndAnOrderedPeriod()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.EmergencyService))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Pick(form, "cboTechnicianLocality", "BRN");
+                    Pick(Field<T178>(form, "cboTechnicianName").ComboBox, "Dvořák");
+                    Field<T131>(form, "txtEmergencyFrom").Value = new DateTime(2026, 12, 14, 8, 0, 0);
+                    Field<T131>(form, "txtEmergencyTo").Value = new DateTime(2026, 12, 7, 8, 0, 0);
+                    refused = Ok(form);
+                    Pick(Field<T178>(form, "cboAgreementGroup").ComboBox, "IT");
+                    Field<T131>(form, "txtEmergencyTo").Value = new DateTime(2026, 12, 21, 8, 0, 0);
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.Field1GreaterThanField2Format(Texts.EmergencyFrom, Texts.EmergencyTo) + "\n"
+                    + CoreTexts.FieldNotFillFormat(Texts.AgreementGroup) + "\n" }, refused);
+
+                Screens.All<ToolStrip>(main).SelectMany(strip => strip.Items.Cast<ToolStripItem>())
+                    .Single(item => item.Text == CoreTexts.Refresh).PerformClick();
+                DataGridViewRow saved = Screens.All<DataGridView>(main).Single().Rows.Cast<DataGridViewRow>()
+                    .Single(row => Convert.ToString(row.Cells[3].Value) == "Dvořák Martin" && (DateTime)row.Cells[1].Value == new DateTime(2026, 12, 14, 8, 0, 0));
+                Assert.Equal("+420 602 100 003", saved.Cells[4].Value);
+            }
+        }
+
         private static T0 Open(T237 application, string node)
         {
             T0 main = new T0(application);
