@@ -115,8 +115,9 @@ namespace N0.N3.N9
 
 			DateTime date;
 
-			// Unparsable or out-of-range text is cleared and the value stays null.
-			if (!DateTime.TryParse(base.Text, out date))
+			// Unparsable or out-of-range text is cleared and the value stays null. The box reads back
+			// the text it wrote in its own format first, whatever the culture.
+			if (!DateTime.TryParseExact(base.Text, T11.DateTimeToString(T8.DayMonthYearFormat), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) && !DateTime.TryParse(base.Text, out date))
 			{
 				base.Text = "";
 				return;
