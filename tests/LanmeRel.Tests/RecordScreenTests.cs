@@ -19,16 +19,22 @@ namespace LanmeRel.Tests
     public class RecordScreenTests
     {
         [Fact]
-        public void EmployeeSavedThroughItsFormIsFoundByTheFilterAndNeedsAName()
+        public void EmployeeSavedWithAQualificationIsFoundByTheFilterAndNeedsAName()
         {
-            T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Employees))
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Employees))
             {
                 List<string> refused = null;
                 New(main, form =>
                 {
                     Pick(form, "cboLocality", "BRN");
                     Field<T151>(form, "txtPersonalNumber").Text = "2001";
+                    Tab(form, "tpgQualification");
+                    New(form, qualification =>
+                    {
+                        Pick(qualification, "cboTechnology", "Kamerové systémy");
+                        Field<TextBox>(qualification, "txtEskalLevel").Text = "2";
+                        Assert.Empty(Ok(qualification));
+                    });
                     refused = Ok(form);
                     Field<TextBox>(form, "txtName").Text = "Malá Hana";
                     Assert.Empty(Ok(form));
@@ -36,10 +42,10 @@ namespace LanmeRel.Tests
                 Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(CoreTexts.Name) + "\n" }, refused);
 
                 Control filter = Filter(main);
-                Field<TextBox>(filter, "txtName").Text = "Malá";
-                Assert.Empty(LookUp(main, 2));
+                Pick(filter, "cboTechnology", "Kamerové systémy");
+                Assert.Equal(new[] { "Dvořák Martin" }, LookUp(main, 2));
                 Field<CheckBox>(filter, "chkOnlyCurrent").Checked = false;
-                Assert.Equal(new[] { "Malá Hana" }, LookUp(main, 2));
+                Assert.Equal(new[] { "Dvořák Martin", "Malá Hana" }, LookUp(main, 2));
             }
         }
 

@@ -28,8 +28,7 @@ namespace N0.N1.N12
     { }
 
     /// <summary>
-    /// Loaded once on first access and then cached for the life of this collection, so later
-    /// changes are not seen.
+    /// Loaded on first access and cached until the employees are filled again.
     /// </summary>
     internal EmployeeTechnologies EmployeeTechnologies
     {
@@ -111,6 +110,7 @@ namespace N0.N1.N12
       {
         exception = ex;
       }
+      employeeTechnologies = null;
       base.Fill(filter);
       if (exception != null)
         throw exception;
