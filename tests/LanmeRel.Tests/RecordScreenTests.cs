@@ -200,6 +200,44 @@ namespace LanmeRel.Tests
             }
         }
 
+        [Fact]
+        public void AgreementEditedThroughItsFormKeepsItsExpiryDate()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Agreements))
+            {
+                LookUp(main, 1);
+                Select(main, 1, "Správa sítě Beta");
+                Press(main, CoreTexts.Edit, form =>
+                {
+                    Field<TextBox>(form, "txtPhone").Text = "+420 545 222 399";
+                    Assert.Empty(Ok(form));
+                });
+
+                Field<TextBox>(Filter(main), "txtName").Text = "Beta";
+                LookUp(main, 1);
+                DataGridViewRow saved = Screens.All<DataGridView>(main).Single().Rows[0];
+                Assert.Equal("+420 545 222 399", saved.Cells[2].Value);
+                Assert.Equal(new DateTime(2099, 12, 31), saved.Cells[8].Value);
+            }
+        }
+
+        [Fact]
+        public void DeletingAnInstallationIsRefusedWhileARequestRefersToIt()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Installations))
+            {
+                LookUp(main, 0);
+                Select(main, 0, "Páteřní přepínač Beta");
+                List<string> refused = Confirming(() => Menu(main, CoreTexts.Delete).PerformClick());
+                Select(main, 0, "Kamery pavilon A");
+                Assert.Equal(new[] { CoreTexts.DeleteRecordQuestion }, Confirming(() => Menu(main, CoreTexts.Delete).PerformClick()));
+
+                Assert.Equal(CoreTexts.DeleteRecordQuestion, refused[0]);
+                Assert.StartsWith(CoreTexts.ReferenceConstraintExceptionFormat("Installation", "Páteřní přepínač Beta"), refused[1]);
+                Assert.Equal(new[] { "Páteřní přepínač Beta", "Ústředna Alfa Praha" }, LookUp(main, 0).OrderBy(name => name));
+            }
+        }
+
         private static T0 Open(T237 application, string node)
         {
             T0 main = new T0(application);
@@ -249,11 +287,16 @@ namespace LanmeRel.Tests
                 .Select(row => Convert.ToString(row.Cells[column].Value)).ToArray();
         }
 
-        /// <summary>
-        /// Presses New in the menu of the list inside parent; the dialog with the edit form that it
-        /// opens is handed to drive, then closed.
-        /// </summary>
         private static void New(Control parent, Action<Control> drive)
+        {
+            Press(parent, CoreTexts.New, drive);
+        }
+
+        /// <summary>
+        /// Presses the item of the menu of the list inside parent; the dialog with the edit form that
+        /// it opens is handed to drive, then closed.
+        /// </summary>
+        private static void Press(Control parent, string action, Action<Control> drive)
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             Exception error = null;
@@ -278,9 +321,7 @@ namespace LanmeRel.Tests
                 dialog.Close();
             };
             timer.Start();
-            Control grid = Screens.All<Control>(parent).First(control => control.GetType().GetProperty("GridContextMenu") != null);
-            ContextMenuStrip menu = (ContextMenuStrip)grid.GetType().GetProperty("GridContextMenu").GetValue(grid, null);
-            menu.Items.Cast<ToolStripItem>().Single(item => item.Text == CoreTexts.New).PerformClick();
+            Menu(parent, action).PerformClick();
             timer.Dispose();
             if (error != null)
             {
@@ -288,10 +329,46 @@ namespace LanmeRel.Tests
             }
         }
 
+        /// <summary>Selects the row of the list in parent whose given cell shows text.</summary>
+        private static void Select(Control parent, int column, string text)
+        {
+            DataGridView grid = Screens.All<DataGridView>(parent).Single();
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToString(row.Cells[column].Value) == text).Selected = true;
+        }
+
+        /// <summary>The item of the context menu of the list inside parent.</summary>
+        private static ToolStripItem Menu(Control parent, string action)
+        {
+            Control grid = Screens.All<Control>(parent).First(control => control.GetType().GetProperty("GridContextMenu") != null);
+            ContextMenuStrip menu = (ContextMenuStrip)grid.GetType().GetProperty("GridContextMenu").GetValue(grid, null);
+            return menu.Items.Cast<ToolStripItem>().Single(item => item.Text == action);
+        }
+
         private static void Tab(Control form, string page)
         {
             TabPage tab = Field<TabPage>(form, page);
             ((TabControl)tab.Parent).SelectedTab = tab;
+        }
+
+        /// <summary>Runs the action answering each message box with its default button, Yes; returns their texts.</summary>
+        private static List<string> Confirming(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Visible && form.AcceptButton != null).ToList())
+                {
+                    texts.Add(Field<string>(box, "msgbox_text"));
+                    box.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return texts;
         }
 
         /// <summary>Checks the fields as leaving them does, presses OK, and returns the messages shown.</summary>
