@@ -1,6 +1,13 @@
+using System;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using LanmeRel.HelpDesk.Asterisk;
+using N0.N1;
 using N0.N1.N12;
+using N0.N3.N6;
+using N0.N3.N6.N7;
+using N0.N3.N6.N8;
 using Xunit;
 
 namespace LanmeRel.Tests
@@ -46,6 +53,93 @@ namespace LanmeRel.Tests
             {
                 asterisk.Stop();
             }
+        }
+    
+        [Fact]
+        public void AgentButtonOfTheMainWindowFollowsTheServersPauseEvent()
+        {
+            Asterisk.StandInAsteriskServer asterisk = new Asterisk.StandInAsteriskServer(15038, "helpdesk", "helpdesk", "helpdesk");
+            asterisk.Start();
+            try
+            {
+                DemoDatabase.LogOn();
+                T237 application = new T237(new RemoteWorkplace());
+                T114 logon = new T114();
+                logon.IdUser = 1;
+                application.M80(logon);
+                using (T0 main = new T0(application))
+                {
+                    main.Show();
+                    ToolStripButton button = (ToolStripButton)typeof(T0).GetField("btnAgentState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    Assert.True(WaitFor(() => (string)button.Tag == "Ready"));
+
+                    CtiManager supervisor = new CtiManager(application.HelpDeskApplicationServer.GetAsteriskServer(), application.Agents.M374(1));
+                    Assert.True(supervisor.SetAgentNotReady());
+                    Assert.True(WaitFor(() => (string)button.Tag == "NotReady"));
+
+                    button.PerformClick();
+                    Assert.True(WaitFor(() => (string)button.Tag == "Ready"));
+                    supervisor.Logoff();
+                }
+            }
+            finally
+            {
+                asterisk.Stop();
+            }
+        }
+
+        private static bool WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        /// <summary>
+        /// The workplace a remote logon leaves: the application server reached over .NET Remoting
+        /// (the stand-in), with the demo database standing in for the SQL Server it would hand out.
+        /// </summary>
+        private class RemoteWorkplace : T113
+        {
+            private T111 server = RemoteServer.Client();
+            private T75 data = new T116("Data Source=" + System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(RemoteWorkplace).Assembly.Location), "..", "Data", "HelpDesk.sdf") + "; Password=");
+
+            public T111 ApplicationServer
+            {
+                get { return server; }
+            }
+
+            public T75 DataFactory
+            {
+                get { return data; }
+            }
+
+            public bool IsDemoVersion()
+            {
+                return false;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The application-server stand-in, published once in the test process on 127.0.0.1.
+    /// </summary>
+    internal static class RemoteServer
+    {
+        private static bool published;
+
+        internal static T184 Client()
+        {
+            if (!published)
+            {
+                ApplicationServer.StandInApplicationServer.Publish("tcp", 18085);
+                published = true;
+            }
+            return new T184("localhost", 18085, "tcp");
         }
     }
 }

@@ -56,8 +56,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void LogonWithoutKeyFileIsRefusedByTheRemoteServer()
         {
-            ApplicationServer.StandInApplicationServer.Publish("tcp", 18085);
-            T237 application = new T237(new T186(new T184("localhost", 18085, "tcp")));
+            T237 application = new T237(new T186(RemoteServer.Client()));
 
             Assert.True(application.ApplicationServer is T184);
             Assert.Throws<FileNotFoundException>(() => application.M79("demo", "heslo"));
