@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -218,6 +219,31 @@ namespace LanmeRel.Tests
                 DataGridViewRow saved = Screens.All<DataGridView>(main).Single().Rows[0];
                 Assert.Equal("+420 545 222 399", saved.Cells[2].Value);
                 Assert.Equal(new DateTime(2099, 12, 31), saved.Cells[8].Value);
+            }
+        }
+
+        [Theory]
+        [InlineData("Customers", 2, "Beta Strojírny a.s.")]
+        [InlineData("Agreements", 1, "Správa sítě Beta")]
+        public void CustomerAndAgreementTakeOnlyAJobCardTemplateTheServerHas(string node, int column, string name)
+        {
+            // The application server looks for templates in Templates beside the program's folder.
+            string templates = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(typeof(RecordScreenTests).Assembly.Location)), "Templates");
+            Directory.CreateDirectory(templates);
+            File.WriteAllBytes(Path.Combine(templates, "Servis.xls"), new byte[0]);
+            using (T0 main = Open(DemoDatabase.LogOn(), (string)typeof(Texts).GetProperty(node).GetValue(null, null)))
+            {
+                LookUp(main, column);
+                Select(main, column, name);
+                List<string> refused = null;
+                Press(main, CoreTexts.Edit, form =>
+                {
+                    Field<TextBox>(form, "txtJobCard").Text = "Chybí.xls";
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtJobCard").Text = "Servis.xls";
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { Texts.FileNotFoundFormat("Chybí.xls") + "\n" }, refused);
             }
         }
 
