@@ -385,7 +385,7 @@ namespace LanmeRel.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Visible && form.AcceptButton != null).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Visible && form.GetType().Name == "MessageBoxForm").ToList())
                 {
                     texts.Add(Field<string>(box, "msgbox_text"));
                     box.AcceptButton.PerformClick();
