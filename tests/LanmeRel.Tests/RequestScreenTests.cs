@@ -1,0 +1,376 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Application;
+using LanmeRel.HelpDesk.Controls.RequestEscalation;
+using LanmeRel.HelpDesk.Resources;
+using N0.N1;
+using N0.N1.N12;
+using N0.N1.N14;
+using N0.N1.N14.N15;
+using N0.N3.N9;
+using Xunit;
+
+namespace LanmeRel.Tests
+{
+    public class RequestScreenTests
+    {
+        [Fact]
+        public void RequestSavedThroughItsFormIsUnclosedUntilClosedFromTheGrid()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
+                {
+                    RequestControl form = (RequestControl)dialog.FormControl;
+                    Field<TextBox>(form, "txtFailureDescription").Text = "Tiskárna v recepci netiskne";
+                    Field<T125>(form, "txtTechnicianName").Tag = application.Employees.M68(2);
+                    Field<T131>(form, "txtHandleTime").Value = DateTime.Now.AddMinutes(-1);
+                    Field<T131>(form, "txtActionEndTime").Value = DateTime.Now;
+                    Field<Button>(dialog, "btnOk").PerformClick();
+                });
+                LookUp(main);
+                Assert.Equal(5, grid.CountRows);
+                Select(grid, "Tiskárna v recepci netiskne");
+                Assert.Equal(T255.TRequestStatus.Solved, grid.SelectedItem.RequestStatus);
+
+                Answering(DialogResult.Yes, () => Menu(grid, Texts.MniCloseRequest));
+                LookUp(main);
+                Assert.Equal(4, grid.CountRows);
+            }
+        }
+
+        [Fact]
+        public void RequestFilterNarrowsTheGrid()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                RequestFilter filter = Screens.All<RequestFilter>(main).Single();
+                Field<TextBox>(filter, "txtDescription").Text = "Wi-Fi";
+                LookUp(main);
+                Assert.Equal(new int?[] { 5 }, Rows(grid).Select(request => request.Id));
+
+                filter.Clear();
+                Field<CheckBox>(filter, "chkOpened").Checked = false;
+                LookUp(main);
+                Assert.Equal(new int?[] { 3, 2 }, Rows(grid).Select(request => request.Id).OrderByDescending(id => id));
+            }
+        }
+
+        [Fact]
+        public void MessageTurnedIntoARequestIsMarkedProcessed()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Delivered2))
+            {
+                MessengerGrid grid = Screens.All<MessengerGrid>(main).Single();
+                Select(grid, "Dotaz na nastavení VLAN");
+                WithDialog<RequestControl>(() => Menu(grid, Texts.CreateRequest), dialog => Field<Button>(dialog, "btnOk").PerformClick());
+
+                Assert.True(grid.SelectedItem.Processed);
+                T255 request = Stored(application, 6);
+                Assert.Equal(1002, request.Agreement.Pin);
+                Assert.Contains("VLAN", request.CustomerCommunications.Cast<T223>().Single().Description);
+            }
+        }
+
+        [Fact]
+        public void EmptyRequestTimeStopsTheSaveWithItsMessage()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
+                {
+                    Type(Field<T131>(dialog.FormControl, "txtRequestTime"), "");
+                    string message = Screens.AnsweringMessageBoxes(() => Field<Button>(dialog, "btnOk").PerformClick()).Single();
+                    Assert.Contains(Texts.FoundationTime, message);
+                    Assert.Equal(T172.Storno, dialog.State);
+                    dialog.Close();
+                });
+                Assert.Equal(4, grid.CountRows);
+            }
+        }
+
+        [Fact]
+        public void AlarmMessageRequestTakesTheInstallationsCustomerAndAgreement()
+        {
+            T237 application = DemoDatabase.LogOn();
+            new T218(application, application.RequestTypes.Cast<T267>().Single(t => t.Id == 3), DateTime.Now, "BETA-SW-01", "ALARM: port", "Port 12").Save();
+            using (T0 main = Open(application, Texts.Delivered2))
+            {
+                MessengerGrid grid = Screens.All<MessengerGrid>(main).Single();
+                Select(grid, "ALARM: port");
+                WithDialog<RequestControl>(() => Menu(grid, Texts.CreateRequest), dialog => Field<Button>(dialog, "btnOk").PerformClick());
+
+                T255 request = Stored(application, 6);
+                Assert.Equal(new object[] { "Páteřní přepínač Beta", 2, 1002, 2 },
+                    new object[] { request.InstallationName, request.Customer.Id, request.Agreement.Pin, request.Technology.Id });
+            }
+        }
+
+        [Fact]
+        public void SolvingARequestWithAnOpenEscalationIsRefusedWithItsMessage()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
+                WithDialog<RequestControl>(() => Menu(grid, CoreTexts.Edit), dialog =>
+                {
+                    Field<T131>(dialog.FormControl, "txtActionEndTime").Value = DateTime.Now;
+                    Assert.Contains("eskalace", Screens.AnsweringMessageBoxes(() => Field<Button>(dialog, "btnOk").PerformClick()).Single());
+                    Assert.Equal(T172.Storno, dialog.State);
+                    dialog.Close();
+                });
+                Assert.Equal(T255.TRequestStatus.Forwarded, Stored(application, 3).RequestStatus);
+            }
+        }
+
+        [Fact]
+        public void EscalationAndCustomerCommunicationAreSavedWithTheRequest()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
+                WithDialog<RequestControl>(() => Menu(grid, CoreTexts.Edit), dialog =>
+                {
+                    Control escalations = Tab(dialog, "tpgEscalation", "requestEscalationGrid");
+                    WithDialog<RequestEscalationControl>(() => Menu(escalations, CoreTexts.New), escalation =>
+                    {
+                        Field<ComboBox>(escalation.FormControl, "cboTechnicianLocality").SelectedIndex = 1;
+                        Field<T178>(escalation.FormControl, "cboTechnicianName").ComboBox.SelectedIndex = 1;
+                        Field<Button>(escalation, "btnOk").PerformClick();
+                    });
+                    Control communications = Tab(dialog, "tpgCustomerCommunication", "requestCustomerCommunicationGrid");
+                    WithDialog<RequestCommunicationControl>(() => Menu(communications, CoreTexts.New), communication =>
+                    {
+                        Field<ComboBox>(communication.FormControl, "cboCommunicationType").SelectedIndex = 1;
+                        Type(Field<TextBox>(communication.FormControl, "txtPerson"), "Tomáš Veselý");
+                        Type(Field<TextBox>(communication.FormControl, "txtDescription"), "Zásuvky stále nefungují");
+                        Field<Button>(communication, "btnOk").PerformClick();
+                    });
+                    Field<Button>(dialog, "btnOk").PerformClick();
+                });
+                T255 request = Stored(application, 3);
+                Assert.Equal(2, request.Escalations.Count);
+                Assert.Contains(request.CustomerCommunications.Cast<T223>(), c => c.Description == "Zásuvky stále nefungují");
+            }
+        }
+
+        [Fact]
+        public void AttachmentIsStoredAndAFileOfTheSameNameReplacesIt()
+        {
+            T237 application = DemoDatabase.LogOn();
+            string file = Path.Combine(Path.GetTempPath(), "protokol-" + Guid.NewGuid().ToString("N") + ".txt");
+            using (T0 main = Open(application, Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
+                List<string> questions = null;
+                foreach (string content in new[] { "první", "druhá" })
+                {
+                    File.WriteAllText(file, content);
+                    WithDialog<RequestControl>(() => Menu(grid, CoreTexts.Edit), dialog =>
+                    {
+                        Control attachments = Tab(dialog, "tpgAttachments", "attachmentGrid");
+                        questions = Answering(DialogResult.Yes, () => PickingFile(file, () => Menu(attachments, CoreTexts.New)));
+                        Field<Button>(dialog, "btnOk").PerformClick();
+                    });
+                }
+                Assert.Contains(Path.GetFileName(file), questions.Single());
+                T202 attachment = Stored(application, 3).Attachments.Cast<T202>().Single(a => a.Name == Path.GetFileName(file));
+                Assert.Equal("druhá", System.Text.Encoding.UTF8.GetString(attachment.Content));
+                attachment.Delete();
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void DemoRefusesAnEleventhRequest()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                string refusal = null;
+                for (int i = 0; i < 6; i++)
+                {
+                    WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
+                    {
+                        refusal = Screens.AnsweringMessageBoxes(() => Field<Button>(dialog, "btnOk").PerformClick()).SingleOrDefault();
+                        dialog.Close();
+                    });
+                }
+                Assert.Equal(Texts.DemoVersionLimitRequests, refusal);
+                Assert.Equal(9, grid.CountRows);
+            }
+        }
+
+        private static T0 Open(T237 application, string node)
+        {
+            T0 main = new T0(application);
+            main.Show();
+            Application.DoEvents();
+            TreeView tree = Screens.All<TreeView>(main).Single();
+            tree.SelectedNode = Screens.Descendants(tree.Nodes).Single(n => n.Text == node);
+            Application.DoEvents();
+            LookUp(main);
+            return main;
+        }
+
+        private static void LookUp(Control main)
+        {
+            Screens.All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
+        }
+
+        private static void Menu(Control grid, string item)
+        {
+            GridContextMenu(grid).Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+        }
+
+        private static ContextMenuStrip GridContextMenu(Control grid)
+        {
+            return (ContextMenuStrip)grid.GetType().GetProperty("GridContextMenu").GetValue(grid);
+        }
+
+        private static void Select(Control grid, string text)
+        {
+            DataGridView view = Screens.All<DataGridView>(grid).Single();
+            view.ClearSelection();
+            view.Rows.Cast<DataGridViewRow>().First(row => row.Cells.Cast<DataGridViewCell>().Any(c => text.Equals(c.Value))).Selected = true;
+        }
+
+        private static T255[] Rows(Control grid)
+        {
+            return Screens.All<DataGridView>(grid).Single().Rows.Cast<DataGridViewRow>().Select(row => (T255)row.Tag).ToArray();
+        }
+
+        private static T255 Stored(T237 application, int id)
+        {
+            T256 requests = new T256(application);
+            requests.Fill();
+            return requests.Cast<T255>().Single(request => request.Id == id);
+        }
+
+        private static Control Tab(T138 dialog, string page, string grid)
+        {
+            Field<TabControl>(dialog.FormControl, "tabRequest").SelectedTab = Field<TabPage>(dialog.FormControl, page);
+            Application.DoEvents();
+            return Field<Control>(dialog.FormControl, grid);
+        }
+
+        /// <summary>
+        /// Types the text and leaves the box, as the user does before pressing OK.
+        /// </summary>
+        private static void Type(Control box, string text)
+        {
+            box.Text = text;
+            typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new CancelEventArgs() });
+        }
+
+        /// <summary>
+        /// Runs the action; the file dialog it opens is given the path and confirmed.
+        /// </summary>
+        private static void PickingFile(string path, Action action)
+        {
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (form == null)
+                    {
+                        return;
+                    }
+                    timer.Stop();
+                    object dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs the action that opens a modal T138 dialog, and drives the dialog once it shows.
+        /// </summary>
+        private static void WithDialog<TControl>(Action open, Action<T138> drive)
+        {
+            Exception failure = null;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    T138 dialog = Application.OpenForms.OfType<T138>().FirstOrDefault(form => form.Visible && form.FormControl is TControl);
+                    if (dialog == null)
+                    {
+                        return;
+                    }
+                    timer.Stop();
+                    try
+                    {
+                        drive(dialog);
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            if (failure != null)
+            {
+                throw new Exception("In the dialog: " + failure.Message, failure);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action; each message box it opens is answered with the given result. Returns
+        /// their texts.
+        /// </summary>
+        private static List<string> Answering(DialogResult answer, Action action)
+        {
+            List<string> texts = new List<string>();
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null && box.Visible)
+                        {
+                            texts.Add((string)text.GetValue(box));
+                            box.DialogResult = answer;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+    }
+}
