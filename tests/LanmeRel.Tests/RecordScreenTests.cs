@@ -73,7 +73,6 @@ namespace LanmeRel.Tests
                 });
                 Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(Texts.Ic) + "\n" }, refused);
 
-                application.M443();
                 Control filter = Filter(main);
                 Pick(filter, "cboLocality", "OST");
                 Assert.Equal(new[] { "Nemocnice Gama", "Delta Doprava" }, LookUp(main, 2));

@@ -12,7 +12,7 @@ namespace N0.N1.N14.N15
     /// Grid of customers over the collection it is given (the application's shared Customers in
     /// the navigation and in the request's customer picker).
     /// </summary>
-    public class T338 : T123<T239, T238>
+    public class T338 : T124<T239, T238>
     {
         private System.ComponentModel.IContainer components;
 
