@@ -1,0 +1,408 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Resources;
+using N0.N1;
+using N0.N1.N12;
+using N0.N3.N9;
+using Xunit;
+
+namespace LanmeRel.Tests
+{
+    /// <summary>
+    /// The record screens as the user works them: a node of the main window, its list and filter,
+    /// and the edit form that the list's New opens.
+    /// </summary>
+    public class RecordScreenTests
+    {
+        [Fact]
+        public void EmployeeSavedWithAQualificationIsFoundByTheFilterAndNeedsAName()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Employees))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Pick(form, "cboLocality", "BRN");
+                    Field<T151>(form, "txtPersonalNumber").Text = "2001";
+                    Tab(form, "tpgQualification");
+                    New(form, qualification =>
+                    {
+                        Pick(qualification, "cboTechnology", "Kamerové systémy");
+                        Field<TextBox>(qualification, "txtEskalLevel").Text = "2";
+                        Assert.Empty(Ok(qualification));
+                    });
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtName").Text = "Malá Hana";
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(CoreTexts.Name) + "\n" }, refused);
+
+                Control filter = Filter(main);
+                Pick(filter, "cboTechnology", "Kamerové systémy");
+                Assert.Equal(new[] { "Dvořák Martin" }, LookUp(main, 2));
+                Field<CheckBox>(filter, "chkOnlyCurrent").Checked = false;
+                Assert.Equal(new[] { "Dvořák Martin", "Malá Hana" }, LookUp(main, 2));
+            }
+        }
+
+        [Fact]
+        public void CustomerSavedWithAContactIsFoundByTheFilterAndNeedsAnIc()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Customers))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Pick(form, "cboLocality", "OST");
+                    Field<TextBox>(form, "txtName").Text = "Delta Doprava";
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtIc").Text = "45678901";
+                    Tab(form, "tpgContacts");
+                    New(form, contact =>
+                    {
+                        Field<TextBox>(contact, "txtName").Text = "Jan Malý";
+                        Assert.Empty(Ok(contact));
+                    });
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(Texts.Ic) + "\n" }, refused);
+
+                Control filter = Filter(main);
+                Pick(filter, "cboLocality", "OST");
+                Assert.Equal(new[] { "Nemocnice Gama", "Delta Doprava" }, LookUp(main, 2));
+                Field<TextBox>(filter, "txtIc").Text = "8901";
+                Assert.Equal(new[] { "Delta Doprava" }, LookUp(main, 2));
+                Assert.Equal("Jan Malý", application.Customers.Single(customer => customer.Ic == "45678901").Contacts.Single().Name);
+            }
+        }
+
+        [Fact]
+        public void AgreementSavedWithServiceLevelAndContactIsFoundAsExpiredAndNeedsACustomer()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Agreements))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Field<TextBox>(form, "txtName").Text = "Údržba výtahů";
+                    Pick(form, "cboAgreementGroup", "Telekomunikace");
+                    Pick(form, "cboAgreementType", "Objednávka");
+                    Field<T145>(form, "txtExpireDate").Text = "01012020";
+                    refused = Ok(form);
+                    Pick(form, "cboCustomerLocality", "PRG");
+                    Pick(Field<T178>(form, "cboCustomerName").ComboBox, "Alfa Logistika s.r.o.");
+                    Tab(form, "tpgServiceLevels");
+                    New(form, picker => { Choose(picker, "Konzultace"); Assert.Empty(Ok(picker)); });
+                    Tab(form, "tpgContacts");
+                    New(form, picker => { Choose(picker, "Jana Bílá"); Assert.Empty(Ok(picker)); });
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(Texts.Customer) + "\n" }, refused);
+
+                Control filter = Filter(main);
+                Field<TextBox>(filter, "txtName").Text = "výtah";
+                Field<RadioButton>(filter, "rdbValid").Checked = true;
+                Assert.Empty(LookUp(main, 1));
+                Field<RadioButton>(filter, "rdbInvalid").Checked = true;
+                Assert.Equal(new[] { "Údržba výtahů" }, LookUp(main, 1));
+                T235 saved = application.Agreements.Single(agreement => agreement.Name == "Údržba výtahů");
+                Assert.Equal("Konzultace", saved.ServiceLevels.Single().ServiceLevel.Name);
+                Assert.Equal("Jana Bílá", saved.AgreementContacts.Single().CustomerContact.Name);
+            }
+        }
+
+        [Fact]
+        public void InstallationSavedUnderAnAgreementTakesItsCustomerIsFoundByTheFilterAndNeedsAName()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Installations))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Field<TextBox>(form, "txtCode").Text = "BETA-UPS-01";
+                    Pick(form, "cboAgreementPin", "1002");
+                    Pick(Field<T178>(form, "cboTechnology").ComboBox, "Počítačové sítě");
+                    Pick(Field<T178>(form, "cboEquipment").ComboBox, "Wi-Fi");
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtName").Text = "Záložní zdroj Beta";
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(CoreTexts.Name) + "\n" }, refused);
+
+                Control filter = Filter(main);
+                Pick(filter, "cboAgreementPin", "1002");
+                Assert.Equal(new[] { "Páteřní přepínač Beta", "Záložní zdroj Beta" }, LookUp(main, 0).OrderBy(name => name));
+                Field<TextBox>(filter, "txtCode").Text = "UPS";
+                Assert.Equal(new[] { "Beta Strojírny a.s." }, LookUp(main, 3));
+            }
+        }
+
+        [Fact]
+        public void ProjectSavedThroughItsFormIsFoundByTheFilterAndNeedsAName()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Projects))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Pick(form, "cboProjectGroup", "INS");
+                    Pick(form, "cboCustomerLocality", "BRN");
+                    Pick(Field<T178>(form, "cboCustomerName").ComboBox, "Beta");
+                    Pick(form, "cboProjectManagerLocality", "BRN");
+                    Pick(Field<T178>(form, "cboProjectManagerName").ComboBox, "Dvořák");
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtName").Text = "Wi-Fi v hale B";
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.FieldNotFillFormat(CoreTexts.Name) + "\n" }, refused);
+
+                Control filter = Filter(main);
+                Pick(filter, "cboCustomerLocality", "BRN");
+                Pick(filter, "cboCustomerName", "Beta");
+                Assert.Equal(new[] { "Modernizace sítě Beta", "Wi-Fi v hale B" }, LookUp(main, 1).OrderBy(name => name));
+                Field<TextBox>(filter, "txtName").Text = "Wi-Fi";
+                Assert.Equal(new[] { "Dvořák Martin" }, LookUp(main, 5));
+            }
+        }
+
+        [Fact]
+        public void EmergencyServiceSavedThroughItsFormTakesTheTechniciansPhoneAndNeedsAGroupAndAnOrderedPeriod()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.EmergencyService))
+            {
+                List<string> refused = null;
+                New(main, form =>
+                {
+                    Pick(form, "cboTechnicianLocality", "BRN");
+                    Pick(Field<T178>(form, "cboTechnicianName").ComboBox, "Dvořák");
+                    Field<T131>(form, "txtEmergencyFrom").Value = new DateTime(2026, 12, 14, 8, 0, 0);
+                    Field<T131>(form, "txtEmergencyTo").Value = new DateTime(2026, 12, 7, 8, 0, 0);
+                    refused = Ok(form);
+                    Pick(Field<T178>(form, "cboAgreementGroup").ComboBox, "IT");
+                    Field<T131>(form, "txtEmergencyTo").Value = new DateTime(2026, 12, 21, 8, 0, 0);
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { CoreTexts.Field1GreaterThanField2Format(Texts.EmergencyFrom, Texts.EmergencyTo) + "\n"
+                    + CoreTexts.FieldNotFillFormat(Texts.AgreementGroup) + "\n" }, refused);
+
+                Screens.All<ToolStrip>(main).SelectMany(strip => strip.Items.Cast<ToolStripItem>())
+                    .Single(item => item.Text == CoreTexts.Refresh).PerformClick();
+                DataGridViewRow saved = Screens.All<DataGridView>(main).Single().Rows.Cast<DataGridViewRow>()
+                    .Single(row => Convert.ToString(row.Cells[3].Value) == "Dvořák Martin" && (DateTime)row.Cells[1].Value == new DateTime(2026, 12, 14, 8, 0, 0));
+                Assert.Equal("+420 602 100 003", saved.Cells[4].Value);
+            }
+        }
+
+        [Fact]
+        public void AgreementEditedThroughItsFormKeepsItsExpiryDate()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Agreements))
+            {
+                LookUp(main, 1);
+                Select(main, 1, "Správa sítě Beta");
+                Press(main, CoreTexts.Edit, form =>
+                {
+                    Field<TextBox>(form, "txtPhone").Text = "+420 545 222 399";
+                    Assert.Empty(Ok(form));
+                });
+
+                Field<TextBox>(Filter(main), "txtName").Text = "Beta";
+                LookUp(main, 1);
+                DataGridViewRow saved = Screens.All<DataGridView>(main).Single().Rows[0];
+                Assert.Equal("+420 545 222 399", saved.Cells[2].Value);
+                Assert.Equal(new DateTime(2099, 12, 31), saved.Cells[8].Value);
+            }
+        }
+
+        [Theory]
+        [InlineData("Customers", 2, "Beta Strojírny a.s.")]
+        [InlineData("Agreements", 1, "Správa sítě Beta")]
+        public void CustomerAndAgreementTakeOnlyAJobCardTemplateTheServerHas(string node, int column, string name)
+        {
+            // The application server looks for templates in Templates beside the program's folder.
+            string templates = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(typeof(RecordScreenTests).Assembly.Location)), "Templates");
+            Directory.CreateDirectory(templates);
+            File.WriteAllBytes(Path.Combine(templates, "Servis.xls"), new byte[0]);
+            using (T0 main = Open(DemoDatabase.LogOn(), (string)typeof(Texts).GetProperty(node).GetValue(null, null)))
+            {
+                LookUp(main, column);
+                Select(main, column, name);
+                List<string> refused = null;
+                Press(main, CoreTexts.Edit, form =>
+                {
+                    Field<TextBox>(form, "txtJobCard").Text = "Chybí.xls";
+                    refused = Ok(form);
+                    Field<TextBox>(form, "txtJobCard").Text = "Servis.xls";
+                    Assert.Empty(Ok(form));
+                });
+                Assert.Equal(new[] { Texts.FileNotFoundFormat("Chybí.xls") + "\n" }, refused);
+            }
+        }
+
+        [Fact]
+        public void DeletingAnInstallationIsRefusedWhileARequestRefersToIt()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Installations))
+            {
+                LookUp(main, 0);
+                Select(main, 0, "Páteřní přepínač Beta");
+                List<string> refused = Confirming(() => Menu(main, CoreTexts.Delete).PerformClick());
+                Select(main, 0, "Kamery pavilon A");
+                Assert.Equal(new[] { CoreTexts.DeleteRecordQuestion }, Confirming(() => Menu(main, CoreTexts.Delete).PerformClick()));
+
+                Assert.Equal(CoreTexts.DeleteRecordQuestion, refused[0]);
+                Assert.StartsWith(CoreTexts.ReferenceConstraintExceptionFormat("Installation", "Páteřní přepínač Beta"), refused[1]);
+                Assert.Equal(new[] { "Páteřní přepínač Beta", "Ústředna Alfa Praha" }, LookUp(main, 0).OrderBy(name => name));
+            }
+        }
+
+        private static T0 Open(T237 application, string node)
+        {
+            T0 main = new T0(application);
+            main.Show();
+            Application.DoEvents();
+            TreeView tree = Screens.All<TreeView>(main).Single();
+            tree.SelectedNode = Screens.Descendants(tree.Nodes).First(item => item.Text == node);
+            Application.DoEvents();
+            return main;
+        }
+
+        private static T Field<T>(Control control, string name)
+        {
+            return (T)control.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+        }
+
+        private static void Pick(Control control, string combo, string text)
+        {
+            Pick(Field<ComboBox>(control, combo), text);
+        }
+
+        private static void Pick(ComboBox box, string text)
+        {
+            box.SelectedIndex = box.FindString(text);
+        }
+
+        /// <summary>Selects the rows of the list in picker whose first cell is one of texts.</summary>
+        private static void Choose(Control picker, params string[] texts)
+        {
+            foreach (DataGridViewRow row in Screens.All<DataGridView>(picker).Single().Rows)
+            {
+                row.Selected = texts.Contains(Convert.ToString(row.Cells[0].Value));
+            }
+        }
+
+        private static Control Filter(T0 main)
+        {
+            return Screens.All<Control>(main).First(control => control.GetType().BaseType.IsGenericType
+                && control.GetType().BaseType.GetGenericTypeDefinition() == typeof(T150<>));
+        }
+
+        /// <summary>Presses Look up and returns the texts of the list's given column.</summary>
+        private static string[] LookUp(T0 main, int column)
+        {
+            Screens.All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
+            return Screens.All<DataGridView>(main).Single().Rows.Cast<DataGridViewRow>()
+                .Select(row => Convert.ToString(row.Cells[column].Value)).ToArray();
+        }
+
+        private static void New(Control parent, Action<Control> drive)
+        {
+            Press(parent, CoreTexts.New, drive);
+        }
+
+        /// <summary>
+        /// Presses the item of the menu of the list inside parent; the dialog with the edit form that
+        /// it opens is handed to drive, then closed.
+        /// </summary>
+        private static void Press(Control parent, string action, Action<Control> drive)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            Exception error = null;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                T138 dialog = Application.OpenForms.OfType<T138>().FirstOrDefault(form => form.Visible && !before.Contains(form));
+                if (dialog == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                try
+                {
+                    drive(dialog.FormControl);
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                dialog.Close();
+            };
+            timer.Start();
+            Menu(parent, action).PerformClick();
+            timer.Dispose();
+            if (error != null)
+            {
+                throw new Exception("in the form", error);
+            }
+        }
+
+        /// <summary>Selects the row of the list in parent whose given cell shows text.</summary>
+        private static void Select(Control parent, int column, string text)
+        {
+            DataGridView grid = Screens.All<DataGridView>(parent).Single();
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToString(row.Cells[column].Value) == text).Selected = true;
+        }
+
+        /// <summary>The item of the context menu of the list inside parent.</summary>
+        private static ToolStripItem Menu(Control parent, string action)
+        {
+            Control grid = Screens.All<Control>(parent).First(control => control.GetType().GetProperty("GridContextMenu") != null);
+            ContextMenuStrip menu = (ContextMenuStrip)grid.GetType().GetProperty("GridContextMenu").GetValue(grid, null);
+            return menu.Items.Cast<ToolStripItem>().Single(item => item.Text == action);
+        }
+
+        private static void Tab(Control form, string page)
+        {
+            TabPage tab = Field<TabPage>(form, page);
+            ((TabControl)tab.Parent).SelectedTab = tab;
+        }
+
+        /// <summary>Runs the action answering each message box with its default button, Yes; returns their texts.</summary>
+        private static List<string> Confirming(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Visible && form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add(Field<string>(box, "msgbox_text"));
+                    box.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return texts;
+        }
+
+        /// <summary>Checks the fields as leaving them does, presses OK, and returns the messages shown.</summary>
+        private static List<string> Ok(Control form)
+        {
+            Form dialog = form.FindForm();
+            dialog.ValidateChildren();
+            return Screens.AnsweringMessageBoxes(() =>
+                Screens.All<Button>(dialog).Single(button => button.Text == CoreTexts.OK).PerformClick());
+        }
+    }
+}
