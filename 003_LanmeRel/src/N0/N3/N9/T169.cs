@@ -63,15 +63,11 @@ namespace N0.N3.N9
         }
 
         /// <summary>
-        /// Shows a grid panel as a dialog for choosing its selected item. The dialog is left
-        /// undisposed: the caller reads the grid's selection afterwards, which disposing clears
-        /// under Mono.
+        /// Shows a grid panel as a dialog for choosing its selected item.
         /// </summary>
         public static DialogResult ShowForm<T>(T149<T> control) where T : T18
         {
-            T138 form = new T138(control, T173.OkStorno);
-            form.ShowDialog();
-            if (form.State == T172.Ok)
+            if (M344(control, "", T173.OkStorno) == T172.Ok)
             {
                 return DialogResult.OK;
             }
