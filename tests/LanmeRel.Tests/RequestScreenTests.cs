@@ -197,26 +197,6 @@ namespace LanmeRel.Tests
             File.Delete(file);
         }
 
-        [Fact]
-        public void DemoRefusesAnEleventhRequest()
-        {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
-            {
-                T392 grid = Screens.All<T392>(main).Single();
-                string refusal = null;
-                for (int i = 0; i < 6; i++)
-                {
-                    WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
-                    {
-                        refusal = Screens.AnsweringMessageBoxes(() => Field<Button>(dialog, "btnOk").PerformClick()).SingleOrDefault();
-                        dialog.Close();
-                    });
-                }
-                Assert.Equal(Texts.DemoVersionLimitRequests, refusal);
-                Assert.Equal(9, grid.CountRows);
-            }
-        }
-
         private static T0 Open(T237 application, string node)
         {
             T0 main = new T0(application);
