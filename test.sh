@@ -6,6 +6,8 @@ dotnet build LanmeRel.sln -nologo -v q -clp:NoSummary
 export MONO_IOMAP=all
 run() { if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a "$@"; fi; }
 log=$(mktemp)
+# A home of its own: Mono keeps file-dialog state (last folder, recent files) there, which must not leak between runs.
+export HOME=$(mktemp -d)
 set +e
 run mono tests/LanmeRel.Tests/bin/Debug/xunit.console.exe tests/LanmeRel.Tests/bin/Debug/LanmeRel.Tests.dll -noappdomain -noshadow | tee "$log"
 rc=${PIPESTATUS[0]}
