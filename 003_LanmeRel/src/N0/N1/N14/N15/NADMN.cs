@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using T393 = LanmeRel.HelpDesk.Application.RequestFilter;
+using T436 = LanmeRel.HelpDesk.Reports.ClosedStateFilter;
 
 namespace N0.N1.N14.N15
 {

@@ -9,6 +9,7 @@ using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
 using T393 = LanmeRel.HelpDesk.Application.RequestFilter;
+using T436 = LanmeRel.HelpDesk.Reports.ClosedStateFilter;
 
 namespace N0.N1.N14.N15
 {
