@@ -35,9 +35,6 @@ namespace N0.N1.N14
             // The same lengths as the columns of the communication table.
             txtPerson.MaxLength = T223.MaxLengthPerson;
             txtDescription.MaxLength = T223.MaxLengthDescription;
-            txtCommunicationTime.ReadOnly = displayOnly;
-            txtPerson.ReadOnly = displayOnly;
-            txtDescription.ReadOnly = displayOnly;
 
             comboBoxCommunicationType = new T174<T267>(cboCommunicationType, displayOnly);
             if (!displayOnly)
