@@ -27,11 +27,11 @@ namespace RenreZa {
         protected override void DoCreateColumns()
         {
           // The name and priority columns sort ascending by the matching ServiceLevelColl field.
-          Columns.M325(new T158(CommonTexts.Name, 30, SortOrder.Ascending,
+          Columns.Add(new T158(CommonTexts.Name, 30, SortOrder.Ascending,
                                                    1));
-          Columns.M325(new T161(Texts.Priority, 20, SortOrder.Ascending,
+          Columns.Add(new T161(Texts.Priority, 20, SortOrder.Ascending,
                                                     0, LanmeRel.Core.NumberStringFormat.NumericFormat));
-          Columns.M325(new T158(CommonTexts.Type, 60));
+          Columns.Add(new T158(CommonTexts.Type, 60));
         }
 
         /// <summary>

@@ -32,19 +32,19 @@ namespace RenreZa {
         #endregion
 
         protected override void DoCreateColumns() {
-            this.Columns.M325(new ObjectsTextObjectColumn(
+            this.Columns.Add(new ObjectsTextObjectColumn(
                 "Jméno technika", 150));
-            this.Columns.M325(new ObjectsFormattedObjectColumn(
+            this.Columns.Add(new ObjectsFormattedObjectColumn(
                 "Osobní číslo", ObjectsColumn.NoFormat));
-            this.Columns.M325(new ObjectsPercentObjectColumn(
+            this.Columns.Add(new ObjectsPercentObjectColumn(
                 "Úspěšnost[%]", 350));
-            this.Columns.M325(new ObjectsPercentObjectColumn(
+            this.Columns.Add(new ObjectsPercentObjectColumn(
                 "Délka[%]", 250));
-            this.Columns.M325(new ObjectsFormattedObjectColumn(
+            this.Columns.Add(new ObjectsFormattedObjectColumn(
                 "Celkem zásahů", ObjectsColumn.NumericFormat));
-            this.Columns.M325(new ObjectsFormattedObjectColumn(
+            this.Columns.Add(new ObjectsFormattedObjectColumn(
                 "Zásahů v limitu", ObjectsColumn.NumericFormat));
-            this.Columns.M325(new ObjectsFormattedObjectColumn(
+            this.Columns.Add(new ObjectsFormattedObjectColumn(
                 "Zásahů mimo limit", ObjectsColumn.NumericFormat));
         }
 

@@ -39,13 +39,13 @@ namespace LanmeRel.HelpDesk
 		}
 		protected override void DoCreateColumns()
 		{
-			Columns.M325(
+			Columns.Add(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.User,350));
-			Columns.M325(
+			Columns.Add(
 				new gridColInfo(LanmeRel.Core.Resources.CoreTexts.Name,350));
-			Columns.M325(
+			Columns.Add(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.Exten,350));
-			Columns.M325(
+			Columns.Add(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.Context,350));
 		}
 

@@ -42,13 +42,13 @@ namespace N0.N1.N14.N15
 
 		protected override void DoCreateColumns()
 		{
-			Columns.M325(
+			Columns.Add(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.Customer,350));
-			Columns.M325(
+			Columns.Add(
 				new gridColInfo(LanmeRel.HelpDesk.Resources.Texts.Pin, 150));
-			Columns.M325(
+			Columns.Add(
 				new gridColInfo(LanmeRel.Core.Resources.CoreTexts.UserName,350));
-			Columns.M325(
+			Columns.Add(
 				new gridColBool(LanmeRel.Core.Resources.CoreTexts.AccountIsBlocked,150));
 		}
 

@@ -25,12 +25,12 @@ namespace LanmeRel.Core.UI
 
         protected override void DoCreateColumns()
         {
-            Columns.M325(new T158(CoreTexts.Object, 150f));
-            Columns.M325(new T158(CoreTexts.ActionName, 150f));
+            Columns.Add(new T158(CoreTexts.Object, 150f));
+            Columns.Add(new T158(CoreTexts.ActionName, 150f));
             allowColumn = new T167(CoreTexts.Allow, 60f);
             // Only the check box can be changed, and only when the role may be edited.
             allowColumn.ReadOnly = DisplayOnly;
-            Columns.M325(allowColumn);
+            Columns.Add(allowColumn);
         }
 
         protected override object[] GetValues(Permission persistentObject)

@@ -21,12 +21,12 @@ namespace N0.N1.N14.N15 {
 		}
 
 		protected override void DoCreateColumns () { 
-			Columns.M325(new T158(Texts.AgreementGroup, 250));
+			Columns.Add(new T158(Texts.AgreementGroup, 250));
 			// Both period bounds show the full date and time, down to seconds.
-			Columns.M325(new DateTimeColumn(Texts.EmergencyFrom, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
-			Columns.M325(new DateTimeColumn(Texts.EmergencyTo, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
-			Columns.M325(new T158(Texts.Technician, 250));
-			Columns.M325(new T158(Texts.Phone, 250));
+			Columns.Add(new DateTimeColumn(Texts.EmergencyFrom, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
+			Columns.Add(new DateTimeColumn(Texts.EmergencyTo, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
+			Columns.Add(new T158(Texts.Technician, 250));
+			Columns.Add(new T158(Texts.Phone, 250));
 		}
 		protected override object[] GetValues (EmergencyService persistentObject)
 		{

@@ -53,11 +53,11 @@ namespace N0.N1.N14 {
 		#endregion
 
 		protected override void DoCreateColumns () { 
-			Columns.M325(new T158(Texts.Locality, 80));
-			Columns.M325(new T160(Texts.PersonalNumber, 100, NumberFormats.NoFormat));
-			Columns.M325(new T158(CoreTexts.Name1, 250));
+			Columns.Add(new T158(Texts.Locality, 80));
+			Columns.Add(new T160(Texts.PersonalNumber, 100, NumberFormats.NoFormat));
+			Columns.Add(new T158(CoreTexts.Name1, 250));
 			// Qualification is the column given an ascending sort.
-			Columns.M325(new T161(Texts.Qualification, 100, SortOrder.Ascending, 0, NumberFormats.NoFormat));
+			Columns.Add(new T161(Texts.Qualification, 100, SortOrder.Ascending, 0, NumberFormats.NoFormat));
 		}
 		protected override object[] GetValues (Employee persistentObject)
 		{

@@ -48,16 +48,16 @@ namespace LanmeRel.HelpDesk.GUI
 		/// </summary>
 		protected override void DoCreateColumns() {
 			// Title, Width, Format.
-			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.HandleTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.HandleTime, 250, T8.DayMonthYearHourMinuteFormat));
 			// The five time columns share one date-and-minute format and are compared as values.
-			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.WorkStartTime, 250, T8.DayMonthYearHourMinuteFormat));
-			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.LocalityArriveTime, 250, T8.DayMonthYearHourMinuteFormat));
-			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.LocalityDepartureTime, 250, T8.DayMonthYearHourMinuteFormat));
-			Columns.M325(new T165(LanmeRel.HelpDesk.Resources.Texts.WorkEndTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.WorkStartTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.LocalityArriveTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.LocalityDepartureTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.WorkEndTime, 250, T8.DayMonthYearHourMinuteFormat));
 
-			Columns.M325(new T158(LanmeRel.HelpDesk.Resources.Texts.Technician, 250));
-			Columns.M325(new T158(LanmeRel.Core.Resources.CoreTexts.Description, 450));
-			Columns.M325(new T158(LanmeRel.HelpDesk.Resources.Texts.InternalDescription, 450));
+			Columns.Add(new T158(LanmeRel.HelpDesk.Resources.Texts.Technician, 250));
+			Columns.Add(new T158(LanmeRel.Core.Resources.CoreTexts.Description, 450));
+			Columns.Add(new T158(LanmeRel.HelpDesk.Resources.Texts.InternalDescription, 450));
 		}
 
 		/// <summary>

@@ -28,9 +28,9 @@ namespace LanmeRel.HelpDesk.UI
 
         protected override void DoCreateColumns()
         {
-            Columns.M325(new GridTextColumn(MFC.Name, 100f));
-            Columns.M325(new GridTextColumn(MFC.Description, 150f));
-            Columns.M325(new GridCheckBoxColumn(MFC.IsSystem, 150f));
+            Columns.Add(new GridTextColumn(MFC.Name, 100f));
+            Columns.Add(new GridTextColumn(MFC.Description, 150f));
+            Columns.Add(new GridCheckBoxColumn(MFC.IsSystem, 150f));
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace N0.N1.N14.N16
 		{
             // The date column uses the shared DayMonthYearFormat setting, so changing that setting
             // changes how every holiday date appears here.
-            this.Columns.M325(new T165(CoreTexts.Date, 350, LanmeRel.Core.DateTimeFormat.DayMonthYearFormat));
+            this.Columns.Add(new T165(CoreTexts.Date, 350, LanmeRel.Core.DateTimeFormat.DayMonthYearFormat));
         }
         
         protected override object[] GetValues(T253 persistentObject)

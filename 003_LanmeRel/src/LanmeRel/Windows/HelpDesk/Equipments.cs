@@ -39,7 +39,7 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            this.Columns.M325(new T158(CoreTexts.Name, 350));
+            this.Columns.Add(new T158(CoreTexts.Name, 350));
         }
         
         protected override object[] GetValues(T261 persistentObject)

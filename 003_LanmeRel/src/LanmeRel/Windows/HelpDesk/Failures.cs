@@ -39,7 +39,7 @@ namespace LanmeRel.Windows.HelpDesk
         protected override void DoCreateColumns()
 		{
             // One Name column. GetValues returns a single value to match.
-            this.Columns.M325(new T158(CoreTexts.Name,          350));
+            this.Columns.Add(new T158(CoreTexts.Name,          350));
         }
         
         protected override object[] GetValues(T251 persistentObject)

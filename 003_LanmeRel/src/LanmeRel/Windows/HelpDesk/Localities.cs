@@ -37,8 +37,8 @@ namespace N0.N1.N14.N16
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            this.Columns.M325(new T158(CoreTexts.Code, 80));
-            this.Columns.M325(new T158(Texts.Contact, 80));
+            this.Columns.Add(new T158(CoreTexts.Code, 80));
+            this.Columns.Add(new T158(Texts.Contact, 80));
         }
         
         /// <summary>

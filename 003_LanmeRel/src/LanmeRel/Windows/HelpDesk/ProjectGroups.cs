@@ -46,8 +46,8 @@ namespace N0.N1.N14.N16
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            Columns.M325(new T158(CoreTexts.Code,             350));
-            Columns.M325(new T158(CoreTexts.Name,               350));
+            Columns.Add(new T158(CoreTexts.Code,             350));
+            Columns.Add(new T158(CoreTexts.Name,               350));
         }
         
         protected override object[] GetValues(T221 persistentObject)

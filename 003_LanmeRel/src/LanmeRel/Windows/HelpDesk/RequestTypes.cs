@@ -41,9 +41,9 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            this.Columns.M325(new T158(CoreTexts.Name,              350));
-            this.Columns.M325(new T167(Texts.DeliveredMessage,120));
-            this.Columns.M325(new T167(CoreTexts.IsSystem,    90));
+            this.Columns.Add(new T158(CoreTexts.Name,              350));
+            this.Columns.Add(new T167(Texts.DeliveredMessage,120));
+            this.Columns.Add(new T167(CoreTexts.IsSystem,    90));
         }
         
         /// <summary>

@@ -40,7 +40,7 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            Columns.M325(new T158(CoreTexts.Name, 350));
+            Columns.Add(new T158(CoreTexts.Name, 350));
         }
         
         protected override object[] GetValues(T193 persistentObject)

@@ -39,9 +39,9 @@ namespace N0.N1.N14
 
         protected override void DoCreateColumns()
         {
-            Columns.M325(new T158(CoreTexts.Name, 350));
-            Columns.M325(new T162(CoreTexts.Size, 150, T10.NumericFormat));
-            Columns.M325(new T165(CoreTexts.Date, 250, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new T158(CoreTexts.Name, 350));
+            Columns.Add(new T162(CoreTexts.Size, 150, T10.NumericFormat));
+            Columns.Add(new T165(CoreTexts.Date, 250, T8.DayMonthYearHourMinuteFormat));
         }
 
         protected override object[] GetValues(T202 businessObject)

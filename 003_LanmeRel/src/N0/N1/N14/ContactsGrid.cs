@@ -29,12 +29,12 @@ namespace N0.N1.N14
         protected override void DoCreateColumns()
         {
             // The column order must match the array returned by GetValues.
-            Columns.M325(new T158(CoreTexts.Name1, 350));
-            Columns.M325(new T158(CoreTexts.Description, 350));
-            Columns.M325(new T158(Texts.Phone, 350));
-            Columns.M325(new T158(Texts.Mobile, 350));
-            Columns.M325(new T158(Texts.Fax, 350));
-            Columns.M325(new T158(Texts.Email, 350));
+            Columns.Add(new T158(CoreTexts.Name1, 350));
+            Columns.Add(new T158(CoreTexts.Description, 350));
+            Columns.Add(new T158(Texts.Phone, 350));
+            Columns.Add(new T158(Texts.Mobile, 350));
+            Columns.Add(new T158(Texts.Fax, 350));
+            Columns.Add(new T158(Texts.Email, 350));
         }
 
         protected override object[] GetValues(T206 persistentObject)

@@ -233,12 +233,12 @@ namespace N0.N1.N14
 
         protected override void DoCreateColumns()
         {
-            Columns.M325(new T160(CoreTexts.Id, 200, T10.NumericFormat));
-            Columns.M325(new T165(Texts.DeliveredTime, 200, T8.DayMonthYearHourMinuteFormat));
-            Columns.M325(new T158(Texts.MessageType, 250));
-            Columns.M325(new T158(Texts.Sender, 250));
-            Columns.M325(new T158(Texts.Subject, 550));
-            Columns.M325(new T167(Texts.Processed, 350));
+            Columns.Add(new T160(CoreTexts.Id, 200, T10.NumericFormat));
+            Columns.Add(new T165(Texts.DeliveredTime, 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new T158(Texts.MessageType, 250));
+            Columns.Add(new T158(Texts.Sender, 250));
+            Columns.Add(new T158(Texts.Subject, 550));
+            Columns.Add(new T167(Texts.Processed, 350));
         }
 
 

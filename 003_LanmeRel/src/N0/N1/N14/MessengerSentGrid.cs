@@ -45,12 +45,12 @@ namespace N0.N1.N14.N15
         {
             // The column order must match GetValues. The three recipient columns hold To, Cc and
             // Bcc.
-            Columns.M325(new T160(CoreTexts.Id, 200, T10.NumericFormat));
-            Columns.M325(new T165("Čas odeslání", 200, T8.DayMonthYearHourMinuteFormat));
-            Columns.M325(new T158("Komu", 250));
-            Columns.M325(new T158("Kopie", 250));
-            Columns.M325(new T158("Skrytá", 250));
-            Columns.M325(new T158(Texts.Subject, 250));
+            Columns.Add(new T160(CoreTexts.Id, 200, T10.NumericFormat));
+            Columns.Add(new T165("Čas odeslání", 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new T158("Komu", 250));
+            Columns.Add(new T158("Kopie", 250));
+            Columns.Add(new T158("Skrytá", 250));
+            Columns.Add(new T158(Texts.Subject, 250));
         }
 
 

@@ -25,10 +25,10 @@ namespace N0.N1.N14
         protected override void DoCreateColumns()
         {
             // The column order must match GetValues.
-            Columns.M325(new T165(CoreTexts.Date, 200, T8.DayMonthYearHourMinuteFormat));
-            Columns.M325(new T158(CoreTexts.Type, 200));
-            Columns.M325(new T158(Texts.Person, 250));
-            Columns.M325(new T158(CoreTexts.Description, 450));
+            Columns.Add(new T165(CoreTexts.Date, 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new T158(CoreTexts.Type, 200));
+            Columns.Add(new T158(Texts.Person, 250));
+            Columns.Add(new T158(CoreTexts.Description, 450));
         }
 
         protected override object[] GetValues(T223 persistentObject)

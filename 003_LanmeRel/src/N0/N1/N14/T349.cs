@@ -24,12 +24,12 @@ namespace N0.N1.N14
 
 		protected override void DoCreateColumns()
 		{			
-			Columns.M325(new T158(Texts.Employee, 350));
-			Columns.M325(new T158(CoreTexts.UserName, 350));
-			Columns.M325(new T158(CoreTexts.Role, 400));			
-			Columns.M325(new T167(CoreTexts.DomainAuthentication, 150));
-			Columns.M325(new T158(CoreTexts.Domain, 350));
-			Columns.M325(new T167(CoreTexts.AccountIsBlocked, 150));
+			Columns.Add(new T158(Texts.Employee, 350));
+			Columns.Add(new T158(CoreTexts.UserName, 350));
+			Columns.Add(new T158(CoreTexts.Role, 400));			
+			Columns.Add(new T167(CoreTexts.DomainAuthentication, 150));
+			Columns.Add(new T158(CoreTexts.Domain, 350));
+			Columns.Add(new T167(CoreTexts.AccountIsBlocked, 150));
 		}
 		
 		protected override object[] GetValues(T28 persistentObject)

@@ -25,8 +25,8 @@ namespace N0.N1.N14
 
 		protected override void DoCreateColumns()
 		{			
-			Columns.M325(new T158(Texts.Technology, 350));
-			Columns.M325(new T161(Texts.Qualification, 100, T10.NoFormat));
+			Columns.Add(new T158(Texts.Technology, 350));
+			Columns.Add(new T161(Texts.Qualification, 100, T10.NoFormat));
 		}
 		
 		protected override object[] GetValues(T282 persistentObject)

@@ -113,12 +113,12 @@ namespace N0.N1.N14.N15
 		
 		protected override void DoCreateColumns()
 		{
-			Columns.M325(new T158(Texts.CallNumber, 200));
-			Columns.M325(new T158(Texts.Phone, 250));
-			Columns.M325(new T158(Texts.Agent, 250));
-			Columns.M325(new T165("Čas volání", 200, T8.DayMonthYearHourMinuteSecondFormat));
-			Columns.M325(new T160("Délka hovoru [s]", 200, T10.NoFormat));
-			Columns.M325(new T158(CoreTexts.Description, 250));
+			Columns.Add(new T158(Texts.CallNumber, 200));
+			Columns.Add(new T158(Texts.Phone, 250));
+			Columns.Add(new T158(Texts.Agent, 250));
+			Columns.Add(new T165("Čas volání", 200, T8.DayMonthYearHourMinuteSecondFormat));
+			Columns.Add(new T160("Délka hovoru [s]", 200, T10.NoFormat));
+			Columns.Add(new T158(CoreTexts.Description, 250));
 		}
 
 		public override void CreateRows(T54<T208> filter)

@@ -44,12 +44,12 @@ namespace N0.N1.N14
 
 		protected override void DoCreateColumns()
 		{
-			Columns.M325(new T158(CoreTexts.Name1));
-			Columns.M325(new T158(CoreTexts.Description));
-			Columns.M325(new T158(Texts.Phone));
-			Columns.M325(new T158(Texts.Mobile));
-			Columns.M325(new T158(Texts.Fax));
-			Columns.M325(new T158(Texts.Email));
+			Columns.Add(new T158(CoreTexts.Name1));
+			Columns.Add(new T158(CoreTexts.Description));
+			Columns.Add(new T158(Texts.Phone));
+			Columns.Add(new T158(Texts.Mobile));
+			Columns.Add(new T158(Texts.Fax));
+			Columns.Add(new T158(Texts.Email));
 		}
 		
 		protected override object[] GetValues(T189 persistentObject)

@@ -25,12 +25,12 @@ namespace N0.N1.N14.N15
 
 		protected override void DoCreateColumns()
 		{
-			Columns.M325(new T158(CoreTexts.Number, 150));
-			Columns.M325(new T158(CoreTexts.Name, 350));
-			Columns.M325(new T165(Texts.CreatedDate, 250, LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat));
-			Columns.M325(new T158(Texts.ProjectGroup, 350));
-			Columns.M325(new T158(Texts.Customer, 350));
-			Columns.M325(new T158(Texts.ProjectManager, 350));
+			Columns.Add(new T158(CoreTexts.Number, 150));
+			Columns.Add(new T158(CoreTexts.Name, 350));
+			Columns.Add(new T165(Texts.CreatedDate, 250, LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat));
+			Columns.Add(new T158(Texts.ProjectGroup, 350));
+			Columns.Add(new T158(Texts.Customer, 350));
+			Columns.Add(new T158(Texts.ProjectManager, 350));
 		}
 
 		protected override object[] GetValues(T229 persistentObject)

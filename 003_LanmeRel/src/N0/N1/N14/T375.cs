@@ -28,18 +28,18 @@ namespace N0.N1.N14.N15
         /// </summary>
         protected override void DoCreateColumns()
         {
-            this.Columns.M325(new T158(Texts.Locality, 140));
-            this.Columns.M325(new T160(Texts.PersonalNumber, 100, T10.NoFormat));
-            this.Columns.M325(new T158(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
-            this.Columns.M325(new T158(Texts.Department, 250));
-            this.Columns.M325(new T158(Texts.Address, 350)); 
-            this.Columns.M325(new T158(Texts.Town, 350)); 
-            this.Columns.M325(new T160(Texts.Zipcode, 350, T10.NoFormat));
-            this.Columns.M325(new T158(Texts.Phone, 350));
-            this.Columns.M325(new T158(Texts.Email, 350));
-            this.Columns.M325(new T158(Texts.Car, 350));
-            this.Columns.M325(new T167(Texts.IsCurrent, 250));
-            this.Columns.M325(new T158(Texts.Chief, 250));
+            this.Columns.Add(new T158(Texts.Locality, 140));
+            this.Columns.Add(new T160(Texts.PersonalNumber, 100, T10.NoFormat));
+            this.Columns.Add(new T158(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
+            this.Columns.Add(new T158(Texts.Department, 250));
+            this.Columns.Add(new T158(Texts.Address, 350)); 
+            this.Columns.Add(new T158(Texts.Town, 350)); 
+            this.Columns.Add(new T160(Texts.Zipcode, 350, T10.NoFormat));
+            this.Columns.Add(new T158(Texts.Phone, 350));
+            this.Columns.Add(new T158(Texts.Email, 350));
+            this.Columns.Add(new T158(Texts.Car, 350));
+            this.Columns.Add(new T167(Texts.IsCurrent, 250));
+            this.Columns.Add(new T158(Texts.Chief, 250));
         }
 
         protected override object [] GetValues(T200 persistentObject)

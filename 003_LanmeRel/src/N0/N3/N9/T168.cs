@@ -40,7 +40,7 @@ namespace N0.N3.N9
         }
 
         // Methods
-        public void M325(T157 column)
+        public void Add(T157 column)
         {
             column.Parent = this;
             this.innerCollection.Add(column);

@@ -175,148 +175,148 @@ namespace N0.N1.N14.N15
         /// </summary>
         protected override void DoCreateColumns()
         {
-            Columns.M325(
+            Columns.Add(
                 new ColumnInteger(
                     LanmeRel.Core.Resources.CoreTexts.Id,
                     240f,
                     FormatType.NumericFormat));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.Established,
                     340f));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnDateTime(
                     Texts.FoundationTime,
                     DateTimeFormatType.DayMonthYearHourMinuteFormat,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.DeliverType,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnBoolean(
                     Texts.ProjectCreated,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnInteger(
                     Texts.ProjectNumber,
                     250f,
                     FormatType.NoFormat));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.ProjectName,
                     250f));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.Customer,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnInteger(
                     Texts.Pin,
                     FormatType.NoFormat,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.BusinessRelation,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.ServiceLevelType,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.Technology,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.Equipment,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.Failure,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnDouble(
                     Texts.Deadline,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnDateTime(
                     Texts.EstimatedTime,
                     DateTimeFormatType.DayMonthYearHourMinuteFormat));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnDateTime(
                     Texts.PutOffTime,
                     DateTimeFormatType.DayMonthYearHourMinuteFormat));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnDouble(
                     Texts.RemainingTimeInHour,
                     250f));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     LanmeRel.Core.Resources.CoreTexts.State,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.Technician,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.CallingPerson,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.BackwardContact,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.Installation,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     LanmeRel.Core.Resources.CoreTexts.Description,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     Texts.InternalDescription,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnDateTime(
                     Texts.HandleTime,
                     DateTimeFormatType.DayMonthYearHourMinuteFormat,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnDateTime(
                     Texts.ServiceActionEndTime,
                     DateTimeFormatType.DayMonthYearHourMinuteFormat,
                     false));
 
-            Columns.M325(
+            Columns.Add(
                 new ColumnDateTime(
                     Texts.FinishedTime,
                     DateTimeFormatType.DayMonthYearHourMinuteFormat,
@@ -324,17 +324,17 @@ namespace N0.N1.N14.N15
 
             // This header is built from two resource texts at run time, so its wording follows the
             // current language.
-            Columns.M325(
+            Columns.Add(
                 new ColumnString(
                     LanmeRel.Core.Resources.CoreTexts.State + " " + Texts.Info.ToLower(),
                     false));
 
-            Columns.M325(
+            Columns.Add(
                new ColumnString(
                    Texts.Changed,
                    false));
 
-            Columns.M325(
+            Columns.Add(
                new ColumnDateTime(
                    Texts.LastChange,
                    DateTimeFormatType.DayMonthYearHourMinuteFormat,

@@ -41,16 +41,16 @@ namespace N0.N1.N14.N15
         {
             // The order of these columns fixes the order of the array GetValues returns. Adding,
             // removing or moving a column means changing GetValues the same way.
-            Columns.M325(new ColumnInfo(CoreTexts.Name, 350));
-            Columns.M325(new ColumnInfo(CoreTexts.Code, 150));
-            Columns.M325(new ColumnInfo(Texts.String, 250));
-            Columns.M325(new ColumnInfo(Texts.Customer, 250));
-            Columns.M325(new ColumnInfo(Texts.Pin, 250));
-            Columns.M325(new ColumnInfo(Texts.Agreement, 250));
-            Columns.M325(new ColumnInfo(Texts.Technology, 250));
-            Columns.M325(new ColumnInfo(Texts.Equipment, 250));
-            Columns.M325(new ColumnInfo(Texts.Town, 250));
-            Columns.M325(new ColumnInfo(Texts.Address, 250));
+            Columns.Add(new ColumnInfo(CoreTexts.Name, 350));
+            Columns.Add(new ColumnInfo(CoreTexts.Code, 150));
+            Columns.Add(new ColumnInfo(Texts.String, 250));
+            Columns.Add(new ColumnInfo(Texts.Customer, 250));
+            Columns.Add(new ColumnInfo(Texts.Pin, 250));
+            Columns.Add(new ColumnInfo(Texts.Agreement, 250));
+            Columns.Add(new ColumnInfo(Texts.Technology, 250));
+            Columns.Add(new ColumnInfo(Texts.Equipment, 250));
+            Columns.Add(new ColumnInfo(Texts.Town, 250));
+            Columns.Add(new ColumnInfo(Texts.Address, 250));
         }
 
         /// <summary>

@@ -27,16 +27,16 @@ namespace N0.N1.N14.N15
         /// </summary>
         protected override void DoCreateColumns()
         {
-            this.Columns.M325(new T158(Texts.Locality, 140));
-            this.Columns.M325(new T158(Texts.Ic, 100));
-            this.Columns.M325(new T158(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
-            this.Columns.M325(new T158(Texts.Address + " 1", 350));
-            this.Columns.M325(new T158(Texts.Address + " 2", 350));
-            this.Columns.M325(new T158(Texts.Town, 250));
-            this.Columns.M325(new T158(Texts.ContactPerson, 250));
-            this.Columns.M325(new T158(Texts.Phone, 200));
-            this.Columns.M325(new T158(Texts.Fax, 200));
-            this.Columns.M325(new T158(Texts.Email, 250));
+            this.Columns.Add(new T158(Texts.Locality, 140));
+            this.Columns.Add(new T158(Texts.Ic, 100));
+            this.Columns.Add(new T158(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
+            this.Columns.Add(new T158(Texts.Address + " 1", 350));
+            this.Columns.Add(new T158(Texts.Address + " 2", 350));
+            this.Columns.Add(new T158(Texts.Town, 250));
+            this.Columns.Add(new T158(Texts.ContactPerson, 250));
+            this.Columns.Add(new T158(Texts.Phone, 200));
+            this.Columns.Add(new T158(Texts.Fax, 200));
+            this.Columns.Add(new T158(Texts.Email, 250));
         }
 
         protected override object[] GetValues(T238 persistentObject)

@@ -22,8 +22,8 @@ namespace N0.N1.N14.N16
 
         protected override void DoCreateColumns() 
         {
-            Columns.M325(new T158(CoreTexts.Name, 150));
-            Columns.M325(new T158(Texts.GroupChief, 150));
+            Columns.Add(new T158(CoreTexts.Name, 150));
+            Columns.Add(new T158(Texts.GroupChief, 150));
         }
 
         protected override object[] GetValues(T284 persistentObject) 

@@ -46,9 +46,9 @@ namespace N0.N1.N14.N16
         protected override void DoCreateColumns() 
         {
             // GetValues returns one value per column, in this same order.
-            Columns.M325(new T158(CoreTexts.Name, 350));
-            Columns.M325(new T167(CoreTexts.IsSystem, 90));
-            Columns.M325(new T167(Texts.AgreementType, 90));
+            Columns.Add(new T158(CoreTexts.Name, 350));
+            Columns.Add(new T167(CoreTexts.IsSystem, 90));
+            Columns.Add(new T167(Texts.AgreementType, 90));
         }
 
         protected override object[] GetValues(T247 persistentObject) 

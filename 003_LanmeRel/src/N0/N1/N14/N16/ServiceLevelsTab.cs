@@ -25,9 +25,9 @@ namespace N0.N1.N14.N16
         protected override void DoCreateColumns() 
         {
             // Name and priority both sort ascending, with 1 given here and 0 for priority.
-            Columns.M325(new T158(CoreTexts.Name, 30, SortOrder.Ascending, 1));
-            Columns.M325(new T161(Texts.Priority, 20, SortOrder.Ascending, 0, T10.NumericFormat));
-            Columns.M325(new T158(CoreTexts.Type, 60));
+            Columns.Add(new T158(CoreTexts.Name, 30, SortOrder.Ascending, 1));
+            Columns.Add(new T161(Texts.Priority, 20, SortOrder.Ascending, 0, T10.NumericFormat));
+            Columns.Add(new T158(CoreTexts.Type, 60));
         }
 
         protected override object[] GetValues(T241 persistentObject) 
