@@ -7,11 +7,11 @@ using MapTable = N0.N3.N6.T62;
 using MapRecord = N0.N3.N6.T66;
 using RowState = N0.N3.N6.T65;
 using WhereParameter = N0.N3.N6.DbParameterInfo;
-using ColumnDataType = LanmeRel.Core.DataType;
 using TableColumn = N0.N3.N6.TableColumn;
 using TableColumnCollection = N0.N3.N6.TableColumnCollection;
 using ReferenceViolationException = N0.N3.N6.T80;
 using UniqueViolationException = N0.N3.N6.T84;
+using SqlCeFactory = N0.N3.N6.N8.T116;
 
 namespace LanmeRel.Core.Data.SqlServer
 {
@@ -120,7 +120,7 @@ namespace LanmeRel.Core.Data.SqlServer
                             p.Direction = ParameterDirection.Input;
                             p.ParameterName = "@" + column.Name;
 
-                            p.SqlDbType = GetSqlDbType(column.DataType);
+                            p.SqlDbType = SqlCeFactory.GetSqlDbType(column.DataType);
                             p.Value = row.GetField(column.FullName).Value;
 
                             command.Parameters.Add(p);
@@ -139,7 +139,7 @@ namespace LanmeRel.Core.Data.SqlServer
                 p.Direction = ParameterDirection.Input;
                 p.ParameterName = wp.Name;
 
-                p.SqlDbType = GetSqlDbType(wp.DataType);
+                p.SqlDbType = SqlCeFactory.GetSqlDbType(wp.DataType);
                 p.Value = wp.Value;
 
                 command.Parameters.Add(p);
@@ -156,51 +156,6 @@ namespace LanmeRel.Core.Data.SqlServer
             if (dbException.Number == PrimaryKeyViolation || dbException.Number == UniqueIndexViolation)
             {
                 throw new UniqueViolationException(dbException);
-            }
-        }
-
-        private SqlDbType GetSqlDbType(ColumnDataType columnType)
-        {
-            switch (columnType)
-            {
-                case ColumnDataType.DataTypeBoolean:
-                    return SqlDbType.Bit;
-
-                case ColumnDataType.DataTypeByte:
-                    return SqlDbType.TinyInt;
-
-                case ColumnDataType.DataTypeDateTime:
-                    return SqlDbType.DateTime;
-
-                case ColumnDataType.DataTypeDecimal:
-                    return SqlDbType.Decimal;
-
-                case ColumnDataType.DataTypeDouble:
-                    return SqlDbType.Float;
-
-                case ColumnDataType.DataTypeSingle:
-                    return SqlDbType.Real;
-
-                case ColumnDataType.DataTypeGuid:
-                    return SqlDbType.UniqueIdentifier;
-
-                case ColumnDataType.DataTypeImage:
-                    return SqlDbType.VarBinary;
-
-                case ColumnDataType.DataTypeInteger:
-                    return SqlDbType.Int;
-
-                case ColumnDataType.DataTypeLong:
-                    return SqlDbType.BigInt;
-
-                case ColumnDataType.DataTypeShort:
-                    return SqlDbType.SmallInt;
-
-                case ColumnDataType.DataTypeString:
-                    return SqlDbType.NVarChar;
-
-                default:
-                    throw new ArgumentException("Neznámý argument columnType");
             }
         }
 	}

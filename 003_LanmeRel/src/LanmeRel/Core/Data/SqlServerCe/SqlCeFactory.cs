@@ -181,7 +181,7 @@ namespace N0.N3.N6.N8
             }
         }
 
-        private SqlDbType GetSqlDbType(ColumnDataType columnType)
+        internal static SqlDbType GetSqlDbType(ColumnDataType columnType)
         {
             switch (columnType)
             {
