@@ -15,14 +15,6 @@ namespace N0.N3.N5
       filters.Add(filter);
     }
 
-    public int Count
-    {
-      get
-      {
-        return filters.Count;
-      }
-    }
-
     public bool MatchWith(T persistentObject)
     {
       foreach (T55<T> filter in filters)
