@@ -7,6 +7,7 @@ namespace N0.N3.N6
     {
         NewRow,
         AddedRow = NewRow,
+        InsertRow = NewRow,
         NotModifiedRow,
         ModifiedRow,
         DeletedRow

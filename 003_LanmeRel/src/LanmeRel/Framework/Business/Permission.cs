@@ -102,7 +102,7 @@ namespace LanmeRel.Framework.Business {
                 return;
             }
             try {
-                if (State == RowState.AddedRow) {
+                if (State == RowState.InsertRow) {
                     if (allow) {
                         this.M36();
                     }
