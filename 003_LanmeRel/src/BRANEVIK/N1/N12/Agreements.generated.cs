@@ -1,25 +1,26 @@
+using BRANEVIK = N0;
 using T298 = LanmeRel.HelpDesk.Data.AgreementTable;
 namespace N0.N1.N12 {
     using System;
-    using N0.N3.N5;
-    using N0.N3.N6;
+    using BRANEVIK.N3.N5;
+    using BRANEVIK.N3.N6;
     
     /// <summary>
     /// Cached list of agreements; each row of the table returned by GetTable becomes one T235 bound
     /// to the owning application.
     /// </summary>
     [T15("Agreements", "9ce18410-87b0-4a59-8a51-3d148434527e")]
-    public class T236 : N0.N3.N5.T22<T235> {
+    public class T236 : BRANEVIK.N3.N5.T22<T235> {
         
         public T236(T32 application) : 
                 base(application) {
         }
         
-        protected override T235 GetNewPersistentObject(N0.N3.N6.T66 row) {
+        protected override T235 GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
             return new T235(this.Application, row);
         }
         
-        protected override N0.N3.N6.T62 GetTable() {
+        protected override BRANEVIK.N3.N6.T62 GetTable() {
             return T298.Instance;
         }
         
@@ -27,7 +28,7 @@ namespace N0.N1.N12 {
         /// Filter on the agreement's Pin; Pin.Value throws if an agreement has no Pin, so every
         /// cached agreement is expected to carry one.
         /// </summary>
-        public class T451 : N0.N3.N5.T57<T235> {
+        public class T451 : BRANEVIK.N3.N5.T57<T235> {
             
             public T451(int pin) : 
                     base(pin) {
@@ -38,7 +39,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T452 : N0.N3.N5.T58<T235> {
+        public class T452 : BRANEVIK.N3.N5.T58<T235> {
             
             public T452(string name) : 
                     base(name) {
@@ -49,7 +50,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T453 : N0.N3.N5.T57<T235> {
+        public class T453 : BRANEVIK.N3.N5.T57<T235> {
             
             public T453(int idAgreementGroup) : 
                     base(idAgreementGroup) {
@@ -64,7 +65,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T454 : N0.N3.N5.T57<T235> {
+        public class T454 : BRANEVIK.N3.N5.T57<T235> {
             
             public T454(int idAgreementType) : 
                     base(idAgreementType) {
@@ -79,7 +80,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T455 : N0.N3.N5.T59<T235> {
+        public class T455 : BRANEVIK.N3.N5.T59<T235> {
             
             public T455(bool isExpired) : 
                     base(isExpired) {
@@ -94,7 +95,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T456 : N0.N3.N5.T58<T235> {
+        public class T456 : BRANEVIK.N3.N5.T58<T235> {
             
             public T456(string info) : 
                     base(info) {
@@ -105,7 +106,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T457 : N0.N3.N5.T58<T235> {
+        public class T457 : BRANEVIK.N3.N5.T58<T235> {
             
             public T457(string projectNumber) : 
                     base(projectNumber) {
@@ -116,7 +117,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T458 : N0.N3.N5.T57<T235> {
+        public class T458 : BRANEVIK.N3.N5.T57<T235> {
             
             public T458(int idCustomer) : 
                     base(idCustomer) {
@@ -134,7 +135,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T459 : N0.N3.N5.T57<T235> {
+        public class T459 : BRANEVIK.N3.N5.T57<T235> {
             
             public T459(int idProjectManager) : 
                     base(idProjectManager) {

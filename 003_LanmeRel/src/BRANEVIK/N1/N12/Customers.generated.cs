@@ -1,8 +1,9 @@
+using BRANEVIK = N0;
 using T306 = LanmeRel.HelpDesk.Data.THdCustomer;
 namespace N0.N1.N12 {
     using System;
-    using N0.N3.N5;
-    using N0.N3.N6;
+    using BRANEVIK.N3.N5;
+    using BRANEVIK.N3.N6;
     using LanmeRel.HelpDesk.Business;
     
     /// <summary>
@@ -10,17 +11,17 @@ namespace N0.N1.N12 {
     /// refresh customers first.
     /// </summary>
     [T15("Customers", "939249d2-36ab-4a7e-855f-0e32528ecda2")]
-    public class T239 : N0.N3.N5.T22<T238> {
+    public class T239 : BRANEVIK.N3.N5.T22<T238> {
         
-        public T239(N0.N3.N5.T32 application) : 
+        public T239(BRANEVIK.N3.N5.T32 application) : 
                 base(application) {
         }
         
-        protected override T238 GetNewPersistentObject(N0.N3.N6.T66 row) {
+        protected override T238 GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
             return new T238(this.Application, row);
         }
         
-        protected override N0.N3.N6.T62 GetTable() {
+        protected override BRANEVIK.N3.N6.T62 GetTable() {
             return T306.Instance;
         }
 
@@ -83,7 +84,7 @@ namespace N0.N1.N12 {
             base.Fill(null);
         }
         
-        public class T461 : N0.N3.N5.T57<T238> {
+        public class T461 : BRANEVIK.N3.N5.T57<T238> {
             
             public T461(int locality) : 
                     base(locality) {
@@ -97,7 +98,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T462 : N0.N3.N5.T58<T238> {
+        public class T462 : BRANEVIK.N3.N5.T58<T238> {
             
             public T462(string ic) : 
                     base(ic) {
@@ -108,7 +109,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T463 : N0.N3.N5.T58<T238> {
+        public class T463 : BRANEVIK.N3.N5.T58<T238> {
             
             public T463(string name) : 
                     base(name) {
@@ -119,7 +120,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T464 : N0.N3.N5.T58<T238> {
+        public class T464 : BRANEVIK.N3.N5.T58<T238> {
             
             public T464(string address1) : 
                     base(address1) {
@@ -130,7 +131,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T465 : N0.N3.N5.T58<T238> {
+        public class T465 : BRANEVIK.N3.N5.T58<T238> {
             
             public T465(string address2) : 
                     base(address2) {
@@ -141,7 +142,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T466 : N0.N3.N5.T58<T238> {
+        public class T466 : BRANEVIK.N3.N5.T58<T238> {
             
             public T466(string town) : 
                     base(town) {

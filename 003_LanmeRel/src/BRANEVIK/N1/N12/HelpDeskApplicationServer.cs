@@ -1,3 +1,4 @@
+using BRANEVIK = N0;
 using System;
 using System.Net.Mail;
 using System.Configuration;
@@ -32,7 +33,7 @@ namespace N0.N1.N12
 		{
 			// The cast through object is needed because the field's static type does not implement
 			// T183; it throws if the remote object does not.
-			T114 securityManager = ((N0.N1.N12.T183)(object)fApplicationServer).LogonCustomer(loginName, password);
+			T114 securityManager = ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).LogonCustomer(loginName, password);
 			// Must run before the manager is returned, otherwise callers get a manager without
 			// local setup.
 			LogonEmployee(securityManager);
@@ -53,90 +54,90 @@ namespace N0.N1.N12
 
 		public void RefreshMessages()
 		{
-			((N0.N1.N12.T183)(object)fApplicationServer).RefreshMessages();
+			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).RefreshMessages();
 		}
 
 		public void RefreshEmployees()
 		{
-			((N0.N1.N12.T183)(object)fApplicationServer).RefreshEmployees();
+			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).RefreshEmployees();
 		}
 
 		public void RefreshCustomers()
 		{
-			((N0.N1.N12.T183)(object)fApplicationServer).RefreshCustomers();
+			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).RefreshCustomers();
 		}
 
 		public void SendMail(string to, string subject, string body, MailPriority priority, string textAttachment)
 		{
-			((N0.N1.N12.T183)(object)fApplicationServer).SendMail(to, subject, body, priority, textAttachment);
+			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SendMail(to, subject, body, priority, textAttachment);
 		}
 
 		public void SaveProject(int idProjectGroup, int idProjectManager, int idCustomer, int projectNumber,
 			string projectName, DateTime created)
 		{
-			((N0.N1.N12.T183)(object)fApplicationServer).SaveProject(idProjectGroup, idProjectManager, idCustomer,
+			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SaveProject(idProjectGroup, idProjectManager, idCustomer,
 				projectNumber, projectName, created);
 		}
 
 		public byte[] GetTemplate(string templateName)
 		{
-			return ((N0.N1.N12.T183)(object)fApplicationServer).GetTemplate(templateName);
+			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetTemplate(templateName);
 		}
 
 		public bool ExistsTemplate(string templateName)
 		{
-			return ((N0.N1.N12.T183)(object)fApplicationServer).ExistsTemplate(templateName);
+			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).ExistsTemplate(templateName);
 		}
 
 		public byte[] GetAttachment(string fileName)
 		{
-			return ((N0.N1.N12.T183)(object)fApplicationServer).GetAttachment(fileName);
+			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAttachment(fileName);
 		}
 
 		public void SaveAttachment(byte[] content, string fileName)
 		{
-			((N0.N1.N12.T183)(object)fApplicationServer).SaveAttachment(content, fileName);
+			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SaveAttachment(content, fileName);
 		}
 
 		public void DeleteAttachment(string fileName)
 		{
-			((N0.N1.N12.T183)(object)fApplicationServer).DeleteAttachment(fileName);
+			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).DeleteAttachment(fileName);
 		}
 
 		public T204[] GetAttachmentsFileInfo(string directory)
 		{
-			return ((N0.N1.N12.T183)(object)fApplicationServer).GetAttachmentsFileInfo(directory);
+			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAttachmentsFileInfo(directory);
 		}
 
 		public SendMailResult SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject,
 			string body, MailPriority priority, string directory)
 		{
-			return ((N0.N1.N12.T183)(object)fApplicationServer).SendMail(to, cc, bcc, subject, body, priority, directory);
+			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SendMail(to, cc, bcc, subject, body, priority, directory);
 		}
 
 		public Collection<T212> GetCallDetailItems(T213 filter)
 		{
-			return ((N0.N1.N12.T183)(object)fApplicationServer).GetCallDetailItems(filter);
+			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetCallDetailItems(filter);
 		}
 
 		public void UpdateNote(string note, string uniqueId)
 		{
-			((N0.N1.N12.T183)(object)fApplicationServer).UpdateNote(note, uniqueId);
+			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).UpdateNote(note, uniqueId);
 		}
 
 		public byte[] GetCallFile(string uniqueId)
 		{
-			return ((N0.N1.N12.T183)(object)fApplicationServer).GetCallFile(uniqueId);
+			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetCallFile(uniqueId);
 		}
 
 		public void DeleteCall(int id)
 		{
-			((N0.N1.N12.T183)(object)fApplicationServer).DeleteCall(id);
+			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).DeleteCall(id);
 		}
 
 		public AsteriskServer GetAsteriskServer()
 		{
-			return ((N0.N1.N12.T183)(object)fApplicationServer).GetAsteriskServer();
+			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAsteriskServer();
 		}
 
 		#endregion

@@ -1,15 +1,16 @@
+using BRANEVIK = N0;
 namespace N0.N1.N12 {
     using System;
     using System.Collections.Generic;
-    using N0.N3.N5;
-    using N0.N3.N6;
-    using N0.N3.N6.N7;
+    using BRANEVIK.N3.N5;
+    using BRANEVIK.N3.N6;
+    using BRANEVIK.N3.N6.N7;
     
     /// <summary>
     /// Application root: owns every cached list, the logged-in customer and the configuration, and
     /// routes refreshes, permissions and notifications.
     /// </summary>
-    public class T237 : N0.N3.N5.T32 {
+    public class T237 : BRANEVIK.N3.N5.T32 {
           private T248 businessRelations;
 
           private T254 bankHolidays;
@@ -58,7 +59,7 @@ namespace N0.N1.N12 {
         /// The lists are only constructed here; none holds data until LoadCacheData or one of the
         /// single-list refresh methods fills it.
         /// </summary>
-        public T237(N0.N3.N6.N7.T113 applicationWorkplace) : 
+        public T237(BRANEVIK.N3.N6.N7.T113 applicationWorkplace) : 
                 base(applicationWorkplace) {
             this.serviceLevelTypeObjects = new T245(this);
             this.requestStateObjects = new T258(this);
@@ -277,7 +278,7 @@ namespace N0.N1.N12 {
         /// IdUser.Value throws if the result carries no user id. The lookup uses a fresh T199
         /// rather than the cached customers list.
         /// </summary>
-        public void M432(N0.N3.N6.N7.T114 authenticationResult) {
+        public void M432(BRANEVIK.N3.N6.N7.T114 authenticationResult) {
             T199 customers = new T199(this);
             this.userCustomer = customers.M68(authenticationResult.IdUser.Value);
         }

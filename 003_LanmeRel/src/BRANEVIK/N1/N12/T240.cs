@@ -1,10 +1,11 @@
+using BRANEVIK = N0;
 using N0.N3.N5;
 
 namespace N0.N1.N12 {
     /// <summary>
     /// Wraps a T53 list that is filled on construction. Saving saves that whole list.
     /// </summary>
-    public class T240 : N0.N3.N5.T18 {
+    public class T240 : BRANEVIK.N3.N5.T18 {
         
         private T53 items;
         
