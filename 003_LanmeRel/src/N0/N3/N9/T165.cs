@@ -31,12 +31,6 @@ namespace N0.N3.N9
             this.Width = width;
         }
 
-        public T165(string headerText, float width, SortOrder sortType, int sortIndex, T8 format) : this(headerText, width, format)
-        {
-            this.SortType = sortType;
-            this.SortIndex = sortIndex;
-        }
-
         // Methods
         /// <summary>
         /// Both items must be boxed DateTime values.
