@@ -262,13 +262,12 @@ namespace LanmeRel.HelpDesk.Asterisk
 
 		/// <summary>
 		/// The server sends every event to every session, so only those about this agent's member
-		/// are raised. Older servers send QueueMemberPaused and name the member in Location or
-		/// AgentCalled; newer send QueueMemberPause and name it in Interface.
+		/// are raised: QueueMemberPaused names it in Location, AgentCalled in AgentCalled.
 		/// </summary>
 		private void OnEvent(Dictionary<string, string> packet)
 		{
 			string name = Field(packet, "Event");
-			if (((name == "QueueMemberPaused") || (name == "QueueMemberPause")) && IsMember(packet, "Location"))
+			if ((name == "QueueMemberPaused") && IsMember(packet, "Location"))
 			{
 				EventHandler<QueueMemberPausedEventArgs> handler = QueueMemberPaused;
 				if (handler != null)
@@ -288,8 +287,7 @@ namespace LanmeRel.HelpDesk.Asterisk
 
 		private bool IsMember(Dictionary<string, string> packet, string field)
 		{
-			string memberInterface = Field(packet, field) ?? Field(packet, "Interface");
-			return string.Equals(memberInterface, MemberInterface, StringComparison.OrdinalIgnoreCase);
+			return string.Equals(Field(packet, field), MemberInterface, StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
