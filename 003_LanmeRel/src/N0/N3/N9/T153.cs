@@ -12,7 +12,6 @@ namespace N0.N3.N9.N11
     {
         // Fields
         private T153 parent;
-        private Guid uid;
         private T32 application;
         private T122 rightControl;
 
@@ -20,27 +19,10 @@ namespace N0.N3.N9.N11
         protected T153(T153 parent, Guid uid, T32 application)
         {
             this.parent = parent;
-            this.uid = uid;
             this.application = application;
         }
 
         // Properties
-        public T153 Parent
-        {
-            get
-            {
-                return this.parent;
-            }
-        }
-
-        public Guid Uid
-        {
-            get
-            {
-                return this.uid;
-            }
-        }
-
         public T32 Application
         {
             get
