@@ -1,11 +1,11 @@
-using N0.N3.N6;
-using N0.N1.N13;
-using N0.N1.N12;
-using N0.N3.N6.N7;
-using N0.N3;
-using N0.N3.N5;
+using BRANEVIK.N3.N6;
+using BRANEVIK.N1.N13;
+using BRANEVIK.N1.N17;
+using BRANEVIK.N3.N6.N7;
+using BRANEVIK.N3;
+using BRANEVIK.N3.N5;
 
-namespace N0.N1.N12
+namespace BRANEVIK.N1.N12
 {
 	/// <summary>
 	/// Read-only list of rows from the technician report table; IsDictionary is switched off so

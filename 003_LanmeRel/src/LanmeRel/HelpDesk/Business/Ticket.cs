@@ -1,35 +1,23 @@
-using BusinessTable = N0.N3.N5.T15;
-using BusinessObject = N0.N3.N5.T19;
-using Application = N0.N3.N5.T32;
-using HelpDeskApplication = N0.N1.N12.T237;
-using DatabaseRow = N0.N3.N6.T66;
-using IDatabaseTable = N0.N3.N6.T62;
-using IErrors = N0.N3.N5.T39;
-using Errors = N0.N3.N5.T47;
-using Textuality = N0.N3.N5.T41;
-using CannotBeEmpty = N0.N3.N5.T46;
-using TechnologyEquipments = N0.N1.N12.T262;
-using User = N0.N3.N5.T28;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	#region Ticket
 	/// <summary>
 	/// Tecnico que resolveu o chamado
 	/// </summary>
 	public class Ticket : BusinessObject {
-		internal Ticket(Application application, DatabaseRow row) : base(application, row) {}       
+		internal Ticket(Core.Business.Application application, DatabaseRow row) : base(application, row) {}       
 
         public override String UniqueText
         {
             get
             {
-               	return T200.FormatUniqueText(TechnicianName, TechnicianPersonalNumber, TechnicianLocalityName);
+               	return Work.GetUniqueText(TechnicianName, TechnicianPersonalNumber, TechnicianLocalityName);
             }
         }
 
@@ -37,7 +25,7 @@ namespace N0.N1.N12
         {
             get
             {
-                return M39("id_technician", "hd_request");
+                return GetInt("id_technician", "hd_request");
             }
         }
 
@@ -45,7 +33,7 @@ namespace N0.N1.N12
         {
             get
             {
-                return M49("name", "hd_employee");
+                return GetString("name", "hd_employee");
             }
         }
 
@@ -53,7 +41,7 @@ namespace N0.N1.N12
         {
             get
             {
-                return M49("code", "hd_locality");
+                return GetString("code", "hd_locality");
             }
         }
 
@@ -61,7 +49,7 @@ namespace N0.N1.N12
         {
             get
             {
-                return M39("personal_number", "hd_employee");
+                return GetInt("personal_number", "hd_employee");
             }
         }
 
@@ -74,7 +62,7 @@ namespace N0.N1.N12
 
         protected override IDatabaseTable GetTable()
         {
-            return LanmeRel.HelpDesk.Data.RequestResultTable.Instance;
+            return LanmeRel.HelpDesk.Data.TicketPauseTable.Instance;
         }
 
         public override IErrors Validate()

@@ -1,8 +1,4 @@
 using LanmeRel.HelpDesk.Business;
-using N0.N3.N6;
-using PersistentTable = N0.N3.N6.T62;
-using PersistentTableSortColumn = N0.N3.N6.TableOrderByColumn;
-using RequestData = LanmeRel.HelpDesk.Data.THdRequest;
 
 namespace LanmeRel.HelpDesk.Data
 {
