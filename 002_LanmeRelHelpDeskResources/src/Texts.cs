@@ -113,6 +113,18 @@ namespace LanmeRel.HelpDesk.Resources
             }
         }
         
+        public static string AgreementContact {
+            get {
+                return ResourceManager.GetString("AgreementContact", _resourceCulture);
+            }
+        }
+        
+        public static string AgreementContacts {
+            get {
+                return ResourceManager.GetString("AgreementContacts", _resourceCulture);
+            }
+        }
+        
         public static string AgreementExpireDate {
             get {
                 return ResourceManager.GetString("AgreementExpireDate", _resourceCulture);
@@ -492,6 +504,12 @@ namespace LanmeRel.HelpDesk.Resources
         public static string EmergencyService {
             get {
                 return ResourceManager.GetString("EmergencyService", _resourceCulture);
+            }
+        }
+        
+        public static string EmergencyServices {
+            get {
+                return ResourceManager.GetString("EmergencyServices", _resourceCulture);
             }
         }
         

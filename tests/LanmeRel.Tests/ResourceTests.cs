@@ -1,6 +1,9 @@
+using System;
 using System.Drawing;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
+using N0.N1.N12;
+using N0.N3.N5;
 using Xunit;
 
 namespace LanmeRel.Tests
@@ -19,6 +22,19 @@ namespace LanmeRel.Tests
             Assert.IsType<Icon>(Icons.Agent);
             Assert.IsType<Bitmap>(Icons.logo);
             Assert.IsType<Icon>(N0.N1.N2.Resources.favicon);
+        }
+
+        [Fact]
+        public void EveryClassesDisplayTextKeyNamesAnExistingText()
+        {
+            T237 application = DemoDatabase.LogOn();
+            foreach (Type type in typeof(T237).Assembly.GetTypes())
+            {
+                if (type.IsDefined(typeof(T15), false))
+                {
+                    Assert.True(Record.Exception(() => T16.M31(type, application)) == null, type.FullName);
+                }
+            }
         }
     }
 }
