@@ -80,6 +80,7 @@ namespace LanmeRel.Tests
                     button.PerformClick();
                     Assert.True(WaitFor(() => (string)button.Tag == "Ready"));
                     supervisor.Logoff();
+                    main.Close();
                 }
             }
             finally

@@ -16,7 +16,8 @@ namespace LanmeRel.HelpDesk.Asterisk
 	/// Not ready pauses it in the queues it belongs to. The first of them logs on to the server.
 	/// A background thread reads what the server sends; a second one raises QueueMemberPaused and
 	/// AgentCalled for this member, in the order they came, so that a handler which waits for the
-	/// UI thread never holds up the response the UI thread waits for.
+	/// UI thread never holds up the response the UI thread waits for. Each connection has its own
+	/// queue of events; Logoff drops the queue, so what is still in it is never raised.
 	/// </summary>
 	public class CtiManager
 	{
@@ -37,9 +38,9 @@ namespace LanmeRel.HelpDesk.Asterisk
 		private Dictionary<string, Dictionary<string, string>> responses = new Dictionary<string, Dictionary<string, string>>();
 
 		/// <summary>
-		/// Events read and not yet raised.
+		/// Events read and not yet raised, of the current connection; null after Logoff.
 		/// </summary>
-		private BlockingCollection<Dictionary<string, string>> events;
+		private volatile BlockingCollection<Dictionary<string, string>> events;
 
 		#endregion
 
@@ -73,10 +74,12 @@ namespace LanmeRel.HelpDesk.Asterisk
 		}
 
 		/// <summary>
-		/// Ends the session with the server; the queue member keeps its last state.
+		/// Ends the session with the server; the queue member keeps its last state. No event is raised
+		/// once it has returned.
 		/// </summary>
 		public void Logoff()
 		{
+			events = null;
 			TcpClient connection = client;
 			if (connection != null)
 			{
@@ -118,16 +121,14 @@ namespace LanmeRel.HelpDesk.Asterisk
 			{
 				client = connection;
 			}
-			Thread thread = new Thread(delegate() { Read(connection, reader); });
+			BlockingCollection<Dictionary<string, string>> queue = new BlockingCollection<Dictionary<string, string>>();
+			events = queue;
+			Thread thread = new Thread(delegate() { Read(connection, reader, queue); });
 			thread.IsBackground = true;
 			thread.Start();
-			if (events == null)
-			{
-				events = new BlockingCollection<Dictionary<string, string>>();
-				thread = new Thread(RaiseEvents);
-				thread.IsBackground = true;
-				thread.Start();
-			}
+			thread = new Thread(delegate() { RaiseEvents(queue); });
+			thread.IsBackground = true;
+			thread.Start();
 
 			if (IsSuccess(Send("Login", "Username", server.UserName, "Secret", server.Password)))
 			{
@@ -198,7 +199,7 @@ namespace LanmeRel.HelpDesk.Asterisk
 		/// The reader thread: hands responses to the senders and events to the raising thread, until
 		/// the connection ends.
 		/// </summary>
-		private void Read(TcpClient connection, TextReader reader)
+		private void Read(TcpClient connection, TextReader reader, BlockingCollection<Dictionary<string, string>> queue)
 		{
 			try
 			{
@@ -216,7 +217,7 @@ namespace LanmeRel.HelpDesk.Asterisk
 					}
 					else if (packet.ContainsKey("Event"))
 					{
-						events.Add(packet);
+						queue.Add(packet);
 					}
 				}
 			}
@@ -227,14 +228,22 @@ namespace LanmeRel.HelpDesk.Asterisk
 			catch (ObjectDisposedException)
 			{
 			}
+			queue.CompleteAdding();
 			Close(connection);
 		}
 
-		private void RaiseEvents()
+		/// <summary>
+		/// The raising thread of one connection; it ends when the connection's reader has ended. Once
+		/// the queue is no longer the manager's (Logoff, or a newer connection), its events are dropped.
+		/// </summary>
+		private void RaiseEvents(BlockingCollection<Dictionary<string, string>> queue)
 		{
-			foreach (Dictionary<string, string> packet in events.GetConsumingEnumerable())
+			foreach (Dictionary<string, string> packet in queue.GetConsumingEnumerable())
 			{
-				OnEvent(packet);
+				if (queue == events)
+				{
+					OnEvent(packet);
+				}
 			}
 		}
 
