@@ -101,6 +101,34 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void TechniciansXButtonEmptiesTheBoxAndATechnicianWithoutHandleTimeIsRefused()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
+                {
+                    T125 technician = Field<T125>(dialog.FormControl, "txtTechnicianName");
+                    ((TabControl)technician.Parent.Parent).SelectedTab = (TabPage)technician.Parent;
+                    technician.Text = application.Employees.M68(2).UniqueText;
+                    technician.Tag = application.Employees.M68(2);
+                    Field<Button>(technician, "deleteButton1").PerformClick();
+                    Assert.Equal("", technician.Text);
+                    Assert.Null(technician.Tag);
+
+                    Field<TextBox>(dialog.FormControl, "txtFailureDescription").Text = "Technik bez času převzetí";
+                    technician.Tag = application.Employees.M68(2);
+                    string message = Screens.AnsweringMessageBoxes(() => Field<Button>(dialog, "btnOk").PerformClick()).Single();
+                    Assert.Contains(Texts.HandleTime, message);
+                    Assert.Equal(T172.Storno, dialog.State);
+                    dialog.Close();
+                });
+                Assert.Equal(4, grid.CountRows);
+            }
+        }
+
+        [Fact]
         public void AlarmMessageRequestTakesTheInstallationsCustomerAndAgreement()
         {
             T237 application = DemoDatabase.LogOn();

@@ -1171,7 +1171,7 @@ namespace N0.N1.N12
 			if (handleTime.HasValue & technician == null)
 				return new TransactionalObjectValidationMessageIsNull(technician, LanmeRel.HelpDesk.Resources.Texts.Technician);
 			else if (!handleTime.HasValue & technician != null)
-				return new TransactionalObjectValidationMessageIsNull(technician, LanmeRel.HelpDesk.Resources.Texts.HandleTime);
+				return new TransactionalObjectValidationMessageIsNull(handleTime, LanmeRel.HelpDesk.Resources.Texts.HandleTime);
 			else
 				return new TransactionalObjectValidationMessageIsOk("");
 		}

@@ -22,6 +22,7 @@ namespace N0.N3.N9
         public T122()
         {
             this.InitializeComponent();
+            this.hlpProvider.HelpNamespace = LanmeRel.Core.CoreConstants.GetLanmeRelHelpFileName();
         }
 
         protected T122(T32 application, Guid uid, bool displayOnly) : this()

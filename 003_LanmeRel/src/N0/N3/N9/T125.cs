@@ -10,7 +10,7 @@ namespace N0.N3.N9
 {
 	/// <summary>
 	/// Text box with a view-detail button and a delete button: the text names an object that is
-	/// chosen elsewhere; the buttons only raise their events.
+	/// chosen elsewhere, kept in Tag; the delete button empties the box, then raises its event.
 	/// </summary>
 	public class T125 : UserControl
 	{
@@ -127,6 +127,8 @@ namespace N0.N3.N9
 
 		private void deleteButton1_Click(object sender, EventArgs e)
 		{
+			this.Text = "";
+			this.Tag = null;
 			if (this.DeleteButtonClick != null)
 			{
 				this.DeleteButtonClick(this, new EventArgs());
