@@ -181,6 +181,16 @@ namespace N0.N3.N6
             row.AcceptChanges();
         }
 
+        /// <summary>
+        /// Writes the row's changed fields into the rows the filter picks, for a table whose key is
+        /// no integer id.
+        /// </summary>
+        public void Update(DataFactory factory, MapRecord row, Condition filter)
+        {
+            factory.ExecuteNonQuery(factory.CreateUpdateCommand(this, row, filter));
+            row.AcceptChanges();
+        }
+
         public virtual bool Delete(DataFactory factory, MapRecord row)
         {
             System.Data.IDbCommand command = factory.CreateDeleteCommand(this, row);

@@ -233,7 +233,7 @@ namespace N0.N3.N6
 			return command;
 		}
 
-		internal IDbCommand CreateUpdateCommand(TableInfoBase table, DaoRow row)
+		internal IDbCommand CreateUpdateCommand(TableInfoBase table, DaoRow row, RdbmsFilter filter = null)
 		{
 			IDbCommand command = Connection.CreateCommand();
 			command.CommandType = CommandType.Text;
@@ -271,11 +271,20 @@ namespace N0.N3.N6
 
 			sbCommandText.Append(" WHERE ");
 
-			DaoField pkInfo = row.PrimaryKey;
-			sbCommandText.Append(pkInfo.Column.Name);
-			// The key is written as a literal, so it must hold a boxed int. A missing key field or
-			// a DBNull value throws.
-			sbCommandText.Append(" = "); sbCommandText.Append((int)pkInfo.Value);
+			if (filter != null)
+			{
+				// A filter picks the rows of a table whose key is no integer id (the call records).
+				sbCommandText.Append(filter.GetCondition());
+				this.FillParameters(filter.GetParameters(), ref command);
+			}
+			else
+			{
+				DaoField pkInfo = row.PrimaryKey;
+				sbCommandText.Append(pkInfo.Column.Name);
+				// The key is written as a literal, so it must hold a boxed int. A missing key field or
+				// a DBNull value throws.
+				sbCommandText.Append(" = "); sbCommandText.Append((int)pkInfo.Value);
+			}
 			command.CommandText = sbCommandText.ToString();
 
 			this.FillParameters(table.Columns, row, ref command);
