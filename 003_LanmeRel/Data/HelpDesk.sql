@@ -467,10 +467,12 @@ CREATE TABLE hd_request_customer_communication (
     id_call NVARCHAR(255)
 );
 
--- T316 (Asterisk call records, read by the application server); T316 makes call_type the key.
+-- T316 (Asterisk call records, read by the application server). T316 names call_type its key, but
+-- a call type has many calls: a call is its unique_id, by which the server writes its note (userfield).
+-- call_type is Call.T450 as text: '1' inbound, '2' outbound.
 CREATE TABLE cdr (
-    call_type NVARCHAR(255) PRIMARY KEY,
-    unique_id NVARCHAR(255),
+    call_type NVARCHAR(255) NOT NULL,
+    unique_id NVARCHAR(255) PRIMARY KEY,
     calldate DATETIME,
     billsec INT,
     userfield NVARCHAR(255),
@@ -746,5 +748,11 @@ INSERT INTO hd_request_customer_communication (id, id_request, communication_tim
     (3, 2, '2025-11-10 02:14:00', 'ALFA-PBX-01', 'Power failure, running on battery.', 3, 2, NULL, NULL),
     (4, 3, '2025-11-12 10:05:00', 'Tomáš Veselý', 'Telefonické nahlášení výpadku zásuvek v hale B.', 8, NULL, NULL, NULL),
     (5, 3, '2025-11-12 10:20:00', 't.vesely@beta.example.cz', '', 1, NULL, 2, NULL);
+
+-- Calls of the agent demo (exten 201): two inbound, one outbound.
+INSERT INTO cdr (call_type, unique_id, calldate, billsec, userfield, src, dst) VALUES
+    ('1', '1762157520.11', '2025-11-03 08:12:00', 184, 'Nefunkční linka 214', '222555214', '201'),
+    ('1', '1762933500.27', '2025-11-12 10:05:00', 312, NULL, '732222340', '201'),
+    ('2', '1762952400.31', '2025-11-12 15:00:00', 95, 'Zpětné volání', '201', '732222340');
 
 COMMIT;
