@@ -1,8 +1,11 @@
 // A plain stand-in for the remote application server (another program): it hosts the project's own
 // server base T185 over .NET Remoting on 127.0.0.1, with the protocol and port from its settings. It
-// holds no licence: the licence is read beside its executable like the real server's.
+// reads and notes the calls of its demo database's cdr table and serves their recordings from its
+// recordings folder. It holds no licence: the licence is read beside its executable like the real
+// server's.
 using System;
 using System.Collections;
+using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
@@ -12,6 +15,7 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
 using System.Runtime.Remoting.Channels.Tcp;
 using N0.N1.N12;
+using N0.N1.N13;
 using N0.N3.N6;
 using N0.N3.N6.N7;
 using N0.N3.N6.N8;
@@ -52,6 +56,79 @@ namespace ApplicationServer
 			T187 result = new T187();
 			result.Error = "The stand-in server sends no mail.";
 			return result;
+		}
+
+		/// <summary>
+		/// The cdr rows of the filter's call type, within its call dates, whose caller, called number,
+		/// unique id and note hold what the filter's fields hold (an empty field leaves its column free).
+		/// </summary>
+		public override Collection<T212> GetCallDetailItems(T213 filter)
+		{
+			T316 cdr = T316.Instance;
+			T92 condition = new T92(LogicalOperator.OperatorAND);
+			condition.Add(new RelationalCondition(((int)filter.CallType).ToString(), cdr.Columns[T316.ColumnCallType]));
+			condition.Add(cdr.WithCalldateBetween(filter.CallDateFrom, filter.CallDateTo));
+			if (!string.IsNullOrEmpty(filter.Src))
+				condition.Add(cdr.WithSrc(filter.Src));
+			if (!string.IsNullOrEmpty(filter.Dst))
+				condition.Add(cdr.WithDst(filter.Dst));
+			if (!string.IsNullOrEmpty(filter.UniqueId))
+				condition.Add(cdr.WithUniqueId(filter.UniqueId));
+			if (!string.IsNullOrEmpty(filter.Note))
+				condition.Add(cdr.WithUserfield(filter.Note));
+
+			Collection<T212> items = new Collection<T212>();
+			foreach (T66 row in cdr.GetRows(dataFactory, condition))
+			{
+				T212 item = new T212();
+				item.UniqueId = (string)Value(row, T316.ColumnUniqueId);
+				item.CallDate = Convert.ToDateTime(Value(row, T316.ColumnCalldate));
+				item.Billsec = Convert.ToInt32(Value(row, T316.ColumnBillsec));
+				item.Src = (string)Value(row, T316.ColumnSrc);
+				item.Dst = (string)Value(row, T316.ColumnDst);
+				item.Note = (string)Value(row, T316.ColumnUserfield) ?? "";
+				items.Add(item);
+			}
+			return items;
+		}
+
+		/// <summary>
+		/// Writes the note into the userfield of the call with this unique id.
+		/// </summary>
+		public override void UpdateNote(string note, string uniqueId)
+		{
+			T91 call = new RelationalCondition(uniqueId, T316.Instance.Columns[T316.ColumnUniqueId]);
+			T66 row = T316.Instance.GetRowByUniqueKey(dataFactory, call);
+			if (row == null)
+			{
+				throw new T83(LanmeRel.Core.Resources.CoreTexts.RowNotFoundFormat(T316.ColumnUniqueId, uniqueId), null);
+			}
+			// An emptied text would count as unchanged and not be written, so an empty note is NULL.
+			row.M101(T316.Table, T316.ColumnUserfield).Value = string.IsNullOrEmpty(note) ? null : note;
+			T316.Instance.Update(dataFactory, row, call);
+		}
+
+		/// <summary>
+		/// The recording of the call, "unique id.wav" in the recordings folder; null when there is none.
+		/// </summary>
+		public override byte[] GetCallFile(string uniqueId)
+		{
+			string file = CombineWithin(Folder("RecordingsDirectory"), uniqueId + ".wav");
+			return File.Exists(file) ? File.ReadAllBytes(file) : null;
+		}
+
+		private static object Value(T66 row, string column)
+		{
+			object value = row.M101(T316.Table, column).Value;
+			return value == DBNull.Value ? null : value;
+		}
+
+		/// <summary>
+		/// The folder a setting names, relative to the server's root (the parent of its folder).
+		/// </summary>
+		private string Folder(string setting)
+		{
+			return Path.Combine(GetRoot(), ConfigurationManager.AppSettings[setting]);
 		}
 
 		/// <summary>

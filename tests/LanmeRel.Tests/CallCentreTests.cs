@@ -103,7 +103,7 @@ namespace LanmeRel.Tests
         /// The workplace a remote logon leaves: the application server reached over .NET Remoting
         /// (the stand-in), with the demo database standing in for the SQL Server it would hand out.
         /// </summary>
-        private class RemoteWorkplace : T113
+        internal class RemoteWorkplace : T113
         {
             private T111 server = RemoteServer.Client();
             private T75 data = new T116("Data Source=" + System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(RemoteWorkplace).Assembly.Location), "..", "Data", "HelpDesk.sdf") + "; Password=");

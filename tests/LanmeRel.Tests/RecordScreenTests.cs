@@ -263,7 +263,7 @@ namespace LanmeRel.Tests
             }
         }
 
-        private static T0 Open(T237 application, string node)
+        internal static T0 Open(T237 application, string node)
         {
             T0 main = new T0(application);
             main.Show();
@@ -274,7 +274,7 @@ namespace LanmeRel.Tests
             return main;
         }
 
-        private static T Field<T>(Control control, string name)
+        internal static T Field<T>(Control control, string name)
         {
             return (T)control.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
         }
@@ -298,14 +298,14 @@ namespace LanmeRel.Tests
             }
         }
 
-        private static Control Filter(T0 main)
+        internal static Control Filter(T0 main)
         {
             return Screens.All<Control>(main).First(control => control.GetType().BaseType.IsGenericType
                 && control.GetType().BaseType.GetGenericTypeDefinition() == typeof(T150<>));
         }
 
         /// <summary>Presses Look up and returns the texts of the list's given column.</summary>
-        private static string[] LookUp(T0 main, int column)
+        internal static string[] LookUp(T0 main, int column)
         {
             Screens.All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
             return Screens.All<DataGridView>(main).Single().Rows.Cast<DataGridViewRow>()
@@ -321,7 +321,7 @@ namespace LanmeRel.Tests
         /// Presses the item of the menu of the list inside parent; the dialog with the edit form that
         /// it opens is handed to drive, then closed.
         /// </summary>
-        private static void Press(Control parent, string action, Action<Control> drive)
+        internal static void Press(Control parent, string action, Action<Control> drive)
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             Exception error = null;
@@ -355,7 +355,7 @@ namespace LanmeRel.Tests
         }
 
         /// <summary>Selects the row of the list in parent whose given cell shows text.</summary>
-        private static void Select(Control parent, int column, string text)
+        internal static void Select(Control parent, int column, string text)
         {
             DataGridView grid = Screens.All<DataGridView>(parent).Single();
             grid.ClearSelection();
@@ -363,7 +363,7 @@ namespace LanmeRel.Tests
         }
 
         /// <summary>The item of the context menu of the list inside parent.</summary>
-        private static ToolStripItem Menu(Control parent, string action)
+        internal static ToolStripItem Menu(Control parent, string action)
         {
             Control grid = Screens.All<Control>(parent).First(control => control.GetType().GetProperty("GridContextMenu") != null);
             ContextMenuStrip menu = (ContextMenuStrip)grid.GetType().GetProperty("GridContextMenu").GetValue(grid, null);
@@ -397,7 +397,7 @@ namespace LanmeRel.Tests
         }
 
         /// <summary>Checks the fields as leaving them does, presses OK, and returns the messages shown.</summary>
-        private static List<string> Ok(Control form)
+        internal static List<string> Ok(Control form)
         {
             Form dialog = form.FindForm();
             dialog.ValidateChildren();

@@ -66,7 +66,7 @@ namespace N0.N1.N12
 		/// including via "..", rooted paths or a prefix-sharing sibling folder. Comparison ignores
 		/// case, as Windows paths do.
 		/// </summary>
-		private static string CombineWithin(string baseDirectory, string relativePath)
+		protected static string CombineWithin(string baseDirectory, string relativePath)
 		{
 			string basePath = Path.GetFullPath(baseDirectory).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
 			string fullPath = Path.GetFullPath(Path.Combine(basePath, relativePath));

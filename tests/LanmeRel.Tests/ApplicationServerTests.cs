@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LanmeRel.Core.Resources;
+using LanmeRel.HelpDesk.Resources;
+using N0.N1;
+using N0.N1.N12;
+using N0.N3.N6.N7;
+using N0.N3.N9;
+using Xunit;
+
+namespace LanmeRel.Tests
+{
+    /// <summary>
+    /// The jobs that go through the application-server stand-in, worked on the main window of a
+    /// program logged on to it: the call lists and the call form.
+    /// </summary>
+    public class ApplicationServerTests
+    {
+        [Fact]
+        public void CallListsShowTheServersCallsForTheFilterAndTheCallFormWritesTheNote()
+        {
+            OnTheMainWindow(Texts.Inbound, main =>
+            {
+                Assert.Equal(new[] { "1762157520.11", "1762933500.27" }, RecordScreenTests.LookUp(main, 0).OrderBy(id => id));
+                Control filter = RecordScreenTests.Filter(main);
+                RecordScreenTests.Field<T131>(filter, "txtCallDateFrom").Value = new DateTime(2025, 11, 10);
+                Assert.Equal(new[] { "732222340" }, RecordScreenTests.LookUp(main, 1));
+
+                RecordScreenTests.Select(main, 1, "732222340");
+                Assert.Equal(new[] { Texts.FileNotFoundFormat("1762933500.27.wav") },
+                    Screens.AnsweringMessageBoxes(() => RecordScreenTests.Menu(main, "Přehrát").PerformClick()));
+                RecordScreenTests.Press(main, CoreTexts.Edit, form =>
+                {
+                    RecordScreenTests.Field<TextBox>(form, "txtNote").Text = "Zásuvky v hale B";
+                    Assert.Empty(RecordScreenTests.Ok(form));
+                });
+
+                RecordScreenTests.Field<T131>(filter, "txtCallDateFrom").Value = null;
+                RecordScreenTests.Field<TextBox>(filter, "txtNote").Text = "hale B";
+                Assert.Equal(new[] { "Zásuvky v hale B" }, RecordScreenTests.LookUp(main, 5));
+            });
+        }
+
+        /// <summary>
+        /// Works the node of the main window of the demo user logged on to the stand-in, on a fresh
+        /// copy of the demo database that the stand-in and the program's workplace open. The window
+        /// makes the user's agent ready at Asterisk, whose stand-in answers.
+        /// </summary>
+        private static void OnTheMainWindow(string node, Action<T0> work)
+        {
+            Asterisk.StandInAsteriskServer asterisk = new Asterisk.StandInAsteriskServer(15038, "helpdesk", "helpdesk", "helpdesk");
+            asterisk.Start();
+            try
+            {
+                DemoDatabase.LogOn();
+                T237 application = new T237(new CallCentreTests.RemoteWorkplace());
+                T114 logon = new T114();
+                logon.IdUser = 1;
+                application.M80(logon);
+                using (T0 main = RecordScreenTests.Open(application, node))
+                {
+                    work(main);
+                }
+            }
+            finally
+            {
+                asterisk.Stop();
+            }
+        }
+    }
+}
