@@ -1,8 +1,8 @@
 // A plain stand-in for the remote application server (another program): it hosts the project's own
 // server base T185 over .NET Remoting on 127.0.0.1, with the protocol and port from its settings. It
-// reads and notes the calls of its demo database's cdr table and serves their recordings from its
-// recordings folder. It holds no licence: the licence is read beside its executable like the real
-// server's.
+// reads and notes the calls of its demo database's cdr table, serves their recordings from its
+// recordings folder, and delivers sent e-mail as .eml files into its pickup folder (no SMTP server).
+// It holds no licence: the licence is read beside its executable like the real server's.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -51,10 +51,44 @@ namespace ApplicationServer
 			return true;
 		}
 
+		/// <summary>
+		/// Composes the message as the program hands it, with the files of its attachments folder, and
+		/// delivers it as an .eml file into the pickup folder; a failure is the result's error.
+		/// </summary>
 		public override T187 SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject, string body, MailPriority priority, string directory)
 		{
 			T187 result = new T187();
-			result.Error = "The stand-in server sends no mail.";
+			try
+			{
+				using (MailMessage message = new MailMessage())
+				using (SmtpClient client = new SmtpClient())
+				{
+					message.From = new MailAddress(ConfigurationManager.AppSettings["MailFrom"]);
+					foreach (string address in to)
+						message.To.Add(address);
+					foreach (string address in cc)
+						message.CC.Add(address);
+					foreach (string address in bcc)
+						message.Bcc.Add(address);
+					message.Subject = subject;
+					message.Body = body;
+					message.Priority = priority;
+					string attachments = CombineWithin(GetAttachmentsDirectory(), directory);
+					if (Directory.Exists(attachments))
+					{
+						foreach (string file in Directory.GetFiles(attachments))
+							message.Attachments.Add(new Attachment(file));
+					}
+					client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+					client.PickupDirectoryLocation = Directory.CreateDirectory(Folder("MailPickupDirectory")).FullName;
+					client.Send(message);
+				}
+				result.SentTime = DateTime.Now;
+			}
+			catch (Exception e)
+			{
+				result.Error = e.Message;
+			}
 			return result;
 		}
 

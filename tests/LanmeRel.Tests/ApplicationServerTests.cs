@@ -14,10 +14,13 @@ namespace LanmeRel.Tests
 {
     /// <summary>
     /// The jobs that go through the application-server stand-in, worked on the main window of a
-    /// program logged on to it: the call lists and the call form.
+    /// program logged on to it: the call lists and the call form, and sent e-mail.
     /// </summary>
     public class ApplicationServerTests
     {
+        /// <summary>The parent of the runner's folder: the stand-in's root, where its folders are.</summary>
+        private static readonly string Root = Path.GetDirectoryName(Path.GetDirectoryName(typeof(ApplicationServerTests).Assembly.Location));
+
         [Fact]
         public void CallListsShowTheServersCallsForTheFilterAndTheCallFormWritesTheNote()
         {
@@ -41,6 +44,28 @@ namespace LanmeRel.Tests
                 RecordScreenTests.Field<TextBox>(filter, "txtNote").Text = "hale B";
                 Assert.Equal(new[] { "Zásuvky v hale B" }, RecordScreenTests.LookUp(main, 5));
             });
+        }
+
+        [Fact]
+        public void SentEMailLandsInTheServersPickupFolderWithItsRecipientsAndSubject()
+        {
+            string pickup = Path.Combine(Root, "Mail");
+            if (Directory.Exists(pickup))
+            {
+                Directory.Delete(pickup, true);
+            }
+            OnTheMainWindow(Texts.Sent2, main => RecordScreenTests.Press(main, CoreTexts.New, form =>
+            {
+                RecordScreenTests.Field<TextBox>(form, "txtRecipient").Text = "k.maly@alfa.example.cz";
+                RecordScreenTests.Field<TextBox>(form, "txtCopy").Text = "jan.novak@helpdesk.example.cz";
+                RecordScreenTests.Field<TextBox>(form, "txtSubject").Text = "Line 214 repaired";
+                RecordScreenTests.Field<TextBox>(form, "txtBody").Text = "The line card was replaced.";
+                Assert.Empty(RecordScreenTests.Ok(form));
+            }));
+            string mail = File.ReadAllText(Directory.GetFiles(pickup, "*.eml").Single());
+            Assert.Contains("To: k.maly@alfa.example.cz", mail);
+            Assert.Contains("Cc: jan.novak@helpdesk.example.cz", mail);
+            Assert.Contains("Subject: Line 214 repaired", mail);
         }
 
         /// <summary>
