@@ -1,8 +1,9 @@
 // A plain stand-in for the remote application server (another program): it hosts the project's own
-// server base T185 over .NET Remoting on 127.0.0.1, with the protocol and port from its settings. It
-// reads and notes the calls of its demo database's cdr table, serves their recordings from its
-// recordings folder, and delivers sent e-mail as .eml files into its pickup folder (no SMTP server).
-// It holds no licence: the licence is read beside its executable like the real server's.
+// server base T185 over .NET Remoting on 127.0.0.1, with the protocol and port from its settings, for
+// as long as its process runs. It reads and notes the calls of its demo database's cdr table, serves
+// their recordings from its recordings folder, and delivers sent e-mail as .eml files into its pickup
+// folder (no SMTP server). It holds no licence: the licence is read beside its executable like the
+// real server's.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -149,6 +150,14 @@ namespace ApplicationServer
 		{
 			string file = CombineWithin(Folder("RecordingsDirectory"), uniqueId + ".wav");
 			return File.Exists(file) ? File.ReadAllBytes(file) : null;
+		}
+
+		/// <summary>
+		/// The published object has no lease, so it answers for as long as the process runs.
+		/// </summary>
+		public override object InitializeLifetimeService()
+		{
+			return null;
 		}
 
 		private static object Value(T66 row, string column)
