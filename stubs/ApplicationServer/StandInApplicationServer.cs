@@ -138,8 +138,7 @@ namespace ApplicationServer
 			{
 				throw new T83(LanmeRel.Core.Resources.CoreTexts.RowNotFoundFormat(T316.ColumnUniqueId, uniqueId), null);
 			}
-			// An emptied text would count as unchanged and not be written, so an empty note is NULL.
-			row.M101(T316.Table, T316.ColumnUserfield).Value = string.IsNullOrEmpty(note) ? null : note;
+			row.M101(T316.Table, T316.ColumnUserfield).Value = note;
 			T316.Instance.Update(dataFactory, row, call);
 		}
 

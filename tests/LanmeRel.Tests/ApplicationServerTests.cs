@@ -87,6 +87,7 @@ namespace LanmeRel.Tests
                 using (T0 main = RecordScreenTests.Open(application, node))
                 {
                     work(main);
+                    main.Close();
                 }
             }
             finally

@@ -36,6 +36,12 @@ namespace LanmeRel.Tests
             roles.Restore(factory, row);
             Assert.Equal("Dispečink", row.GetField("administration_role.name").Value);
 
+            // An emptied text is a change, and it is written.
+            read.M101("administration_role", "name").Value = "";
+            Assert.Equal(T65.ModifiedRow, read.State);
+            roles.Update(factory, read);
+            Assert.Equal("", roles.M93(factory, id).M101("administration_role", "name").Value);
+
             Assert.True(roles.Delete(factory, read));
             Assert.Null(roles.M93(factory, id));
             Assert.False(roles.Delete(factory, read));

@@ -198,7 +198,7 @@ namespace N0.N3.N6
 				// whose new value is null or empty.
 				if (column.DataType == TypeCodes.DataTypeString && value == null | object.Equals(value, string.Empty))
 				{
-					this.value = string.Empty;
+					value = string.Empty;
 				}
 
 				if (!object.Equals(value, this.value))
