@@ -129,6 +129,24 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void AgreementChosenOnANewRequestStaysAndBringsItsCustomer()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
+                {
+                    ComboBox pin = Field<ComboBox>(dialog.FormControl, "cboAgreementPin");
+                    pin.SelectedIndex = pin.FindString("1002");
+                    Field<Button>(dialog, "btnOk").PerformClick();
+                });
+                T255 request = Stored(application, 6);
+                Assert.Equal(new[] { "Správa sítě Beta", "Beta Strojírny a.s." }, new[] { request.AgreementName, request.CustomerName });
+            }
+        }
+
+        [Fact]
         public void AlarmMessageRequestTakesTheInstallationsCustomerAndAgreement()
         {
             T237 application = DemoDatabase.LogOn();

@@ -289,8 +289,11 @@ namespace N0.N1.N14 {
 			if (!comboBoxAgreementPin.IsEmpty()) {
 				// The locality is set before the customer because changing the locality refills
 				// the customer lists; in the reverse order the customer just selected would fall
-				// out of the refilled list.
-				comboBoxCustomerLocality.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer.Locality;
+				// out of the refilled list. The refill empties the customer, which clears the
+				// agreement, so the agreement is chosen again.
+				T235 agreement = comboBoxAgreementPin.SelectedItem;
+				comboBoxCustomerLocality.SelectedItem = agreement.Customer.Locality;
+				comboBoxAgreementPin.SelectedItem = agreement;
 				if (comboBoxAgreementPin.SelectedItem != null) {
 					comboBoxCustomerIc.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer;
 				}
