@@ -147,6 +147,25 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void ProjectsXButtonTakesTheProjectAndItsNameOffTheRequestsRow()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
+                WithDialog<RequestControl>(() => Menu(grid, CoreTexts.Edit), dialog =>
+                {
+                    Field<Button>(Field<T125>(dialog.FormControl, "txtProjectName"), "deleteButton1").PerformClick();
+                    Field<Button>(dialog, "btnOk").PerformClick();
+                });
+                DataGridViewRow row = Screens.All<DataGridView>(grid).Single().SelectedRows[0];
+                Assert.Equal(new[] { "", "" }, new[] { Convert.ToString(row.Cells[5].Value), Convert.ToString(row.Cells[6].Value) });
+                Assert.Null(Stored(application, 3).IdProject);
+            }
+        }
+
+        [Fact]
         public void AlarmMessageRequestTakesTheInstallationsCustomerAndAgreement()
         {
             T237 application = DemoDatabase.LogOn();

@@ -125,10 +125,8 @@ namespace N0.N1.N12
 			set
 			{
 				M57("id_project", value);
-				// The cached project name is refreshed only for a non-null project; clearing the
-				// project keeps the previous name in ProjectName.
-				if (value != null)
-					projectName = value.Name;
+				// The cached project name follows the project; clearing the project clears it.
+				projectName = value != null ? value.Name : "";
 			}
 		}
 		/// <summary>
