@@ -9,6 +9,7 @@ using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Application;
 using LanmeRel.HelpDesk.Controls.RequestEscalation;
 using LanmeRel.HelpDesk.Resources;
+using LanmeRel.HelpDesk.Win;
 using N0.N1;
 using N0.N1.N12;
 using N0.N1.N14;
@@ -162,6 +163,18 @@ namespace LanmeRel.Tests
                 DataGridViewRow row = Screens.All<DataGridView>(grid).Single().SelectedRows[0];
                 Assert.Equal(new[] { "", "" }, new[] { Convert.ToString(row.Cells[5].Value), Convert.ToString(row.Cells[6].Value) });
                 Assert.Null(Stored(application, 3).IdProject);
+            }
+        }
+
+        [Fact]
+        public void DeliveredMessagesAreFoundByTheDayTypedInTheFilter()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Delivered2))
+            {
+                Field<T131>(Screens.All<DeliveredMessageFilter>(main).Single(), "txtDeliveredTime").Text = "18112025";
+                LookUp(main);
+                Assert.Equal(new object[] { "Dotaz na nastavení VLAN" },
+                    Screens.All<DataGridView>(main).Single().Rows.Cast<DataGridViewRow>().Select(row => row.Cells[4].Value));
             }
         }
 

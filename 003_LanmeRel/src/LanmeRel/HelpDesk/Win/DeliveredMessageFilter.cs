@@ -47,8 +47,8 @@ namespace LanmeRel.HelpDesk.Win
       messageTypeComboBox = new T174<MessageType>(cboMessageType, false);
       messageTypeComboBox.FillData(application.RequestTypes.MessageTypes);
 
-      // Ten characters fit a date written as dd.MM.yyyy; a longer format would be cut off.
-      txtDeliveredTime.MaxLength = 10;
+      // The box takes a date written as dd.MM.yyyy, ten characters (its format sets the length).
+      txtDeliveredTime.Format = LanmeRel.Core.DateTimeFormat.DayMonthYearFormat;
       txtSender.MaxLength = 32;
       txtSubject.MaxLength = 256;
     }
