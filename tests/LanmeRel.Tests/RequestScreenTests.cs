@@ -148,6 +148,27 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void TechniciansEvaluationIsSavedWithItsOwnTechnologysEquipmentAndFailure()
+        {
+            T237 application = DemoDatabase.LogOn();
+            using (T0 main = Open(application, Texts.Unclosed))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
+                {
+                    foreach (string[] pick in new[] { new[] { "cboTechnologyTechnician", "Telefonní" }, new[] { "cboEquipmentTechnician", "Ústředna" }, new[] { "cboFailureTechnician", "Výpadek ústředny" } })
+                    {
+                        ComboBox box = Field<ComboBox>(dialog.FormControl, pick[0]);
+                        box.SelectedIndex = box.FindString(pick[1]);
+                    }
+                    Field<Button>(dialog, "btnOk").PerformClick();
+                });
+                T255 request = Stored(application, 6);
+                Assert.Equal(new[] { "Ústředna OmniPCX", "Výpadek ústředny" }, new[] { request.EquipmentTechnician?.Name, request.FailureTechnician?.Name });
+            }
+        }
+
+        [Fact]
         public void ProjectsXButtonTakesTheProjectAndItsNameOffTheRequestsRow()
         {
             T237 application = DemoDatabase.LogOn();

@@ -437,12 +437,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				// Resolved through the request's Technology and Equipment, not through
-				// TechnologyTechnician.
-				if (Technology == null)
+				// Resolved through the technician's own TechnologyTechnician and EquipmentTechnician.
+				if (TechnologyTechnician == null)
 					return null;
 				else
-					return M55<T261>("id_equipment_technician", Technology.Equipments);
+					return M55<T261>("id_equipment_technician", TechnologyTechnician.Equipments);
 			}
 			set
 			{
@@ -453,10 +452,10 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				if (Equipment == null)
+				if (EquipmentTechnician == null)
 					return null;
 				else
-					return M55<T251>("id_failure_technician", Equipment.Failures);
+					return M55<T251>("id_failure_technician", EquipmentTechnician.Failures);
 			}
 			set
 			{
