@@ -55,6 +55,7 @@ namespace LanmeRel.Tests
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 RequestFilter filter = Screens.All<RequestFilter>(main).Single();
+                Assert.False(Field<CheckBox>(filter, "chkClosed").Enabled);
                 Field<TextBox>(filter, "txtDescription").Text = "Wi-Fi";
                 LookUp(main);
                 Assert.Equal(new int?[] { 5 }, Rows(grid).Select(request => request.Id));

@@ -351,6 +351,10 @@ namespace LanmeRel.HelpDesk.Application
 			chkForwarded.Checked = requestStateType == RequestStateType.Unclosed || requestStateType == RequestStateType.All;
 			chkSolved.Checked = requestStateType == RequestStateType.Unclosed || requestStateType == RequestStateType.All;
 			chkClosed.Checked = requestStateType == RequestStateType.Closed || requestStateType == RequestStateType.All;
+			chkOpened.Enabled = enabledChangeRequestState;
+			chkForwarded.Enabled = enabledChangeRequestState;
+			chkSolved.Enabled = enabledChangeRequestState;
+			chkClosed.Enabled = enabledChangeRequestState;
 		}
 
 		/// <summary>
