@@ -145,6 +145,25 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void InstallationGivenAnotherCustomersAgreementByItsPinIsSavedWithIt()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Installations))
+            {
+                LookUp(main, 0);
+                Select(main, 0, "Páteřní přepínač Beta");
+                Press(main, CoreTexts.Edit, form =>
+                {
+                    Pick(form, "cboAgreementPin", "1001");
+                    Assert.Empty(Ok(form));
+                });
+
+                Field<TextBox>(Filter(main), "txtCode").Text = "BETA-SW";
+                Assert.Equal(new[] { "Alfa Logistika s.r.o." }, LookUp(main, 3));
+                Assert.Equal(new[] { "1001" }, LookUp(main, 4));
+            }
+        }
+
+        [Fact]
         public void ProjectSavedThroughItsFormIsFoundByTheFilterAndNeedsAName()
         {
             using (T0 main = Open(DemoDatabase.LogOn(), Texts.Projects))

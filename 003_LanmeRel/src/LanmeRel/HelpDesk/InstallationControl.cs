@@ -120,9 +120,9 @@ namespace N0.N1.N14
 				// and the agreement name, so every combo agrees with the chosen agreement.
 				if (!comboBoxAgreementPin.IsEmpty())
 				{
+					comboBoxAgreementName.SelectedItem = comboBoxAgreementPin.SelectedItem;
 					comboBoxCustomerLocality.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer.Locality;
 					comboBoxCustomerName.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer;
-					comboBoxAgreementName.SelectedItem = comboBoxAgreementPin.SelectedItem;
 				}
 				else
 				{
