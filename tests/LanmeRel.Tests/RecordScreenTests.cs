@@ -240,6 +240,31 @@ namespace LanmeRel.Tests
             }
         }
 
+        [Fact]
+        public void ColumnHiddenInAGridOfTheAgreementFormStaysHiddenWhenTheFormIsOpenedAgain()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Agreements))
+            {
+                LookUp(main, 1);
+                Select(main, 1, "Správa sítě Beta");
+                bool[] shown = null;
+                foreach (bool hide in new[] { true, false })
+                {
+                    Press(main, CoreTexts.Edit, form =>
+                    {
+                        Tab(form, "tpgContacts");
+                        DataGridView contacts = Screens.All<DataGridView>(Field<Control>(form, "agreementContactGrid")).Single();
+                        if (hide)
+                        {
+                            HideColumn(contacts, 1);
+                        }
+                        shown = contacts.Columns.Cast<DataGridViewColumn>().Select(column => column.Visible).ToArray();
+                    });
+                }
+                Assert.Equal(new[] { true, false, true, true, true, true }, shown);
+            }
+        }
+
         [Theory]
         [InlineData("Customers", 2, "Beta Strojírny a.s.")]
         [InlineData("Agreements", 1, "Správa sítě Beta")]
@@ -280,6 +305,28 @@ namespace LanmeRel.Tests
                 Assert.StartsWith(CoreTexts.ReferenceConstraintExceptionFormat("Installation", "Páteřní přepínač Beta"), refused[1]);
                 Assert.Equal(new[] { "Páteřní přepínač Beta", "Ústředna Alfa Praha" }, LookUp(main, 0).OrderBy(name => name));
             }
+        }
+
+        /// <summary>Right-clicks the column's header and unticks the column in the settings dialog that opens.</summary>
+        private static void HideColumn(DataGridView grid, int column)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                FormGridSetting settings = Application.OpenForms.OfType<FormGridSetting>().FirstOrDefault(form => form.Visible);
+                if (settings != null)
+                {
+                    timer.Stop();
+                    Field<CheckedListBox>(settings, "lstColumns").SetItemChecked(column, false);
+                    Field<Button>(settings, "btnOk").PerformClick();
+                }
+            };
+            timer.Start();
+            System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(column, -1, false);
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, header.X + 3, header.Y + 3, 0) });
+            timer.Dispose();
         }
 
         internal static T0 Open(T237 application, string node)

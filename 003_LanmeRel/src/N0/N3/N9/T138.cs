@@ -127,6 +127,15 @@ namespace N0.N3.N9
             return base.ProcessDialogKey(keyData);
         }
 
+        /// <summary>
+        /// The hosted control keeps the column layout of its grids when the window closes.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            this.formControl.SaveUserSetting();
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if ((disposing && (this.components != null)))
