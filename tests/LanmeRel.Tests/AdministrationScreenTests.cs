@@ -106,6 +106,24 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void CustomerLoginGivenItsAgreementByPinFirstKeepsItAndTakesItsCustomer()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Administration, Texts.Users, Texts.Customers))
+            {
+                string pin = null, customer = null;
+                InDialogs(() => Menu(Screens.All<N0.N1.N14.N15.T433>(main).Single(), 0).PerformClick(), dialog =>
+                {
+                    ComboBox pins = Field<ComboBox>(dialog.FormControl, "cboAgreementPin");
+                    pins.SelectedIndex = pins.Items.Cast<object>().ToList().FindIndex(item => item.ToString() == "1002");
+                    pin = pins.Text;
+                    customer = Field<ComboBox>(dialog.FormControl, "cboCustomerIc").Text;
+                });
+                Assert.Equal("1002", pin);
+                Assert.Equal("23456789", customer);
+            }
+        }
+
+        [Fact]
         public void PasswordChangeRefusesAWrongOldPassword()
         {
             T237 application = DemoDatabase.LogOn();
