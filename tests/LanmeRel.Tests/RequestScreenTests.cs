@@ -49,6 +49,25 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void ClosedRequestIsOpenedForEditingOnlyWithTheRightToOpenClosedRequests()
+        {
+            T237 application = DemoDatabase.LogOn();
+            N0.N3.N5.T28 demo = application.UserEmployee;
+            demo.Roles.Single().IsForDelete = true;
+            demo.Roles.Add(new N0.N3.N5.T48(application, demo, application.Roles.M68(2)));
+            demo.Roles.Save();
+            application.M80(new N0.N3.N6.N7.T114 { IdUser = 1 });
+            using (T0 main = Open(application, Texts.All))
+            {
+                T392 grid = Screens.All<T392>(main).Single();
+                Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
+                Assert.True(GridContextMenu(grid).Items.Cast<ToolStripItem>().Single(i => i.Text == CoreTexts.Edit).Enabled);
+                Select(grid, "Od rána nefunguje linka 214 v účtárně.");
+                Assert.False(GridContextMenu(grid).Items.Cast<ToolStripItem>().Single(i => i.Text == CoreTexts.Edit).Enabled);
+            }
+        }
+
+        [Fact]
         public void RequestFilterNarrowsTheGrid()
         {
             using (T0 main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
