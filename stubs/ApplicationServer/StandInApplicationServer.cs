@@ -94,6 +94,24 @@ namespace ApplicationServer
 		}
 
 		/// <summary>
+		/// Delivers a notification the program composed (a request's or task's) the same way, with its
+		/// text attachment, if any, as a text file.
+		/// </summary>
+		public override void SendMail(string to, string subject, string body, MailPriority priority, string textAttachment)
+		{
+			using (MailMessage message = new MailMessage(ConfigurationManager.AppSettings["MailFrom"], to, subject, body))
+			using (SmtpClient client = new SmtpClient())
+			{
+				message.Priority = priority;
+				if (textAttachment != null)
+					message.Attachments.Add(Attachment.CreateAttachmentFromString(textAttachment, "Request.txt"));
+				client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+				client.PickupDirectoryLocation = Directory.CreateDirectory(Folder("MailPickupDirectory")).FullName;
+				client.Send(message);
+			}
+		}
+
+		/// <summary>
 		/// The cdr rows of the filter's call type, within its call dates, whose caller, called number,
 		/// unique id and note hold what the filter's fields hold (an empty field leaves its column free).
 		/// </summary>

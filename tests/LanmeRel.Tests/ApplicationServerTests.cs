@@ -68,6 +68,33 @@ namespace LanmeRel.Tests
             Assert.Contains("Subject: Line 214 repaired", mail);
         }
 
+        [Fact]
+        public void NewRequestsNotificationLandsInThePickupFolderAddressedToItsAgreementWithItsNumber()
+        {
+            string pickup = Path.Combine(Root, "Mail");
+            if (Directory.Exists(pickup))
+            {
+                Directory.Delete(pickup, true);
+            }
+            OnTheMainWindow(Texts.Unclosed, main =>
+            {
+                T237 application = (T237)main.Application;
+                T276 notification = application.Configuration.ConfigurationAdministrator.NotificationCustomerOpenRequest;
+                notification.IsAllowed = true;
+                notification.Subject = "Request #id_request received";
+                application.Agreements.M68(1001).SendNotification = true;
+                RecordScreenTests.Press(main, CoreTexts.New, form =>
+                {
+                    ComboBox pin = RecordScreenTests.Field<ComboBox>(form, "cboAgreementPin");
+                    pin.SelectedIndex = pin.FindString("1001");
+                    Assert.Empty(RecordScreenTests.Ok(form));
+                });
+            });
+            string mail = File.ReadAllText(Directory.GetFiles(pickup, "*.eml").Single());
+            Assert.Contains("To: k.maly@alfa.example.cz", mail);
+            Assert.Contains("Subject: Request 6 received", mail);
+        }
+
         /// <summary>
         /// Works the node of the main window of the demo user logged on to the stand-in, on a fresh
         /// copy of the demo database that the stand-in and the program's workplace open. The window
