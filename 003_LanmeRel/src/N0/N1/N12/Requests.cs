@@ -1198,7 +1198,7 @@ namespace N0.N1.N12
 		/// </summary>
 		public static new bool IsUserAuthorized(T32 application)
 		{
-			return application.UserEmployee.M77(typeof(TRequest), default(TOperations));
+			return application.UserEmployee.M77(typeof(TRequest), TOperations.ViewModeDetails);
 		}
 
 		#endregion

@@ -152,8 +152,8 @@ namespace N0.N1.N14.N15
                 if (SelectedItem.RequestStatus == T255.TRequestStatus.Closed)
                 {
                     this.mniEdit.Enabled = 
-                        BusinessObjects.Application.UserEmployee.M77(
-                            typeof(T255), N0.N3.N5.TOperations.ViewModeDetails);
+                        T255.IsUserAuthorized(
+                            BusinessObjects.Application);
 
                     this.mniDelete.Enabled = false;
                 }
