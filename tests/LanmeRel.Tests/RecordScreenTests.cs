@@ -241,6 +241,33 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void DateTypedAsDigitsIsReadDayFirstByTheDateBoxes()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Agreements))
+            {
+                LookUp(main, 1);
+                Select(main, 1, "Správa sítě Beta");
+                Press(main, CoreTexts.Edit, form =>
+                {
+                    Field<T145>(form, "txtExpireDate").Text = "0503";
+                    Assert.Empty(Ok(form));
+                });
+                Field<TextBox>(Filter(main), "txtName").Text = "Beta";
+                LookUp(main, 1);
+                Assert.Equal(new DateTime(DateTime.Today.Year, 3, 5), Screens.All<DataGridView>(main).Single().Rows[0].Cells[8].Value);
+            }
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.EmergencyService))
+            {
+                New(main, form =>
+                {
+                    T131 from = Field<T131>(form, "txtEmergencyFrom");
+                    from.Text = "05032027";
+                    Assert.Equal(new DateTime(2027, 3, 5), from.Value);
+                });
+            }
+        }
+
+        [Fact]
         public void ColumnHiddenInAGridOfTheAgreementFormStaysHiddenWhenTheFormIsOpenedAgain()
         {
             using (T0 main = Open(DemoDatabase.LogOn(), Texts.Agreements))

@@ -107,8 +107,8 @@ namespace N0.N3.N9
         DateTime dateTime;
         // Text that still fails to parse, including empty text, clears the box and leaves fValue
         // null.
-        // The box reads back the text it wrote in its own format first, whatever the culture.
-        if (!DateTime.TryParseExact(base.Text, DateTimeBase.DateTimeToString(format), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dateTime) && !DateTime.TryParse(base.Text, out dateTime))
+        // The box reads back the text it wrote in its own format, or day first, whatever the culture.
+        if (!DateTime.TryParseExact(base.Text, new string[] { DateTimeBase.DateTimeToString(format), "d.M", "d.M.yy", "d.M.yyyy" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dateTime) && !DateTime.TryParse(base.Text, out dateTime))
         {
             base.Text = "";
             return;

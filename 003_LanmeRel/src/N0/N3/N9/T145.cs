@@ -116,8 +116,8 @@ namespace N0.N3.N9
 			DateTime date;
 
 			// Unparsable or out-of-range text is cleared and the value stays null. The box reads back
-			// the text it wrote in its own format first, whatever the culture.
-			if (!DateTime.TryParseExact(base.Text, T11.DateTimeToString(T8.DayMonthYearFormat), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) && !DateTime.TryParse(base.Text, out date))
+			// the text it wrote in its own format, or day first, whatever the culture.
+			if (!DateTime.TryParseExact(base.Text, new string[] { T11.DateTimeToString(T8.DayMonthYearFormat), "d.M", "d.M.yy", "d.M.yyyy" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) && !DateTime.TryParse(base.Text, out date))
 			{
 				base.Text = "";
 				return;
