@@ -31,6 +31,7 @@ namespace LanmeRel.Tests
 
             localities.M68(id).IsForDelete = true;
             localities.Save();
+            Assert.Throws<ArgumentException>(() => localities.M68(id));
             localities.Fill();
             Assert.DoesNotContain(localities, l => l.Id == id);
         }

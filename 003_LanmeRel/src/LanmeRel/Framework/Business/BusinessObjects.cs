@@ -154,7 +154,7 @@ namespace N0.N3.N5 {
         }
         /// <summary>
         /// Deleted rows are dropped only after every row has been processed. The backward loop
-        /// keeps indexes valid while RemoveAt shifts the later items down.
+        /// keeps indexes valid while Remove shifts the later items down.
         /// </summary>
         public virtual void Save() {
             foreach (T row in this) {
@@ -167,7 +167,7 @@ namespace N0.N3.N5 {
             for (int i = (Count - 1); i >= 0; i--) {
                 T row = this[i];
                 if (row.IsForDelete) {
-                    RemoveAt(i);
+                    Remove(row);
                 }
             }
         }
