@@ -60,6 +60,21 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void ChangeOfARecordDeletedMeanwhileIsRefusedAsNotFound()
+        {
+            T237 application = DemoDatabase.LogOn();
+            T231 locality = new T231(application);
+            locality.Code = "ZLN";
+            locality.Save();
+            T231 stale = new T232(application).M68(locality.Id.Value);
+            locality.Delete();
+
+            stale.Contact = "Zlín";
+            T83 error = Assert.Throws<T83>(() => stale.Save());
+            Assert.Equal(CoreTexts.RowNotFoundFormat(T16.M31(typeof(T231), application), "ZLN"), error.Message);
+        }
+
+        [Fact]
         public void RolePermissionsAnswerForTheLoggedOnEmployee()
         {
             T237 application = DemoDatabase.LogOn();

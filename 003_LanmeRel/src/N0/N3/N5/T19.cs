@@ -111,8 +111,8 @@ namespace N0.N3.N5
 
       try
       {
-        // Every failure after this point reaches M119, and the inner catches call it before
-        // rethrowing. M119 therefore runs twice on those paths.
+        // Every failure after this point but a row not found reaches M119, and the inner catches
+        // call it before rethrowing. M119 therefore runs twice on those paths.
         Application.DataFactory.M116();
 
         if (State == T65.AddedRow)
@@ -170,7 +170,8 @@ namespace N0.N3.N5
 
         Application.DataFactory.M118();
       }
-      catch
+      // A row not found has nothing stored to restore from, and its catch above has rolled back.
+      catch (Exception e) when (!(e is T83))
       {
         Application.DataFactory.M119();
         // Added rows are not refreshed, because they were never stored.
