@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using LanmeRel.Core.Resources;
+using LanmeRel.Framework.Business;
 using N0.N1.N12;
 using N0.N3.N5;
 using N0.N3.N6;
@@ -72,6 +73,21 @@ namespace LanmeRel.Tests
             stale.Contact = "Zlín";
             T83 error = Assert.Throws<T83>(() => stale.Save());
             Assert.Equal(CoreTexts.RowNotFoundFormat(T16.M31(typeof(T231), application), "ZLN"), error.Message);
+        }
+
+        [Fact]
+        public void RightWithdrawnAndGrantedAgainInOneRoleIsStoredAgain()
+        {
+            T237 application = DemoDatabase.LogOn();
+            T35 role = application.Roles.M68(2);
+            Permission right = role.Permissions.First(p => p.Allow);
+            right.Allow = false;
+            role.Save();
+            right.Allow = true;
+            role.Save();
+
+            T35 stored = new T36(application).M68(2);
+            Assert.True(stored.Permissions.FindFirst(right.UidObject, right.ActionNumber).Allow);
         }
 
         [Fact]

@@ -89,9 +89,9 @@ namespace LanmeRel.Framework.Business {
         }
 
         /// <summary>
-        /// Administrator roles never store permission rows. A new permission is inserted only when
-        /// it is allowed, and a stored permission that is no longer allowed is deleted. The role id
-        /// is set first so that a role saved just before this can link its rows.
+        /// Administrator roles never store permission rows. A new (or deleted) permission is
+        /// inserted only when it is allowed, and a stored permission that is no longer allowed is
+        /// deleted. The role id is set first so that a role saved just before this can link its rows.
         /// </summary>
         public override void Save() {
             if (this.Role.IsAdministrator) {
@@ -102,7 +102,7 @@ namespace LanmeRel.Framework.Business {
                 return;
             }
             try {
-                if (State == RowState.InsertRow) {
+                if (State == RowState.InsertRow || State == RowState.DeletedRow) {
                     if (allow) {
                         this.M36();
                     }
