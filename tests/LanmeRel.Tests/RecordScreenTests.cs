@@ -292,6 +292,27 @@ namespace LanmeRel.Tests
             }
         }
 
+        [Fact]
+        public void CustomerViewedFromTheListStepsToTheNextAndPreviousCustomerOfTheList()
+        {
+            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Customers))
+            {
+                string[] names = LookUp(main, 2);
+                Select(main, 2, names[0]);
+                List<string> shown = new List<string>();
+                Press(main, CoreTexts.View, form =>
+                {
+                    Form dialog = form.FindForm();
+                    foreach (string button in new[] { "btnNext", "btnNext", "btnPrevious" })
+                    {
+                        Field<Button>(dialog, button).PerformClick();
+                        shown.Add(Field<TextBox>(form, "txtName").Text + (Field<Button>(dialog, "btnNext").Enabled ? "" : " (last)"));
+                    }
+                });
+                Assert.Equal(new[] { names[1], names[2] + " (last)", names[1] }, shown);
+            }
+        }
+
         [Theory]
         [InlineData("Customers", 2, "Beta Strojírny a.s.")]
         [InlineData("Agreements", 1, "Správa sítě Beta")]

@@ -3,6 +3,7 @@ namespace N0.N3.N9
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Reflection;
     using System.Windows.Forms;
     using LanmeRel.Core.Resources;
 
@@ -24,6 +25,8 @@ namespace N0.N3.N9
         private Button btnOk;
         private Button btnCancel;
         private Button btnApply;
+        private Button btnPrevious;
+        private Button btnNext;
 
         // Constructors
         public T138(T122 formControl) : this(formControl, T173.OkStorno)
@@ -87,6 +90,31 @@ namespace N0.N3.N9
             this.btnOk.Text = CoreTexts.OK;
             this.btnCancel.Text = CoreTexts.Cancel1;
             this.btnApply.Text = CoreTexts.Apply;
+            this.btnPrevious.Image = CoreIcons.ArrowUp.ToBitmap();
+            this.btnNext.Image = CoreIcons.ArrowDown.ToBitmap();
+        }
+
+        /// <summary>
+        /// Previous and Next step through the rows of the list that opened the form to view a record
+        /// (the list hands its grid to the form as DataGridView); false from the control disables the button.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            PropertyInfo grid = this.formControl.GetType().GetProperty("DataGridView");
+            this.btnPrevious.Visible = this.btnNext.Visible = grid != null && grid.GetValue(this.formControl, null) != null;
+            base.OnLoad(e);
+        }
+
+        private void btnPrevious_Click(object sender, EventArgs e)
+        {
+            this.btnPrevious.Enabled = this.formControl.DoActionButtonPrevious();
+            this.btnNext.Enabled = true;
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            this.btnNext.Enabled = this.formControl.DoActionButtonNext();
+            this.btnPrevious.Enabled = true;
         }
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -155,6 +183,8 @@ namespace N0.N3.N9
             this.btnOk = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnApply = new System.Windows.Forms.Button();
+            this.btnPrevious = new System.Windows.Forms.Button();
+            this.btnNext = new System.Windows.Forms.Button();
             this.pnlHeader.SuspendLayout();
             this.pnlButtons.SuspendLayout();
             base.SuspendLayout();
@@ -177,6 +207,8 @@ namespace N0.N3.N9
             this.pnlButtons.Controls.Add(this.btnApply);
             this.pnlButtons.Controls.Add(this.btnCancel);
             this.pnlButtons.Controls.Add(this.btnOk);
+            this.pnlButtons.Controls.Add(this.btnPrevious);
+            this.pnlButtons.Controls.Add(this.btnNext);
             this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlButtons.Name = "pnlButtons";
             this.pnlButtons.Size = new System.Drawing.Size(0x1c8, 0x23);
@@ -202,6 +234,18 @@ namespace N0.N3.N9
             this.btnApply.TabIndex = 2;
             this.btnApply.UseVisualStyleBackColor = true;
             this.btnApply.Click += new System.EventHandler(this.btnApply_Click);
+            this.btnPrevious.Location = new System.Drawing.Point(6, 6);
+            this.btnPrevious.Name = "btnPrevious";
+            this.btnPrevious.Size = new System.Drawing.Size(0x17, 0x17);
+            this.btnPrevious.TabIndex = 3;
+            this.btnPrevious.Visible = false;
+            this.btnPrevious.Click += new System.EventHandler(this.btnPrevious_Click);
+            this.btnNext.Location = new System.Drawing.Point(0x1d, 6);
+            this.btnNext.Name = "btnNext";
+            this.btnNext.Size = new System.Drawing.Size(0x17, 0x17);
+            this.btnNext.TabIndex = 4;
+            this.btnNext.Visible = false;
+            this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(0x1c8, 0x12c);
