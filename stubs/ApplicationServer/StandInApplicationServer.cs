@@ -62,7 +62,6 @@ namespace ApplicationServer
 			try
 			{
 				using (MailMessage message = new MailMessage())
-				using (SmtpClient client = new SmtpClient())
 				{
 					message.From = new MailAddress(ConfigurationManager.AppSettings["MailFrom"]);
 					foreach (string address in to)
@@ -80,9 +79,7 @@ namespace ApplicationServer
 						foreach (string file in Directory.GetFiles(attachments))
 							message.Attachments.Add(new Attachment(file));
 					}
-					client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
-					client.PickupDirectoryLocation = Directory.CreateDirectory(Folder("MailPickupDirectory")).FullName;
-					client.Send(message);
+					Deliver(message);
 				}
 				result.SentTime = DateTime.Now;
 			}
@@ -100,11 +97,21 @@ namespace ApplicationServer
 		public override void SendMail(string to, string subject, string body, MailPriority priority, string textAttachment)
 		{
 			using (MailMessage message = new MailMessage(ConfigurationManager.AppSettings["MailFrom"], to, subject, body))
-			using (SmtpClient client = new SmtpClient())
 			{
 				message.Priority = priority;
 				if (textAttachment != null)
 					message.Attachments.Add(Attachment.CreateAttachmentFromString(textAttachment, "Request.txt"));
+				Deliver(message);
+			}
+		}
+
+		/// <summary>
+		/// Writes the message as an .eml file into the pickup folder; no SMTP server is contacted.
+		/// </summary>
+		private void Deliver(MailMessage message)
+		{
+			using (SmtpClient client = new SmtpClient())
+			{
 				client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
 				client.PickupDirectoryLocation = Directory.CreateDirectory(Folder("MailPickupDirectory")).FullName;
 				client.Send(message);

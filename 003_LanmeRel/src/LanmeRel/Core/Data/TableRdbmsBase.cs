@@ -274,17 +274,17 @@ namespace N0.N3.N6
 			if (filter != null)
 			{
 				// A filter picks the rows of a table whose key is no integer id (the call records).
-				sbCommandText.Append(filter.GetCondition());
+				command.CommandText = sbCommandText.ToString() + filter.GetCondition();
 				this.FillParameters(filter.GetParameters(), ref command);
+				this.FillParameters(table.Columns, row, ref command);
+				return command;
 			}
-			else
-			{
-				DaoField pkInfo = row.PrimaryKey;
-				sbCommandText.Append(pkInfo.Column.Name);
-				// The key is written as a literal, so it must hold a boxed int. A missing key field or
-				// a DBNull value throws.
-				sbCommandText.Append(" = "); sbCommandText.Append((int)pkInfo.Value);
-			}
+
+			DaoField pkInfo = row.PrimaryKey;
+			sbCommandText.Append(pkInfo.Column.Name);
+			// The key is written as a literal, so it must hold a boxed int. A missing key field or
+			// a DBNull value throws.
+			sbCommandText.Append(" = "); sbCommandText.Append((int)pkInfo.Value);
 			command.CommandText = sbCommandText.ToString();
 
 			this.FillParameters(table.Columns, row, ref command);

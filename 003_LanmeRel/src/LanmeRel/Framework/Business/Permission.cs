@@ -89,9 +89,10 @@ namespace LanmeRel.Framework.Business {
         }
 
         /// <summary>
-        /// Administrator roles never store permission rows. A new (or deleted) permission is
-        /// inserted only when it is allowed, and a stored permission that is no longer allowed is
-        /// deleted. The role id is set first so that a role saved just before this can link its rows.
+        /// Administrator roles never store permission rows. A new permission is inserted only when
+        /// it is allowed, and a stored permission that is no longer allowed is deleted. The role id
+        /// is set first so that a role saved just before this can link its rows.
+        /// A permission deleted before and allowed again is inserted again.
         /// </summary>
         public override void Save() {
             if (this.Role.IsAdministrator) {

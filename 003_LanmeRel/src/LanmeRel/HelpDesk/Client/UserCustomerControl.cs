@@ -195,10 +195,10 @@ namespace LanmeRel.HelpDesk.Client
 			if (!comboBoxAgreementPin.IsEmpty())
 			{
 				// The same order applies here: locality first, so the customer lists are refilled
-				// before the agreement's customer is selected in them. The refill empties the
-				// customer, which clears the agreement, so the agreement is chosen again.
+				// before the agreement's customer is selected in them.
+				// The refill empties the customer, which clears the agreement, so it is chosen again.
 				Agreement agreement = comboBoxAgreementPin.SelectedItem;
-				comboBoxCustomerLocality.SelectedItem = agreement.Customer.Locality;
+				comboBoxCustomerLocality.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer.Locality;
 				comboBoxAgreementPin.SelectedItem = agreement;
 
 				if (comboBoxAgreementPin.SelectedItem != null)

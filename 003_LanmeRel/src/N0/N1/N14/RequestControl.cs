@@ -289,10 +289,10 @@ namespace N0.N1.N14 {
 			if (!comboBoxAgreementPin.IsEmpty()) {
 				// The locality is set before the customer because changing the locality refills
 				// the customer lists; in the reverse order the customer just selected would fall
-				// out of the refilled list. The refill empties the customer, which clears the
-				// agreement, so the agreement is chosen again.
+				// out of the refilled list.
+				// The refill empties the customer, which clears the agreement, so it is chosen again.
 				T235 agreement = comboBoxAgreementPin.SelectedItem;
-				comboBoxCustomerLocality.SelectedItem = agreement.Customer.Locality;
+				comboBoxCustomerLocality.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer.Locality;
 				comboBoxAgreementPin.SelectedItem = agreement;
 				if (comboBoxAgreementPin.SelectedItem != null) {
 					comboBoxCustomerIc.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer;
