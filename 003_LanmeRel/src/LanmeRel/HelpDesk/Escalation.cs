@@ -88,11 +88,11 @@ namespace N0.N1.N12
     }
 
     /// <summary>
-    /// Converts only CRLF line breaks; other text is not HTML-encoded.
+    /// HTML-encodes the text and converts CRLF line breaks.
     /// </summary>
     public string InfoHtml
     {
-      get { return Info.Replace("\r\n", "<br/>"); }
+      get { return System.Net.WebUtility.HtmlEncode(Info).Replace("\r\n", "<br/>"); }
     }
 
     public string InternalInfo
@@ -103,7 +103,7 @@ namespace N0.N1.N12
 
     public string InternalInfoHtml
     {
-      get { return InternalInfo.Replace("\r\n", "<br/>"); }
+      get { return System.Net.WebUtility.HtmlEncode(InternalInfo).Replace("\r\n", "<br/>"); }
     }
 
     public DateTime HandleTime
