@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
@@ -87,7 +88,7 @@ namespace N0.N3.N9
     {
         fValue = null;
         int length = 0;
-        length = base.Text.Length;
+        length = base.Text.All(char.IsDigit) ? base.Text.Length : 0;
         switch (length)
         {
             case 1:
