@@ -26,6 +26,14 @@ namespace LanmeRel.Windows.Forms
             this.SuspendLayout();
             this.ResumeLayout(false);
         }
+        protected override void OnEnter(EventArgs e)
+        {
+            if (textBoxText.Length == 0 && base.Text == DefaultText)
+            {
+                base.Text = "";
+            }
+            base.OnEnter(e);
+        }
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
