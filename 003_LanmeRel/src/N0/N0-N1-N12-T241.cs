@@ -405,7 +405,7 @@ using System;
         {
             if (requestTime < ConvertTime(GetTime1(dayOfWeek)))
             {
-                TimeSpan supportTime1 = ConvertTime(GetTime1(dayOfWeek)).Value - requestTime + new TimeSpan((int)GetLimit2(dayOfWeek).Value, 0, 0);
+                TimeSpan supportTime1 = ConvertTime(GetTime1(dayOfWeek)).Value - requestTime + timeSpan2;
                 if (GetLimit1(dayOfWeek).HasValue)
                 {
                     if (supportTime1 < timeSpan1)
