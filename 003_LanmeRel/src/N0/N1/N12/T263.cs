@@ -21,9 +21,9 @@ namespace N0.N1.N12
         /// <returns>Value used for comparison</returns>
         protected override int? GetComparedValue(T261 persistentObject)
         {
-            // The value compared is the Technology Id. .Value throws when the Technology is
-            // unsaved, so only saved technologies can be compared.
-            return persistentObject.Technology.Id.Value;
+            // The value compared is the Technology Id. An unsaved Technology has no Id,
+            // so null is returned for it.
+            return persistentObject.Technology.Id;
         }
     }
 }
