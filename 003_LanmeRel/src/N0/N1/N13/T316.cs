@@ -26,10 +26,10 @@ namespace N0.N1.N13
 
         private T316() : base(Table)
         {
-            // The call type column is the only one created with the extra flags, which makes it
-            // the key of this table rather than the unique id.
-            Columns.Add(new T70(ColumnCallType, T7.String, true, false));
-            Columns.Add(new T70(ColumnUniqueId, T7.String));
+            // The unique id column is the only one created with the extra flags, which makes it
+            // the key of this table rather than the call type.
+            Columns.Add(new T70(ColumnCallType, T7.String));
+            Columns.Add(new T70(ColumnUniqueId, T7.String, true, false));
             Columns.Add(new T70(ColumnCalldate, T7.Date));
             Columns.Add(new T70(ColumnBillsec, T7.Int));
             Columns.Add(new T70(ColumnUserfield, T7.String));
