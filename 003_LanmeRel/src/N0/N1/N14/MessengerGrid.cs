@@ -211,7 +211,7 @@ namespace N0.N1.N14
             // selection.
             mniNew.Enabled = false;
             
-            // With no selection, only New is touched. The other items keep their last state.
+            // With no selection, the three added items are disabled.
             if (SelectedItem != null)
             {
                 // Vytvoření požadavku
@@ -227,6 +227,12 @@ namespace N0.N1.N14
                     // For processed messages the Delete state set elsewhere is left unchanged.
                     mniDelete.Enabled = T218.M407(BusinessObjects.Application);
                 }
+            }
+            else
+            {
+                mniCreateRequest.Enabled = false;
+                mniProcess.Enabled = false;
+                mniAnswer.Enabled = false;
             }
         }
 
