@@ -168,6 +168,7 @@ namespace N0.N1.N14 {
 					txtProjectName.Text = project.Name;
 					txtProjectName.Tag = project;
 					txtRequestTime.Value = DateTime.Now;
+					FillCboLimit();
 					ValidateControl(txtRequestTime);
 					if (PersistentObject.State == ObjectState.NewRow) {
 						var projectContractions = new T256(Application);
@@ -360,12 +361,12 @@ namespace N0.N1.N14 {
 
 		/// <summary>
 		/// The contact list is rebuilt only after the name was actually edited. The flag is set by
-		/// TextChanged and is never reset here, so once set every later validation rebuilds the
-		/// list.
+		/// TextChanged and is cleared here once the list is rebuilt.
 		/// </summary>
 		private void txtCallingPerson_Validating(object sender, CancelEventArgs e) {
 			if (callingPersonChanged) {
 				FillComboBackwardContact(txtCallingPerson.Text);
+				callingPersonChanged = false;
 			}
 		}
 
