@@ -525,7 +525,7 @@ namespace N0.N3.N5
     /// <param name="value">Hodnota, kterou chceme nastavit.</param>
     protected void M57(string columnName, T19 value)
     {
-      if (value == null)
+      if (value == null || !value.Id.HasValue)
         this.daRow.M101(GetTable().Name, columnName).Value = DBNull.Value;
       else
         this.daRow.M101(GetTable().Name, columnName).Value = value.Id;
