@@ -91,9 +91,13 @@ namespace N0.N3.N9
 			Enabled = menuItem.Enabled;
 
 			//convert drop down items
-			foreach (ToolStripMenuItem m1 in menuItem.DropDownItems)
+			foreach (ToolStripItem item in menuItem.DropDownItems)
 			{
-				DropDownItems.Add(new T143(m1));
+				ToolStripMenuItem m1 = item as ToolStripMenuItem;
+				if (m1 != null)
+					DropDownItems.Add(new T143(m1));
+				else if (item is ToolStripSeparator)
+					DropDownItems.Add(new ToolStripSeparator());
 			}
 
 			// The drop-down arrow opens the copied children; a click on the button itself still
@@ -132,9 +136,13 @@ namespace N0.N3.N9
 			Enabled = menuItem.Enabled;
 
 			//convert drop down items
-			foreach (ToolStripMenuItem m1 in menuItem.DropDownItems)
+			foreach (ToolStripItem item in menuItem.DropDownItems)
 			{
-				DropDownItems.Add(new T143(m1));
+				ToolStripMenuItem m1 = item as ToolStripMenuItem;
+				if (m1 != null)
+					DropDownItems.Add(new T143(m1));
+				else if (item is ToolStripSeparator)
+					DropDownItems.Add(new ToolStripSeparator());
 			}
 
 			this.Click += new EventHandler(menuItem_Click);
