@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core.Resources;
@@ -90,9 +91,9 @@ namespace N0.N3.N9
 		{
 			fValue = null;
 
-			// Short digit input is expanded by length, e.g. "5" becomes "5.3" in March, "0503"
+			// Digit-only input is expanded by length, e.g. "5" becomes "5.3" in March, "0503"
 			// becomes "05.03", and "05032024" becomes "05.03.2024".
-			switch (base.Text.Length)
+			switch (base.Text.All(char.IsDigit) ? base.Text.Length : 0)
 			{
 				case 1:
 					// Only day and month are given here, so the year comes from TryParse's
