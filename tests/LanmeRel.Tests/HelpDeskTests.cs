@@ -75,6 +75,15 @@ namespace LanmeRel.Tests
         }
 
         [Fact]
+        public void ServiceLevelWithACutoffAndNoSecondLimitIsDueAtTheCutoff()
+        {
+            T241 level = new T241(DemoDatabase.LogOn());
+            level.SetTime1("12:00", DayOfWeek.Monday);
+            level.SetLimit1(8, DayOfWeek.Monday);
+            Assert.Equal(TimeSpan.FromHours(3), level.CalculateDueDate(new DateTime(2026, 12, 14, 9, 0, 0)));
+        }
+
+        [Fact]
         public void LoadCacheDataFillsTheListsOfTheDemoDatabase()
         {
             T237 application = DemoDatabase.LogOn();

@@ -249,6 +249,8 @@ namespace LanmeRel.Tests
                 Select(main, 1, "Správa sítě Beta");
                 Press(main, CoreTexts.Edit, form =>
                 {
+                    Field<T145>(form, "txtExpireDate").Text = "05.3";
+                    Assert.Equal(new DateTime(DateTime.Today.Year, 3, 5), Field<T145>(form, "txtExpireDate").Value);
                     Field<T145>(form, "txtExpireDate").Text = "0503";
                     Assert.Empty(Ok(form));
                 });
@@ -262,6 +264,8 @@ namespace LanmeRel.Tests
                 {
                     T131 from = Field<T131>(form, "txtEmergencyFrom");
                     from.Text = "05032027";
+                    Assert.Equal(new DateTime(2027, 3, 5), from.Value);
+                    from.Text = "5.3.2027";
                     Assert.Equal(new DateTime(2027, 3, 5), from.Value);
                 });
             }

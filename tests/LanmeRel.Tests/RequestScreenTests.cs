@@ -94,6 +94,9 @@ namespace LanmeRel.Tests
             {
                 MessengerGrid grid = Screens.All<MessengerGrid>(main).Single();
                 Select(grid, "Dotaz na nastavení VLAN");
+                Screens.All<DataGridView>(grid).Single().ClearSelection();
+                Assert.False(GridContextMenu(grid).Items.Cast<ToolStripItem>().Single(i => i.Text == Texts.CreateRequest).Enabled);
+                Select(grid, "Dotaz na nastavení VLAN");
                 WithDialog<RequestControl>(() => Menu(grid, Texts.CreateRequest), dialog => Field<Button>(dialog, "btnOk").PerformClick());
 
                 Assert.True(grid.SelectedItem.Processed);
