@@ -467,8 +467,8 @@ CREATE TABLE hd_request_customer_communication (
     id_call NVARCHAR(255)
 );
 
--- T316 (Asterisk call records, read by the application server). T316 names call_type its key, but
--- a call type has many calls: a call is its unique_id, by which the server writes its note (userfield).
+-- T316 (Asterisk call records, read by the application server). A call is its unique_id, T316's key,
+-- by which the server writes its note (userfield).
 -- call_type is Call.T450 as text: '1' inbound, '2' outbound.
 CREATE TABLE cdr (
     call_type NVARCHAR(255) NOT NULL,
