@@ -185,7 +185,7 @@ CREATE TABLE hd_request_type (
     is_message_type BIT
 );
 
--- T320; type (1..8) and the limit_* hours are short, as T241 reads and writes them.
+-- ServiceLevelTypeTable; type (1..8) and the limit_* hours are short, as ServiceLevel reads and writes them.
 CREATE TABLE hd_service_level_type (
     id INTEGER PRIMARY KEY AUTOINCREMENT,
     type SMALLINT,
@@ -323,7 +323,7 @@ CREATE TABLE hd_project (
     created DATETIME
 );
 
--- T321; alarm messages find the installation by code.
+-- InstallationTable; alarm messages find the installation by code.
 CREATE TABLE hd_installation (
     id INTEGER PRIMARY KEY AUTOINCREMENT,
     id_customer INT REFERENCES hd_customer (id),
@@ -338,7 +338,7 @@ CREATE TABLE hd_installation (
     address NVARCHAR(64)
 );
 
--- T318
+-- EmergencyServiceTable
 CREATE TABLE hd_emergency_service (
     id INTEGER PRIMARY KEY AUTOINCREMENT,
     id_agreement_group INT REFERENCES hd_agreement_group (id),

@@ -1,5 +1,5 @@
 // A plain stand-in for the remote application server (another program): it hosts the project's own
-// server base T185 over .NET Remoting on 127.0.0.1, with the protocol and port from its settings, for
+// server base HelpDeskApplicationServerBase over .NET Remoting on 127.0.0.1, with the protocol and port from its settings, for
 // as long as its process runs. It reads and notes the calls of its demo database's cdr table, serves
 // their recordings from its recordings folder, and delivers sent e-mail as .eml files into its pickup
 // folder (no SMTP server). It holds no licence: the licence is read beside its executable like the
@@ -23,13 +23,13 @@ using N0.N3.N6.N8;
 
 namespace ApplicationServer
 {
-	public class StandInApplicationServer : T185
+	public class StandInApplicationServer : HelpDeskApplicationServerBase
 	{
 		private T75 dataFactory;
 
 		public StandInApplicationServer()
 		{
-			dataFactory = new T116("Data Source=" + Path.Combine(GetRoot(), @"Data\HelpDesk.sdf") + "; Password=");
+			dataFactory = new SqlCeFactory("Data Source=" + Path.Combine(GetRoot(), @"Data\HelpDesk.sdf") + "; Password=");
 		}
 
 		public override string Name
@@ -39,7 +39,7 @@ namespace ApplicationServer
 
 		public override T114 LogonEmployee(string loginName, string password)
 		{
-			return T115.M161(dataFactory, loginName, password, this.License);
+			return CoreSecurity.M161(dataFactory, loginName, password, this.License);
 		}
 
 		public override T114 LogonCustomer(string loginName, string password)
@@ -56,9 +56,9 @@ namespace ApplicationServer
 		/// Composes the message as the program hands it, with the files of its attachments folder, and
 		/// delivers it as an .eml file into the pickup folder; a failure is the result's error.
 		/// </summary>
-		public override T187 SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject, string body, MailPriority priority, string directory)
+		public override SendMailResult SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject, string body, MailPriority priority, string directory)
 		{
-			T187 result = new T187();
+			SendMailResult result = new SendMailResult();
 			try
 			{
 				using (MailMessage message = new MailMessage())
@@ -77,7 +77,7 @@ namespace ApplicationServer
 					if (Directory.Exists(attachments))
 					{
 						foreach (string file in Directory.GetFiles(attachments))
-							message.Attachments.Add(new Attachment(file));
+							message.Attachments.Add(new System.Net.Mail.Attachment(file));
 					}
 					Deliver(message);
 				}
@@ -100,7 +100,7 @@ namespace ApplicationServer
 			{
 				message.Priority = priority;
 				if (textAttachment != null)
-					message.Attachments.Add(Attachment.CreateAttachmentFromString(textAttachment, "Request.txt"));
+					message.Attachments.Add(System.Net.Mail.Attachment.CreateAttachmentFromString(textAttachment, "Request.txt"));
 				Deliver(message);
 			}
 		}
@@ -122,7 +122,7 @@ namespace ApplicationServer
 		/// The cdr rows of the filter's call type, within its call dates, whose caller, called number,
 		/// unique id and note hold what the filter's fields hold (an empty field leaves its column free).
 		/// </summary>
-		public override Collection<T212> GetCallDetailItems(T213 filter)
+		public override Collection<CallDetailItem> GetCallDetailItems(CallFilter filter)
 		{
 			T316 cdr = T316.Instance;
 			T92 condition = new T92(LogicalOperator.OperatorAND);
@@ -137,10 +137,10 @@ namespace ApplicationServer
 			if (!string.IsNullOrEmpty(filter.Note))
 				condition.Add(cdr.WithUserfield(filter.Note));
 
-			Collection<T212> items = new Collection<T212>();
+			Collection<CallDetailItem> items = new Collection<CallDetailItem>();
 			foreach (T66 row in cdr.GetRows(dataFactory, condition))
 			{
-				T212 item = new T212();
+				CallDetailItem item = new CallDetailItem();
 				item.UniqueId = (string)Value(row, T316.ColumnUniqueId);
 				item.CallDate = Convert.ToDateTime(Value(row, T316.ColumnCalldate));
 				item.Billsec = Convert.ToInt32(Value(row, T316.ColumnBillsec));
@@ -161,7 +161,7 @@ namespace ApplicationServer
 			T66 row = T316.Instance.GetRowByUniqueKey(dataFactory, call);
 			if (row == null)
 			{
-				throw new T83(LanmeRel.Core.Resources.CoreTexts.RowNotFoundFormat(T316.ColumnUniqueId, uniqueId), null);
+				throw new RowNotFoundException(LanmeRel.Core.Resources.CoreTexts.RowNotFoundFormat(T316.ColumnUniqueId, uniqueId), null);
 			}
 			row.M101(T316.Table, T316.ColumnUserfield).Value = note;
 			T316.Instance.Update(dataFactory, row, call);

@@ -27,15 +27,15 @@ namespace LanmeRel.Tests
         public void BankHolidayIsAddedEditedAndDeletedThroughItsList()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.CodeLists, Texts.BankHolidays))
+            using (MainForm main = Open(application, Texts.CodeLists, Texts.BankHolidays))
             {
-                T365 grid = Screens.All<T365>(main).Single();
+                BankHolidayGrid grid = Screens.All<BankHolidayGrid>(main).Single();
                 int rows = grid.CountRows;
                 Assert.Empty(InDialogs(() => Menu(grid, 0).PerformClick(), dialog => Type(dialog, "txtDate", "24.12.2031 00:00")));
                 Assert.Equal(rows + 1, grid.CountRows);
 
                 Assert.Empty(InDialogs(() => Menu(grid, 1).PerformClick(), dialog => Type(dialog, "txtDate", "31.12.2031 00:00")));
-                T254 stored = new T254(application);
+                BankHolidays stored = new BankHolidays(application);
                 stored.Fill();
                 Assert.Contains(stored, holiday => holiday.Date == new DateTime(2031, 12, 31));
 
@@ -50,9 +50,9 @@ namespace LanmeRel.Tests
         public void RolePermissionGrantedInTheRoleFormTakesEffectForItsUser()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Administration, CoreTexts.Roles))
+            using (MainForm main = Open(application, Texts.Administration, CoreTexts.Roles))
             {
-                T357 roles = Screens.All<T357>(main).Single();
+                RolesGrid roles = Screens.All<RolesGrid>(main).Single();
                 Select(roles, role => ((T35)role).Id == 2);
                 InDialogs(() => Menu(roles, 1).PerformClick(), dialog =>
                 {
@@ -68,13 +68,13 @@ namespace LanmeRel.Tests
             demo.Roles.Add(new T48(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
             application.M80(new T114 { IdUser = 1 });
-            using (T0 main = Open(application, Texts.CodeLists, Texts.Localities))
+            using (MainForm main = Open(application, Texts.CodeLists, Texts.Localities))
             {
-                Assert.True(Menu(Screens.All<T342>(main).Single(), 0).Enabled);
+                Assert.True(Menu(Screens.All<LocalityGrid>(main).Single(), 0).Enabled);
             }
-            using (T0 main = Open(application, Texts.CodeLists, Texts.ProjectGroups))
+            using (MainForm main = Open(application, Texts.CodeLists, Texts.ProjectGroups))
             {
-                Assert.False(Menu(Screens.All<T341>(main).Single(), 0).Enabled);
+                Assert.False(Menu(Screens.All<ProjectGroupGrid>(main).Single(), 0).Enabled);
             }
         }
 
@@ -82,9 +82,9 @@ namespace LanmeRel.Tests
         public void NewEmployeeLoginWithItsRoleIsNotSavedWithoutTheLicencesUserCount()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Administration, Texts.Users, Texts.Employees))
+            using (MainForm main = Open(application, Texts.Administration, Texts.Users, Texts.Employees))
             {
-                T349 logins = Screens.All<T349>(main).Single();
+                EmployeeUserGrid logins = Screens.All<EmployeeUserGrid>(main).Single();
                 List<string> shown = InDialogs(() => Menu(logins, 0).PerformClick(), dialog =>
                 {
                     Field<ComboBox>(dialog.FormControl, "cboEmployee").SelectedIndex = 1;
@@ -94,12 +94,12 @@ namespace LanmeRel.Tests
                     T122 roles = Field<T122>(dialog.FormControl, "roleGrid");
                     Menu(roles, 0).PerformClick();
                     Assert.Equal("Operátor", ((T48)Screens.All<DataGridView>(roles).First().Rows[0].Tag).Role.Name);
-                }, picker => Select(Screens.All<T357>(picker).Single(), role => ((T35)role).Id == 2));
+                }, picker => Select(Screens.All<RolesGrid>(picker).Single(), role => ((T35)role).Id == 2));
 
                 // Save asks the licence for its user count; with no licence loaded that read fails.
                 Assert.Equal(new[] { Record.Exception(() => T110.Instance.GetKeyCount()).Message }, shown);
                 Assert.Equal(1, logins.CountRows);
-                T29 stored = new T29(application);
+                EmployeeUsers stored = new EmployeeUsers(application);
                 stored.Fill();
                 Assert.DoesNotContain(stored, login => login.LoginName == "novak");
             }
@@ -108,10 +108,10 @@ namespace LanmeRel.Tests
         [Fact]
         public void CustomerLoginGivenItsAgreementByPinFirstKeepsItAndTakesItsCustomer()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Administration, Texts.Users, Texts.Customers))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Administration, Texts.Users, Texts.Customers))
             {
                 string pin = null, customer = null;
-                InDialogs(() => Menu(Screens.All<N0.N1.N14.N15.T433>(main).Single(), 0).PerformClick(), dialog =>
+                InDialogs(() => Menu(Screens.All<N0.N1.N14.N15.UserGrid>(main).Single(), 0).PerformClick(), dialog =>
                 {
                     ComboBox pins = Field<ComboBox>(dialog.FormControl, "cboAgreementPin");
                     pins.SelectedIndex = pins.Items.Cast<object>().ToList().FindIndex(item => item.ToString() == "1002");
@@ -128,7 +128,7 @@ namespace LanmeRel.Tests
         {
             T237 application = DemoDatabase.LogOn();
             string hash = application.UserEmployee.PasswordHash;
-            using (T0 main = Open(application, Texts.Requests))
+            using (MainForm main = Open(application, Texts.Requests))
             {
                 List<string> shown = InDialogs(() => Field<ToolStripMenuItem>(main, "mniChangePassword").PerformClick(), dialog =>
                 {
@@ -138,7 +138,7 @@ namespace LanmeRel.Tests
                 });
 
                 Assert.Equal(new[] { CoreTexts.WrongOriginalPassword }, shown);
-                T29 stored = new T29(application);
+                EmployeeUsers stored = new EmployeeUsers(application);
                 stored.Fill();
                 Assert.Equal(hash, stored.M68(1).PasswordHash);
             }
@@ -150,10 +150,10 @@ namespace LanmeRel.Tests
             T237 application = DemoDatabase.LogOn();
             string folder = CoreConstants.CreateTemporaryFileDirectory(application.ProductName);
             string[] before = Directory.GetFiles(folder, "*.csv");
-            using (T0 main = Open(application, Texts.CodeLists, Texts.Localities))
+            using (MainForm main = Open(application, Texts.CodeLists, Texts.Localities))
             {
                 // The file is written, then opened in its program: Mono here has no program for it.
-                Exception opening = Record.Exception(() => Menu(Screens.All<T342>(main).Single(), 4).DropDownItems[0].PerformClick());
+                Exception opening = Record.Exception(() => Menu(Screens.All<LocalityGrid>(main).Single(), 4).DropDownItems[0].PerformClick());
                 Assert.True(opening == null || opening is Win32Exception);
             }
 
@@ -164,9 +164,9 @@ namespace LanmeRel.Tests
         }
 
         /// <summary>The main window, shown, with the node of the given path selected.</summary>
-        private static T0 Open(T237 application, params string[] path)
+        private static MainForm Open(T237 application, params string[] path)
         {
-            T0 main = new T0(application);
+            MainForm main = new MainForm(application);
             main.Show();
             Application.DoEvents();
             TreeNodeCollection nodes = Screens.All<TreeView>(main).Single().Nodes;

@@ -79,7 +79,7 @@ namespace LanmeRel.Tests
             OnTheMainWindow(Texts.Unclosed, main =>
             {
                 T237 application = (T237)main.Application;
-                T276 notification = application.Configuration.ConfigurationAdministrator.NotificationCustomerOpenRequest;
+                NotificationCustomerOpenRequest notification = application.Configuration.ConfigurationAdministrator.NotificationCustomerOpenRequest;
                 notification.IsAllowed = true;
                 notification.Subject = "Request #id_request received";
                 application.Agreements.M68(1001).SendNotification = true;
@@ -100,7 +100,7 @@ namespace LanmeRel.Tests
         /// copy of the demo database that the stand-in and the program's workplace open. The window
         /// makes the user's agent ready at Asterisk, whose stand-in answers.
         /// </summary>
-        private static void OnTheMainWindow(string node, Action<T0> work)
+        private static void OnTheMainWindow(string node, Action<MainForm> work)
         {
             Asterisk.StandInAsteriskServer asterisk = new Asterisk.StandInAsteriskServer(15038, "helpdesk", "helpdesk", "helpdesk");
             asterisk.Start();
@@ -111,7 +111,7 @@ namespace LanmeRel.Tests
                 T114 logon = new T114();
                 logon.IdUser = 1;
                 application.M80(logon);
-                using (T0 main = RecordScreenTests.Open(application, node))
+                using (MainForm main = RecordScreenTests.Open(application, node))
                 {
                     work(main);
                     main.Close();

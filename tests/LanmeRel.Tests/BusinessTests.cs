@@ -21,7 +21,7 @@ namespace LanmeRel.Tests
             locality.Save();
             int id = locality.Id.Value;
 
-            T232 localities = new T232(application);
+            Localities localities = new Localities(application);
             localities.Fill();
             Assert.Equal("Ostrava", localities.M68(id).Contact);
 
@@ -56,7 +56,7 @@ namespace LanmeRel.Tests
             T231 locality = new T231(application);
             locality.Code = "BRN";
 
-            T84 error = Assert.Throws<T84>(() => locality.Save());
+            UniqueViolationException error = Assert.Throws<UniqueViolationException>(() => locality.Save());
             Assert.Equal(CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(T16.M31(typeof(T231), application), "BRN"), error.Message);
         }
 
@@ -67,11 +67,11 @@ namespace LanmeRel.Tests
             T231 locality = new T231(application);
             locality.Code = "ZLN";
             locality.Save();
-            T231 stale = new T232(application).M68(locality.Id.Value);
+            T231 stale = new Localities(application).M68(locality.Id.Value);
             locality.Delete();
 
             stale.Contact = "Zlín";
-            T83 error = Assert.Throws<T83>(() => stale.Save());
+            RowNotFoundException error = Assert.Throws<RowNotFoundException>(() => stale.Save());
             Assert.Equal(CoreTexts.RowNotFoundFormat(T16.M31(typeof(T231), application), "ZLN"), error.Message);
         }
 
@@ -109,10 +109,10 @@ namespace LanmeRel.Tests
             application.M80(logon);
 
             Assert.False(application.UserEmployee.IsAdministrator);
-            Assert.True(application.UserEmployee.M77(typeof(T255), default(TOperations)));
+            Assert.True(application.UserEmployee.M77(typeof(Request), default(TOperations)));
             Assert.False(application.UserEmployee.M77(typeof(T231), default(TOperations)));
-            Assert.True(application.M433(T237.T460.Desktop));
-            Assert.False(application.M433(T237.T460.TechnicianSection | T237.T460.ManagerSection));
+            Assert.True(application.M433(T237.RoleAccessType.Desktop));
+            Assert.False(application.M433(T237.RoleAccessType.TechnicianSection | T237.RoleAccessType.ManagerSection));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace LanmeRel.Tests
             try
             {
                 T237 application = DemoDatabase.LogOn();
-                T196 agents = new T196(application);
+                Agents agents = new Agents(application);
                 agents.Fill();
                 CtiManager cti = new CtiManager(new AsteriskServer("localhost", 15038, "helpdesk", "helpdesk"), agents.M374(1));
 
@@ -67,10 +67,10 @@ namespace LanmeRel.Tests
                 T114 logon = new T114();
                 logon.IdUser = 1;
                 application.M80(logon);
-                using (T0 main = new T0(application))
+                using (MainForm main = new MainForm(application))
                 {
                     main.Show();
-                    ToolStripButton button = (ToolStripButton)typeof(T0).GetField("btnAgentState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    ToolStripButton button = (ToolStripButton)typeof(MainForm).GetField("btnAgentState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                     Assert.True(WaitFor(() => (string)button.Tag == "Ready"));
 
                     CtiManager supervisor = new CtiManager(application.HelpDeskApplicationServer.GetAsteriskServer(), application.Agents.M374(1));
@@ -107,7 +107,7 @@ namespace LanmeRel.Tests
         internal class RemoteWorkplace : T113
         {
             private T111 server = RemoteServer.Client();
-            private T75 data = new T116("Data Source=" + System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(RemoteWorkplace).Assembly.Location), "..", "Data", "HelpDesk.sdf") + "; Password=");
+            private T75 data = new SqlCeFactory("Data Source=" + System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(RemoteWorkplace).Assembly.Location), "..", "Data", "HelpDesk.sdf") + "; Password=");
 
             public T111 ApplicationServer
             {
@@ -133,14 +133,14 @@ namespace LanmeRel.Tests
     {
         private static bool published;
 
-        internal static T184 Client()
+        internal static HelpDeskApplicationServer Client()
         {
             if (!published)
             {
                 ApplicationServer.StandInApplicationServer.Publish("tcp", 18085);
                 published = true;
             }
-            return new T184("localhost", 18085, "tcp");
+            return new HelpDeskApplicationServer("localhost", 18085, "tcp");
         }
     }
 }

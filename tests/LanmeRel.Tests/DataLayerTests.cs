@@ -96,11 +96,11 @@ namespace LanmeRel.Tests
             second.GetField("administration_user.login_name").Value = "demo";
             second.GetField("administration_user.disabled").Value = false;
             second.GetField("administration_user.ad_authentication").Value = false;
-            Assert.Throws<T84>(() => users.Insert(factory, second));
+            Assert.Throws<UniqueViolationException>(() => users.Insert(factory, second));
 
             T62 roles = TableAdministrationRoleTableInfoBase.Instance;
             T66 usedRole = roles.M93(factory, 1);
-            Assert.Throws<T80>(() => roles.Delete(factory, usedRole));
+            Assert.Throws<ReferenceViolationException>(() => roles.Delete(factory, usedRole));
         }
     }
 }

@@ -30,7 +30,7 @@ namespace LanmeRel.Tests
 
         internal static T75 Open()
         {
-            return new T116("Data Source=" + CopyFile() + "; Password=test");
+            return new SqlCeFactory("Data Source=" + CopyFile() + "; Password=test");
         }
 
         /// <summary>

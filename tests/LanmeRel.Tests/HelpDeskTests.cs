@@ -13,14 +13,14 @@ namespace LanmeRel.Tests
         public void RequestIsForwardedSolvedAndClosedThroughItsEscalation()
         {
             T237 application = DemoDatabase.LogOn();
-            T255 request = new T255(application);
+            Request request = new Request(application);
             request.Customer = application.Customers.M68(1);
             request.Agreement = application.Agreements.M68(1001);
             request.Technician = application.Employees.M68(2);
             request.HandleTime = DateTime.Now.AddHours(-2);
             request.Save();
 
-            Assert.Equal(T255.TRequestStatus.Forwarded, request.RequestStatus);
+            Assert.Equal(Request.TRequestStatus.Forwarded, request.RequestStatus);
             Assert.Single(request.Escalations);
             request.Save();
             Assert.Single(request.Escalations);
@@ -31,13 +31,13 @@ namespace LanmeRel.Tests
             request.Escalations[0].WorkEndTime = DateTime.Now;
             request.Escalations.Save();
             Assert.True(request.CloseAction().BoolValue);
-            Assert.Equal(T255.TRequestStatus.Solved, request.RequestStatus);
+            Assert.Equal(Request.TRequestStatus.Solved, request.RequestStatus);
 
             request.CloseRequest();
-            T256 requests = new T256(application);
+            Requests requests = new Requests(application);
             requests.Fill();
-            T255 stored = requests.M68(request.Id.Value);
-            Assert.Equal(T255.TRequestStatus.Closed, stored.RequestStatus);
+            Request stored = requests.M68(request.Id.Value);
+            Assert.Equal(Request.TRequestStatus.Closed, stored.RequestStatus);
             Assert.True(stored.RequestEndTime.HasValue);
             Assert.Equal(application.Employees.M68(2).Id, stored.Escalations.Single().Technician.Id);
         }
@@ -48,10 +48,10 @@ namespace LanmeRel.Tests
             T237 application = DemoDatabase.LogOn();
             for (int i = 0; i < 5; i++)
             {
-                new T255(application).Save();
+                new Request(application).Save();
             }
 
-            DataAccessException error = Assert.Throws<DataAccessException>(() => new T255(application).Save());
+            DataAccessException error = Assert.Throws<DataAccessException>(() => new Request(application).Save());
             Assert.Equal(Texts.DemoVersionLimitRequests, error.Message);
         }
 
@@ -69,7 +69,7 @@ namespace LanmeRel.Tests
             Assert.False(agreement.IsExpired());
 
             agreement.ExpireDate = DateTime.Today.AddDays(-1);
-            T255 request = new T255(application);
+            Request request = new Request(application);
             request.Agreement = agreement;
             Assert.False(request.Validate().IsValid);
         }
@@ -77,7 +77,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void ServiceLevelWithACutoffAndNoSecondLimitIsDueAtTheCutoff()
         {
-            T241 level = new T241(DemoDatabase.LogOn());
+            ServiceLevel level = new ServiceLevel(DemoDatabase.LogOn());
             level.SetTime1("12:00", DayOfWeek.Monday);
             level.SetLimit1(8, DayOfWeek.Monday);
             Assert.Equal(TimeSpan.FromHours(3), level.CalculateDueDate(new DateTime(2026, 12, 14, 9, 0, 0)));
@@ -102,11 +102,11 @@ namespace LanmeRel.Tests
         public void ReportsCountTheClosedRequestsOfEachAgreementAndTechnician()
         {
             T237 application = DemoDatabase.LogOn();
-            T250 agreements = new T250(application);
+            AgreementReports agreements = new AgreementReports(application);
             agreements.SetTimeInterval(new DateTime(2025, 11, 1), new DateTime(2025, 11, 30));
             Assert.Equal(1, agreements.ActionCount);
 
-            T256 requests = new T256(application);
+            Requests requests = new Requests(application);
             requests.Fill();
             requests.M68(2).CloseRequest();
 

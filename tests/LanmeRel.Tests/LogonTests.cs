@@ -16,15 +16,15 @@ namespace LanmeRel.Tests
         {
             T75 factory = DemoDatabase.Open();
 
-            T114 noName = T115.M161(factory, "", "heslo", null);
+            T114 noName = CoreSecurity.M161(factory, "", "heslo", null);
             Assert.False(noName.AccessAllowed);
             Assert.Equal(CoreTexts.UserNameRequired, noName.Description);
 
-            T114 noPassword = T115.M161(factory, "demo", "", null);
+            T114 noPassword = CoreSecurity.M161(factory, "demo", "", null);
             Assert.False(noPassword.AccessAllowed);
             Assert.Equal(CoreTexts.PasswordRequired, noPassword.Description);
 
-            T114 unknown = T115.M161(factory, "nobody", "heslo", null);
+            T114 unknown = CoreSecurity.M161(factory, "nobody", "heslo", null);
             Assert.False(unknown.AccessAllowed);
             Assert.Null(unknown.IdUser);
             Assert.Equal(CoreTexts.WrongUserNameOrPassword, unknown.Description);
@@ -36,9 +36,9 @@ namespace LanmeRel.Tests
             T75 factory = DemoDatabase.Open();
             T66 demo = LanmeRel.Core.Data.TableiUserTableInfoBase.Instance.M93(factory, 1);
 
-            Assert.Equal(demo.M101("administration_user", "password").Value, T115.GetPassword("heslo"));
-            Assert.Equal(T115.GetPassword("heslo"), T115.GetPassword("heslo"));
-            Assert.NotEqual(T115.GetPassword("heslo"), T115.GetPassword("Heslo"));
+            Assert.Equal(demo.M101("administration_user", "password").Value, CoreSecurity.GetPassword("heslo"));
+            Assert.Equal(CoreSecurity.GetPassword("heslo"), CoreSecurity.GetPassword("heslo"));
+            Assert.NotEqual(CoreSecurity.GetPassword("heslo"), CoreSecurity.GetPassword("Heslo"));
         }
     
         [Fact]
@@ -56,9 +56,9 @@ namespace LanmeRel.Tests
         [Fact]
         public void LogonWithoutKeyFileIsRefusedByTheRemoteServer()
         {
-            T237 application = new T237(new T186(RemoteServer.Client()));
+            T237 application = new T237(new SecurityManager(RemoteServer.Client()));
 
-            Assert.True(application.ApplicationServer is T184);
+            Assert.True(application.ApplicationServer is HelpDeskApplicationServer);
             Assert.Throws<FileNotFoundException>(() => application.M79("demo", "heslo"));
             Assert.Throws<Exception>(() => application.UserEmployee);
         }

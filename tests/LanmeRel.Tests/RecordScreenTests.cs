@@ -22,7 +22,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void EmployeeSavedWithAQualificationIsFoundByTheFilterAndNeedsAName()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Employees))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Employees))
             {
                 List<string> refused = null;
                 New(main, form =>
@@ -54,7 +54,7 @@ namespace LanmeRel.Tests
         public void CustomerSavedWithAContactIsFoundByTheFilterAndNeedsAnIc()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Customers))
+            using (MainForm main = Open(application, Texts.Customers))
             {
                 List<string> refused = null;
                 New(main, form =>
@@ -86,7 +86,7 @@ namespace LanmeRel.Tests
         public void AgreementSavedWithServiceLevelAndContactIsFoundAsExpiredAndNeedsACustomer()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Agreements))
+            using (MainForm main = Open(application, Texts.Agreements))
             {
                 List<string> refused = null;
                 New(main, form =>
@@ -94,7 +94,7 @@ namespace LanmeRel.Tests
                     Field<TextBox>(form, "txtName").Text = "Údržba výtahů";
                     Pick(form, "cboAgreementGroup", "Telekomunikace");
                     Pick(form, "cboAgreementType", "Objednávka");
-                    Field<T145>(form, "txtExpireDate").Text = "01012020";
+                    Field<DateBox>(form, "txtExpireDate").Text = "01012020";
                     refused = Ok(form);
                     Pick(form, "cboCustomerLocality", "PRG");
                     Pick(Field<T178>(form, "cboCustomerName").ComboBox, "Alfa Logistika s.r.o.");
@@ -121,7 +121,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void InstallationSavedUnderAnAgreementTakesItsCustomerIsFoundByTheFilterAndNeedsAName()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Installations))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Installations))
             {
                 List<string> refused = null;
                 New(main, form =>
@@ -147,7 +147,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void InstallationGivenAnotherCustomersAgreementByItsPinIsSavedWithIt()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Installations))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Installations))
             {
                 LookUp(main, 0);
                 Select(main, 0, "Páteřní přepínač Beta");
@@ -166,7 +166,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void ProjectSavedThroughItsFormIsFoundByTheFilterAndNeedsAName()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Projects))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Projects))
             {
                 List<string> refused = null;
                 New(main, form =>
@@ -194,7 +194,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void EmergencyServiceSavedThroughItsFormTakesTheTechniciansPhoneAndNeedsAGroupAndAnOrderedPeriod()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.EmergencyService))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.EmergencyService))
             {
                 List<string> refused = null;
                 New(main, form =>
@@ -222,7 +222,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void AgreementEditedThroughItsFormKeepsItsExpiryDate()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Agreements))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Agreements))
             {
                 LookUp(main, 1);
                 Select(main, 1, "Správa sítě Beta");
@@ -243,22 +243,22 @@ namespace LanmeRel.Tests
         [Fact]
         public void DateTypedAsDigitsIsReadDayFirstByTheDateBoxes()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Agreements))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Agreements))
             {
                 LookUp(main, 1);
                 Select(main, 1, "Správa sítě Beta");
                 Press(main, CoreTexts.Edit, form =>
                 {
-                    Field<T145>(form, "txtExpireDate").Text = "05.3";
-                    Assert.Equal(new DateTime(DateTime.Today.Year, 3, 5), Field<T145>(form, "txtExpireDate").Value);
-                    Field<T145>(form, "txtExpireDate").Text = "0503";
+                    Field<DateBox>(form, "txtExpireDate").Text = "05.3";
+                    Assert.Equal(new DateTime(DateTime.Today.Year, 3, 5), Field<DateBox>(form, "txtExpireDate").Value);
+                    Field<DateBox>(form, "txtExpireDate").Text = "0503";
                     Assert.Empty(Ok(form));
                 });
                 Field<TextBox>(Filter(main), "txtName").Text = "Beta";
                 LookUp(main, 1);
                 Assert.Equal(new DateTime(DateTime.Today.Year, 3, 5), Screens.All<DataGridView>(main).Single().Rows[0].Cells[8].Value);
             }
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.EmergencyService))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.EmergencyService))
             {
                 New(main, form =>
                 {
@@ -274,7 +274,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void ColumnHiddenInAGridOfTheAgreementFormStaysHiddenWhenTheFormIsOpenedAgain()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Agreements))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Agreements))
             {
                 LookUp(main, 1);
                 Select(main, 1, "Správa sítě Beta");
@@ -299,7 +299,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void CustomerViewedFromTheListStepsToTheNextAndPreviousCustomerOfTheList()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Customers))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Customers))
             {
                 string[] names = LookUp(main, 2);
                 Select(main, 2, names[0]);
@@ -326,7 +326,7 @@ namespace LanmeRel.Tests
             string templates = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(typeof(RecordScreenTests).Assembly.Location)), "Templates");
             Directory.CreateDirectory(templates);
             File.WriteAllBytes(Path.Combine(templates, "Servis.xls"), new byte[0]);
-            using (T0 main = Open(DemoDatabase.LogOn(), (string)typeof(Texts).GetProperty(node).GetValue(null, null)))
+            using (MainForm main = Open(DemoDatabase.LogOn(), (string)typeof(Texts).GetProperty(node).GetValue(null, null)))
             {
                 LookUp(main, column);
                 Select(main, column, name);
@@ -345,7 +345,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void DeletingAnInstallationIsRefusedWhileARequestRefersToIt()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Installations))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Installations))
             {
                 LookUp(main, 0);
                 Select(main, 0, "Páteřní přepínač Beta");
@@ -381,9 +381,9 @@ namespace LanmeRel.Tests
             timer.Dispose();
         }
 
-        internal static T0 Open(T237 application, string node)
+        internal static MainForm Open(T237 application, string node)
         {
-            T0 main = new T0(application);
+            MainForm main = new MainForm(application);
             main.Show();
             Application.DoEvents();
             TreeView tree = Screens.All<TreeView>(main).Single();
@@ -416,14 +416,14 @@ namespace LanmeRel.Tests
             }
         }
 
-        internal static Control Filter(T0 main)
+        internal static Control Filter(MainForm main)
         {
             return Screens.All<Control>(main).First(control => control.GetType().BaseType.IsGenericType
                 && control.GetType().BaseType.GetGenericTypeDefinition() == typeof(T150<>));
         }
 
         /// <summary>Presses Look up and returns the texts of the list's given column.</summary>
-        internal static string[] LookUp(T0 main, int column)
+        internal static string[] LookUp(MainForm main, int column)
         {
             Screens.All<Button>(main).Single(button => button.Text == CoreTexts.LookUp).PerformClick();
             return Screens.All<DataGridView>(main).Single().Rows.Cast<DataGridViewRow>()

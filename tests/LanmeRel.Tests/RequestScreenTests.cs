@@ -25,14 +25,14 @@ namespace LanmeRel.Tests
         public void RequestSavedThroughItsFormIsUnclosedUntilClosedFromTheGrid()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Unclosed))
+            using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
                 {
                     RequestControl form = (RequestControl)dialog.FormControl;
                     Field<TextBox>(form, "txtFailureDescription").Text = "Tiskárna v recepci netiskne";
-                    Field<T125>(form, "txtTechnicianName").Tag = application.Employees.M68(2);
+                    Field<TextBoxWithDetail>(form, "txtTechnicianName").Tag = application.Employees.M68(2);
                     Field<T131>(form, "txtHandleTime").Value = DateTime.Now.AddMinutes(-1);
                     Field<T131>(form, "txtActionEndTime").Value = DateTime.Now;
                     Field<Button>(dialog, "btnOk").PerformClick();
@@ -40,7 +40,7 @@ namespace LanmeRel.Tests
                 LookUp(main);
                 Assert.Equal(5, grid.CountRows);
                 Select(grid, "Tiskárna v recepci netiskne");
-                Assert.Equal(T255.TRequestStatus.Solved, grid.SelectedItem.RequestStatus);
+                Assert.Equal(Request.TRequestStatus.Solved, grid.SelectedItem.RequestStatus);
 
                 Answering(DialogResult.Yes, () => Menu(grid, Texts.MniCloseRequest));
                 LookUp(main);
@@ -57,7 +57,7 @@ namespace LanmeRel.Tests
             demo.Roles.Add(new N0.N3.N5.T48(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
             application.M80(new N0.N3.N6.N7.T114 { IdUser = 1 });
-            using (T0 main = Open(application, Texts.All))
+            using (MainForm main = Open(application, Texts.All))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
@@ -70,7 +70,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void RequestFilterNarrowsTheGrid()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 RequestFilter filter = Screens.All<RequestFilter>(main).Single();
@@ -90,7 +90,7 @@ namespace LanmeRel.Tests
         public void MessageTurnedIntoARequestIsMarkedProcessed()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Delivered2))
+            using (MainForm main = Open(application, Texts.Delivered2))
             {
                 MessengerGrid grid = Screens.All<MessengerGrid>(main).Single();
                 Select(grid, "Dotaz na nastavení VLAN");
@@ -100,7 +100,7 @@ namespace LanmeRel.Tests
                 WithDialog<RequestControl>(() => Menu(grid, Texts.CreateRequest), dialog => Field<Button>(dialog, "btnOk").PerformClick());
 
                 Assert.True(grid.SelectedItem.Processed);
-                T255 request = Stored(application, 6);
+                Request request = Stored(application, 6);
                 Assert.Equal(1002, request.Agreement.Pin);
                 Assert.Contains("VLAN", request.CustomerCommunications.Cast<T223>().Single().Description);
             }
@@ -109,7 +109,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void EmptyRequestTimeStopsTheSaveWithItsMessage()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
@@ -128,12 +128,12 @@ namespace LanmeRel.Tests
         public void TechniciansXButtonEmptiesTheBoxAndATechnicianWithoutHandleTimeIsRefused()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Unclosed))
+            using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
                 {
-                    T125 technician = Field<T125>(dialog.FormControl, "txtTechnicianName");
+                    TextBoxWithDetail technician = Field<TextBoxWithDetail>(dialog.FormControl, "txtTechnicianName");
                     ((TabControl)technician.Parent.Parent).SelectedTab = (TabPage)technician.Parent;
                     technician.Text = application.Employees.M68(2).UniqueText;
                     technician.Tag = application.Employees.M68(2);
@@ -156,7 +156,7 @@ namespace LanmeRel.Tests
         public void AgreementChosenOnANewRequestStaysAndBringsItsCustomer()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Unclosed))
+            using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
@@ -165,7 +165,7 @@ namespace LanmeRel.Tests
                     pin.SelectedIndex = pin.FindString("1002");
                     Field<Button>(dialog, "btnOk").PerformClick();
                 });
-                T255 request = Stored(application, 6);
+                Request request = Stored(application, 6);
                 Assert.Equal(new[] { "Správa sítě Beta", "Beta Strojírny a.s." }, new[] { request.AgreementName, request.CustomerName });
             }
         }
@@ -174,7 +174,7 @@ namespace LanmeRel.Tests
         public void TechniciansEvaluationIsSavedWithItsOwnTechnologysEquipmentAndFailure()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Unclosed))
+            using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
@@ -186,7 +186,7 @@ namespace LanmeRel.Tests
                     }
                     Field<Button>(dialog, "btnOk").PerformClick();
                 });
-                T255 request = Stored(application, 6);
+                Request request = Stored(application, 6);
                 Assert.Equal(new[] { "Ústředna OmniPCX", "Výpadek ústředny" }, new[] { request.EquipmentTechnician?.Name, request.FailureTechnician?.Name });
             }
         }
@@ -195,13 +195,13 @@ namespace LanmeRel.Tests
         public void ProjectsXButtonTakesTheProjectAndItsNameOffTheRequestsRow()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Unclosed))
+            using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.Edit), dialog =>
                 {
-                    Field<Button>(Field<T125>(dialog.FormControl, "txtProjectName"), "deleteButton1").PerformClick();
+                    Field<Button>(Field<TextBoxWithDetail>(dialog.FormControl, "txtProjectName"), "deleteButton1").PerformClick();
                     Field<Button>(dialog, "btnOk").PerformClick();
                 });
                 DataGridViewRow row = Screens.All<DataGridView>(grid).Single().SelectedRows[0];
@@ -213,7 +213,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void DeliveredMessagesAreFoundByTheDayTypedInTheFilter()
         {
-            using (T0 main = Open(DemoDatabase.LogOn(), Texts.Delivered2))
+            using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Delivered2))
             {
                 Field<T131>(Screens.All<DeliveredMessageFilter>(main).Single(), "txtDeliveredTime").Text = "18112025";
                 LookUp(main);
@@ -227,13 +227,13 @@ namespace LanmeRel.Tests
         {
             T237 application = DemoDatabase.LogOn();
             new T218(application, application.RequestTypes.Cast<T267>().Single(t => t.Id == 3), DateTime.Now, "BETA-SW-01", "ALARM: port", "Port 12").Save();
-            using (T0 main = Open(application, Texts.Delivered2))
+            using (MainForm main = Open(application, Texts.Delivered2))
             {
                 MessengerGrid grid = Screens.All<MessengerGrid>(main).Single();
                 Select(grid, "ALARM: port");
                 WithDialog<RequestControl>(() => Menu(grid, Texts.CreateRequest), dialog => Field<Button>(dialog, "btnOk").PerformClick());
 
-                T255 request = Stored(application, 6);
+                Request request = Stored(application, 6);
                 Assert.Equal(new object[] { "Páteřní přepínač Beta", 2, 1002, 2 },
                     new object[] { request.InstallationName, request.Customer.Id, request.Agreement.Pin, request.Technology.Id });
             }
@@ -243,7 +243,7 @@ namespace LanmeRel.Tests
         public void SolvingARequestWithAnOpenEscalationIsRefusedWithItsMessage()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Unclosed))
+            using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
@@ -254,7 +254,7 @@ namespace LanmeRel.Tests
                     Assert.Equal(T172.Storno, dialog.State);
                     dialog.Close();
                 });
-                Assert.Equal(T255.TRequestStatus.Forwarded, Stored(application, 3).RequestStatus);
+                Assert.Equal(Request.TRequestStatus.Forwarded, Stored(application, 3).RequestStatus);
             }
         }
 
@@ -262,7 +262,7 @@ namespace LanmeRel.Tests
         public void EscalationAndCustomerCommunicationAreSavedWithTheRequest()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = Open(application, Texts.Unclosed))
+            using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
@@ -285,7 +285,7 @@ namespace LanmeRel.Tests
                     });
                     Field<Button>(dialog, "btnOk").PerformClick();
                 });
-                T255 request = Stored(application, 3);
+                Request request = Stored(application, 3);
                 Assert.Equal(2, request.Escalations.Count);
                 Assert.Contains(request.CustomerCommunications.Cast<T223>(), c => c.Description == "Zásuvky stále nefungují");
             }
@@ -296,7 +296,7 @@ namespace LanmeRel.Tests
         {
             T237 application = DemoDatabase.LogOn();
             string file = Path.Combine(Path.GetTempPath(), "protokol-" + Guid.NewGuid().ToString("N") + ".txt");
-            using (T0 main = Open(application, Texts.Unclosed))
+            using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
@@ -312,16 +312,16 @@ namespace LanmeRel.Tests
                     });
                 }
                 Assert.Contains(Path.GetFileName(file), questions.Single());
-                T202 attachment = Stored(application, 3).Attachments.Cast<T202>().Single(a => a.Name == Path.GetFileName(file));
+                Attachment attachment = Stored(application, 3).Attachments.Cast<Attachment>().Single(a => a.Name == Path.GetFileName(file));
                 Assert.Equal("druhá", System.Text.Encoding.UTF8.GetString(attachment.Content));
                 attachment.Delete();
             }
             File.Delete(file);
         }
 
-        private static T0 Open(T237 application, string node)
+        private static MainForm Open(T237 application, string node)
         {
-            T0 main = new T0(application);
+            MainForm main = new MainForm(application);
             main.Show();
             Application.DoEvents();
             TreeView tree = Screens.All<TreeView>(main).Single();
@@ -353,16 +353,16 @@ namespace LanmeRel.Tests
             view.Rows.Cast<DataGridViewRow>().First(row => row.Cells.Cast<DataGridViewCell>().Any(c => text.Equals(c.Value))).Selected = true;
         }
 
-        private static T255[] Rows(Control grid)
+        private static Request[] Rows(Control grid)
         {
-            return Screens.All<DataGridView>(grid).Single().Rows.Cast<DataGridViewRow>().Select(row => (T255)row.Tag).ToArray();
+            return Screens.All<DataGridView>(grid).Single().Rows.Cast<DataGridViewRow>().Select(row => (Request)row.Tag).ToArray();
         }
 
-        private static T255 Stored(T237 application, int id)
+        private static Request Stored(T237 application, int id)
         {
-            T256 requests = new T256(application);
+            Requests requests = new Requests(application);
             requests.Fill();
-            return requests.Cast<T255>().Single(request => request.Id == id);
+            return requests.Cast<Request>().Single(request => request.Id == id);
         }
 
         private static Control Tab(T138 dialog, string page, string grid)

@@ -17,7 +17,7 @@ namespace LanmeRel.Tests
         public void LogonDialogWithoutKeyFileRefusesTheLogonAndStaysOpen()
         {
             DemoDatabase.LogOn();
-            using (T2 dialog = new T2(""))
+            using (HelpDeskLogonForm dialog = new HelpDeskLogonForm(""))
             {
                 dialog.Show();
                 FileNotFoundException error = Assert.Throws<FileNotFoundException>(() => dialog.AcceptButton.PerformClick());
@@ -33,7 +33,7 @@ namespace LanmeRel.Tests
         public void MainWindowBuildsTheTreeAndShowsTheSelectedNodesPanel()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = new T0(application))
+            using (MainForm main = new MainForm(application))
             {
                 main.Show();
                 Application.DoEvents();
@@ -57,7 +57,7 @@ namespace LanmeRel.Tests
         public void EveryNodeOpensItsPanelAndFillsItsList()
         {
             T237 application = DemoDatabase.LogOn();
-            using (T0 main = new T0(application))
+            using (MainForm main = new MainForm(application))
             {
                 main.Show();
                 Application.DoEvents();

@@ -69,7 +69,7 @@ using System;
 		
 		public N0.N3.N5.T39 CreateRuleDate(System.Nullable<System.DateTime> date)
 		{
-			return new N0.N3.N5.T44(date, LanmeRel.Core.Resources.CoreTexts.Date);
+			return new N0.N3.N5.DateRequiredValidation(date, LanmeRel.Core.Resources.CoreTexts.Date);
 		}
 		#endregion
 	}

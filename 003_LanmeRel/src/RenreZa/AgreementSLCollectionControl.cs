@@ -7,10 +7,10 @@ using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Resources;
 using N0.N3.N9;
 using N0.N1.N14.N16;
-using AgreementSLColl = N0.N1.N12.T265;
+using AgreementSLColl = N0.N1.N12.AgreementServiceLevels;
 using AgreementSLItem = N0.N1.N12.T264;
-using ServiceLevelColl = N0.N1.N12.T242;
-using ServiceLevelItem = N0.N1.N12.T241;
+using ServiceLevelColl = N0.N1.N12.ServiceLevelCollection;
+using ServiceLevelItem = N0.N1.N12.ServiceLevel;
 using HelpDeskApplication = N0.N1.N12.T237;
 
 namespace RenreZa {
@@ -19,7 +19,7 @@ namespace RenreZa {
         private System.ComponentModel.IContainer components;
         
         public AgreementSLCollectionControl(bool displayOnly, AgreementSLColl agreementServiceLevels, Guid uid)
-            : base(uid, displayOnly, agreementServiceLevels, T144.SelectMode) {
+            : base(uid, displayOnly, agreementServiceLevels, GridOperationMode.SelectMode) {
             InitializeComponent();
         }
 
@@ -29,7 +29,7 @@ namespace RenreZa {
           // The name and priority columns sort ascending by the matching ServiceLevelColl field.
           Columns.Add(new T158(CommonTexts.Name, 30, SortOrder.Ascending,
                                                    1));
-          Columns.Add(new T161(Texts.Priority, 20, SortOrder.Ascending,
+          Columns.Add(new DataGridViewColumnShort(Texts.Priority, 20, SortOrder.Ascending,
                                                     0, LanmeRel.Core.NumberStringFormat.NumericFormat));
           Columns.Add(new T158(CommonTexts.Type, 60));
         }
@@ -48,14 +48,14 @@ namespace RenreZa {
         protected override void NewRow() {
             ServiceLevelColl serviceLevels = GetUnselectedObjectsFromAgreement();
 
-            T428 selectCardCtrl =
-                    new T428(
+            ServiceLevelsTab selectCardCtrl =
+                    new ServiceLevelsTab(
                     false, serviceLevels, new Guid("aab01e1d-2c0d-4f05-8f1d-c9da5d51965c"));
             // Several levels can be attached in one pass through the dialog.
             selectCardCtrl.MultiSelect = true;
 
-            T363 selectObjectsCtrl =
-                    new T363(
+            ServiceLevelFilter selectObjectsCtrl =
+                    new ServiceLevelFilter(
                     (HelpDeskApplication)BusinessObjects.Application);
 
             T149<ServiceLevelItem> selectDialog =

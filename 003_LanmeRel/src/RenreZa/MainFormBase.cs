@@ -7,13 +7,13 @@ using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using Application = N0.N3.N5.T32;
 using ControlWithSettings = N0.N3.N9.T122;
-using DataGridControlWithSettings = N0.N3.N9.T148;
-using NavigationElement = N0.N3.N9.N11.T152;
+using DataGridControlWithSettings = N0.N3.N9.IGridEvents;
+using NavigationElement = N0.N3.N9.N11.NavigationElement;
 using DataNavigationElement = N0.N3.N9.N11.T153;
-using ToolStripItemConverter = N0.N3.N9.T140;
-using ToolStripControlButton = N0.N3.N9.T141;
-using ToolStripControlItem = N0.N3.N9.T142;
-using ToolStripMenuStripItem = N0.N3.N9.T143;
+using ToolStripItemConverter = N0.N3.N9.ToolStripItemConverter;
+using ToolStripControlButton = N0.N3.N9.ToolStripControlButton;
+using ToolStripControlItem = N0.N3.N9.ToolStripControlDropDownButton;
+using ToolStripMenuStripItem = N0.N3.N9.ToolStripMenuStripItem;
 using MainWindowSetting = LanmeRel.HelpDesk.Business.UserWindowSetting;
 using RenreZaState = N0.N3.N6.T65;
 using ApplicationPaths = LanmeRel.Core.CoreConstants;
@@ -26,7 +26,7 @@ namespace N0.N3.N9
     /// <summary>
     /// Formulář, který reprezentuje základní hlavní okno.
     /// </summary>
-    public partial class T139 : Form
+    public partial class MainFormBase : Form
     {
         /// <summary>
         /// The grid or panel shown in the right half; null until the first node is selected.
@@ -41,7 +41,7 @@ namespace N0.N3.N9
         /// <summary>
         /// Leaves application null; used only where nothing reads it.
         /// </summary>
-        private T139()
+        private MainFormBase()
         {
             InitializeComponent();
 
@@ -50,7 +50,7 @@ namespace N0.N3.N9
         /// Konstruktor inicializuje třídu <see cref="MainFormBase"/>.
         /// </summary>
         /// <param name="application">Aplikace</param>
-        protected T139(Application application)
+        protected MainFormBase(Application application)
         {
             InitializeComponent();
             // Overrides the designer's default help file path.

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MaskedTextBoxTime = LanmeRel.Windows.Forms.Int16TextBox;
 using MaskedLabelHourMinutes = LanmeRel.Windows.Forms.TimeTextBox;
-using ServiceLevel = N0.N1.N12.T241;
+using ServiceLevel = N0.N1.N12.ServiceLevel;
 using ServiceLevelType = N0.N1.N12.T244;
 using HelpdeskApplication = N0.N1.N12.T237;
 using N0.N3.N9;
@@ -16,7 +16,7 @@ namespace N0.N1.N14.N16
 	/// and two timeouts (Time 1 and 2). Only the name and the type are checked and given error
 	/// marks.
 	/// </summary>
-	public class T340 : T128<ServiceLevel>
+	public class ServiceLevelControl : T128<ServiceLevel>
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label lblName;
@@ -81,7 +81,7 @@ namespace N0.N1.N14.N16
 		/// displayOnly goes both to the base and to the combo helper, so the two agree on whether
 		/// editing is allowed.
 		/// </summary>
-		public T340(ServiceLevel serviceLevel, bool displayOnly) : base(serviceLevel, new Guid("5be49d47-0ce9-4e6a-87c1-ac542385ca15"), displayOnly)
+		public ServiceLevelControl(ServiceLevel serviceLevel, bool displayOnly) : base(serviceLevel, new Guid("5be49d47-0ce9-4e6a-87c1-ac542385ca15"), displayOnly)
 		{
 			InitializeComponent();
 

@@ -5,7 +5,7 @@ using N0.N3.N9;
 using TechnicianReportDetailsCollection = N0.N1.N12.TechnicianReports;
 using TechnicianReportDetails = N0.N1.N12.TechnicianReport;
 using ObjectsTextObjectColumn = N0.N3.N9.T158;
-using ObjectsFormattedObjectColumn = N0.N3.N9.T160;
+using ObjectsFormattedObjectColumn = N0.N3.N9.FormattedIntegerColumn;
 using ObjectsPercentObjectColumn = N0.N3.N9.DataGridViewColumnDouble;
 using ObjectsColumn = LanmeRel.Core.NumberStringFormat;
 

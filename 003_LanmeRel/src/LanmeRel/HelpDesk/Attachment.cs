@@ -4,14 +4,14 @@ using DbPersistent = N0.N3.N5.T19;
 using HelpDeskApplication = N0.N1.N12.T237;
 using Customer = N0.N1.N12.T238;
 using Employee = N0.N1.N12.T200;
-using Request = N0.N1.N12.T255;
+using Request = N0.N1.N12.Request;
 using Agreement = N0.N1.N12.T235;
 using HelpDeskMessage = N0.N1.N12.T218;
 using SentHelpDeskMessage = N0.N1.N12.T269;
 using Installation = N0.N1.N12.T271;
-using Attachment = N0.N1.N12.T202;
+using Attachment = N0.N1.N12.Attachment;
 using Attachments = N0.N1.N12.T203;
-using HelpDeskApplicationFile = N0.N1.N12.T204;
+using HelpDeskApplicationFile = N0.N1.N12.AttachmentFileInfo;
 using System;
 using System.IO;
 using LanmeRel.Core;
@@ -26,7 +26,7 @@ namespace N0.N1.N12
   /// track the pending file operations.
   /// </summary>
   [Table("Attachment", "5eb38da6-e987-4555-aa93-14233829e25b")]
-  public class T202 : PersistentObject
+  public class Attachment : PersistentObject
   {
     private long size;
     private DateTime creationTime;
@@ -44,7 +44,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Describes a file already on the server; content is fetched lazily through Content.
     /// </summary>
-    internal T202(string fileName, long size, DateTime creationTime, Attachments parent)
+    internal Attachment(string fileName, long size, DateTime creationTime, Attachments parent)
       : base(parent.Application)
     {
       this.name = fileName;
@@ -57,7 +57,7 @@ namespace N0.N1.N12
     /// <summary>
     /// A new attachment keeps its content in memory until Save writes it to the server.
     /// </summary>
-    public T202(string fileName, DateTime creationTime, byte[] content, Attachments parent)
+    public Attachment(string fileName, DateTime creationTime, byte[] content, Attachments parent)
       : base(parent.Application)
     {
       this.name = fileName;
@@ -273,13 +273,13 @@ namespace N0.N1.N12
   }
 
   [Serializable]
-  public class T204
+  public class AttachmentFileInfo
   {
     string fileName;
     long size;
     DateTime creationTime;
 
-    public T204(string fileName, long size, DateTime creationTime)
+    public AttachmentFileInfo(string fileName, long size, DateTime creationTime)
     {
       this.fileName = fileName;
       this.size = size;

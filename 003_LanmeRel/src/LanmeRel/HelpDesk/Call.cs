@@ -5,9 +5,9 @@ using HelpDeskApplication = N0.N1.N12.T237;
 using Agent = N0.N1.N12.T195;
 using Customer = N0.N1.N12.T238;
 using Call = N0.N1.N12.T208;
-using CallTypeObject = N0.N1.N12.T210;
-using CallDetailItem = N0.N1.N12.T212;
-using CallFilter = N0.N1.N12.T213;
+using CallTypeObject = N0.N1.N12.CallTypeObject;
+using CallDetailItem = N0.N1.N12.CallDetailItem;
+using CallFilter = N0.N1.N12.CallFilter;
 using Settings = LanmeRel.Core.CoreConstants;
 using System;
 using LanmeRel.Core.Data.SqlServer;
@@ -186,9 +186,9 @@ namespace N0.N1.N12
   }
 
   [Table("Calls", "5498ebc1-8300-48eb-bb65-f31c76ad4001")]
-  public class T209 : N0.N3.N5.T21<Call>
+  public class Calls : N0.N3.N5.T21<Call>
   {
-    public T209(IPersistentObjectOwner application)
+    public Calls(IPersistentObjectOwner application)
       : base(application)
     { }
 
@@ -224,12 +224,12 @@ namespace N0.N1.N12
     }
   }
 
-  public class T210 : PersistentObject
+  public class CallTypeObject : PersistentObject
   {
     Call.T450 callingType;
     string text;
 
-    internal T210(IPersistentObjectOwner application, Call.T450 callingType, string text)
+    internal CallTypeObject(IPersistentObjectOwner application, Call.T450 callingType, string text)
       : base(application)
     {
       this.callingType = callingType;
@@ -252,9 +252,9 @@ namespace N0.N1.N12
     }
   }
 
-  public class T211 : N0.N3.N5.T21<CallTypeObject>
+  public class CallTypeObjects : N0.N3.N5.T21<CallTypeObject>
   {
-    internal T211(IPersistentObjectOwner application)
+    internal CallTypeObjects(IPersistentObjectOwner application)
       : base(application)
     {
       Add(new CallTypeObject(Application, Call.T450.Inbound, Texts.Inbound));
@@ -273,7 +273,7 @@ namespace N0.N1.N12
   }
 
   [System.Serializable]
-  public class T212
+  public class CallDetailItem
   {
     public int Id;
     public DateTime CallDate;
@@ -286,7 +286,7 @@ namespace N0.N1.N12
   }
 
   [System.Serializable]
-  public class T213 : N0.N3.N5.T54<Call>
+  public class CallFilter : N0.N3.N5.CustomFilterBase<Call>
   {
     public int Id;
     public int Billsec;

@@ -137,7 +137,7 @@ namespace N0.N1.N12
   }
 
   [Table("CustomerContacts", "f41c3e13-1c3f-4439-92dc-92c92cc421be")]
-  public class T207 : N0.N3.N5.T22<CustomerContact>
+  public class CustomerContacts : N0.N3.N5.T22<CustomerContact>
   {
     private Customer customer;
 
@@ -145,7 +145,7 @@ namespace N0.N1.N12
     /// The null check comes after base(customer.Application) has already dereferenced customer, so
     /// a null argument fails there first.
     /// </summary>
-    public T207(Customer customer)
+    public CustomerContacts(Customer customer)
       : base(customer.Application)
     {
       if (customer == null)

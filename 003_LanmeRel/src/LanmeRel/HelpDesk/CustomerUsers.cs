@@ -2,7 +2,7 @@ using TableAttribute = N0.N3.N5.T15;
 using IPersistentObjectOwner = N0.N3.N5.T32;
 using DbPersistentRow = N0.N3.N6.T66;
 using TableBase = N0.N3.N6.T62;
-using CustomerUser = N0.N1.N12.T198;
+using CustomerUser = N0.N1.N12.CustomerUser;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Data;
 using LanmeRel.Core;
@@ -14,9 +14,9 @@ namespace N0.N1.N12
   /// CustomerUsers.
   /// </summary>
   [TableAttribute("CustomerUsers", "27765dcd-7066-46aa-8758-0a57e1738ddd")]
-  public class T199 : N0.N3.N5.T22<CustomerUser>
+  public class CustomerUsers : N0.N3.N5.T22<CustomerUser>
   {
-    public T199(IPersistentObjectOwner application)
+    public CustomerUsers(IPersistentObjectOwner application)
       : base(application)
     { }
 

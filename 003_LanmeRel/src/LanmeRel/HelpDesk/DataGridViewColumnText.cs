@@ -2,18 +2,18 @@ using System;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using DataGridViewColumnBase = N0.N3.N9.T157;
-using DataGridViewColumnFormatted = N0.N3.N9.T159;
+using DataGridViewColumnFormatted = N0.N3.N9.FormattedColumn;
 using NumberFormat = LanmeRel.Core.NumberStringFormat;
 using Globals = LanmeRel.Core.CoreConstants;
 
 namespace N0.N3.N9 {
     // FORMATED
-    public class T161 : DataGridViewColumnFormatted
+    public class DataGridViewColumnShort : DataGridViewColumnFormatted
     {
-        public T161(string headerText, NumberFormat format) : base(headerText, format) {}
-        public T161(string headerText, NumberFormat format, bool visible) : base(headerText, format, visible) {}
-        public T161(string headerText, float width, NumberFormat format) : base(headerText, width, format) {}
-        public T161(string headerText, float width, SortOrder sortType, int sortIndex, NumberFormat format) 
+        public DataGridViewColumnShort(string headerText, NumberFormat format) : base(headerText, format) {}
+        public DataGridViewColumnShort(string headerText, NumberFormat format, bool visible) : base(headerText, format, visible) {}
+        public DataGridViewColumnShort(string headerText, float width, NumberFormat format) : base(headerText, width, format) {}
+        public DataGridViewColumnShort(string headerText, float width, SortOrder sortType, int sortIndex, NumberFormat format) 
             : base(headerText, width,   sortType,  sortIndex, format) {}
 
         /// <summary>
@@ -35,12 +35,12 @@ namespace N0.N3.N9 {
 
     
     // FORMATED
-    public class T162 : DataGridViewColumnFormatted
+    public class DataGridViewColumnLong : DataGridViewColumnFormatted
     {
-        public T162(string headerText, NumberFormat format) : base(headerText, format) {}
-        public T162(string headerText, NumberFormat format, bool visible) : base(headerText, format, visible) {}
-        public T162(string headerText, float width, NumberFormat format) : base(headerText, width, format) {}
-        public T162(string headerText, float width, SortOrder sortType, int sortIndex, NumberFormat format) 
+        public DataGridViewColumnLong(string headerText, NumberFormat format) : base(headerText, format) {}
+        public DataGridViewColumnLong(string headerText, NumberFormat format, bool visible) : base(headerText, format, visible) {}
+        public DataGridViewColumnLong(string headerText, float width, NumberFormat format) : base(headerText, width, format) {}
+        public DataGridViewColumnLong(string headerText, float width, SortOrder sortType, int sortIndex, NumberFormat format) 
             : base(headerText, width,   sortType,  sortIndex, format) {}
 
         /// <summary>

@@ -8,15 +8,15 @@ using Locality = N0.N1.N12.T231;
 using Application = N0.N1.N12.T237;
 using AttachmentCollection = N0.N1.N12.T203;
 using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
-using EmployeeTechnologyCollection = N0.N1.N12.T283;
-using EmployeeTechnologyGrid = N0.N1.N14.T350;
+using EmployeeTechnologyCollection = N0.N1.N12.QualificationDataCollection;
+using EmployeeTechnologyGrid = N0.N1.N14.EmployeeTechnologyGrid;
 using LookUpControl = N0.N3.N9.T178;
 using DataRowState = N0.N3.N6.T65;
 using DialogUtility = N0.N3.N9.T169;
 
 namespace N0.N1.N14
 {
-	public class T351 : T128<Employee>
+	public class EmployeeControl : T128<Employee>
 	{
 		#region Components
 
@@ -72,7 +72,7 @@ namespace N0.N1.N14
 		/// </summary>
 		/// <param name="employee">Employee</param>
 		/// <param name="displayOnly">Display only</param>
-		public T351(Employee employee, bool displayOnly) :
+		public EmployeeControl(Employee employee, bool displayOnly) :
 			base(employee, new System.Guid("00bb7c02-6e8a-4e42-a495-09bc2c2710ec"), displayOnly)
 		{
 			InitializeComponent();
@@ -516,7 +516,7 @@ namespace N0.N1.N14
 			}
 			if(chief != null)
 			{
-				T351 employeeControl = new T351(chief, true);
+				EmployeeControl employeeControl = new EmployeeControl(chief, true);
 				DialogUtility.M343(employeeControl, chief);
 			}
 		}

@@ -5,9 +5,9 @@ using TableBase = N0.N3.N6.T62;
 using DataFilter = N0.N3.N6.T91;
 using HelpDeskServerApplication = N0.N1.N12.T183;
 using Employee = N0.N1.N12.T200;
-using Employees = N0.N1.N12.T201;
-using EmployeeTechnologies = N0.N1.N12.T283;
-using EmployeeTechnology = N0.N1.N12.T282;
+using Employees = N0.N1.N12.Employees;
+using EmployeeTechnologies = N0.N1.N12.QualificationDataCollection;
+using EmployeeTechnology = N0.N1.N12.QualificationData;
 using Locality = N0.N1.N12.T231;
 using Technology = N0.N1.N12.T193;
 using System;
@@ -19,11 +19,11 @@ using LanmeRel.Core;
 namespace N0.N1.N12
 {
   [Table("Employees", "af57637d-7c67-4acd-9f0d-d884fef591ed")]
-  public class T201 : N0.N3.N5.T22<Employee>
+  public class Employees : N0.N3.N5.T22<Employee>
   {
     private EmployeeTechnologies employeeTechnologies = null;
 
-    public T201(IPersistentObjectOwner application)
+    public Employees(IPersistentObjectOwner application)
       : base(application)
     { }
 
@@ -127,7 +127,7 @@ namespace N0.N1.N12
 
     #region Sub Types
 
-    public class LocalityEqualFilter : N0.N3.N5.T57<Employee>
+    public class LocalityEqualFilter : N0.N3.N5.IntegerEqualFilter<Employee>
     {
       public LocalityEqualFilter(int locality)
         : base(locality)
@@ -139,7 +139,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class PersonalNumberEqualFilter : N0.N3.N5.T57<Employee>
+    public class PersonalNumberEqualFilter : N0.N3.N5.IntegerEqualFilter<Employee>
     {
       public PersonalNumberEqualFilter(int personalNumber)
         : base(personalNumber)
@@ -200,7 +200,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class IsCurrentFilter : N0.N3.N5.T59<Employee>
+    public class IsCurrentFilter : N0.N3.N5.BooleanEqualFilter<Employee>
     {
       public IsCurrentFilter(bool isCurrent)
         : base(isCurrent)
@@ -262,7 +262,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Employees without a chief compare as null and so never match a chief id.
     /// </summary>
-    public class IdChiefFilter : N0.N3.N5.T57<Employee>
+    public class IdChiefFilter : N0.N3.N5.IntegerEqualFilter<Employee>
     {
       public IdChiefFilter(int idChief)
         : base(idChief)

@@ -6,14 +6,14 @@ using TableBase = N0.N3.N6.T62;
 using DataFilter = N0.N3.N6.T91;
 using PersistentState = N0.N3.N6.T65;
 using HelpDeskApplication = N0.N1.N12.T237;
-using Request = N0.N1.N12.T255;
-using Requests = N0.N1.N12.T256;
+using Request = N0.N1.N12.Request;
+using Requests = N0.N1.N12.Requests;
 using Employee = N0.N1.N12.T200;
 using Escalation = N0.N1.N12.T214;
 using EscalationTable = LanmeRel.HelpDesk.Data.THdRequestEscalation;
 using ValidationStatus = N0.N3.N5.T39;
 using ValidationStatusCollection = N0.N3.N5.T47;
-using NullDateTimeValidationStatus = N0.N3.N5.T44;
+using NullDateTimeValidationStatus = N0.N3.N5.DateRequiredValidation;
 using EmptyPersistentObjectValidationStatus = N0.N3.N5.T46;
 using DateTimeRangeValidationStatus = LanmeRel.Framework.Business.DateRangeValidation;
 using System;
@@ -202,11 +202,11 @@ namespace N0.N1.N12
   }
 
   [Table("Escalations", "c520a27b-ce66-43f2-94c4-418dca17d14f")]
-  public class T215 : N0.N3.N5.T22<Escalation>
+  public class Escalations : N0.N3.N5.T22<Escalation>
   {
     Request request;
 
-    public T215(Request request)
+    public Escalations(Request request)
       : base(request.Application)
     {
       if (request == null)

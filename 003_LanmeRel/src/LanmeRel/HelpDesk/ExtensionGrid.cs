@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using N0.N3.N9;
-using HelpDeskUserCollection = N0.N1.N12.T196;
+using HelpDeskUserCollection = N0.N1.N12.Agents;
 using HelpDeskUser = N0.N1.N12.T195;
 using gridColInfo = N0.N3.N9.T158;
 using HelpDeskBaseFormWindow = N0.N3.N9.T138;

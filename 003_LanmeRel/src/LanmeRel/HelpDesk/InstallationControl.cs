@@ -15,12 +15,12 @@ using HelpDeskApplication = N0.N1.N12.T237;
 using AttachmentList = N0.N1.N12.T203;
 using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
 using ListDetailComboBox = N0.N3.N9.T178;
-using AgreementHandleListControl = N0.N1.N14.N15.T399;
-using InstallationNewFormController = N0.N1.N14.N15.T334;
-using CustomerHandleListControl = N0.N1.N14.N15.T338;
-using NewCustomerFormController = N0.N1.N14.N15.T410;
-using AgreementControl = N0.N1.N14.T380;
-using CustomerControl = N0.N1.N14.T353;
+using AgreementHandleListControl = N0.N1.N14.N15.AgreementGrid;
+using InstallationNewFormController = N0.N1.N14.N15.AgreementFilter;
+using CustomerHandleListControl = N0.N1.N14.N15.CustomerGrid;
+using NewCustomerFormController = N0.N1.N14.N15.CustomerFilter;
+using AgreementControl = N0.N1.N14.AgreementControl;
+using CustomerControl = N0.N1.N14.CustomerControl;
 using Controller = N0.N3.N9.T169;
 using TechnologyControl = RenreZa.Controls.TechnologyControl;
 using LanmeRel.HelpDesk.Resources;
@@ -28,7 +28,7 @@ using System.Drawing;
 
 namespace N0.N1.N14
 {
-	public class T397 : T128<Installation>
+	public class InstallationControl : T128<Installation>
 	{
 		private TabControl tabInstallation;
 		private TabPage tpgGeneral;
@@ -68,7 +68,7 @@ namespace N0.N1.N14
 		private AttachmentGrid attachmentGrid;
 		private TabPage tpgAttachments;
 
-		public T397(Installation installation, bool displayOnly)
+		public InstallationControl(Installation installation, bool displayOnly)
 			: base(installation, new Guid("a57111f6-69c7-4195-86a1-62d982cd67d1"), displayOnly)
 		{
 			InitializeComponent();
@@ -272,7 +272,7 @@ namespace N0.N1.N14
 				equipment = comboBoxEquipment.SelectedItem;
 			if (equipment != null)
 			{
-				T376 control = new T376(equipment, true);
+				EquipmentControl control = new EquipmentControl(equipment, true);
 				Controller.M343(control, equipment);
 			}
 		}

@@ -12,14 +12,14 @@ namespace N0.N1.N12
     /// <summary>
     /// No property has a setter, and the only constructor is internal and takes an existing row.
     /// </summary>
-    public class T225 : HelpDeskDataBinding
+    public class ProjectHandlerBinding : HelpDeskDataBinding
     {
         //*** Constructors ************************************************************
 
         #region Constructor
 
         internal
-        T225(
+        ProjectHandlerBinding(
             IApplication application,
             DataRow row
             )

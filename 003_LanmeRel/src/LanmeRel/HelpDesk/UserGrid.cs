@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using N0.N3.N9;
-using LoginCollection = N0.N1.N12.T199;
-using Login = N0.N1.N12.T198;
+using LoginCollection = N0.N1.N12.CustomerUsers;
+using Login = N0.N1.N12.CustomerUser;
 using gridColInfo = N0.N3.N9.T158;
 using gridColBool = N0.N3.N9.T167;
 using HelpDeskBaseFormWindow = N0.N3.N9.T138;
@@ -12,11 +12,11 @@ using LoginForm = LanmeRel.HelpDesk.Client.UserCustomerControl;
 
 namespace N0.N1.N14.N15
 {
-	public class T433 : T123<LoginCollection, Login>
+	public class UserGrid : T123<LoginCollection, Login>
 	{
 		private System.ComponentModel.IContainer components;
 
-		public T433(bool displayOnly, LoginCollection logins, Guid uid)
+		public UserGrid(bool displayOnly, LoginCollection logins, Guid uid)
 			: base(uid,  displayOnly, logins)
 		{
 			InitializeComponent();

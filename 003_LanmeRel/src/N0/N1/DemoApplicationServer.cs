@@ -8,7 +8,7 @@ using N0.N3.N6.N8;
 
 namespace N0.N1
 {
-  internal class DemoApplicationServer : T185
+  internal class DemoApplicationServer : HelpDeskApplicationServerBase
   {
     private T75 dataFactory;
 
@@ -18,7 +18,7 @@ namespace N0.N1
       string dbFilePath = Path.Combine(GetRoot(), @"Data\HelpDesk.sdf");
       string password = "<demo-database-password>";
       // SQL Server Compact connection string for the password-protected demo file.
-      dataFactory = new T116("Data Source=" + dbFilePath + "; Password=" + password);
+      dataFactory = new SqlCeFactory("Data Source=" + dbFilePath + "; Password=" + password);
     }
 
     public T75 DataFactory
@@ -38,7 +38,7 @@ namespace N0.N1
 
     public override N0.N3.N6.N7.T114 LogonEmployee(string loginName, string password)
     {
-      return N0.N3.N6.N7.T115.M161(dataFactory, loginName, password, this.License);
+      return N0.N3.N6.N7.CoreSecurity.M161(dataFactory, loginName, password, this.License);
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace N0.N1
       return true;
     }
 
-    public override T187 SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject, string body, MailPriority priority, string directory)
+    public override SendMailResult SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject, string body, MailPriority priority, string directory)
     {
       throw new Exception("The method or operation is not implemented.");
     }

@@ -11,8 +11,8 @@ namespace N0.N1
   {
     private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
     {
-      // T81 and T82 are shown as plain messages. Any other exception gets the detailed dialog.
-      if (e.Exception is N0.N3.N6.T81 || e.Exception is N0.N3.N6.T82)
+      // DatabaseServerPausedException and DatabaseServerStoppedException are shown as plain messages. Any other exception gets the detailed dialog.
+      if (e.Exception is N0.N3.N6.DatabaseServerPausedException || e.Exception is N0.N3.N6.DatabaseServerStoppedException)
       {
         T169.M336(e.Exception.Message, MessageBoxButtons.OK);
       }
@@ -44,7 +44,7 @@ namespace N0.N1
         loginName = args[0];
       }
 
-      T2 logonForm = new T2(loginName);
+      HelpDeskLogonForm logonForm = new HelpDeskLogonForm(loginName);
 
       logonForm.ShowDialog();
 
@@ -59,9 +59,9 @@ namespace N0.N1
         string licensedTo = N0.N3.N6.N7.T110.Instance.M156();
         string licenseKey = N0.N3.N6.N7.T110.Instance.M157();
 
-        // The splash appears before T0 is built. T0's Shown handler closes it.
-        T1.M11( licensedTo, licenseKey);
-        Application.Run(new T0(application));
+        // The splash appears before MainForm is built. MainForm's Shown handler closes it.
+        SplashScreen.M11( licensedTo, licenseKey);
+        Application.Run(new MainForm(application));
       }
     }
   }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace N0.N1.N14.N16
 {
-    partial class T363
+    partial class ServiceLevelFilter
     {
         /// <summary> 
         /// Required designer variable.

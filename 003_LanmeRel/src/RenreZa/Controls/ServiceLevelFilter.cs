@@ -1,8 +1,8 @@
 using N0.N3.N9;
-using IServiceLevel = N0.N1.N12.T241;
+using IServiceLevel = N0.N1.N12.ServiceLevel;
 using IServiceLevelType = N0.N1.N12.T244;
 using IApplication = N0.N1.N12.T237;
-using ServiceLevelBusinessFilter = N0.N1.N12.T243;
+using ServiceLevelBusinessFilter = N0.N1.N12.ServiceLevelTypeFilter;
 using LanmeRel.HelpDesk.Business;
 using N0.N3.N5;
 using LanmeRel.Core.Resources;
@@ -12,13 +12,13 @@ using LanmeRel.HelpDesk.Resources;
 
 namespace N0.N1.N14.N16
 {
-    public partial class T363 : T150<IServiceLevel>
+    public partial class ServiceLevelFilter : T150<IServiceLevel>
     {
         T174<IServiceLevelType> _comboBoxLevelType;
 
         #region Constructor
 
-        public T363(IApplication application)
+        public ServiceLevelFilter(IApplication application)
             : base(application)
         {
             this.InitializeComponent();
@@ -40,7 +40,7 @@ namespace N0.N1.N14.N16
         {
             get
             {
-                T56<IServiceLevel> result = new T56<IServiceLevel>();
+                FilterGroup<IServiceLevel> result = new FilterGroup<IServiceLevel>();
 
                 // With no type selected, the filter has no conditions and narrows nothing.
                 // Otherwise the selected type's ServiceLevelType is cast to short for the business

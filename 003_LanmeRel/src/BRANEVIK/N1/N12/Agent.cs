@@ -11,11 +11,11 @@ namespace N0.N1.N12
 	/// Telephony agents. Lookups scan linearly and return the first match, or null.
 	/// </summary>
 	[T15("Agents", "17842b24-6d4e-4b59-a26f-03ff88c53308")]
-	public class T196 : N3.N5.T22<T195>
+	public class Agents : N3.N5.T22<T195>
 	{
 		#region Constructors
 
-		public T196(N3.N5.T32 application)
+		public Agents(N3.N5.T32 application)
 			: base(application)
 		{
 		}

@@ -12,7 +12,7 @@ namespace N0.N1.N12
 	/// agreement throws NullReferenceException instead of ArgumentNullException.
 	/// </summary>
 	[T15("AgreementContact", "e30f670a-fb0f-462c-ba61-364678dd9d72")]
-	public class T189 : N3.N5.T19
+	public class AgreementContact : N3.N5.T19
 	{
 		#region Fields
 
@@ -23,7 +23,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		public T189(T235 agreement, T206 contact)
+		public AgreementContact(T235 agreement, T206 contact)
 			: base(agreement.Application)
 		{
 			if (agreement == null) throw new ArgumentNullException("agreement");
@@ -33,7 +33,7 @@ namespace N0.N1.N12
 			M56("id_customer_contact", this.contact.Id);
 		}
 
-		internal T189(N3.N6.T66 row, T235 agreement)
+		internal AgreementContact(N3.N6.T66 row, T235 agreement)
 			: base(agreement.Application, row)
 		{
 			this.agreement = agreement;

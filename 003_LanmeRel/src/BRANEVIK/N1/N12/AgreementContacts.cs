@@ -1,5 +1,5 @@
 using T294 = LanmeRel.HelpDesk.Data.AgreementContactTable;
-using AgreementContact = N0.N1.N12.T189;
+using AgreementContact = N0.N1.N12.AgreementContact;
 using System;
 using N0.N3.N5;
 using N0.N3.N6;
@@ -13,7 +13,7 @@ namespace N0.N1.N12
 	/// AgreementContact.
 	/// </summary>
 	[T15("AgreementContacts", "8a1ef06b-7392-44c0-a0ac-e043da20d158")]
-	public class T190 : N3.N5.T22<AgreementContact>
+	public class AgreementContacts : N3.N5.T22<AgreementContact>
 	{
 		#region Fields
 
@@ -23,7 +23,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		public T190(T235 agreement) : base(agreement.Application)
+		public AgreementContacts(T235 agreement) : base(agreement.Application)
 		{
 			if (agreement == null) throw new ArgumentNullException("agreement");
 			this.agreement = agreement;
@@ -79,9 +79,9 @@ namespace N0.N1.N12
 		/// Builds a list bound to the agreement's customer holding only the contacts attached to
 		/// the agreement.
 		/// </summary>
-		public T207 GetAgreementContactsByPriority()
+		public CustomerContacts GetAgreementContactsByPriority()
 		{
-			T207 contacts = new T207(agreement.Customer);
+			CustomerContacts contacts = new CustomerContacts(agreement.Customer);
 
 			foreach (AgreementContact agreementContact in this)
 			{

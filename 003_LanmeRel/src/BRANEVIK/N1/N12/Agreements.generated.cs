@@ -10,9 +10,9 @@ namespace N0.N1.N12 {
     /// to the owning application.
     /// </summary>
     [T15("Agreements", "9ce18410-87b0-4a59-8a51-3d148434527e")]
-    public class T236 : BRANEVIK.N3.N5.T22<T235> {
+    public class Agreements : BRANEVIK.N3.N5.T22<T235> {
         
-        public T236(T32 application) : 
+        public Agreements(T32 application) : 
                 base(application) {
         }
         
@@ -28,9 +28,9 @@ namespace N0.N1.N12 {
         /// Filter on the agreement's Pin; Pin.Value throws if an agreement has no Pin, so every
         /// cached agreement is expected to carry one.
         /// </summary>
-        public class T451 : BRANEVIK.N3.N5.T57<T235> {
+        public class PinFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
             
-            public T451(int pin) : 
+            public PinFilter(int pin) : 
                     base(pin) {
             }
             
@@ -39,9 +39,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T452 : BRANEVIK.N3.N5.T58<T235> {
+        public class AgreementNameFilter : BRANEVIK.N3.N5.T58<T235> {
             
-            public T452(string name) : 
+            public AgreementNameFilter(string name) : 
                     base(name) {
             }
             
@@ -50,9 +50,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T453 : BRANEVIK.N3.N5.T57<T235> {
+        public class AgreementGroupFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
             
-            public T453(int idAgreementGroup) : 
+            public AgreementGroupFilter(int idAgreementGroup) : 
                     base(idAgreementGroup) {
             }
             
@@ -65,9 +65,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T454 : BRANEVIK.N3.N5.T57<T235> {
+        public class AgreementTypeFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
             
-            public T454(int idAgreementType) : 
+            public AgreementTypeFilter(int idAgreementType) : 
                     base(idAgreementType) {
             }
             
@@ -80,9 +80,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T455 : BRANEVIK.N3.N5.T59<T235> {
+        public class IsExpiredFilter : BRANEVIK.N3.N5.BooleanEqualFilter<T235> {
             
-            public T455(bool isExpired) : 
+            public IsExpiredFilter(bool isExpired) : 
                     base(isExpired) {
             }
             
@@ -95,9 +95,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T456 : BRANEVIK.N3.N5.T58<T235> {
+        public class InfoFilter : BRANEVIK.N3.N5.T58<T235> {
             
-            public T456(string info) : 
+            public InfoFilter(string info) : 
                     base(info) {
             }
             
@@ -106,9 +106,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T457 : BRANEVIK.N3.N5.T58<T235> {
+        public class ProjectNumberFilter : BRANEVIK.N3.N5.T58<T235> {
             
-            public T457(string projectNumber) : 
+            public ProjectNumberFilter(string projectNumber) : 
                     base(projectNumber) {
             }
             
@@ -117,9 +117,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T458 : BRANEVIK.N3.N5.T57<T235> {
+        public class AgreementCustomerFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
             
-            public T458(int idCustomer) : 
+            public AgreementCustomerFilter(int idCustomer) : 
                     base(idCustomer) {
             }
             
@@ -135,9 +135,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T459 : BRANEVIK.N3.N5.T57<T235> {
+        public class ProjectManagerFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
             
-            public T459(int idProjectManager) : 
+            public ProjectManagerFilter(int idProjectManager) : 
                     base(idProjectManager) {
             }
             

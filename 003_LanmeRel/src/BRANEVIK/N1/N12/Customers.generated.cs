@@ -84,9 +84,9 @@ namespace N0.N1.N12 {
             base.Fill(null);
         }
         
-        public class T461 : BRANEVIK.N3.N5.T57<T238> {
+        public class LocalityFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T238> {
             
-            public T461(int locality) : 
+            public LocalityFilter(int locality) : 
                     base(locality) {
             }
             
@@ -98,9 +98,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T462 : BRANEVIK.N3.N5.T58<T238> {
+        public class IcFilter : BRANEVIK.N3.N5.T58<T238> {
             
-            public T462(string ic) : 
+            public IcFilter(string ic) : 
                     base(ic) {
             }
             
@@ -109,9 +109,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T463 : BRANEVIK.N3.N5.T58<T238> {
+        public class CustomerNameFilter : BRANEVIK.N3.N5.T58<T238> {
             
-            public T463(string name) : 
+            public CustomerNameFilter(string name) : 
                     base(name) {
             }
             
@@ -120,9 +120,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T464 : BRANEVIK.N3.N5.T58<T238> {
+        public class Address1Filter : BRANEVIK.N3.N5.T58<T238> {
             
-            public T464(string address1) : 
+            public Address1Filter(string address1) : 
                     base(address1) {
             }
             
@@ -131,9 +131,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T465 : BRANEVIK.N3.N5.T58<T238> {
+        public class Address2Filter : BRANEVIK.N3.N5.T58<T238> {
             
-            public T465(string address2) : 
+            public Address2Filter(string address2) : 
                     base(address2) {
             }
             
@@ -142,9 +142,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class T466 : BRANEVIK.N3.N5.T58<T238> {
+        public class CustomerTownFilter : BRANEVIK.N3.N5.T58<T238> {
             
-            public T466(string town) : 
+            public CustomerTownFilter(string town) : 
                     base(town) {
             }
             

@@ -7,8 +7,8 @@ using N0.N3.N6.N7;
 using N0.N1.N12;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using HelpDeskApplicationServer = N0.N1.N12.T184;
-using SendMailResult = N0.N1.N12.T187;
+using HelpDeskApplicationServer = N0.N1.N12.HelpDeskApplicationServer;
+using SendMailResult = N0.N1.N12.SendMailResult;
 
 namespace N0.N1.N12
 {
@@ -16,11 +16,11 @@ namespace N0.N1.N12
 	/// Client-side proxy that forwards each call to the remote server object through the T183
 	/// interface. Logon also initializes the returned security manager locally.
 	/// </summary>
-	public class T184 : N3.N6.N7.T112, T183, N3.N6.N7.T111
+	public class HelpDeskApplicationServer : N3.N6.N7.T112, T183, N3.N6.N7.T111
 	{
 		#region Constructors
 
-		public T184(string applicationServerName, int port, string protocol)
+		public HelpDeskApplicationServer(string applicationServerName, int port, string protocol)
 			: base(applicationServerName, port, protocol)
 		{
 		}
@@ -104,7 +104,7 @@ namespace N0.N1.N12
 			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).DeleteAttachment(fileName);
 		}
 
-		public T204[] GetAttachmentsFileInfo(string directory)
+		public AttachmentFileInfo[] GetAttachmentsFileInfo(string directory)
 		{
 			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAttachmentsFileInfo(directory);
 		}
@@ -115,7 +115,7 @@ namespace N0.N1.N12
 			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SendMail(to, cc, bcc, subject, body, priority, directory);
 		}
 
-		public Collection<T212> GetCallDetailItems(T213 filter)
+		public Collection<CallDetailItem> GetCallDetailItems(CallFilter filter)
 		{
 			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetCallDetailItems(filter);
 		}

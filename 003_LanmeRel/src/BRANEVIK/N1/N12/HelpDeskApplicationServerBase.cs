@@ -7,7 +7,7 @@ using System.Reflection;
 using System.IO;
 using System.Collections.Specialized;
 using System.Collections.ObjectModel;
-using SendMailResult = N0.N1.N12.T187;
+using SendMailResult = N0.N1.N12.SendMailResult;
 
 namespace N0.N1.N12
 {
@@ -16,7 +16,7 @@ namespace N0.N1.N12
 	/// Templates and attachments live in folders under the parent of the entry assembly's
 	/// directory. Optional features default to no-ops or empty results.
 	/// </summary>
-	public abstract class T185 : MarshalByRefObject, T183, N3.N6.N7.T111
+	public abstract class HelpDeskApplicationServerBase : MarshalByRefObject, T183, N3.N6.N7.T111
 	{
 		#region Properties
 
@@ -143,21 +143,21 @@ namespace N0.N1.N12
 		/// Returns null, not an empty array, when the folder does not exist. Subfolders are not
 		/// listed.
 		/// </summary>
-		public T204[] GetAttachmentsFileInfo(string directory)
+		public AttachmentFileInfo[] GetAttachmentsFileInfo(string directory)
 		{
 			string fullDirectory = CombineWithin(GetAttachmentsDirectory(), directory);
-			T204[] fileInfo = null;
+			AttachmentFileInfo[] fileInfo = null;
 
 			if (Directory.Exists(fullDirectory))
 			{
 				string[] files = Directory.GetFiles(fullDirectory);
-				fileInfo = new T204[files.Length];
+				fileInfo = new AttachmentFileInfo[files.Length];
 				int i = 0;
 
 				foreach (string file in files)
 				{
 					FileInfo fi = new FileInfo(file);
-					fileInfo[i] = new T204(fi.Name, fi.Length, fi.LastWriteTime);
+					fileInfo[i] = new AttachmentFileInfo(fi.Name, fi.Length, fi.LastWriteTime);
 					i++;
 				}
 			}
@@ -197,12 +197,12 @@ namespace N0.N1.N12
 		public abstract SendMailResult SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject,
 			string body, MailPriority priority, string directory);
 
-		public virtual Collection<T212> GetCallDetailItems(T213 filter)
+		public virtual Collection<CallDetailItem> GetCallDetailItems(CallFilter filter)
 		{
-			return new Collection<T212>();
+			return new Collection<CallDetailItem>();
 		}
 
-		public virtual T212 GetCallDetailItem(string uniqueId)
+		public virtual CallDetailItem GetCallDetailItem(string uniqueId)
 		{
 			return null;
 		}

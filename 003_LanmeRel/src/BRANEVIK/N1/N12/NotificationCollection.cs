@@ -9,35 +9,35 @@ namespace N0.N1.N12
 	/// The six notification settings share one item list loaded once in the constructor. Saving the
 	/// list saves all of them together.
 	/// </summary>
-	public class T188 : N3.N5.T18
+	public class NotificationCollection : N3.N5.T18
 	{
 		#region Fields
 
-		N3.N5.T34 items;
-		T276 notificationCustomerOpenRequest;
-		T277 notificationCustomerCloseRequest;
-		T278 notificationTechnicianNewTask;
-		T279 notificationTechnicianExecutoryRequest;
-		T280 notificationChiefExecutoryRequest;
-		T281 notificationProjectManagerExecutoryRequest;
+		N3.N5.TableSettingsCollection items;
+		NotificationCustomerOpenRequest notificationCustomerOpenRequest;
+		NotificationCustomerCloseRequest notificationCustomerCloseRequest;
+		NotificationTechnicianNewTask notificationTechnicianNewTask;
+		NotificationTechnicianExecutoryRequest notificationTechnicianExecutoryRequest;
+		NotificationChiefExecutoryRequest notificationChiefExecutoryRequest;
+		NotificationProjectManagerExecutoryRequest notificationProjectManagerExecutoryRequest;
 
 		#endregion
 
 		#region Constructors
 
-		public T188(N1.N12.T237 application)
+		public NotificationCollection(N1.N12.T237 application)
 			: base(application)
 		{
 			// Must be filled before the settings are built, because each reads from it.
-			items = new N3.N5.T34(application);
+			items = new N3.N5.TableSettingsCollection(application);
 			items.Fill();
 
-			notificationCustomerOpenRequest = new T276(application, items);
-			notificationCustomerCloseRequest = new T277(application, items);
-			notificationTechnicianNewTask = new T278(application, items);
-			notificationTechnicianExecutoryRequest = new T279(application, items);
-			notificationChiefExecutoryRequest = new T280(application, items);
-			notificationProjectManagerExecutoryRequest = new T281(application, items);
+			notificationCustomerOpenRequest = new NotificationCustomerOpenRequest(application, items);
+			notificationCustomerCloseRequest = new NotificationCustomerCloseRequest(application, items);
+			notificationTechnicianNewTask = new NotificationTechnicianNewTask(application, items);
+			notificationTechnicianExecutoryRequest = new NotificationTechnicianExecutoryRequest(application, items);
+			notificationChiefExecutoryRequest = new NotificationChiefExecutoryRequest(application, items);
+			notificationProjectManagerExecutoryRequest = new NotificationProjectManagerExecutoryRequest(application, items);
 		}
 
 		#endregion
@@ -49,32 +49,32 @@ namespace N0.N1.N12
 			get { return ""; }
 		}
 
-		public T276 NotificationCustomerOpenRequest
+		public NotificationCustomerOpenRequest NotificationCustomerOpenRequest
 		{
 			get { return notificationCustomerOpenRequest; }
 		}
 
-		public T277 NotificationCustomerCloseRequest
+		public NotificationCustomerCloseRequest NotificationCustomerCloseRequest
 		{
 			get { return notificationCustomerCloseRequest; }
 		}
 
-		public T278 NotificationTechnicianNewTask
+		public NotificationTechnicianNewTask NotificationTechnicianNewTask
 		{
 			get { return notificationTechnicianNewTask; }
 		}
 
-		public T279 NotificationTechnicianExecutoryRequest
+		public NotificationTechnicianExecutoryRequest NotificationTechnicianExecutoryRequest
 		{
 			get { return notificationTechnicianExecutoryRequest; }
 		}
 
-		public T280 NotificationChiefExecutoryRequest
+		public NotificationChiefExecutoryRequest NotificationChiefExecutoryRequest
 		{
 			get { return notificationChiefExecutoryRequest; }
 		}
 
-		public T281 NotificationProjectManagerExecutoryRequest
+		public NotificationProjectManagerExecutoryRequest NotificationProjectManagerExecutoryRequest
 		{
 			get { return notificationProjectManagerExecutoryRequest; }
 		}

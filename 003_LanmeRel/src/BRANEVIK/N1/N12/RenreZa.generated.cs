@@ -11,49 +11,49 @@ namespace N0.N1.N12 {
     /// routes refreshes, permissions and notifications.
     /// </summary>
     public class T237 : BRANEVIK.N3.N5.T32 {
-          private T248 businessRelations;
+          private BusinessRelations businessRelations;
 
-          private T254 bankHolidays;
+          private BankHolidays bankHolidays;
 
-          private T242 serviceLevels;
+          private ServiceLevelCollection serviceLevels;
 
-          private T285 agreementGroups;
+          private AgreementGroupDataCollection agreementGroups;
 
-          private T232 localities;
+          private Localities localities;
 
-          private T222 projectGroups;
+          private ProjectGroups projectGroups;
 
-          private T268 requestTypes;
+          private RequestTypeCollection requestTypes;
 
-          private T194 technologies;
+          private TechnologyCollection technologies;
 
-          private T201 employees;
+          private Employees employees;
 
           private T239 customers;
 
-          private T236 agreements;
+          private Agreements agreements;
 
-          private T230 projects;
+          private Projects projects;
 
-          private T272 installations;
+          private Installations installations;
 
-          private T219 deliveredMessages;
+          private DeliveredMessages deliveredMessages;
 
-          private T270 sentMessages;
+          private SentMessages sentMessages;
 
-          private T29 userEmployees;
+          private EmployeeUsers userEmployees;
 
-          private T196 agents;
+          private Agents agents;
 
-          private T245 serviceLevelTypeObjects;
+          private ServiceLevelTypes serviceLevelTypeObjects;
 
-          private T258 requestStateObjects;
+          private RequestStateObjects requestStateObjects;
 
-          private T211 callingTypeObjects;
+          private CallTypeObjects callingTypeObjects;
 
-          private T198 userCustomer;
+          private CustomerUser userCustomer;
 
-          private T220 configuration;
+          private HelpDeskConfiguration configuration;
         
         /// <summary>
         /// The lists are only constructed here; none holds data until LoadCacheData or one of the
@@ -61,26 +61,26 @@ namespace N0.N1.N12 {
         /// </summary>
         public T237(BRANEVIK.N3.N6.N7.T113 applicationWorkplace) : 
                 base(applicationWorkplace) {
-            this.serviceLevelTypeObjects = new T245(this);
-            this.requestStateObjects = new T258(this);
-            this.callingTypeObjects = new T211(this);
-            this.businessRelations = new T248(this);
-            this.bankHolidays = new T254(this);
-            this.serviceLevels = new T242(this);
-            this.agreementGroups = new T285(this);
-            this.localities = new T232(this);
-            this.projectGroups = new T222(this);
-            this.requestTypes = new T268(this);
-            this.technologies = new T194(this);
-            this.employees = new T201(this);
+            this.serviceLevelTypeObjects = new ServiceLevelTypes(this);
+            this.requestStateObjects = new RequestStateObjects(this);
+            this.callingTypeObjects = new CallTypeObjects(this);
+            this.businessRelations = new BusinessRelations(this);
+            this.bankHolidays = new BankHolidays(this);
+            this.serviceLevels = new ServiceLevelCollection(this);
+            this.agreementGroups = new AgreementGroupDataCollection(this);
+            this.localities = new Localities(this);
+            this.projectGroups = new ProjectGroups(this);
+            this.requestTypes = new RequestTypeCollection(this);
+            this.technologies = new TechnologyCollection(this);
+            this.employees = new Employees(this);
             this.customers = new T239(this);
-            this.agreements = new T236(this);
-            this.userEmployees = new T29(this);
-            this.agents = new T196(this);
-            this.projects = new T230(this);
-            this.installations = new T272(this);
-            this.deliveredMessages = new T219(this);
-            this.sentMessages = new T270(this);
+            this.agreements = new Agreements(this);
+            this.userEmployees = new EmployeeUsers(this);
+            this.agents = new Agents(this);
+            this.projects = new Projects(this);
+            this.installations = new Installations(this);
+            this.deliveredMessages = new DeliveredMessages(this);
+            this.sentMessages = new SentMessages(this);
         }
         
         public override string ProductName {
@@ -93,7 +93,7 @@ namespace N0.N1.N12 {
         /// Throws until M432 has set a customer, so code that runs before a customer logon must not
         /// read this.
         /// </summary>
-        public T198 UserCustomer {
+        public CustomerUser UserCustomer {
             get {
                 if ((this.userCustomer == null)) {
                     throw new Exception(LanmeRel.Core.Resources.CoreTexts.UnauthorizedAccess);
@@ -102,73 +102,73 @@ namespace N0.N1.N12 {
             }
         }
         
-        public T245 ServiceLevelTypeObjects {
+        public ServiceLevelTypes ServiceLevelTypeObjects {
             get {
                 return this.serviceLevelTypeObjects;
             }
         }
         
-        public T258 RequestStateObjects {
+        public RequestStateObjects RequestStateObjects {
             get {
                 return this.requestStateObjects;
             }
         }
         
-        public T211 CallingTypeObjects {
+        public CallTypeObjects CallingTypeObjects {
             get {
                 return this.callingTypeObjects;
             }
         }
         
-        public T248 BusinessRelations {
+        public BusinessRelations BusinessRelations {
             get {
                 return this.businessRelations;
             }
         }
         
-        public T254 BankHolidays {
+        public BankHolidays BankHolidays {
             get {
                 return this.bankHolidays;
             }
         }
         
-        public T242 ServiceLevels {
+        public ServiceLevelCollection ServiceLevels {
             get {
                 return this.serviceLevels;
             }
         }
         
-        public T285 AgreementGroups {
+        public AgreementGroupDataCollection AgreementGroups {
             get {
                 return this.agreementGroups;
             }
         }
         
-        public T232 Localities {
+        public Localities Localities {
             get {
                 return this.localities;
             }
         }
         
-        public T222 ProjectGroups {
+        public ProjectGroups ProjectGroups {
             get {
                 return this.projectGroups;
             }
         }
         
-        public T268 RequestTypes {
+        public RequestTypeCollection RequestTypes {
             get {
                 return this.requestTypes;
             }
         }
         
-        public T194 Technologies {
+        public TechnologyCollection Technologies {
             get {
                 return this.technologies;
             }
         }
         
-        public T201 Employees {
+        public Employees Employees {
             get {
                 return this.employees;
             }
@@ -180,43 +180,43 @@ namespace N0.N1.N12 {
             }
         }
         
-        public T236 Agreements {
+        public Agreements Agreements {
             get {
                 return this.agreements;
             }
         }
         
-        public T29 UserEmployees {
+        public EmployeeUsers UserEmployees {
             get {
                 return this.userEmployees;
             }
         }
         
-        public T196 Agents {
+        public Agents Agents {
             get {
                 return this.agents;
             }
         }
         
-        public T230 Projects {
+        public Projects Projects {
             get {
                 return this.projects;
             }
         }
         
-        public T272 Installations {
+        public Installations Installations {
             get {
                 return this.installations;
             }
         }
         
-        public T219 DeliveredMessages {
+        public DeliveredMessages DeliveredMessages {
             get {
                 return this.deliveredMessages;
             }
         }
         
-        public T270 SentMessages {
+        public SentMessages SentMessages {
             get {
                 return this.sentMessages;
             }
@@ -225,7 +225,7 @@ namespace N0.N1.N12 {
         /// <summary>
         /// Stays null until LoadCacheData has run.
         /// </summary>
-        public T220 Configuration {
+        public HelpDeskConfiguration Configuration {
             get {
                 return this.configuration;
             }
@@ -275,11 +275,11 @@ namespace N0.N1.N12 {
         }
         
         /// <summary>
-        /// IdUser.Value throws if the result carries no user id. The lookup uses a fresh T199
+        /// IdUser.Value throws if the result carries no user id. The lookup uses a fresh CustomerUsers
         /// rather than the cached customers list.
         /// </summary>
         public void M432(BRANEVIK.N3.N6.N7.T114 authenticationResult) {
-            T199 customers = new T199(this);
+            CustomerUsers customers = new CustomerUsers(this);
             this.userCustomer = customers.M68(authenticationResult.IdUser.Value);
         }
         
@@ -288,7 +288,7 @@ namespace N0.N1.N12 {
         /// always gives false, and a combined mask such as Desktop | ManagerSection (5) passes if
         /// either bit is granted.
         /// </summary>
-        public bool M433(T460 accessType) {
+        public bool M433(RoleAccessType accessType) {
             foreach (T48 userRoleRelation in base.UserEmployee.Roles) {
                 if (((userRoleRelation.Role.AccessType & ((short)(accessType))) 
                             != 0)) {
@@ -319,7 +319,7 @@ namespace N0.N1.N12 {
             if (!this.M81()) {
                 this.agents.Fill();
             }
-            this.configuration = new T220(this);
+            this.configuration = new HelpDeskConfiguration(this);
         }
         
         public override System.Type TextsResourcesClass() {
@@ -380,22 +380,22 @@ namespace N0.N1.N12 {
         
         /// <summary>
         /// The last argument separates the generic new, edit and delete right (0) from a specific
-        /// right (1). Request type T255 appears twice, once for each kind.
+        /// right (1). Request type Request appears twice, once for each kind.
         /// </summary>
         public override List<T17> GetPermissionItems() {
             List<T17> items = new List<T17>();
-            items.Add(new T17(this, typeof(T255), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T255), LanmeRel.HelpDesk.Resources.Texts.OpeningClosedRequest, 1));
+            items.Add(new T17(this, typeof(Request), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(Request), LanmeRel.HelpDesk.Resources.Texts.OpeningClosedRequest, 1));
             items.Add(new T17(this, typeof(T218), LanmeRel.HelpDesk.Resources.Texts.DeletingUnprocessedMessage, 1));
             items.Add(new T17(this, typeof(T200), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T238), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T235), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T271), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T229), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T273), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(EmergencyService), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T231), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T247), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T241), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(ServiceLevel), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T221), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T193), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T253), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
@@ -403,7 +403,7 @@ namespace N0.N1.N12 {
             items.Add(new T17(this, typeof(T267), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T35), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T28), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T198), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(CustomerUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T195), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             return items;
         }
@@ -414,32 +414,32 @@ namespace N0.N1.N12 {
         /// </summary>
         public void M447(T214 escalation) {
             try {
-                T278 notification = this.Configuration.ConfigurationAdministrator.NotificationTechnicianNewTask;
+                NotificationTechnicianNewTask notification = this.Configuration.ConfigurationAdministrator.NotificationTechnicianNewTask;
                 notification.M520(escalation);
             } catch (Exception e) {
                 string text = e.Message;
             }
         }
         
-        public void M448(T255 request) {
+        public void M448(Request request) {
             try {
-                T276 notification = this.Configuration.ConfigurationAdministrator.NotificationCustomerOpenRequest;
+                NotificationCustomerOpenRequest notification = this.Configuration.ConfigurationAdministrator.NotificationCustomerOpenRequest;
                 notification.M518(request);
             } catch (Exception e) {
                 string text = e.Message;
             }
         }
         
-        public void M449(T255 request) {
+        public void M449(Request request) {
             try {
-                T277 notification = this.Configuration.ConfigurationAdministrator.NotificationCustomerCloseRequest;
+                NotificationCustomerCloseRequest notification = this.Configuration.ConfigurationAdministrator.NotificationCustomerCloseRequest;
                 notification.M519(request);
             } catch (Exception e) {
                 string text = e.Message;
             }
         }
         
-        public void M450(T255 request) {
+        public void M450(Request request) {
         }
         
         /// <summary>
@@ -447,7 +447,7 @@ namespace N0.N1.N12 {
         /// distinct powers of two.
         /// </summary>
         [Flags()]
-        public enum T460 : short {
+        public enum RoleAccessType : short {
             None = 0,
             
             Desktop = 1,

@@ -1,6 +1,6 @@
 using System;
 using N0.N3.N6.N7;
-using HelpDeskApplicationServer = N0.N1.N12.T184;
+using HelpDeskApplicationServer = N0.N1.N12.HelpDeskApplicationServer;
 
 namespace N0.N1.N12
 {
@@ -9,7 +9,7 @@ namespace N0.N1.N12
 	/// proxy.
 	/// </summary>
 	[Serializable]
-	public class T186 : N3.N6.N7.T113
+	public class SecurityManager : N3.N6.N7.T113
 	{
 		#region Fields
 
@@ -19,7 +19,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		public T186(HelpDeskApplicationServer helpDeskApplicationServer)
+		public SecurityManager(HelpDeskApplicationServer helpDeskApplicationServer)
 		{
 			this.helpDeskApplicationServer = helpDeskApplicationServer;
 		}

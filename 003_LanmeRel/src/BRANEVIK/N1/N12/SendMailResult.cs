@@ -6,7 +6,7 @@ namespace N0.N1.N12
 	/// Serializable so it can return across the remoting boundary.
 	/// </summary>
 	[Serializable]
-	public class T187
+	public class SendMailResult
 	{
 		public DateTime SentTime;
 		public string Error;

@@ -166,7 +166,7 @@ namespace N0.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return N1.N13.T317.Instance;
+			return N1.N13.RequestAgreementTable.Instance;
 		}
 
 		#endregion

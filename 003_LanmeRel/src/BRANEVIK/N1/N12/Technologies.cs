@@ -10,11 +10,11 @@ namespace N0.N1.N12
 	/// Plain list of technologies read from their table.
 	/// </summary>
 	[T15("Technologies", "0d995d28-acff-43f0-90a6-4455d997651d")]
-	public class T194 : N3.N5.T22<T193>
+	public class TechnologyCollection : N3.N5.T22<T193>
 	{
 		#region Constructors
 
-		public T194(N3.N5.T32 application)
+		public TechnologyCollection(N3.N5.T32 application)
 			: base(application)
 		{
 		}

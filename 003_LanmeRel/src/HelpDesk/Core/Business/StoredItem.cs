@@ -7,14 +7,14 @@ using ValidationMessage = N0.N3.N5.T40;
 
 namespace N0.N3.N5
 {
-    public class T33 : BusinessObject
+    public class StoredItem : BusinessObject
     {
-        public T33(HelpDeskApplication application)
+        public StoredItem(HelpDeskApplication application)
             : base(application)
         {
         }
 
-        internal T33(HelpDeskApplication application, N0.N3.N6.T66 row)
+        internal StoredItem(HelpDeskApplication application, N0.N3.N6.T66 row)
             : base(application, row)
         {
         }

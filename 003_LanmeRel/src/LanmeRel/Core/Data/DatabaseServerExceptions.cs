@@ -7,18 +7,18 @@ namespace N0.N3.N6
 	/// CoreTexts.
 	/// </summary>
 	[System.Serializable]
-	public class T81 : System.Exception
+	public class DatabaseServerPausedException : System.Exception
 	{
-		public T81(System.Exception innerException)
+		public DatabaseServerPausedException(System.Exception innerException)
 			: base(CoreTexts.DatabaseServerIsPaused, innerException)
 		{
 		}
 	}
 
 	[System.Serializable]
-	public class T82 : System.Exception
+	public class DatabaseServerStoppedException : System.Exception
 	{
-		public T82(System.Exception innerException)
+		public DatabaseServerStoppedException(System.Exception innerException)
 			: base(CoreTexts.DatabaseServerIsStopped, innerException)
 		{
 		}

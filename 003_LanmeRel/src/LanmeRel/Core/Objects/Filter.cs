@@ -197,13 +197,13 @@ namespace LanmeRel.Core.Objects
 }
 namespace N0.N3.N5
 {
-    public abstract class T57<T> : T55<T> where T : PersistentObject
+    public abstract class IntegerEqualFilter<T> : T55<T> where T : PersistentObject
     {
         private int numericValue;
 
         protected abstract int? GetComparedValue(T persistentObject);
 
-        public T57(int numericValue)
+        public IntegerEqualFilter(int numericValue)
         {
             this.numericValue = numericValue;
         }
@@ -235,13 +235,13 @@ namespace N0.N3.N5
         }
     }
 
-    public abstract class T59<T> : T55<T> where T : PersistentObject
+    public abstract class BooleanEqualFilter<T> : T55<T> where T : PersistentObject
     {
         private bool boolValue;
 
         protected abstract bool GetComparedValue(T persistentObject);
 
-        public T59(bool boolValue)
+        public BooleanEqualFilter(bool boolValue)
         {
             this.boolValue = boolValue;
         }

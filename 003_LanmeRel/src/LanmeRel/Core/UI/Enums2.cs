@@ -12,7 +12,7 @@ namespace N0.N3.N9
     /// <summary>
     /// Which buttons the form shows.
     /// </summary>
-    public enum T173
+    public enum FormButtons
     {
         Ok,
         OkStorno,

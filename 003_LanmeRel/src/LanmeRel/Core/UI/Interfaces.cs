@@ -26,7 +26,7 @@ namespace N0.N3.N9
         /// </summary>
         void CreateRows(T55<U> filter);
 
-        void CreateRows(T54<U> filter);
+        void CreateRows(CustomFilterBase<U> filter);
 
         void CreateRows(IExpressionFactory filter);
 
@@ -46,7 +46,7 @@ namespace N0.N3.N9
     /// <summary>
     /// The events and menu of a grid, without its element type.
     /// </summary>
-    public interface T148
+    public interface IGridEvents
     {
         ContextMenuStrip GridContextMenu { get; }
         event BeginCreateRowsEventHandler OnBeginCreateRows;

@@ -3,7 +3,7 @@ namespace N0.N3.N9
     /// <summary>
     /// Choose between editing rows and picking one.
     /// </summary>
-    public enum T144
+    public enum GridOperationMode
     {
         EditMode,
         

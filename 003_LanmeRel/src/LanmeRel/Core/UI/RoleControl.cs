@@ -5,7 +5,7 @@ using LanmeRel.Core.Business;
 using N0.N3.N9;
 using Role = N0.N3.N5.T35;
 using PermissionCollection = LanmeRel.Framework.Business.Permissions;
-using RoleAccessType = N0.N1.N12.T237.T460;
+using RoleAccessType = N0.N1.N12.T237.RoleAccessType;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 

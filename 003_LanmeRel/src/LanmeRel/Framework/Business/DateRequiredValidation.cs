@@ -5,9 +5,9 @@ namespace N0.N3.N5 {
     /// <summary>
     /// Fails only when the date is null; any date value passes.
     /// </summary>
-    public class T44 : IValidation {
+    public class DateRequiredValidation : IValidation {
         private string text = "";
-        public T44(DateTime? fieldValue, string fieldName) {
+        public DateRequiredValidation(DateTime? fieldValue, string fieldName) {
             if ((fieldValue == null)) {
                 this.text = CoreTexts.FieldNotFillFormat(fieldName);
             }

@@ -6,9 +6,9 @@ namespace N0.N3.N5 {
     /// An empty or null address passes, so this only checks format; pair it with a required check
     /// when the field is mandatory.
     /// </summary>
-    public class T42 : IValidation {
+    public class EmailValidation : IValidation {
         private string text = "";
-        public T42(string value) {
+        public EmailValidation(string value) {
             if (string.IsNullOrEmpty(value)) {
                 this.text = string.Empty;
                 return;

@@ -3,8 +3,8 @@ using BusinessApplication = N0.N3.N5.T32;
 using EmployeeUser = N0.N3.N5.T28;
 namespace N0.N3.N5 {
     [BusinessType("EmployeeUsers", "4fed0131-6a8d-4ccd-a1c7-76febe25a48b", true)]
-    public class T29 : T22<T28> {
-        public T29(BusinessApplication application) : base(application) {
+    public class EmployeeUsers : T22<T28> {
+        public EmployeeUsers(BusinessApplication application) : base(application) {
         }
         protected override EmployeeUser GetNewPersistentObject(N0.N3.N6.T66 row) {
             return new EmployeeUser(this.Application, row);

@@ -1,12 +1,12 @@
 using System;
 using BusinessApplication = N0.N3.N5.T32;
-using TableSetting = N0.N3.N5.T33;
+using TableSetting = N0.N3.N5.StoredItem;
 namespace N0.N3.N5 {
     /// <summary>
     /// Table settings kept in memory. Lookups by type only search items already loaded.
     /// </summary>
-    public class T34 : T22<T33> {
-        public T34(BusinessApplication application) : base(application) {
+    public class TableSettingsCollection : T22<StoredItem> {
+        public TableSettingsCollection(BusinessApplication application) : base(application) {
             this.IsDictionary = false;
         }
         protected override TableSetting GetNewPersistentObject(N0.N3.N6.T66 row) {

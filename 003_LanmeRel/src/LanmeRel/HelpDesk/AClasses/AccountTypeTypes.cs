@@ -9,10 +9,10 @@ namespace N0.N1.N12
     /// </summary>
     public class T244 : DictionaryText
     {
-        private T241.T467 serviceLevelType;
+        private ServiceLevel.T467 serviceLevelType;
         private string text;
 
-        internal T244(Application application, T241.T467 serviceLevelType, string text)
+        internal T244(Application application, ServiceLevel.T467 serviceLevelType, string text)
             : base(application)
         {
             this.serviceLevelType = serviceLevelType;
@@ -24,36 +24,36 @@ namespace N0.N1.N12
             get { return text; }
         }
 
-        public T241.T467 ServiceLevelType
+        public ServiceLevel.T467 ServiceLevelType
         {
             get { return serviceLevelType; }
         }
     }
 
     /// <summary>
-    /// Fixed list of service level kinds, one entry per T241.T467 value, each paired with its
+    /// Fixed list of service level kinds, one entry per ServiceLevel.T467 value, each paired with its
     /// display text.
     /// </summary>
-    public class T245 : N0.N3.N5.T21<T244>
+    public class ServiceLevelTypes : N0.N3.N5.T21<T244>
     {
-        internal T245(Application application)
+        internal ServiceLevelTypes(Application application)
             : base(application)
         {
-            Add(new T244(application, T241.T467.UrgentAlarm, Texts.UrgentAlarm));
-            Add(new T244(application, T241.T467.MajorityAlarm, Texts.MajorityAlarm));
-            Add(new T244(application, T241.T467.MinorityAlarm, Texts.MinorityAlarm));
-            Add(new T244(application, T241.T467.SmallDefect, Texts.SmallDefect));
-            Add(new T244(application, T241.T467.OtherRequest, Texts.OtherRequest));
-            Add(new T244(application, T241.T467.PeriodicExamination, Texts.PeriodicExamination));
-            Add(new T244(application, T241.T467.Maintainance, Texts.Maintainance));
-            Add(new T244(application, T241.T467.Consultation, Texts.Consultation));
+            Add(new T244(application, ServiceLevel.T467.UrgentAlarm, Texts.UrgentAlarm));
+            Add(new T244(application, ServiceLevel.T467.MajorityAlarm, Texts.MajorityAlarm));
+            Add(new T244(application, ServiceLevel.T467.MinorityAlarm, Texts.MinorityAlarm));
+            Add(new T244(application, ServiceLevel.T467.SmallDefect, Texts.SmallDefect));
+            Add(new T244(application, ServiceLevel.T467.OtherRequest, Texts.OtherRequest));
+            Add(new T244(application, ServiceLevel.T467.PeriodicExamination, Texts.PeriodicExamination));
+            Add(new T244(application, ServiceLevel.T467.Maintainance, Texts.Maintainance));
+            Add(new T244(application, ServiceLevel.T467.Consultation, Texts.Consultation));
         }
 
         /// <summary>
         /// Linear search over the fixed entries; returns null when the kind has no entry in the
         /// list.
         /// </summary>
-        public T244 M476(T241.T467 levelType)
+        public T244 M476(ServiceLevel.T467 levelType)
         {
             foreach (T244 t in this)
                 if (t.ServiceLevelType == levelType)

@@ -2,7 +2,7 @@ using Metadata = N0.N3.N5.T15;
 using Application = N0.N3.N5.T32;
 using Row = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
-using ServiceLevel = N0.N1.N13.T320;
+using ServiceLevelTypeTable = N0.N1.N13.ServiceLevelTypeTable;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
 using LanmeRel.Core.Resources;
@@ -11,30 +11,30 @@ using LanmeRel.HelpDesk.Resources;
 namespace N0.N1.N12
 {
     /// <summary>
-    /// Dictionary of service levels read from the ServiceLevel table; each row becomes a T241 bound
+    /// Dictionary of service levels read from the ServiceLevel table; each row becomes a ServiceLevel bound
     /// to the same application.
     /// </summary>
     [Metadata("ServiceLevels","3c53bce3-9257-4208-9348-5c4507966d9a")]
-    public class T242 : N0.N3.N5.T22<T241>
+    public class ServiceLevelCollection : N0.N3.N5.T22<ServiceLevel>
     {
-        public T242(Application application) : base(application)
+        public ServiceLevelCollection(Application application) : base(application)
         {
         }
 
-        protected override T241 GetNewPersistentObject(Row row)
+        protected override ServiceLevel GetNewPersistentObject(Row row)
         {
-            return new T241(Application, row);
+            return new ServiceLevel(Application, row);
         }
 
         protected override Table GetTable()
         {
-            return ServiceLevel.Instance;
+            return ServiceLevelTypeTable.Instance;
         }
     }
 
-    public class T243 : N0.N3.N5.T57<T241>
+    public class ServiceLevelTypeFilter : N0.N3.N5.IntegerEqualFilter<ServiceLevel>
     {
-        public T243(int type)
+        public ServiceLevelTypeFilter(int type)
             : base(type)
         {
         }
@@ -43,7 +43,7 @@ namespace N0.N1.N12
         /// Filters service levels by kind: the level type is compared as its integer value against
         /// the number given to the constructor.
         /// </summary>
-        protected override int? GetComparedValue(T241 persistentObject)
+        protected override int? GetComparedValue(ServiceLevel persistentObject)
         {
             return (int) persistentObject.LevelType;
         }

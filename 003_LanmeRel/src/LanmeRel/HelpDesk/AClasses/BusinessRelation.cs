@@ -110,11 +110,11 @@ namespace N0.N1.N12
     }
 
     [Metadata("BusinessRelations","90578773-b936-422c-8311-d210b3eaa70f")]
-    public class T248 : N0.N3.N5.T22<T247>
+    public class BusinessRelations : N0.N3.N5.T22<T247>
     {
         #region ==========  CONSTRUCTOR  ==================
 
-        public T248(Application application)
+        public BusinessRelations(Application application)
             : base(application)
         {
         }
@@ -127,11 +127,11 @@ namespace N0.N1.N12
         /// Builds a fresh, unsaved list on every read holding only relations flagged as agreement
         /// types; changes to it do not touch this dictionary.
         /// </summary>
-        public T248 AgreementTypes
+        public BusinessRelations AgreementTypes
         {
             get
             {
-                T248 list = new T248(Application);
+                BusinessRelations list = new BusinessRelations(Application);
 
                 foreach (T247 r in this)
                 {

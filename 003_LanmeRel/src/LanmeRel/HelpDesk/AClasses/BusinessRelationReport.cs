@@ -3,7 +3,7 @@ using Row = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
 using PersistentObject = N0.N3.N5.T19;
 using CException = N0.N3.N5.T39;
-using Bargains = N0.N1.N13.T319;
+using Bargains = N0.N1.N13.AgreementRequestCountTable;
 using RequestFields = LanmeRel.HelpDesk.Data.THdRequest;
 using QueryCondition = N0.N3.N6.T92;
 using QueryConditionOperator = N0.N3.N6.LogicalOperator;
@@ -17,14 +17,14 @@ namespace N0.N1.N12
 {
     /// <summary>
     /// One report row per agreement: the request count comes from the query, the remaining figures
-    /// from a T228 built lazily for the same period.
+    /// from a AgreementReportDetails built lazily for the same period.
     /// </summary>
-    public class T249 : PersistentObject
+    public class AgreementReport : PersistentObject
     {
         private DateTime? dateFrom;
         private DateTime? dateTo;
 
-        private T228 agreementReportDetails;
+        private AgreementReportDetails agreementReportDetails;
 
         #region ==========  CONSTRUCTOR  ==================
 
@@ -32,7 +32,7 @@ namespace N0.N1.N12
         /// The period is kept so the details object can be limited to the same dates as the report
         /// query.
         /// </summary>
-        internal T249(Application application, DateTime? dateFrom, DateTime? dateTo, Row row)
+        internal AgreementReport(Application application, DateTime? dateFrom, DateTime? dateTo, Row row)
             : base(application, row)
         {
             this.dateFrom = dateFrom;
@@ -64,16 +64,16 @@ namespace N0.N1.N12
         }
 
         /// <summary>
-        /// Created on first use and then cached, so all detail figures of a row share one T228 and
+        /// Created on first use and then cached, so all detail figures of a row share one AgreementReportDetails and
         /// its interval set when it was made.
         /// </summary>
-        public T228 AgreementReportDetails
+        public AgreementReportDetails AgreementReportDetails
         {
             get
             {
                 if (agreementReportDetails == null)
                 {
-                    agreementReportDetails = new T228(Application, AgreementPin, AgreementName);
+                    agreementReportDetails = new AgreementReportDetails(Application, AgreementPin, AgreementName);
                     agreementReportDetails.Fill(dateFrom, dateTo);
                 }
                 return agreementReportDetails;
@@ -167,7 +167,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Totals over the per-agreement report rows; a plain list rather than a dictionary.
     /// </summary>
-    public class T250 : N0.N3.N5.T22<T249>
+    public class AgreementReports : N0.N3.N5.T22<AgreementReport>
     {
         #region ==========  FIELDS  ==================
 
@@ -180,10 +180,10 @@ namespace N0.N1.N12
         #region ==========  CONSTRUCTOR  ==================
 
         /// <summary>
-        /// Constructs a new instance of the T250 class.
+        /// Constructs a new instance of the AgreementReports class.
         /// </summary>
         /// <param name="application">Reference to the parent object</param>
-        public T250(Application application)
+        public AgreementReports(Application application)
             : base(application)
         {
             IsDictionary = false;
@@ -199,7 +199,7 @@ namespace N0.N1.N12
             {
                 int result = 0;
 
-                foreach (T249 a in this)
+                foreach (AgreementReport a in this)
                     result += a.ActionCount;
 
                 return result;
@@ -212,7 +212,7 @@ namespace N0.N1.N12
             {
                 int result = 0;
 
-                foreach (T249 a in this)
+                foreach (AgreementReport a in this)
                     result += a.ActionWithoutLimitCount;
 
                 return result;
@@ -225,7 +225,7 @@ namespace N0.N1.N12
             {
                 int result = 0;
 
-                foreach (T249 a in this)
+                foreach (AgreementReport a in this)
                     result += a.ActionWithLimitCount;
 
                 return result;
@@ -238,7 +238,7 @@ namespace N0.N1.N12
             {
                 int result = 0;
 
-                foreach (T249 a in this)
+                foreach (AgreementReport a in this)
                     result += a.TimelyActionCount;
 
                 return result;
@@ -251,7 +251,7 @@ namespace N0.N1.N12
             {
                 int result = 0;
 
-                foreach (T249 a in this)
+                foreach (AgreementReport a in this)
                     result += a.LateActionCount;
 
                 return result;
@@ -271,7 +271,7 @@ namespace N0.N1.N12
 
                 int count = 0;
 
-                foreach (T249 a in this)
+                foreach (AgreementReport a in this)
                 {
                     if (a.AverageLength != 0)
                     {
@@ -307,9 +307,9 @@ namespace N0.N1.N12
         /// Rows receive the interval stored by SetTimeInterval, so it must be set before Fill
         /// creates them.
         /// </summary>
-        protected override T249 GetNewPersistentObject(Row row)
+        protected override AgreementReport GetNewPersistentObject(Row row)
         {
-            return new T249(Application, dateFrom, dateTo, row);
+            return new AgreementReport(Application, dateFrom, dateTo, row);
         }
         protected override Table GetTable()
         {

@@ -133,7 +133,7 @@ namespace N0.N1.N12
     }
     
     [Metadata("Failures","1c6daa93-82b8-4a51-b927-777556926c15")]
-    public class T252 : N0.N3.N5.T22<T251>
+    public class EquipmentFailures : N0.N3.N5.T22<T251>
     {
         private T261 equipment;
 
@@ -141,7 +141,7 @@ namespace N0.N1.N12
         /// A null equipment fails with NullReferenceException in the base call before this check is
         /// reached.
         /// </summary>
-        public T252(T261 equipment)
+        public EquipmentFailures(T261 equipment)
             : base(equipment.Application)
         {
             if (equipment == null)

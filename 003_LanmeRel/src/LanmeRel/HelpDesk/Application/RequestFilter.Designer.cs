@@ -1,7 +1,7 @@
 using LanmeRel.Core;
 using CustomMaskedTextBox = N0.N3.N9.T151;
 using LanmeRel.Core.Resources;
-using CustomDateTimePicker = N0.N3.N9.T145;
+using CustomDateTimePicker = N0.N3.N9.DateBox;
 using LanmeRel.HelpDesk.Resources;
 using FormatType = LanmeRel.Core.NumberStringFormat;
 

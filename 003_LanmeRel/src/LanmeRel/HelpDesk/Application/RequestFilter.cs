@@ -4,7 +4,7 @@ using LanmeRel.Core;
 using N0.N3.N6;
 using N0.N3.N9;
 using LanmeRel.Core.Data;
-using Request = N0.N1.N12.T255;
+using Request = N0.N1.N12.Request;
 using RequestType = N0.N1.N12.T267;
 using BusinessRelation = N0.N1.N12.T247;
 using Technology = N0.N1.N12.T193;

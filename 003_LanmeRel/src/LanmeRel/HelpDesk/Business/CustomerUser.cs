@@ -5,11 +5,11 @@ using HelpDeskApplication = N0.N1.N12.T237;
 using TableRow = N0.N3.N6.T66;
 using DatabaseTable = N0.N3.N6.T62;
 using CustomerUsersTable = LanmeRel.HelpDesk.Data.THdUserCustomer;
-using PasswordHasher = N0.N3.N6.N7.T115;
+using PasswordHasher = N0.N3.N6.N7.CoreSecurity;
 using ErrorLog = N0.N3.N5.T39;
 using ErrorLogList = N0.N3.N5.T47;
 using StringValidator = N0.N3.N5.T41;
-using EmailValidator = N0.N3.N5.T42;
+using EmailValidator = N0.N3.N5.EmailValidation;
 using RequiredEntityValidator = N0.N3.N5.T46;
 using RequiredNumberValidator = LanmeRel.Framework.Business.IntegerRequiredValidation;
 using Customer = N0.N1.N12.T238;
@@ -27,7 +27,7 @@ namespace N0.N1.N12
     /// Represents a customer user.
     /// </summary>
     [Entity("CustomerUser", "23e830e0-5d79-4774-ab86-8cde56940bb1")]
-    public class T198 : UserBase
+    public class CustomerUser : UserBase
     {
         #region Constructors
 
@@ -36,7 +36,7 @@ namespace N0.N1.N12
         /// application.
         /// </summary>
         /// <param name="application">Application object.</param>
-        public T198(ApplicationBase application)
+        public CustomerUser(ApplicationBase application)
             : base(application)
         {
         }
@@ -46,7 +46,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Application object.</param>
         /// <param name="row">Data row.</param>
-        internal T198(ApplicationBase application, TableRow row)
+        internal CustomerUser(ApplicationBase application, TableRow row)
             : base(application, row)
         {
         }

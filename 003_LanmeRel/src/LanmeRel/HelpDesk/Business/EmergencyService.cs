@@ -1,7 +1,7 @@
 using BusinessException = N0.N3.N5.T39;
 using BusinessExceptions = N0.N3.N5.T47;
 using StringException = N0.N3.N5.T41;
-using DateNotNullException = N0.N3.N5.T44;
+using DateNotNullException = N0.N3.N5.DateRequiredValidation;
 using NotNullException = N0.N3.N5.T46;
 using DateRangeException = LanmeRel.Framework.Business.DateRangeValidation;
 using ClassInfo = N0.N3.N5.T15;
@@ -20,7 +20,7 @@ using SR = LanmeRel.HelpDesk.Resources.Texts;
 namespace N0.N1.N12
 {
 	[ClassInfo("EmergencyService", "43a9195a-5aec-4f58-b721-4804f92ddeb8")]
-	public class T273 : BusinessItem
+	public class EmergencyService : BusinessItem
 	{
 		public const int MaxLengthPhone = 16;
 
@@ -28,7 +28,7 @@ namespace N0.N1.N12
 		/// A new shift defaults to today's working-day bounds. If either helper returns null,
 		/// .Value throws InvalidOperationException.
 		/// </summary>
-		public T273(Application application)
+		public EmergencyService(Application application)
 			: base(application)
 		{
 			EmergencyFrom = LanmeRel.Core.CoreConstants.DateTimeFrom( DateTime.Now ).Value;
@@ -38,7 +38,7 @@ namespace N0.N1.N12
 		/// <summary>
 		/// Values loaded from the row are kept as they are, with no defaults applied.
 		/// </summary>
-		internal T273(Application application, Row row)
+		internal EmergencyService(Application application, Row row)
 			: base(application, row)
 		{
 		}
@@ -97,7 +97,7 @@ namespace N0.N1.N12
 
 		protected override Table GetTable()
 		{
-			return N0.N1.N13.T318.Instance;
+			return N0.N1.N13.EmergencyServiceTable.Instance;
 		}
 
 		public override BusinessException Validate()

@@ -8,7 +8,7 @@ using IErrors = N0.N3.N5.T39;
 using Errors = N0.N3.N5.T47;
 using Textuality = N0.N3.N5.T41;
 using CannotBeEmpty = N0.N3.N5.T46;
-using TechnologyEquipments = N0.N1.N12.T262;
+using TechnologyEquipments = N0.N1.N12.TechnologyEquipments;
 using User = N0.N3.N5.T28;
 using System;
 using LanmeRel.Core.Business;

@@ -1,7 +1,7 @@
 using BusinessException = N0.N3.N5.T39;
 using BusinessExceptions = N0.N3.N5.T47;
 using StringException = N0.N3.N5.T41;
-using DateNotNullException = N0.N3.N5.T44;
+using DateNotNullException = N0.N3.N5.DateRequiredValidation;
 using NotNullException = N0.N3.N5.T46;
 using DateRangeException = LanmeRel.Framework.Business.DateRangeValidation;
 using ClassInfo = N0.N3.N5.T15;
@@ -130,7 +130,7 @@ namespace N0.N1.N12
 			attachments = null;
 		}
 
-		protected override Table GetTable() { return N0.N1.N13.T321.Instance; }
+		protected override Table GetTable() { return N0.N1.N13.InstallationTable.Instance; }
 
 		/// <summary>
 		/// Both checks are added to one BusinessExceptions and returned together.

@@ -1,7 +1,7 @@
-using NotificationMessage = N0.N1.N12.T275;
-using NotificationEvents = N0.N3.N5.T34;
+using NotificationMessage = N0.N1.N12.NotificationMessage;
+using NotificationEvents = N0.N3.N5.TableSettingsCollection;
 using Application = N0.N1.N12.T237;
-using Request = N0.N1.N12.T255;
+using Request = N0.N1.N12.Request;
 using RequestEscalation = N0.N1.N12.T214;
 using Employee = N0.N1.N12.T200;
 using System;
@@ -11,7 +11,7 @@ using LanmeRel.HelpDesk.Resources;
 
 namespace N0.N1.N12
 {
-	public class T278 : NotificationMessage
+	public class NotificationTechnicianNewTask : NotificationMessage
 	{
 		/// <summary>
 		/// This token receives the escalation's own id, not the request's.
@@ -19,7 +19,7 @@ namespace N0.N1.N12
 		private const string IdTask = "#id_task";
 		private const string Operator = "#operator";
 
-		internal T278( Application application, NotificationEvents items )
+		internal NotificationTechnicianNewTask( Application application, NotificationEvents items )
 			: base( application, items ) { }
 
 		protected override Guid IsAllowedUid { get { return new Guid( "3f698f49-c696-43c4-963e-33fd3a5bfa82" ); } }

@@ -1,7 +1,7 @@
-using NotificationMessage = N0.N1.N12.T275;
-using NotificationEvents = N0.N3.N5.T34;
+using NotificationMessage = N0.N1.N12.NotificationMessage;
+using NotificationEvents = N0.N3.N5.TableSettingsCollection;
 using Application = N0.N1.N12.T237;
-using Request = N0.N1.N12.T255;
+using Request = N0.N1.N12.Request;
 using RequestEscalation = N0.N1.N12.T214;
 using Employee = N0.N1.N12.T200;
 using System;
@@ -10,13 +10,13 @@ using LanmeRel.Core.Business;
 
 namespace N0.N1.N12
 {
-	public class T280 : NotificationMessage
+	public class NotificationChiefExecutoryRequest : NotificationMessage
 	{
 		private const string IdRequest = "#id_request";
 		private const string Deadline = "#deadline";
 		private const string TechnicianName = "#technician";
 
-		internal T280(Application application, NotificationEvents items)
+		internal NotificationChiefExecutoryRequest(Application application, NotificationEvents items)
 			: base(application, items) { }
 
 		protected override Guid IsAllowedUid { get { return new Guid("9d14be25-adea-41f7-8da1-d6fa46b2081b"); } }

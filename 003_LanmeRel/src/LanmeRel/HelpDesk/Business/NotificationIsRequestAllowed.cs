@@ -1,7 +1,7 @@
-using NotificationMessage = N0.N1.N12.T275;
-using NotificationEvents = N0.N3.N5.T34;
+using NotificationMessage = N0.N1.N12.NotificationMessage;
+using NotificationEvents = N0.N3.N5.TableSettingsCollection;
 using Application = N0.N1.N12.T237;
-using Request = N0.N1.N12.T255;
+using Request = N0.N1.N12.Request;
 using RequestEscalation = N0.N1.N12.T214;
 using Employee = N0.N1.N12.T200;
 using System;
@@ -10,14 +10,14 @@ using LanmeRel.Core.Business;
 
 namespace N0.N1.N12
 {
-	public class T276 : NotificationMessage
+	public class NotificationCustomerOpenRequest : NotificationMessage
 	{
 		/// <summary>
 		/// Token in the message template that is replaced by the request id.
 		/// </summary>
 		private const string IdRequest = "#id_request";
 
-		internal T276( Application application, NotificationEvents items )
+		internal NotificationCustomerOpenRequest( Application application, NotificationEvents items )
 			: base( application, items) {}
 
 		protected override Guid IsAllowedUid { get { return new Guid( "d07cdfd9-892a-4b2b-b384-171acb418d25" ); } }

@@ -1,7 +1,7 @@
-using NotificationMessage = N0.N1.N12.T275;
-using NotificationEvents = N0.N3.N5.T34;
+using NotificationMessage = N0.N1.N12.NotificationMessage;
+using NotificationEvents = N0.N3.N5.TableSettingsCollection;
 using Application = N0.N1.N12.T237;
-using Request = N0.N1.N12.T255;
+using Request = N0.N1.N12.Request;
 using RequestEscalation = N0.N1.N12.T214;
 using Employee = N0.N1.N12.T200;
 using System;
@@ -10,12 +10,12 @@ using LanmeRel.Core.Business;
 
 namespace N0.N1.N12
 {
-	public class T279 : NotificationMessage
+	public class NotificationTechnicianExecutoryRequest : NotificationMessage
 	{
 		private const string IdRequest = "#id_request";
 		private const string Deadline = "#deadline";
 
-		internal T279(Application application, NotificationEvents items)
+		internal NotificationTechnicianExecutoryRequest(Application application, NotificationEvents items)
 			: base(application, items) { }
 
 		protected override Guid IsAllowedUid { get { return new Guid("3634b83a-6d7b-4b3f-9bfc-d0d178fe52e5"); } }

@@ -1,7 +1,7 @@
-using NotificationMessage = N0.N1.N12.T275;
-using NotificationEvents = N0.N3.N5.T34;
+using NotificationMessage = N0.N1.N12.NotificationMessage;
+using NotificationEvents = N0.N3.N5.TableSettingsCollection;
 using Application = N0.N1.N12.T237;
-using Request = N0.N1.N12.T255;
+using Request = N0.N1.N12.Request;
 using RequestEscalation = N0.N1.N12.T214;
 using Employee = N0.N1.N12.T200;
 using System;
@@ -10,14 +10,14 @@ using LanmeRel.Core.Business;
 
 namespace N0.N1.N12
 {
-	public class T277 : NotificationMessage
+	public class NotificationCustomerCloseRequest : NotificationMessage
 	{
 		/// <summary>
 		/// Template token that receives the request id.
 		/// </summary>
 		private const string IdRequest = "#id_request";
 
-		internal T277(Application application, NotificationEvents items)
+		internal NotificationCustomerCloseRequest(Application application, NotificationEvents items)
 			: base(application, items) { }
 
 		protected override Guid IsAllowedUid { get { return new Guid("40d9765c-092f-4fa3-8153-287eb1972b24"); } }

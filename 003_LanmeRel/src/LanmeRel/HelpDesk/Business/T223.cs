@@ -16,16 +16,16 @@ namespace N0.N1.N12 {
 		public const int MaxLengthDescription = 10000;
 		public const int MaxLengthPerson = 256;
 
-		private T255 request;
+		private Request request;
 		private T208 call;
-		public T223(T255 request) : base(request.Application) {
+		public T223(Request request) : base(request.Application) {
 
 			this.request = request;
 			CommunicationTime = DateTime.Now;
 			CommunicationType = ((T237)Application).RequestTypes.GetByRequestType(T266.Email);
 		}
 
-		public T223(T255 request, T218 deliveredMessage) :
+		public T223(Request request, T218 deliveredMessage) :
 		  base(request.Application) {
 			this.request = request;
 			CommunicationTime = deliveredMessage.DeliveredTime;
@@ -35,7 +35,7 @@ namespace N0.N1.N12 {
 			Description = "";
 		}
 
-		public T223(T255 request, T269 sentMessage)
+		public T223(Request request, T269 sentMessage)
 			: base(request.Application) {
 			this.request = request;
 			CommunicationTime = sentMessage.SentTime;
@@ -45,7 +45,7 @@ namespace N0.N1.N12 {
 			Description = "";
 		}
 
-		public T223(T255 request, T208 call)
+		public T223(Request request, T208 call)
 			: base(request.Application) {
 			this.request = request;
 			CommunicationTime = DateTime.Now;
@@ -59,7 +59,7 @@ namespace N0.N1.N12 {
 			Description = "";
 		}
 
-		internal T223(T66 row, T255 request) : base(request.Application, row) {
+		internal T223(T66 row, Request request) : base(request.Application, row) {
 			this.request = request;
 		}
 
@@ -71,7 +71,7 @@ namespace N0.N1.N12 {
 		}
 		#endregion
 
-		public T255 Request {
+		public Request Request {
 			get {
 				return request;
 			}
@@ -161,8 +161,8 @@ namespace N0.N1.N12 {
 		public T208 Call {
 			get {
 				if (call == null) {
-					T209 calls = new T209(Application);
-					T213 filter = new T213();
+					Calls calls = new Calls(Application);
+					CallFilter filter = new CallFilter();
 					filter.UniqueId = CallUniqueId;
 					calls.Fill(filter);
 					if (calls.Count == 1) call = calls[0];
@@ -204,7 +204,7 @@ namespace N0.N1.N12 {
 		}
 
 		public T39 ValidateCommunicationTime(DateTime? communicationTime) {
-			return new T44(communicationTime, CoreTexts.Date);
+			return new DateRequiredValidation(communicationTime, CoreTexts.Date);
 		}
 		#endregion
 

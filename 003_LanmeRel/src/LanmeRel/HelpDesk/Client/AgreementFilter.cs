@@ -14,7 +14,7 @@ using Locality = N0.N1.N12.T231;
 using Customer = N0.N1.N12.T238;
 using Employee = N0.N1.N12.T200;
 using HelpDeskApplication = N0.N1.N12.T237;
-using AgreementQueryCriteria = N0.N1.N12.T236;
+using AgreementQueryCriteria = N0.N1.N12.Agreements;
 using NumberField = N0.N3.N9.T151;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
@@ -25,7 +25,7 @@ namespace N0.N1.N14.N15
     /// Search panel for agreements. The BusinessFilter property turns every non-empty field into
     /// one criterion of a composite query, and Clear returns every field to its unfiltered state.
     /// </summary>
-    public class T334 : T150<Agreement>
+    public class AgreementFilter : T150<Agreement>
     {
         private IContainer components;
         private Label lblPin;
@@ -60,7 +60,7 @@ namespace N0.N1.N14.N15
         private T174<Employee> comboBoxProjectManagerPersonalNumber;
         private T174<Employee> comboBoxProjectManagerName;
 
-        public T334(HelpDeskApplication application)
+        public AgreementFilter(HelpDeskApplication application)
             : base(application)
         {
             // Must run first: every control used below is created here.
@@ -409,56 +409,56 @@ namespace N0.N1.N14.N15
             {
                 // Criteria are only added for fields the user filled in. An empty text box or an
                 // empty combo adds nothing.
-                T56<Agreement> agreementFilter = new T56<Agreement>();
+                FilterGroup<Agreement> agreementFilter = new FilterGroup<Agreement>();
 
                 // create Agreement filter
                 if (txtName.Text != "")
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.T452(txtName.Text));
+                    agreementFilter.Add(new AgreementQueryCriteria.AgreementNameFilter(txtName.Text));
                 }
                 if (txtPin.Text != "")
                 {
                     // Reached only when the PIN text is non-empty, and then reads its numeric
                     // value.
-                    agreementFilter.Add(new AgreementQueryCriteria.T451(txtPin.Value.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.PinFilter(txtPin.Value.Value));
                 }
                 if (!agreementGroupComboBox.IsEmpty())
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.T453(agreementGroupComboBox.SelectedItem.Id.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.AgreementGroupFilter(agreementGroupComboBox.SelectedItem.Id.Value));
                 }
                 if (!agreementTypeComboBox.IsEmpty())
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.T454(agreementTypeComboBox.SelectedItem.Id.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.AgreementTypeFilter(agreementTypeComboBox.SelectedItem.Id.Value));
                 }
                 // Validity flag mapping: "valid" passes false and "invalid" passes true. The "all"
                 // option adds no validity criterion.
                 if (rdbValid.Checked)
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.T455(false));
+                    agreementFilter.Add(new AgreementQueryCriteria.IsExpiredFilter(false));
                 }
                 if (rdbInvalid.Checked)
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.T455(true));
+                    agreementFilter.Add(new AgreementQueryCriteria.IsExpiredFilter(true));
                 }
                 if (txtDescription.Text != "")
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.T456(txtDescription.Text));
+                    agreementFilter.Add(new AgreementQueryCriteria.InfoFilter(txtDescription.Text));
                 }
                 if (txtProjectNumber.Text != "")
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.T457(txtProjectNumber.Text));
+                    agreementFilter.Add(new AgreementQueryCriteria.ProjectNumberFilter(txtProjectNumber.Text));
                 }
                 // The customer criterion is read from the identifier combo. Because the two combos
                 // are kept in sync, this matches the name combo.
                 if (!comboBoxCustomerIc.IsEmpty())
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.T458(comboBoxCustomerIc.SelectedItem.Id.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.AgreementCustomerFilter(comboBoxCustomerIc.SelectedItem.Id.Value));
                 }
                 // The project manager criterion is read from the name combo. It mirrors the
                 // personal number combo.
                 if (!comboBoxProjectManagerName.IsEmpty())
                 {
-                    agreementFilter.Add(new AgreementQueryCriteria.T459(comboBoxProjectManagerName.SelectedItem.Id.Value));
+                    agreementFilter.Add(new AgreementQueryCriteria.ProjectManagerFilter(comboBoxProjectManagerName.SelectedItem.Id.Value));
                 }
                 return agreementFilter;
             }

@@ -14,19 +14,19 @@ namespace LanmeRel.HelpDesk.Client
 	using Locality = T231;
 	using Customer = T238;
 	using Agreement = T235;
-	using CustomerDisplayControl = T338;
-	using CustomerLV = T410;
-	using AgreementDisplayControl = T399;
-	using AgreementLV = T334;
-	using CustomerControl = T353;
-	using AgreementControl = T380;
+	using CustomerDisplayControl = CustomerGrid;
+	using CustomerLV = CustomerFilter;
+	using AgreementDisplayControl = AgreementGrid;
+	using AgreementLV = AgreementFilter;
+	using CustomerControl = CustomerControl;
+	using AgreementControl = AgreementControl;
 
 	/// <summary>
 	/// Edit control for one customer help-desk login account. The customer, IC, locality and
 	/// agreement combo boxes are kept in step with each other through their SelectedValueChanged
 	/// handlers.
 	/// </summary>
-	public class UserCustomerControl : T128<T198>
+	public class UserCustomerControl : T128<CustomerUser>
 	{
 		#region Private data members
 		/// <summary>
@@ -45,7 +45,7 @@ namespace LanmeRel.HelpDesk.Client
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 		#region Implementing interface
-		public UserCustomerControl(T198 userCustomer, bool displayOnly)
+		public UserCustomerControl(CustomerUser userCustomer, bool displayOnly)
 			: base(userCustomer, new Guid("3cf6bf4f-ee1a-4c02-80f3-3a8927840ce4"), displayOnly)
 		{
 			InitializeComponent();

@@ -9,18 +9,18 @@ using AgreementType = N0.N1.N12.T247;
 using Customer = N0.N1.N12.T238;
 using Locality = N0.N1.N12.T231;
 using Employee = N0.N1.N12.T200;
-using AgreementLevelCollection = N0.N1.N12.T265;
-using AgreementContactCollection = N0.N1.N12.T190;
+using AgreementLevelCollection = N0.N1.N12.AgreementServiceLevels;
+using AgreementContactCollection = N0.N1.N12.AgreementContacts;
 using AttachmentCollection = N0.N1.N12.T203;
 using HelpDeskApplication = N0.N1.N12.T237;
 using AgreementAgreementLevelGridControl = RenreZa.AgreementSLCollectionControl;
-using AgreementContactGridControl = N0.N1.N14.T368;
+using AgreementContactGridControl = N0.N1.N14.AgreementContactGridControl;
 using AttachmentGridControl = N0.N1.N14.AttachmentsDialog;
-using CustomerControl = N0.N1.N14.T353;
-using EmployeeControl = N0.N1.N14.T351;
+using CustomerControl = N0.N1.N14.CustomerControl;
+using EmployeeControl = N0.N1.N14.EmployeeControl;
 using IntegerBox = N0.N3.N9.T151;
 using ObjectSelector = N0.N3.N9.T178;
-using DateBox = N0.N3.N9.T145;
+using DateBox = N0.N3.N9.DateBox;
 using DateUtils = LanmeRel.Core.CoreConstants;
 using BaseDialog = N0.N3.N9.T169;
 using PersistentObjectState = N0.N3.N6.T65;
@@ -31,7 +31,7 @@ namespace N0.N1.N14
     /// Edit form for one agreement. Grid tabs edit copies of the agreement's collections, and
     /// values go back to the object only in FillObjectFromControl.
     /// </summary>
-    public class T380 : T128<Agreement>
+    public class AgreementControl : T128<Agreement>
     {
         private T174<EmployeeGroup> comboBoxAgreementGroup;
         private T174<AgreementType> comboBoxAgreementType;
@@ -90,7 +90,7 @@ namespace N0.N1.N14
 		/// With displayOnly set, the selection lists are never filled, so any code that reads a
 		/// value in that mode must take it from PersistentObject rather than from a combo.
 		/// </summary>
-		public T380(Agreement agreement, bool displayOnly)
+		public AgreementControl(Agreement agreement, bool displayOnly)
             : base(agreement, new Guid("00579c14-a19a-4fbf-8fab-4a6a9bdf0427"), displayOnly)
         {
             InitializeComponent();

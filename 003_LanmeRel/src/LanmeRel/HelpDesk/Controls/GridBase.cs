@@ -17,11 +17,11 @@ using LanmeRel.Core.Business;
 using LanmeRel.Core.Resources;
 using N0.N3.N5;
 using BaseControl = N0.N3.N9.T122;
-using GridColumnsCollection = N0.N3.N9.T168;
-using GridRowsCollection = N0.N3.N9.T156;
-using GridRowItem = N0.N3.N9.T155;
+using GridColumnsCollection = N0.N3.N9.GridColumnsCollection;
+using GridRowsCollection = N0.N3.N9.GridRowsCollection;
+using GridRowItem = N0.N3.N9.GridRowItem;
 using GridColumn = N0.N3.N9.T157;
-using GridOperationMode = N0.N3.N9.T144;
+using GridOperationMode = N0.N3.N9.GridOperationMode;
 using ComplexBaseForm = N0.N3.N9.T138;
 using OperationResult = N0.N3.N9.T172;
 using GridSetting = HelpDesk.Core.Business.GridSetting;
@@ -501,7 +501,7 @@ namespace N0.N3.N9
     {
     }
 
-    public virtual void CreateRows(T54<U> filter)
+    public virtual void CreateRows(CustomFilterBase<U> filter)
     {
     }
 
@@ -840,7 +840,7 @@ namespace N0.N3.N9
           RefreshControlState();
           RefreshControlData();
         }
-        catch (N0.N3.N6.T80 ex)
+        catch (N0.N3.N6.ReferenceViolationException ex)
         {
           MessageBox.Show(ex.Message, CoreTexts.CannotDelete, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }

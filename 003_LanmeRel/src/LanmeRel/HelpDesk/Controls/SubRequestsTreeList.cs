@@ -19,7 +19,7 @@ namespace LanmeRel.HelpDesk.Controls
 		/// <summary>
 		/// Zobrazovany pozadavek, nemusi jit o hlavni pozadavek
 		/// </summary>
-		private N0.N1.N12.T255 request;
+		private N0.N1.N12.Request request;
 
 		private IContainer components;
 		private TreeView treeSubRequests;
@@ -29,7 +29,7 @@ namespace LanmeRel.HelpDesk.Controls
 		#endregion
 
 		#region Initialization
-		public SubRequestsTreeList(N0.N1.N12.T255 request)
+		public SubRequestsTreeList(N0.N1.N12.Request request)
 		{
 			InitializeComponent();
 			// The tree is not filled here; ShowSubRequests must be called to show anything.
@@ -42,7 +42,7 @@ namespace LanmeRel.HelpDesk.Controls
 		/// <summary>
 		/// Aktualni pozadavek
 		/// </summary>
-		public N0.N1.N12.T255 Request
+		public N0.N1.N12.Request Request
 		{
 			get { return request; }
 			// Setting the request does not rebuild the tree; call ShowSubRequests afterwards.
@@ -62,7 +62,7 @@ namespace LanmeRel.HelpDesk.Controls
 			// or for history lines.
 			if (treeSubRequests.SelectedNode != null && treeSubRequests.SelectedNode.Tag != null)
 			{
-				N0.N1.N12.T255 selectedSubRequest = (N0.N1.N12.T255)treeSubRequests.SelectedNode.Tag;
+				N0.N1.N12.Request selectedSubRequest = (N0.N1.N12.Request)treeSubRequests.SelectedNode.Tag;
 
 				RequestForm requestForm = new RequestForm(selectedSubRequest, true, new Guid("8ba81a5a-d004-4de3-b27e-3cd9618216bf"));
 				N0.N3.N9.T169.M343( requestForm, selectedSubRequest );
@@ -104,10 +104,10 @@ namespace LanmeRel.HelpDesk.Controls
 			}
 			treeSubRequests.Nodes.Add( projectNode);
 
-			N0.N1.N12.T255 requestItem;
+			N0.N1.N12.Request requestItem;
 			for(int i = 0; i < request.SubRequests.Count; ++i)
 			{
-				requestItem = ( N0.N1.N12.T255)request.SubRequests[i];
+				requestItem = ( N0.N1.N12.Request)request.SubRequests[i];
 				
 				// RequestTime and Id are read through Value, so every sub-request, and the current
 				// request, needs both set or building the tree throws.

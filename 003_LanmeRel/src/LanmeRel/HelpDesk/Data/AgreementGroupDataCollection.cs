@@ -11,12 +11,12 @@ namespace N0.N1.N12
     /// AgreementGroupDataCollection defines database structure and behavior of the table AgreementGroup.
     /// </summary>
     [PersistentClass("AgreementGroups", "daee19c1-a588-473a-925d-f3516967aeb8")]
-    public class T285 : N0.N3.N5.T22<AgreementGroupData>
+    public class AgreementGroupDataCollection : N0.N3.N5.T22<AgreementGroupData>
     {
         /// <summary>
         /// Creates new AgreementGroupDataCollection object.
         /// </summary>
-        public T285(PersistentApplication application)
+        public AgreementGroupDataCollection(PersistentApplication application)
             : base(application)
         { }
 

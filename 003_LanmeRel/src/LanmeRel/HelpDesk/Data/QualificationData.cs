@@ -20,7 +20,7 @@ namespace N0.N1.N12
     /// QualificationData defines database structure and behavior of the table Qualification.
     /// </summary>
     [PersistentClass("Qualification", "6d16b226-639c-4491-b807-70f9384ba5f6")]
-    public class T282 : PersistentObject
+    public class QualificationData : PersistentObject
     {
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace N0.N1.N12
         /// Initializes a new instance of the QualificationData class. Used when a new object is created.
         /// </summary>
         /// <param name="employee">Parent</param>
-        public T282(EmployeeTCData employee) :
+        public QualificationData(EmployeeTCData employee) :
             base(employee.Application)
         {
             // The parent's Application is passed to the base, so a null employee fails with a
@@ -45,7 +45,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Database row</param>
         /// <param name="employee">Parent</param>
-        internal T282(PersistentMemberRow row, EmployeeTCData employee)
+        internal QualificationData(PersistentMemberRow row, EmployeeTCData employee)
             : base(employee.Application, row)
         {
             this.employee = employee;

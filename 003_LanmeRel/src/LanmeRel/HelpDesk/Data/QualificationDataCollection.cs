@@ -3,7 +3,7 @@ using PersistentApplication = N0.N3.N5.T32;
 using LanmerelApplication = N0.N1.N12.T237;
 using PersistentMemberRow = N0.N3.N6.T66;
 using PersistentTable = N0.N3.N6.T62;
-using QualificationData = N0.N1.N12.T282;
+using QualificationData = N0.N1.N12.QualificationData;
 using EmployeeTCData = N0.N1.N12.T200;
 using EmployeeTechnologyTable = LanmeRel.HelpDesk.Data.EmployeeTechnologyTable;
 using System;
@@ -15,7 +15,7 @@ namespace N0.N1.N12
     /// QualificationDataCollection defines database structure and behavior of the table Qualification.
     /// </summary>
     [PersistentClass("Qualifications", "57811dd6-36d8-4e40-8239-f63f5d141d07")]
-    public class T283 : N0.N3.N5.T22<QualificationData>
+    public class QualificationDataCollection : N0.N3.N5.T22<QualificationData>
     {
         /// <summary>
         /// Null when built through the application-only constructor; each loaded row then resolves
@@ -29,7 +29,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="employee">Parent</param>
         /// <exception cref="System.ArgumentNullException">employee is a null reference.</exception>
-        public T283(EmployeeTCData employee)
+        public QualificationDataCollection(EmployeeTCData employee)
             : base(employee.Application)
         {
             // This check runs after the base call has already read employee.Application, so a null
@@ -45,7 +45,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Used for a collection that spans all employees, such as Employees.EmployeeTechnologies.
         /// </summary>
-        internal T283(PersistentApplication application)
+        internal QualificationDataCollection(PersistentApplication application)
             : base(application)
         {
             this.IsDictionary = false;

@@ -9,7 +9,7 @@ using N0.N3.N9;
 using Employee = N0.N1.N12.T200;
 using Locality = N0.N1.N12.T231;
 using Technology = N0.N1.N12.T193;
-using EmployeeFilterItems = N0.N1.N12.T201;
+using EmployeeFilterItems = N0.N1.N12.Employees;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Resources;
@@ -21,9 +21,9 @@ namespace N0.N1.N14.N15
     /// item, and Clear resets the fields to the state where only the current-staff condition
     /// applies.
     /// </summary>
-    public class T414 : T150<Employee>
+    public class EmployeeFilter : T150<Employee>
     {
-        public T414(T237 application)
+        public EmployeeFilter(T237 application)
             : base(application)
         {
             InitializeComponent();
@@ -366,7 +366,7 @@ namespace N0.N1.N14.N15
         {
             get
             {
-                T56<Employee> res = new T56<Employee>();
+                FilterGroup<Employee> res = new FilterGroup<Employee>();
 
                 // Each condition is added only when its field is filled, so an empty form yields
                 // an empty group; whether an empty group matches everything depends on

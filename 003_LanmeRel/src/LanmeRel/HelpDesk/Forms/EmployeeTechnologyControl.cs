@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using N0.N3.N9;
-using EmployeeTechnology = N0.N1.N12.T282;
+using EmployeeTechnology = N0.N1.N12.QualificationData;
 using Technology = N0.N1.N12.T193;
 using Application = N0.N1.N12.T237;
 using NumericTextBox = LanmeRel.Windows.Forms.Int16TextBox;
@@ -14,7 +14,7 @@ namespace N0.N1.N14
 	/// Edits one employee's technology and qualification level; the technology choice is validated
 	/// whenever it changes.
 	/// </summary>
-	public class T327 : T128<EmployeeTechnology>
+	public class EmployeeTechnologyControl : T128<EmployeeTechnology>
 	{
 		private T174<Technology> comboBoxTechnology;
 		private IContainer components;
@@ -25,7 +25,7 @@ namespace N0.N1.N14
 
 
 
-        public T327(EmployeeTechnology employeeTechnology, bool displayOnly)
+        public EmployeeTechnologyControl(EmployeeTechnology employeeTechnology, bool displayOnly)
             : base(employeeTechnology, new Guid("41f5618e-9b5a-438d-a717-c434f4a014dc"), displayOnly)
         {
             InitializeComponent();

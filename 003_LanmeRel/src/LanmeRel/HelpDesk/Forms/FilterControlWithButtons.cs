@@ -11,7 +11,7 @@ namespace N0.N3.N9
     using DataFilter = N0.N3.N6.T91;
 
 
-    public class T126<TPersistentObject> : ApplicationUserControl
+    public class FilterControlWithButtons<TPersistentObject> : ApplicationUserControl
         where TPersistentObject : PersistentObject
     {
         private System.ComponentModel.IContainer components = null;
@@ -21,7 +21,7 @@ namespace N0.N3.N9
         private T150<TPersistentObject> filter;
         private T121<TPersistentObject> grid;
 
-        public T126(
+        public FilterControlWithButtons(
             T121<TPersistentObject> grid,
             T150<TPersistentObject> filter)
         {
@@ -121,7 +121,7 @@ namespace N0.N3.N9
         private void BtnRefresh_Click(object sender, System.EventArgs e)
         {
             T55<TPersistentObject> businessFilter = filter.BusinessFilter;
-            T54<TPersistentObject> customFilter = filter.CustomFilter;
+            CustomFilterBase<TPersistentObject> customFilter = filter.CustomFilter;
             DataFilter dataFilter = filter.DataFilter;
 
             if (dataFilter != null)

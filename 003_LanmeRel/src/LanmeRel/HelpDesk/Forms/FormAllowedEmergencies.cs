@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources; 
 using LanmeRel.Core;
 using N0.N3.N9;
-using EmergencyService = N0.N1.N12.T273;
+using EmergencyService = N0.N1.N12.EmergencyService;
 using DateTimeColumn = N0.N3.N9.T165;
 using DateTimeFormats = LanmeRel.Core.DateTimeFormat;
 using FormAllowedEmergency = LanmeRel.HelpDesk.WinUI.EmergencyServiceControl;
@@ -12,10 +12,10 @@ namespace N0.N1.N14.N15 {
 	/// <summary>
 	/// Summary description for FormAllowedEmergencies.
 	/// </summary>
-	public class T328 : T123<N0.N1.N12.T274,N0.N1.N12.T273> {
+	public class FormAllowedEmergencies : T123<N0.N1.N12.EmergencyServices,N0.N1.N12.EmergencyService> {
 		private System.ComponentModel.IContainer components;
 
-		public T328 (bool displayOnly, N0.N1.N12.T274 emergencyServices, System.Guid uid) : base(uid, displayOnly, emergencyServices) { 
+		public FormAllowedEmergencies (bool displayOnly, N0.N1.N12.EmergencyServices emergencyServices, System.Guid uid) : base(uid, displayOnly, emergencyServices) { 
 
 			InitializeComponent();
 		}

@@ -11,9 +11,9 @@ namespace N0.N3.N9
     using PersistentObject = N0.N3.N5.T18;
     using InputException = N0.N3.N5.T47;
     using InputExceptionItem = N0.N3.N5.T40;
-    using NullValueException = N0.N3.N6.T83;
-    using EmptyValueException = N0.N3.N6.T80;
-    using UniqueValueException = N0.N3.N6.T84;
+    using NullValueException = N0.N3.N6.RowNotFoundException;
+    using EmptyValueException = N0.N3.N6.ReferenceViolationException;
+    using UniqueValueException = N0.N3.N6.UniqueViolationException;
     using BusinessException = LanmeRel.HelpDesk.Exceptions.ValidationException;
 
     /// <summary>

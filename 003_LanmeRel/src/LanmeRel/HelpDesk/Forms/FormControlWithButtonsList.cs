@@ -7,7 +7,7 @@ namespace N0.N3.N9
     using LanmeRel.Core.Resources;
     using LanmeRel.HelpDesk.Resources;
     using N0.N3.N5;
-    using EditModeEnum = N0.N3.N9.T144;
+    using EditModeEnum = N0.N3.N9.GridOperationMode;
     using FormWindow = N0.N3.N9.T138;
     using DataFilter = N0.N3.N6.T91;
     using PersistentBase = N0.N3.N5.T16;

@@ -4,9 +4,9 @@ using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources; 
 using LanmeRel.Core;
 using N0.N3.N9;
-using Employees = N0.N1.N12.T201;
+using Employees = N0.N1.N12.Employees;
 using Employee = N0.N1.N12.T200;
-using FormEmployee = N0.N1.N14.T351;
+using FormEmployee = N0.N1.N14.EmployeeControl;
 
 namespace LanmeRel.HelpDesk.Forms { 
 	/// <summary>

@@ -4,18 +4,18 @@ using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources; 
 using LanmeRel.Core;
 using N0.N3.N9;
-using Employees = N0.N1.N12.T201;
+using Employees = N0.N1.N12.Employees;
 using Employee = N0.N1.N12.T200;
 using Technology = N0.N1.N12.T193;
 using HelpDeskApplication = N0.N1.N12.T237;
 using NumberFormats = LanmeRel.Core.NumberStringFormat;
-using FormEmployee = N0.N1.N14.T351;
+using FormEmployee = N0.N1.N14.EmployeeControl;
 
 namespace N0.N1.N14 { 
 	/// <summary>
 	/// Summary description for FormEmployeesOfTechnology.
 	/// </summary>
-	public class T330 : T123<Employees,Employee> {
+	public class FormEmployeesOfTechnology : T123<Employees,Employee> {
 		private System.ComponentModel.IContainer components;
 		private Technology technology;
 
@@ -23,7 +23,7 @@ namespace N0.N1.N14 {
 		/// The rows are the employees returned by GetForTechnology for this technology. Its
 		/// Application must be a HelpDeskApplication, or the cast throws.
 		/// </summary>
-		public T330 (bool displayOnly, Technology technology, System.Guid uid) : base(uid, displayOnly, ((HelpDeskApplication)technology.Application).Employees.GetByTechnology(technology)) { 
+		public FormEmployeesOfTechnology (bool displayOnly, Technology technology, System.Guid uid) : base(uid, displayOnly, ((HelpDeskApplication)technology.Application).Employees.GetByTechnology(technology)) { 
 
 			InitializeComponent();
 			// This is set only after the base constructor has run, so code called from that
@@ -54,10 +54,10 @@ namespace N0.N1.N14 {
 
 		protected override void DoCreateColumns () { 
 			Columns.Add(new T158(Texts.Locality, 80));
-			Columns.Add(new T160(Texts.PersonalNumber, 100, NumberFormats.NoFormat));
+			Columns.Add(new FormattedIntegerColumn(Texts.PersonalNumber, 100, NumberFormats.NoFormat));
 			Columns.Add(new T158(CoreTexts.Name1, 250));
 			// Qualification is the column given an ascending sort.
-			Columns.Add(new T161(Texts.Qualification, 100, SortOrder.Ascending, 0, NumberFormats.NoFormat));
+			Columns.Add(new DataGridViewColumnShort(Texts.Qualification, 100, SortOrder.Ascending, 0, NumberFormats.NoFormat));
 		}
 		protected override object[] GetValues (Employee persistentObject)
 		{

@@ -15,14 +15,14 @@ namespace N0.N1.N14.N15
 	using Application = N0.N1.N12.T237;
 	using FilterExpression = N0.N3.N6.T91;
 	using FilterAnd = N0.N3.N6.T92;
-	using InstallationView = N0.N1.N13.T321;
+	using InstallationView = N0.N1.N13.InstallationTable;
 	using LanmeRel.HelpDesk.Resources;
 
 	/// <summary>
 	/// Filter panel for installations: each filled field or chosen combo adds one condition, and
 	/// all conditions are combined with AND.
 	/// </summary>
-	public class T326 : T150<Installation>
+	public class InstallationFilter : T150<Installation>
 	{
 		#region controls
 
@@ -61,7 +61,7 @@ namespace N0.N1.N14.N15
 
 		#endregion
 
-		public T326(Application application) : base(application)
+		public InstallationFilter(Application application) : base(application)
 		{
 			InitializeComponent();
 			// Length limits on the free-text fields; text beyond them cannot be typed, so a search

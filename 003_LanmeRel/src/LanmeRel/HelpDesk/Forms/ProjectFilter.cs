@@ -19,7 +19,7 @@ using TextBoxDateTime = N0.N3.N9.T131;
 
 namespace N0.N1.N14.N15
 {
-	public class T372 : T150<Project>
+	public class ProjectFilter : T150<Project>
 	{
 		private T174<ProjectGroup> projectGroupComboBox;
 		
@@ -30,7 +30,7 @@ namespace N0.N1.N14.N15
 		private T174<Employee> comboBoxProjectManagerPersonalNumber;
 		private T174<Employee> comboBoxProjectManagerName;
 
-		public T372(N0.N1.N12.T237 application)
+		public ProjectFilter(N0.N1.N12.T237 application)
 			: base(application)
 		{
 			InitializeComponent();

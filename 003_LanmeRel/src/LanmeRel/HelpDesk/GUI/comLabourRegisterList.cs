@@ -4,15 +4,15 @@ namespace LanmeRel.HelpDesk.GUI
 	using comLabourRegisterForm = LanmeRel.HelpDesk.Controls.RequestEscalation.RequestEscalationControl;
 	using T8 = LanmeRel.Core.DateTimeFormat;
 
-	public class comLabourRegisterList : T123<N0.N1.N12.T215, N0.N1.N12.T214> {
+	public class comLabourRegisterList : T123<N0.N1.N12.Escalations, N0.N1.N12.T214> {
 		private System.ComponentModel.IContainer components;
 
-		private N0.N1.N12.T215 escalations;
+		private N0.N1.N12.Escalations escalations;
 
 		/// <summary>
 		/// Constructor de la clase.
 		/// </summary>
-		public comLabourRegisterList(bool displayOnly, N0.N1.N12.T215 escalations, System.Guid uid)
+		public comLabourRegisterList(bool displayOnly, N0.N1.N12.Escalations escalations, System.Guid uid)
 			: base(uid, displayOnly, escalations) {
 			InitializeComponent();
 			IsComposite = true;
@@ -83,7 +83,7 @@ namespace LanmeRel.HelpDesk.GUI
 		protected override void DoRefreshContextMenu(){
 			// Non-administrators lose New, Edit and Delete while the request is Closed or Solved;
 			// administrators keep the menu as the base class left it.
-			if(escalations.Request.RequestStatus == N0.N1.N12.T255.TRequestStatus.Closed || escalations.Request.RequestStatus == N0.N1.N12.T255.TRequestStatus.Solved){
+			if(escalations.Request.RequestStatus == N0.N1.N12.Request.TRequestStatus.Closed || escalations.Request.RequestStatus == N0.N1.N12.Request.TRequestStatus.Solved){
 				if(!Application.UserEmployee.IsAdministrator){
 					this.mniNew.Enabled = false;
 					this.mniEdit.Enabled = false;

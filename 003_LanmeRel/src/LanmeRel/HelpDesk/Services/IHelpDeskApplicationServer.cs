@@ -4,10 +4,10 @@ using System.Collections.Specialized;
 using System.Net.Mail;
 using IApplicationServer = N0.N3.N6.N7.T111;
 using TLogon = N0.N3.N6.N7.T114;
-using MailResult = N0.N1.N12.T187;
-using AttachmentFileInfo = N0.N1.N12.T204;
-using CallDetailItem = N0.N1.N12.T212;
-using CallDetailFilter = N0.N1.N12.T213;
+using MailResult = N0.N1.N12.SendMailResult;
+using AttachmentFileInfo = N0.N1.N12.AttachmentFileInfo;
+using CallDetailItem = N0.N1.N12.CallDetailItem;
+using CallDetailFilter = N0.N1.N12.CallFilter;
 
 namespace N0.N1.N12
 {

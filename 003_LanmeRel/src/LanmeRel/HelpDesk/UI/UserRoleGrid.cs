@@ -7,7 +7,7 @@ namespace LanmeRel.HelpDesk.UI
     using UserRoleList = LanmeRel.Core.Objects.UserRoleFilterCollection;
     using Role = N0.N3.N5.T35;
     using RoleList = N0.N3.N5.T36;
-    using RolesGrid = N0.N3.N9.T357;
+    using RolesGrid = N0.N3.N9.RolesGrid;
     using GridTextColumn = N0.N3.N9.T158;
     using GridCheckBoxColumn = N0.N3.N9.T167;
     using MFC = LanmeRel.Core.Resources.CoreTexts;
@@ -21,7 +21,7 @@ namespace LanmeRel.HelpDesk.UI
         private System.ComponentModel.IContainer components = null;
 
         public UserRoleGrid(bool displayOnly, UserRoleList userRoles, System.Guid uid)
-            : base(uid, displayOnly, userRoles, T144.SelectMode)
+            : base(uid, displayOnly, userRoles, GridOperationMode.SelectMode)
         {
             InitializeComponent();
         }

@@ -6,8 +6,8 @@ using N0.N3.N9;
 using Customer = N0.N1.N12.T238;
 using Locality = N0.N1.N12.T231;
 using HelpDeskApplication = N0.N1.N12.T237;
-using CustomerContactList = N0.N1.N12.T207;
-using CustomerContactGrid = N0.N1.N14.T400;
+using CustomerContactList = N0.N1.N12.CustomerContacts;
+using CustomerContactGrid = N0.N1.N14.CustomerContactGrid;
 using CustomerAttachmentList = N0.N1.N12.T203;
 using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
 
@@ -16,7 +16,7 @@ namespace N0.N1.N14
   /// <summary>
   /// Controler pro zakazniky.
   /// </summary>
-  public class T353 : T128<Customer>
+  public class CustomerControl : T128<Customer>
   {
     private IContainer components;
     private Label lblIc;
@@ -58,7 +58,7 @@ namespace N0.N1.N14
     /// </summary>
     /// <param name="customer">Urcuje zakaznika, pro ktereho se ma otevrit control.</param>
     /// <param name="displayOnly">Urcuje, zda se jedna o zobrazeni informaci.</param>
-    public T353(Customer customer, bool displayOnly)
+    public CustomerControl(Customer customer, bool displayOnly)
       : base(customer, new Guid("a3f1aed5-ffd8-46cc-9f7a-d56d5568f3be"), displayOnly)
     {
       InitializeComponent();

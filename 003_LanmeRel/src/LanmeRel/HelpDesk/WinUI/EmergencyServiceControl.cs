@@ -1,11 +1,11 @@
 using LanmeRel.HelpDesk.Resources;
 using N0.N1.N14;
 using N0.N1.N14.N16;
-using EmployeeForm = N0.N1.N14.T351;
+using EmployeeForm = N0.N1.N14.EmployeeControl;
 
 namespace LanmeRel.HelpDesk.WinUI
 {
-    public class EmergencyServiceControl : N0.N3.N9.T128<N0.N1.N12.T273>
+    public class EmergencyServiceControl : N0.N3.N9.T128<N0.N1.N12.EmergencyService>
     {
         private System.Windows.Forms.Label lblAgreementGroup;
         private System.Windows.Forms.Label lblEmergencyFrom;
@@ -23,7 +23,7 @@ namespace LanmeRel.HelpDesk.WinUI
         private N0.N3.N9.T131 txtEmergencyTo;
         private System.ComponentModel.IContainer components;
 
-        public EmergencyServiceControl(N0.N1.N12.T273 emergencyService, 
+        public EmergencyServiceControl(N0.N1.N12.EmergencyService emergencyService, 
             bool displayOnly)
             : base(emergencyService,
                    new System.Guid("4d17b4b3-e226-45d6-8078-cae399db125d"), displayOnly)
@@ -138,8 +138,8 @@ namespace LanmeRel.HelpDesk.WinUI
             if (agreementGroup != null)
             {
                 // Opened display-only, like the technician form.
-                T379 detailForm = 
-                    new T379(agreementGroup, true);
+                AgreementGroupControl detailForm = 
+                    new AgreementGroupControl(agreementGroup, true);
                 N0.N3.N9.T169.M343(detailForm, agreementGroup);
             }
         }

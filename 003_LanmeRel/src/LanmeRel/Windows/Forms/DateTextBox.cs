@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using LanmeRel.Core.Resources;
-using DateTimeTextBoxBase = N0.N3.N9.T130;
+using DateTimeTextBoxBase = N0.N3.N9.DateTimeTextBoxBase;
 using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using DateTimeBase = LanmeRel.Core.CoreConstants;
 namespace N0.N3.N9

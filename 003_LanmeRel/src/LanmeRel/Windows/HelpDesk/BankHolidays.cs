@@ -12,13 +12,13 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for BankHolidays.
 	/// </summary>
-	public class T365 : T123<T254, T253>
+	public class BankHolidayGrid : T123<BankHolidays, T253>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public T365(bool displayOnly, T254 bankHolidays, Guid uid) : base(uid, displayOnly, bankHolidays)
+		public BankHolidayGrid(bool displayOnly, BankHolidays bankHolidays, Guid uid) : base(uid, displayOnly, bankHolidays)
 		{
             components = new System.ComponentModel.Container();
 		}

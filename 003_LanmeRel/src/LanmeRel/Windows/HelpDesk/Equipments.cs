@@ -9,13 +9,13 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Equipments.
 	/// </summary>
-	public class Equipments : T123<T262, T261>
+	public class Equipments : T123<TechnologyEquipments, T261>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public Equipments(bool displayOnly, T262 equipments, Guid uid) : base(uid, displayOnly, equipments)
+		public Equipments(bool displayOnly, TechnologyEquipments equipments, Guid uid) : base(uid, displayOnly, equipments)
 		{
             components = new System.ComponentModel.Container();
             // IsComposite is set here as in Failures, whose new records are created with
@@ -49,7 +49,7 @@ namespace LanmeRel.Windows.HelpDesk
         
         protected override T138 GetNewForm(T261 persistentObject, bool displayOnly)
 		{
-            return new T138(new T376(persistentObject, displayOnly));
+            return new T138(new EquipmentControl(persistentObject, displayOnly));
         }
 
         protected override T261 GetNewBusinessObject()

@@ -12,13 +12,13 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Failures.
 	/// </summary>
-	public class Failures : T123<T252, T251>
+	public class Failures : T123<EquipmentFailures, T251>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public Failures(bool displayOnly, T252 failures, Guid uid) : base(uid, displayOnly, failures)
+		public Failures(bool displayOnly, EquipmentFailures failures, Guid uid) : base(uid, displayOnly, failures)
 		{
             components = new System.ComponentModel.Container();
             // Only this list and Equipments set IsComposite among these grids.

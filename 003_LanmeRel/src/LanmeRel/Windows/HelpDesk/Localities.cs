@@ -9,13 +9,13 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for Localities.
 	/// </summary>
-	public class T342 : T123<T232, T231>
+	public class LocalityGrid : T123<Localities, T231>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public T342(bool displayOnly, T232 localities, Guid uid) : base(uid, displayOnly, localities)
+		public LocalityGrid(bool displayOnly, Localities localities, Guid uid) : base(uid, displayOnly, localities)
 		{
             components = new System.ComponentModel.Container();
 		}

@@ -13,7 +13,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for ProjectGroups.
 	/// </summary>
-	public class T341 : T123<T222, T221>
+	public class ProjectGroupGrid : T123<ProjectGroups, T221>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -23,7 +23,7 @@ namespace N0.N1.N14.N16
 		/// The base list receives uid, displayOnly and the collection; this class only supplies
 		/// columns, row values and the record form.
 		/// </summary>
-		public T341(bool displayOnly, T222 projectGroups, Guid uid) : base(uid, displayOnly, projectGroups)
+		public ProjectGroupGrid(bool displayOnly, ProjectGroups projectGroups, Guid uid) : base(uid, displayOnly, projectGroups)
 		{
             components = new System.ComponentModel.Container();
 		}

@@ -13,13 +13,13 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for RequestTypes.
 	/// </summary>
-	public class RequestTypes : T123<T268, T267>
+	public class RequestTypes : T123<RequestTypeCollection, T267>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public RequestTypes(bool displayOnly, T268 requestTypes, Guid uid) : base(uid, displayOnly, requestTypes)
+		public RequestTypes(bool displayOnly, RequestTypeCollection requestTypes, Guid uid) : base(uid, displayOnly, requestTypes)
 		{
             components = new System.ComponentModel.Container();
 		}

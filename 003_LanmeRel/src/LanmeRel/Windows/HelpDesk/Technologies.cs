@@ -13,13 +13,13 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Technologies.
 	/// </summary>
-	public class Technologies : T123<T194, T193>
+	public class Technologies : T123<TechnologyCollection, T193>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
         #region Windows Form Designer generated code
-		public Technologies(bool displayOnly, T194 technologies, Guid uid) : base(uid, displayOnly, technologies)
+		public Technologies(bool displayOnly, TechnologyCollection technologies, Guid uid) : base(uid, displayOnly, technologies)
 		{
             components = new System.ComponentModel.Container();
 		}

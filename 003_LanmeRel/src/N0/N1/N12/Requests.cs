@@ -1,7 +1,7 @@
 using TBoolStringResult = LanmeRel.Core.ReturnArgument;
-using TRequest = N0.N1.N12.T255;
-using TRequests = N0.N1.N12.T256;
-using TRequestStateObjects = N0.N1.N12.T258;
+using TRequest = N0.N1.N12.Request;
+using TRequests = N0.N1.N12.Requests;
+using TRequestStateObjects = N0.N1.N12.RequestStateObjects;
 using BusinessObject = N0.N3.N5.T15;
 using DataRow = N0.N3.N6.T66;
 using DataState = N0.N3.N6.T65;
@@ -11,7 +11,7 @@ using T11 = LanmeRel.Core.CoreConstants;
 using T8 = LanmeRel.Core.DateTimeFormat;
 using TransactionalObjectValidationMessage = N0.N3.N5.T39;
 using TransactionalObjectValidationResult = N0.N3.N5.T47;
-using TransactionalObjectValidationMessageIsEmpty = N0.N3.N5.T44;
+using TransactionalObjectValidationMessageIsEmpty = N0.N3.N5.DateRequiredValidation;
 using TransactionalObjectValidationMessageIsOk = N0.N3.N5.T40;
 using TransactionalObjectValidationMessageIsNull = N0.N3.N5.T46;
 using TransactionalObjectValidationMessageDateIsNotGreaterThenDate = LanmeRel.Framework.Business.DateRangeValidation;
@@ -28,7 +28,7 @@ namespace N0.N1.N12
 	#region Request
 
 	[BusinessObject("Request", "3e631524-2ffb-45df-9f0a-0b3f65deed6a")]
-	public class T255 : T19
+	public class Request : T19
 	{
 		public const int MaxLengthStatusInfo = 128;
 		public const int MaxLengthInternalInfo = 2048;
@@ -700,7 +700,7 @@ namespace N0.N1.N12
 			}
 		}
 
-		public T215 Escalations
+		public Escalations Escalations
 		{
 			get
 			{
@@ -708,20 +708,20 @@ namespace N0.N1.N12
 				// clears them.
 				if (escalations == null)
 				{
-					escalations = new T215(this);
+					escalations = new Escalations(this);
 					escalations.Fill();
 				}
 
 				return escalations;
 			}
 		}
-		public T224 CustomerCommunications
+		public CustomerCommunications CustomerCommunications
 		{
 			get
 			{
 				if (customerCommunications == null)
 				{
-					customerCommunications = new T224(this);
+					customerCommunications = new CustomerCommunications(this);
 					customerCommunications.Fill();
 				}
 
@@ -862,7 +862,7 @@ namespace N0.N1.N12
 		/// <summary>
 		/// Vytvoří novou business request.  Dodatečně je ukládán do databáze.
 		/// </summary>
-		public T255(T32 application) : base(application)
+		public Request(T32 application) : base(application)
 		{
 			// A new request records the current user's employee as operator and starts Opened with
 			// the current time; this fails if the user has no employee id.
@@ -873,7 +873,7 @@ namespace N0.N1.N12
 		/// <summary>
 		/// Vytvoří novou business request napolněnou podle info ve zprávě.  Dodatečně je ukládána do databáze.
 		/// </summary>
-		public T255(T218 message)
+		public Request(T218 message)
 			: this(message.Application)
 		{
 			// The check runs after the chained constructor has already read message.Application,
@@ -895,7 +895,7 @@ namespace N0.N1.N12
 			// agreement taken from the message.
 			if (message.MessageType.Type == T266.Alarm)
 			{
-				T272 installations = new T272(Application);
+				Installations installations = new Installations(Application);
 
 				Installation = installations.GetByCode(message.Sender);
 				if (Installation != null)
@@ -916,7 +916,7 @@ namespace N0.N1.N12
 				BusinessRelation = Agreement.AgreementType;
 		}
 
-		internal T255(T32 application, DataRow row)
+		internal Request(T32 application, DataRow row)
 			: base(application, row)
 		{
 			// Project name is read from the joined project table when the row is loaded, not
@@ -1106,8 +1106,8 @@ namespace N0.N1.N12
 
 		private string projectName;
 		// Collections
-		private T215 escalations;
-		private T224 customerCommunications;
+		private Escalations escalations;
+		private CustomerCommunications customerCommunications;
 		private T203 attachments;
 		private TRequests subRequests;
 		private THistory history;
@@ -1319,11 +1319,11 @@ namespace N0.N1.N12
 
 	#region Requests
 	[BusinessObject("Requests", "4ff42c95-cb6c-4459-a3af-5706fb1ca439")]
-	public class T256 : T22<TRequest>
+	public class Requests : T22<TRequest>
 	{
 		#region Constructors
 
-		public T256(T32 application)
+		public Requests(T32 application)
 			: base(application)
 		{
 			// Request lists are not kept as dictionaries.
@@ -1388,11 +1388,11 @@ namespace N0.N1.N12
 	#endregion
 
 	#region RequestStateObjects
-	public class T258 : T21<TRequestStateObject>
+	public class RequestStateObjects : T21<TRequestStateObject>
 	{
 		#region Constructors
 
-		internal T258(T32 application)
+		internal RequestStateObjects(T32 application)
 			: base(application)
 		{
 			Add(new TRequestStateObject(Application, TRequest.TRequestStatus.Opened, LanmeRel.HelpDesk.Resources.Texts.StateOpened));

@@ -24,7 +24,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Contained failures.
         /// </summary>
-        private T252 failures;
+        private EquipmentFailures failures;
 
         /// <summary>
         /// Initializes a new instance of the Equipment entity class.
@@ -84,7 +84,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets the containing failures.
         /// </summary>
-        public T252 Failures
+        public EquipmentFailures Failures
         {
             get
             {
@@ -94,7 +94,7 @@ namespace N0.N1.N12
                 {
                     // The collection is built with this equipment as its owner, so Fill is
                     // expected to query by this equipment.
-                    failures = new T252(this);
+                    failures = new EquipmentFailures(this);
                     failures.Fill();
                 }
 

@@ -18,14 +18,14 @@ namespace N0.N1.N12
         /// <summary>
         /// Containing ServiceLevel.
         /// </summary>
-        private T241 serviceLevel;
+        private ServiceLevel serviceLevel;
 
         /// <summary>
         /// Initializes a new instance of the AgreementServiceLevel entity class.
         /// </summary>
         /// <param name="agreement">Containing Agreement</param>
         /// <param name="serviceLevel">Containing ServiceLevel</param>
-        public T264(T235 agreement, T241 serviceLevel)
+        public T264(T235 agreement, ServiceLevel serviceLevel)
             : base(agreement.Application)
         {
             // Both parents are required. The service level Id is copied into the row right away
@@ -60,7 +60,7 @@ namespace N0.N1.N12
             this.agreement = agreement;
             // The service level is resolved from the application's cached ServiceLevels by the id
             // stored in the row, not loaded separately.
-            serviceLevel = this.M55<T241>("id_service_level_type", ((T237)Application).ServiceLevels);
+            serviceLevel = this.M55<ServiceLevel>("id_service_level_type", ((T237)Application).ServiceLevels);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets the ServiceLevel.
         /// </summary>
-        public T241 ServiceLevel
+        public ServiceLevel ServiceLevel
         {
             get { return serviceLevel; }
         }

@@ -232,7 +232,7 @@ namespace N0.N1.N12
             Attachments.Save();
 
             // Send message.
-            T187 result = ((T237)Application).HelpDeskApplicationServer.SendMail(
+            SendMailResult result = ((T237)Application).HelpDeskApplicationServer.SendMail(
                 ConvertStringToCollection(Recipient), 
                 ConvertStringToCollection(RecipientCc), 
                 ConvertStringToCollection(RecipientBcc), 
@@ -299,8 +299,8 @@ namespace N0.N1.N12
             // collection passes.
             foreach (string email in emails)
             {
-                N0.N3.N5.T42 validator
-                    = new N0.N3.N5.T42(email);
+                N0.N3.N5.EmailValidation validator
+                    = new N0.N3.N5.EmailValidation(email);
                 if (!validator.IsValid)
                 {
                     return validator;

@@ -20,7 +20,7 @@ namespace N0.N1.N14
     /// Lists request attachments by name, size and date. Files are added from disk and opened
     /// through the shell.
     /// </summary>
-    public class AttachmentsDialog : T123<T203, T202>
+    public class AttachmentsDialog : T123<T203, Attachment>
     {
         private System.ComponentModel.IContainer components;
         public AttachmentsDialog(bool displayOnly, T203 attachments, Guid uid)
@@ -40,11 +40,11 @@ namespace N0.N1.N14
         protected override void DoCreateColumns()
         {
             Columns.Add(new T158(CoreTexts.Name, 350));
-            Columns.Add(new T162(CoreTexts.Size, 150, T10.NumericFormat));
+            Columns.Add(new DataGridViewColumnLong(CoreTexts.Size, 150, T10.NumericFormat));
             Columns.Add(new T165(CoreTexts.Date, 250, T8.DayMonthYearHourMinuteFormat));
         }
 
-        protected override object[] GetValues(T202 businessObject)
+        protected override object[] GetValues(Attachment businessObject)
         {
             // The order must match DoCreateColumns: name, size, date.
             return new object[] { 
@@ -64,14 +64,14 @@ namespace N0.N1.N14
                 FileInfo info = new FileInfo(dlg.FileName);
                 Byte[] content = File.ReadAllBytes(dlg.FileName);
 
-                T202 attachment = new T202(info.Name, info.LastWriteTime, content, BusinessObjects);
+                Attachment attachment = new Attachment(info.Name, info.LastWriteTime, content, BusinessObjects);
                 // Names act as keys. A same-name file updates the existing object in place, and
                 // answering No discards it.
                 if (BusinessObjects.M392(attachment.Name)) // in case file already exists user is asked whether replace or nor.
                 {
                     if (T169.M335(Texts.FileAlreadyExistsFormat(attachment.Name), MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        T202 existing = BusinessObjects.M393(attachment.Name);
+                        Attachment existing = BusinessObjects.M393(attachment.Name);
                         existing.M389(content, info.LastWriteTime);
                         M193(existing);
                     }                    

@@ -13,7 +13,7 @@ namespace N0.N1.N14
 {
 
     /// <summary>
-    /// Six checkboxes mirror the IsAllowed flags of six notifications on the T188 instance. The
+    /// Six checkboxes mirror the IsAllowed flags of six notifications on the NotificationCollection instance. The
     /// edit button beside each checkbox previews that notification's message.
     /// </summary>
     public class ConfigurationAdministratorControl : UserControl
@@ -34,10 +34,10 @@ namespace N0.N1.N14
         private System.Windows.Forms.Button btnMessage6;
         private System.Windows.Forms.Button btnMessage2;
 
-        private N0.N1.N12.T188 configurationAdministrator;
+        private N0.N1.N12.NotificationCollection configurationAdministrator;
         private T237 application;
 
-        public ConfigurationAdministratorControl(T188 configurationAdministrator)
+        public ConfigurationAdministratorControl(NotificationCollection configurationAdministrator)
         {
             InitializeComponent();
 
@@ -306,10 +306,10 @@ namespace N0.N1.N14
         /// The preview reads the notification object directly, so it opens whether or not the
         /// matching checkbox is ticked.
         /// </summary>
-        private void DoTestNotification(T275 notification)
+        private void DoTestNotification(NotificationMessage notification)
         {
-            T413 activationDialog = new T413(notification, false);
-            T169.M344(activationDialog, Texts.NotificationMessage, T173.OkStorno);
+            NotificationMessageControl activationDialog = new NotificationMessageControl(notification, false);
+            T169.M344(activationDialog, Texts.NotificationMessage, FormButtons.OkStorno);
         }
 
         /// <summary>

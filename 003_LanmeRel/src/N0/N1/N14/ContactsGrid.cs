@@ -13,11 +13,11 @@ namespace N0.N1.N14
     /// <summary>
     /// Grid of customer contacts, with a detail form for viewing or editing.
     /// </summary>
-    public class T400 : T124<T207, T206>
+    public class CustomerContactGrid : T124<CustomerContacts, T206>
     {
         private System.ComponentModel.IContainer components;
 
-        public T400(bool displayOnly, T207 contacts, Guid uid) : base (uid, displayOnly, contacts)
+        public CustomerContactGrid(bool displayOnly, CustomerContacts contacts, Guid uid) : base (uid, displayOnly, contacts)
         {
             this.InitializeComponent();
 
@@ -51,7 +51,7 @@ namespace N0.N1.N14
 
         protected override T138 GetNewForm(T206 persistentObject, bool displayOnly)
         {
-            T388 form = new T388(persistentObject, displayOnly);
+            CustomerContactControl form = new CustomerContactControl(persistentObject, displayOnly);
             return new T138(form);
         }
 

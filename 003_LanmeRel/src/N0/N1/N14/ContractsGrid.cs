@@ -14,11 +14,11 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Grid of contracts, with a detail form for viewing or editing and creation of new contracts.
     /// </summary>
-    public class T399 : T124<T236, T235>
+    public class AgreementGrid : T124<Agreements, T235>
     {
         private System.ComponentModel.IContainer components;
 
-        public T399(bool displayOnly, T236 agreements, Guid uid) : base (uid, displayOnly, agreements)
+        public AgreementGrid(bool displayOnly, Agreements agreements, Guid uid) : base (uid, displayOnly, agreements)
         {
             this.InitializeComponent();
         }
@@ -102,7 +102,7 @@ namespace N0.N1.N14.N15
 
         protected override T138 GetNewForm(T235 persistentObject, bool displayOnly)
         {
-            T380 form = new T380(persistentObject, displayOnly);
+            AgreementControl form = new AgreementControl(persistentObject, displayOnly);
             return new T138(form);
         }
 

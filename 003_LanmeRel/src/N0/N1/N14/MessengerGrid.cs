@@ -19,7 +19,7 @@ namespace N0.N1.N14
     /// Grid of delivered messages. Its context menu adds three items: create a support request,
     /// mark as processed, and reply.
     /// </summary>
-    public class MessengerGrid : T124<T219, T218>
+    public class MessengerGrid : T124<DeliveredMessages, T218>
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripMenuItem mniCreateRequest;
@@ -32,7 +32,7 @@ namespace N0.N1.N14
         /// <param name="displayOnly">příznak, zda se má grid zobrazit pouze</param>
         /// <param name="deliveredMessages">kolekce delivered messages</param>
         /// <param name="uid">identifikátor gridu</param>
-        public MessengerGrid(bool displayOnly, T219 deliveredMessages, Guid uid) : base (uid, displayOnly, deliveredMessages)
+        public MessengerGrid(bool displayOnly, DeliveredMessages deliveredMessages, Guid uid) : base (uid, displayOnly, deliveredMessages)
         {
             this.InitializeComponent();
 
@@ -91,7 +91,7 @@ namespace N0.N1.N14
         private void mniCreateRequest_Click(object sender, EventArgs e)
         {
             // Existuje vazba na požadavek
-            T255 request = new T255(SelectedItem);
+            Request request = new Request(SelectedItem);
 
             // The message is only marked processed and its row refreshed when the dialog returns
             // 0. Any other result leaves the message unprocessed, so the item stays available.
@@ -192,7 +192,7 @@ namespace N0.N1.N14
 
             message.Body = sb.ToString();
 
-            T430 newMessage = new T430(message, false);
+            SentMessageControl newMessage = new SentMessageControl(message, false);
             if (T169.M340(newMessage) == 0)
             {
                 return message;
@@ -239,7 +239,7 @@ namespace N0.N1.N14
 
         protected override void DoCreateColumns()
         {
-            Columns.Add(new T160(CoreTexts.Id, 200, T10.NumericFormat));
+            Columns.Add(new FormattedIntegerColumn(CoreTexts.Id, 200, T10.NumericFormat));
             Columns.Add(new T165(Texts.DeliveredTime, 200, T8.DayMonthYearHourMinuteFormat));
             Columns.Add(new T158(Texts.MessageType, 250));
             Columns.Add(new T158(Texts.Sender, 250));
@@ -267,7 +267,7 @@ namespace N0.N1.N14
 
         protected override T138 GetNewForm(T218 persistentObject, bool displayOnly)
         {
-            T434 form = new T434(persistentObject, displayOnly);
+            DeliveredMessageControl form = new DeliveredMessageControl(persistentObject, displayOnly);
             return new T138(form);
         }
     }

@@ -15,11 +15,11 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Grid of sent messages. New messages are opened in the same form that is used for replies.
     /// </summary>
-    public class T411 : T124<T270, T269>
+    public class MessengerSentGrid : T124<SentMessages, T269>
     {
         private System.ComponentModel.IContainer components;
 
-        public T411(bool displayOnly, T270 sentMessages, Guid uid) : base (uid, displayOnly, sentMessages)
+        public MessengerSentGrid(bool displayOnly, SentMessages sentMessages, Guid uid) : base (uid, displayOnly, sentMessages)
         {
             this.InitializeComponent();
         }
@@ -45,7 +45,7 @@ namespace N0.N1.N14.N15
         {
             // The column order must match GetValues. The three recipient columns hold To, Cc and
             // Bcc.
-            Columns.Add(new T160(CoreTexts.Id, 200, T10.NumericFormat));
+            Columns.Add(new FormattedIntegerColumn(CoreTexts.Id, 200, T10.NumericFormat));
             Columns.Add(new T165("Čas odeslání", 200, T8.DayMonthYearHourMinuteFormat));
             Columns.Add(new T158("Komu", 250));
             Columns.Add(new T158("Kopie", 250));
@@ -70,7 +70,7 @@ namespace N0.N1.N14.N15
 
         protected override T138 GetNewForm(T269 persistentObject, bool displayOnly)
         {
-            T430 form = new T430(persistentObject, displayOnly);
+            SentMessageControl form = new SentMessageControl(persistentObject, displayOnly);
             return new T138(form);
         }
 

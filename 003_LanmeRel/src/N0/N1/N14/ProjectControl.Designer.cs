@@ -9,7 +9,7 @@ namespace N0.N1.N14
     using N0.N3.N6;
     using N0.N3.N9;
     
-    public class T323 : T128<T229>
+    public class ProjectControl : T128<T229>
     {
         private T174<T221> comboBoxProjectGroup;
         private T174<T238> comboBoxCustomer;
@@ -37,7 +37,7 @@ namespace N0.N1.N14
         private Label lblProjectManager;
         private Label lblCustomer;
 
-        public T323(T229 project, bool displayOnly)
+        public ProjectControl(T229 project, bool displayOnly)
             : base(project, new Guid("16cb3d41-638b-44c5-985d-4ab4518100a4"), displayOnly)
         {
             this.InitializeComponent();
@@ -112,7 +112,7 @@ namespace N0.N1.N14
 
             if (customer != null)
             {
-                T353 detail = new T353(customer, true);
+                CustomerControl detail = new CustomerControl(customer, true);
                 T169.M343(detail, customer);
             }
         }
@@ -132,7 +132,7 @@ namespace N0.N1.N14
 
             if (employee != null)
             {
-                T351 detail = new T351(employee, true);
+                EmployeeControl detail = new EmployeeControl(employee, true);
                 T169.M343(detail, employee);
             }
         }

@@ -21,7 +21,7 @@ using T362 = RenreZa.Controls.TechnologyControl;
 using T343 = RenreZa.Controls.FailureControl;
 
 namespace N0.N1.N14 {
-	public class RequestControl : T128<T255> {
+	public class RequestControl : T128<Request> {
 		private T174<T267> comboBoxRequestType;
 		private T174<T247> comboBoxBusinessRelation;
 		private T174<T247> comboBoxBusinessRelationTechnician;
@@ -38,15 +38,15 @@ namespace N0.N1.N14 {
 		private T174<T251> comboBoxFailureTechnician;
 		private T174<T264> comboBoxServiceLevel;
 		private T174<T264> comboBoxServiceLevelTechnician;
-		private T215 escalationsClone;
-		private T224 customerCommunicationsClone;
+		private Escalations escalationsClone;
+		private CustomerCommunications customerCommunicationsClone;
 		private T203 attachmentsClone;
 		private T335 requestEscalationGrid;
-		private T336 requestCustomerCommunicationGrid;
+		private RequestCommunicationGrid requestCustomerCommunicationGrid;
 		private T381 subRequestTreeList;
 		private T333 attachmentGrid;
 		private bool callingPersonChanged;
-		private T175 comboBoxBackwardContact;
+		private StringComboBoxHelper comboBoxBackwardContact;
 
 		public override bool CanCloseAfterEscape() {
 			return false;
@@ -58,13 +58,13 @@ namespace N0.N1.N14 {
 			}
 		}
 
-		public RequestControl(T255 request, bool displayOnly
+		public RequestControl(Request request, bool displayOnly
 			) : this(
 				request, displayOnly, new Guid("5E7B810B-E53D-4C90-98B0-439A73D0CCF1")
 			) {
 		}
 
-		public RequestControl(T255 request, bool displayOnly, Guid uid
+		public RequestControl(Request request, bool displayOnly, Guid uid
 			) : base(
 				request, uid, displayOnly
 			) {
@@ -93,12 +93,12 @@ namespace N0.N1.N14 {
 			comboBoxFailureTechnician = new T174<T251>(cboFailureTechnician, DisplayOnly);
 			comboBoxServiceLevel = new T174<T264>(cboServiceLevel.ComboBox, DisplayOnly);
 			comboBoxServiceLevelTechnician = new T174<T264>(cboServiceLevelTechnician, DisplayOnly);
-			comboBoxBackwardContact = new T175(cboBackwardContact, DisplayOnly);
+			comboBoxBackwardContact = new StringComboBoxHelper(cboBackwardContact, DisplayOnly);
 
 			// Closed or Solved requests are frozen for everyone except administrators. Only the
 			// intake and customer fields are locked here; the technician evaluation fields stay
 			// editable.
-			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed || PersistentObject.RequestStatus == T255.TRequestStatus.Solved) {
+			if (PersistentObject.RequestStatus == Request.TRequestStatus.Closed || PersistentObject.RequestStatus == Request.TRequestStatus.Solved) {
 				if (!Application.UserEmployee.IsAdministrator) {
 					txtRequestTime.ReadOnly = true;
 					comboBoxRequestType.DisplayOnly = true;
@@ -133,11 +133,11 @@ namespace N0.N1.N14 {
 				comboBoxTechnologyTechnician.FillData(((T237)PersistentObject.Application).Technologies);
 			}
 
-			requestEscalationGrid = new T335(DisplayOnly, new T215(PersistentObject), new Guid("28643953-B42A-4E08-A52A-7E8B789BEFD8"));
+			requestEscalationGrid = new T335(DisplayOnly, new Escalations(PersistentObject), new Guid("28643953-B42A-4E08-A52A-7E8B789BEFD8"));
 			requestEscalationGrid.Dock = DockStyle.Fill;
 			tpgEscalation.Controls.Add(requestEscalationGrid);
 
-			requestCustomerCommunicationGrid = new T336(DisplayOnly, new T224(PersistentObject), new Guid("3F979A26-ADC5-4A60-A382-4E254C73A2C8"));
+			requestCustomerCommunicationGrid = new RequestCommunicationGrid(DisplayOnly, new CustomerCommunications(PersistentObject), new Guid("3F979A26-ADC5-4A60-A382-4E254C73A2C8"));
 			requestCustomerCommunicationGrid.Dock = DockStyle.Fill;
 			tpgCustomerCommunication.Controls.Add(requestCustomerCommunicationGrid);
 
@@ -156,8 +156,8 @@ namespace N0.N1.N14 {
 		/// has no agreement.
 		/// </summary>
 		private void lblProject_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			var projectGrid = new T369(true, new T230(PersistentObject.Application), new Guid("0B2EDD66-15BF-42BE-A67C-B47E73DF2807"));
-			var projectSearch = new T372((T237)PersistentObject.Application);
+			var projectGrid = new ProjectGrid(true, new Projects(PersistentObject.Application), new Guid("0B2EDD66-15BF-42BE-A67C-B47E73DF2807"));
+			var projectSearch = new ProjectFilter((T237)PersistentObject.Application);
 			projectSearch.Customer = comboBoxCustomerName.SelectedItem;
 			var projectData = new T149<T229>(Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), projectGrid, projectSearch);
 			if (ApplicationHelper.ShowForm(projectData) == tFormResult.OK) {
@@ -171,7 +171,7 @@ namespace N0.N1.N14 {
 					FillCboLimit();
 					ValidateControl(txtRequestTime);
 					if (PersistentObject.State == ObjectState.NewRow) {
-						var projectContractions = new T256(Application);
+						var projectContractions = new Requests(Application);
 						projectContractions.Fill(T300.Instance.CreateByIdProject(project.Id.Value));
 						if ((projectContractions.Count > 0)) {
 							// Setting the agreement also sets the customer through its handler, so
@@ -188,8 +188,8 @@ namespace N0.N1.N14 {
 		}
 
 		private void lblInstallation_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			var installationGrid = new T396(true, new T272(PersistentObject.Application), new Guid("3F8BFF77-EF9C-45C1-A396-31A743568CDC"));
-			var installationSearch = new T326((T237)PersistentObject.Application);
+			var installationGrid = new InstallationGrid(true, new Installations(PersistentObject.Application), new Guid("3F8BFF77-EF9C-45C1-A396-31A743568CDC"));
+			var installationSearch = new InstallationFilter((T237)PersistentObject.Application);
 			installationSearch.Customer = comboBoxCustomerName.SelectedItem;
 			installationSearch.Agreement = comboBoxAgreementName.SelectedItem;
 			var installationData = new T149<T271>(PersistentObject.Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), installationGrid, installationSearch);
@@ -205,9 +205,9 @@ namespace N0.N1.N14 {
 		}
 
 		private void lblCustomer_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			var customerGrid = new T338(true, ((T237)PersistentObject.Application).Customers, new Guid("A66A1938-CD01-4F33-A7A0-71C3C98DFDE1"));
+			var customerGrid = new CustomerGrid(true, ((T237)PersistentObject.Application).Customers, new Guid("A66A1938-CD01-4F33-A7A0-71C3C98DFDE1"));
 			var customerData = new T149<T238>(Application, new Guid("4A869740-3943-432C-846A-C8E33D29EBC3"), customerGrid
-			                                  , new T410((T237)PersistentObject.Application));
+			                                  , new CustomerFilter((T237)PersistentObject.Application));
 			if (ApplicationHelper.ShowForm(customerData) == tFormResult.OK) {
 				var customer = customerGrid.SelectedItem;
 				if (customer != null) {
@@ -261,8 +261,8 @@ namespace N0.N1.N14 {
 		}
 
 		private void lblAgreement_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			var agreementGrid = new T399(true, ((T237)PersistentObject.Application).Agreements, new Guid("D1D5F302-48D9-4B78-BC4D-7CD622F791D2"));
-			var agreementSearch = new T334((T237)PersistentObject.Application);
+			var agreementGrid = new AgreementGrid(true, ((T237)PersistentObject.Application).Agreements, new Guid("D1D5F302-48D9-4B78-BC4D-7CD622F791D2"));
+			var agreementSearch = new AgreementFilter((T237)PersistentObject.Application);
 			agreementSearch.Customer = comboBoxCustomerName.SelectedItem;
 			var agreementData = new T149<T235>(Application, new Guid("5ef53bd1-a051-4c2e-9e72-1cbbae59105f"), agreementGrid, agreementSearch);
 			if (ApplicationHelper.ShowForm(agreementData) == tFormResult.OK) {
@@ -332,7 +332,7 @@ namespace N0.N1.N14 {
 		}
 
 		private void lblCallingPerson_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			T207 contactPersons = null;
+			CustomerContacts contactPersons = null;
 			if (comboBoxAgreementName.SelectedItem != null) {
 				contactPersons = comboBoxAgreementName.SelectedItem.AgreementContacts.GetAgreementContactsByPriority();
 			} else {
@@ -341,7 +341,7 @@ namespace N0.N1.N14 {
 				}
 			}
 			if (contactPersons != null) {
-				var contactPersonGrid = new T400(true, contactPersons, new Guid("1FC8104D-A2BE-4B3B-BD93-8AD170793DF6"));
+				var contactPersonGrid = new CustomerContactGrid(true, contactPersons, new Guid("1FC8104D-A2BE-4B3B-BD93-8AD170793DF6"));
 				contactPersonGrid.CreateRows();
 				var customerPersonData = new T149<T206>(Application, new Guid("EB670707-7B17-4076-9213-981DCCFE3401"), contactPersonGrid);
 				if (ApplicationHelper.ShowForm(customerPersonData) == tFormResult.OK) {
@@ -372,9 +372,9 @@ namespace N0.N1.N14 {
 
 		private void lblServiceLevel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			if (!comboBoxAgreementPin.IsEmpty()) {
-				var serviceLevelGrid = new T428(true, comboBoxAgreementPin.SelectedItem.ServiceLevels.ToComboBoxItems(), new Guid("10B40948-4FFF-4684-B8AE-83244A72A047"));
+				var serviceLevelGrid = new ServiceLevelsTab(true, comboBoxAgreementPin.SelectedItem.ServiceLevels.ToComboBoxItems(), new Guid("10B40948-4FFF-4684-B8AE-83244A72A047"));
 				serviceLevelGrid.CreateRows();
-				var serviceLevelData = new T149<T241>(Application, new Guid("51D3304B-C573-4F1A-9D8C-EFEA4653B52A"), serviceLevelGrid, new T340(new T241(Application), true));
+				var serviceLevelData = new T149<ServiceLevel>(Application, new Guid("51D3304B-C573-4F1A-9D8C-EFEA4653B52A"), serviceLevelGrid, new ServiceLevelControl(new ServiceLevel(Application), true));
 				if (ApplicationHelper.ShowForm(serviceLevelData) == tFormResult.OK) {
 					var serviceLevel = serviceLevelGrid.SelectedItem;
 					if (serviceLevel != null) {
@@ -416,7 +416,7 @@ namespace N0.N1.N14 {
 			comboBoxServiceLevelTechnician.SelectedItem = comboBoxServiceLevel.SelectedItem;
 			txtLimitTechnician.Text = txtLimit.Text;
 			txtLevelEstimatedTimeTechnician.Value = txtLevelEstimatedTime.Value;
-			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus == Request.TRequestStatus.Closed) {
 				txtRemainingTimeTechnician.Text = "";
 			} else {
 				// Solved still counts down here; only Closed blanks it.
@@ -432,7 +432,7 @@ namespace N0.N1.N14 {
 		/// which FillControlFromObject sets to empty.
 		/// </summary>
 		private void timer1_Tick(object sender, EventArgs e) {
-			if (PersistentObject.RequestStatus != T255.TRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus != Request.TRequestStatus.Closed) {
 				// The customer-side countdown honours the put-off time; the technician countdown
 				// below deliberately passes null and follows only its own deadline.
 				var remainingTime = RemainingTime(txtLevelEstimatedTime.Value, txtPutOffTime.Value);
@@ -445,7 +445,7 @@ namespace N0.N1.N14 {
 		private void cboProject_ViewDetailButtonClick(object sender, EventArgs e) {
 			var project = (T229)txtProjectName.Tag;
 			if (project != null) {
-				var projectEditor = new T323(project, true);
+				var projectEditor = new ProjectControl(project, true);
 				ApplicationHelper.M343(projectEditor, project);
 			}
 		}
@@ -460,14 +460,14 @@ namespace N0.N1.N14 {
 				customer = comboBoxCustomerName.SelectedItem;
 			}
 			if (customer != null) {
-				var customerEditor = new T353(customer, true);
+				var customerEditor = new CustomerControl(customer, true);
 				ApplicationHelper.M343(customerEditor, customer);
 			}
 		}
 
 		private void cboInstallation_ViewDetailButtonClick(object sender, EventArgs e) {
 			if (txtInstallation.Tag != null) {
-				var installation = new T397((T271)txtInstallation.Tag, true);
+				var installation = new InstallationControl((T271)txtInstallation.Tag, true);
 				ApplicationHelper.M343(installation, (T271)txtInstallation.Tag);
 			}
 		}
@@ -480,7 +480,7 @@ namespace N0.N1.N14 {
 				agreement = comboBoxAgreementName.SelectedItem;
 			}
 			if (agreement != null) {
-				var agreementEditor = new T380(agreement, true);
+				var agreementEditor = new AgreementControl(agreement, true);
 				ApplicationHelper.M343(agreementEditor, agreement);
 			}
 		}
@@ -493,7 +493,7 @@ namespace N0.N1.N14 {
 				serviceLevelType = comboBoxServiceLevel.SelectedItem;
 			}
 			if (serviceLevelType != null) {
-				var serviceLevel = new T340(serviceLevelType.ServiceLevel, true);
+				var serviceLevel = new ServiceLevelControl(serviceLevelType.ServiceLevel, true);
 				ApplicationHelper.M343(serviceLevel, serviceLevelType);
 			}
 		}
@@ -532,7 +532,7 @@ namespace N0.N1.N14 {
 				equipment = comboBoxEquipment.SelectedItem;
 			}
 			if (equipment != null) {
-				var equipmentEditor = new T376(equipment, true);
+				var equipmentEditor = new EquipmentControl(equipment, true);
 				ApplicationHelper.M343(equipmentEditor, equipment);
 			}
 		}
@@ -540,7 +540,7 @@ namespace N0.N1.N14 {
 		private void cboTechnician_ViewDetailButtonClick(object sender, EventArgs e) {
 			var technician = (T200)txtTechnicianName.Tag;
 			if (technician != null) {
-				var technicianEditor = new T351(technician, true);
+				var technicianEditor = new EmployeeControl(technician, true);
 				ApplicationHelper.M343(technicianEditor, technician);
 			}
 		}
@@ -563,7 +563,7 @@ namespace N0.N1.N14 {
 				if (!comboBoxAgreementPin.IsEmpty()) {
 					project.ProjectManager = comboBoxAgreementPin.SelectedItem.ProjectManager;
 				}
-				var projectEditor = new T323(project, false);
+				var projectEditor = new ProjectControl(project, false);
 				if (ApplicationHelper.M340(projectEditor) == T172.Ok) {
 					txtProjectNumber.Text = project.Id.ToString();
 					txtProjectName.Text = project.Name;
@@ -605,11 +605,11 @@ namespace N0.N1.N14 {
 			T149<T200> technicianData = null;
 			T200 technician = null;
 			if (technology == null) {
-				technicianGrid = new T375(true, ((T237)Application).Employees, new Guid("D9DAC7B3-C9E8-469B-B159-61F30F8358E7"));
-				var technicianSearch = new T414((T237)PersistentObject.Application);
+				technicianGrid = new EmployeeGrid(true, ((T237)Application).Employees, new Guid("D9DAC7B3-C9E8-469B-B159-61F30F8358E7"));
+				var technicianSearch = new EmployeeFilter((T237)PersistentObject.Application);
 				technicianData = new T149<T200>(Application, new Guid("E7B2BE02-9134-45F4-804A-09C6F0A22FBD"), technicianGrid, technicianSearch);
 			} else {
-				technicianGrid = new T330(true, technology, new Guid("E9821E3E-39BE-4373-89D7-AA89CCCE1F69"));
+				technicianGrid = new FormEmployeesOfTechnology(true, technology, new Guid("E9821E3E-39BE-4373-89D7-AA89CCCE1F69"));
 				technicianGrid.CreateRows();
 				technicianData = new T149<T200>(Application, new Guid("F0D3089E-A510-4C0E-8FAF-75A83E9E23E8"), technicianGrid);
 			}
@@ -788,7 +788,7 @@ namespace N0.N1.N14 {
 			cboAgreementName.SelectedValueChanged += cboAgreementName_SelectedValueChanged;
 			// Solved is not stopped here, so a Solved request still gets the edit handlers even
 			// when its fields are display-only.
-			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus == Request.TRequestStatus.Closed) {
 				return;
 			}
 			cboCustomerLocality.SelectedValueChanged += cboCustomerLocality_SelectedValueChanged;
@@ -926,7 +926,7 @@ namespace N0.N1.N14 {
 			comboBoxBackwardContact.SelectedItem = PersistentObject.BackwardContact;
 			// Closed requests show no countdown; any other status, including Solved, still counts
 			// down.
-			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus == Request.TRequestStatus.Closed) {
 				txtRemainingTime.Text = "";
 			} else {
 				txtRemainingTime.Text = RemainingTime(PersistentObject.LevelEstimatedTime, PersistentObject.PutOffTime);
@@ -960,7 +960,7 @@ namespace N0.N1.N14 {
 			comboBoxServiceLevelTechnician.SelectedItem = PersistentObject.ServiceLevelTypeTechnician;
 			txtLimitTechnician.Text = PersistentObject.ServiceLevelLimitTechnician.ToString();
 			txtLevelEstimatedTimeTechnician.Value = PersistentObject.LevelEstimatedTimeTechnician;
-			if (PersistentObject.RequestStatus == T255.TRequestStatus.Closed) {
+			if (PersistentObject.RequestStatus == Request.TRequestStatus.Closed) {
 				txtRemainingTimeTechnician.Text = "";
 			} else {
 				txtRemainingTimeTechnician.Text = RemainingTime(PersistentObject.LevelEstimatedTimeTechnician, null);
@@ -978,10 +978,10 @@ namespace N0.N1.N14 {
 			// The grids edit clones, not the request's own collections. Changes reach the request
 			// only through Append in FillObjectFromControl, so cancelling the editor leaves the
 			// collections as they were.
-			escalationsClone = (T215)PersistentObject.Escalations.Clone();
+			escalationsClone = (Escalations)PersistentObject.Escalations.Clone();
 			requestEscalationGrid.BusinessObjects = escalationsClone;
 			requestEscalationGrid.CreateRows();
-			customerCommunicationsClone = (T224)PersistentObject.CustomerCommunications.Clone();
+			customerCommunicationsClone = (CustomerCommunications)PersistentObject.CustomerCommunications.Clone();
 			requestCustomerCommunicationGrid.BusinessObjects = customerCommunicationsClone;
 			requestCustomerCommunicationGrid.CreateRows();
 			subRequestTreeList.Request = PersistentObject;
@@ -1223,7 +1223,7 @@ namespace N0.N1.N14 {
 		private TabPage tpgInitiation;
 		private ComboBox cboCustomerIc;
 		private ComboBox cboCustomerLocality;
-		private T125 txtProjectName;
+		private TextBoxWithDetail txtProjectName;
 		private TextBox txtProjectNumber;
 		private CheckBox chkProjectCreated;
 		private ComboBox cboRequestType;
@@ -1238,7 +1238,7 @@ namespace N0.N1.N14 {
 		private TabPage tpgAttachments;
 		private TextBox txtFailureDescription;
 		private ComboBox cboAgreementPin;
-		private T125 txtInstallation;
+		private TextBoxWithDetail txtInstallation;
 		private Label lblBusinessRelation;
 		private ComboBox cboBusinessRelation;
 		private T178 cboFailure;
@@ -1311,7 +1311,7 @@ namespace N0.N1.N14 {
 		private T131 txtActionEndTime;
 		private T131 txtHandleTime;
 		private LinkLabel lblTechnician;
-		private T125 txtTechnicianName;
+		private TextBoxWithDetail txtTechnicianName;
 		private ComboBox cboBackwardContact;
 		private TabPage tpgHistory;
 		private Label lblFailureType;
@@ -1338,7 +1338,7 @@ namespace N0.N1.N14 {
 			this.cboRequestType = new System.Windows.Forms.ComboBox();
 			this.grbProject = new System.Windows.Forms.GroupBox();
 			this.lblProject = new System.Windows.Forms.LinkLabel();
-			this.txtProjectName = new N0.N3.N9.T125();
+			this.txtProjectName = new N0.N3.N9.TextBoxWithDetail();
 			this.chkProjectCreated = new System.Windows.Forms.CheckBox();
 			this.txtProjectNumber = new System.Windows.Forms.TextBox();
 			this.cboBackwardContact = new System.Windows.Forms.ComboBox();
@@ -1355,7 +1355,7 @@ namespace N0.N1.N14 {
 			this.cboBusinessRelation = new System.Windows.Forms.ComboBox();
 			this.lblRemainingTime = new System.Windows.Forms.Label();
 			this.lblTechnology = new System.Windows.Forms.Label();
-			this.txtInstallation = new N0.N3.N9.T125();
+			this.txtInstallation = new N0.N3.N9.TextBoxWithDetail();
 			this.txtLevelEstimatedTime = new N0.N3.N9.T131();
 			this.cboTechnology = new N0.N3.N9.T178();
 			this.lblLevelEstimatedTime = new System.Windows.Forms.Label();
@@ -1380,7 +1380,7 @@ namespace N0.N1.N14 {
 			this.txtInternalDescription = new System.Windows.Forms.TextBox();
 			this.tpgExecution = new System.Windows.Forms.TabPage();
 			this.lblTechnician = new System.Windows.Forms.LinkLabel();
-			this.txtTechnicianName = new N0.N3.N9.T125();
+			this.txtTechnicianName = new N0.N3.N9.TextBoxWithDetail();
 			this.txtRequestEndTime = new N0.N3.N9.T131();
 			this.txtActionEndTime = new N0.N3.N9.T131();
 			this.txtHandleTime = new N0.N3.N9.T131();

@@ -121,18 +121,18 @@ namespace N0.N3.N5
           {
             M36();
           }
-          catch (T80 e)
+          catch (ReferenceViolationException e)
           {
             Application.DataFactory.M119();
 
             // No Refresh here, because an added row has nothing stored to restore from.
-            throw new T80("ReferenceConstraint - insert", e);
+            throw new ReferenceViolationException("ReferenceConstraint - insert", e);
           }
-          catch (T84 e)
+          catch (UniqueViolationException e)
           {
             Application.DataFactory.M119();
 
-            throw new T84(Cor.CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(this.ClassName, this.UniqueText), e);
+            throw new UniqueViolationException(Cor.CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(this.ClassName, this.UniqueText), e);
           }
         }
         else if (State == T65.ModifiedRow)
@@ -141,26 +141,26 @@ namespace N0.N3.N5
           {
             M37();
           }
-          catch (T83 e)
+          catch (RowNotFoundException e)
           {
             Application.DataFactory.M119();
 
-            throw new T83(Cor.CoreTexts.RowNotFoundFormat(this.ClassName, this.UniqueText), e);
+            throw new RowNotFoundException(Cor.CoreTexts.RowNotFoundFormat(this.ClassName, this.UniqueText), e);
           }
-          catch (T80 e)
+          catch (ReferenceViolationException e)
           {
             Application.DataFactory.M119();
             // A failed update reloads the stored values, so the object loses its unsaved edits.
             Refresh();
 
-            throw new T80("ReferenceConstraint - update", e);
+            throw new ReferenceViolationException("ReferenceConstraint - update", e);
           }
-          catch (T84 e)
+          catch (UniqueViolationException e)
           {
             Application.DataFactory.M119();
             Refresh();
 
-            throw new T84(Cor.CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(this.ClassName, this.UniqueText), e);
+            throw new UniqueViolationException(Cor.CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(this.ClassName, this.UniqueText), e);
           }
         }
 
@@ -171,7 +171,7 @@ namespace N0.N3.N5
         Application.DataFactory.M118();
       }
       // A row not found has nothing stored to restore from, and its catch above has rolled back.
-      catch (Exception e) when (!(e is T83))
+      catch (Exception e) when (!(e is RowNotFoundException))
       {
         Application.DataFactory.M119();
         // Added rows are not refreshed, because they were never stored.
@@ -218,13 +218,13 @@ namespace N0.N3.N5
 
         Application.DataFactory.M118();
       }
-      catch (T80 e)
+      catch (ReferenceViolationException e)
       {
         Application.DataFactory.M119();
 
         // A reference error on delete is rewrapped with a message naming the class and its unique
         // text.
-        throw new T80(Cor.CoreTexts.ReferenceConstraintExceptionFormat(this.ClassName, this.UniqueText) + " " + Cor.CoreTexts.RecordCannotBeDeleted, e);
+        throw new ReferenceViolationException(Cor.CoreTexts.ReferenceConstraintExceptionFormat(this.ClassName, this.UniqueText) + " " + Cor.CoreTexts.RecordCannotBeDeleted, e);
       }
       catch
       {

@@ -14,7 +14,7 @@ namespace N0.N3.N9
     {
         // Fields
         private IContainer components;
-        private T168 columns;
+        private GridColumnsCollection columns;
         private List<T157> orderedColumns = new List<T157>();
         private CheckedListBox lstColumns;
         private Label lblInfo;
@@ -24,7 +24,7 @@ namespace N0.N3.N9
         private Button btnCancel;
 
         // Constructors
-        public FormGridSetting(T168 columns)
+        public FormGridSetting(GridColumnsCollection columns)
         {
             this.InitializeComponent();
             this.columns = columns;

@@ -29,11 +29,11 @@ namespace N0.N3.N9
         private Button btnNext;
 
         // Constructors
-        public T138(T122 formControl) : this(formControl, T173.OkStorno)
+        public T138(T122 formControl) : this(formControl, FormButtons.OkStorno)
         {
         }
 
-        public T138(T122 formControl, T173 mode)
+        public T138(T122 formControl, FormButtons mode)
         {
             this.InitializeComponent();
             this.formControl = formControl;
@@ -50,8 +50,8 @@ namespace N0.N3.N9
                 this.MaximizeBox = true;
             }
 
-            this.btnCancel.Visible = mode != T173.Ok;
-            this.btnApply.Visible = mode == T173.OkStornoApply;
+            this.btnCancel.Visible = mode != FormButtons.Ok;
+            this.btnApply.Visible = mode == FormButtons.OkStornoApply;
         }
 
         // Properties

@@ -16,7 +16,7 @@ namespace N0.N3.N9
     /// optional collapsible detail pane below, and re-raises the grid's row events with this
     /// control as sender.
     /// </summary>
-    public class T149<T> : T122, T148 where T: T18
+    public class T149<T> : T122, IGridEvents where T: T18
     {
         // Fields
         private const int filterMinHeight = 0x5c;
@@ -283,9 +283,9 @@ namespace N0.N3.N9
         private void SetFilter()
         {
             this.btnViewFilter.Visible = true;
-            // The filter is wrapped in a T126 together with the grid, and the wrapper's height
+            // The filter is wrapped in a FilterControlWithButtons together with the grid, and the wrapper's height
             // decides the expanded pane height.
-            T126<T> control = new T126<T>(this.grid, this.filter);
+            FilterControlWithButtons<T> control = new FilterControlWithButtons<T>(this.grid, this.filter);
             control.Width = this.pnlFilterBottom.Width;
             control.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
             this.pnlFilterBottom.Controls.Add(control);

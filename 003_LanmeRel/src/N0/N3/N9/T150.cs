@@ -69,7 +69,7 @@ namespace N0.N3.N9
             }
         }
 
-        public virtual T54<T> CustomFilter
+        public virtual CustomFilterBase<T> CustomFilter
         {
             get
             {

@@ -8,7 +8,7 @@ namespace N0.N3.N9.N11
     /// Navigation element that shows a control in the right half of the main window. The control
     /// is made once, the first time it is asked for, and then kept.
     /// </summary>
-    public abstract class T153 : T152
+    public abstract class T153 : NavigationElement
     {
         // Fields
         private T153 parent;

@@ -12,8 +12,8 @@ namespace N0.N3.N9
     {
         // Fields
         private DataGridViewColumn dataGridViewColumn;
-        private T168 parent;
-        private T177 columnComparer;
+        private GridColumnsCollection parent;
+        private GridColumnComparer columnComparer;
         private SortOrder sortType;
         [SuppressMessage(@"Microsoft.Naming", @"CA1720:IdentifiersShouldNotContainTypeNames", MessageId = @"int")]
         private int sortIndex=-1;
@@ -31,7 +31,7 @@ namespace N0.N3.N9
             this.dataGridViewColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
             this.dataGridViewColumn.ReadOnly = true;
             this.Visible = visible;
-            this.columnComparer = new T177(this);
+            this.columnComparer = new GridColumnComparer(this);
         }
 
         protected T157(DataGridViewColumn dataGridViewColumn, string headerText, float width) : this(dataGridViewColumn, headerText)
@@ -40,7 +40,7 @@ namespace N0.N3.N9
         }
 
         // Properties
-        internal T168 Parent
+        internal GridColumnsCollection Parent
         {
             get
             {

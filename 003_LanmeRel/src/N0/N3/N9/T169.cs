@@ -37,7 +37,7 @@ namespace N0.N3.N9
         /// </summary>
         public static T172 M340(T122 control)
         {
-            return M344(control, "", T173.OkStorno);
+            return M344(control, "", FormButtons.OkStorno);
         }
 
         /// <summary>
@@ -45,10 +45,10 @@ namespace N0.N3.N9
         /// </summary>
         public static void M343(T122 control, T18 persistentObject)
         {
-            M344(control, CoreTexts.ViewRecord + " - " + T16.M31(persistentObject.GetType(), persistentObject.Application), T173.Ok);
+            M344(control, CoreTexts.ViewRecord + " - " + T16.M31(persistentObject.GetType(), persistentObject.Application), FormButtons.Ok);
         }
 
-        public static T172 M344(T122 control, string headerText, T173 mode)
+        public static T172 M344(T122 control, string headerText, FormButtons mode)
         {
             T172 state;
             T138 form = new T138(control, mode);
@@ -67,7 +67,7 @@ namespace N0.N3.N9
         /// </summary>
         public static DialogResult ShowForm<T>(T149<T> control) where T : T18
         {
-            if (M344(control, "", T173.OkStorno) == T172.Ok)
+            if (M344(control, "", FormButtons.OkStorno) == T172.Ok)
             {
                 return DialogResult.OK;
             }

@@ -6,7 +6,7 @@ using System.Diagnostics;
 using LanmeRel.HelpDesk.Resources;
 using N0.N1.N12;
 using N0.N3.N9;
-using ColumnInteger = N0.N3.N9.T160;
+using ColumnInteger = N0.N3.N9.FormattedIntegerColumn;
 using ColumnString = N0.N3.N9.T158;
 using ColumnDateTime = N0.N3.N9.T165;
 using ColumnBoolean = N0.N3.N9.T167;
@@ -16,11 +16,10 @@ using DateTimeFormatType = LanmeRel.Core.DateTimeFormat;
 using MessageDialog = N0.N3.N9.T169;
 using Globals = LanmeRel.Core.CoreConstants;
 using ExcelCommander = LanmeRel.Core.Data.ExcelCommander;
-using Request = N0.N1.N14.RequestControl;
 
 namespace N0.N1.N14.N15
 {
-    public class T392 : T124<T256, T255>
+    public class T392 : T124<Requests, Request>
     {
         #region Fields
 
@@ -34,7 +33,7 @@ namespace N0.N1.N14.N15
 
         public T392(
             bool displayOnly,
-            T256 requests,
+            Requests requests,
             Guid uid)
             : base(uid, displayOnly, requests)
         {
@@ -82,7 +81,7 @@ namespace N0.N1.N14.N15
 
         private void mniCreateJobCard_Click(object sender, System.EventArgs e)
         {
-            T255 request = SelectedItem;
+            Request request = SelectedItem;
             // The "xls" extension matters: the file is later opened through its file association,
             // so the spreadsheet application is chosen by this extension.
             string documentPath = Globals.CreateTemporaryFile("xls", Application.ProductName);
@@ -149,10 +148,10 @@ namespace N0.N1.N14.N15
             {                
                 // A closed request can still be edited only with the rights the check grants, and
                 // it can never be deleted from this menu.
-                if (SelectedItem.RequestStatus == T255.TRequestStatus.Closed)
+                if (SelectedItem.RequestStatus == Request.TRequestStatus.Closed)
                 {
                     this.mniEdit.Enabled = 
-                        T255.IsUserAuthorized(
+                        Request.IsUserAuthorized(
                             BusinessObjects.Application);
 
                     this.mniDelete.Enabled = false;
@@ -346,7 +345,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         /// <param name="persistentObject">Request</param>
         /// <returns>column values</returns>
-        protected override object[] GetValues(T255 persistentObject)
+        protected override object[] GetValues(Request persistentObject)
         {
             int? pin = null;
             double remainingTimeInHour = 0d;
@@ -361,9 +360,9 @@ namespace N0.N1.N14.N15
 
             // Closed requests show a remaining time of 0 instead of a computed value, so a
             // finished request never shows a negative figure.
-            if (persistentObject.RequestStatus != T255.TRequestStatus.Closed)
+            if (persistentObject.RequestStatus != Request.TRequestStatus.Closed)
             {
-                remainingTimeInHour = Request.RemainingTimeAsNumber(
+                remainingTimeInHour = RequestControl.RemainingTimeAsNumber(
                     persistentObject.LevelEstimatedTime,
                     persistentObject.PutOffTime);
             }
@@ -418,15 +417,15 @@ namespace N0.N1.N14.N15
         /// </summary>
         /// <param name="persistentObject">Reqest</param>
         /// <returns>Format Style</returns>
-        protected override DataGridViewCellStyle GetFormatRowStyle(T255 persistentObject)
+        protected override DataGridViewCellStyle GetFormatRowStyle(Request persistentObject)
         {
             DataGridViewCellStyle result = new DataGridViewCellStyle();
 
             // The red row uses the same remaining-time call as GetValues. A row is red only when
             // the request is not closed and that value is below zero; keep both conditions in step
             // with the remaining-time column.
-            if (persistentObject.RequestStatus != T255.TRequestStatus.Closed
-                && Request.RemainingTimeAsNumber(persistentObject.LevelEstimatedTime, persistentObject.PutOffTime) < 0)
+            if (persistentObject.RequestStatus != Request.TRequestStatus.Closed
+                && RequestControl.RemainingTimeAsNumber(persistentObject.LevelEstimatedTime, persistentObject.PutOffTime) < 0)
             {
                 result.BackColor = System.Drawing.Color.Red;
             }
@@ -441,29 +440,29 @@ namespace N0.N1.N14.N15
         /// <param name="displayOnly">Display only mode on</param>
         /// <returns>new object form</returns>
         protected override T138 GetNewForm(
-            T255 persistentObject,
+            Request persistentObject,
             bool displayOnly)
         {
             // The same form type serves both display-only and editable mode; the caller's flag
             // decides which.
-            Request form = new Request(
+            RequestControl form = new RequestControl(
                 persistentObject,
                 displayOnly);
 
             return new T138(
                 form,
-                T173.OkStorno);
+                FormButtons.OkStorno);
         }
 
         /// <summary>
         /// Get new persistent object
         /// </summary>
         /// <returns>new Request object</returns>
-        protected override T255 GetNewBusinessObject()
+        protected override Request GetNewBusinessObject()
         {
             // New requests are bound to the current application object, the same one used for the
             // edit rights check.
-            return new T255(BusinessObjects.Application);
+            return new Request(BusinessObjects.Application);
         }
     }
 }

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using FormattedColumn = N0.N3.N9.T159;
+using FormattedColumn = N0.N3.N9.FormattedColumn;
 using ColumnFormat = LanmeRel.Core.NumberStringFormat;
 using ColumnFormatHelper = LanmeRel.Core.CoreConstants;
 
@@ -8,14 +8,14 @@ namespace N0.N3.N9
 	/// <summary>
 	/// A column used to present integer values, additional to IntegerColumn there are strict rules for presentation format
 	/// </summary>
-	public class T160 : FormattedColumn
+	public class FormattedIntegerColumn : FormattedColumn
 	{
 		#region Constructors
 
-		public T160(string headerText, ColumnFormat format) : base(headerText, format){}
-		public T160(string headerText, ColumnFormat format, bool visible) : base(headerText, format, visible){}
-		public T160(string headerText, float width, ColumnFormat format) : base(headerText, width, format){} 
-		public T160(string headerText, float width, SortOrder sortType, int sortIndex, ColumnFormat format) : base(headerText, width, sortType, sortIndex, format){} 
+		public FormattedIntegerColumn(string headerText, ColumnFormat format) : base(headerText, format){}
+		public FormattedIntegerColumn(string headerText, ColumnFormat format, bool visible) : base(headerText, format, visible){}
+		public FormattedIntegerColumn(string headerText, float width, ColumnFormat format) : base(headerText, width, format){} 
+		public FormattedIntegerColumn(string headerText, float width, SortOrder sortType, int sortIndex, ColumnFormat format) : base(headerText, width, sortType, sortIndex, format){} 
 
 		#endregion
 

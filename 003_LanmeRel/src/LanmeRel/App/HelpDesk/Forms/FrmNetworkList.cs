@@ -6,14 +6,14 @@ using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using N0.N3.N9;
 using ColumnInfo = N0.N3.N9.T158;
-using FrmNetwork = N0.N1.N14.T397;
+using FrmNetwork = N0.N1.N14.InstallationControl;
 
 namespace N0.N1.N14.N15
 {
     /// <summary>
     /// List form for networks.
     /// </summary>
-    public class T396 : T124<N0.N1.N12.T272,
+    public class InstallationGrid : T124<N0.N1.N12.Installations,
                                                               N0.N1.N12.T271>
     {
         private IContainer components;
@@ -24,7 +24,7 @@ namespace N0.N1.N14.N15
         /// The base constructor takes its arguments in a different order from this one, and it runs
         /// before InitializeComponent.
         /// </summary>
-        public T396(bool displayOnly, N0.N1.N12.T272 installations,
+        public InstallationGrid(bool displayOnly, N0.N1.N12.Installations installations,
             Guid uid)
             : base(uid, displayOnly, installations)
         {

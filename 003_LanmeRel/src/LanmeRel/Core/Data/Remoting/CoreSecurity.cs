@@ -26,9 +26,9 @@ namespace N0.N3.N6.N7
         }
     }
 
-	public class T115
+	public class CoreSecurity
     {
-        public T115()
+        public CoreSecurity()
         {
         }
 

@@ -9,9 +9,9 @@ using RowState = N0.N3.N6.T65;
 using WhereParameter = N0.N3.N6.DbParameterInfo;
 using TableColumn = N0.N3.N6.TableColumn;
 using TableColumnCollection = N0.N3.N6.TableColumnCollection;
-using ReferenceViolationException = N0.N3.N6.T80;
-using UniqueViolationException = N0.N3.N6.T84;
-using SqlCeFactory = N0.N3.N6.N8.T116;
+using ReferenceViolationException = N0.N3.N6.ReferenceViolationException;
+using UniqueViolationException = N0.N3.N6.UniqueViolationException;
+using SqlCeFactory = N0.N3.N6.N8.SqlCeFactory;
 
 namespace LanmeRel.Core.Data.SqlServer
 {

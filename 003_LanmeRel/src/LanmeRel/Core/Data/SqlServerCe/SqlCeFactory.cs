@@ -8,16 +8,16 @@ using MapRecord = N0.N3.N6.T66;
 using RowState = N0.N3.N6.T65;
 using WhereParameter = N0.N3.N6.DbParameterInfo;
 using ColumnDataType = LanmeRel.Core.DataType;
-using ReferenceViolationException = N0.N3.N6.T80;
-using UniqueViolationException = N0.N3.N6.T84;
+using ReferenceViolationException = N0.N3.N6.ReferenceViolationException;
+using UniqueViolationException = N0.N3.N6.UniqueViolationException;
 
 namespace N0.N3.N6.N8
 {
-	public class T116 : DataFactory
+	public class SqlCeFactory : DataFactory
 	{
         private SqlCeConnection sqlConnection;
 
-        public T116(String connectionString) : base(connectionString)
+        public SqlCeFactory(String connectionString) : base(connectionString)
 		{
 		}
 

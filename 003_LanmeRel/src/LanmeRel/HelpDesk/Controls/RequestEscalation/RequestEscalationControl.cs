@@ -11,7 +11,7 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
     using DetailComboBox = N0.N3.N9.T178;
     using DateTimeTextBox = N0.N3.N9.T131;
     using ObjectDisplayer = N0.N3.N9.T169;
-    using formEmployeeTechnician = N0.N1.N14.T351;
+    using formEmployeeTechnician = N0.N1.N14.EmployeeControl;
 
     /// <summary>
     /// Řízení práce technika na žádosti o eskalaci.

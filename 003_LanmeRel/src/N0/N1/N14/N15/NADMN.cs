@@ -33,11 +33,11 @@ namespace N0.N1.N14.N15
         protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
         {
             subElements.Add(new N0.N1.N14.N15.RolesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.T325(this, Application));
+            subElements.Add(new N0.N1.N14.N15.UsersElement(this, Application));
             // The third child is added only when Application.M81() returns false, so the node has
             // two or three children depending on that call.
             if (!Application.M81())
-                subElements.Add(new N0.N1.N14.N15.T401(this, Application));
+                subElements.Add(new N0.N1.N14.N15.CallCentreElement(this, Application));
         }
     }
 
@@ -63,11 +63,11 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            N0.N1.N14.N15.T367 requestGrid = new T367(false, new N0.N1.N12.T209(Application), new Guid("a9ce03f8-91eb-4e20-b393-3f0d77240366"));
+            N0.N1.N14.N15.CallGrid requestGrid = new CallGrid(false, new N0.N1.N12.Calls(Application), new Guid("a9ce03f8-91eb-4e20-b393-3f0d77240366"));
             // The navigation is built with T450.Outbound. InboundCallsElement builds the same grid
             // type with Inbound, so the two nodes differ only in this value and in the grid's
             // Guid.
-            N0.N1.N14.N15.T366 navigation = new T366((N0.N1.N12.T237)Application, N0.N1.N12.T208.T450.Outbound);
+            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.T237)Application, N0.N1.N12.T208.T450.Outbound);
             N0.N3.N9.T149<N0.N1.N12.T208> panel = new N0.N3.N9.T149<N0.N1.N12.T208>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
@@ -111,11 +111,11 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.T256(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
+            N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.Requests(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
             // T436.Unclosed selects which requests the navigation works on. ClosedRequestsElement
             // uses the same grid with Closed.
             T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Unclosed, false);
-            N0.N3.N9.T149<N0.N1.N12.T255> panel = new N0.N3.N9.T149<N0.N1.N12.T255>(Application, requestGrid, navigation, FullTitle);
+            N0.N3.N9.T149<N0.N1.N12.Request> panel = new N0.N3.N9.T149<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
@@ -153,8 +153,8 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            N0.N1.N14.N15.T369 requestGrid = new T369(false, new N0.N1.N12.T230(Application), new Guid("c3a66cc8-51ec-4b0d-95d0-79b9c5336b65"));
-            N0.N3.N9.T149<N0.N1.N12.T229> panel = new N0.N3.N9.T149<N0.N1.N12.T229>(Application, requestGrid, new N0.N1.N14.N15.T372((N0.N1.N12.T237)Application), FullTitle);
+            N0.N1.N14.N15.ProjectGrid requestGrid = new ProjectGrid(false, new N0.N1.N12.Projects(Application), new Guid("c3a66cc8-51ec-4b0d-95d0-79b9c5336b65"));
+            N0.N3.N9.T149<N0.N1.N12.T229> panel = new N0.N3.N9.T149<N0.N1.N12.T229>(Application, requestGrid, new N0.N1.N14.N15.ProjectFilter((N0.N1.N12.T237)Application), FullTitle);
             return panel;
         }
 
@@ -191,8 +191,8 @@ namespace N0.N1.N14.N15
         {
             // The grid is bound to the application's shared Employees collection instead of a new
             // instance, so it reflects whatever M438 last loaded.
-            N0.N1.N14.N15.T375 requestGrid = new T375(false, ((N0.N1.N12.T237)Application).Employees, new Guid("ea8fb2ff-383e-4a7e-a29e-f67cb2773292"));
-            N0.N3.N9.T149<N0.N1.N12.T200> panel = new N0.N3.N9.T149<N0.N1.N12.T200>(Application, requestGrid, new N0.N1.N14.N15.T414((N0.N1.N12.T237)Application), FullTitle);
+            N0.N1.N14.N15.EmployeeGrid requestGrid = new EmployeeGrid(false, ((N0.N1.N12.T237)Application).Employees, new Guid("ea8fb2ff-383e-4a7e-a29e-f67cb2773292"));
+            N0.N3.N9.T149<N0.N1.N12.T200> panel = new N0.N3.N9.T149<N0.N1.N12.T200>(Application, requestGrid, new N0.N1.N14.N15.EmployeeFilter((N0.N1.N12.T237)Application), FullTitle);
             return panel;
         }
 
@@ -208,8 +208,8 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class CustomersElement : N0.N3.N9.N11.T153
     {
-        private N0.N1.N12.T199 logins;
-        private N0.N1.N14.N15.T433 loginCustomerGrid;
+        private N0.N1.N12.CustomerUsers logins;
+        private N0.N1.N14.N15.UserGrid loginCustomerGrid;
 
         internal CustomersElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("3db747ce-684b-4ed1-8bb9-6de2b3d5b49b"), application)
@@ -227,12 +227,12 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            logins = new N0.N1.N12.T199(Application);
+            logins = new N0.N1.N12.CustomerUsers(Application);
             // The collection is filled before the grid is built on it, so the grid starts with
             // loaded data.
             logins.Fill();
-            loginCustomerGrid = new T433(false, logins, new Guid("09bc9623-f699-4a62-8268-f7f0f71ad6ee"));
-            N0.N3.N9.T149<N0.N1.N12.T198> panel = new N0.N3.N9.T149<N0.N1.N12.T198>(Application, loginCustomerGrid, FullTitle);
+            loginCustomerGrid = new UserGrid(false, logins, new Guid("09bc9623-f699-4a62-8268-f7f0f71ad6ee"));
+            N0.N3.N9.T149<N0.N1.N12.CustomerUser> panel = new N0.N3.N9.T149<N0.N1.N12.CustomerUser>(Application, loginCustomerGrid, FullTitle);
             // Rows are created only after the panel has been built around the grid.
             loginCustomerGrid.CreateRows();
             return panel;
@@ -277,8 +277,8 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            N0.N1.N14.N15.T411 messageGrid = new T411(false, new N0.N1.N12.T270(Application), new Guid("{AE146CEB-15B1-40aa-BE5A-A1EAC21574EC}"));
-            N0.N3.N9.T149<N0.N1.N12.T269> panel = new N0.N3.N9.T149<N0.N1.N12.T269>(Application, messageGrid, new T389((N0.N1.N12.T237)Application), FullTitle);
+            N0.N1.N14.N15.MessengerSentGrid messageGrid = new MessengerSentGrid(false, new N0.N1.N12.SentMessages(Application), new Guid("{AE146CEB-15B1-40aa-BE5A-A1EAC21574EC}"));
+            N0.N3.N9.T149<N0.N1.N12.T269> panel = new N0.N3.N9.T149<N0.N1.N12.T269>(Application, messageGrid, new SentMessageFilter((N0.N1.N12.T237)Application), FullTitle);
             return panel;
         }
 
@@ -317,7 +317,7 @@ namespace N0.N1.N14.N15
 
         protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
         {
-            subElements.Add(new N0.N1.N14.N15.T361(this, Application));
+            subElements.Add(new N0.N1.N14.N15.DeliveredMessagesElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.SentMessagesElement(this, Application));
         }
 
@@ -367,7 +367,7 @@ namespace N0.N1.N14.N15
         {
             subElements.Add(new N0.N1.N14.N15.UnclosedRequestsElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.ClosedRequestsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.T354(this, Application));
+            subElements.Add(new N0.N1.N14.N15.AllRequestsElement(this, Application));
         }
     }
 
@@ -407,13 +407,13 @@ namespace N0.N1.N14.N15
         protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
         {
             subElements.Add(new N0.N1.N14.N15.LocalitiesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.T370(this, Application));
+            subElements.Add(new N0.N1.N14.N15.BusinessRelationsElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.ServiceLevelsElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.ProjectGroupsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.T373(this, Application));
+            subElements.Add(new N0.N1.N14.N15.TechnologiesElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.BankHolidaysElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.T383(this, Application));
-            subElements.Add(new N0.N1.N14.N15.T346(this, Application));
+            subElements.Add(new N0.N1.N14.N15.AgreementGroupsElement(this, Application));
+            subElements.Add(new N0.N1.N14.N15.RequestTypesElement(this, Application));
         }
     }
 
@@ -435,8 +435,8 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            N0.N1.N14.N15.T367 requestGrid = new T367(false, new N0.N1.N12.T209(Application), new Guid("e03f7d89-7d4d-4729-b625-20a5adeff182"));
-            N0.N1.N14.N15.T366 navigation = new T366((N0.N1.N12.T237)Application, N0.N1.N12.T208.T450.Inbound);
+            N0.N1.N14.N15.CallGrid requestGrid = new CallGrid(false, new N0.N1.N12.Calls(Application), new Guid("e03f7d89-7d4d-4729-b625-20a5adeff182"));
+            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.T237)Application, N0.N1.N12.T208.T450.Inbound);
             N0.N3.N9.T149<N0.N1.N12.T208> panel = new N0.N3.N9.T149<N0.N1.N12.T208>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
@@ -482,11 +482,11 @@ namespace N0.N1.N14.N15
             subElements.Add(new N0.N1.N14.N15.MessagesElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.CallsElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.EmployeesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.T324(this, Application));
+            subElements.Add(new N0.N1.N14.N15.CustomerListElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.AgreementsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.T394(this, Application));
+            subElements.Add(new N0.N1.N14.N15.InstallationsElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.ProjectsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.T395(this, Application));
+            subElements.Add(new N0.N1.N14.N15.EmergencyServicesElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.CodeListsElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.AdministrationElement(this, Application));
         }
@@ -510,8 +510,8 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            N0.N1.N14.N15.T399 requestGrid = new T399(false, ((N0.N1.N12.T237)Application).Agreements, new Guid("1a19ba02-c2f3-4660-b593-ba4133f97efc"));
-            N0.N3.N9.T149<N0.N1.N12.T235> panel = new N0.N3.N9.T149<N0.N1.N12.T235>(Application, requestGrid, new T334((N0.N1.N12.T237)Application), FullTitle);
+            N0.N1.N14.N15.AgreementGrid requestGrid = new AgreementGrid(false, ((N0.N1.N12.T237)Application).Agreements, new Guid("1a19ba02-c2f3-4660-b593-ba4133f97efc"));
+            N0.N3.N9.T149<N0.N1.N12.T235> panel = new N0.N3.N9.T149<N0.N1.N12.T235>(Application, requestGrid, new AgreementFilter((N0.N1.N12.T237)Application), FullTitle);
             return panel;
         }
 
@@ -535,7 +535,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class LocalitiesElement : N0.N3.N9.N11.T153
     {
-        private N0.N1.N14.N16.T342 localityGrid;
+        private N0.N1.N14.N16.LocalityGrid localityGrid;
 
         internal LocalitiesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("291d3345-3485-495f-b2b0-4fd4448a2d18"), application)
@@ -553,7 +553,7 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            localityGrid = new N0.N1.N14.N16.T342(false, ((N0.N1.N12.T237)Application).Localities, new Guid("32479ca5-5e6d-41ae-b151-847b41cac053"));
+            localityGrid = new N0.N1.N14.N16.LocalityGrid(false, ((N0.N1.N12.T237)Application).Localities, new Guid("32479ca5-5e6d-41ae-b151-847b41cac053"));
             N0.N3.N9.T149<N0.N1.N12.T231> panel = new N0.N3.N9.T149<N0.N1.N12.T231>(Application, localityGrid, FullTitle);
             localityGrid.CreateRows();
             return panel;
@@ -575,7 +575,7 @@ namespace N0.N1.N14.N15
 
     public class BankHolidaysElement : N0.N3.N9.N11.T153
     {
-        private N0.N1.N14.N16.T365 bankHolidayGrid;
+        private N0.N1.N14.N16.BankHolidayGrid bankHolidayGrid;
 
         internal BankHolidaysElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("8df7cd8b-6f43-4819-b61d-ac3b7e8e0808"), application)
@@ -593,7 +593,7 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            bankHolidayGrid = new N0.N1.N14.N16.T365(false, ((N0.N1.N12.T237)Application).BankHolidays, new Guid("936764cc-1ade-4a43-8fdd-a4936b8b2e74"));
+            bankHolidayGrid = new N0.N1.N14.N16.BankHolidayGrid(false, ((N0.N1.N12.T237)Application).BankHolidays, new Guid("936764cc-1ade-4a43-8fdd-a4936b8b2e74"));
             N0.N3.N9.T149<N0.N1.N12.T253> panel = new N0.N3.N9.T149<N0.N1.N12.T253>(Application, bankHolidayGrid, FullTitle);
             bankHolidayGrid.CreateRows();
             return panel;
@@ -613,7 +613,7 @@ namespace N0.N1.N14.N15
 
     public class ServiceLevelsElement : N0.N3.N9.N11.T153
     {
-        private N0.N1.N14.N16.T428 serviceLevelGrid;
+        private N0.N1.N14.N16.ServiceLevelsTab serviceLevelGrid;
 
         internal ServiceLevelsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("66222a36-0ffc-4899-bf6c-5ef55ef83397"), application)
@@ -631,11 +631,11 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            serviceLevelGrid = new N0.N1.N14.N16.T428(false, ((N0.N1.N12.T237)Application).ServiceLevels, new Guid("612df85c-9f37-48af-a987-2c4183a198ac"));
-            // Unlike the other code lists, this panel also receives a navigation part and a T340
-            // editor over a new T241, passed true. Refresh reloads data through M436 but does not
+            serviceLevelGrid = new N0.N1.N14.N16.ServiceLevelsTab(false, ((N0.N1.N12.T237)Application).ServiceLevels, new Guid("612df85c-9f37-48af-a987-2c4183a198ac"));
+            // Unlike the other code lists, this panel also receives a navigation part and a ServiceLevelControl
+            // editor over a new ServiceLevel, passed true. Refresh reloads data through M436 but does not
             // rebuild the grid's rows.
-            return new N0.N3.N9.T149<N0.N1.N12.T241>(Application, serviceLevelGrid, new N0.N1.N14.N16.T363((N0.N1.N12.T237)Application), new N0.N1.N14.N16.T340(new N0.N1.N12.T241(Application), true), FullTitle);
+            return new N0.N3.N9.T149<N0.N1.N12.ServiceLevel>(Application, serviceLevelGrid, new N0.N1.N14.N16.ServiceLevelFilter((N0.N1.N12.T237)Application), new N0.N1.N14.N16.ServiceLevelControl(new N0.N1.N12.ServiceLevel(Application), true), FullTitle);
         }
 
         public override void Refresh()
@@ -651,7 +651,7 @@ namespace N0.N1.N14.N15
     public class RolesElement : N0.N3.N9.N11.T153
     {
         private N0.N3.N5.T36 roles;
-        private N0.N3.N9.T357 roleGrid;
+        private N0.N3.N9.RolesGrid roleGrid;
 
         internal RolesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("1c1a58f6-a5ea-46a8-84d9-f1369c40b047"), application)
@@ -671,7 +671,7 @@ namespace N0.N1.N14.N15
         {
             roles = new N0.N3.N5.T36(Application);
             roles.Fill();
-            roleGrid = new N0.N3.N9.T357(false, roles, new Guid("7226a4e8-6833-4778-92c1-96f8da296fd6"));
+            roleGrid = new N0.N3.N9.RolesGrid(false, roles, new Guid("7226a4e8-6833-4778-92c1-96f8da296fd6"));
             N0.N3.N9.T149<N0.N3.N5.T35> panel = new N0.N3.N9.T149<N0.N3.N5.T35>(Application, roleGrid, FullTitle);
             roleGrid.CreateRows();
             return panel;
@@ -691,7 +691,7 @@ namespace N0.N1.N14.N15
 
     public class ProjectGroupsElement : N0.N3.N9.N11.T153
     {
-        private N0.N1.N14.N16.T341 projectGroupGrid;
+        private N0.N1.N14.N16.ProjectGroupGrid projectGroupGrid;
 
         internal ProjectGroupsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("2184590b-1d5a-4566-8d80-7f4abd74b519"), application)
@@ -709,7 +709,7 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            projectGroupGrid = new N0.N1.N14.N16.T341(false, ((N0.N1.N12.T237)Application).ProjectGroups, new Guid("c988a1ad-aff8-4df0-93e6-44dce5826033"));
+            projectGroupGrid = new N0.N1.N14.N16.ProjectGroupGrid(false, ((N0.N1.N12.T237)Application).ProjectGroups, new Guid("c988a1ad-aff8-4df0-93e6-44dce5826033"));
             N0.N3.N9.T149<N0.N1.N12.T221> panel = new N0.N3.N9.T149<N0.N1.N12.T221>(Application, projectGroupGrid, FullTitle);
             projectGroupGrid.CreateRows();
             return panel;
@@ -780,9 +780,9 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.T256(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
+            N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.Requests(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
             T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Closed, false);
-            N0.N3.N9.T149<N0.N1.N12.T255> panel = new N0.N3.N9.T149<N0.N1.N12.T255>(Application, requestGrid, navigation, FullTitle);
+            N0.N3.N9.T149<N0.N1.N12.Request> panel = new N0.N3.N9.T149<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 

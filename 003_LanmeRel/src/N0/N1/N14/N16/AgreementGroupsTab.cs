@@ -11,11 +11,11 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Tab listing agreement groups, one row per group showing its name and chief.
     /// </summary>
-    public class AgreementGroupsTab : T124<T285, T284>
+    public class AgreementGroupsTab : T124<AgreementGroupDataCollection, T284>
     {
         private System.ComponentModel.IContainer components;
 
-        public AgreementGroupsTab(bool displayOnly, T285 agreementGroups, Guid uid) : base(uid, displayOnly, agreementGroups) 
+        public AgreementGroupsTab(bool displayOnly, AgreementGroupDataCollection agreementGroups, Guid uid) : base(uid, displayOnly, agreementGroups) 
         {
 			InitializeComponent();
 		}
@@ -40,7 +40,7 @@ namespace N0.N1.N14.N16
 
         protected override T138 GetNewForm(T284 persistentObject, bool displayOnly) 
         {
-            T379 detailForm = new T379(persistentObject, displayOnly);
+            AgreementGroupControl detailForm = new AgreementGroupControl(persistentObject, displayOnly);
             return new T138(detailForm);
         }
 

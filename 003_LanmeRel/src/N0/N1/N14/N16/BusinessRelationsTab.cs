@@ -11,11 +11,11 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Tab listing business relations with their system and agreement-type flags.
     /// </summary>
-    public class BusinessRelationsTab : T124<T248,T247>
+    public class BusinessRelationsTab : T124<BusinessRelations,T247>
     {
         private System.ComponentModel.IContainer components;
 
-        public BusinessRelationsTab(bool displayOnly, T248 businessRelations, Guid uid) : base(uid, displayOnly, businessRelations) 
+        public BusinessRelationsTab(bool displayOnly, BusinessRelations businessRelations, Guid uid) : base(uid, displayOnly, businessRelations) 
         {
 			InitializeComponent();
 		}
@@ -59,7 +59,7 @@ namespace N0.N1.N14.N16
 
         protected override T138 GetNewForm(T247 persistentObject, bool displayOnly) 
         {
-            T377 detailForm = new T377(persistentObject, displayOnly);
+            BusinessRelationControl detailForm = new BusinessRelationControl(persistentObject, displayOnly);
             return new T138(detailForm);
         }
 

@@ -13,11 +13,11 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Tab listing service levels by name, priority and type.
     /// </summary>
-    public class T428 : T124<T242, T241>
+    public class ServiceLevelsTab : T124<ServiceLevelCollection, ServiceLevel>
     {
         private System.ComponentModel.IContainer components;
 
-        public T428(bool displayOnly, T242 serviceLevels, Guid uid) : base(uid, displayOnly, serviceLevels) 
+        public ServiceLevelsTab(bool displayOnly, ServiceLevelCollection serviceLevels, Guid uid) : base(uid, displayOnly, serviceLevels) 
         {
 			InitializeComponent();
 		}
@@ -26,11 +26,11 @@ namespace N0.N1.N14.N16
         {
             // Name and priority both sort ascending, with 1 given here and 0 for priority.
             Columns.Add(new T158(CoreTexts.Name, 30, SortOrder.Ascending, 1));
-            Columns.Add(new T161(Texts.Priority, 20, SortOrder.Ascending, 0, T10.NumericFormat));
+            Columns.Add(new DataGridViewColumnShort(Texts.Priority, 20, SortOrder.Ascending, 0, T10.NumericFormat));
             Columns.Add(new T158(CoreTexts.Type, 60));
         }
 
-        protected override object[] GetValues(T241 persistentObject) 
+        protected override object[] GetValues(ServiceLevel persistentObject) 
         {
             // LevelType goes to the Priority column as a short, formatted with NumericFormat. The
             // Type column gets LevelTypeObject's UniqueText. Keep this order in step with
@@ -39,15 +39,15 @@ namespace N0.N1.N14.N16
                                  persistentObject.LevelTypeObject.UniqueText};
         }
 
-        protected override T138 GetNewForm(T241 persistentObject, bool displayOnly) 
+        protected override T138 GetNewForm(ServiceLevel persistentObject, bool displayOnly) 
         {
-            T340 detailForm = new T340(persistentObject, displayOnly);
+            ServiceLevelControl detailForm = new ServiceLevelControl(persistentObject, displayOnly);
             return new T138(detailForm);
         }
 
-        protected override T241 GetNewBusinessObject() 
+        protected override ServiceLevel GetNewBusinessObject() 
         {
-            return new T241(BusinessObjects.Application);
+            return new ServiceLevel(BusinessObjects.Application);
         }
 
         #region Component Designer generated code

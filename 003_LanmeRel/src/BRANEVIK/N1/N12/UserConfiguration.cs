@@ -1,0 +1,29 @@
+using BRANEVIK = N0;
+using N0.N3.N5;
+
+namespace N0.N1.N12 {
+    /// <summary>
+    /// Wraps a ConfigurationUserItems list that is filled on construction. Saving saves that whole list.
+    /// </summary>
+    public class UserConfiguration : BRANEVIK.N3.N5.T18 {
+        
+        private ConfigurationUserItems items;
+        
+        public UserConfiguration(T32 application) : 
+                base(application) {
+            this.items = new ConfigurationUserItems(application);
+            this.items.Fill();
+        }
+        
+        /// <summary>
+        /// Always empty; this object has no identifying text of its own.
+        /// </summary>
+        public override string UniqueText {
+			get { return ""; }
+        }
+        
+        public override void Save() {
+            this.items.Save();
+        }
+    }
+}

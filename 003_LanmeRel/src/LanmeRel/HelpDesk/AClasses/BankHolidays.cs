@@ -1,0 +1,49 @@
+using Metadata = N0.N3.N5.T15;
+using Application = N0.N3.N5.T32;
+using Row = N0.N3.N6.T66;
+using Table = N0.N3.N6.T62;
+using Holidays = LanmeRel.HelpDesk.Data.THdBankHoliday;
+using System;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
+
+namespace N0.N1.N12
+{
+    /// <summary>
+    /// Bank holidays from the Holidays table, loaded as a plain list rather than a dictionary.
+    /// </summary>
+    [Metadata("BankHolidays", "141e5990-2bd8-40a5-84b0-9c2a792eec21")]
+    public class BankHolidays : N0.N3.N5.T22<T253>
+    {
+        public BankHolidays(Application application)
+            : base(application)
+        {
+            IsDictionary = false;
+        }
+
+        protected override T253 GetNewPersistentObject(Row row)
+        {
+            return new T253(Application, row);
+        }
+
+        protected override Table GetTable()
+        {
+            return Holidays.Instance;
+        }
+
+        /// <summary>
+        /// Compares only year, month and day, so the time of day on either value is ignored; scans
+        /// every holiday on each call.
+        /// </summary>
+        public bool M482(DateTime date)
+        {
+            foreach (T253 h in this)
+            {
+                if (h.Date.Year == date.Year && h.Date.Month == date.Month && h.Date.Day == date.Day)
+                    return true;
+            }
+            return false;
+        }
+
+    }
+}

@@ -1,0 +1,121 @@
+using N0.N3.N5;
+using N0.N3.N6;
+using DActions = N0.N1.N13.RequestAgreementTable;
+namespace N0.N1.N12 {
+	using System;
+	using System.Resources;
+
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	public class AgreementReportDetail : T19 {
+
+		private int agreementPin;
+		private string agreementName;
+
+		internal AgreementReportDetail(T32 application, int agreementPin, 
+		             string agreementName, T66 row)
+		: base(application, row) {
+			this.agreementPin = agreementPin;
+			this.agreementName = agreementName;
+		}
+		#region implementation interface
+		public override string UniqueText {
+			get {
+				return "";
+			}
+		}
+		#endregion
+		
+		public int? IdProject {
+			get {
+				return M40("id_project");
+			}
+		}
+
+		public string AgreementName {
+			get {
+				return agreementName;
+			}
+		}
+		
+		public int AgreementPin {
+			get {
+				return agreementPin;
+			}
+		}
+		
+		public DateTime RequestTime {
+			get {
+				return M51("request_time").Value;
+			}
+		}
+		
+		public DateTime ActionEndTime {
+			get {
+				return M51("action_end_time").Value;
+			}
+		}
+		
+		public DateTime? LevelEstimatedTime {
+			get {
+				return M51("level_estimated_time");
+			}
+		}
+		
+		public DateTime? PutOffTime {
+			get {
+				return M51("put_off_time");
+			}
+		}
+
+		public double? ServiceLevelLimit {
+			get {
+				double? limit = null;
+				if (PutOffTime != null) {
+					limit = (PutOffTime.Value - RequestTime).TotalHours;
+				} else {
+					if (LevelEstimatedTime != null) {
+						limit = (LevelEstimatedTime.Value - RequestTime).TotalHours;
+					}
+				}
+				if (limit == null) {
+				  limit = M43("service_level_limit");	
+				}
+				return limit;
+			}
+		}
+
+		public double Length {
+			get {
+				return (ActionEndTime - RequestTime).TotalHours;
+			}
+		}
+		
+		public double LengthInPercent {
+			get {
+				double lenP = 0;
+				if (ServiceLevelLimit != null) {
+					lenP = Length / ServiceLevelLimit.Value * 100;
+				}
+				return lenP;
+			}
+		}
+		#region abstract implementation
+		public override void Save() {
+		}
+
+		public override void Delete() {
+		}
+
+		protected override T62 GetTable() { 
+			return DActions.Instance; 
+		}
+		#endregion
+
+		public override T39 Validate() {
+			return new T40("");
+		}
+	}
+}

@@ -1,0 +1,110 @@
+using N0.N3.N5;
+using N0.N3.N6;
+using DActions = N0.N1.N13.RequestAgreementTable;
+using DAgreements = LanmeRel.HelpDesk.Data.THdRequest;
+using T104 = N0.N3.N6.LogicalOperator;
+using T107 = N0.N3.N6.OperatorForNullValue;
+using Ext = LanmeRel.Core.CoreConstants;
+namespace N0.N1.N12 {
+	using System;
+	using LanmeRel.Core.Data;
+
+	/* ActionStats */
+	public class AgreementReportDetails : T22<AgreementReportDetail> {
+
+		private int agreementPin;
+		private string agreementName;
+	
+		public AgreementReportDetails(T32 application, int agreementPin, string agreementName)
+			: base(application) {
+			IsDictionary = false;
+			this.agreementPin = agreementPin;
+			this.agreementName = agreementName;
+		}
+
+		public int ActionWithoutLimitCount {
+			get {
+				int count = 0;
+				foreach (AgreementReportDetail item in this) {
+					if (item.ServiceLevelLimit == null) count++;
+				}
+				return count;
+			}
+		}
+
+		public int ActionWithLimitCount {
+			get {
+				int count = 0;
+				foreach (AgreementReportDetail item in this) {
+					if (item.ServiceLevelLimit != null) count++;
+				}
+				return count;
+			}
+		}
+
+		public int TimelyActionCount {
+			get {
+				int count = 0;
+				foreach (AgreementReportDetail item in this) {
+					if (item.ServiceLevelLimit >= item.Length) count++;
+				}
+				return count;
+			}
+		}
+
+		public int LateActionCount {
+			get {
+				int count = 0;
+				foreach (AgreementReportDetail item in this) {
+					if (item.ServiceLevelLimit < item.Length) count++;
+				}
+				return count;
+			}
+		}
+
+		/* Average length in percent from limit */
+		public double AverageLength {
+			get {
+				double lenP = 0;
+				if (ActionWithLimitCount == 0) return lenP;
+
+				foreach (AgreementReportDetail item in this) {
+					lenP += item.LengthInPercent;
+				}
+
+				return lenP / ActionWithLimitCount;
+			}
+		}
+		/* Fruitfulness in percent */
+		public double Fruitfulness {
+			get {
+
+				if (ActionWithLimitCount == 0) return 0;
+
+				return 
+					(double)TimelyActionCount / 
+					(double)ActionWithLimitCount * 100;
+			}
+		}
+
+		#region implementation abstract
+		protected override AgreementReportDetail GetNewPersistentObject(T66 row) {
+			return new AgreementReportDetail(Application, agreementPin, agreementName, row);
+		}
+		protected override T62 GetTable() { return DActions.Instance; }
+		#endregion
+
+		public void Fill(DateTime? dateFrom, DateTime? dateTo) {
+			T92 filter = new T92(T104.OperatorAND);
+			filter.Add(DAgreements.Instance.M95("request_end_time", T107.IsNot));
+			filter.Add(DAgreements.Instance.CreateByPin(agreementPin));
+			if (dateFrom != null || dateTo != null) {
+				filter.Add(DAgreements.Instance.
+				           CreateBetweenRequestTime(Ext.DateTimeFrom(dateFrom), 
+				                              Ext.DateTimeTo(dateTo)));
+			}
+
+			Fill(filter);
+		}
+	}
+}

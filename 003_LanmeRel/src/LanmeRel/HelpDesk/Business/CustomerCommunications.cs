@@ -1,0 +1,46 @@
+using N0.N3.N5;
+using N0.N3.N6;
+using VersionInfo = N0.N3.N5.T15;
+using DCommunications = LanmeRel.HelpDesk.Data.RequestCommunicationTable;
+using T94 = N0.N3.N6.RelationalCondition;
+namespace N0.N1.N12 {
+	using System;
+	using System.Resources;
+	
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	[VersionInfo("CustomerCommunications", 
+		"9ddb6524-c44e-4804-916a-825855b04eee")]
+	public class CustomerCommunications : T22<T223> {
+		
+		private Request request;
+
+		public CustomerCommunications(Request request) : base(request.Application) {
+			if (request == null) throw new ArgumentNullException("request");
+
+			this.request = request;
+			IsDictionary = false;
+		}
+
+		public Request Request {
+			get {
+				return request;
+			}
+		}
+
+		#region implementation abstract
+		protected override T223 GetNewPersistentObject(T66 row) {
+			return new T223(row, request);
+		}
+		protected override T62 GetTable() { return DCommunications.Instance; }
+		#endregion
+
+		public void Fill() {
+			if (!request.Id.HasValue) return;
+			T94 filter = DCommunications.Instance.GetIdRequestPredicate(request.Id.Value);
+			Fill(filter);
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using N0.N3.N5;
+using N0.N3.N6;
+using VersionInfo = N0.N3.N5.T15;
+using DDeliveredMessages = LanmeRel.HelpDesk.Data.THdDeliveredMessage;
+namespace N0.N1.N12 {
+	using System;
+	using System.Resources;
+	
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	[VersionInfo("DeliveredMessages", 
+		"78b603ad-992a-4db0-94b7-4c42af41828a")]
+	public class DeliveredMessages : T22<T218> {
+		public DeliveredMessages(T32 application)
+			: base(application) {
+		}
+		#region implementation abstract
+		protected override T218 GetNewPersistentObject(T66 row) {
+			return new T218(Application, row);
+		}
+		protected override T62 GetTable() { return DDeliveredMessages.Instance; }
+		#endregion
+
+		public override void Fill(T91 filter) {
+			Exception e = null;
+			try {
+				((T183)Application.ApplicationServer).
+					RefreshMessages();
+			} catch (Exception ex) {
+				e = ex;
+			}
+			base.Fill(filter);
+
+			if (e != null) throw e;
+		}
+	}
+
+}

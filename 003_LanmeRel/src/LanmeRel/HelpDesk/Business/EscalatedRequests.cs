@@ -1,0 +1,45 @@
+using N0.N3.N5;
+using N0.N3.N6;
+using DWorkItems = LanmeRel.HelpDesk.Data.EscalatedRequestTable;
+using DRequestWorkloads = LanmeRel.HelpDesk.Data.THdRequestEscalation;
+using T104 = N0.N3.N6.LogicalOperator;
+using T107 = N0.N3.N6.OperatorForNullValue;
+namespace N0.N1.N12 {
+	using System.Resources;
+	
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	public class EscalatedRequests : T22<ProjectHandlerBinding> {
+	
+		public EscalatedRequests(T32 application)
+			: base(application) {
+			IsDictionary = false;
+		}
+		#region implementation abstract
+		protected override ProjectHandlerBinding GetNewPersistentObject(T66 row) {
+			return new ProjectHandlerBinding(Application, row);
+		}
+		protected override T62 GetTable() { return DWorkItems.Instance; }
+		#endregion
+
+		public void FilterCurrent(int idTechnician) {
+			T92 filter = new T92(T104.OperatorAND);
+			filter.Add(DRequestWorkloads.Instance.
+			           CreateByIdTechnician(idTechnician));
+			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", T107.Is));
+
+			Fill(filter);
+		}
+
+		public void FilterHistory(int idTechnician) {
+			T92 filter = new T92(T104.OperatorAND);
+			filter.Add(DRequestWorkloads.Instance.
+			           CreateByIdTechnician(idTechnician));
+			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", T107.IsNot));
+
+			Fill(filter);
+		}
+	}
+}

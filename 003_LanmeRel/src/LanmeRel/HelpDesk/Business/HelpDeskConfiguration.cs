@@ -1,0 +1,46 @@
+using N0.N3.N5;
+namespace N0.N1.N12 {
+	using System.Resources;
+	
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	public class HelpDeskConfiguration : T18 {
+
+		private NotificationCollection configurationAdministrator;
+		private UserConfiguration configurationUser;
+
+		public HelpDeskConfiguration(T237 application)
+			: base(application) {
+
+			configurationAdministrator = new NotificationCollection(application);
+			configurationUser = new UserConfiguration(Application);
+		}
+
+		#region implementation interface
+		public override string UniqueText {
+			get {
+				return "";
+			}
+		}
+		#endregion
+
+		public NotificationCollection ConfigurationAdministrator {
+			get {
+				return configurationAdministrator;
+			}
+		}
+
+		public UserConfiguration ConfigurationUser {
+			get {
+				return configurationUser;
+			}
+		}
+
+		public override void Save() {
+			configurationAdministrator.Save();
+			configurationUser.Save();
+		}
+	}
+}

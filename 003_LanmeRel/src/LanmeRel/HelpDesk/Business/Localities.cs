@@ -1,0 +1,28 @@
+using N0.N3.N5;
+using N0.N3.N6;
+using VersionInfo = N0.N3.N5.T15;
+using DLocalities = LanmeRel.HelpDesk.Data.THdLocality;
+namespace N0.N1.N12 {
+	using System.Resources;
+
+	using System.Xml.Schema;
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	[VersionInfo("Localities", 
+		"2a777dc2-7400-4f3c-b116-ccc117649600")]
+	public class Localities : T22<T231> {
+
+		public Localities(T32 application)
+			: base(application) {
+		}
+
+		#region implementation abstract
+		protected override T231 GetNewPersistentObject(T66 row) {
+			return new T231(Application, row);
+		}
+		protected override T62 GetTable() { return DLocalities.Instance; }
+		#endregion
+	}
+}

@@ -1,0 +1,31 @@
+using N0.N3.N5;
+using N0.N3.N6;
+using VersionInfo = N0.N3.N5.T15;
+using DProjects = LanmeRel.HelpDesk.Data.ProjectTable;
+namespace N0.N1.N12 {
+	using System.Resources;
+
+	using System.Xml.Schema;
+
+	using LanmeRel.Core.Data;
+	using LanmeRel.HelpDesk.Resources;
+	using LanmeRel.Core.Resources;
+
+	[VersionInfo("Projects", 
+		"0b469bc0-5586-4049-88f5-30aec103bb8f")]
+	public class Projects : T22<T229> {
+
+		public Projects(T32 application)
+			: base(application) {
+			IsDictionary = false;
+		}
+
+		#region implementation abstract
+		protected override T229 GetNewPersistentObject(T66 row) {
+			return new T229(Application, row);
+		}
+		protected override T62 GetTable() { return DProjects.Instance; }
+		#endregion
+
+	}
+}

@@ -1,0 +1,74 @@
+using System.Windows.Forms;
+using System.Configuration;
+
+using N0.N1.N2;
+using N0.N1.N12;
+using LanmeRel.HelpDesk.Resources;
+using Cor = LanmeRel.Core.Resources;
+
+using N0.N3.N9;
+using N0.N3.N6.N7;
+
+namespace N0.N1
+{
+  public partial class HelpDeskLogonForm : LogonForm
+  {
+    private N0.N1.N12.T237 application;
+
+    public HelpDeskLogonForm( string loginName)
+      : base(loginName)
+    {
+      this.InitializeComponent();
+      this.Icon = Resources.favicon;
+
+      T113 applicationServer = null;
+      // The value "demo" selects the local demo database and fixes the credentials. The fields are
+      // disabled so they cannot be changed.
+      if (ConfigurationManager.AppSettings["ApplicationServerName"] == "demo")
+      {
+        applicationServer = new DemoApplicationServerProvider(new DemoApplicationServer());
+        txtUserName.Text = "demo";
+        txtUserName.Enabled = false;
+        txtPassword.Text = "heslo";
+        txtPassword.Enabled = false;
+      }
+      else
+      {
+        applicationServer = new SecurityManager(HelpDeskApplicationServer.M362());
+      }
+
+      // The application object is created before sign-in, so Program can read it after the dialog
+      // closes.
+      application = new T237(applicationServer);
+    }
+
+    public N0.N1.N12.T237 Application
+    {
+      get { return this.application; }
+    }
+
+    protected override void ActionAfterOk()
+    {
+      T114 logonResult = application.M79(txtUserName.Text, txtPassword.Text);
+
+      if (logonResult.AccessAllowed)
+      {
+        // A successful logon is not enough. The user also needs Desktop access, or the message is
+        // replaced with access denied.
+        if (application.M433(N0.N1.N12.T237.RoleAccessType.Desktop))
+        {
+          this.User = application.UserEmployee;
+          this.State = T172.Ok;
+          this.Close();
+          return;
+        }
+        else
+        {
+          logonResult.Description = Cor.CoreTexts.AccessDenied;
+        }
+      }
+      // Reached on a failed or refused logon. The form stays open for another try.
+      T169.M337(logonResult.Description, MessageBoxButtons.OK);
+    }
+  }
+}

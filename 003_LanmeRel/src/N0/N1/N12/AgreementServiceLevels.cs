@@ -1,0 +1,105 @@
+using T297 = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
+using System.Collections.Generic;
+using N0.N1.N13;
+
+namespace N0.N1.N12
+{
+    /// <summary>
+    /// Collection of AgreementServiceLevel entities.
+    /// </summary>
+    [N0.N3.N5.T15("AgreementServiceLevels", "97970c6e-dead-460e-b280-604b7d4fc4f7")]
+    public class AgreementServiceLevels : N0.N3.N5.T22<T264>
+    {
+        /// <summary>
+        /// Containing agreement.
+        /// </summary>
+        private T235 agreement;
+
+        /// <summary>
+        /// Initializes a new instance of the collection class.
+        /// </summary>
+        /// <param name="agreement">Containing agreement</param>
+        public AgreementServiceLevels(T235 agreement)
+            : base(agreement.Application)
+        {
+            // A collection always belongs to one agreement, and each item loaded from the database
+            // is bound to it.
+            if (agreement == null)
+            {
+                throw new System.ArgumentNullException("agreement");
+            }
+
+            this.agreement = agreement;
+            // The items are kept as a plain list, not as a dictionary.
+            IsDictionary = false;
+        }
+
+        /// <summary>
+        /// Gets the containing agreement.
+        /// </summary>
+        public T235 Agreement
+        {
+            get { return agreement; }
+        }
+
+        /// <summary>
+        /// Creates a new persistent object for internal use within the Fill() method.
+        /// </summary>
+        /// <param name="row">Map for database</param>
+        /// <returns>New persistent object</returns>
+        protected override T264 GetNewPersistentObject(N0.N3.N6.T66 row)
+        {
+            // Every item shares this collection's agreement instance, so loading does not look up
+            // the parent for each row.
+            return new T264(row, agreement);
+        }
+
+        /// <summary>
+        /// Gets a record with specified ServiceLevel ID.
+        /// </summary>
+        /// <param name="idServiceLevel">ServiceLevel ID</param>
+        /// <returns>Record with specified ServiceLevel ID</returns>
+        public T264 GetByIdServiceLevel(int idServiceLevel)
+        {
+            foreach (T264 item in this)
+            {
+                // The HasValue test keeps an unsaved service level, read as the default 0, from
+                // matching a request for id 0.
+                if (item.ServiceLevel.Id.GetValueOrDefault() == idServiceLevel && item.ServiceLevel.Id.HasValue)
+                {
+                    return item;
+                }
+            }
+
+            // A missing level is an error and never returns null, so callers must only ask for
+            // levels this agreement contains.
+            throw new System.ArgumentException("idServiceLevel");
+        }
+
+        /// <summary>
+        /// Returns 'Agreement_service_level' database table.
+        /// </summary>
+        /// <returns>'Agreement_service_level' database table</returns>
+        protected override N0.N3.N6.T62 GetTable()
+        {
+            return T297.Instance;
+        }
+
+        /// <summary>
+        /// Converts collection to ComboBox items.
+        /// </summary>
+        /// <returns>Collection of ComboBox items</returns>
+        public ServiceLevelCollection ToComboBoxItems()
+        {
+            // The result is built from the levels themselves, not the link records, in the order
+            // of this collection.
+            ServiceLevelCollection result = new ServiceLevelCollection(this.Application);
+            foreach (T264 item in this)
+            {
+                result.Add(item.ServiceLevel);
+            }
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace N0.N1.N12
+{
+    /// <summary>
+    /// Comparer by technology ID.
+    /// </summary>
+    public class EquipmentTechnologyFilter : N0.N3.N5.IntegerEqualFilter<T261>
+    {
+        /// <summary>
+        /// Initializes a new instance of the comparer class.
+        /// </summary>
+        /// <param name="idTechnology">Technology ID</param>
+        public EquipmentTechnologyFilter(int idTechnology)
+            : base(idTechnology)
+        {
+        }
+
+        /// <summary>
+        /// Gets a value used for comparison.
+        /// </summary>
+        /// <param name="persistentObject">Entity to get the value from</param>
+        /// <returns>Value used for comparison</returns>
+        protected override int? GetComparedValue(T261 persistentObject)
+        {
+            // The value compared is the Technology Id. An unsaved Technology has no Id,
+            // so null is returned for it.
+            return persistentObject.Technology.Id;
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using T266 = LanmeRel.HelpDesk.Services.ContactType;
+using T308 = LanmeRel.HelpDesk.Data.THdRequestType;
+using N0.N1.N13;
+
+namespace N0.N1.N12
+{
+    /// <summary>
+    /// Collection of 'Request type' entities.
+    /// </summary>
+    [N0.N3.N5.T15("RequestTypes", "e90f3237-8616-466c-8a9b-e3113f9b1ae5")]
+    public class RequestTypeCollection : N0.N3.N5.T22<T267>
+    {
+        /// <summary>
+        /// Initializes a new instance of the collection class.
+        /// </summary>
+        /// <param name="application">Current application</param>
+        public RequestTypeCollection(N0.N3.N5.T32 application)
+            : base(application)
+        {
+        }        
+
+        /// <summary>
+        /// Gets the collection of the message types.
+        /// </summary>
+        public RequestTypeCollection MessageTypes
+        {
+            get
+            {
+                // A new, detached collection is built on each access. Changes to the result do not
+                // affect this collection, and repeated calls walk all items again.
+                RequestTypeCollection result = new RequestTypeCollection(Application);
+                foreach (T267 requestType in this)
+                {
+                    if (requestType.IsDeliveredMessage)
+                    {
+                        result.Add(requestType);
+                    }
+                }
+
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Creates a new persistent object for internal use within the Fill() method.
+        /// </summary>
+        /// <param name="row">Map for database</param>
+        /// <returns>New persistent object</returns>
+        protected override T267 GetNewPersistentObject(N0.N3.N6.T66 row)
+        {
+            return new T267(Application, row);
+        }
+
+        /// <summary>
+        /// Returns 'Request_type' database table.
+        /// </summary>
+        /// <returns>'Request_type' database table</returns>
+        protected override N0.N3.N6.T62 GetTable()
+        {
+            return T308.Instance;
+        }
+
+        /// <summary>
+        /// Gets the first request type matching the specified parameter.
+        /// </summary>
+        /// <param name="requestBasedOn">Request type</param>
+        /// <returns>Matching request type</returns>
+        public T267 GetByRequestType(T266 requestBasedOn)
+        {
+            // The first match in collection order wins. A user-defined request yields any unsaved
+            // item, because their Type is UserDefined.
+            foreach (T267 requestType in this)
+            {
+                if (requestType.Type == requestBasedOn)
+                {
+                    return requestType;
+                }
+            }
+
+            // This returns null rather than throwing when no request type has that category, so
+            // callers must check the result.
+            return null;
+        }
+    }
+}

@@ -1,0 +1,652 @@
+namespace N0
+{ 
+namespace N1
+{ 
+namespace N12
+{ 
+
+#region using
+
+using System;
+
+#endregion
+
+#region CLASS ServiceLevel
+/// <summary>
+/// Per weekday this stores three response limits in hours and two cutoff times of day. Column
+/// suffixes 1 to 7 stand for Monday to Sunday.
+/// </summary>
+[N0.N3.N5.T15("ServiceLevel", "e81a72dc-9187-4125-bf2e-214878ab2ed5")]
+    public class ServiceLevel : N0.N3.N5.T19
+    {
+
+    #region public Fields
+        public const int MaxLengthName = 32;
+        /// <summary>
+        /// Five characters hold an hh:mm value such as 17:30, the form ConvertTime parses.
+        /// </summary>
+        public const int MaxLengthTime = 5;
+    #endregion
+
+    #region Constructors
+    public ServiceLevel(N0.N3.N5.T32 application)
+			: base(application)
+		{
+		}
+
+
+		internal ServiceLevel(N0.N3.N5.T32 application, N0.N3.N6.T66 row)
+			: base(application, row)
+		{ }
+    #endregion
+    #region Properties
+
+   
+
+    public override string UniqueText
+		 { 
+			get
+			{
+				return Name;
+			}
+		 }
+
+
+	public T467 LevelType
+		 { 
+			get
+			{
+                return (T467)base.M44("type");
+			}
+		 }
+
+	public T244 LevelTypeObject
+		{ 
+			get
+			{
+                T467 id = (T467)M44("type");
+                return ((T237)Application).ServiceLevelTypeObjects.M476(id);
+			}
+			
+			// A null value clears the stored type. Otherwise the enum is stored as its short
+			// value.
+			set
+			{
+                short? id = null;
+                if (value != null)
+                {
+                    id = (short)value.ServiceLevelType;
+                }
+                M56("type", id);
+			}
+		}
+
+	/// <summary>
+	/// Gives an empty string, never null, when no type object is set.
+	/// </summary>
+	public string LevelTypeName
+		 { 
+			get
+			{
+                string name = "";
+                if (LevelTypeObject != null) {
+                    name = LevelTypeObject.UniqueText;
+                }
+				return name;
+			}
+		 }
+
+
+	public string Name
+		{ 
+			get
+			{
+				return M48("name");
+			}
+			
+			set
+			{
+                M56("name", value);
+			}
+		}
+
+    public short? GetLimit1(DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                return M42("limit_11");
+            case DayOfWeek.Tuesday:
+                return M42("limit_12");
+            case DayOfWeek.Wednesday:
+                return M42("limit_13");
+            case DayOfWeek.Thursday:
+                return M42("limit_14");
+            case DayOfWeek.Friday:
+                return M42("limit_15");
+            case DayOfWeek.Saturday:
+                return M42("limit_16");
+            case DayOfWeek.Sunday:
+                return M42("limit_17");
+            default:
+                throw new System.ArgumentOutOfRangeException("dayOfWeek");
+        }
+    }
+    /// <summary>
+    /// Unlike the getters, an out-of-range day is silently ignored here, with nothing stored.
+    /// </summary>
+    public void SetLimit1(short? value, DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                M56("limit_11", value);
+                break;
+            case DayOfWeek.Tuesday:
+                M56("limit_12", value);
+                break;
+            case DayOfWeek.Wednesday:
+                M56("limit_13", value);
+                break;
+            case DayOfWeek.Thursday:
+                M56("limit_14", value);
+                break;
+            case DayOfWeek.Friday:
+                M56("limit_15", value);
+                break;
+            case DayOfWeek.Saturday:
+                M56("limit_16", value);
+                break;
+            case DayOfWeek.Sunday:
+                M56("limit_17", value);
+                break;
+        }
+    }
+
+    public string GetTime1(DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                return M48("time_11");
+            case DayOfWeek.Tuesday:
+                return M48("time_12");
+            case DayOfWeek.Wednesday:
+                return M48("time_13");
+            case DayOfWeek.Thursday:
+                return M48("time_14");
+            case DayOfWeek.Friday:
+                return M48("time_15");
+            case DayOfWeek.Saturday:
+                return M48("time_16");
+            case DayOfWeek.Sunday:
+                return M48("time_17");
+            default:
+                throw new System.ArgumentOutOfRangeException("dayOfWeek");
+        }
+    }
+    public void SetTime1(string value, DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                M56("time_11", value);
+                break;
+            case DayOfWeek.Tuesday:
+                M56("time_12", value);
+                break;
+            case DayOfWeek.Wednesday:
+                M56("time_13", value);
+                break;
+            case DayOfWeek.Thursday:
+                M56("time_14", value);
+                break;
+            case DayOfWeek.Friday:
+                M56("time_15", value);
+                break;
+            case DayOfWeek.Saturday:
+                M56("time_16", value);
+                break;
+            case DayOfWeek.Sunday:
+                M56("time_17", value);
+                break;
+        }
+    }
+
+    public short? GetLimit2(DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                return M42("limit_21");
+            case DayOfWeek.Tuesday:
+                return M42("limit_22");
+            case DayOfWeek.Wednesday:
+                return M42("limit_23");
+            case DayOfWeek.Thursday:
+                return M42("limit_24");
+            case DayOfWeek.Friday:
+                return M42("limit_25");
+            case DayOfWeek.Saturday:
+                return M42("limit_26");
+            case DayOfWeek.Sunday:
+                return M42("limit_27");
+            default:
+                throw new System.ArgumentOutOfRangeException("dayOfWeek");
+        }
+    }
+    public void SetLimit2(short? value, DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                M56("limit_21", value);
+                break;
+            case DayOfWeek.Tuesday:
+                M56("limit_22", value);
+                break;
+            case DayOfWeek.Wednesday:
+                M56("limit_23", value);
+                break;
+            case DayOfWeek.Thursday:
+                M56("limit_24", value);
+                break;
+            case DayOfWeek.Friday:
+                M56("limit_25", value);
+                break;
+            case DayOfWeek.Saturday:
+                M56("limit_26", value);
+                break;
+            case DayOfWeek.Sunday:
+                M56("limit_27", value);
+                break;
+        }
+    }
+
+    public string GetTime2(DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                return M48("time_21");
+            case DayOfWeek.Tuesday:
+                return M48("time_22");
+            case DayOfWeek.Wednesday:
+                return M48("time_23");
+            case DayOfWeek.Thursday:
+                return M48("time_24");
+            case DayOfWeek.Friday:
+                return M48("time_25");
+            case DayOfWeek.Saturday:
+                return M48("time_26");
+            case DayOfWeek.Sunday:
+                return M48("time_27");
+            default:
+                throw new System.ArgumentOutOfRangeException("dayOfWeek");
+        }
+    }
+    public void SetTime2(string value, DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                M56("time_21", value);
+                break;
+            case DayOfWeek.Tuesday:
+                M56("time_22", value);
+                break;
+            case DayOfWeek.Wednesday:
+                M56("time_23", value);
+                break;
+            case DayOfWeek.Thursday:
+                M56("time_24", value);
+                break;
+            case DayOfWeek.Friday:
+                M56("time_25", value);
+                break;
+            case DayOfWeek.Saturday:
+                M56("time_26", value);
+                break;
+            case DayOfWeek.Sunday:
+                M56("time_27", value);
+                break;
+        }
+    }
+
+    public short? GetLimit3(DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                return M42("limit_31");
+            case DayOfWeek.Tuesday:
+                return M42("limit_32");
+            case DayOfWeek.Wednesday:
+                return M42("limit_33");
+            case DayOfWeek.Thursday:
+                return M42("limit_34");
+            case DayOfWeek.Friday:
+                return M42("limit_35");
+            case DayOfWeek.Saturday:
+                return M42("limit_36");
+            case DayOfWeek.Sunday:
+                return M42("limit_37");
+            default:
+                throw new System.ArgumentOutOfRangeException("dayOfWeek");
+        }
+    }
+    public void SetLimit3(short? value, DayOfWeek dayOfWeek)
+    {
+        switch (dayOfWeek)
+        {
+            case DayOfWeek.Monday:
+                M56("limit_31", value);
+                break;
+            case DayOfWeek.Tuesday:
+                M56("limit_32", value);
+                break;
+            case DayOfWeek.Wednesday:
+                M56("limit_33", value);
+                break;
+            case DayOfWeek.Thursday:
+                M56("limit_34", value);
+                break;
+            case DayOfWeek.Friday:
+                M56("limit_35", value);
+                break;
+            case DayOfWeek.Saturday:
+                M56("limit_36", value);
+                break;
+            case DayOfWeek.Sunday:
+                M56("limit_37", value);
+                break;
+        }
+    }
+    #endregion
+    #region Methods
+    private bool IsBankHoliday(DateTime requestTime)
+    {
+        return ((T237)Application).BankHolidays.M482(requestTime);
+    }
+
+    /// <summary>
+    /// The result is in hours from the request time. For example, Time1 09:00 with a request at
+    /// 07:30, Limit2 4 and Limit1 8 gives 1h30 + 4h = 5h30, which is under 8h, so 5h30.
+    /// </summary>
+    private TimeSpan? CalculateDueDateForDay(int hour, int minute, int second, DayOfWeek dayOfWeek)
+    {
+        TimeSpan? dueDate = null;
+        // Only the time of day counts here; the date is dropped.
+        TimeSpan requestTime = new TimeSpan(hour, minute, second);
+        int day1 = 0;
+        int day2 = 0;
+        int day3 = 0;
+        short? limit1 = GetLimit1(dayOfWeek);
+        if (limit1.HasValue)
+        {
+            day1 = GetLimit1(dayOfWeek).Value;
+        }
+        short? limit2 = GetLimit2(dayOfWeek);
+        if (limit2.HasValue)
+        {
+            day2 = GetLimit2(dayOfWeek).Value;
+        }
+        short? limit3 = GetLimit3(dayOfWeek);
+        if (limit3.HasValue)
+        {
+            day3 = GetLimit3(dayOfWeek).Value;
+        }
+        TimeSpan timeSpan1 = new TimeSpan(day1, 0, 0);
+        TimeSpan timeSpan2 = new TimeSpan(day2, 0, 0);
+        TimeSpan timeSpan3 = new TimeSpan(day3, 0, 0);
+        // Before cutoff 1, the due time is the time left to the cutoff plus Limit2, capped at
+        // Limit1 when that is set.
+        if (!string.IsNullOrEmpty(GetTime1(dayOfWeek)))
+        {
+            if (requestTime < ConvertTime(GetTime1(dayOfWeek)))
+            {
+                TimeSpan supportTime1 = ConvertTime(GetTime1(dayOfWeek)).Value - requestTime + timeSpan2;
+                if (GetLimit1(dayOfWeek).HasValue)
+                {
+                    if (supportTime1 < timeSpan1)
+                    {
+                        dueDate = supportTime1;
+                    }
+                    else
+                    {
+                        dueDate = timeSpan1;
+                    }
+                }
+                else
+                {
+                    dueDate = supportTime1;
+                }
+
+
+            }
+            else if (!string.IsNullOrEmpty(GetTime2(dayOfWeek)))
+            {
+                if (requestTime < ConvertTime(GetTime2(dayOfWeek)))
+                {
+                    dueDate = timeSpan2;
+                }
+                else
+                {
+                    if (!GetLimit3(dayOfWeek).HasValue)
+                    {
+                        dueDate = null;
+                    }
+                    else
+                    {
+                        dueDate = timeSpan3;
+                    }
+
+                }
+                
+            }
+            else
+            {
+                dueDate = timeSpan2;
+            }
+        }
+        else
+        {
+            // With no cutoff 1 the first limit that is set wins, in the order 1, 2, 3. If none is
+            // set, Limit3's zero falls through to the null below.
+            if (!GetLimit1(dayOfWeek).HasValue)
+            {
+                if (!GetLimit2(dayOfWeek).HasValue)
+                {
+                    dueDate = timeSpan3;
+                }
+                else
+                {
+                    dueDate = timeSpan2;
+                }
+            }
+            else
+            {
+                dueDate = timeSpan1;
+            }
+        }
+        // A zero-hour result counts the same as no limit, so the caller moves on to later days.
+        if(!dueDate.HasValue || dueDate.Value.TotalHours == 0)
+            return null;
+        return dueDate;
+
+    }
+    /// <summary>
+    /// Gives the time from the request until it is due, or null when none of the next six days has
+    /// a usable limit.
+    /// </summary>
+    public TimeSpan? CalculateDueDate(DateTime requestTime) {
+        TimeSpan? dueDate = null;
+        // A bank holiday uses Sunday's settings. If Sunday gives nothing, it falls to the scan of
+        // the following days.
+        if (IsBankHoliday(requestTime))
+        {
+            dueDate = CalculateDueDateForDay(requestTime.Hour, requestTime.Minute, requestTime.Second, DayOfWeek.Sunday);
+            if (dueDate.HasValue)
+                return dueDate;
+        }
+        else
+        {
+            dueDate = CalculateDueDateForDay(requestTime.Hour, requestTime.Minute, requestTime.Second, requestTime.DayOfWeek);
+            if (dueDate.HasValue)
+            {
+                TimeSpan date = dueDate.Value;
+                DateTime calculatedDueDate = requestTime.AddHours(date.TotalHours);
+                if (calculatedDueDate.Date > requestTime)
+                {
+                    // The request's time of day is taken off the whole days passed, so each
+                    // candidate is measured from the request. For example, at 22:00 with Limit1 8
+                    // the next day: 24h - 22h + 8h = 10h.
+                    TimeSpan hazir = new TimeSpan(requestTime.Hour, requestTime.Minute, requestTime.Second);
+                    TimeSpan elapsed = new TimeSpan(0);
+                    for (int i = 0; i < 6; i++)
+                    {
+                        DateTime nextDateTime = requestTime.AddDays(i + 1);
+                        DayOfWeek dayOfWeek1 = nextDateTime.DayOfWeek;
+                        elapsed = elapsed.Add(new TimeSpan(24, 0, 0));
+                        short? limit1 = GetLimit1(dayOfWeek1);
+                        short? limit2 = GetLimit2(dayOfWeek1);
+                        TimeSpan? time = ConvertTime(GetTime1(dayOfWeek1));
+                        if (limit1.HasValue)
+                        {
+                            TimeSpan limitSpan1 = new TimeSpan((int)limit1.Value, 0, 0);
+                            TimeSpan what1 = elapsed - hazir + limitSpan1;
+                            // The smaller of the running due time and each candidate from that day
+                            // is kept.
+                            if (what1 < dueDate)
+                                dueDate = what1;
+                        }
+                        if (limit2.HasValue && time.HasValue)
+                        {
+                            TimeSpan limitSpan2 = new TimeSpan((int)limit2.Value, 0, 0);
+                            TimeSpan what2 = elapsed - hazir + time.Value + limitSpan2;
+                            if (what2 < dueDate)
+                                dueDate = what2;
+
+                        }
+                        // A day with neither limit adds a full 24 hours and the scan goes on. The
+                        // first day with either limit ends it.
+                        if (!limit1.HasValue && !limit2.HasValue)
+                        {
+                            dueDate = dueDate.Value.Add(new TimeSpan(24, 0, 0));
+                        }
+                        else
+                        {
+                            return dueDate;
+                        }
+
+                    }
+                }
+                else
+                {
+                    return dueDate;
+                }
+
+            }
+        }
+
+        // This scan is also reached when the request day gives no limit, or when every one of the
+        // six days above had no limit.
+        bool reached = false;
+        // Only the next six days are examined, so the request's own weekday a week later is never
+        // reached.
+        for (int i = 0; i < 6; i++)
+        {
+            DateTime nextDateTime = requestTime.AddDays(i + 1);
+            DayOfWeek dayOfWeek1 = nextDateTime.DayOfWeek;
+            short? limit1 = GetLimit1(dayOfWeek1);
+            short? limit2 = GetLimit2(dayOfWeek1);
+            TimeSpan? time = ConvertTime(GetTime1(dayOfWeek1));
+            if (limit1.HasValue)
+            {
+                reached = true;
+                // Measured from the request to midnight starting that day, plus the limit. For
+                // example, Friday 18:00 to Monday midnight is 54h, and with Limit1 4 the result is
+                // 58h.
+                dueDate = nextDateTime.Date - requestTime + new TimeSpan((int)limit1.Value, 0, 0);
+            }
+            // Limit2 counts on a later day only when that day's cutoff 1 parses, and then it is
+            // counted from that cutoff.
+            if (limit2.HasValue && time.HasValue)
+            {
+                reached = true;
+                TimeSpan what3 = nextDateTime.Date - requestTime + time.Value + new TimeSpan((int)limit2.Value, 0, 0);
+                if (what3 < dueDate || !dueDate.HasValue)
+                {
+                    dueDate = what3;
+                }
+            }
+
+            if (reached)
+                return dueDate;
+        }
+        return null;
+    }
+    /// <summary>
+    /// Gives null for a null, empty or unparseable string, so callers treat all three as no cutoff.
+    /// </summary>
+    private TimeSpan? ConvertTime(string time)
+    {
+        TimeSpan? t = null;
+        TimeSpan time2;
+        if (!string.IsNullOrEmpty(time) && TimeSpan.TryParse(time, out time2))
+        {
+            t = time2;
+        }
+        return t;
+
+    }
+
+	protected override N0.N3.N6.T62 GetTable()
+	{
+	return N0.N1.N13.ServiceLevelTypeTable.Instance;
+	}
+
+
+	/// <summary>
+	/// Both rules are always collected: the name against MaxLengthName and the level type object.
+	/// </summary>
+	public override N0.N3.N5.T39 Validate()
+	{
+		N0.N3.N5.T47 coll = new N0.N3.N5.T47();
+		coll.Add(CreateRuleName(Name));
+		coll.Add(CreateRuleLevelTypeObject(LevelTypeObject));
+		return coll;
+	}
+
+    public N0.N3.N5.T39 CreateRuleName(string name)
+	{
+		return new N0.N3.N5.T41(name, LanmeRel.Core.Resources.CoreTexts.Name, MaxLengthName);
+	}
+
+    public N0.N3.N5.T39 CreateRuleLevelTypeObject(T244 levelTypeObject)
+	{
+		return new N0.N3.N5.T46(levelTypeObject, LanmeRel.Core.Resources.CoreTexts.Type);
+	}
+    #endregion
+
+#region enum T467
+    /// <summary>
+    /// Values are stored as short in the type column, so existing numbers must keep their values.
+    /// </summary>
+    public enum T467: short
+    {
+        UrgentAlarm = 1,
+        MajorityAlarm = 2,
+        MinorityAlarm = 3,
+        SmallDefect = 4,
+        OtherRequest = 5,
+        PeriodicExamination = 6,
+        Maintainance = 7,
+        Consultation = 8
+}
+#endregion
+}
+#endregion
+}
+}
+}

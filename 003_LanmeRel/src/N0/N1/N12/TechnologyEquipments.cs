@@ -1,0 +1,79 @@
+using T292 = LanmeRel.HelpDesk.Data.EquipmentTable;
+using N0.N1.N13;
+
+namespace N0.N1.N12
+{
+    /// <summary>
+    /// Collection of 'Equipment' entities.
+    /// </summary>
+    [N0.N3.N5.T15("Equipments", "61f1670a-dc00-44c2-8c9c-18abd0b1bbbf")]
+    public class TechnologyEquipments : N0.N3.N5.T22<T261>
+    {
+        /// <summary>
+        /// Containing Technology.
+        /// </summary>
+        private T193 technology;
+
+        /// <summary>
+        /// Initializes a new instance of the collection class.
+        /// </summary>
+        /// <param name="technology">Containing 'Technology' entity</param>
+        public TechnologyEquipments(T193 technology)
+            : base(technology.Application)
+        {
+            // Equipments are always scoped to a single Technology, and this reference is required.
+            if (technology == null)
+            {
+                throw new System.ArgumentNullException("technology");
+            }
+
+            this.technology = technology;
+            // The items are kept as a plain list, not as a dictionary.
+            IsDictionary = false;
+        }
+
+        /// <summary>
+        /// Gets the Technology.
+        /// </summary>
+        public T193 Technology
+        {
+            get { return technology; }
+        }
+
+        /// <summary>
+        /// Fills the collection from database.
+        /// </summary>
+        public override void Fill()
+        {
+            // An unsaved Technology has no Id and so cannot own rows yet. The collection then
+            // stays empty and no query is run.
+            if (technology.Id.HasValue)
+            {
+                // The query is limited to equipments of this Technology.
+                N0.N3.N6.RelationalCondition query = T292.Instance.GetIdTechnologyPredicate(technology.Id.Value);
+                Fill(query);
+            }
+        }
+
+        /// <summary>
+        /// Creates a new persistent object for internal use within the Fill() method.
+        /// </summary>
+        /// <param name="row">Map for database</param>
+        /// <returns>New persistent object</returns>
+        protected override T261 GetNewPersistentObject(N0.N3.N6.T66 row)
+        {
+            // Every loaded equipment shares this collection's Technology instance, so no extra
+            // query per row is needed to load the parent.
+            return new T261(row, technology);
+        }
+
+        /// <summary>
+        /// Returns 'Equipment' database table.
+        /// </summary>
+        /// <returns>'Equipment' database table</returns>
+        protected override N0.N3.N6.T62 GetTable()
+        {
+            return T292.Instance;
+        }
+    }
+}

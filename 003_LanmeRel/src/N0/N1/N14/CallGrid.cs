@@ -1,0 +1,150 @@
+namespace N0.N1.N14.N15
+{
+	using System;
+	using System.IO;
+	using System.Diagnostics;
+	using System.Windows.Forms;
+
+	using N0.N1;
+	using N0.N1.N12;
+	using N0.N3;
+	using N0.N3.N5;
+	using N0.N3.N9;
+	using T8 = LanmeRel.Core.DateTimeFormat;
+	using T10 = LanmeRel.Core.NumberStringFormat;
+
+	using LanmeRel.Core.Data;
+	using LanmeRel.Core.Resources;
+	using LanmeRel.HelpDesk.Business;
+	using LanmeRel.HelpDesk.Resources;
+	using T421 = LanmeRel.HelpDesk.Forms.CallingControl;
+
+	/// <summary>
+	/// Grid of recorded calls where New and Delete are off and a context item plays the selected
+	/// recording.
+	/// </summary>
+	public class CallGrid : T123<Calls, T208>
+	{
+		private System.ComponentModel.IContainer components;
+		
+		private ToolStripMenuItem mniPlay;
+
+		public CallGrid(bool displayOnly, Calls calls, Guid uid) : base(uid, displayOnly, calls)
+		{
+			InitializeComponent();
+			mniPlay = new ToolStripMenuItem();
+			mniPlay.Enabled = true;
+			mniPlay.Image = LanmeRel.HelpDesk.Resources.Icons.Play.ToBitmap() as System.Drawing.Image;
+			GridContextMenu.Items.Add(mniPlay);
+			mniPlay.Click += new EventHandler(mniPlay_Click);
+		}
+		
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if(disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+		}
+		#endregion
+
+		private void mniPlay_Click(object sender, EventArgs e)
+		{
+			PlayAsterisk(SelectedItem);
+		}
+
+		/// <summary>
+		/// Opens the recording with the program the system associates with its file type, or shows
+		/// a not-found message naming the short file name. The call must not be null.
+		/// </summary>
+		internal static void PlayAsterisk(T208 call)
+		{
+			if (File.Exists(call.FullFileName))
+			{
+				ProcessStartInfo processStartInfo = new ProcessStartInfo();
+				// Lets the system show its own error dialog if no program can open the file.
+				processStartInfo.ErrorDialog = true;
+				processStartInfo.FileName = call.FullFileName;
+				Process.Start(processStartInfo);
+			}
+			else
+			{
+				T169.M335(Texts.FileNotFoundFormat(call.FileName), MessageBoxButtons.OK);
+			}
+		}
+		
+		protected override void DoUseResources()
+		{
+			mniPlay.Text = "Přehrát";
+		}
+
+		protected override void DoRefreshContextMenu()
+		{
+			mniNew.Enabled = false;
+			mniDelete.Enabled = false;
+			// Play needs a selection because PlayAsterisk dereferences the call it gets.
+			mniPlay.Enabled = (SelectedItem != null);
+		}
+
+		protected override object[] GetValues(T208 persistentObject)
+		{
+			// Values must follow the column order in DoCreateColumns, six for six.
+			return new object[] { persistentObject.UniqueId, 
+									persistentObject.Phone, 
+									persistentObject.AgentName, 
+									persistentObject.CallTime, 
+									persistentObject.Billsec, 
+									persistentObject.Description};
+		}
+		
+		protected override void DoCreateColumns()
+		{
+			Columns.Add(new T158(Texts.CallNumber, 200));
+			Columns.Add(new T158(Texts.Phone, 250));
+			Columns.Add(new T158(Texts.Agent, 250));
+			Columns.Add(new T165("Čas volání", 200, T8.DayMonthYearHourMinuteSecondFormat));
+			Columns.Add(new FormattedIntegerColumn("Délka hovoru [s]", 200, T10.NoFormat));
+			Columns.Add(new T158(CoreTexts.Description, 250));
+		}
+
+		public override void CreateRows(CustomFilterBase<T208> filter)
+		{
+			StartCreateRows();
+
+			Calls calls = new Calls(Application);
+			try
+			{
+				// Casting through object lets the generic filter convert at run time; any other
+				// filter type throws InvalidCastException.
+				calls.Fill((CallFilter)(object)filter);
+			}
+			finally
+			{
+				// Runs even if the selection throws, so the grid shows what was loaded and
+				// completion is always signalled.
+				CreateRows(calls);
+				EndCreateRows();
+			}
+		}
+		
+		protected override T138 GetNewForm(T208 persistentObject, bool displayOnly)
+		{
+			T421 callForm = new T421(persistentObject, displayOnly);
+			return new T138(callForm);
+		}
+	}
+}

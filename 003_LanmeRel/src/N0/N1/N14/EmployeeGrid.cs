@@ -1,0 +1,107 @@
+namespace N0.N1.N14.N15
+{
+    using System;
+    using System.Windows.Forms;
+    using System.ComponentModel;
+    using LanmeRel.HelpDesk.Resources;
+    using T10 = LanmeRel.Core.NumberStringFormat;
+    using N0.N1.N12;
+    using N0.N3.N9;
+    using N0.N3;
+
+    public class EmployeeGrid : T124<Employees, T200>
+    {
+        private System.ComponentModel.IContainer components;
+
+        public EmployeeGrid(bool displayOnly, Employees employees, System.Guid uid) :
+            base(uid, displayOnly,  employees)
+        {
+            InitializeComponent();
+        }
+
+        protected override void DoRefreshContextMenu()
+        {
+        }
+
+        /// <summary>
+        /// The order of columns here fixes the cell index each value takes in GetValues.
+        /// </summary>
+        protected override void DoCreateColumns()
+        {
+            this.Columns.Add(new T158(Texts.Locality, 140));
+            this.Columns.Add(new FormattedIntegerColumn(Texts.PersonalNumber, 100, T10.NoFormat));
+            this.Columns.Add(new T158(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
+            this.Columns.Add(new T158(Texts.Department, 250));
+            this.Columns.Add(new T158(Texts.Address, 350)); 
+            this.Columns.Add(new T158(Texts.Town, 350)); 
+            this.Columns.Add(new FormattedIntegerColumn(Texts.Zipcode, 350, T10.NoFormat));
+            this.Columns.Add(new T158(Texts.Phone, 350));
+            this.Columns.Add(new T158(Texts.Email, 350));
+            this.Columns.Add(new T158(Texts.Car, 350));
+            this.Columns.Add(new T167(Texts.IsCurrent, 250));
+            this.Columns.Add(new T158(Texts.Chief, 250));
+        }
+
+        protected override object [] GetValues(T200 persistentObject)
+        {
+            // One value per column, in the same order DoCreateColumns adds the columns; adding,
+            // removing or moving a column needs the same change here and in the array size of 12.
+            object [] values = new object[12];
+
+            // Shows the locality's code, not the locality itself; a record whose Locality is null
+            // throws here.
+            values[0] = persistentObject.Locality.Code;
+            values[1] = persistentObject.PersonalNumber;
+            values[2] = persistentObject.Name;
+            values[3] = persistentObject.Department;
+            values[4] = persistentObject.Address;
+            values[5] = persistentObject.Town;
+            values[6] = persistentObject.ZipCode;
+            values[7] = persistentObject.Phone;
+            values[8] = persistentObject.Email;
+            values[9] = persistentObject.Car;
+            values[10] = persistentObject.IsCurrent;
+            values[11] = persistentObject.ChiefName;
+
+            return values;
+        }
+ 
+        protected override T138 GetNewForm(T200 persistentObject, bool displayOnly)
+        {
+            EmployeeControl form = new EmployeeControl(persistentObject, displayOnly);
+            return new T138(form);
+        }
+
+        protected override T200 GetNewBusinessObject()
+        {
+            return new T200(BusinessObjects.Application);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if( disposing )
+            {
+                // components is null until InitializeComponent runs, so Dispose checks before
+                // releasing it.
+                if (components != null) 
+                {
+                    components.Dispose();
+                }
+            }
+            // Own components are released first, then the base class disposes.
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+        #endregion
+    }
+}

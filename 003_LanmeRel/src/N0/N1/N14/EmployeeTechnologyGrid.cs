@@ -1,0 +1,65 @@
+using System;
+
+using LanmeRel.HelpDesk.Resources;
+
+namespace N0.N1.N14
+{
+	using N0.N1.N12;
+	using N0.N3;
+	using N0.N3.N9;
+	using T10 = LanmeRel.Core.NumberStringFormat;
+	
+	public class EmployeeTechnologyGrid : T124<QualificationDataCollection, QualificationData>
+	{
+		System.ComponentModel.IContainer components;
+
+		public EmployeeTechnologyGrid(
+			bool displayOnly, 
+			QualificationDataCollection employeeTechnologies, 
+			Guid uid) : base(uid, displayOnly, employeeTechnologies)
+		{
+			InitializeComponent();
+
+			IsComposite = true;
+		}
+
+		protected override void DoCreateColumns()
+		{			
+			Columns.Add(new T158(Texts.Technology, 350));
+			Columns.Add(new DataGridViewColumnShort(Texts.Qualification, 100, T10.NoFormat));
+		}
+		
+		protected override object[] GetValues(QualificationData persistentObject)
+		{
+			// Values follow the column order from DoCreateColumns; an entry with no Technology set
+			// throws NullReferenceException here.
+			return new object[] { persistentObject.Technology.Name, persistentObject.EskalLevel };
+		}
+
+		protected override T138 GetNewForm(QualificationData persistentObject, bool displayOnly)
+		{	
+			EmployeeTechnologyControl form = new EmployeeTechnologyControl(persistentObject, displayOnly);
+			return new T138(form);
+		}
+
+		protected override QualificationData GetNewBusinessObject()
+		{
+			// New entries are tied to the employee held by BusinessObjects.
+			return new QualificationData(BusinessObjects.Employee);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+		
+		void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+		}
+	}
+}

@@ -1,0 +1,87 @@
+using System;
+
+using LanmeRel.Core.Resources;
+
+using LanmeRel.HelpDesk.Resources;
+
+namespace N0.N1.N14
+{
+	using N0.N1.N12;
+	using N0.N3.N5;
+	using N0.N3.N9;
+	
+	public class EmployeeUserGrid : T124<EmployeeUsers, T28>
+	{
+		System.ComponentModel.IContainer components;
+
+		public EmployeeUserGrid(
+			bool displayOnly, 
+			EmployeeUsers logins, 
+			Guid uid) : base(uid, displayOnly, logins)
+		{
+			InitializeComponent();
+		}
+
+		protected override void DoCreateColumns()
+		{			
+			Columns.Add(new T158(Texts.Employee, 350));
+			Columns.Add(new T158(CoreTexts.UserName, 350));
+			Columns.Add(new T158(CoreTexts.Role, 400));			
+			Columns.Add(new T167(CoreTexts.DomainAuthentication, 150));
+			Columns.Add(new T158(CoreTexts.Domain, 350));
+			Columns.Add(new T167(CoreTexts.AccountIsBlocked, 150));
+		}
+		
+		protected override object[] GetValues(T28 persistentObject)
+		{
+			// Logins without an employee show an empty employee cell.
+			string employeeName = "";
+		
+			if (persistentObject.IdEmployee.HasValue)
+			{
+				// Casting through object lets this compile whatever the declared type of
+				// Application is; an application that is not a T237 throws InvalidCastException
+				// here.
+				Employees employees = ((T237)(object)BusinessObjects.Application).Employees;
+				employeeName = employees.M68(persistentObject.IdEmployee.Value).Name;
+			}
+			
+			// The value order must match the columns added in DoCreateColumns, one entry per
+			// column, or values land under the wrong headings.
+			return new object[] 
+			{ 
+				employeeName,
+				persistentObject.LoginName, 
+				persistentObject.RoleName, 
+				persistentObject.AdAuthentication, 
+				persistentObject.AdDomain, 
+				persistentObject.Disabled 
+			};
+		}
+
+		protected override T138 GetNewForm(T28 persistentObject, bool displayOnly)
+		{	
+			EmployeeUserControl form = new EmployeeUserControl(persistentObject, displayOnly);
+			return new T138(form);
+		}
+
+		protected override T28 GetNewBusinessObject()
+		{
+			return new T28(BusinessObjects.Application);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+		
+		void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using N0.N1.N12;
+using T431 = LanmeRel.HelpDesk.ExtensionGrid;
+
+namespace N0.N1.N14.N15
+{
+	/// <summary>
+	/// Unlike most nodes, the agent list belongs to this node and is not shared through the
+	/// application.
+	/// </summary>
+	public class AgentsElement : T153
+	{
+        private Agents agents;
+        private T431 agentGrid;
+		internal AgentsElement(T153 parent, T32 application)
+            : base(parent, new Guid("21ec6dc0-e7dc-424c-9da6-c74249a4afa6"), application)
+	    {
+        }
+		#region Build
+        public override String Title { get { return Texts.Agents; } }
+
+		public override Icon Icon{ get{ return Icons.Agent; } }
+
+		protected override T122 GetRightControl()
+        {
+            // A new list is created and filled each time the panel is built.
+            agents = new Agents(Application);
+            agents.Fill();
+
+            agentGrid = new T431(false, agents, new Guid("c7eb288a-0cea-4ee8-adbd-1c9943536832"));
+            T149<T195> agentControl =
+              new T149<T195>(Application,
+                agentGrid,
+                this.FullTitle);
+            agentGrid.CreateRows();
+            return agentControl;
+		}
+		#endregion
+		#region Refreshing
+		/// <summary>
+		/// Refills the node's own agent list too, because reloading application data does not
+		/// change it.
+		/// </summary>
+		public override void Refresh()
+		{
+            ((T237)Application).M445();
+            agents.Fill();
+            agentGrid.CreateRows();
+        }
+		#endregion
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N1.N12;
+using N0.N1.N14.N16;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using T378 = N0.N1.N14.N16.AgreementGroupsTab;
+
+namespace N0.N1.N14.N15
+{
+	/// <summary>
+	/// Agreement group node; the grid is kept in a field for Refresh.
+	/// </summary>
+	public class AgreementGroupsElement : T153
+	{
+        private T378 agreementGroupGrid;
+        internal AgreementGroupsElement(T153 parent, T32 application)
+            : base(parent, new Guid("59079f21-4b41-453d-afb2-456557f73acb"), application)
+        {
+		}
+		#region Build
+		public override String Title{ get{ return Texts.AgreementGroups;} }
+
+		public override Icon Icon{ get{ return Icons.AgreementGroup;}}
+
+        protected override T122 GetRightControl()
+		{
+            agreementGroupGrid = new T378(false, ((T237)Application).AgreementGroups, new Guid("8aca780b-a878-44ab-9926-940b2908cc9a"));
+            T149<T284> agreementGroupControl =
+              new T149<T284>(Application,
+                agreementGroupGrid,
+                this.FullTitle);
+            // The rows are filled once here; after that only Refresh rebuilds them.
+            agreementGroupGrid.CreateRows();
+            return agreementGroupControl;
+		}
+		#endregion
+        #region Refreshing
+        /// <summary>
+        /// Reloads the agreement groups before rebuilding rows, so the rows show the new data.
+        /// </summary>
+        public override void Refresh()
+        {
+            ((T237)Application).M437();
+            agreementGroupGrid.CreateRows();
+        }
+        #endregion
+    }
+}

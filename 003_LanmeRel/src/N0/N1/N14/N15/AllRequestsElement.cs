@@ -1,0 +1,63 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N1.N12;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using T393 = LanmeRel.HelpDesk.Application.RequestFilter;
+using T436 = LanmeRel.HelpDesk.Reports.ClosedStateFilter;
+
+namespace N0.N1.N14.N15
+{
+	/// <summary>
+	/// Node for the grid of all requests; the grid is given a new request collection and the panel
+	/// gets a filter set to All.
+	/// </summary>
+	public class AllRequestsElement : T153
+	{
+		internal AllRequestsElement(T153 parent, T32 application)
+			: base(parent, new Guid("3559f290-cae1-4bd5-8a32-a2a3aee27387"), application)
+		{
+		}
+		#region Build
+		public override String Title{ get { return Texts.All;} }
+
+		public override Icon Icon{ get{ return Icons.Request; }}
+
+		protected override T122 GetRightControl()
+		{
+            // A new data source is created each time the panel is built, so separate panels do not
+            // share state.
+            T392 requestGrid =
+                new T392(false,
+                  new Requests(Application),
+                  new Guid("d55e19e1-b6b2-46bc-a59e-557471339fd8"));
+            T149<Request> requestControl =
+              new T149<Request>(Application,
+                requestGrid,
+                new T393(((T237)Application), T436.All, true),
+                this.FullTitle);
+            return requestControl;
+		}
+		#endregion
+		#region Refreshing
+		/// <summary>
+		/// Reloads every list the request grid depends on; the grid itself is not touched here.
+		/// </summary>
+		public override void Refresh()
+		{
+			((T237)Application).M441();
+			((T237)Application).M438();
+			((T237)Application).M442();
+			((T237)Application).M443();
+			((T237)Application).M440();
+			((T237)Application).M444();
+            ((T237)Application).M434();
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N1.N12;
+using N0.N1.N14.N16;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using T387 = N0.N1.N14.N16.BusinessRelationsTab;
+
+namespace N0.N1.N14.N15
+{
+	/// <summary>
+	/// The grid is kept in a field because Refresh needs it again after the panel is built.
+	/// </summary>
+	public class BusinessRelationsElement : T153
+	{
+        private T387 businessRelationGrid;
+        internal BusinessRelationsElement(T153 parent, T32 application)
+            : base(parent, new Guid("a4fde668-9f1a-4bc1-8edc-6ad389d20867"), application)
+        {
+		}
+		#region Build
+		public override String Title{ get{ return Texts.BusinessRelations;}}
+
+		public override Icon Icon{ get{ return Icons.BusinessRelation;}}
+
+		protected override T122 GetRightControl()
+		{
+            businessRelationGrid = new T387(false, ((T237)Application).BusinessRelations, new Guid("59ac3fda-73d4-45c3-9261-a766babf4f80"));
+            T149<T247> businessRelationControl =
+              new T149<T247>(Application,
+                businessRelationGrid,
+                this.FullTitle);
+            // The rows are filled after the control wraps the grid, the same order used in the
+            // node's Refresh.
+            businessRelationGrid.CreateRows();
+            return businessRelationControl;   
+		}
+		#endregion
+        #region Refreshing
+        /// <summary>
+        /// Assumes the panel was already built, because the grid field is only set in
+        /// GetRightControl.
+        /// </summary>
+        public override void Refresh()
+        {
+            ((T237)Application).M434();
+            businessRelationGrid.CreateRows();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+
+namespace N0.N1.N14.N15
+{
+	/// <summary>
+	/// Call-centre grouping node with an empty panel of its own; its only child is the agent node.
+	/// </summary>
+	public class CallCentreElement : T153
+	{		
+        internal CallCentreElement(T153 parent, T32 application)
+            : base(parent, new Guid("45d00c35-03dc-4da9-8a61-17364bcf7512"), application)
+		{
+		}
+		#region Build
+		public override String Title{ get { return Texts.Callcentrum;} }
+
+		public override Icon Icon{ get{ return Icons.Callcentrum; }}
+
+		protected override T122 GetRightControl()
+		{
+            return new T122();
+		}
+        /// <summary>
+        /// The agent node is the only child.
+        /// </summary>
+        protected override void FillSubElements(ref T154 subElements)
+        {
+            subElements.Add(new AgentsElement(this, Application));
+        }
+		#endregion
+    }
+}

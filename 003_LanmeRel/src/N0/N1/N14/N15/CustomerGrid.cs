@@ -1,0 +1,85 @@
+namespace N0.N1.N14.N15
+{
+    using System;
+    using System.Windows.Forms;
+    using System.ComponentModel;
+    using LanmeRel.HelpDesk.Resources;
+    using N0.N1.N12;
+    using N0.N3.N9;
+    using N0.N3;
+
+    /// <summary>
+    /// Grid of customers over the collection it is given (the application's shared Customers in
+    /// the navigation and in the request's customer picker).
+    /// </summary>
+    public class CustomerGrid : T124<T239, T238>
+    {
+        private System.ComponentModel.IContainer components;
+
+        public CustomerGrid(bool displayOnly, T239 customers, System.Guid uid) :
+            base(uid, displayOnly, customers)
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The order of columns here fixes the cell index each value takes in GetValues.
+        /// </summary>
+        protected override void DoCreateColumns()
+        {
+            this.Columns.Add(new T158(Texts.Locality, 140));
+            this.Columns.Add(new T158(Texts.Ic, 100));
+            this.Columns.Add(new T158(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
+            this.Columns.Add(new T158(Texts.Address + " 1", 350));
+            this.Columns.Add(new T158(Texts.Address + " 2", 350));
+            this.Columns.Add(new T158(Texts.Town, 250));
+            this.Columns.Add(new T158(Texts.ContactPerson, 250));
+            this.Columns.Add(new T158(Texts.Phone, 200));
+            this.Columns.Add(new T158(Texts.Fax, 200));
+            this.Columns.Add(new T158(Texts.Email, 250));
+        }
+
+        protected override object[] GetValues(T238 persistentObject)
+        {
+            return new object[] {
+                persistentObject.Locality != null ? persistentObject.Locality.Code : null,
+                persistentObject.Ic,
+                persistentObject.Name,
+                persistentObject.Address1,
+                persistentObject.Address2,
+                persistentObject.Town,
+                persistentObject.ContactPerson,
+                persistentObject.Phone,
+                persistentObject.Fax,
+                persistentObject.Email };
+        }
+
+        protected override T138 GetNewForm(T238 persistentObject, bool displayOnly)
+        {
+            CustomerControl form = new CustomerControl(persistentObject, displayOnly);
+            return new T138(form);
+        }
+
+        protected override T238 GetNewBusinessObject()
+        {
+            return new T238(BusinessObjects.Application);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using N0.N1.N12;
+
+namespace N0.N1.N14.N15
+{
+	/// <summary>
+	/// Tree node that opens the customer grid; the fixed Guid gives the node a stable identity
+	/// between sessions.
+	/// </summary>
+	public class CustomerListElement : T153
+	{
+		internal CustomerListElement(T153 parent, T32 application)
+            : base(parent, new Guid("26185c36-d4f3-4bb7-a79c-f2222aa2ad73"), application)
+		{
+		}
+		#region Build
+		public override String Title { get { return Texts.Customers; } }
+
+		public override Icon Icon{ get{ return Icons.Customer;}}
+
+		protected override T122 GetRightControl()
+		{
+            // The grid uses the customer list the application has already loaded, so a refresh
+            // that reloads it is seen by the grid.
+            CustomerGrid customerGrid = new CustomerGrid(false, ((T237)Application).Customers, new Guid("50e806ca-15cb-442f-b39a-34fce566d193"));
+            T149<T238> customerControl =
+              new T149<T238>(Application,
+                customerGrid,
+                new CustomerFilter(((T237)Application)),
+                this.FullTitle);
+            return customerControl;   
+		}
+		#endregion
+		#region Refreshing
+		/// <summary>
+		/// Only reloads the application's data. The grid is not rebuilt here, unlike in the nodes
+		/// that call CreateRows.
+		/// </summary>
+		public override void Refresh()
+		{
+			((T237)Application).M438();
+		}
+		#endregion
+	}
+}

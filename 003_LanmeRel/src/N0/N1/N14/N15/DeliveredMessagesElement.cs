@@ -1,0 +1,61 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N1.N12;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using T398 = N0.N1.N14.MessengerGrid;
+using T352 = LanmeRel.HelpDesk.Win.DeliveredMessageFilter;
+
+namespace N0.N1.N14.N15
+{
+    /// <summary>
+    /// Node for delivered messages, with a grid and a filter panel.
+    /// </summary>
+    public class DeliveredMessagesElement : T153
+	{
+        internal DeliveredMessagesElement(T153 parent, T32 application)
+            : base(parent, new Guid("3e92fdfe-c72d-4ad3-96fc-5bbeeb5f8b73"), application)
+		{
+		}
+		#region Build
+		public override String Title{ get { return Texts.Delivered2; }}
+
+		public override Icon Icon{ get{ return Icons.DeliveredMessage; }}
+
+		protected override T122 GetRightControl()
+		{
+            T398 deliveredGrid =
+                new T398(false,
+                  new DeliveredMessages(Application),
+                  new Guid("a64800f1-96e0-43f2-8833-61b746468ce7"));
+            T149<T218> deliveredControl =
+              new T149<T218>(Application,
+                deliveredGrid,
+                new T352(((T237)Application)),
+                this.FullTitle);
+            return deliveredControl;
+		}
+        /// <summary>
+        /// Left empty on purpose so the node has no children, whatever the base would add.
+        /// </summary>
+        protected override void FillSubElements(ref T154 subElements)
+        {
+        }
+
+		#endregion
+		#region Refreshing
+		/// <summary>
+		/// Only one list is reloaded here, and the grid is not rebuilt.
+		/// </summary>
+		public override void Refresh()
+		{
+            ((T237)Application).M440();
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N1.N12;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+
+namespace N0.N1.N14.N15
+{
+public class EmployeeLoginsElement : T153
+{
+    /// <summary>
+    /// The field stays null until GetRightControl runs, and Refresh relies on it.
+    /// </summary>
+    private EmployeeUserGrid loginEmployeeGrid;
+	internal EmployeeLoginsElement(T153 parent, T32 application)
+            : base(parent, new Guid("74ddf82c-75dc-499d-9f09-82159f9339e9"), application)
+	{}
+	#region Build
+	public override String Title{ get { return Texts.Employees;}}
+
+	public override Icon Icon
+	{
+		get{ return Icons.Employee; }
+	}
+
+	protected override T122 GetRightControl()
+    {
+        loginEmployeeGrid = new EmployeeUserGrid(false, ((T237)Application).UserEmployees, new Guid("74fffc68-5b58-48d9-a60b-a3656cbf56a4"));
+
+        T149<T28> employeeGridControl =
+          new T149<T28>(Application,
+            loginEmployeeGrid,
+            this.FullTitle);
+        loginEmployeeGrid.CreateRows();
+        return employeeGridControl;
+	}
+	#endregion
+	#region Refreshing
+	/// <summary>
+	/// Three data sets are reloaded before the rows are rebuilt; the grid presumably shows data
+	/// from more than one of them.
+	/// </summary>
+	public override void Refresh()
+	{
+        ((T237)Application).M438();
+        ((T237)Application).M442();
+        ((T237)Application).M445();
+        loginEmployeeGrid.CreateRows();
+	}
+	#endregion
+}
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using N0.N1.N12;
+
+namespace N0.N1.N14.N15
+{
+	/// <summary>
+	/// Installation node; the grid gets a new data source and a filter panel.
+	/// </summary>
+	public class InstallationsElement : T153
+	{
+        internal InstallationsElement(T153 parent, T32 application)
+            : base(parent, new Guid("fa94fb98-9230-4142-8462-36e92669daf9"), application)
+		{
+		}
+		#region Build
+		public override String Title{ get{ return Texts.Installations; } }
+
+		public override Icon Icon{ get { return Icons.Installation; } }
+
+		protected override T122 GetRightControl()
+		{
+            InstallationGrid installationGrid =
+              new InstallationGrid(false,
+                new Installations(Application),
+                new Guid("2a688ac9-5dc2-4485-82bf-c11023626d25"));
+            T149<T271> installationControl =
+              new T149<T271>(Application,
+                installationGrid,
+                new InstallationFilter(((T237)Application)),
+                this.FullTitle);
+            return installationControl;
+		}
+		#endregion
+		#region Refreshing
+		/// <summary>
+		/// Reloads the lists the installation grid uses; the grid is not rebuilt here.
+		/// </summary>
+		public override void Refresh()
+		{
+			((T237)Application).M441();
+            ((T237)Application).M438();
+			((T237)Application).M443();
+            ((T237)Application).M444();
+        }
+		#endregion
+	}
+}

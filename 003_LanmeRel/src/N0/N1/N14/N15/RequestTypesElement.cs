@@ -1,0 +1,54 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N1.N12;
+using N0.N1.N14.N16;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using T348 = LanmeRel.Windows.HelpDesk.RequestTypes;
+
+namespace N0.N1.N14.N15
+{
+/// <summary>
+/// The grid is kept in a field because Refresh rebuilds its rows.
+/// </summary>
+public class RequestTypesElement : T153
+{
+    private T348 requestTypeGrid;
+	internal RequestTypesElement(T153 parent, T32 application)
+            : base(parent, new Guid("b28a1bab-7878-4d6a-8442-2f987f6edd6b"), application)
+	{
+	}
+	#region Build
+	public override String Title{ get{ return Texts.RequestTypes;}}
+
+	public override Icon Icon{ get{ return Icons.RequestType; }}
+
+	protected override T122 GetRightControl()
+    {
+        // The grid is created here, so Refresh before the panel is first built would find the
+        // field still null.
+        requestTypeGrid = new T348(false, ((T237)Application).RequestTypes, new Guid("91fa2796-e7d2-44cc-b802-6465ffd82c84"));
+        T149<T267> requestTypeControl =
+          new T149<T267>(Application,
+            requestTypeGrid,
+            this.FullTitle);
+        requestTypeGrid.CreateRows();
+        return requestTypeControl;
+	}
+    #endregion
+    #region Refreshing
+    public override void Refresh()
+    {
+        ((T237)Application).M440();
+        // Reloads the request types first, then rebuilds the rows; in the other order the grid
+        // would show old data.
+        requestTypeGrid.CreateRows();
+    }
+    #endregion
+}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Drawing;
+
+using LanmeRel.HelpDesk.Resources;
+
+using N0.N1.N12;
+using N0.N1.N14.N16;
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using T355 = LanmeRel.Windows.HelpDesk.Technologies;
+
+namespace N0.N1.N14.N15
+{
+/// <summary>
+/// Technology node; Refresh reloads the technologies and then rebuilds the grid.
+/// </summary>
+public class TechnologiesElement : T153
+{
+    private T355 technologyGrid;
+	internal TechnologiesElement(T153 parent, T32 application)
+            : base(parent, new Guid("88ad582c-7d3c-429c-92a5-98b719681560"), application)
+	{
+	}
+	#region Build
+	public override String Title{ get{ return Texts.Technology;} }
+
+	public override Icon Icon{ get{ return Icons.Technology; } }
+
+	protected override T122 GetRightControl()
+    {
+        technologyGrid = new T355(false, ((T237)Application).Technologies, new Guid("abab2f3d-19ec-48fb-accc-f1ebaa3f626a"));
+        T149<T193> technologyControl =
+          new T149<T193>(Application,
+            technologyGrid,
+            this.FullTitle);
+        // Rows are built from the application's technology list as it is at this moment.
+        technologyGrid.CreateRows();
+        return technologyControl;
+	}
+	#endregion
+	#region Refreshing
+	/// <summary>
+	/// Calling this before GetRightControl would dereference a null grid field.
+	/// </summary>
+	public override void Refresh()
+	{
+		((T237)Application).M441();
+        technologyGrid.CreateRows();
+	}
+	#endregion
+}
+}

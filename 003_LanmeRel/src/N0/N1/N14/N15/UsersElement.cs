@@ -1,0 +1,45 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+using LanmeRel.HelpDesk.Resources;
+using LanmeRel.Core.Resources;
+
+using N0.N3;
+using N0.N3.N5;
+using N0.N3.N9;
+using N0.N3.N9.N11;
+using T409 = N0.N1.N14.N15.CustomersElement;
+
+namespace N0.N1.N14.N15
+{
+	/// <summary>
+	/// Grouping node for employees and the second child added below; it shows an empty panel of its
+	/// own.
+	/// </summary>
+	public class UsersElement : T153
+	{
+		internal UsersElement(T153 parent, T32 application)
+            : base(parent, new Guid("bc9a2ea1-859c-4d62-8833-02061fbea6d4"), application)
+		{
+		}
+		#region Build
+		public override String Title { get { return Texts.Users; } }
+
+		public override Icon Icon{ get{ return CoreIcons.Users;}}
+
+		protected override T122 GetRightControl()
+		{
+			return new T122();
+		}
+        /// <summary>
+        /// Children appear in the order they are added here.
+        /// </summary>
+        protected override void FillSubElements(ref T154 subElements)
+        {
+            subElements.Add(new EmployeeLoginsElement(this, Application));
+            subElements.Add(new T409(this, Application));
+        }
+		#endregion
+	}
+}

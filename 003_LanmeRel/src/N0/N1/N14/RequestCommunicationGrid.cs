@@ -1,0 +1,81 @@
+using LanmeRel.HelpDesk.Resources;
+using LanmeRel.Core.Resources;
+using N0.N1.N12;
+using N0.N3.N9;
+using System;
+using System.Windows.Forms;
+using T8 = LanmeRel.Core.DateTimeFormat;
+
+namespace N0.N1.N14
+{
+    /// <summary>
+    /// Grid of a request's communication with the customer (time, type, person, description). Like
+    /// the escalation grid it works on the request's own list: changes are saved with the request.
+    /// </summary>
+    public class RequestCommunicationGrid : T123<CustomerCommunications, T223>
+    {
+        private System.ComponentModel.IContainer components;
+
+        public RequestCommunicationGrid(bool displayOnly, CustomerCommunications customerCommunications, Guid uid) : base (uid, displayOnly, customerCommunications)
+        {
+            this.InitializeComponent();
+            IsComposite = true;
+        }
+
+        protected override void DoCreateColumns()
+        {
+            // The column order must match GetValues.
+            Columns.Add(new T165(CoreTexts.Date, 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new T158(CoreTexts.Type, 200));
+            Columns.Add(new T158(Texts.Person, 250));
+            Columns.Add(new T158(CoreTexts.Description, 450));
+        }
+
+        protected override object[] GetValues(T223 persistentObject)
+        {
+            return new object[]
+            {
+                persistentObject.CommunicationTime,
+                persistentObject.CommunicationType == null ? "" : persistentObject.CommunicationType.Name,
+                persistentObject.Person,
+                persistentObject.Description
+            };
+        }
+
+        protected override T138 GetNewForm(T223 persistentObject, bool displayOnly)
+        {
+            RequestCommunicationControl form = new RequestCommunicationControl(persistentObject, displayOnly);
+            return new T138(form);
+        }
+
+        /// <summary>
+        /// New entries belong to the request of the list.
+        /// </summary>
+        protected override T223 GetNewBusinessObject()
+        {
+            return new T223(BusinessObjects.Request);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+
+        #endregion
+    }
+}

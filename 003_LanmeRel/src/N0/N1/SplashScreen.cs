@@ -1,0 +1,47 @@
+using System.Windows.Forms;
+using LanmeRel.HelpDesk.Resources;
+using Cor = LanmeRel.Core.Resources;
+
+using N0.N3.N9;
+
+namespace N0.N1
+{
+  public partial class SplashScreen : SplashScreenBase // Form
+  {
+    /// <summary>
+    /// Only one splash screen exists at a time. M11 does nothing while an instance is set.
+    /// </summary>
+    private static SplashScreen instance = null;
+
+    private SplashScreen( string licensedTo, string licenseKey)
+    {
+      this.InitializeComponent();
+
+      this.lblText.Text = "(c) 2007, Example Software a.s. " + Cor.CoreTexts.AllRightsReserved;
+      this.pictureBox2.BackgroundImage = Icons.logo;
+      this.lblLicensedTo.Text = Cor.CoreTexts.LicensedTo + ": " + licensedTo;
+      this.lblLicenseKey.Text = Cor.CoreTexts.LicenseKey + ": " + licenseKey;
+    }
+
+    public static void M11( string licensedTo, string licenseKey)
+    {
+      if (instance == null)
+      {
+        instance = new SplashScreen( licensedTo, licenseKey);
+        instance.Show();
+        // DoEvents lets the splash paint before building the main window blocks the message loop.
+        Application.DoEvents();
+      }
+    }
+
+    public static void M12()
+    {
+      if (instance != null)
+      {
+        // BeginInvoke queues Close on the splash's own thread. DoEvents then processes it.
+        instance.BeginInvoke(new MethodInvoker(instance.Close));
+        Application.DoEvents();
+      }
+    }
+  }
+}

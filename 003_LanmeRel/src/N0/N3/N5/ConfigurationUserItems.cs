@@ -1,0 +1,53 @@
+using ConfigurationUserTable = LanmeRel.Core.Data.TableiConfigurationUserTableInfoBase;
+
+namespace N0.N3.N5
+{
+    /// <summary>
+    /// The per-user configuration items (configuration_user), filled and saved as one list, as TableSettingsCollection
+    /// holds the administrator's items.
+    /// </summary>
+    public class ConfigurationUserItems : T22<ConfigurationUserItems.Item>
+    {
+        public ConfigurationUserItems(T32 application)
+            : base(application)
+        {
+            this.IsDictionary = false;
+        }
+
+        protected override Item GetNewPersistentObject(N0.N3.N6.T66 row)
+        {
+            return new Item(this.Application, row);
+        }
+
+        protected override N0.N3.N6.T62 GetTable()
+        {
+            return ConfigurationUserTable.Instance;
+        }
+
+        /// <summary>
+        /// One stored user item (user, GUID item type, string value), saved with the list.
+        /// </summary>
+        public class Item : T19
+        {
+            internal Item(T32 application, N0.N3.N6.T66 row)
+                : base(application, row)
+            {
+            }
+
+            public override string UniqueText
+            {
+                get { return ""; }
+            }
+
+            protected override N0.N3.N6.T62 GetTable()
+            {
+                return ConfigurationUserTable.Instance;
+            }
+
+            public override T39 Validate()
+            {
+                return new T40("");
+            }
+        }
+    }
+}

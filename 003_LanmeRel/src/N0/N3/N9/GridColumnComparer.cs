@@ -1,0 +1,26 @@
+namespace N0.N3.N9
+{
+    using System.Collections;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Orders grid rows by one column; the column itself compares the cell values.
+    /// </summary>
+    public class GridColumnComparer : IComparer
+    {
+        // Fields
+        private T157 column;
+
+        // Constructors
+        public GridColumnComparer(T157 column)
+        {
+            this.column = column;
+        }
+
+        // Methods
+        public int Compare(object x, object y)
+        {
+            return this.column.M324((DataGridViewRow) x, (DataGridViewRow) y);
+        }
+    }
+}

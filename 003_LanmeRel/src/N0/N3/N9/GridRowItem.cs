@@ -1,0 +1,38 @@
+namespace N0.N3.N9
+{
+    using N0.N3.N5;
+
+    /// <summary>
+    /// One grid row's cell values paired with the business object it stands for.
+    /// </summary>
+    public class GridRowItem
+    {
+        // Fields
+        private object[] values;
+        private T18 tag;
+
+        // Constructors
+        public GridRowItem(object[] values, T18 tag)
+        {
+            this.values = values;
+            this.tag = tag;
+        }
+
+        // Properties
+        public object[] Values
+        {
+            get
+            {
+                return this.values;
+            }
+        }
+
+        public T18 Tag
+        {
+            get
+            {
+                return this.tag;
+            }
+        }
+    }
+}
