@@ -26,7 +26,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void BankHolidayIsAddedEditedAndDeletedThroughItsList()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.CodeLists, Texts.BankHolidays))
             {
                 BankHolidayGrid grid = Screens.All<BankHolidayGrid>(main).Single();
@@ -49,21 +49,21 @@ namespace LanmeRel.Tests
         [Fact]
         public void RolePermissionGrantedInTheRoleFormTakesEffectForItsUser()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Administration, CoreTexts.Roles))
             {
                 RolesGrid roles = Screens.All<RolesGrid>(main).Single();
-                Select(roles, role => ((T35)role).Id == 2);
+                Select(roles, role => ((Role)role).Id == 2);
                 InDialogs(() => Menu(roles, 1).PerformClick(), dialog =>
                 {
                     Field<TabControl>(dialog.FormControl, "tabRole").SelectedIndex = 1;
                     DataGridView permissions = Screens.All<DataGridView>(Field<Control>(dialog.FormControl, "permissionGrid")).First();
-                    permissions.Rows.Cast<DataGridViewRow>().Single(row => ((Permission)row.Tag).ObjectName == T16.M31(typeof(T231), application)
+                    permissions.Rows.Cast<DataGridViewRow>().Single(row => ((Permission)row.Tag).ObjectName == T16.M31(typeof(Locality), application)
                         && ((Permission)row.Tag).ActionNumber == 0).Cells[2].Value = true;
                 });
             }
 
-            T28 demo = application.UserEmployee;
+            EmployeeUser demo = application.UserEmployee;
             demo.Roles.Single().IsForDelete = true;
             demo.Roles.Add(new T48(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
@@ -81,7 +81,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void NewEmployeeLoginWithItsRoleIsNotSavedWithoutTheLicencesUserCount()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Administration, Texts.Users, Texts.Employees))
             {
                 EmployeeUserGrid logins = Screens.All<EmployeeUserGrid>(main).Single();
@@ -94,7 +94,7 @@ namespace LanmeRel.Tests
                     T122 roles = Field<T122>(dialog.FormControl, "roleGrid");
                     Menu(roles, 0).PerformClick();
                     Assert.Equal("Operátor", ((T48)Screens.All<DataGridView>(roles).First().Rows[0].Tag).Role.Name);
-                }, picker => Select(Screens.All<RolesGrid>(picker).Single(), role => ((T35)role).Id == 2));
+                }, picker => Select(Screens.All<RolesGrid>(picker).Single(), role => ((Role)role).Id == 2));
 
                 // Save asks the licence for its user count; with no licence loaded that read fails.
                 Assert.Equal(new[] { Record.Exception(() => T110.Instance.GetKeyCount()).Message }, shown);
@@ -126,7 +126,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void PasswordChangeRefusesAWrongOldPassword()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             string hash = application.UserEmployee.PasswordHash;
             using (MainForm main = Open(application, Texts.Requests))
             {
@@ -147,7 +147,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void ListExportedToExcelHoldsItsRows()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             string folder = CoreConstants.CreateTemporaryFileDirectory(application.ProductName);
             string[] before = Directory.GetFiles(folder, "*.csv");
             using (MainForm main = Open(application, Texts.CodeLists, Texts.Localities))
@@ -164,7 +164,7 @@ namespace LanmeRel.Tests
         }
 
         /// <summary>The main window, shown, with the node of the given path selected.</summary>
-        private static MainForm Open(T237 application, params string[] path)
+        private static MainForm Open(HelpDeskApplication application, params string[] path)
         {
             MainForm main = new MainForm(application);
             main.Show();

@@ -78,7 +78,7 @@ namespace LanmeRel.Tests
             }
             OnTheMainWindow(Texts.Unclosed, main =>
             {
-                T237 application = (T237)main.Application;
+                HelpDeskApplication application = (HelpDeskApplication)main.Application;
                 NotificationCustomerOpenRequest notification = application.Configuration.ConfigurationAdministrator.NotificationCustomerOpenRequest;
                 notification.IsAllowed = true;
                 notification.Subject = "Request #id_request received";
@@ -107,7 +107,7 @@ namespace LanmeRel.Tests
             try
             {
                 DemoDatabase.LogOn();
-                T237 application = new T237(new CallCentreTests.RemoteWorkplace());
+                HelpDeskApplication application = new HelpDeskApplication(new CallCentreTests.RemoteWorkplace());
                 T114 logon = new T114();
                 logon.IdUser = 1;
                 application.M80(logon);

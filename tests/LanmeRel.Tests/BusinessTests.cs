@@ -14,8 +14,8 @@ namespace LanmeRel.Tests
         [Fact]
         public void ObjectIsSavedChangedAndDeletedThroughItsCollection()
         {
-            T237 application = DemoDatabase.LogOn();
-            T231 locality = new T231(application);
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            Locality locality = new Locality(application);
             locality.Code = "OVA";
             locality.Contact = "Ostrava";
             locality.Save();
@@ -40,63 +40,63 @@ namespace LanmeRel.Tests
         [Fact]
         public void FailedValidationStopsTheSaveWithItsMessage()
         {
-            T237 application = DemoDatabase.LogOn();
-            T231 locality = new T231(application);
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            Locality locality = new Locality(application);
             locality.Code = "OSTR";
 
             Exception error = Assert.Throws<Exception>(() => locality.Save());
-            Assert.Equal(CoreTexts.StringExceedMaxLengthFormat(CoreTexts.Code, T231.MaxLengthCode), error.Message);
+            Assert.Equal(CoreTexts.StringExceedMaxLengthFormat(CoreTexts.Code, Locality.MaxLengthCode), error.Message);
             Assert.False(locality.Id.HasValue);
         }
 
         [Fact]
         public void UniqueKeyClashReachesTheCallerWithItsText()
         {
-            T237 application = DemoDatabase.LogOn();
-            T231 locality = new T231(application);
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            Locality locality = new Locality(application);
             locality.Code = "BRN";
 
             UniqueViolationException error = Assert.Throws<UniqueViolationException>(() => locality.Save());
-            Assert.Equal(CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(T16.M31(typeof(T231), application), "BRN"), error.Message);
+            Assert.Equal(CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(T16.M31(typeof(Locality), application), "BRN"), error.Message);
         }
 
         [Fact]
         public void ChangeOfARecordDeletedMeanwhileIsRefusedAsNotFound()
         {
-            T237 application = DemoDatabase.LogOn();
-            T231 locality = new T231(application);
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            Locality locality = new Locality(application);
             locality.Code = "ZLN";
             locality.Save();
-            T231 stale = new Localities(application).M68(locality.Id.Value);
+            Locality stale = new Localities(application).M68(locality.Id.Value);
             locality.Delete();
 
             stale.Contact = "Zlín";
             RowNotFoundException error = Assert.Throws<RowNotFoundException>(() => stale.Save());
-            Assert.Equal(CoreTexts.RowNotFoundFormat(T16.M31(typeof(T231), application), "ZLN"), error.Message);
+            Assert.Equal(CoreTexts.RowNotFoundFormat(T16.M31(typeof(Locality), application), "ZLN"), error.Message);
         }
 
         [Fact]
         public void RightWithdrawnAndGrantedAgainInOneRoleIsStoredAgain()
         {
-            T237 application = DemoDatabase.LogOn();
-            T35 role = application.Roles.M68(2);
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            Role role = application.Roles.M68(2);
             Permission right = role.Permissions.First(p => p.Allow);
             right.Allow = false;
             role.Save();
             right.Allow = true;
             role.Save();
 
-            T35 stored = new T36(application).M68(2);
+            Role stored = new T36(application).M68(2);
             Assert.True(stored.Permissions.FindFirst(right.UidObject, right.ActionNumber).Allow);
         }
 
         [Fact]
         public void RolePermissionsAnswerForTheLoggedOnEmployee()
         {
-            T237 application = DemoDatabase.LogOn();
-            Assert.True(application.UserEmployee.M77(typeof(T231), default(TOperations)));
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            Assert.True(application.UserEmployee.M77(typeof(Locality), default(TOperations)));
 
-            T28 demo = application.UserEmployee;
+            EmployeeUser demo = application.UserEmployee;
             foreach (T48 link in demo.Roles)
             {
                 link.IsForDelete = true;
@@ -110,9 +110,9 @@ namespace LanmeRel.Tests
 
             Assert.False(application.UserEmployee.IsAdministrator);
             Assert.True(application.UserEmployee.M77(typeof(Request), default(TOperations)));
-            Assert.False(application.UserEmployee.M77(typeof(T231), default(TOperations)));
-            Assert.True(application.M433(T237.RoleAccessType.Desktop));
-            Assert.False(application.M433(T237.RoleAccessType.TechnicianSection | T237.RoleAccessType.ManagerSection));
+            Assert.False(application.UserEmployee.M77(typeof(Locality), default(TOperations)));
+            Assert.True(application.M433(HelpDeskApplication.RoleAccessType.Desktop));
+            Assert.False(application.M433(HelpDeskApplication.RoleAccessType.TechnicianSection | HelpDeskApplication.RoleAccessType.ManagerSection));
         }
     }
 }

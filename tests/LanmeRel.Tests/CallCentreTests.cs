@@ -21,7 +21,7 @@ namespace LanmeRel.Tests
             asterisk.Start();
             try
             {
-                T237 application = DemoDatabase.LogOn();
+                HelpDeskApplication application = DemoDatabase.LogOn();
                 Agents agents = new Agents(application);
                 agents.Fill();
                 CtiManager cti = new CtiManager(new AsteriskServer("localhost", 15038, "helpdesk", "helpdesk"), agents.M374(1));
@@ -63,7 +63,7 @@ namespace LanmeRel.Tests
             try
             {
                 DemoDatabase.LogOn();
-                T237 application = new T237(new RemoteWorkplace());
+                HelpDeskApplication application = new HelpDeskApplication(new RemoteWorkplace());
                 T114 logon = new T114();
                 logon.IdUser = 1;
                 application.M80(logon);

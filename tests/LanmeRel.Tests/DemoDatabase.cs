@@ -38,13 +38,13 @@ namespace LanmeRel.Tests
         /// application server on a fresh demo database, the application with its logged-on employee
         /// and its cached lists.
         /// </summary>
-        internal static T237 LogOn()
+        internal static HelpDeskApplication LogOn()
         {
             string data = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Built)), "Data");
             Directory.CreateDirectory(data);
             File.Copy(Built, Path.Combine(data, "HelpDesk.sdf"), true);
 
-            T237 application = new T237(new DemoApplicationServerProvider(new DemoApplicationServer()));
+            HelpDeskApplication application = new HelpDeskApplication(new DemoApplicationServerProvider(new DemoApplicationServer()));
             T114 logon = new T114();
             logon.AccessAllowed = true;
             logon.IdUser = 1;

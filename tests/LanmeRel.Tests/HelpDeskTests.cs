@@ -12,7 +12,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void RequestIsForwardedSolvedAndClosedThroughItsEscalation()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             Request request = new Request(application);
             request.Customer = application.Customers.M68(1);
             request.Agreement = application.Agreements.M68(1001);
@@ -45,7 +45,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void DemoRefusesTheEleventhRequest()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             for (int i = 0; i < 5; i++)
             {
                 new Request(application).Save();
@@ -58,8 +58,8 @@ namespace LanmeRel.Tests
         [Fact]
         public void AgreementExpiresTheDayAfterItsExpiryDate()
         {
-            T237 application = DemoDatabase.LogOn();
-            T235 agreement = application.Agreements.M68(1003);
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            Agreement agreement = application.Agreements.M68(1003);
 
             agreement.ExpireDate = DateTime.Today;
             Assert.False(agreement.IsExpired());
@@ -86,7 +86,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void LoadCacheDataFillsTheListsOfTheDemoDatabase()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
 
             Assert.Equal(new[] { "BRN", "OST", "PRG" }, application.Localities.Select(l => l.Code).OrderBy(c => c).ToArray());
             Assert.Equal(4, application.Employees.Count);
@@ -101,7 +101,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void ReportsCountTheClosedRequestsOfEachAgreementAndTechnician()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             AgreementReports agreements = new AgreementReports(application);
             agreements.SetTimeInterval(new DateTime(2025, 11, 1), new DateTime(2025, 11, 30));
             Assert.Equal(1, agreements.ActionCount);

@@ -45,7 +45,7 @@ namespace LanmeRel.Tests
         public void LogonWithoutKeyFileIsRefusedInDemoMode()
         {
             DemoDatabase.LogOn();
-            T237 application = new T237(new DemoApplicationServerProvider(new DemoApplicationServer()));
+            HelpDeskApplication application = new HelpDeskApplication(new DemoApplicationServerProvider(new DemoApplicationServer()));
 
             FileNotFoundException error = Assert.Throws<FileNotFoundException>(() => application.M79("demo", "heslo"));
             Assert.EndsWith("HelpDesk.key", error.FileName);
@@ -56,7 +56,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void LogonWithoutKeyFileIsRefusedByTheRemoteServer()
         {
-            T237 application = new T237(new SecurityManager(RemoteServer.Client()));
+            HelpDeskApplication application = new HelpDeskApplication(new SecurityManager(RemoteServer.Client()));
 
             Assert.True(application.ApplicationServer is HelpDeskApplicationServer);
             Assert.Throws<FileNotFoundException>(() => application.M79("demo", "heslo"));

@@ -53,7 +53,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void CustomerSavedWithAContactIsFoundByTheFilterAndNeedsAnIc()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Customers))
             {
                 List<string> refused = null;
@@ -85,7 +85,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void AgreementSavedWithServiceLevelAndContactIsFoundAsExpiredAndNeedsACustomer()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Agreements))
             {
                 List<string> refused = null;
@@ -112,7 +112,7 @@ namespace LanmeRel.Tests
                 Assert.Empty(LookUp(main, 1));
                 Field<RadioButton>(filter, "rdbInvalid").Checked = true;
                 Assert.Equal(new[] { "Údržba výtahů" }, LookUp(main, 1));
-                T235 saved = application.Agreements.Single(agreement => agreement.Name == "Údržba výtahů");
+                Agreement saved = application.Agreements.Single(agreement => agreement.Name == "Údržba výtahů");
                 Assert.Equal("Konzultace", saved.ServiceLevels.Single().ServiceLevel.Name);
                 Assert.Equal("Jana Bílá", saved.AgreementContacts.Single().CustomerContact.Name);
             }
@@ -381,7 +381,7 @@ namespace LanmeRel.Tests
             timer.Dispose();
         }
 
-        internal static MainForm Open(T237 application, string node)
+        internal static MainForm Open(HelpDeskApplication application, string node)
         {
             MainForm main = new MainForm(application);
             main.Show();

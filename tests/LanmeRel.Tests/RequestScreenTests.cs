@@ -24,7 +24,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void RequestSavedThroughItsFormIsUnclosedUntilClosedFromTheGrid()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
@@ -51,8 +51,8 @@ namespace LanmeRel.Tests
         [Fact]
         public void ClosedRequestIsOpenedForEditingOnlyWithTheRightToOpenClosedRequests()
         {
-            T237 application = DemoDatabase.LogOn();
-            N0.N3.N5.T28 demo = application.UserEmployee;
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            N0.N3.N5.EmployeeUser demo = application.UserEmployee;
             demo.Roles.Single().IsForDelete = true;
             demo.Roles.Add(new N0.N3.N5.T48(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
@@ -89,7 +89,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void MessageTurnedIntoARequestIsMarkedProcessed()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Delivered2))
             {
                 MessengerGrid grid = Screens.All<MessengerGrid>(main).Single();
@@ -102,7 +102,7 @@ namespace LanmeRel.Tests
                 Assert.True(grid.SelectedItem.Processed);
                 Request request = Stored(application, 6);
                 Assert.Equal(1002, request.Agreement.Pin);
-                Assert.Contains("VLAN", request.CustomerCommunications.Cast<T223>().Single().Description);
+                Assert.Contains("VLAN", request.CustomerCommunications.Cast<CustomerCommunication>().Single().Description);
             }
         }
 
@@ -127,7 +127,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void TechniciansXButtonEmptiesTheBoxAndATechnicianWithoutHandleTimeIsRefused()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
@@ -155,7 +155,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void AgreementChosenOnANewRequestStaysAndBringsItsCustomer()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
@@ -173,7 +173,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void TechniciansEvaluationIsSavedWithItsOwnTechnologysEquipmentAndFailure()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
@@ -194,7 +194,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void ProjectsXButtonTakesTheProjectAndItsNameOffTheRequestsRow()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
@@ -225,8 +225,8 @@ namespace LanmeRel.Tests
         [Fact]
         public void AlarmMessageRequestTakesTheInstallationsCustomerAndAgreement()
         {
-            T237 application = DemoDatabase.LogOn();
-            new T218(application, application.RequestTypes.Cast<T267>().Single(t => t.Id == 3), DateTime.Now, "BETA-SW-01", "ALARM: port", "Port 12").Save();
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            new DeliveredMessage(application, application.RequestTypes.Cast<RequestType>().Single(t => t.Id == 3), DateTime.Now, "BETA-SW-01", "ALARM: port", "Port 12").Save();
             using (MainForm main = Open(application, Texts.Delivered2))
             {
                 MessengerGrid grid = Screens.All<MessengerGrid>(main).Single();
@@ -242,7 +242,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void SolvingARequestWithAnOpenEscalationIsRefusedWithItsMessage()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
@@ -261,7 +261,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void EscalationAndCustomerCommunicationAreSavedWithTheRequest()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
                 T392 grid = Screens.All<T392>(main).Single();
@@ -287,14 +287,14 @@ namespace LanmeRel.Tests
                 });
                 Request request = Stored(application, 3);
                 Assert.Equal(2, request.Escalations.Count);
-                Assert.Contains(request.CustomerCommunications.Cast<T223>(), c => c.Description == "Zásuvky stále nefungují");
+                Assert.Contains(request.CustomerCommunications.Cast<CustomerCommunication>(), c => c.Description == "Zásuvky stále nefungují");
             }
         }
 
         [Fact]
         public void AttachmentIsStoredAndAFileOfTheSameNameReplacesIt()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             string file = Path.Combine(Path.GetTempPath(), "protokol-" + Guid.NewGuid().ToString("N") + ".txt");
             using (MainForm main = Open(application, Texts.Unclosed))
             {
@@ -319,7 +319,7 @@ namespace LanmeRel.Tests
             File.Delete(file);
         }
 
-        private static MainForm Open(T237 application, string node)
+        private static MainForm Open(HelpDeskApplication application, string node)
         {
             MainForm main = new MainForm(application);
             main.Show();
@@ -358,7 +358,7 @@ namespace LanmeRel.Tests
             return Screens.All<DataGridView>(grid).Single().Rows.Cast<DataGridViewRow>().Select(row => (Request)row.Tag).ToArray();
         }
 
-        private static Request Stored(T237 application, int id)
+        private static Request Stored(HelpDeskApplication application, int id)
         {
             Requests requests = new Requests(application);
             requests.Fill();

@@ -27,8 +27,8 @@ namespace LanmeRel.Tests
         [Fact]
         public void EveryClassesDisplayTextKeyNamesAnExistingText()
         {
-            T237 application = DemoDatabase.LogOn();
-            foreach (Type type in typeof(T237).Assembly.GetTypes())
+            HelpDeskApplication application = DemoDatabase.LogOn();
+            foreach (Type type in typeof(HelpDeskApplication).Assembly.GetTypes())
             {
                 if (type.IsDefined(typeof(T15), false))
                 {

@@ -32,7 +32,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void MainWindowBuildsTheTreeAndShowsTheSelectedNodesPanel()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = new MainForm(application))
             {
                 main.Show();
@@ -56,7 +56,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void EveryNodeOpensItsPanelAndFillsItsList()
         {
-            T237 application = DemoDatabase.LogOn();
+            HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = new MainForm(application))
             {
                 main.Show();

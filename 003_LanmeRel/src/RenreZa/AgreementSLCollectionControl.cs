@@ -11,7 +11,7 @@ using AgreementSLColl = N0.N1.N12.AgreementServiceLevels;
 using AgreementSLItem = N0.N1.N12.T264;
 using ServiceLevelColl = N0.N1.N12.ServiceLevelCollection;
 using ServiceLevelItem = N0.N1.N12.ServiceLevel;
-using HelpDeskApplication = N0.N1.N12.T237;
+using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 
 namespace RenreZa {
     public class AgreementSLCollectionControl

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using MaskedTextBoxTime = LanmeRel.Windows.Forms.Int16TextBox;
 using MaskedLabelHourMinutes = LanmeRel.Windows.Forms.TimeTextBox;
 using ServiceLevel = N0.N1.N12.ServiceLevel;
-using ServiceLevelType = N0.N1.N12.T244;
-using HelpdeskApplication = N0.N1.N12.T237;
+using ServiceLevelType = N0.N1.N12.ServiceLevelTypeItem;
+using HelpdeskApplication = N0.N1.N12.HelpDeskApplication;
 using N0.N3.N9;
 
 namespace N0.N1.N14.N16

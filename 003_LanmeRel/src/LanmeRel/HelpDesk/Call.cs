@@ -1,10 +1,10 @@
 using Table = N0.N3.N5.T15;
 using PersistentObject = N0.N3.N5.T18;
 using IPersistentObjectOwner = N0.N3.N5.T32;
-using HelpDeskApplication = N0.N1.N12.T237;
+using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using Agent = N0.N1.N12.T195;
-using Customer = N0.N1.N12.T238;
-using Call = N0.N1.N12.T208;
+using Customer = N0.N1.N12.Customer;
+using Call = N0.N1.N12.Call;
 using CallTypeObject = N0.N1.N12.CallTypeObject;
 using CallDetailItem = N0.N1.N12.CallDetailItem;
 using CallFilter = N0.N1.N12.CallFilter;
@@ -20,7 +20,7 @@ using LanmeRel.HelpDesk.Resources;
 namespace N0.N1.N12
 {
   [Table("Call", "a324357f-46b7-4876-b122-e01c251147c1")]
-  public class T208 : PersistentObject
+  public class Call : PersistentObject
   {
     Agent agent;
     Customer customer;
@@ -37,7 +37,7 @@ namespace N0.N1.N12
     /// The contact name is resolved only when a customer is given; Calls.Fill passes null, so those
     /// calls have an empty contact.
     /// </summary>
-    public T208(
+    public Call(
       IPersistentObjectOwner application,
       Agent agent,
       Customer customer,

@@ -2,8 +2,8 @@ using Table = N0.N3.N5.T15;
 using DbPersistent = N0.N3.N5.T19;
 using DbPersistentRow = N0.N3.N6.T66;
 using TableBase = N0.N3.N6.T62;
-using Customer = N0.N1.N12.T238;
-using CustomerContact = N0.N1.N12.T206;
+using Customer = N0.N1.N12.Customer;
+using CustomerContact = N0.N1.N12.CustomerContact;
 using ValidationStatus = N0.N3.N5.T39;
 using ValidationStatusCollection = N0.N3.N5.T47;
 using TextLengthValidationStatus = N0.N3.N5.T41;
@@ -16,7 +16,7 @@ using LanmeRel.Core.Resources;
 namespace N0.N1.N12
 {
   [Table("CustomerContact", "e1b62070-ff9b-4448-9833-3cbf4e9eb8f6")]
-  public class T206 : DbPersistent
+  public class CustomerContact : DbPersistent
   {
     public const int MaxLengthName = 64;
     public const int MaxLengthDescription = 64;
@@ -27,12 +27,12 @@ namespace N0.N1.N12
 
     private Customer customer;
 
-    public T206(Customer customer)
+    public CustomerContact(Customer customer)
       : base(customer.Application)
     {
       this.customer = customer;
     }
-    internal T206(DbPersistentRow row, Customer customer)
+    internal CustomerContact(DbPersistentRow row, Customer customer)
       : base(customer.Application, row)
     {
       this.customer = customer;

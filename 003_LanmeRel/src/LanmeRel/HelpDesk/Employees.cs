@@ -4,12 +4,12 @@ using DbPersistentRow = N0.N3.N6.T66;
 using TableBase = N0.N3.N6.T62;
 using DataFilter = N0.N3.N6.T91;
 using HelpDeskServerApplication = N0.N1.N12.T183;
-using Employee = N0.N1.N12.T200;
+using Employee = N0.N1.N12.Employee;
 using Employees = N0.N1.N12.Employees;
 using EmployeeTechnologies = N0.N1.N12.QualificationDataCollection;
 using EmployeeTechnology = N0.N1.N12.QualificationData;
-using Locality = N0.N1.N12.T231;
-using Technology = N0.N1.N12.T193;
+using Locality = N0.N1.N12.Locality;
+using Technology = N0.N1.N12.Technology;
 using System;
 
 using LanmeRel.Core.Data.SqlServer;

@@ -5,11 +5,11 @@ using DbPersistentRow = N0.N3.N6.T66;
 using TableBase = N0.N3.N6.T62;
 using DataFilter = N0.N3.N6.T91;
 using PersistentState = N0.N3.N6.T65;
-using HelpDeskApplication = N0.N1.N12.T237;
+using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using Request = N0.N1.N12.Request;
 using Requests = N0.N1.N12.Requests;
-using Employee = N0.N1.N12.T200;
-using Escalation = N0.N1.N12.T214;
+using Employee = N0.N1.N12.Employee;
+using Escalation = N0.N1.N12.Escalation;
 using EscalationTable = LanmeRel.HelpDesk.Data.THdRequestEscalation;
 using ValidationStatus = N0.N3.N5.T39;
 using ValidationStatusCollection = N0.N3.N5.T47;
@@ -26,14 +26,14 @@ using LanmeRel.HelpDesk.Resources;
 namespace N0.N1.N12
 {
   [Table("Escalation", "739255e8-022c-4ab4-996b-11e7fb834f37")]
-  public class T214 : DbPersistent
+  public class Escalation : DbPersistent
   {
     public const int MaxLengthInfo = 10000;
     public const int MaxLengthInternalInfo = 512;
 
     Request request;
 
-    public T214(Request request)
+    public Escalation(Request request)
       : base(request.Application)
     {
       this.request = request;
@@ -43,7 +43,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Loads a fresh Requests collection to find the owning request by the stored id.
     /// </summary>
-    public T214(IPersistentObjectOwner application, int id)
+    public Escalation(IPersistentObjectOwner application, int id)
       : base(application, id)
     {
       Requests hdr = new Requests(application);
@@ -51,7 +51,7 @@ namespace N0.N1.N12
       request = hdr.M68(IdRequest);
     }
 
-    internal T214(DbPersistentRow row, Request request)
+    internal Escalation(DbPersistentRow row, Request request)
       : base(request.Application, row)
     {
       this.request = request;

@@ -16,7 +16,7 @@ namespace LanmeRel.HelpDesk
 	public class ExtensionForm : T128<T195>
 	{
 		private System.ComponentModel.IContainer components;
-		private T174<T28> userHelper;
+		private T174<EmployeeUser> userHelper;
 
 		private System.Windows.Forms.Label lblUser;
 		private System.Windows.Forms.ComboBox cboUser;
@@ -37,8 +37,8 @@ namespace LanmeRel.HelpDesk
 			txtExten.MaxLength = T195.MaxLengthExten;
 			txtContext.MaxLength = T195.MaxLengthContext;
 
-			userHelper = new T174<T28>(cboUser, displayOnly);
-			userHelper.FillData(((T237)Application).UserEmployees);
+			userHelper = new T174<EmployeeUser>(cboUser, displayOnly);
+			userHelper.FillData(((HelpDeskApplication)Application).UserEmployees);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -1,7 +1,7 @@
 using DataBinding = N0.N3.N5.T15;
 using HelpDeskDataBinding = N0.N3.N5.T19;
 using IApplication = N0.N3.N5.T32;
-using HelpDeskEngine = N0.N1.N12.T237;
+using HelpDeskEngine = N0.N1.N12.HelpDeskApplication;
 using DataRow = N0.N3.N6.T66;
 using DataTable = N0.N3.N6.T62;
 using DataValidationResult = N0.N3.N5.T39;
@@ -12,7 +12,7 @@ namespace N0.N1.N12
     using LanmeRel.Core.Data;
 
     [DataBinding("Locality", "c1157355-dcf3-48dd-9f32-637fff103f5e")]
-    public class T231 : HelpDeskDataBinding
+    public class Locality : HelpDeskDataBinding
     {
         //*** Constants ***************************************************************
 
@@ -32,7 +32,7 @@ namespace N0.N1.N12
         #region Constructor
 
         public
-        T231(
+        Locality(
             IApplication application
             )
             : base(
@@ -44,7 +44,7 @@ namespace N0.N1.N12
         #region Constructor ( application, row )
 
         internal
-        T231(
+        Locality(
             IApplication application,
             DataRow row
             )

@@ -1,7 +1,7 @@
 using DataBinding = N0.N3.N5.T15;
 using HelpDeskDataBinding = N0.N3.N5.T19;
 using IApplication = N0.N3.N5.T32;
-using HelpDeskEngine = N0.N1.N12.T237;
+using HelpDeskEngine = N0.N1.N12.HelpDeskApplication;
 using DataRow = N0.N3.N6.T66;
 using DataTable = N0.N3.N6.T62;
 using DataValidationResult = N0.N3.N5.T39;
@@ -10,8 +10,8 @@ using BindingValidation = N0.N3.N5.T46;
 using CommittingState = N0.N3.N6.T65;
 using IHelpDeskServer = N0.N1.N12.T183;
 using ProjectGroupBinding = N0.N1.N12.T221;
-using EmployeeBinding = N0.N1.N12.T200;
-using CustomerBinding = N0.N1.N12.T238;
+using EmployeeBinding = N0.N1.N12.Employee;
+using CustomerBinding = N0.N1.N12.Customer;
 namespace N0.N1.N12
 {
     using System;
@@ -21,7 +21,7 @@ namespace N0.N1.N12
     using LanmeRel.HelpDesk.Resources;
 
     [DataBinding("Project", "83c9acc5-f0c0-4a5b-b078-b03c1d9e5675")]
-    public class T229 : HelpDeskDataBinding
+    public class Project : HelpDeskDataBinding
     {
         //*** Constants ***************************************************************
 
@@ -41,7 +41,7 @@ namespace N0.N1.N12
         #region Constructor
 
         public
-        T229(
+        Project(
             IApplication application
             )
             : base(
@@ -55,7 +55,7 @@ namespace N0.N1.N12
         #region Constructor ( application, row )
 
         internal
-        T229(
+        Project(
             IApplication application,
             DataRow row
             )

@@ -13,7 +13,7 @@ namespace N0.N1
 {
   public partial class HelpDeskLogonForm : LogonForm
   {
-    private N0.N1.N12.T237 application;
+    private N0.N1.N12.HelpDeskApplication application;
 
     public HelpDeskLogonForm( string loginName)
       : base(loginName)
@@ -39,10 +39,10 @@ namespace N0.N1
 
       // The application object is created before sign-in, so Program can read it after the dialog
       // closes.
-      application = new T237(applicationServer);
+      application = new HelpDeskApplication(applicationServer);
     }
 
-    public N0.N1.N12.T237 Application
+    public N0.N1.N12.HelpDeskApplication Application
     {
       get { return this.application; }
     }
@@ -55,7 +55,7 @@ namespace N0.N1
       {
         // A successful logon is not enough. The user also needs Desktop access, or the message is
         // replaced with access denied.
-        if (application.M433(N0.N1.N12.T237.RoleAccessType.Desktop))
+        if (application.M433(N0.N1.N12.HelpDeskApplication.RoleAccessType.Desktop))
         {
           this.User = application.UserEmployee;
           this.State = T172.Ok;

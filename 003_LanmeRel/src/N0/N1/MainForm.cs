@@ -20,16 +20,16 @@ namespace N0.N1
   public partial class MainForm : MainFormBase
   {
     /// <summary>
-    /// Kept as the concrete T237 type so the Agents, UserEmployee and M81 members can be reached
+    /// Kept as the concrete HelpDeskApplication type so the Agents, UserEmployee and M81 members can be reached
     /// without casting Application.
     /// </summary>
-    private N0.N1.N12.T237 helpDeskApplication;
+    private N0.N1.N12.HelpDeskApplication helpDeskApplication;
 
     private static CtiManager Cti;
 
     private ToolStripButton btnAgentState;
 
-    public MainForm(N0.N1.N12.T237 application) : base(application)
+    public MainForm(N0.N1.N12.HelpDeskApplication application) : base(application)
     {
       InitializeComponent();
       helpDeskApplication = application;
@@ -94,7 +94,7 @@ namespace N0.N1
     
     private void MainForm_Shown(object sender, EventArgs e)
     {
-      lblUser.Text += " " + ((T237)Application).UserEmployeeName;
+      lblUser.Text += " " + ((HelpDeskApplication)Application).UserEmployeeName;
       lblPermission.Text += " " + Application.UserEmployee.RoleName;
       lblApplicationServer.Text += " " + Application.ApplicationServer.Name;
       // Closes the splash screen that Program opened before this form was built.

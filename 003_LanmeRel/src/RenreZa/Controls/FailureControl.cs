@@ -1,5 +1,5 @@
 using LanmeRel.HelpDesk.Business;
-using IFailure = N0.N1.N12.T251;
+using IFailure = N0.N1.N12.Failure;
 using N0.N3.N9;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;

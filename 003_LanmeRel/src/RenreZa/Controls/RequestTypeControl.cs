@@ -1,5 +1,5 @@
 using LanmeRel.HelpDesk.Business;
-using IRequestType = N0.N1.N12.T267;
+using IRequestType = N0.N1.N12.RequestType;
 using N0.N3.N9;
 using LanmeRel.Core.Resources;
 using System;

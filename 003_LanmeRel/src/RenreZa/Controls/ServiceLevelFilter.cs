@@ -1,7 +1,7 @@
 using N0.N3.N9;
 using IServiceLevel = N0.N1.N12.ServiceLevel;
-using IServiceLevelType = N0.N1.N12.T244;
-using IApplication = N0.N1.N12.T237;
+using IServiceLevelType = N0.N1.N12.ServiceLevelTypeItem;
+using IApplication = N0.N1.N12.HelpDeskApplication;
 using ServiceLevelBusinessFilter = N0.N1.N12.ServiceLevelTypeFilter;
 using LanmeRel.HelpDesk.Business;
 using N0.N3.N5;

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ITechnology = N0.N1.N12.T193;
+using ITechnology = N0.N1.N12.Technology;
 using IEquipmentList = N0.N1.N12.TechnologyEquipments;
 using EquipmentsControl = LanmeRel.Windows.HelpDesk.Equipments;
 using N0.N3.N9;

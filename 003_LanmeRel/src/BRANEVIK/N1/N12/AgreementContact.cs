@@ -16,14 +16,14 @@ namespace N0.N1.N12
 	{
 		#region Fields
 
-		T235 agreement;
-		T206 contact;
+		Agreement agreement;
+		CustomerContact contact;
 
 		#endregion
 
 		#region Constructors
 
-		public AgreementContact(T235 agreement, T206 contact)
+		public AgreementContact(Agreement agreement, CustomerContact contact)
 			: base(agreement.Application)
 		{
 			if (agreement == null) throw new ArgumentNullException("agreement");
@@ -33,13 +33,13 @@ namespace N0.N1.N12
 			M56("id_customer_contact", this.contact.Id);
 		}
 
-		internal AgreementContact(N3.N6.T66 row, T235 agreement)
+		internal AgreementContact(N3.N6.T66 row, Agreement agreement)
 			: base(agreement.Application, row)
 		{
 			this.agreement = agreement;
 			// The contact is looked up among the agreement customer's contacts, so it must belong
 			// to that customer.
-			this.contact = M55<T206>("id_customer_contact", this.agreement.Customer.Contacts);
+			this.contact = M55<CustomerContact>("id_customer_contact", this.agreement.Customer.Contacts);
 		}
 
 		#endregion
@@ -51,12 +51,12 @@ namespace N0.N1.N12
 			get { return contact.Name; }
 		}
 
-		public T235 Agreement
+		public Agreement Agreement
 		{
 			get { return agreement; }
 		}
 
-		public T206 CustomerContact
+		public CustomerContact CustomerContact
 		{
 			get { return contact; }
 		}

@@ -17,13 +17,13 @@ namespace N0.N1.N12
 	{
 		#region Fields
 
-		T235 agreement;
+		Agreement agreement;
 
 		#endregion
 
 		#region Constructors
 
-		public AgreementContacts(T235 agreement) : base(agreement.Application)
+		public AgreementContacts(Agreement agreement) : base(agreement.Application)
 		{
 			if (agreement == null) throw new ArgumentNullException("agreement");
 			this.agreement = agreement;
@@ -34,7 +34,7 @@ namespace N0.N1.N12
 
 		#region Public Properties
 
-		public T235 Agreement
+		public Agreement Agreement
 		{
 			get { return agreement; }
 		}

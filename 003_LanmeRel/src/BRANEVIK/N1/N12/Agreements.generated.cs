@@ -6,18 +6,18 @@ namespace N0.N1.N12 {
     using BRANEVIK.N3.N6;
     
     /// <summary>
-    /// Cached list of agreements; each row of the table returned by GetTable becomes one T235 bound
+    /// Cached list of agreements; each row of the table returned by GetTable becomes one Agreement bound
     /// to the owning application.
     /// </summary>
     [T15("Agreements", "9ce18410-87b0-4a59-8a51-3d148434527e")]
-    public class Agreements : BRANEVIK.N3.N5.T22<T235> {
+    public class Agreements : BRANEVIK.N3.N5.T22<Agreement> {
         
         public Agreements(T32 application) : 
                 base(application) {
         }
         
-        protected override T235 GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
-            return new T235(this.Application, row);
+        protected override Agreement GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
+            return new Agreement(this.Application, row);
         }
         
         protected override BRANEVIK.N3.N6.T62 GetTable() {
@@ -28,29 +28,29 @@ namespace N0.N1.N12 {
         /// Filter on the agreement's Pin; Pin.Value throws if an agreement has no Pin, so every
         /// cached agreement is expected to carry one.
         /// </summary>
-        public class PinFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
+        public class PinFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
             
             public PinFilter(int pin) : 
                     base(pin) {
             }
             
-            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+            protected override Nullable<int> GetComparedValue(Agreement persistentObject) {
                 return new Nullable<int>(persistentObject.Pin.Value);
             }
         }
         
-        public class AgreementNameFilter : BRANEVIK.N3.N5.T58<T235> {
+        public class AgreementNameFilter : BRANEVIK.N3.N5.T58<Agreement> {
             
             public AgreementNameFilter(string name) : 
                     base(name) {
             }
             
-            protected override string GetComparedValue(T235 persistentObject) {
+            protected override string GetComparedValue(Agreement persistentObject) {
                 return persistentObject.Name;
             }
         }
         
-        public class AgreementGroupFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
+        public class AgreementGroupFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
             
             public AgreementGroupFilter(int idAgreementGroup) : 
                     base(idAgreementGroup) {
@@ -60,12 +60,12 @@ namespace N0.N1.N12 {
             /// AgreementGroup is dereferenced without a null check, so an agreement with no group
             /// throws here instead of failing the match.
             /// </summary>
-            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+            protected override Nullable<int> GetComparedValue(Agreement persistentObject) {
                 return persistentObject.AgreementGroup.Id;
             }
         }
         
-        public class AgreementTypeFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
+        public class AgreementTypeFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
             
             public AgreementTypeFilter(int idAgreementType) : 
                     base(idAgreementType) {
@@ -75,12 +75,12 @@ namespace N0.N1.N12 {
             /// AgreementType is dereferenced without a null check, unlike Customer and
             /// ProjectManager below.
             /// </summary>
-            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+            protected override Nullable<int> GetComparedValue(Agreement persistentObject) {
                 return persistentObject.AgreementType.Id;
             }
         }
         
-        public class IsExpiredFilter : BRANEVIK.N3.N5.BooleanEqualFilter<T235> {
+        public class IsExpiredFilter : BRANEVIK.N3.N5.BooleanEqualFilter<Agreement> {
             
             public IsExpiredFilter(bool isExpired) : 
                     base(isExpired) {
@@ -90,34 +90,34 @@ namespace N0.N1.N12 {
             /// Compares the flag given to the constructor with the result of M423 on each
             /// agreement.
             /// </summary>
-            protected override bool GetComparedValue(T235 persistentObject) {
+            protected override bool GetComparedValue(Agreement persistentObject) {
                 return persistentObject.IsExpired();
             }
         }
         
-        public class InfoFilter : BRANEVIK.N3.N5.T58<T235> {
+        public class InfoFilter : BRANEVIK.N3.N5.T58<Agreement> {
             
             public InfoFilter(string info) : 
                     base(info) {
             }
             
-            protected override string GetComparedValue(T235 persistentObject) {
+            protected override string GetComparedValue(Agreement persistentObject) {
                 return persistentObject.Info;
             }
         }
         
-        public class ProjectNumberFilter : BRANEVIK.N3.N5.T58<T235> {
+        public class ProjectNumberFilter : BRANEVIK.N3.N5.T58<Agreement> {
             
             public ProjectNumberFilter(string projectNumber) : 
                     base(projectNumber) {
             }
             
-            protected override string GetComparedValue(T235 persistentObject) {
+            protected override string GetComparedValue(Agreement persistentObject) {
                 return persistentObject.ProjectNumber;
             }
         }
         
-        public class AgreementCustomerFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
+        public class AgreementCustomerFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
             
             public AgreementCustomerFilter(int idCustomer) : 
                     base(idCustomer) {
@@ -127,7 +127,7 @@ namespace N0.N1.N12 {
             /// An agreement with no customer yields null, so it never matches any customer id
             /// rather than throwing.
             /// </summary>
-            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+            protected override Nullable<int> GetComparedValue(Agreement persistentObject) {
                 if ((persistentObject.Customer == null)) {
                     return null;
                 }
@@ -135,7 +135,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class ProjectManagerFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T235> {
+        public class ProjectManagerFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
             
             public ProjectManagerFilter(int idProjectManager) : 
                     base(idProjectManager) {
@@ -145,7 +145,7 @@ namespace N0.N1.N12 {
             /// Same null handling as the customer filter: agreements without a project manager
             /// yield null and never match.
             /// </summary>
-            protected override Nullable<int> GetComparedValue(T235 persistentObject) {
+            protected override Nullable<int> GetComparedValue(Agreement persistentObject) {
                 if ((persistentObject.ProjectManager == null)) {
                     return null;
                 }

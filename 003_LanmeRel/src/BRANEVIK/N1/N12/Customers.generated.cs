@@ -11,14 +11,14 @@ namespace N0.N1.N12 {
     /// refresh customers first.
     /// </summary>
     [T15("Customers", "939249d2-36ab-4a7e-855f-0e32528ecda2")]
-    public class T239 : BRANEVIK.N3.N5.T22<T238> {
+    public class T239 : BRANEVIK.N3.N5.T22<Customer> {
         
         public T239(BRANEVIK.N3.N5.T32 application) : 
                 base(application) {
         }
         
-        protected override T238 GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
-            return new T238(this.Application, row);
+        protected override Customer GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
+            return new Customer(this.Application, row);
         }
         
         protected override BRANEVIK.N3.N6.T62 GetTable() {
@@ -30,12 +30,12 @@ namespace N0.N1.N12 {
         /// already trimmed phone. The first match wins, checking the customer's own phone before
         /// each contact's phone and mobile.
         /// </summary>
-        public T238 M457(string phone) {
-            foreach (T238 customer in this) {
+        public Customer M457(string phone) {
+            foreach (Customer customer in this) {
                 if ((customer.Phone.Trim() == phone)) {
                     return customer;
                 }
-                foreach (T206 contact in customer.Contacts) {
+                foreach (CustomerContact contact in customer.Contacts) {
                     if (((contact.Phone.Trim() == phone) 
                                 || (contact.Mobile.Trim() == phone))) {
                         return customer;
@@ -49,9 +49,9 @@ namespace N0.N1.N12 {
         /// Matches by reference, so the locality must be the same object held in the cache and not
         /// an equal copy.
         /// </summary>
-        public T239 M458(T231 locality) {
+        public T239 M458(Locality locality) {
             T239 newList = new T239(this.Application);
-            foreach (T238 customer in this) {
+            foreach (Customer customer in this) {
                 if ((customer.Locality == locality)) {
                     newList.Add(customer);
                 }
@@ -84,7 +84,7 @@ namespace N0.N1.N12 {
             base.Fill(null);
         }
         
-        public class LocalityFilter : BRANEVIK.N3.N5.IntegerEqualFilter<T238> {
+        public class LocalityFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Customer> {
             
             public LocalityFilter(int locality) : 
                     base(locality) {
@@ -93,62 +93,62 @@ namespace N0.N1.N12 {
             /// <summary>
             /// Locality.Id.Value throws if a customer has no locality, or a locality has no id.
             /// </summary>
-            protected override Nullable<int> GetComparedValue(T238 persistentObject) {
+            protected override Nullable<int> GetComparedValue(Customer persistentObject) {
                 return new Nullable<int>(persistentObject.Locality.Id.Value);
             }
         }
         
-        public class IcFilter : BRANEVIK.N3.N5.T58<T238> {
+        public class IcFilter : BRANEVIK.N3.N5.T58<Customer> {
             
             public IcFilter(string ic) : 
                     base(ic) {
             }
             
-            protected override string GetComparedValue(T238 persistentObject) {
+            protected override string GetComparedValue(Customer persistentObject) {
                 return persistentObject.Ic;
             }
         }
         
-        public class CustomerNameFilter : BRANEVIK.N3.N5.T58<T238> {
+        public class CustomerNameFilter : BRANEVIK.N3.N5.T58<Customer> {
             
             public CustomerNameFilter(string name) : 
                     base(name) {
             }
             
-            protected override string GetComparedValue(T238 persistentObject) {
+            protected override string GetComparedValue(Customer persistentObject) {
                 return persistentObject.Name;
             }
         }
         
-        public class Address1Filter : BRANEVIK.N3.N5.T58<T238> {
+        public class Address1Filter : BRANEVIK.N3.N5.T58<Customer> {
             
             public Address1Filter(string address1) : 
                     base(address1) {
             }
             
-            protected override string GetComparedValue(T238 persistentObject) {
+            protected override string GetComparedValue(Customer persistentObject) {
                 return persistentObject.Address1;
             }
         }
         
-        public class Address2Filter : BRANEVIK.N3.N5.T58<T238> {
+        public class Address2Filter : BRANEVIK.N3.N5.T58<Customer> {
             
             public Address2Filter(string address2) : 
                     base(address2) {
             }
             
-            protected override string GetComparedValue(T238 persistentObject) {
+            protected override string GetComparedValue(Customer persistentObject) {
                 return persistentObject.Address2;
             }
         }
         
-        public class CustomerTownFilter : BRANEVIK.N3.N5.T58<T238> {
+        public class CustomerTownFilter : BRANEVIK.N3.N5.T58<Customer> {
             
             public CustomerTownFilter(string town) : 
                     base(town) {
             }
             
-            protected override string GetComparedValue(T238 persistentObject) {
+            protected override string GetComparedValue(Customer persistentObject) {
                 return persistentObject.Town;
             }
         }

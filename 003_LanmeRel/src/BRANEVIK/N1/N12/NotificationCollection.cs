@@ -25,7 +25,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		public NotificationCollection(N1.N12.T237 application)
+		public NotificationCollection(N1.N12.HelpDeskApplication application)
 			: base(application)
 		{
 			// Must be filled before the settings are built, because each reads from it.

@@ -10,7 +10,7 @@ namespace N0.N1.N12 {
     /// Application root: owns every cached list, the logged-in customer and the configuration, and
     /// routes refreshes, permissions and notifications.
     /// </summary>
-    public class T237 : BRANEVIK.N3.N5.T32 {
+    public class HelpDeskApplication : BRANEVIK.N3.N5.T32 {
           private BusinessRelations businessRelations;
 
           private BankHolidays bankHolidays;
@@ -59,7 +59,7 @@ namespace N0.N1.N12 {
         /// The lists are only constructed here; none holds data until LoadCacheData or one of the
         /// single-list refresh methods fills it.
         /// </summary>
-        public T237(BRANEVIK.N3.N6.N7.T113 applicationWorkplace) : 
+        public HelpDeskApplication(BRANEVIK.N3.N6.N7.T113 applicationWorkplace) : 
                 base(applicationWorkplace) {
             this.serviceLevelTypeObjects = new ServiceLevelTypes(this);
             this.requestStateObjects = new RequestStateObjects(this);
@@ -253,7 +253,7 @@ namespace N0.N1.N12 {
         /// <summary>
         /// Returns null for an account with no linked employee, so callers must handle null.
         /// </summary>
-        public T200 LoggedEmployee {
+        public Employee LoggedEmployee {
             get {
                 if ((base.UserEmployee.IdEmployee != null)) {
                     return this.Employees.M68(base.UserEmployee.IdEmployee.Value);
@@ -386,23 +386,23 @@ namespace N0.N1.N12 {
             List<T17> items = new List<T17>();
             items.Add(new T17(this, typeof(Request), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(Request), LanmeRel.HelpDesk.Resources.Texts.OpeningClosedRequest, 1));
-            items.Add(new T17(this, typeof(T218), LanmeRel.HelpDesk.Resources.Texts.DeletingUnprocessedMessage, 1));
-            items.Add(new T17(this, typeof(T200), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T238), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T235), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T271), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T229), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(DeliveredMessage), LanmeRel.HelpDesk.Resources.Texts.DeletingUnprocessedMessage, 1));
+            items.Add(new T17(this, typeof(Employee), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(Customer), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(Agreement), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(Installation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(Project), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(EmergencyService), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T231), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T247), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(Locality), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(BusinessRelation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(ServiceLevel), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T221), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T193), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(Technology), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T253), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T284), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T267), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T35), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T28), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(AgreementGroup), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(RequestType), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(Role), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new T17(this, typeof(EmployeeUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(CustomerUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new T17(this, typeof(T195), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             return items;
@@ -412,7 +412,7 @@ namespace N0.N1.N12 {
         /// Notification failures are caught and dropped so they never interrupt the caller; the
         /// message is read but not used. The same pattern is used in the two methods below.
         /// </summary>
-        public void M447(T214 escalation) {
+        public void M447(Escalation escalation) {
             try {
                 NotificationTechnicianNewTask notification = this.Configuration.ConfigurationAdministrator.NotificationTechnicianNewTask;
                 notification.M520(escalation);

@@ -52,7 +52,7 @@ namespace N0.N1.N12
 
 		public string TechnicianFullName
 		{
-			get { return T200.FormatUniqueText(TechnicianName, TechnicianPersonalNumber, LocalityCode); }
+			get { return Employee.FormatUniqueText(TechnicianName, TechnicianPersonalNumber, LocalityCode); }
 		}
 
 		public int TechnicianPersonalNumber

@@ -10,7 +10,7 @@ namespace N0.N1.N12
 	/// Plain list of technologies read from their table.
 	/// </summary>
 	[T15("Technologies", "0d995d28-acff-43f0-90a6-4455d997651d")]
-	public class TechnologyCollection : N3.N5.T22<T193>
+	public class TechnologyCollection : N3.N5.T22<Technology>
 	{
 		#region Constructors
 
@@ -23,9 +23,9 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override T193 GetNewPersistentObject(N3.N6.T66 row)
+		protected override Technology GetNewPersistentObject(N3.N6.T66 row)
 		{
-			return new T193(Application, row);
+			return new Technology(Application, row);
 		}
 
 		protected override N3.N6.T62 GetTable()

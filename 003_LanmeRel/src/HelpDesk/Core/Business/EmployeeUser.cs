@@ -15,18 +15,18 @@ using ValidationMessage = N0.N3.N5.T40;
 namespace N0.N3.N5
 {
     [BusinessObject("EmployeeUser", "f6680915-a98a-4e3f-84b7-df613f5fdab5", true)]
-    public class T28 : User
+    public class EmployeeUser : User
     {
         public const int MaxLengthDomain = 32;
 
         private RoleUserCollection roles;
 
-        public T28(HelpDeskApplication application)
+        public EmployeeUser(HelpDeskApplication application)
             : base(application)
         {
         }
 
-        internal T28(HelpDeskApplication application, N0.N3.N6.T66 row)
+        internal EmployeeUser(HelpDeskApplication application, N0.N3.N6.T66 row)
             : base(application, row)
         {
         }

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.Core.Business;
 using N0.N3.N9;
-using Role = N0.N3.N5.T35;
+using Role = N0.N3.N5.Role;
 using PermissionCollection = LanmeRel.Framework.Business.Permissions;
-using RoleAccessType = N0.N1.N12.T237.RoleAccessType;
+using RoleAccessType = N0.N1.N12.HelpDeskApplication.RoleAccessType;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 

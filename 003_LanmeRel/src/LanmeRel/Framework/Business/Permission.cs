@@ -2,7 +2,7 @@ using System;
 using BusinessType = N0.N3.N5.T15;
 using PersistentObject = N0.N3.N5.T19;
 using BusinessApplication = N0.N3.N5.T32;
-using Role = N0.N3.N5.T35;
+using Role = N0.N3.N5.Role;
 using PermissionItem = N0.N3.N5.T17;
 using RowState = N0.N3.N6.T65;
 using IValidation = N0.N3.N5.T39;

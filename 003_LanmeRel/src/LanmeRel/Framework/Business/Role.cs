@@ -8,7 +8,7 @@ using StringValidation = N0.N3.N5.T41;
 using LanmeRel.Core.Resources;
 namespace N0.N3.N5 {
     [BusinessType("Role", "cab5dcac-6fe2-49fd-b73a-128951263ebc", true)]
-    public class T35 : PersistentObject {
+    public class Role : PersistentObject {
         public const int MaxLengthName = 20;
         public const int MaxLengthDescription = 128;
         private Permissions permissions;
@@ -16,12 +16,12 @@ namespace N0.N3.N5 {
         /// New roles are never system or administrator roles. The setter is private, so the
         /// administrator flag can only come from the database.
         /// </summary>
-        public T35(BusinessApplication application)
+        public Role(BusinessApplication application)
             : base(application) {
             this.M56("is_system", false);
             this.IsAdministrator = false;
         }
-        internal T35(BusinessApplication application, N0.N3.N6.T66 row)
+        internal Role(BusinessApplication application, N0.N3.N6.T66 row)
             : base(application, row) {
             this.IsSystem = this.M53("is_system");
         }

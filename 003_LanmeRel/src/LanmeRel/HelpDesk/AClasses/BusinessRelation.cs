@@ -4,7 +4,7 @@ using Row = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
 using PersistentObject = N0.N3.N5.T19;
 using CException = N0.N3.N5.T39;
-using BusinessRelation = LanmeRel.HelpDesk.Data.BusinessRelationTable;
+using BusinessRelationTable = LanmeRel.HelpDesk.Data.BusinessRelationTable;
 using T246 = LanmeRel.HelpDesk.Services.ContractType;
 using System;
 using LanmeRel.HelpDesk.Data;
@@ -18,7 +18,7 @@ namespace N0.N1.N12
     /// their is_system flag.
     /// </summary>
     [Metadata("BusinessRelation", "8e1c0c99-5402-4add-b525-607cff905ddd")]
-    public class T247 : PersistentObject
+    public class BusinessRelation : PersistentObject
     {
         #region ==========  CONSTS  ==================
 
@@ -32,13 +32,13 @@ namespace N0.N1.N12
         /// A new relation always starts as a user row, so is_system is written as false before any
         /// save.
         /// </summary>
-        public T247(Application application)
+        public BusinessRelation(Application application)
             : base(application)
         {
             M56("is_system", false);
         }
 
-        internal T247(Application application, Row row)
+        internal BusinessRelation(Application application, Row row)
             : base(application, row)
         {
             IsSystem = M53("is_system");
@@ -86,7 +86,7 @@ namespace N0.N1.N12
 
         protected override Table GetTable()
         {
-            return BusinessRelation.Instance;
+            return BusinessRelationTable.Instance;
         }
 
         #endregion ==========  METHODS - PROTECTED  ==================
@@ -110,7 +110,7 @@ namespace N0.N1.N12
     }
 
     [Metadata("BusinessRelations","90578773-b936-422c-8311-d210b3eaa70f")]
-    public class BusinessRelations : N0.N3.N5.T22<T247>
+    public class BusinessRelations : N0.N3.N5.T22<BusinessRelation>
     {
         #region ==========  CONSTRUCTOR  ==================
 
@@ -133,7 +133,7 @@ namespace N0.N1.N12
             {
                 BusinessRelations list = new BusinessRelations(Application);
 
-                foreach (T247 r in this)
+                foreach (BusinessRelation r in this)
                 {
                     if (r.IsAgreementType)
                         list.Add(r);
@@ -147,14 +147,14 @@ namespace N0.N1.N12
 
         #region ==========  METHODS - PROTECTED ==================
 
-        protected override T247 GetNewPersistentObject(Row row)
+        protected override BusinessRelation GetNewPersistentObject(Row row)
         {
-            return new T247(Application, row);
+            return new BusinessRelation(Application, row);
         }
 
         protected override Table GetTable()
         {
-            return BusinessRelation.Instance;
+            return BusinessRelationTable.Instance;
         }
 
         #endregion ==========  METHODS - PROTECTED ==================
@@ -165,9 +165,9 @@ namespace N0.N1.N12
         /// Matches on Type, which comes from the id, and returns the first hit or null; asking for
         /// UserDefined matches any relation without an id.
         /// </summary>
-        public T247 GetBusinessRelationType(T246 type)
+        public BusinessRelation GetBusinessRelationType(T246 type)
         {
-            foreach (T247 r in this)
+            foreach (BusinessRelation r in this)
                 if (r.Type == type)
                     return r;
 

@@ -5,7 +5,7 @@ using Table = N0.N3.N6.T62;
 using PersistentObject = N0.N3.N5.T19;
 using CException = N0.N3.N5.T39;
 using CExceptionGroup = N0.N3.N5.T47;
-using Failure = LanmeRel.HelpDesk.Data.FailureTable;
+using FailureTable = LanmeRel.HelpDesk.Data.FailureTable;
 using System;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
@@ -18,7 +18,7 @@ namespace N0.N1.N12
     /// for technicians.
     /// </summary>
     [Metadata("Failure", "de69fe6c-c07f-4632-9f6d-191f8aae7029")]
-    public class T251 : PersistentObject
+    public class Failure : PersistentObject
     {
         #region ==========  CONST  ==================
 
@@ -30,7 +30,7 @@ namespace N0.N1.N12
 
         #region ==========  FIELDS  ==================
 
-        private T261 equipment;
+        private Equipment equipment;
 
         #endregion ==========  FIELDS  ==================
 
@@ -39,13 +39,13 @@ namespace N0.N1.N12
         /// <summary>
         /// The equipment must not be null, since its Application is read before the body runs.
         /// </summary>
-        public T251(T261 equipment)
+        public Failure(Equipment equipment)
             : base(equipment.Application)
         {
             this.equipment = equipment;
         }
 
-        internal T251(Row row, T261 equipment)
+        internal Failure(Row row, Equipment equipment)
             : base(equipment.Application, row)
         {
             this.equipment = equipment;
@@ -60,7 +60,7 @@ namespace N0.N1.N12
             get { return Name; }
         }
 
-        public T261 Equipment
+        public Equipment Equipment
         {
             get { return equipment; }
         }
@@ -104,7 +104,7 @@ namespace N0.N1.N12
 
         protected override Table GetTable()
         {
-            return Failure.Instance;
+            return FailureTable.Instance;
         }
 
         #endregion ==========  METHODS - PROTECTED  ==================
@@ -133,15 +133,15 @@ namespace N0.N1.N12
     }
     
     [Metadata("Failures","1c6daa93-82b8-4a51-b927-777556926c15")]
-    public class EquipmentFailures : N0.N3.N5.T22<T251>
+    public class EquipmentFailures : N0.N3.N5.T22<Failure>
     {
-        private T261 equipment;
+        private Equipment equipment;
 
         /// <summary>
         /// A null equipment fails with NullReferenceException in the base call before this check is
         /// reached.
         /// </summary>
-        public EquipmentFailures(T261 equipment)
+        public EquipmentFailures(Equipment equipment)
             : base(equipment.Application)
         {
             if (equipment == null)
@@ -151,7 +151,7 @@ namespace N0.N1.N12
             IsDictionary = false;
         }
 
-        public T261 Equipment
+        public Equipment Equipment
         {
             get { return equipment; }
         }
@@ -163,17 +163,17 @@ namespace N0.N1.N12
         public override void Fill()
         {
             if (equipment.Id != null)
-                Fill(Failure.Instance.GetIdEquipmentPredicate(equipment.Id.Value));
+                Fill(FailureTable.Instance.GetIdEquipmentPredicate(equipment.Id.Value));
         }
 
-        protected override T251 GetNewPersistentObject(Row row)
+        protected override Failure GetNewPersistentObject(Row row)
         {
-            return new T251(row, equipment);
+            return new Failure(row, equipment);
         }
 
         protected override Table GetTable()
         {
-            return Failure.Instance;
+            return FailureTable.Instance;
         }
     }
 }

@@ -1,7 +1,7 @@
 using DatabaseTable = N0.N3.N5.T15;
 using DataRecord = N0.N3.N5.T19;
 using ApplicationServices = N0.N3.N5.T32;
-using HelpDeskApplicationServices = N0.N1.N12.T237;
+using HelpDeskApplicationServices = N0.N1.N12.HelpDeskApplication;
 using DataRow = N0.N3.N6.T66;
 using DataTable = N0.N3.N6.T62;
 using AgreementTable = LanmeRel.HelpDesk.Data.AgreementTable;
@@ -14,10 +14,10 @@ using DataRecordValidationObject = N0.N3.N5.T46;
 using DataRecordValidationDate = N0.N3.N5.DateRequiredValidation;
 using DataRecordValidationEmail = N0.N3.N5.EmailValidation;
 using DataRecordValidationMessage = N0.N3.N5.T40;
-using Customer = N0.N1.N12.T238;
-using AgreementGroup = N0.N1.N12.T284;
-using AgreementType = N0.N1.N12.T247;
-using Employee = N0.N1.N12.T200;
+using Customer = N0.N1.N12.Customer;
+using AgreementGroup = N0.N1.N12.AgreementGroup;
+using AgreementType = N0.N1.N12.BusinessRelation;
+using Employee = N0.N1.N12.Employee;
 using ServiceLevels = N0.N1.N12.AgreementServiceLevels;
 using AgreementContacts = N0.N1.N12.AgreementContacts;
 using Attachments = N0.N1.N12.T203;
@@ -37,7 +37,7 @@ namespace N0.N1.N12
     /// MaxLengthName.
     /// </summary>
     [DatabaseTable("Agreement", "f7fcd1e2-f202-4a7b-ae8a-06a2d0c3d9bf")]
-    public class T235 : DataRecord
+    public class Agreement : DataRecord
     {
         public const Int32 MaxLengthPin = 4;
         public const Int32 MaxLengthName = 64;
@@ -53,7 +53,7 @@ namespace N0.N1.N12
         private AgreementContacts contacts = null;
         private Attachments attachments = null;
 
-        public T235(ApplicationServices application)
+        public Agreement(ApplicationServices application)
             : base(application)
         {
             // A new agreement starts with a far-future expiry, so IsExpired stays false until a
@@ -61,7 +61,7 @@ namespace N0.N1.N12
             this.ExpireDate = new DateTime(2099, 12, 31);
         }
 
-        internal T235(ApplicationServices application, DataRow row) : base(application, row) { }
+        internal Agreement(ApplicationServices application, DataRow row) : base(application, row) { }
 
         public override String UniqueText
         {
@@ -265,7 +265,7 @@ namespace N0.N1.N12
 
         public DataRecordValidation ValidateName(String name)
         {
-            return new DataRecordValidationString(name, CoreTexts.Name, T235.MaxLengthName);
+            return new DataRecordValidationString(name, CoreTexts.Name, Agreement.MaxLengthName);
         }
 
         public DataRecordValidation ValidateAgreementGroup(AgreementGroup agreementGroup)

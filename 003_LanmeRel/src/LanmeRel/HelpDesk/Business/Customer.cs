@@ -1,7 +1,7 @@
 using DatabaseTable = N0.N3.N5.T15;
 using DataRecord = N0.N3.N5.T19;
 using ApplicationServices = N0.N3.N5.T32;
-using HelpDeskApplicationServices = N0.N1.N12.T237;
+using HelpDeskApplicationServices = N0.N1.N12.HelpDeskApplication;
 using DataRow = N0.N3.N6.T66;
 using DataTable = N0.N3.N6.T62;
 using CustomerTable = LanmeRel.HelpDesk.Data.THdCustomer;
@@ -12,9 +12,9 @@ using DataRecordValidationString = N0.N3.N5.T41;
 using DataRecordValidationObject = N0.N3.N5.T46;
 using DataRecordValidationEmail = N0.N3.N5.EmailValidation;
 using DataRecordValidationMessage = N0.N3.N5.T40;
-using Locality = N0.N1.N12.T231;
+using Locality = N0.N1.N12.Locality;
 using CustomerContacts = N0.N1.N12.CustomerContacts;
-using CustomerContact = N0.N1.N12.T206;
+using CustomerContact = N0.N1.N12.CustomerContact;
 using Attachments = N0.N1.N12.T203;
 using System;
 using LanmeRel.Core.Business;
@@ -27,7 +27,7 @@ using LanmeRel.Core.Resources;
 namespace N0.N1.N12
 {
     [DatabaseTable("Customer", "fc2333c0-cbdf-4817-8083-7135b807d301")]
-    public class T238 : DataRecord
+    public class Customer : DataRecord
     {
         /// <summary>
         /// Field length limits. Validate only checks the Ic and Name limits.
@@ -47,15 +47,15 @@ namespace N0.N1.N12
         private CustomerContacts contacts = null;
         private Attachments attachments = null;
 
-        public T238(ApplicationServices application) : base(application) { }
+        public Customer(ApplicationServices application) : base(application) { }
         /// <summary>
         /// This is the only way to set RowNumber, because its setter is private.
         /// </summary>
-        public T238(ApplicationServices application, Int32 rowNumber) : base(application)
+        public Customer(ApplicationServices application, Int32 rowNumber) : base(application)
         {
             this.RowNumber = rowNumber;
         }
-        internal T238(ApplicationServices application, DataRow row) : base(application, row) { }
+        internal Customer(ApplicationServices application, DataRow row) : base(application, row) { }
 
         public override String UniqueText
         {
@@ -227,12 +227,12 @@ namespace N0.N1.N12
 
         public DataRecordValidation ValidateIc(String ic)
         {
-            return new DataRecordValidationString(ic, Texts.Ic, T238.MaxLengthIc);
+            return new DataRecordValidationString(ic, Texts.Ic, Customer.MaxLengthIc);
         }
 
         public DataRecordValidation ValidateName(String name)
         {
-            return new DataRecordValidationString(name, CoreTexts.Name, T238.MaxLengthName);
+            return new DataRecordValidationString(name, CoreTexts.Name, Customer.MaxLengthName);
         }
 
         public DataRecordValidation ValidateLocality(Locality locality)

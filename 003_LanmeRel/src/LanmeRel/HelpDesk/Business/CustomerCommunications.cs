@@ -13,7 +13,7 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("CustomerCommunications", 
 		"9ddb6524-c44e-4804-916a-825855b04eee")]
-	public class CustomerCommunications : T22<T223> {
+	public class CustomerCommunications : T22<CustomerCommunication> {
 		
 		private Request request;
 
@@ -31,8 +31,8 @@ namespace N0.N1.N12 {
 		}
 
 		#region implementation abstract
-		protected override T223 GetNewPersistentObject(T66 row) {
-			return new T223(row, request);
+		protected override CustomerCommunication GetNewPersistentObject(T66 row) {
+			return new CustomerCommunication(row, request);
 		}
 		protected override T62 GetTable() { return DCommunications.Instance; }
 		#endregion

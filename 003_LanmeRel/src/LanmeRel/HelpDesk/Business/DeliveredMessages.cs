@@ -12,13 +12,13 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("DeliveredMessages", 
 		"78b603ad-992a-4db0-94b7-4c42af41828a")]
-	public class DeliveredMessages : T22<T218> {
+	public class DeliveredMessages : T22<DeliveredMessage> {
 		public DeliveredMessages(T32 application)
 			: base(application) {
 		}
 		#region implementation abstract
-		protected override T218 GetNewPersistentObject(T66 row) {
-			return new T218(Application, row);
+		protected override DeliveredMessage GetNewPersistentObject(T66 row) {
+			return new DeliveredMessage(Application, row);
 		}
 		protected override T62 GetTable() { return DDeliveredMessages.Instance; }
 		#endregion

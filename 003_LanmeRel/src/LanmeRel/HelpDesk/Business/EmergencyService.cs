@@ -9,8 +9,8 @@ using BusinessItem = N0.N3.N5.T19;
 using Application = N0.N3.N5.T32;
 using Row = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
-using AgreementGroup = N0.N1.N12.T284;
-using Employee = N0.N1.N12.T200;
+using AgreementGroup = N0.N1.N12.AgreementGroup;
+using Employee = N0.N1.N12.Employee;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
@@ -53,7 +53,7 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return (AgreementGroup) M55("id_agreement_group", ((N0.N1.N12.T237)Application).AgreementGroups);
+				return (AgreementGroup) M55("id_agreement_group", ((N0.N1.N12.HelpDeskApplication)Application).AgreementGroups);
 			}
 
 			set
@@ -66,7 +66,7 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return (Employee) M55("id_technician", ((N0.N1.N12.T237)Application).Employees);
+				return (Employee) M55("id_technician", ((N0.N1.N12.HelpDeskApplication)Application).Employees);
 			}
 
 			set

@@ -1,7 +1,7 @@
 using Entity = N0.N3.N5.T15;
 using EntityBase = N0.N3.N5.T19;
 using ApplicationBase = N0.N3.N5.T32;
-using HelpDeskApplication = N0.N1.N12.T237;
+using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using TableRow = N0.N3.N6.T66;
 using DatabaseTable = N0.N3.N6.T62;
 using EmployeesTable = LanmeRel.HelpDesk.Data.EmployeeTable;
@@ -13,7 +13,7 @@ using StringValidator = N0.N3.N5.T41;
 using EmailValidator = N0.N3.N5.EmailValidation;
 using RequiredEntityValidator = N0.N3.N5.T46;
 using RequiredNumberValidator = LanmeRel.Framework.Business.IntegerRequiredValidation;
-using Locality = N0.N1.N12.T231;
+using Locality = N0.N1.N12.Locality;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Resources;
@@ -25,7 +25,7 @@ namespace N0.N1.N12
     /// Represent the employee.
     /// </summary>
     [Entity("Employee", "6d5cd342-fae2-4bb4-a9cd-165c225dff86")]
-    public class T200 : EntityBase
+    public class Employee : EntityBase
     {
         #region Constants
 
@@ -84,12 +84,12 @@ namespace N0.N1.N12
 
         #region Constructors
 
-        public T200(ApplicationBase application) : base(application) { }
+        public Employee(ApplicationBase application) : base(application) { }
         /// <summary>
         /// Records the row's position in a query result; RowNumber has no public setter.
         /// </summary>
-        public T200(ApplicationBase application, int rowNumber) : base(application) { this.RowNumber = rowNumber; }
-        internal T200(ApplicationBase application, TableRow row) : base(application, row) { }
+        public Employee(ApplicationBase application, int rowNumber) : base(application) { this.RowNumber = rowNumber; }
+        internal Employee(ApplicationBase application, TableRow row) : base(application, row) { }
 
         #endregion
 
@@ -116,8 +116,8 @@ namespace N0.N1.N12
         /// <summary>
         /// Get or set employee´s chief.
         /// </summary>
-        public T200 Chief
-        { get { return M55<T200>("id_chief", ((HelpDeskApplication)Application).Employees); } set { M57("id_chief", value); } }
+        public Employee Chief
+        { get { return M55<Employee>("id_chief", ((HelpDeskApplication)Application).Employees); } set { M57("id_chief", value); } }
 
         /// <summary>
         /// Get name of employee´s chief.

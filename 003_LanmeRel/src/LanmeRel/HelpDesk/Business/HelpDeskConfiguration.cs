@@ -11,7 +11,7 @@ namespace N0.N1.N12 {
 		private NotificationCollection configurationAdministrator;
 		private UserConfiguration configurationUser;
 
-		public HelpDeskConfiguration(T237 application)
+		public HelpDeskConfiguration(HelpDeskApplication application)
 			: base(application) {
 
 			configurationAdministrator = new NotificationCollection(application);

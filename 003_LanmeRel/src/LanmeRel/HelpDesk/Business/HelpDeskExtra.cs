@@ -1,7 +1,7 @@
 using BusinessTable = N0.N3.N5.T15;
 using BusinessObject = N0.N3.N5.T19;
 using Application = N0.N3.N5.T32;
-using HelpDeskApplication = N0.N1.N12.T237;
+using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using DatabaseRow = N0.N3.N6.T66;
 using IDatabaseTable = N0.N3.N6.T62;
 using IErrors = N0.N3.N5.T39;
@@ -9,7 +9,7 @@ using Errors = N0.N3.N5.T47;
 using Textuality = N0.N3.N5.T41;
 using CannotBeEmpty = N0.N3.N5.T46;
 using TechnologyEquipments = N0.N1.N12.TechnologyEquipments;
-using User = N0.N3.N5.T28;
+using User = N0.N3.N5.EmployeeUser;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Resources;
@@ -20,13 +20,13 @@ namespace N0.N1.N12
 {	
 	#region Technology
 	[BusinessTable("Technology", "83f1e078-7ef1-4d8e-8a49-5b7fd52d92fc")]	
-	public class T193 : BusinessObject {
+	public class Technology : BusinessObject {
 		public const int MaxLengthName = 96;
 		
 		private TechnologyEquipments equipments;
 
-		public T193(Application application) : base(application) {}
-		internal T193(Application application, DatabaseRow row) : base(application, row) {}
+		public Technology(Application application) : base(application) {}
+		internal Technology(Application application, DatabaseRow row) : base(application, row) {}
 		
         public override string UniqueText
         {

@@ -9,10 +9,10 @@ using BusinessItem = N0.N3.N5.T19;
 using Application = N0.N3.N5.T32;
 using Row = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
-using Customer = N0.N1.N12.T238;
-using Agreement = N0.N1.N12.T235;
-using Technology = N0.N1.N12.T193;
-using Equipment = N0.N1.N12.T261;
+using Customer = N0.N1.N12.Customer;
+using Agreement = N0.N1.N12.Agreement;
+using Technology = N0.N1.N12.Technology;
+using Equipment = N0.N1.N12.Equipment;
 using Attachments = N0.N1.N12.T203;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
@@ -24,7 +24,7 @@ using SC=LanmeRel.Core.Resources.CoreTexts;
 namespace N0.N1.N12
 {
 	[ClassInfo("Installation", "5919a5d1-7942-4aed-bdf6-5dc6815d055f")]
-	public class T271: BusinessItem
+	public class Installation: BusinessItem
 	{
 		public const int MaxLengthName = 64;
 		public const int MaxLengthCode = 32;
@@ -39,8 +39,8 @@ namespace N0.N1.N12
 		/// </summary>
 		private Attachments attachments = null;
 		
-		public T271( Application application ) : base( application ) {}
-		internal T271( Application application, Row row ):base( application, row ) { }
+		public Installation( Application application ) : base( application ) {}
+		internal Installation( Application application, Row row ):base( application, row ) { }
 
 		public override string UniqueText { get { return Name; } }
 		
@@ -49,19 +49,19 @@ namespace N0.N1.N12
 
 		public Customer Customer 
 		{
-			get { return (Customer) M55( "id_customer" , ((N0.N1.N12.T237)Application).Customers); }
+			get { return (Customer) M55( "id_customer" , ((N0.N1.N12.HelpDeskApplication)Application).Customers); }
 			set { M57( "id_customer", value );}
 		}
 
 		public Agreement Agreement 
 		{
-			get { return (Agreement) M55( "pin" , ((N0.N1.N12.T237)Application).Agreements); }
+			get { return (Agreement) M55( "pin" , ((N0.N1.N12.HelpDeskApplication)Application).Agreements); }
 			set { M57( "pin", value );}
 		}
 
 		public Technology Technology 
 		{
-			get { return (Technology) M55( "id_technology" , ((N0.N1.N12.T237)Application).Technologies); }
+			get { return (Technology) M55( "id_technology" , ((N0.N1.N12.HelpDeskApplication)Application).Technologies); }
 			set { M57( "id_technology", value );}
 		}
 

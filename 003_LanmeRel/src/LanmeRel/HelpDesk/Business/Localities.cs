@@ -12,15 +12,15 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("Localities", 
 		"2a777dc2-7400-4f3c-b116-ccc117649600")]
-	public class Localities : T22<T231> {
+	public class Localities : T22<Locality> {
 
 		public Localities(T32 application)
 			: base(application) {
 		}
 
 		#region implementation abstract
-		protected override T231 GetNewPersistentObject(T66 row) {
-			return new T231(Application, row);
+		protected override Locality GetNewPersistentObject(T66 row) {
+			return new Locality(Application, row);
 		}
 		protected override T62 GetTable() { return DLocalities.Instance; }
 		#endregion

@@ -1,9 +1,9 @@
 using NotificationMessage = N0.N1.N12.NotificationMessage;
 using NotificationEvents = N0.N3.N5.TableSettingsCollection;
-using Application = N0.N1.N12.T237;
+using Application = N0.N1.N12.HelpDeskApplication;
 using Request = N0.N1.N12.Request;
-using RequestEscalation = N0.N1.N12.T214;
-using Employee = N0.N1.N12.T200;
+using RequestEscalation = N0.N1.N12.Escalation;
+using Employee = N0.N1.N12.Employee;
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Business;

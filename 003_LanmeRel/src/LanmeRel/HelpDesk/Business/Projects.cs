@@ -13,7 +13,7 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("Projects", 
 		"0b469bc0-5586-4049-88f5-30aec103bb8f")]
-	public class Projects : T22<T229> {
+	public class Projects : T22<Project> {
 
 		public Projects(T32 application)
 			: base(application) {
@@ -21,8 +21,8 @@ namespace N0.N1.N12 {
 		}
 
 		#region implementation abstract
-		protected override T229 GetNewPersistentObject(T66 row) {
-			return new T229(Application, row);
+		protected override Project GetNewPersistentObject(T66 row) {
+			return new Project(Application, row);
 		}
 		protected override T62 GetTable() { return DProjects.Instance; }
 		#endregion

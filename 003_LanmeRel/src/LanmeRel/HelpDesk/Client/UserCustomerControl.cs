@@ -11,9 +11,9 @@ using LanmeRel.HelpDesk.Business;
 
 namespace LanmeRel.HelpDesk.Client
 {
-	using Locality = T231;
-	using Customer = T238;
-	using Agreement = T235;
+	using Locality = Locality;
+	using Customer = Customer;
+	using Agreement = Agreement;
 	using CustomerDisplayControl = CustomerGrid;
 	using CustomerLV = CustomerFilter;
 	using AgreementDisplayControl = AgreementGrid;
@@ -73,9 +73,9 @@ namespace LanmeRel.HelpDesk.Client
 			{
 				// The customer lists are not filled here. FillCustomerComboBox fills them once a
 				// locality is selected or FillControlFromObject runs.
-				comboBoxAgreementPin.FillData(((T237)this.PersistentObject.Application).Agreements);
-				comboBoxAgreementName.FillData(((T237)this.PersistentObject.Application).Agreements);
-				comboBoxCustomerLocality.FillData(((T237)this.PersistentObject.Application).Localities);
+				comboBoxAgreementPin.FillData(((HelpDeskApplication)this.PersistentObject.Application).Agreements);
+				comboBoxAgreementName.FillData(((HelpDeskApplication)this.PersistentObject.Application).Agreements);
+				comboBoxCustomerLocality.FillData(((HelpDeskApplication)this.PersistentObject.Application).Localities);
 			}
 		}
 		#endregion
@@ -87,8 +87,8 @@ namespace LanmeRel.HelpDesk.Client
 		/// </summary>
 		private void lblCustomer_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			CustomerDisplayControl customerDisplay = new CustomerDisplayControl(true, ((T237)PersistentObject.Application).Customers, new Guid("249d2dbe-3b7b-4aea-9670-818efee3c84a"));
-			T149<Customer> formForChoice = new T149<Customer>(this.PersistentObject.Application, new Guid("401fdf86-9036-4361-9fff-be256d67d327"), customerDisplay, new CustomerLV((T237)this.PersistentObject.Application));
+			CustomerDisplayControl customerDisplay = new CustomerDisplayControl(true, ((HelpDeskApplication)PersistentObject.Application).Customers, new Guid("249d2dbe-3b7b-4aea-9670-818efee3c84a"));
+			T149<Customer> formForChoice = new T149<Customer>(this.PersistentObject.Application, new Guid("401fdf86-9036-4361-9fff-be256d67d327"), customerDisplay, new CustomerLV((HelpDeskApplication)this.PersistentObject.Application));
 			// The chosen item is applied only when the dialog is closed with OK. Any other result
 			// leaves the combos unchanged.
 			if (T169.ShowForm(formForChoice) == DialogResult.OK)
@@ -166,8 +166,8 @@ namespace LanmeRel.HelpDesk.Client
 		/// </summary>
 		private void lblAgreement_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			AgreementDisplayControl agreementDisplay = new AgreementDisplayControl(true, ((T237)PersistentObject.Application).Agreements, new Guid("85ee7dd0-3801-4702-a3d1-6a350f4cdf05"));
-			AgreementLV agreementSettings = new AgreementLV((T237)PersistentObject.Application);
+			AgreementDisplayControl agreementDisplay = new AgreementDisplayControl(true, ((HelpDeskApplication)PersistentObject.Application).Agreements, new Guid("85ee7dd0-3801-4702-a3d1-6a350f4cdf05"));
+			AgreementLV agreementSettings = new AgreementLV((HelpDeskApplication)PersistentObject.Application);
 			// Limits the agreement dialog to the customer chosen in the name combo. The value is
 			// null when no customer is selected.
 			agreementSettings.Customer = comboBoxCustomerName.SelectedItem;
@@ -393,14 +393,14 @@ namespace LanmeRel.HelpDesk.Client
 			if (comboBoxCustomerLocality.IsEmpty())
 			{
 				// no locality selected: display all customers
-				comboBoxCustomerName.FillData(((T237)this.PersistentObject.Application).Customers.GetNewBusinessObjects());
-				comboBoxCustomerIc.FillData(((T237)this.PersistentObject.Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerName.FillData(((HelpDeskApplication)this.PersistentObject.Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerIc.FillData(((HelpDeskApplication)this.PersistentObject.Application).Customers.GetNewBusinessObjects());
 			}
 			else
 			{
 				// clear old items and put there new items
-				comboBoxCustomerName.FillData(((T237)this.PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
-                comboBoxCustomerIc.FillData(((T237)this.PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((HelpDeskApplication)this.PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+                comboBoxCustomerIc.FillData(((HelpDeskApplication)this.PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 		/// <summary>

@@ -1,9 +1,9 @@
 using PersistentClass = N0.N3.N5.T15;
 using PersistentApplication = N0.N3.N5.T32;
-using LanmerelApplication = N0.N1.N12.T237;
+using LanmerelApplication = N0.N1.N12.HelpDeskApplication;
 using PersistentMemberRow = N0.N3.N6.T66;
 using PersistentTable = N0.N3.N6.T62;
-using AgreementGroupData = N0.N1.N12.T284;
+using AgreementGroupData = N0.N1.N12.AgreementGroup;
 using AgreementGroupTable = LanmeRel.HelpDesk.Data.THdAgreementGroup;
 namespace N0.N1.N12
 {

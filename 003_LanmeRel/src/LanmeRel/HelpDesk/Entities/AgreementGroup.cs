@@ -1,10 +1,10 @@
 using EntityAttribute = N0.N3.N5.T15;
 using Entity = N0.N3.N5.T19;
 using BusinessApplication = N0.N3.N5.T32;
-using HelpDeskApplication = N0.N1.N12.T237;
+using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using TableRow = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
-using Employee = N0.N1.N12.T200;
+using Employee = N0.N1.N12.Employee;
 using AgreementGroupTable = LanmeRel.HelpDesk.Data.THdAgreementGroup;
 using ValidationResult = N0.N3.N5.T39;
 using CompositeValidation = N0.N3.N5.T47;
@@ -16,13 +16,13 @@ using LanmeRel.Core.Resources;
 
 namespace N0.N1.N12 {
     [EntityAttribute("AgreementGroup", "82a3601f-be40-43f6-b62d-7a56b2eb04df")]
-    public class T284 : Entity {
+    public class AgreementGroup : Entity {
         public const int MaxLengthName = 32;
 
-        public T284(BusinessApplication application) : base(application) {
+        public AgreementGroup(BusinessApplication application) : base(application) {
         }
 
-        internal T284(BusinessApplication application, TableRow row) : base(application, row) {
+        internal AgreementGroup(BusinessApplication application, TableRow row) : base(application, row) {
         }
         
         /// <summary>

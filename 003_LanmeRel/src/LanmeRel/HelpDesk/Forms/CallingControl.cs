@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using LanmeRel.Core.Data.SqlServer;
 using N0.N3.N9;
 using LanmeRel.HelpDesk.Resources;
-using Call = N0.N1.N12.T208;
+using Call = N0.N1.N12.Call;
 using AsteriskService = N0.N1.N14.N15.CallGrid;
 
 namespace LanmeRel.HelpDesk.Forms

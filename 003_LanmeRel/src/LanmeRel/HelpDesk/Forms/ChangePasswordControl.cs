@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using LanmeRel.HelpDesk.Business;
 using N0.N3.N9;
-using LoginEmployee = N0.N3.N5.T28;
+using LoginEmployee = N0.N3.N5.EmployeeUser;
 using PasswordHasher = N0.N3.N6.N7.CoreSecurity;
 
 namespace LanmeRel.HelpDesk.Forms

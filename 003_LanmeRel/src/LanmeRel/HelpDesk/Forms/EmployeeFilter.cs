@@ -6,9 +6,9 @@ using LanmeRel.Core.Business;
 using N0.N1.N12;
 using N0.N3.N5;
 using N0.N3.N9;
-using Employee = N0.N1.N12.T200;
-using Locality = N0.N1.N12.T231;
-using Technology = N0.N1.N12.T193;
+using Employee = N0.N1.N12.Employee;
+using Locality = N0.N1.N12.Locality;
+using Technology = N0.N1.N12.Technology;
 using EmployeeFilterItems = N0.N1.N12.Employees;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Data.SqlServer;
@@ -23,7 +23,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class EmployeeFilter : T150<Employee>
     {
-        public EmployeeFilter(T237 application)
+        public EmployeeFilter(HelpDeskApplication application)
             : base(application)
         {
             InitializeComponent();
@@ -454,9 +454,9 @@ namespace N0.N1.N14.N15
         void FillChiefNameCombo()
         {
             if(comboBoxChiefLocality.IsEmpty())
-                comboBoxChiefName.FillData(((T237)Application).Employees.GetNewBusinessObjects());
+                comboBoxChiefName.FillData(((HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
             else
-                comboBoxChiefName.FillData(((T237)Application).Employees.GetByLocality(comboBoxChiefLocality.SelectedItem, false));
+                comboBoxChiefName.FillData(((HelpDeskApplication)Application).Employees.GetByLocality(comboBoxChiefLocality.SelectedItem, false));
         }
 
         #endregion Controlling locality/chief

@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using N0.N3.N9;
 using EmployeeTechnology = N0.N1.N12.QualificationData;
-using Technology = N0.N1.N12.T193;
-using Application = N0.N1.N12.T237;
+using Technology = N0.N1.N12.Technology;
+using Application = N0.N1.N12.HelpDeskApplication;
 using NumericTextBox = LanmeRel.Windows.Forms.Int16TextBox;
 using LanmeRel.HelpDesk.Resources;
 

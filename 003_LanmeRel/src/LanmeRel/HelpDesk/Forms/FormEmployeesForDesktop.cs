@@ -5,7 +5,7 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core;
 using N0.N3.N9;
 using Employees = N0.N1.N12.Employees;
-using Employee = N0.N1.N12.T200;
+using Employee = N0.N1.N12.Employee;
 using FormEmployee = N0.N1.N14.EmployeeControl;
 
 namespace LanmeRel.HelpDesk.Forms { 

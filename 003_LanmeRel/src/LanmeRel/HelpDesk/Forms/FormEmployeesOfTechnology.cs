@@ -5,9 +5,9 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core;
 using N0.N3.N9;
 using Employees = N0.N1.N12.Employees;
-using Employee = N0.N1.N12.T200;
-using Technology = N0.N1.N12.T193;
-using HelpDeskApplication = N0.N1.N12.T237;
+using Employee = N0.N1.N12.Employee;
+using Technology = N0.N1.N12.Technology;
+using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using NumberFormats = LanmeRel.Core.NumberStringFormat;
 using FormEmployee = N0.N1.N14.EmployeeControl;
 

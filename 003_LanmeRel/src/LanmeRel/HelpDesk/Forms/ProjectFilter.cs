@@ -6,11 +6,11 @@ using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using N0.N3.N6;
 using N0.N3.N9;
-using Project = N0.N1.N12.T229;
+using Project = N0.N1.N12.Project;
 using ProjectGroup = N0.N1.N12.T221;
-using Locality = N0.N1.N12.T231;
-using Customer = N0.N1.N12.T238;
-using Employee = N0.N1.N12.T200;
+using Locality = N0.N1.N12.Locality;
+using Customer = N0.N1.N12.Customer;
+using Employee = N0.N1.N12.Employee;
 using DataFilter = N0.N3.N6.T91;
 using DataFilterCollection = N0.N3.N6.T92;
 using ProjectFilterItems = LanmeRel.HelpDesk.Data.ProjectTable;
@@ -30,7 +30,7 @@ namespace N0.N1.N14.N15
 		private T174<Employee> comboBoxProjectManagerPersonalNumber;
 		private T174<Employee> comboBoxProjectManagerName;
 
-		public ProjectFilter(N0.N1.N12.T237 application)
+		public ProjectFilter(N0.N1.N12.HelpDeskApplication application)
 			: base(application)
 		{
 			InitializeComponent();
@@ -172,13 +172,13 @@ namespace N0.N1.N14.N15
 			{
 				// Replacing the data source can drop the current selection, and the IC and name
 				// boxes are refilled one after the other.
-				comboBoxCustomerName.FillData(((N0.N1.N12.T237)Application).Customers.GetNewBusinessObjects());
-				comboBoxCustomerIc.FillData(((N0.N1.N12.T237)Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerIc.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
 			}
 			else
 			{
-				comboBoxCustomerName.FillData(((N0.N1.N12.T237)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.FillData(((N0.N1.N12.T237)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 
@@ -191,13 +191,13 @@ namespace N0.N1.N14.N15
 		{
 			if (comboBoxProjectManagerLocality.IsEmpty())
 			{
-				comboBoxProjectManagerName.FillData(((N0.N1.N12.T237)Application).Employees.GetNewBusinessObjects());
-				comboBoxProjectManagerPersonalNumber.FillData(((N0.N1.N12.T237)Application).Employees.GetNewBusinessObjects());
+				comboBoxProjectManagerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
+				comboBoxProjectManagerPersonalNumber.FillData(((N0.N1.N12.HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
 			}
 			else
 			{
-				comboBoxProjectManagerName.FillData(((N0.N1.N12.T237)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
-				comboBoxProjectManagerPersonalNumber.FillData(((N0.N1.N12.T237)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
+				comboBoxProjectManagerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
+				comboBoxProjectManagerPersonalNumber.FillData(((N0.N1.N12.HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
 			}
 		}
 		

@@ -4,7 +4,7 @@ namespace LanmeRel.HelpDesk.GUI
 	using comLabourRegisterForm = LanmeRel.HelpDesk.Controls.RequestEscalation.RequestEscalationControl;
 	using T8 = LanmeRel.Core.DateTimeFormat;
 
-	public class comLabourRegisterList : T123<N0.N1.N12.Escalations, N0.N1.N12.T214> {
+	public class comLabourRegisterList : T123<N0.N1.N12.Escalations, N0.N1.N12.Escalation> {
 		private System.ComponentModel.IContainer components;
 
 		private N0.N1.N12.Escalations escalations;
@@ -65,7 +65,7 @@ namespace LanmeRel.HelpDesk.GUI
 		/// </summary>
 		/// <returns>The values to be stored in an element of the list.</returns>
 		/// <param name="persistentObject">The object with the data.</param>
-		protected override object[] GetValues(N0.N1.N12.T214 persistentObject) {
+		protected override object[] GetValues(N0.N1.N12.Escalation persistentObject) {
 			// The order here must match the column order in DoCreateColumns: five times,
 			// technician, description, internal description.
 			return new object [] { 
@@ -92,15 +92,15 @@ namespace LanmeRel.HelpDesk.GUI
 			}
 		}
 
-		protected override T138 GetNewForm(N0.N1.N12.T214 persistentObject, bool displayOnly) {
+		protected override T138 GetNewForm(N0.N1.N12.Escalation persistentObject, bool displayOnly) {
 			// displayOnly is passed through, so a read-only list opens read-only edit forms.
 			return new T138(new comLabourRegisterForm(persistentObject, displayOnly));
 		}
 
-		protected override N0.N1.N12.T214 GetNewBusinessObject() {
+		protected override N0.N1.N12.Escalation GetNewBusinessObject() {
 			// The new record is built against the Request of BusinessObjects, not the escalation
 			// itself.
-			N0.N1.N12.T214 l = new N0.N1.N12.T214(BusinessObjects.Request);
+			N0.N1.N12.Escalation l = new N0.N1.N12.Escalation(BusinessObjects.Request);
 			return l;
 		}
 

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
 using LanmeRel.Core.UI;
-using Role = N0.N3.N5.T35;
+using Role = N0.N3.N5.Role;
 using GridTextColumn = N0.N3.N9.T158;
 using GridCheckBoxColumn = N0.N3.N9.T167;
 using LanmeRel.HelpDesk.Resources;

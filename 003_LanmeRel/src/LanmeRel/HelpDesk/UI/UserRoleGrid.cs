@@ -5,7 +5,7 @@ namespace LanmeRel.HelpDesk.UI
     using N0.N3.N9;
     using UserRole = N0.N3.N5.T48;
     using UserRoleList = LanmeRel.Core.Objects.UserRoleFilterCollection;
-    using Role = N0.N3.N5.T35;
+    using Role = N0.N3.N5.Role;
     using RoleList = N0.N3.N5.T36;
     using RolesGrid = N0.N3.N9.RolesGrid;
     using GridTextColumn = N0.N3.N9.T158;

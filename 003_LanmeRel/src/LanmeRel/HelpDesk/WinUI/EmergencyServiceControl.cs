@@ -13,9 +13,9 @@ namespace LanmeRel.HelpDesk.WinUI
         private System.Windows.Forms.Label lblTechnician;
         private System.Windows.Forms.Label lblPhone;
         private N0.N3.N9.T178 cboAgreementGroup;
-        private N0.N3.N9.T174<N0.N1.N12.T284> comboBoxAgreementGroup;
-        private N0.N3.N9.T174<N0.N1.N12.T200> comboBoxTechnicianName;
-        private N0.N3.N9.T174<N0.N1.N12.T231> comboBoxTechnicianLocality;
+        private N0.N3.N9.T174<N0.N1.N12.AgreementGroup> comboBoxAgreementGroup;
+        private N0.N3.N9.T174<N0.N1.N12.Employee> comboBoxTechnicianName;
+        private N0.N3.N9.T174<N0.N1.N12.Locality> comboBoxTechnicianLocality;
         private System.Windows.Forms.ComboBox cboTechnicianLocality;
         private N0.N3.N9.T178 cboTechnicianName;
         private System.Windows.Forms.TextBox txtPhone;
@@ -37,14 +37,14 @@ namespace LanmeRel.HelpDesk.WinUI
             // Typed numbers are capped at 16 characters.
             txtPhone.MaxLength = 16;
             comboBoxAgreementGroup = new 
-                N0.N3.N9.T174<N0.N1.N12.T284>(cboAgreementGroup.ComboBox,
+                N0.N3.N9.T174<N0.N1.N12.AgreementGroup>(cboAgreementGroup.ComboBox,
                                  displayOnly);
             comboBoxTechnicianLocality = 
-                new N0.N3.N9.T174<N0.N1.N12.T231>(
+                new N0.N3.N9.T174<N0.N1.N12.Locality>(
                     cboTechnicianLocality,
                     displayOnly);
             comboBoxTechnicianName = new
-                N0.N3.N9.T174<N0.N1.N12.T200>(
+                N0.N3.N9.T174<N0.N1.N12.Employee>(
                     cboTechnicianName.ComboBox,
                     displayOnly);
             // Lists are filled only when editing. LoadTechnicians follows the same rule for the
@@ -52,9 +52,9 @@ namespace LanmeRel.HelpDesk.WinUI
             if (!displayOnly)
             {
                 comboBoxAgreementGroup.FillData(
-                    ((N0.N1.N12.T237)this.PersistentObject.Application).AgreementGroups);
+                    ((N0.N1.N12.HelpDeskApplication)this.PersistentObject.Application).AgreementGroups);
                 comboBoxTechnicianLocality.FillData(
-                    ((N0.N1.N12.T237)PersistentObject.Application).Localities);
+                    ((N0.N1.N12.HelpDeskApplication)PersistentObject.Application).Localities);
             }
         }
 
@@ -108,7 +108,7 @@ namespace LanmeRel.HelpDesk.WinUI
 
         private void cboTechnicianName_ViewDetailButtonClick(object sender, System.EventArgs e)
         {
-            N0.N1.N12.T200 technician = null;
+            N0.N1.N12.Employee technician = null;
             // In display-only mode the combo box lists are never loaded, so the technician is read
             // from the object rather than from the selection.
             if (this.DisplayOnly)
@@ -129,7 +129,7 @@ namespace LanmeRel.HelpDesk.WinUI
         private void cboAgreementGroup_ViewDetailButtonClick(
             object sender, System.EventArgs e)
         {
-            N0.N1.N12.T284 agreementGroup = null;
+            N0.N1.N12.AgreementGroup agreementGroup = null;
             // Same rule as for the technician: display-only reads the stored group.
             if (this.DisplayOnly)
                 agreementGroup = this.PersistentObject.AgreementGroup;
@@ -233,11 +233,11 @@ namespace LanmeRel.HelpDesk.WinUI
                 // GetEmployeesForLocality whether this is a new row.
                 if (this.comboBoxTechnicianLocality.IsEmpty())
                     this.comboBoxTechnicianName.FillData(
-                        ((N0.N1.N12.T237)this.PersistentObject.Application).Employees.
+                        ((N0.N1.N12.HelpDeskApplication)this.PersistentObject.Application).Employees.
                         GetNewBusinessObjects());
                 else
                     this.comboBoxTechnicianName.FillData(
-                        ((N0.N1.N12.T237)this.PersistentObject.Application).Employees.
+                        ((N0.N1.N12.HelpDeskApplication)this.PersistentObject.Application).Employees.
                         GetByLocality(
                         comboBoxTechnicianLocality.SelectedItem,
                         PersistentObject.State ==

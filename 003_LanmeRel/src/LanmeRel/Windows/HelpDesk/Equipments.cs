@@ -9,7 +9,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Equipments.
 	/// </summary>
-	public class Equipments : T123<TechnologyEquipments, T261>
+	public class Equipments : T123<TechnologyEquipments, Equipment>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -42,21 +42,21 @@ namespace LanmeRel.Windows.HelpDesk
             this.Columns.Add(new T158(CoreTexts.Name, 350));
         }
         
-        protected override object[] GetValues(T261 persistentObject)
+        protected override object[] GetValues(Equipment persistentObject)
 		{
             return new object[] {persistentObject.Name};
         }
         
-        protected override T138 GetNewForm(T261 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(Equipment persistentObject, bool displayOnly)
 		{
             return new T138(new EquipmentControl(persistentObject, displayOnly));
         }
 
-        protected override T261 GetNewBusinessObject()
+        protected override Equipment GetNewBusinessObject()
 		{
             // New equipment is created tied to BusinessObjects.Technology rather than to the
             // application.
-            return new T261(BusinessObjects.Technology);
+            return new Equipment(BusinessObjects.Technology);
         }
 	}
 }

@@ -12,7 +12,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Failures.
 	/// </summary>
-	public class Failures : T123<EquipmentFailures, T251>
+	public class Failures : T123<EquipmentFailures, Failure>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -42,12 +42,12 @@ namespace LanmeRel.Windows.HelpDesk
             this.Columns.Add(new T158(CoreTexts.Name,          350));
         }
         
-        protected override object[] GetValues(T251 persistentObject)
+        protected override object[] GetValues(Failure persistentObject)
 		{
             return new object[] {persistentObject.Name};
 		}
         
-        protected override T138 GetNewForm(T251 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(Failure persistentObject, bool displayOnly)
 		{
             return new T138(new FailureControl(persistentObject, displayOnly));
         }
@@ -56,9 +56,9 @@ namespace LanmeRel.Windows.HelpDesk
         /// New failures are created tied to BusinessObjects.Equipment, not to the application as
         /// the administration lists do.
         /// </summary>
-        protected override T251 GetNewBusinessObject()
+        protected override Failure GetNewBusinessObject()
 		{
-            return new T251(BusinessObjects.Equipment);
+            return new Failure(BusinessObjects.Equipment);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for Localities.
 	/// </summary>
-	public class LocalityGrid : T123<Localities, T231>
+	public class LocalityGrid : T123<Localities, Locality>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -44,7 +44,7 @@ namespace N0.N1.N14.N16
         /// <summary>
         /// One entry per column, in column order: Code, then Contact.
         /// </summary>
-        protected override object[] GetValues(T231 persistentObject)
+        protected override object[] GetValues(Locality persistentObject)
 		{
             return new object[] {persistentObject.Code,
                 persistentObject.Contact};
@@ -53,7 +53,7 @@ namespace N0.N1.N14.N16
         /// <summary>
         /// The displayOnly argument is passed straight to the Locality form.
         /// </summary>
-        protected override T138 GetNewForm(T231 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(Locality persistentObject, bool displayOnly)
 		{
             return new T138(new LocalityControl(persistentObject, displayOnly));
         }
@@ -61,9 +61,9 @@ namespace N0.N1.N14.N16
         /// <summary>
         /// New localities are created tied to BusinessObjects.Application.
         /// </summary>
-        protected override T231 GetNewBusinessObject()
+        protected override Locality GetNewBusinessObject()
 		{
-            return new T231(BusinessObjects.Application);
+            return new Locality(BusinessObjects.Application);
         }
      	
 	}

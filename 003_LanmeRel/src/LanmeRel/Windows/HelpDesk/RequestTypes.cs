@@ -13,7 +13,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for RequestTypes.
 	/// </summary>
-	public class RequestTypes : T123<RequestTypeCollection, T267>
+	public class RequestTypes : T123<RequestTypeCollection, RequestType>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -50,7 +50,7 @@ namespace LanmeRel.Windows.HelpDesk
         /// The second and third entries feed the check box columns: IsDeliveredMessage, then
         /// IsSystem. Swapping them would show each flag under the other heading.
         /// </summary>
-        protected override object[] GetValues(T267 persistentObject)
+        protected override object[] GetValues(RequestType persistentObject)
 		{
             return new object[] {persistentObject.Name,
                 persistentObject.IsDeliveredMessage,
@@ -60,7 +60,7 @@ namespace LanmeRel.Windows.HelpDesk
         /// <summary>
         /// The displayOnly argument is passed straight to the RequestType form.
         /// </summary>
-        protected override T138 GetNewForm(T267 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(RequestType persistentObject, bool displayOnly)
 		{
             return new T138(new RequestTypeControl(persistentObject, displayOnly));
         }
@@ -68,9 +68,9 @@ namespace LanmeRel.Windows.HelpDesk
         /// <summary>
         /// New request types are created tied to BusinessObjects.Application.
         /// </summary>
-        protected override T267 GetNewBusinessObject()
+        protected override RequestType GetNewBusinessObject()
 		{
-            return new T267(BusinessObjects.Application);
+            return new RequestType(BusinessObjects.Application);
         }
 	}
 }

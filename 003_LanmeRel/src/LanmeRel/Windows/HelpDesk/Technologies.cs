@@ -13,7 +13,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Technologies.
 	/// </summary>
-	public class Technologies : T123<TechnologyCollection, T193>
+	public class Technologies : T123<TechnologyCollection, Technology>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -43,7 +43,7 @@ namespace LanmeRel.Windows.HelpDesk
             Columns.Add(new T158(CoreTexts.Name, 350));
         }
         
-        protected override object[] GetValues(T193 persistentObject)
+        protected override object[] GetValues(Technology persistentObject)
 		{
             return new object[] {persistentObject.Name};
 		}
@@ -51,18 +51,18 @@ namespace LanmeRel.Windows.HelpDesk
         /// <summary>
         /// The form is built read-only when displayOnly is true.
         /// </summary>
-        protected override T138 GetNewForm(T193 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(Technology persistentObject, bool displayOnly)
 		{
             return new T138(new TechnologyControl(persistentObject, displayOnly));
         }
 
         /// <summary>
         /// New technologies are tied to BusinessObjects.Application. Equipment records in turn take
-        /// T193 as their owner.
+        /// Technology as their owner.
         /// </summary>
-        protected override T193 GetNewBusinessObject()
+        protected override Technology GetNewBusinessObject()
 		{
-            return new T193(BusinessObjects.Application);
+            return new Technology(BusinessObjects.Application);
         }	
 	}
 }

@@ -13,13 +13,13 @@ namespace N0.N1.N12
         /// <summary>
         /// Containing agreement.
         /// </summary>
-        private T235 agreement;
+        private Agreement agreement;
 
         /// <summary>
         /// Initializes a new instance of the collection class.
         /// </summary>
         /// <param name="agreement">Containing agreement</param>
-        public AgreementServiceLevels(T235 agreement)
+        public AgreementServiceLevels(Agreement agreement)
             : base(agreement.Application)
         {
             // A collection always belongs to one agreement, and each item loaded from the database
@@ -37,7 +37,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets the containing agreement.
         /// </summary>
-        public T235 Agreement
+        public Agreement Agreement
         {
             get { return agreement; }
         }

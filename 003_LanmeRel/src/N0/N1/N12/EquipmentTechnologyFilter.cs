@@ -3,7 +3,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Comparer by technology ID.
     /// </summary>
-    public class EquipmentTechnologyFilter : N0.N3.N5.IntegerEqualFilter<T261>
+    public class EquipmentTechnologyFilter : N0.N3.N5.IntegerEqualFilter<Equipment>
     {
         /// <summary>
         /// Initializes a new instance of the comparer class.
@@ -19,7 +19,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="persistentObject">Entity to get the value from</param>
         /// <returns>Value used for comparison</returns>
-        protected override int? GetComparedValue(T261 persistentObject)
+        protected override int? GetComparedValue(Equipment persistentObject)
         {
             // The value compared is the Technology Id. An unsaved Technology has no Id,
             // so null is returned for it.

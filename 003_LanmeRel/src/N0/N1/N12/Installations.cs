@@ -6,7 +6,7 @@ namespace N0.N1.N12
     /// Collection of 'Helpdesk_installation' entities.
     /// </summary>
     [N0.N3.N5.T15("Installations", "070454ee-5dc2-4099-b530-a58b9fa6886a")]
-    public class Installations : N0.N3.N5.T22<T271>
+    public class Installations : N0.N3.N5.T22<Installation>
     {
         /// <summary>
         /// Initializes a new instance of the collection class.
@@ -24,9 +24,9 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override T271 GetNewPersistentObject(N0.N3.N6.T66 row)
+        protected override Installation GetNewPersistentObject(N0.N3.N6.T66 row)
         {
-            return new T271(Application, row);
+            return new Installation(Application, row);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="equipmentString">Equipment with CMDB serial number</param>
         /// <returns>Installation with specified ID</returns>
-        public T271 GetByIdEquipmentAutocomplete(string equipmentString)
+        public Installation GetByIdEquipmentAutocomplete(string equipmentString)
         {
             // The autocomplete text is passed as given to the table query; null when nothing
             // matches.
@@ -53,7 +53,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Reads the installation whose code equals the given text, or null when there is none.
         /// </summary>
-        public T271 GetByCode(string code)
+        public Installation GetByCode(string code)
         {
             return FindFirst(new N0.N3.N6.RelationalCondition(code, InstallationTable.Instance.Columns[InstallationTable.ColumnCode]));
         }

@@ -12,7 +12,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Containing application.
         /// </summary>
-        private T237 application;
+        private HelpDeskApplication application;
 
         /// <summary>
         /// Containing items.
@@ -54,7 +54,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="items">Collection of notification's items</param>
-        internal NotificationMessage(T237 application, N0.N3.N5.TableSettingsCollection items)
+        internal NotificationMessage(HelpDeskApplication application, N0.N3.N5.TableSettingsCollection items)
         {
             // The options live in the shared items collection, so changing IsAllowed, Subject or
             // Body changes those items. They are stored when the collection is saved.
@@ -153,7 +153,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets the containing application.
         /// </summary>
-        public T237 Application
+        public HelpDeskApplication Application
         {
             get { return this.application; }
         }

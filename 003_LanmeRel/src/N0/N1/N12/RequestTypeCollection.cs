@@ -8,7 +8,7 @@ namespace N0.N1.N12
     /// Collection of 'Request type' entities.
     /// </summary>
     [N0.N3.N5.T15("RequestTypes", "e90f3237-8616-466c-8a9b-e3113f9b1ae5")]
-    public class RequestTypeCollection : N0.N3.N5.T22<T267>
+    public class RequestTypeCollection : N0.N3.N5.T22<RequestType>
     {
         /// <summary>
         /// Initializes a new instance of the collection class.
@@ -29,7 +29,7 @@ namespace N0.N1.N12
                 // A new, detached collection is built on each access. Changes to the result do not
                 // affect this collection, and repeated calls walk all items again.
                 RequestTypeCollection result = new RequestTypeCollection(Application);
-                foreach (T267 requestType in this)
+                foreach (RequestType requestType in this)
                 {
                     if (requestType.IsDeliveredMessage)
                     {
@@ -46,9 +46,9 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override T267 GetNewPersistentObject(N0.N3.N6.T66 row)
+        protected override RequestType GetNewPersistentObject(N0.N3.N6.T66 row)
         {
-            return new T267(Application, row);
+            return new RequestType(Application, row);
         }
 
         /// <summary>
@@ -65,11 +65,11 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="requestBasedOn">Request type</param>
         /// <returns>Matching request type</returns>
-        public T267 GetByRequestType(T266 requestBasedOn)
+        public RequestType GetByRequestType(T266 requestBasedOn)
         {
             // The first match in collection order wins. A user-defined request yields any unsaved
             // item, because their Type is UserDefined.
-            foreach (T267 requestType in this)
+            foreach (RequestType requestType in this)
             {
                 if (requestType.Type == requestBasedOn)
                 {

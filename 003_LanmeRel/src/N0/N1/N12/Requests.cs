@@ -116,11 +116,11 @@ namespace N0.N1.N12
 				return M40("id_project");
 			}
 		}
-		public T229 Project
+		public Project Project
 		{
 			get
 			{
-				return M55<T229>("id_project", ((T237)Application).Projects);
+				return M55<Project>("id_project", ((HelpDeskApplication)Application).Projects);
 			}
 			set
 			{
@@ -140,22 +140,22 @@ namespace N0.N1.N12
 			}
 		}
 
-		public T200 Operator
+		public Employee Operator
 		{
 			get
 			{
-				return M55<T200>("id_operator", ((T237)Application).Employees);
+				return M55<Employee>("id_operator", ((HelpDeskApplication)Application).Employees);
 			}
 			private set
 			{
 				M57("id_operator", value);
 			}
 		}
-		public T267 RequestType
+		public RequestType RequestType
 		{
 			get
 			{
-				return M55<T267>("id_request_type", ((T237)Application).RequestTypes);
+				return M55<RequestType>("id_request_type", ((HelpDeskApplication)Application).RequestTypes);
 			}
 			set
 			{
@@ -173,11 +173,11 @@ namespace N0.N1.N12
 				return requestTypeName;
 			}
 		}
-		public T247 BusinessRelation
+		public BusinessRelation BusinessRelation
 		{
 			get
 			{
-				return M55<T247>("id_business_relation", ((T237)Application).BusinessRelations);
+				return M55<BusinessRelation>("id_business_relation", ((HelpDeskApplication)Application).BusinessRelations);
 			}
 			set
 			{
@@ -223,11 +223,11 @@ namespace N0.N1.N12
 			}
 		}
 
-		public T193 Technology
+		public Technology Technology
 		{
 			get
 			{
-				return M55<T193>("id_technology", ((T237)Application).Technologies);
+				return M55<Technology>("id_technology", ((HelpDeskApplication)Application).Technologies);
 			}
 			set
 			{
@@ -245,7 +245,7 @@ namespace N0.N1.N12
 				return technologyName;
 			}
 		}
-		public T261 Equipment
+		public Equipment Equipment
 		{
 			get
 			{
@@ -254,7 +254,7 @@ namespace N0.N1.N12
 				if (Technology == null)
 					return null;
 				else
-					return M55<T261>("id_equipment", Technology.Equipments);
+					return M55<Equipment>("id_equipment", Technology.Equipments);
 			}
 			set
 			{
@@ -272,14 +272,14 @@ namespace N0.N1.N12
 				return equipmentName;
 			}
 		}
-		public T251 Failure
+		public Failure Failure
 		{
 			get
 			{
 				if (Equipment == null)
 					return null;
 				else
-					return M55<T251>("id_failure", Equipment.Failures);
+					return M55<Failure>("id_failure", Equipment.Failures);
 			}
 			set
 			{
@@ -297,11 +297,11 @@ namespace N0.N1.N12
 				return failureName;
 			}
 		}
-		public T271 Installation
+		public Installation Installation
 		{
 			get
 			{
-				return M55<T271>("id_installation", ((T237)Application).Installations);
+				return M55<Installation>("id_installation", ((HelpDeskApplication)Application).Installations);
 			}
 			set
 			{
@@ -326,11 +326,11 @@ namespace N0.N1.N12
 				return M40("id_installation");
 			}
 		}
-		public T238 Customer
+		public Customer Customer
 		{
 			get
 			{
-				return M55<T238>("id_customer", ((T237)Application).Customers);
+				return M55<Customer>("id_customer", ((HelpDeskApplication)Application).Customers);
 			}
 			set
 			{
@@ -348,11 +348,11 @@ namespace N0.N1.N12
 				return customerName;
 			}
 		}
-		public T235 Agreement
+		public Agreement Agreement
 		{
 			get
 			{
-				return M55<T235>("pin", ((T237)Application).Agreements);
+				return M55<Agreement>("pin", ((HelpDeskApplication)Application).Agreements);
 			}
 			set
 			{
@@ -374,22 +374,22 @@ namespace N0.N1.N12
 				return agreementName;
 			}
 		}
-		public T247 BusinessRelationTechnician
+		public BusinessRelation BusinessRelationTechnician
 		{
 			get
 			{
-				return M55<T247>("id_business_relation_technician", ((T237)Application).BusinessRelations);
+				return M55<BusinessRelation>("id_business_relation_technician", ((HelpDeskApplication)Application).BusinessRelations);
 			}
 			set
 			{
 				M57("id_business_relation_technician", value);
 			}
 		}
-		public T200 Technician
+		public Employee Technician
 		{
 			get
 			{
-				return M55<T200>("id_technician", ((T237)Application).Employees);
+				return M55<Employee>("id_technician", ((HelpDeskApplication)Application).Employees);
 			}
 			set
 			{
@@ -422,18 +422,18 @@ namespace N0.N1.N12
 				M57("id_service_level_type_technician", value);
 			}
 		}
-		public T193 TechnologyTechnician
+		public Technology TechnologyTechnician
 		{
 			get
 			{
-				return M55<T193>("id_technology_technician", ((T237)Application).Technologies);
+				return M55<Technology>("id_technology_technician", ((HelpDeskApplication)Application).Technologies);
 			}
 			set
 			{
 				M57("id_technology_technician", value);
 			}
 		}
-		public T261 EquipmentTechnician
+		public Equipment EquipmentTechnician
 		{
 			get
 			{
@@ -441,21 +441,21 @@ namespace N0.N1.N12
 				if (TechnologyTechnician == null)
 					return null;
 				else
-					return M55<T261>("id_equipment_technician", TechnologyTechnician.Equipments);
+					return M55<Equipment>("id_equipment_technician", TechnologyTechnician.Equipments);
 			}
 			set
 			{
 				M57("id_equipment_technician", value);
 			}
 		}
-		public T251 FailureTechnician
+		public Failure FailureTechnician
 		{
 			get
 			{
 				if (EquipmentTechnician == null)
 					return null;
 				else
-					return M55<T251>("id_failure_technician", EquipmentTechnician.Failures);
+					return M55<Failure>("id_failure_technician", EquipmentTechnician.Failures);
 			}
 			set
 			{
@@ -609,14 +609,14 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return ((T237)Application).RequestStateObjects.GetByState(RequestStatus);
+				return ((HelpDeskApplication)Application).RequestStateObjects.GetByState(RequestStatus);
 			}
 		}
 		public string RequestStatusString
 		{
 			get
 			{
-				return ((T237)Application).RequestStateObjects.GetByState(RequestStatus).Name;
+				return ((HelpDeskApplication)Application).RequestStateObjects.GetByState(RequestStatus).Name;
 			}
 		}
 		public string StatusInfo
@@ -775,7 +775,7 @@ namespace N0.N1.N12
 				historyEvent = new THistoryEvent(requestTimeUtc, 0, "Založení požadavku");
 				history.Add(historyEvent);
 
-				foreach (T214 escalation in Escalations)
+				foreach (Escalation escalation in Escalations)
 				{
 					// Items marked for deletion are left out of the timeline.
 					if (!escalation.IsForDelete)
@@ -810,7 +810,7 @@ namespace N0.N1.N12
 				}
 
 
-				foreach (T223 communication in CustomerCommunications)
+				foreach (CustomerCommunication communication in CustomerCommunications)
 				{
 					if (!communication.IsForDelete)
 					{
@@ -832,11 +832,11 @@ namespace N0.N1.N12
 			}
 		}
 
-		public T200 LastChangeUser
+		public Employee LastChangeUser
 		{
 			get
 			{
-				return M55<T200>("last_change_user", ((T237)Application).Employees);
+				return M55<Employee>("last_change_user", ((HelpDeskApplication)Application).Employees);
 			}
 			private set
 			{
@@ -866,14 +866,14 @@ namespace N0.N1.N12
 		{
 			// A new request records the current user's employee as operator and starts Opened with
 			// the current time; this fails if the user has no employee id.
-			this.Operator = ((T237)Application).Employees.M68(((T237)Application).UserEmployee.IdEmployee.Value);
+			this.Operator = ((HelpDeskApplication)Application).Employees.M68(((HelpDeskApplication)Application).UserEmployee.IdEmployee.Value);
 			RequestStatus = TRequestStatus.Opened;
 			RequestTime = DateTime.Now;
 		}
 		/// <summary>
 		/// Vytvoří novou business request napolněnou podle info ve zprávě.  Dodatečně je ukládána do databáze.
 		/// </summary>
-		public Request(T218 message)
+		public Request(DeliveredMessage message)
 			: this(message.Application)
 		{
 			// The check runs after the chained constructor has already read message.Application,
@@ -881,7 +881,7 @@ namespace N0.N1.N12
 			if (message == null)
 				throw new ArgumentNullException("message");
 
-			T223 communication = new T223(this, message);
+			CustomerCommunication communication = new CustomerCommunication(this, message);
 			communication.Description = message.Body;
 			CustomerCommunications.Add(communication);
 
@@ -965,7 +965,7 @@ namespace N0.N1.N12
 				// there is none yet, so repeated saves do not add duplicates.
 				if (Technician != null && Escalations.Count == 0)
 				{
-					T214 escalation = new T214(this);
+					Escalation escalation = new Escalation(this);
 					escalation.Technician = Technician;
 					escalation.HandleTime = HandleTime.Value;
 					Escalations.Add(escalation);
@@ -983,7 +983,7 @@ namespace N0.N1.N12
 				Escalations.HasModifiedRows() || CustomerCommunications.HasModifiedRows() || Attachments.ContainsChanges())
 			{
 				LastChangeDate = DateTime.Now;
-				LastChangeUser = ((T237)Application).LoggedEmployee;
+				LastChangeUser = ((HelpDeskApplication)Application).LoggedEmployee;
 			}
 
 			base.Save();
@@ -991,9 +991,9 @@ namespace N0.N1.N12
 			// Notifications run only after base.Save() has succeeded, so a failing save raises
 			// neither event.
 			if (ds == DataState.AddedRow)
-				((T237)Application).M448(this);
+				((HelpDeskApplication)Application).M448(this);
 			if (requestClosedChanged)
-				((T237)Application).M449(this);
+				((HelpDeskApplication)Application).M449(this);
 
 		}
 		protected override void SaveOthers()
@@ -1025,7 +1025,7 @@ namespace N0.N1.N12
 		{
 			bool result = true;
 
-			foreach (T214 escalation in Escalations)
+			foreach (Escalation escalation in Escalations)
 			{
 				if (!escalation.IsForDelete)
 				{
@@ -1161,7 +1161,7 @@ namespace N0.N1.N12
 					actionEndTime, LanmeRel.HelpDesk.Resources.Texts.ServiceActionEndTime);
 		}
 
-		public TransactionalObjectValidationMessage ValidateTechnicianX(T200 technician, DateTime? handleTime)
+		public TransactionalObjectValidationMessage ValidateTechnicianX(Employee technician, DateTime? handleTime)
 		{
 			// Handle time and technician must be both set or both empty; either one alone is
 			// reported.
@@ -1179,7 +1179,7 @@ namespace N0.N1.N12
 				requestEndTime, LanmeRel.HelpDesk.Resources.Texts.RequestEndTime);
 		}
 
-		public TransactionalObjectValidationMessage ValidateAgreementX(T235 agreement, DateTime? requestTime)
+		public TransactionalObjectValidationMessage ValidateAgreementX(Agreement agreement, DateTime? requestTime)
 		{
 			// Only checked when both the request time and the agreement exist.
 			if (requestTime.HasValue & agreement != null)

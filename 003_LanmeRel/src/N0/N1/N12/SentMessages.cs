@@ -7,7 +7,7 @@ namespace N0.N1.N12
     /// Collection of SentMessage entities.
     /// </summary>
     [N0.N3.N5.T15("SentMessages", "7CD071FC-A350-49fa-9361-CDDD71D659F9")]
-    public class SentMessages : N0.N3.N5.T22<T269>
+    public class SentMessages : N0.N3.N5.T22<SentMessage>
     {
         /// <summary>
         /// Initializes a new instance of the collection class.
@@ -23,11 +23,11 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override T269 GetNewPersistentObject(N0.N3.N6.T66 row)
+        protected override SentMessage GetNewPersistentObject(N0.N3.N6.T66 row)
         {
             // Loaded messages take the row constructor, so they keep their stored priority and
             // send time.
-            return new T269(Application, row);
+            return new SentMessage(Application, row);
         }
 
         /// <summary>

@@ -60,12 +60,12 @@ using System;
 			}
 		 }
 
-	public T244 LevelTypeObject
+	public ServiceLevelTypeItem LevelTypeObject
 		{ 
 			get
 			{
                 T467 id = (T467)M44("type");
-                return ((T237)Application).ServiceLevelTypeObjects.M476(id);
+                return ((HelpDeskApplication)Application).ServiceLevelTypeObjects.M476(id);
 			}
 			
 			// A null value clears the stored type. Otherwise the enum is stored as its short
@@ -366,7 +366,7 @@ using System;
     #region Methods
     private bool IsBankHoliday(DateTime requestTime)
     {
-        return ((T237)Application).BankHolidays.M482(requestTime);
+        return ((HelpDeskApplication)Application).BankHolidays.M482(requestTime);
     }
 
     /// <summary>
@@ -623,7 +623,7 @@ using System;
 		return new N0.N3.N5.T41(name, LanmeRel.Core.Resources.CoreTexts.Name, MaxLengthName);
 	}
 
-    public N0.N3.N5.T39 CreateRuleLevelTypeObject(T244 levelTypeObject)
+    public N0.N3.N5.T39 CreateRuleLevelTypeObject(ServiceLevelTypeItem levelTypeObject)
 	{
 		return new N0.N3.N5.T46(levelTypeObject, LanmeRel.Core.Resources.CoreTexts.Type);
 	}

@@ -13,7 +13,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Containing Agreement.
         /// </summary>
-        private T235 agreement;
+        private Agreement agreement;
 
         /// <summary>
         /// Containing ServiceLevel.
@@ -25,7 +25,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="agreement">Containing Agreement</param>
         /// <param name="serviceLevel">Containing ServiceLevel</param>
-        public T264(T235 agreement, ServiceLevel serviceLevel)
+        public T264(Agreement agreement, ServiceLevel serviceLevel)
             : base(agreement.Application)
         {
             // Both parents are required. The service level Id is copied into the row right away
@@ -54,13 +54,13 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <param name="agreement">Containing Agreement</param>
-        internal T264(N0.N3.N6.T66 row, T235 agreement)
+        internal T264(N0.N3.N6.T66 row, Agreement agreement)
             : base(agreement.Application, row)
         {
             this.agreement = agreement;
             // The service level is resolved from the application's cached ServiceLevels by the id
             // stored in the row, not loaded separately.
-            serviceLevel = this.M55<ServiceLevel>("id_service_level_type", ((T237)Application).ServiceLevels);
+            serviceLevel = this.M55<ServiceLevel>("id_service_level_type", ((HelpDeskApplication)Application).ServiceLevels);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets the containing Agreement.
         /// </summary>
-        public T235 Agreement
+        public Agreement Agreement
         {
             get { return agreement; }
         }

@@ -7,18 +7,18 @@ namespace N0.N1.N12
     /// Collection of 'Equipment' entities.
     /// </summary>
     [N0.N3.N5.T15("Equipments", "61f1670a-dc00-44c2-8c9c-18abd0b1bbbf")]
-    public class TechnologyEquipments : N0.N3.N5.T22<T261>
+    public class TechnologyEquipments : N0.N3.N5.T22<Equipment>
     {
         /// <summary>
         /// Containing Technology.
         /// </summary>
-        private T193 technology;
+        private Technology technology;
 
         /// <summary>
         /// Initializes a new instance of the collection class.
         /// </summary>
         /// <param name="technology">Containing 'Technology' entity</param>
-        public TechnologyEquipments(T193 technology)
+        public TechnologyEquipments(Technology technology)
             : base(technology.Application)
         {
             // Equipments are always scoped to a single Technology, and this reference is required.
@@ -35,7 +35,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets the Technology.
         /// </summary>
-        public T193 Technology
+        public Technology Technology
         {
             get { return technology; }
         }
@@ -60,11 +60,11 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override T261 GetNewPersistentObject(N0.N3.N6.T66 row)
+        protected override Equipment GetNewPersistentObject(N0.N3.N6.T66 row)
         {
             // Every loaded equipment shares this collection's Technology instance, so no extra
             // query per row is needed to load the parent.
-            return new T261(row, technology);
+            return new Equipment(row, technology);
         }
 
         /// <summary>

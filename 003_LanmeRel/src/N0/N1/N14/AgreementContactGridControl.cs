@@ -22,7 +22,7 @@ namespace N0.N1.N14
 
 		private AgreementContacts agreementContacts;
 		
-		private T238 customer;
+		private Customer customer;
 
 		public AgreementContactGridControl(bool displayOnly, AgreementContacts agreementContacts, Guid uid) : base(uid, displayOnly, agreementContacts, GridOperationMode.SelectMode)
 		{
@@ -30,7 +30,7 @@ namespace N0.N1.N14
 			this.agreementContacts = agreementContacts;
 		}
 
-		internal T238 Customer
+		internal Customer Customer
 		{
 			get { return customer; }
 			set 
@@ -70,13 +70,13 @@ namespace N0.N1.N14
 			customerContactsForm.MultiSelect = true;
 			customerContactsForm.CreateRows();
 
-			T149<T206> customerContactsDialog = new T149<T206>(BusinessObjects.Application, new Guid("466ea9e8-ca5d-42ae-bdb7-65ea252416f6"), customerContactsForm);
+			T149<CustomerContact> customerContactsDialog = new T149<CustomerContact>(BusinessObjects.Application, new Guid("466ea9e8-ca5d-42ae-bdb7-65ea252416f6"), customerContactsForm);
 			if (T169.ShowForm(customerContactsDialog) == DialogResult.OK)
 			{
 				CustomerContacts selectedCustomerContacts = customerContactsForm.SelectedItems;
 				if (selectedCustomerContacts != null)
 				{
-					foreach (T206 selectedCustomerContact in selectedCustomerContacts)
+					foreach (CustomerContact selectedCustomerContact in selectedCustomerContacts)
 					{
 						// Each picked contact becomes a new agreement contact tied to the current
 						// agreement.
@@ -97,7 +97,7 @@ namespace N0.N1.N14
 			CustomerContacts toBeExcludedContacts = new CustomerContacts(customer);
 
 			bool excludeContact;
-			foreach (T206 contact in customer.Contacts)
+			foreach (CustomerContact contact in customer.Contacts)
 			{
 				excludeContact = false;
 

@@ -23,7 +23,7 @@ namespace N0.N1.N14.N15
 	/// Grid of recorded calls where New and Delete are off and a context item plays the selected
 	/// recording.
 	/// </summary>
-	public class CallGrid : T123<Calls, T208>
+	public class CallGrid : T123<Calls, Call>
 	{
 		private System.ComponentModel.IContainer components;
 		
@@ -71,7 +71,7 @@ namespace N0.N1.N14.N15
 		/// Opens the recording with the program the system associates with its file type, or shows
 		/// a not-found message naming the short file name. The call must not be null.
 		/// </summary>
-		internal static void PlayAsterisk(T208 call)
+		internal static void PlayAsterisk(Call call)
 		{
 			if (File.Exists(call.FullFileName))
 			{
@@ -100,7 +100,7 @@ namespace N0.N1.N14.N15
 			mniPlay.Enabled = (SelectedItem != null);
 		}
 
-		protected override object[] GetValues(T208 persistentObject)
+		protected override object[] GetValues(Call persistentObject)
 		{
 			// Values must follow the column order in DoCreateColumns, six for six.
 			return new object[] { persistentObject.UniqueId, 
@@ -121,7 +121,7 @@ namespace N0.N1.N14.N15
 			Columns.Add(new T158(CoreTexts.Description, 250));
 		}
 
-		public override void CreateRows(CustomFilterBase<T208> filter)
+		public override void CreateRows(CustomFilterBase<Call> filter)
 		{
 			StartCreateRows();
 
@@ -141,7 +141,7 @@ namespace N0.N1.N14.N15
 			}
 		}
 		
-		protected override T138 GetNewForm(T208 persistentObject, bool displayOnly)
+		protected override T138 GetNewForm(Call persistentObject, bool displayOnly)
 		{
 			T421 callForm = new T421(persistentObject, displayOnly);
 			return new T138(callForm);

@@ -35,7 +35,7 @@ namespace N0.N1.N14
         private System.Windows.Forms.Button btnMessage2;
 
         private N0.N1.N12.NotificationCollection configurationAdministrator;
-        private T237 application;
+        private HelpDeskApplication application;
 
         public ConfigurationAdministratorControl(NotificationCollection configurationAdministrator)
         {
@@ -45,8 +45,8 @@ namespace N0.N1.N14
             // included, is usable only for an administrator when M81() returns false.
             Enabled = configurationAdministrator.Application.UserEmployee.IsAdministrator & (!configurationAdministrator.Application.M81());
             this.configurationAdministrator = configurationAdministrator;
-            // This throws InvalidCastException unless Application is a T237.
-            application = (T237)this.configurationAdministrator.Application;
+            // This throws InvalidCastException unless Application is a HelpDeskApplication.
+            application = (HelpDeskApplication)this.configurationAdministrator.Application;
 
             // Stretch scales the shared icon down to the 25x23 button face.
             btnMessage1.BackgroundImage = CoreIcons.Edit.ToBitmap();

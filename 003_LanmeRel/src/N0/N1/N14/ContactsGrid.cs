@@ -13,7 +13,7 @@ namespace N0.N1.N14
     /// <summary>
     /// Grid of customer contacts, with a detail form for viewing or editing.
     /// </summary>
-    public class CustomerContactGrid : T124<CustomerContacts, T206>
+    public class CustomerContactGrid : T124<CustomerContacts, CustomerContact>
     {
         private System.ComponentModel.IContainer components;
 
@@ -37,7 +37,7 @@ namespace N0.N1.N14
             Columns.Add(new T158(Texts.Email, 350));
         }
 
-        protected override object[] GetValues(T206 persistentObject)
+        protected override object[] GetValues(CustomerContact persistentObject)
         {
             return new object[] { 
             persistentObject.Name, 
@@ -49,7 +49,7 @@ namespace N0.N1.N14
         }
 
 
-        protected override T138 GetNewForm(T206 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(CustomerContact persistentObject, bool displayOnly)
         {
             CustomerContactControl form = new CustomerContactControl(persistentObject, displayOnly);
             return new T138(form);
@@ -60,9 +60,9 @@ namespace N0.N1.N14
         /// New contacts are bound to the customer taken from BusinessObjects, so they belong to
         /// that customer.
         /// </summary>
-        protected override T206 GetNewBusinessObject()
+        protected override CustomerContact GetNewBusinessObject()
         {
-            return new T206(BusinessObjects.Customer);
+            return new CustomerContact(BusinessObjects.Customer);
         }
 
 

@@ -14,7 +14,7 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Grid of contracts, with a detail form for viewing or editing and creation of new contracts.
     /// </summary>
-    public class AgreementGrid : T124<Agreements, T235>
+    public class AgreementGrid : T124<Agreements, Agreement>
     {
         private System.ComponentModel.IContainer components;
 
@@ -69,7 +69,7 @@ namespace N0.N1.N14.N15
         /// AgreementGroup and AgreementType are read without a check, so every contract must have
         /// both set.
         /// </summary>
-        protected override object[] GetValues(T235 persistentObject)
+        protected override object[] GetValues(Agreement persistentObject)
         {
             string customerName = "";
             string projectManagerName = "";
@@ -100,7 +100,7 @@ namespace N0.N1.N14.N15
         }
 
 
-        protected override T138 GetNewForm(T235 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(Agreement persistentObject, bool displayOnly)
         {
             AgreementControl form = new AgreementControl(persistentObject, displayOnly);
             return new T138(form);
@@ -109,9 +109,9 @@ namespace N0.N1.N14.N15
         /// <summary>
         /// New contracts are bound to the application taken from BusinessObjects.
         /// </summary>
-        protected override T235 GetNewBusinessObject()
+        protected override Agreement GetNewBusinessObject()
         {
-            return new T235(BusinessObjects.Application);
+            return new Agreement(BusinessObjects.Application);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace N0.N1.N14
     /// Edit form for one contact person of a customer. Only the name is validated, as the contact
     /// itself validates only the name.
     /// </summary>
-    public class CustomerContactControl : N0.N3.N9.T128<N0.N1.N12.T206>
+    public class CustomerContactControl : N0.N3.N9.T128<N0.N1.N12.CustomerContact>
     {
         System.ComponentModel.IContainer components;
 
@@ -27,7 +27,7 @@ namespace N0.N1.N14
         private System.Windows.Forms.Label lblEmail;
         private System.Windows.Forms.TextBox txtEmail;
 
-        public CustomerContactControl(N0.N1.N12.T206 contact, Boolean displayOnly)
+        public CustomerContactControl(N0.N1.N12.CustomerContact contact, Boolean displayOnly)
             : base(contact, new Guid("c6b0f5d2-6f0e-4f43-9a57-2f1b7c3e8d14"), displayOnly)
         {
             InitializeComponent();
@@ -35,12 +35,12 @@ namespace N0.N1.N14
             hlpProvider.SetHelpKeyword(this, "ApplicationDescription/Customers.htm");
 
             // The lengths are the column lengths the contact declares.
-            txtName.MaxLength = N0.N1.N12.T206.MaxLengthName;
-            txtDescription.MaxLength = N0.N1.N12.T206.MaxLengthDescription;
-            txtPhone.MaxLength = N0.N1.N12.T206.MaxLengthPhone;
-            txtMobile.MaxLength = N0.N1.N12.T206.MaxLengthMobile;
-            txtFax.MaxLength = N0.N1.N12.T206.MaxLengthFax;
-            txtEmail.MaxLength = N0.N1.N12.T206.MaxLengthEmail;
+            txtName.MaxLength = N0.N1.N12.CustomerContact.MaxLengthName;
+            txtDescription.MaxLength = N0.N1.N12.CustomerContact.MaxLengthDescription;
+            txtPhone.MaxLength = N0.N1.N12.CustomerContact.MaxLengthPhone;
+            txtMobile.MaxLength = N0.N1.N12.CustomerContact.MaxLengthMobile;
+            txtFax.MaxLength = N0.N1.N12.CustomerContact.MaxLengthFax;
+            txtEmail.MaxLength = N0.N1.N12.CustomerContact.MaxLengthEmail;
 
             // A contact is saved with its customer, not on its own.
             IsComposite = true;

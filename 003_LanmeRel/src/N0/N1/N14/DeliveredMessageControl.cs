@@ -10,7 +10,7 @@ namespace N0.N1.N14
     /// <summary>
     /// Zobrazuje podrobnosti k doručené zprávě.
     /// </summary>
-    public class DeliveredMessageControl : T128<T218>
+    public class DeliveredMessageControl : T128<DeliveredMessage>
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblDeliveredTime;
@@ -33,7 +33,7 @@ namespace N0.N1.N14
         /// </summary>
         /// <param name="deliveredMessage">Zpráva k zobrazení a případně k editaci.</param>
         /// <param name="displayOnly">Formulář je pouze pro zobrazení, nikoliv pro editaci.</param>
-        public DeliveredMessageControl(T218 deliveredMessage, bool displayOnly) : base(deliveredMessage, new Guid("25cb1368-7048-4a58-81d5-8625d30e0102"), displayOnly)
+        public DeliveredMessageControl(DeliveredMessage deliveredMessage, bool displayOnly) : base(deliveredMessage, new Guid("25cb1368-7048-4a58-81d5-8625d30e0102"), displayOnly)
         {
             InitializeComponent();
             // F1 help for this panel opens the page on messages.

@@ -9,7 +9,7 @@ namespace N0.N1.N14.N15
     using N0.N3.N9;
     using N0.N3;
 
-    public class EmployeeGrid : T124<Employees, T200>
+    public class EmployeeGrid : T124<Employees, Employee>
     {
         private System.ComponentModel.IContainer components;
 
@@ -42,7 +42,7 @@ namespace N0.N1.N14.N15
             this.Columns.Add(new T158(Texts.Chief, 250));
         }
 
-        protected override object [] GetValues(T200 persistentObject)
+        protected override object [] GetValues(Employee persistentObject)
         {
             // One value per column, in the same order DoCreateColumns adds the columns; adding,
             // removing or moving a column needs the same change here and in the array size of 12.
@@ -66,15 +66,15 @@ namespace N0.N1.N14.N15
             return values;
         }
  
-        protected override T138 GetNewForm(T200 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(Employee persistentObject, bool displayOnly)
         {
             EmployeeControl form = new EmployeeControl(persistentObject, displayOnly);
             return new T138(form);
         }
 
-        protected override T200 GetNewBusinessObject()
+        protected override Employee GetNewBusinessObject()
         {
-            return new T200(BusinessObjects.Application);
+            return new Employee(BusinessObjects.Application);
         }
 
         protected override void Dispose(bool disposing)

@@ -20,10 +20,10 @@ namespace N0.N1.N14
 	/// of the list, which FillObjectFromControl copies back. An empty password box keeps the
 	/// stored password of an existing login.
 	/// </summary>
-	public class EmployeeUserControl : T128<T28>
+	public class EmployeeUserControl : T128<EmployeeUser>
 	{
 		private System.ComponentModel.IContainer components;
-		private T174<T200> employeeHelper;
+		private T174<Employee> employeeHelper;
 		private UserRoleList rolesClone;
 		private UserRoleGrid roleGrid;
 
@@ -41,18 +41,18 @@ namespace N0.N1.N14
 		private System.Windows.Forms.TextBox txtDomain;
 		private System.Windows.Forms.CheckBox chkDisabled;
 
-		public EmployeeUserControl(T28 login, bool displayOnly)
+		public EmployeeUserControl(EmployeeUser login, bool displayOnly)
 			: base(login, new Guid("e8b14d3a-5c27-4f90-a6d2-3b9f0c71e582"), displayOnly)
 		{
 			InitializeComponent();
 			hlpProvider.SetHelpKeyword(this, "ApplicationDescription/Administration/Users.htm");
 
-			txtUserName.MaxLength = T28.MaxLengthLoginName;
-			txtPassword.MaxLength = T28.MaxLengthPassword;
-			txtDomain.MaxLength = T28.MaxLengthDomain;
+			txtUserName.MaxLength = EmployeeUser.MaxLengthLoginName;
+			txtPassword.MaxLength = EmployeeUser.MaxLengthPassword;
+			txtDomain.MaxLength = EmployeeUser.MaxLengthDomain;
 
-			employeeHelper = new T174<T200>(cboEmployee, displayOnly);
-			employeeHelper.FillData(((T237)Application).Employees);
+			employeeHelper = new T174<Employee>(cboEmployee, displayOnly);
+			employeeHelper.FillData(((HelpDeskApplication)Application).Employees);
 
 			rolesClone = (UserRoleList)login.Roles.Clone();
 			roleGrid = new UserRoleGrid(displayOnly, rolesClone, new Guid("1c7a9e42-b853-4d06-9f1e-6d20a8c4b3f7"));
@@ -268,7 +268,7 @@ namespace N0.N1.N14
 		public override void FillControlFromObject()
 		{
 			if (PersistentObject.IdEmployee.HasValue)
-				employeeHelper.SelectedItem = ((T237)Application).Employees.M68(PersistentObject.IdEmployee.Value);
+				employeeHelper.SelectedItem = ((HelpDeskApplication)Application).Employees.M68(PersistentObject.IdEmployee.Value);
 			else
 				employeeHelper.Clear();
 			txtUserName.Text = PersistentObject.LoginName;

@@ -10,7 +10,7 @@ namespace N0.N1.N14
 	using N0.N3.N5;
 	using N0.N3.N9;
 	
-	public class EmployeeUserGrid : T124<EmployeeUsers, T28>
+	public class EmployeeUserGrid : T124<EmployeeUsers, EmployeeUser>
 	{
 		System.ComponentModel.IContainer components;
 
@@ -32,7 +32,7 @@ namespace N0.N1.N14
 			Columns.Add(new T167(CoreTexts.AccountIsBlocked, 150));
 		}
 		
-		protected override object[] GetValues(T28 persistentObject)
+		protected override object[] GetValues(EmployeeUser persistentObject)
 		{
 			// Logins without an employee show an empty employee cell.
 			string employeeName = "";
@@ -40,9 +40,9 @@ namespace N0.N1.N14
 			if (persistentObject.IdEmployee.HasValue)
 			{
 				// Casting through object lets this compile whatever the declared type of
-				// Application is; an application that is not a T237 throws InvalidCastException
+				// Application is; an application that is not a HelpDeskApplication throws InvalidCastException
 				// here.
-				Employees employees = ((T237)(object)BusinessObjects.Application).Employees;
+				Employees employees = ((HelpDeskApplication)(object)BusinessObjects.Application).Employees;
 				employeeName = employees.M68(persistentObject.IdEmployee.Value).Name;
 			}
 			
@@ -59,15 +59,15 @@ namespace N0.N1.N14
 			};
 		}
 
-		protected override T138 GetNewForm(T28 persistentObject, bool displayOnly)
+		protected override T138 GetNewForm(EmployeeUser persistentObject, bool displayOnly)
 		{	
 			EmployeeUserControl form = new EmployeeUserControl(persistentObject, displayOnly);
 			return new T138(form);
 		}
 
-		protected override T28 GetNewBusinessObject()
+		protected override EmployeeUser GetNewBusinessObject()
 		{
-			return new T28(BusinessObjects.Application);
+			return new EmployeeUser(BusinessObjects.Application);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -19,7 +19,7 @@ namespace N0.N1.N14
     /// Grid of delivered messages. Its context menu adds three items: create a support request,
     /// mark as processed, and reply.
     /// </summary>
-    public class MessengerGrid : T124<DeliveredMessages, T218>
+    public class MessengerGrid : T124<DeliveredMessages, DeliveredMessage>
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripMenuItem mniCreateRequest;
@@ -142,7 +142,7 @@ namespace N0.N1.N14
         /// version or when the dialog does not return 0. Otherwise it returns the new message,
         /// already linked to the delivered one.
         /// </summary>
-        public static T269 Answer(T218 deliveredMessage)
+        public static SentMessage Answer(DeliveredMessage deliveredMessage)
         {
             if (deliveredMessage.Application.M81())
             {
@@ -150,7 +150,7 @@ namespace N0.N1.N14
                 return null;   
             }
 
-            T269 message = new T269(deliveredMessage.Application);
+            SentMessage message = new SentMessage(deliveredMessage.Application);
 
             message.DeliveredMessage = deliveredMessage;
 
@@ -225,7 +225,7 @@ namespace N0.N1.N14
                 if (!SelectedItem.Processed)
                 {
                     // For processed messages the Delete state set elsewhere is left unchanged.
-                    mniDelete.Enabled = T218.M407(BusinessObjects.Application);
+                    mniDelete.Enabled = DeliveredMessage.M407(BusinessObjects.Application);
                 }
             }
             else
@@ -251,7 +251,7 @@ namespace N0.N1.N14
         /// <summary>
         /// The order must match the columns added in DoCreateColumns.
         /// </summary>
-        protected override object[] GetValues(T218 persistentObject)
+        protected override object[] GetValues(DeliveredMessage persistentObject)
         {
             return new object[] 
             {
@@ -265,7 +265,7 @@ namespace N0.N1.N14
         }
 
 
-        protected override T138 GetNewForm(T218 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(DeliveredMessage persistentObject, bool displayOnly)
         {
             DeliveredMessageControl form = new DeliveredMessageControl(persistentObject, displayOnly);
             return new T138(form);

@@ -15,7 +15,7 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Grid of sent messages. New messages are opened in the same form that is used for replies.
     /// </summary>
-    public class MessengerSentGrid : T124<SentMessages, T269>
+    public class MessengerSentGrid : T124<SentMessages, SentMessage>
     {
         private System.ComponentModel.IContainer components;
 
@@ -54,7 +54,7 @@ namespace N0.N1.N14.N15
         }
 
 
-        protected override object[] GetValues(T269 persistentObject)
+        protected override object[] GetValues(SentMessage persistentObject)
         {
             return new object[] 
             {
@@ -68,7 +68,7 @@ namespace N0.N1.N14.N15
         }
 
 
-        protected override T138 GetNewForm(T269 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(SentMessage persistentObject, bool displayOnly)
         {
             SentMessageControl form = new SentMessageControl(persistentObject, displayOnly);
             return new T138(form);
@@ -77,9 +77,9 @@ namespace N0.N1.N14.N15
         /// <summary>
         /// New messages are bound to the application taken from BusinessObjects.
         /// </summary>
-        protected override T269 GetNewBusinessObject()
+        protected override SentMessage GetNewBusinessObject()
         {
-            return new T269(BusinessObjects.Application);
+            return new SentMessage(BusinessObjects.Application);
         }
 
 

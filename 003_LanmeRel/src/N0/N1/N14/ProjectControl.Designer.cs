@@ -9,13 +9,13 @@ namespace N0.N1.N14
     using N0.N3.N6;
     using N0.N3.N9;
     
-    public class ProjectControl : T128<T229>
+    public class ProjectControl : T128<Project>
     {
         private T174<T221> comboBoxProjectGroup;
-        private T174<T238> comboBoxCustomer;
-        private T174<T231> comboBoxCustomerLocality;
-        private T174<T200> comboBoxProjectManager;
-        private T174<T231> comboBoxProjectManagerLocality;
+        private T174<Customer> comboBoxCustomer;
+        private T174<Locality> comboBoxCustomerLocality;
+        private T174<Employee> comboBoxProjectManager;
+        private T174<Locality> comboBoxProjectManagerLocality;
 
         /// <summary> 
         /// Vyžaduje se proměnná návrháře.
@@ -37,7 +37,7 @@ namespace N0.N1.N14
         private Label lblProjectManager;
         private Label lblCustomer;
 
-        public ProjectControl(T229 project, bool displayOnly)
+        public ProjectControl(Project project, bool displayOnly)
             : base(project, new Guid("16cb3d41-638b-44c5-985d-4ab4518100a4"), displayOnly)
         {
             this.InitializeComponent();
@@ -49,11 +49,11 @@ namespace N0.N1.N14
 
             // nastavení dalších combo boxů
             this.comboBoxProjectGroup = new T174<T221>(cboProjectGroup, displayOnly);
-            this.comboBoxProjectGroup.FillData(((T237)PersistentObject.Application).ProjectGroups);
-            this.comboBoxCustomerLocality = new T174<T231>(cboCustomerLocality, displayOnly);
-            this.comboBoxProjectManagerLocality = new T174<T231>(cboProjectManagerLocality, displayOnly);
-            this.comboBoxCustomer = new T174<T238>(cboCustomerName.ComboBox, displayOnly);
-            this.comboBoxProjectManager = new T174<T200>(cboProjectManagerName.ComboBox, displayOnly);
+            this.comboBoxProjectGroup.FillData(((HelpDeskApplication)PersistentObject.Application).ProjectGroups);
+            this.comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, displayOnly);
+            this.comboBoxProjectManagerLocality = new T174<Locality>(cboProjectManagerLocality, displayOnly);
+            this.comboBoxCustomer = new T174<Customer>(cboCustomerName.ComboBox, displayOnly);
+            this.comboBoxProjectManager = new T174<Employee>(cboProjectManagerName.ComboBox, displayOnly);
             
             if (!displayOnly) // pokud není pouze k prohlížení, vezmeme čerstvá data
             {
@@ -99,7 +99,7 @@ namespace N0.N1.N14
 
         private void cboCustomerName_ViewDetailButtonClick(object sender, EventArgs e)
         {
-            T238 customer = null;
+            Customer customer = null;
 
             if (DisplayOnly)
             {
@@ -119,7 +119,7 @@ namespace N0.N1.N14
 
         private void cboProjectManagerName_ViewDetailButtonClick(object sender, EventArgs e)
         {
-            T200 employee = null;
+            Employee employee = null;
 
             if (DisplayOnly)
             {
@@ -223,9 +223,9 @@ namespace N0.N1.N14
         /// </summary>
         private void FillComboBoxes()
         {
-            comboBoxProjectGroup.FillData(((T237)PersistentObject.Application).ProjectGroups);
-            this.comboBoxCustomerLocality.FillData(((T237)PersistentObject.Application).Localities);
-            this.comboBoxProjectManagerLocality.FillData(((T237)PersistentObject.Application).Localities);
+            comboBoxProjectGroup.FillData(((HelpDeskApplication)PersistentObject.Application).ProjectGroups);
+            this.comboBoxCustomerLocality.FillData(((HelpDeskApplication)PersistentObject.Application).Localities);
+            this.comboBoxProjectManagerLocality.FillData(((HelpDeskApplication)PersistentObject.Application).Localities);
         }
 
         /// <summary>
@@ -240,11 +240,11 @@ namespace N0.N1.N14
 
             if (comboBoxProjectManagerLocality.IsEmpty())
             {
-                this.comboBoxProjectManager.FillData(((T237)PersistentObject.Application).Employees.GetNewBusinessObjects());
+                this.comboBoxProjectManager.FillData(((HelpDeskApplication)PersistentObject.Application).Employees.GetNewBusinessObjects());
             }
             else
             {
-                this.comboBoxProjectManager.FillData(((T237)PersistentObject.Application).Employees.GetByLocality(this.comboBoxProjectManagerLocality.SelectedItem, PersistentObject.State == T65.NewRow));
+                this.comboBoxProjectManager.FillData(((HelpDeskApplication)PersistentObject.Application).Employees.GetByLocality(this.comboBoxProjectManagerLocality.SelectedItem, PersistentObject.State == T65.NewRow));
             }
         }
 
@@ -260,11 +260,11 @@ namespace N0.N1.N14
             
             if (comboBoxCustomerLocality.IsEmpty())
             {
-                this.comboBoxCustomer.FillData(((T237)PersistentObject.Application).Customers.GetNewBusinessObjects());
+                this.comboBoxCustomer.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetNewBusinessObjects());
             }
             else
             {
-                this.comboBoxCustomer.FillData(((T237)PersistentObject.Application).Customers.M458(this.comboBoxCustomerLocality.SelectedItem));
+                this.comboBoxCustomer.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(this.comboBoxCustomerLocality.SelectedItem));
             }
         }
         #endregion

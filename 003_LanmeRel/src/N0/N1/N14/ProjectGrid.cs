@@ -14,7 +14,7 @@ namespace N0.N1.N14.N15
 	/// Editable project list; rows open a project form and new projects are created for the same
 	/// application.
 	/// </summary>
-	public class ProjectGrid : T124<Projects, T229>
+	public class ProjectGrid : T124<Projects, Project>
 	{
 		private System.ComponentModel.IContainer components;
 		
@@ -33,7 +33,7 @@ namespace N0.N1.N14.N15
 			Columns.Add(new T158(Texts.ProjectManager, 350));
 		}
 
-		protected override object[] GetValues(T229 persistentObject)
+		protected override object[] GetValues(Project persistentObject)
 		{
 			// A missing group, customer or manager leaves an empty string, so its cell shows
 			// blank.
@@ -61,15 +61,15 @@ namespace N0.N1.N14.N15
 			return new object[] { persistentObject.Id, persistentObject.Name, persistentObject.Created, projectGroupName, customerName, projectManagerName };
 		}
 		
-		protected override T138 GetNewForm(T229 persistentObject, bool displayOnly)
+		protected override T138 GetNewForm(Project persistentObject, bool displayOnly)
 		{
 			ProjectControl projectForm = new ProjectControl(persistentObject, displayOnly);
 			return new T138(projectForm);
 		}
 
-		protected override T229 GetNewBusinessObject()
+		protected override Project GetNewBusinessObject()
 		{
-			return new T229(BusinessObjects.Application);
+			return new Project(BusinessObjects.Application);
 		}
 
 		protected override void Dispose(bool disposing)

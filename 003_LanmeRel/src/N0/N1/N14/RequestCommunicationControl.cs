@@ -10,7 +10,7 @@ namespace N0.N1.N14
     /// <summary>
     /// Zobrazuje a upravuje jeden zaznam komunikace se zakaznikem k pozadavku.
     /// </summary>
-    public class RequestCommunicationControl : T128<T223>
+    public class RequestCommunicationControl : T128<CustomerCommunication>
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblCommunicationTime;
@@ -21,25 +21,25 @@ namespace N0.N1.N14
         private System.Windows.Forms.TextBox txtPerson;
         private System.Windows.Forms.Label lblDescription;
         private System.Windows.Forms.TextBox txtDescription;
-        private T174<T267> comboBoxCommunicationType;
+        private T174<RequestType> comboBoxCommunicationType;
 
         /// <summary>
         /// Vytvoří novou instanci formuláře.
         /// </summary>
         /// <param name="communication">Zaznam k zobrazení a případně k editaci.</param>
         /// <param name="displayOnly">Formulář je pouze pro zobrazení, nikoliv pro editaci.</param>
-        public RequestCommunicationControl(T223 communication, bool displayOnly) : base(communication, new Guid("0c5e3f4a-7d2b-4e61-9a58-3b1f6d2c8e47"), displayOnly)
+        public RequestCommunicationControl(CustomerCommunication communication, bool displayOnly) : base(communication, new Guid("0c5e3f4a-7d2b-4e61-9a58-3b1f6d2c8e47"), displayOnly)
         {
             InitializeComponent();
             this.hlpProvider.SetHelpKeyword(this, "ApplicationDescription/RequestsCustomerCommunicationGrid.htm");
             // The same lengths as the columns of the communication table.
-            txtPerson.MaxLength = T223.MaxLengthPerson;
-            txtDescription.MaxLength = T223.MaxLengthDescription;
+            txtPerson.MaxLength = CustomerCommunication.MaxLengthPerson;
+            txtDescription.MaxLength = CustomerCommunication.MaxLengthDescription;
 
-            comboBoxCommunicationType = new T174<T267>(cboCommunicationType, displayOnly);
+            comboBoxCommunicationType = new T174<RequestType>(cboCommunicationType, displayOnly);
             if (!displayOnly)
             {
-                comboBoxCommunicationType.FillData(((T237)PersistentObject.Application).RequestTypes);
+                comboBoxCommunicationType.FillData(((HelpDeskApplication)PersistentObject.Application).RequestTypes);
             }
         }
 

@@ -12,7 +12,7 @@ namespace N0.N1.N14
     /// Grid of a request's communication with the customer (time, type, person, description). Like
     /// the escalation grid it works on the request's own list: changes are saved with the request.
     /// </summary>
-    public class RequestCommunicationGrid : T123<CustomerCommunications, T223>
+    public class RequestCommunicationGrid : T123<CustomerCommunications, CustomerCommunication>
     {
         private System.ComponentModel.IContainer components;
 
@@ -31,7 +31,7 @@ namespace N0.N1.N14
             Columns.Add(new T158(CoreTexts.Description, 450));
         }
 
-        protected override object[] GetValues(T223 persistentObject)
+        protected override object[] GetValues(CustomerCommunication persistentObject)
         {
             return new object[]
             {
@@ -42,7 +42,7 @@ namespace N0.N1.N14
             };
         }
 
-        protected override T138 GetNewForm(T223 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(CustomerCommunication persistentObject, bool displayOnly)
         {
             RequestCommunicationControl form = new RequestCommunicationControl(persistentObject, displayOnly);
             return new T138(form);
@@ -51,9 +51,9 @@ namespace N0.N1.N14
         /// <summary>
         /// New entries belong to the request of the list.
         /// </summary>
-        protected override T223 GetNewBusinessObject()
+        protected override CustomerCommunication GetNewBusinessObject()
         {
-            return new T223(BusinessObjects.Request);
+            return new CustomerCommunication(BusinessObjects.Request);
         }
 
         protected override void Dispose(bool disposing)

@@ -22,20 +22,20 @@ using T343 = RenreZa.Controls.FailureControl;
 
 namespace N0.N1.N14 {
 	public class RequestControl : T128<Request> {
-		private T174<T267> comboBoxRequestType;
-		private T174<T247> comboBoxBusinessRelation;
-		private T174<T247> comboBoxBusinessRelationTechnician;
-		private T174<T235> comboBoxAgreementPin;
-		private T174<T235> comboBoxAgreementName;
-		private T174<T231> comboBoxCustomerLocality;
-		private T174<T238> comboBoxCustomerIc;
-		private T174<T238> comboBoxCustomerName;
-		private T174<T193> comboBoxTechnology;
-		private T174<T261> comboBoxEquipment;
-		private T174<T251> comboBoxFailure;
-		private T174<T193> comboBoxTechnologyTechnician;
-		private T174<T261> comboBoxEquipmentTechnician;
-		private T174<T251> comboBoxFailureTechnician;
+		private T174<RequestType> comboBoxRequestType;
+		private T174<BusinessRelation> comboBoxBusinessRelation;
+		private T174<BusinessRelation> comboBoxBusinessRelationTechnician;
+		private T174<Agreement> comboBoxAgreementPin;
+		private T174<Agreement> comboBoxAgreementName;
+		private T174<Locality> comboBoxCustomerLocality;
+		private T174<Customer> comboBoxCustomerIc;
+		private T174<Customer> comboBoxCustomerName;
+		private T174<Technology> comboBoxTechnology;
+		private T174<Equipment> comboBoxEquipment;
+		private T174<Failure> comboBoxFailure;
+		private T174<Technology> comboBoxTechnologyTechnician;
+		private T174<Equipment> comboBoxEquipmentTechnician;
+		private T174<Failure> comboBoxFailureTechnician;
 		private T174<T264> comboBoxServiceLevel;
 		private T174<T264> comboBoxServiceLevelTechnician;
 		private Escalations escalationsClone;
@@ -77,20 +77,20 @@ namespace N0.N1.N14 {
 			txtCallingPerson.MaxLength = 64;
 			cboBackwardContact.MaxLength = 64;
 
-			comboBoxRequestType = new T174<T267>(cboRequestType, DisplayOnly);
-			comboBoxCustomerLocality = new T174<T231>(cboCustomerLocality, DisplayOnly);
-			comboBoxCustomerName = new T174<T238>(cboCustomerName.ComboBox, DisplayOnly);
-			comboBoxCustomerIc = new T174<T238>(cboCustomerIc, DisplayOnly, true);
-			comboBoxAgreementPin = new T174<T235>(cboAgreementPin, DisplayOnly);
-			comboBoxAgreementName = new T174<T235>(cboAgreementName.ComboBox, DisplayOnly, true);
-			comboBoxBusinessRelation = new T174<T247>(cboBusinessRelation, DisplayOnly);
-			comboBoxTechnology = new T174<T193>(cboTechnology.ComboBox, DisplayOnly);
-			comboBoxEquipment = new T174<T261>(cboEquipment.ComboBox, DisplayOnly);
-			comboBoxFailure = new T174<T251>(cboFailure.ComboBox, DisplayOnly);
-			comboBoxBusinessRelationTechnician = new T174<T247>(cboBusinessRelationTechnician, DisplayOnly);
-			comboBoxTechnologyTechnician = new T174<T193>(cboTechnologyTechnician, DisplayOnly);
-			comboBoxEquipmentTechnician = new T174<T261>(cboEquipmentTechnician, DisplayOnly);
-			comboBoxFailureTechnician = new T174<T251>(cboFailureTechnician, DisplayOnly);
+			comboBoxRequestType = new T174<RequestType>(cboRequestType, DisplayOnly);
+			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, DisplayOnly);
+			comboBoxCustomerName = new T174<Customer>(cboCustomerName.ComboBox, DisplayOnly);
+			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, DisplayOnly, true);
+			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, DisplayOnly);
+			comboBoxAgreementName = new T174<Agreement>(cboAgreementName.ComboBox, DisplayOnly, true);
+			comboBoxBusinessRelation = new T174<BusinessRelation>(cboBusinessRelation, DisplayOnly);
+			comboBoxTechnology = new T174<Technology>(cboTechnology.ComboBox, DisplayOnly);
+			comboBoxEquipment = new T174<Equipment>(cboEquipment.ComboBox, DisplayOnly);
+			comboBoxFailure = new T174<Failure>(cboFailure.ComboBox, DisplayOnly);
+			comboBoxBusinessRelationTechnician = new T174<BusinessRelation>(cboBusinessRelationTechnician, DisplayOnly);
+			comboBoxTechnologyTechnician = new T174<Technology>(cboTechnologyTechnician, DisplayOnly);
+			comboBoxEquipmentTechnician = new T174<Equipment>(cboEquipmentTechnician, DisplayOnly);
+			comboBoxFailureTechnician = new T174<Failure>(cboFailureTechnician, DisplayOnly);
 			comboBoxServiceLevel = new T174<T264>(cboServiceLevel.ComboBox, DisplayOnly);
 			comboBoxServiceLevelTechnician = new T174<T264>(cboServiceLevelTechnician, DisplayOnly);
 			comboBoxBackwardContact = new StringComboBoxHelper(cboBackwardContact, DisplayOnly);
@@ -123,14 +123,14 @@ namespace N0.N1.N14 {
 			// Lookup lists are loaded only in edit mode. In display-only mode the combos show just
 			// what FillControlFromObject sets.
 			if (!displayOnly) {
-				comboBoxRequestType.FillData(((T237)PersistentObject.Application).RequestTypes);
-				comboBoxAgreementPin.FillData(((T237)PersistentObject.Application).Agreements);
-				comboBoxAgreementName.FillData(((T237)PersistentObject.Application).Agreements);
-				comboBoxCustomerLocality.FillData(((T237)PersistentObject.Application).Localities);
-				comboBoxBusinessRelation.FillData(((T237)PersistentObject.Application).BusinessRelations);
-				comboBoxTechnology.FillData(((T237)PersistentObject.Application).Technologies);
-				comboBoxBusinessRelationTechnician.FillData(((T237)PersistentObject.Application).BusinessRelations);
-				comboBoxTechnologyTechnician.FillData(((T237)PersistentObject.Application).Technologies);
+				comboBoxRequestType.FillData(((HelpDeskApplication)PersistentObject.Application).RequestTypes);
+				comboBoxAgreementPin.FillData(((HelpDeskApplication)PersistentObject.Application).Agreements);
+				comboBoxAgreementName.FillData(((HelpDeskApplication)PersistentObject.Application).Agreements);
+				comboBoxCustomerLocality.FillData(((HelpDeskApplication)PersistentObject.Application).Localities);
+				comboBoxBusinessRelation.FillData(((HelpDeskApplication)PersistentObject.Application).BusinessRelations);
+				comboBoxTechnology.FillData(((HelpDeskApplication)PersistentObject.Application).Technologies);
+				comboBoxBusinessRelationTechnician.FillData(((HelpDeskApplication)PersistentObject.Application).BusinessRelations);
+				comboBoxTechnologyTechnician.FillData(((HelpDeskApplication)PersistentObject.Application).Technologies);
 			}
 
 			requestEscalationGrid = new T335(DisplayOnly, new Escalations(PersistentObject), new Guid("28643953-B42A-4E08-A52A-7E8B789BEFD8"));
@@ -157,9 +157,9 @@ namespace N0.N1.N14 {
 		/// </summary>
 		private void lblProject_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			var projectGrid = new ProjectGrid(true, new Projects(PersistentObject.Application), new Guid("0B2EDD66-15BF-42BE-A67C-B47E73DF2807"));
-			var projectSearch = new ProjectFilter((T237)PersistentObject.Application);
+			var projectSearch = new ProjectFilter((HelpDeskApplication)PersistentObject.Application);
 			projectSearch.Customer = comboBoxCustomerName.SelectedItem;
-			var projectData = new T149<T229>(Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), projectGrid, projectSearch);
+			var projectData = new T149<Project>(Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), projectGrid, projectSearch);
 			if (ApplicationHelper.ShowForm(projectData) == tFormResult.OK) {
 				var project = projectGrid.SelectedItem;
 				if (project != null) {
@@ -189,10 +189,10 @@ namespace N0.N1.N14 {
 
 		private void lblInstallation_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			var installationGrid = new InstallationGrid(true, new Installations(PersistentObject.Application), new Guid("3F8BFF77-EF9C-45C1-A396-31A743568CDC"));
-			var installationSearch = new InstallationFilter((T237)PersistentObject.Application);
+			var installationSearch = new InstallationFilter((HelpDeskApplication)PersistentObject.Application);
 			installationSearch.Customer = comboBoxCustomerName.SelectedItem;
 			installationSearch.Agreement = comboBoxAgreementName.SelectedItem;
-			var installationData = new T149<T271>(PersistentObject.Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), installationGrid, installationSearch);
+			var installationData = new T149<Installation>(PersistentObject.Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), installationGrid, installationSearch);
 			if (ApplicationHelper.ShowForm(installationData) == tFormResult.OK) {
 				var installation = installationGrid.SelectedItem;
 				if (installation != null) {
@@ -205,9 +205,9 @@ namespace N0.N1.N14 {
 		}
 
 		private void lblCustomer_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			var customerGrid = new CustomerGrid(true, ((T237)PersistentObject.Application).Customers, new Guid("A66A1938-CD01-4F33-A7A0-71C3C98DFDE1"));
-			var customerData = new T149<T238>(Application, new Guid("4A869740-3943-432C-846A-C8E33D29EBC3"), customerGrid
-			                                  , new CustomerFilter((T237)PersistentObject.Application));
+			var customerGrid = new CustomerGrid(true, ((HelpDeskApplication)PersistentObject.Application).Customers, new Guid("A66A1938-CD01-4F33-A7A0-71C3C98DFDE1"));
+			var customerData = new T149<Customer>(Application, new Guid("4A869740-3943-432C-846A-C8E33D29EBC3"), customerGrid
+			                                  , new CustomerFilter((HelpDeskApplication)PersistentObject.Application));
 			if (ApplicationHelper.ShowForm(customerData) == tFormResult.OK) {
 				var customer = customerGrid.SelectedItem;
 				if (customer != null) {
@@ -261,10 +261,10 @@ namespace N0.N1.N14 {
 		}
 
 		private void lblAgreement_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			var agreementGrid = new AgreementGrid(true, ((T237)PersistentObject.Application).Agreements, new Guid("D1D5F302-48D9-4B78-BC4D-7CD622F791D2"));
-			var agreementSearch = new AgreementFilter((T237)PersistentObject.Application);
+			var agreementGrid = new AgreementGrid(true, ((HelpDeskApplication)PersistentObject.Application).Agreements, new Guid("D1D5F302-48D9-4B78-BC4D-7CD622F791D2"));
+			var agreementSearch = new AgreementFilter((HelpDeskApplication)PersistentObject.Application);
 			agreementSearch.Customer = comboBoxCustomerName.SelectedItem;
-			var agreementData = new T149<T235>(Application, new Guid("5ef53bd1-a051-4c2e-9e72-1cbbae59105f"), agreementGrid, agreementSearch);
+			var agreementData = new T149<Agreement>(Application, new Guid("5ef53bd1-a051-4c2e-9e72-1cbbae59105f"), agreementGrid, agreementSearch);
 			if (ApplicationHelper.ShowForm(agreementData) == tFormResult.OK) {
 				var agreement = agreementGrid.SelectedItem;
 				if (agreement != null) {
@@ -292,7 +292,7 @@ namespace N0.N1.N14 {
 				// the customer lists; in the reverse order the customer just selected would fall
 				// out of the refilled list.
 				// The refill empties the customer, which clears the agreement, so it is chosen again.
-				T235 agreement = comboBoxAgreementPin.SelectedItem;
+				Agreement agreement = comboBoxAgreementPin.SelectedItem;
 				comboBoxCustomerLocality.SelectedItem = comboBoxAgreementPin.SelectedItem.Customer.Locality;
 				comboBoxAgreementPin.SelectedItem = agreement;
 				if (comboBoxAgreementPin.SelectedItem != null) {
@@ -343,7 +343,7 @@ namespace N0.N1.N14 {
 			if (contactPersons != null) {
 				var contactPersonGrid = new CustomerContactGrid(true, contactPersons, new Guid("1FC8104D-A2BE-4B3B-BD93-8AD170793DF6"));
 				contactPersonGrid.CreateRows();
-				var customerPersonData = new T149<T206>(Application, new Guid("EB670707-7B17-4076-9213-981DCCFE3401"), contactPersonGrid);
+				var customerPersonData = new T149<CustomerContact>(Application, new Guid("EB670707-7B17-4076-9213-981DCCFE3401"), contactPersonGrid);
 				if (ApplicationHelper.ShowForm(customerPersonData) == tFormResult.OK) {
 					var contactPerson = contactPersonGrid.SelectedItem;
 					if (contactPerson != null) {
@@ -443,7 +443,7 @@ namespace N0.N1.N14 {
 		}
 
 		private void cboProject_ViewDetailButtonClick(object sender, EventArgs e) {
-			var project = (T229)txtProjectName.Tag;
+			var project = (Project)txtProjectName.Tag;
 			if (project != null) {
 				var projectEditor = new ProjectControl(project, true);
 				ApplicationHelper.M343(projectEditor, project);
@@ -451,7 +451,7 @@ namespace N0.N1.N14 {
 		}
 
 		private void cboCustomer_ViewDetailButtonClick(object sender, EventArgs e) {
-			T238 customer = null;
+			Customer customer = null;
 			// In display-only mode the combo holds no list, so the detail view reads the request's
 			// own customer; the other detail buttons below follow the same pattern.
 			if (comboBoxCustomerName.DisplayOnly) {
@@ -467,13 +467,13 @@ namespace N0.N1.N14 {
 
 		private void cboInstallation_ViewDetailButtonClick(object sender, EventArgs e) {
 			if (txtInstallation.Tag != null) {
-				var installation = new InstallationControl((T271)txtInstallation.Tag, true);
-				ApplicationHelper.M343(installation, (T271)txtInstallation.Tag);
+				var installation = new InstallationControl((Installation)txtInstallation.Tag, true);
+				ApplicationHelper.M343(installation, (Installation)txtInstallation.Tag);
 			}
 		}
 
 		private void cboAgreement_ViewDetailButtonClick(object sender, EventArgs e) {
-			T235 agreement = null;
+			Agreement agreement = null;
 			if (comboBoxAgreementName.DisplayOnly) {
 				agreement = PersistentObject.Agreement;
 			} else {
@@ -499,7 +499,7 @@ namespace N0.N1.N14 {
 		}
 
 		private void cboTechnology_ViewDetailButtonClick(object sender, EventArgs e) {
-			T193 technology = null;
+			Technology technology = null;
 			if (comboBoxTechnology.DisplayOnly) {
 				technology = PersistentObject.Technology;
 			} else {
@@ -512,7 +512,7 @@ namespace N0.N1.N14 {
 		}
 
 		private void cboFailure_ViewDetailButtonClick(object sender, EventArgs e) {
-			T251 failure = null;
+			Failure failure = null;
 			if (comboBoxFailure.DisplayOnly) {
 				failure = PersistentObject.Failure;
 			} else {
@@ -525,7 +525,7 @@ namespace N0.N1.N14 {
 		}
 
 		private void cboEquipment_ViewDetailButtonClick(object sender, EventArgs e) {
-			T261 equipment = null;
+			Equipment equipment = null;
 			if (comboBoxEquipment.DisplayOnly) {
 				equipment = PersistentObject.Equipment;
 			} else {
@@ -538,7 +538,7 @@ namespace N0.N1.N14 {
 		}
 
 		private void cboTechnician_ViewDetailButtonClick(object sender, EventArgs e) {
-			var technician = (T200)txtTechnicianName.Tag;
+			var technician = (Employee)txtTechnicianName.Tag;
 			if (technician != null) {
 				var technicianEditor = new EmployeeControl(technician, true);
 				ApplicationHelper.M343(technicianEditor, technician);
@@ -558,7 +558,7 @@ namespace N0.N1.N14 {
 				return;
 			}
 			if (ApplicationHelper.M335("Založit nový projekt?", MessageBoxButtons.YesNo) == DialogResult.Yes) {
-				var project = new T229(PersistentObject.Application);
+				var project = new Project(PersistentObject.Application);
 				project.Customer = comboBoxCustomerIc.SelectedItem;
 				if (!comboBoxAgreementPin.IsEmpty()) {
 					project.ProjectManager = comboBoxAgreementPin.SelectedItem.ProjectManager;
@@ -601,17 +601,17 @@ namespace N0.N1.N14 {
 		/// </summary>
 		private void lblTechnician_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			var technology = comboBoxTechnology.SelectedItem;
-			T121<T200> technicianGrid = null;
-			T149<T200> technicianData = null;
-			T200 technician = null;
+			T121<Employee> technicianGrid = null;
+			T149<Employee> technicianData = null;
+			Employee technician = null;
 			if (technology == null) {
-				technicianGrid = new EmployeeGrid(true, ((T237)Application).Employees, new Guid("D9DAC7B3-C9E8-469B-B159-61F30F8358E7"));
-				var technicianSearch = new EmployeeFilter((T237)PersistentObject.Application);
-				technicianData = new T149<T200>(Application, new Guid("E7B2BE02-9134-45F4-804A-09C6F0A22FBD"), technicianGrid, technicianSearch);
+				technicianGrid = new EmployeeGrid(true, ((HelpDeskApplication)Application).Employees, new Guid("D9DAC7B3-C9E8-469B-B159-61F30F8358E7"));
+				var technicianSearch = new EmployeeFilter((HelpDeskApplication)PersistentObject.Application);
+				technicianData = new T149<Employee>(Application, new Guid("E7B2BE02-9134-45F4-804A-09C6F0A22FBD"), technicianGrid, technicianSearch);
 			} else {
 				technicianGrid = new FormEmployeesOfTechnology(true, technology, new Guid("E9821E3E-39BE-4373-89D7-AA89CCCE1F69"));
 				technicianGrid.CreateRows();
-				technicianData = new T149<T200>(Application, new Guid("F0D3089E-A510-4C0E-8FAF-75A83E9E23E8"), technicianGrid);
+				technicianData = new T149<Employee>(Application, new Guid("F0D3089E-A510-4C0E-8FAF-75A83E9E23E8"), technicianGrid);
 			}
 			if (ApplicationHelper.ShowForm(technicianData) == tFormResult.OK) {
 				technician = technicianGrid.SelectedItem;
@@ -999,9 +999,9 @@ namespace N0.N1.N14 {
 			PersistentObject.RequestTime = txtRequestTime.Value;
 			PersistentObject.RequestType = comboBoxRequestType.SelectedItem;
 			PersistentObject.ProjectCreated = chkProjectCreated.Checked;
-			PersistentObject.Project = (T229)txtProjectNumber.Tag;
+			PersistentObject.Project = (Project)txtProjectNumber.Tag;
 			PersistentObject.Customer = comboBoxCustomerName.SelectedItem;
-			PersistentObject.Installation = (T271)txtInstallation.Tag;
+			PersistentObject.Installation = (Installation)txtInstallation.Tag;
 			PersistentObject.Agreement = comboBoxAgreementPin.SelectedItem;
 			PersistentObject.CallingPerson = txtCallingPerson.Text;
 			// The free text is stored, not the selected item, so a number typed by hand that is
@@ -1018,7 +1018,7 @@ namespace N0.N1.N14 {
 			PersistentObject.Failure = comboBoxFailure.SelectedItem;
 			PersistentObject.CustomerDescription = txtFailureDescription.Text;
 			PersistentObject.InternalDescription = txtInternalDescription.Text;
-			PersistentObject.Technician = (N0.N1.N12.T200)txtTechnicianName.Tag;
+			PersistentObject.Technician = (N0.N1.N12.Employee)txtTechnicianName.Tag;
 			PersistentObject.HandleTime = txtHandleTime.Value;
 			PersistentObject.ActionEndTime = txtActionEndTime.Value;
 			PersistentObject.StatusInfo = txtStateInfo.Text;
@@ -1069,11 +1069,11 @@ namespace N0.N1.N14 {
 				return;
 			}
 			if (comboBoxCustomerLocality.IsEmpty()) {
-				comboBoxCustomerName.FillData(((T237)PersistentObject.Application).Customers.GetNewBusinessObjects());
-				comboBoxCustomerIc.FillData(((T237)PersistentObject.Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerIc.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetNewBusinessObjects());
 			} else {
-				comboBoxCustomerName.FillData(((T237)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.FillData(((T237)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 
@@ -1154,7 +1154,7 @@ namespace N0.N1.N14 {
 				return;
 			}
 
-			T206 contactPerson = null;
+			CustomerContact contactPerson = null;
 			if (comboBoxCustomerName.SelectedItem != null) {
 				// The lookup uses the text box, not the parameter; both callers pass that same
 				// text.
@@ -1190,7 +1190,7 @@ namespace N0.N1.N14 {
 				errProvider.SetError(txtLevelEstimatedTime, PersistentObject.ValidateLevelEstimatedTimeX(txtLevelEstimatedTime.Value, txtPutOffTime.Value).Text);
 			}
 			if (item == null || item == txtHandleTime || item == txtTechnicianName) {
-				errProvider.SetError(txtTechnicianName, PersistentObject.ValidateTechnicianX((N0.N1.N12.T200)txtTechnicianName.Tag, txtHandleTime.Value).Text);
+				errProvider.SetError(txtTechnicianName, PersistentObject.ValidateTechnicianX((N0.N1.N12.Employee)txtTechnicianName.Tag, txtHandleTime.Value).Text);
 			}
 			if (item == null || item == txtHandleTime || item == txtActionEndTime) {
 				errProvider.SetError(txtHandleTime, PersistentObject.ValidateHandleTimeX(txtHandleTime.Value, txtActionEndTime.Value).Text);

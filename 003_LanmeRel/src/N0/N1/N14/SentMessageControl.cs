@@ -11,7 +11,7 @@ namespace N0.N1.N14
     /// <summary>
     /// Zobrazuje podrobnosti k odeslané zprávě.
     /// </summary>
-    public class SentMessageControl : T128<T269>
+    public class SentMessageControl : T128<SentMessage>
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblSentTime;
@@ -35,7 +35,7 @@ namespace N0.N1.N14
         /// </summary>
         /// <param name="sentMessage">Zpráva k zobrazení a případně k editaci.</param>
         /// <param name="displayOnly">Formulář je pouze pro zobrazení, nikoliv pro editaci.</param>
-        public SentMessageControl(T269 sentMessage, bool displayOnly) : base(sentMessage, new Guid("708C8681-8798-4db9-9218-EB6FFEA6C71E"), displayOnly)
+        public SentMessageControl(SentMessage sentMessage, bool displayOnly) : base(sentMessage, new Guid("708C8681-8798-4db9-9218-EB6FFEA6C71E"), displayOnly)
         {
             // MaxLength is set here, after InitializeComponent, so it overrides the designer
             // defaults; each line of recipients, copies, blind copies and the subject stops at 256

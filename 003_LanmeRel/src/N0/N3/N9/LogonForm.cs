@@ -15,7 +15,7 @@ namespace N0.N3.N9
         // Fields
         private IContainer components;
         private T172 state = T172.Storno;
-        private T28 user;
+        private EmployeeUser user;
         private PictureBox picLogon;
         private Label lblUserName;
         private Label lblPassword;
@@ -48,7 +48,7 @@ namespace N0.N3.N9
         /// <summary>
         /// The employee who logged on.
         /// </summary>
-        public T28 User
+        public EmployeeUser User
         {
             get
             {

@@ -90,7 +90,7 @@ namespace N0.N1.N14.N15
             // works on the file at this path.
             File.WriteAllBytes(
                 documentPath,
-                ((T237)Application).HelpDeskApplicationServer.GetTemplate(request.JobCard));
+                ((HelpDeskApplication)Application).HelpDeskApplicationServer.GetTemplate(request.JobCard));
 
             // The document is filled with the selected request's data before it is opened, so the
             // user never sees the bare template.

@@ -14,7 +14,7 @@ namespace N0.N1.N14.N15
     /// List form for networks.
     /// </summary>
     public class InstallationGrid : T124<N0.N1.N12.Installations,
-                                                              N0.N1.N12.T271>
+                                                              N0.N1.N12.Installation>
     {
         private IContainer components;
 
@@ -59,7 +59,7 @@ namespace N0.N1.N14.N15
         /// <param name="persistentObject">Persistent object .</param>
         /// <returns>An array of values according the order of columns</returns>
         protected override object[] GetValues(
-            N0.N1.N12.T271 persistentObject)
+            N0.N1.N12.Installation persistentObject)
         {
             // These blanks stand in for missing references, so a network with no customer,
             // agreement or technology still gets a row.
@@ -123,7 +123,7 @@ namespace N0.N1.N14.N15
         /// The get new form.
         /// </returns>
         protected override T138 GetNewForm(
-            N0.N1.N12.T271 persistentObject, bool displayOnly)
+            N0.N1.N12.Installation persistentObject, bool displayOnly)
         {
             // The detail form is wrapped in an EntityForm, which is the type the base list form
             // expects.
@@ -131,9 +131,9 @@ namespace N0.N1.N14.N15
             return new T138(tmpForm);
         }
 
-        protected override N0.N1.N12.T271 GetNewBusinessObject()
+        protected override N0.N1.N12.Installation GetNewBusinessObject()
         {
-            return new N0.N1.N12.T271(BusinessObjects.Application);
+            return new N0.N1.N12.Installation(BusinessObjects.Application);
         }
 
         /// <summary>

@@ -3,10 +3,10 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
     using System;
     using System.Windows.Forms;
     using N0.N3.N9;
-    using RequestEscalation = N0.N1.N12.T214;
-    using Technician = N0.N1.N12.T200;
-    using Locality = N0.N1.N12.T231;
-    using ApplicationObject = N0.N1.N12.T237;
+    using RequestEscalation = N0.N1.N12.Escalation;
+    using Technician = N0.N1.N12.Employee;
+    using Locality = N0.N1.N12.Locality;
+    using ApplicationObject = N0.N1.N12.HelpDeskApplication;
     using RowState = N0.N3.N6.T65;
     using DetailComboBox = N0.N3.N9.T178;
     using DateTimeTextBox = N0.N3.N9.T131;

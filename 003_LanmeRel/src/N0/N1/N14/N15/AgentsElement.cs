@@ -51,7 +51,7 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-            ((T237)Application).M445();
+            ((HelpDeskApplication)Application).M445();
             agents.Fill();
             agentGrid.CreateRows();
         }

@@ -30,9 +30,9 @@ namespace N0.N1.N14.N15
 
         protected override T122 GetRightControl()
 		{
-            agreementGroupGrid = new T378(false, ((T237)Application).AgreementGroups, new Guid("8aca780b-a878-44ab-9926-940b2908cc9a"));
-            T149<T284> agreementGroupControl =
-              new T149<T284>(Application,
+            agreementGroupGrid = new T378(false, ((HelpDeskApplication)Application).AgreementGroups, new Guid("8aca780b-a878-44ab-9926-940b2908cc9a"));
+            T149<AgreementGroup> agreementGroupControl =
+              new T149<AgreementGroup>(Application,
                 agreementGroupGrid,
                 this.FullTitle);
             // The rows are filled once here; after that only Refresh rebuilds them.
@@ -46,7 +46,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((T237)Application).M437();
+            ((HelpDeskApplication)Application).M437();
             agreementGroupGrid.CreateRows();
         }
         #endregion

@@ -39,7 +39,7 @@ namespace N0.N1.N14.N15
             T149<Request> requestControl =
               new T149<Request>(Application,
                 requestGrid,
-                new T393(((T237)Application), T436.All, true),
+                new T393(((HelpDeskApplication)Application), T436.All, true),
                 this.FullTitle);
             return requestControl;
 		}
@@ -50,13 +50,13 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-			((T237)Application).M441();
-			((T237)Application).M438();
-			((T237)Application).M442();
-			((T237)Application).M443();
-			((T237)Application).M440();
-			((T237)Application).M444();
-            ((T237)Application).M434();
+			((HelpDeskApplication)Application).M441();
+			((HelpDeskApplication)Application).M438();
+			((HelpDeskApplication)Application).M442();
+			((HelpDeskApplication)Application).M443();
+			((HelpDeskApplication)Application).M440();
+			((HelpDeskApplication)Application).M444();
+            ((HelpDeskApplication)Application).M434();
 		}
 		#endregion
 	}

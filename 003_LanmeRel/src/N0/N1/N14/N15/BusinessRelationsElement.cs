@@ -30,9 +30,9 @@ namespace N0.N1.N14.N15
 
 		protected override T122 GetRightControl()
 		{
-            businessRelationGrid = new T387(false, ((T237)Application).BusinessRelations, new Guid("59ac3fda-73d4-45c3-9261-a766babf4f80"));
-            T149<T247> businessRelationControl =
-              new T149<T247>(Application,
+            businessRelationGrid = new T387(false, ((HelpDeskApplication)Application).BusinessRelations, new Guid("59ac3fda-73d4-45c3-9261-a766babf4f80"));
+            T149<BusinessRelation> businessRelationControl =
+              new T149<BusinessRelation>(Application,
                 businessRelationGrid,
                 this.FullTitle);
             // The rows are filled after the control wraps the grid, the same order used in the
@@ -48,7 +48,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((T237)Application).M434();
+            ((HelpDeskApplication)Application).M434();
             businessRelationGrid.CreateRows();
         }
         #endregion

@@ -12,7 +12,7 @@ namespace N0.N1.N14.N15
     /// Filter panel for customers; every filled field becomes one in-memory filter of the customer
     /// list, and all of them must match.
     /// </summary>
-    public class CustomerFilter : T150<T238>
+    public class CustomerFilter : T150<Customer>
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -29,9 +29,9 @@ namespace N0.N1.N14.N15
         private System.Windows.Forms.Label lblTown;
         private System.Windows.Forms.TextBox txtTown;
 
-        private T174<T231> comboBoxLocality;
+        private T174<Locality> comboBoxLocality;
 
-        public CustomerFilter(T237 application)
+        public CustomerFilter(HelpDeskApplication application)
             : base(application)
         {
             InitializeComponent();
@@ -43,7 +43,7 @@ namespace N0.N1.N14.N15
             txtAddress2.MaxLength = 64;
             txtTown.MaxLength = 32;
 
-            comboBoxLocality = new T174<T231>(cboLocality, false);
+            comboBoxLocality = new T174<Locality>(cboLocality, false);
             comboBoxLocality.FillData(application.Localities);
         }
 
@@ -188,11 +188,11 @@ namespace N0.N1.N14.N15
         /// Each condition is added only when its field is filled, so an empty form matches every
         /// customer.
         /// </summary>
-        public override T55<T238> BusinessFilter
+        public override T55<Customer> BusinessFilter
         {
             get
             {
-                FilterGroup<T238> res = new FilterGroup<T238>();
+                FilterGroup<Customer> res = new FilterGroup<Customer>();
 
                 if (!comboBoxLocality.IsEmpty())
                 {

@@ -12,7 +12,7 @@ namespace N0.N1.N14.N15
     /// Grid of customers over the collection it is given (the application's shared Customers in
     /// the navigation and in the request's customer picker).
     /// </summary>
-    public class CustomerGrid : T124<T239, T238>
+    public class CustomerGrid : T124<T239, Customer>
     {
         private System.ComponentModel.IContainer components;
 
@@ -39,7 +39,7 @@ namespace N0.N1.N14.N15
             this.Columns.Add(new T158(Texts.Email, 250));
         }
 
-        protected override object[] GetValues(T238 persistentObject)
+        protected override object[] GetValues(Customer persistentObject)
         {
             return new object[] {
                 persistentObject.Locality != null ? persistentObject.Locality.Code : null,
@@ -54,15 +54,15 @@ namespace N0.N1.N14.N15
                 persistentObject.Email };
         }
 
-        protected override T138 GetNewForm(T238 persistentObject, bool displayOnly)
+        protected override T138 GetNewForm(Customer persistentObject, bool displayOnly)
         {
             CustomerControl form = new CustomerControl(persistentObject, displayOnly);
             return new T138(form);
         }
 
-        protected override T238 GetNewBusinessObject()
+        protected override Customer GetNewBusinessObject()
         {
-            return new T238(BusinessObjects.Application);
+            return new Customer(BusinessObjects.Application);
         }
 
         protected override void Dispose(bool disposing)

@@ -30,11 +30,11 @@ namespace N0.N1.N14.N15
 		{
             // The grid uses the customer list the application has already loaded, so a refresh
             // that reloads it is seen by the grid.
-            CustomerGrid customerGrid = new CustomerGrid(false, ((T237)Application).Customers, new Guid("50e806ca-15cb-442f-b39a-34fce566d193"));
-            T149<T238> customerControl =
-              new T149<T238>(Application,
+            CustomerGrid customerGrid = new CustomerGrid(false, ((HelpDeskApplication)Application).Customers, new Guid("50e806ca-15cb-442f-b39a-34fce566d193"));
+            T149<Customer> customerControl =
+              new T149<Customer>(Application,
                 customerGrid,
-                new CustomerFilter(((T237)Application)),
+                new CustomerFilter(((HelpDeskApplication)Application)),
                 this.FullTitle);
             return customerControl;   
 		}
@@ -46,7 +46,7 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-			((T237)Application).M438();
+			((HelpDeskApplication)Application).M438();
 		}
 		#endregion
 	}

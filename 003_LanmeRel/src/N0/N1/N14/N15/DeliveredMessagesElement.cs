@@ -33,10 +33,10 @@ namespace N0.N1.N14.N15
                 new T398(false,
                   new DeliveredMessages(Application),
                   new Guid("a64800f1-96e0-43f2-8833-61b746468ce7"));
-            T149<T218> deliveredControl =
-              new T149<T218>(Application,
+            T149<DeliveredMessage> deliveredControl =
+              new T149<DeliveredMessage>(Application,
                 deliveredGrid,
-                new T352(((T237)Application)),
+                new T352(((HelpDeskApplication)Application)),
                 this.FullTitle);
             return deliveredControl;
 		}
@@ -54,7 +54,7 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-            ((T237)Application).M440();
+            ((HelpDeskApplication)Application).M440();
 		}
 		#endregion
 	}

@@ -30,10 +30,10 @@ public class EmployeeLoginsElement : T153
 
 	protected override T122 GetRightControl()
     {
-        loginEmployeeGrid = new EmployeeUserGrid(false, ((T237)Application).UserEmployees, new Guid("74fffc68-5b58-48d9-a60b-a3656cbf56a4"));
+        loginEmployeeGrid = new EmployeeUserGrid(false, ((HelpDeskApplication)Application).UserEmployees, new Guid("74fffc68-5b58-48d9-a60b-a3656cbf56a4"));
 
-        T149<T28> employeeGridControl =
-          new T149<T28>(Application,
+        T149<EmployeeUser> employeeGridControl =
+          new T149<EmployeeUser>(Application,
             loginEmployeeGrid,
             this.FullTitle);
         loginEmployeeGrid.CreateRows();
@@ -47,9 +47,9 @@ public class EmployeeLoginsElement : T153
 	/// </summary>
 	public override void Refresh()
 	{
-        ((T237)Application).M438();
-        ((T237)Application).M442();
-        ((T237)Application).M445();
+        ((HelpDeskApplication)Application).M438();
+        ((HelpDeskApplication)Application).M442();
+        ((HelpDeskApplication)Application).M445();
         loginEmployeeGrid.CreateRows();
 	}
 	#endregion

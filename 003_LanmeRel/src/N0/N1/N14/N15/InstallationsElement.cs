@@ -31,10 +31,10 @@ namespace N0.N1.N14.N15
               new InstallationGrid(false,
                 new Installations(Application),
                 new Guid("2a688ac9-5dc2-4485-82bf-c11023626d25"));
-            T149<T271> installationControl =
-              new T149<T271>(Application,
+            T149<Installation> installationControl =
+              new T149<Installation>(Application,
                 installationGrid,
-                new InstallationFilter(((T237)Application)),
+                new InstallationFilter(((HelpDeskApplication)Application)),
                 this.FullTitle);
             return installationControl;
 		}
@@ -45,10 +45,10 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-			((T237)Application).M441();
-            ((T237)Application).M438();
-			((T237)Application).M443();
-            ((T237)Application).M444();
+			((HelpDeskApplication)Application).M441();
+            ((HelpDeskApplication)Application).M438();
+			((HelpDeskApplication)Application).M443();
+            ((HelpDeskApplication)Application).M444();
         }
 		#endregion
 	}

@@ -67,8 +67,8 @@ namespace N0.N1.N14.N15
             // The navigation is built with T450.Outbound. InboundCallsElement builds the same grid
             // type with Inbound, so the two nodes differ only in this value and in the grid's
             // Guid.
-            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.T237)Application, N0.N1.N12.T208.T450.Outbound);
-            N0.N3.N9.T149<N0.N1.N12.T208> panel = new N0.N3.N9.T149<N0.N1.N12.T208>(Application, requestGrid, navigation, FullTitle);
+            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.HelpDeskApplication)Application, N0.N1.N12.Call.T450.Outbound);
+            N0.N3.N9.T149<N0.N1.N12.Call> panel = new N0.N3.N9.T149<N0.N1.N12.Call>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
@@ -114,7 +114,7 @@ namespace N0.N1.N14.N15
             N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.Requests(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
             // T436.Unclosed selects which requests the navigation works on. ClosedRequestsElement
             // uses the same grid with Closed.
-            T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Unclosed, false);
+            T393 navigation = new T393((N0.N1.N12.HelpDeskApplication)Application, T436.Unclosed, false);
             N0.N3.N9.T149<N0.N1.N12.Request> panel = new N0.N3.N9.T149<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
@@ -125,13 +125,13 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M441();
-            ((N0.N1.N12.T237)Application).M438();
-            ((N0.N1.N12.T237)Application).M442();
-            ((N0.N1.N12.T237)Application).M443();
-            ((N0.N1.N12.T237)Application).M440();
-            ((N0.N1.N12.T237)Application).M444();
-            ((N0.N1.N12.T237)Application).M434();
+            ((N0.N1.N12.HelpDeskApplication)Application).M441();
+            ((N0.N1.N12.HelpDeskApplication)Application).M438();
+            ((N0.N1.N12.HelpDeskApplication)Application).M442();
+            ((N0.N1.N12.HelpDeskApplication)Application).M443();
+            ((N0.N1.N12.HelpDeskApplication)Application).M440();
+            ((N0.N1.N12.HelpDeskApplication)Application).M444();
+            ((N0.N1.N12.HelpDeskApplication)Application).M434();
         }
     }
 
@@ -154,7 +154,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.T122 GetRightControl()
         {
             N0.N1.N14.N15.ProjectGrid requestGrid = new ProjectGrid(false, new N0.N1.N12.Projects(Application), new Guid("c3a66cc8-51ec-4b0d-95d0-79b9c5336b65"));
-            N0.N3.N9.T149<N0.N1.N12.T229> panel = new N0.N3.N9.T149<N0.N1.N12.T229>(Application, requestGrid, new N0.N1.N14.N15.ProjectFilter((N0.N1.N12.T237)Application), FullTitle);
+            N0.N3.N9.T149<N0.N1.N12.Project> panel = new N0.N3.N9.T149<N0.N1.N12.Project>(Application, requestGrid, new N0.N1.N14.N15.ProjectFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
@@ -164,10 +164,10 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M439();
-            ((N0.N1.N12.T237)Application).M438();
-            ((N0.N1.N12.T237)Application).M442();
-            ((N0.N1.N12.T237)Application).M443();
+            ((N0.N1.N12.HelpDeskApplication)Application).M439();
+            ((N0.N1.N12.HelpDeskApplication)Application).M438();
+            ((N0.N1.N12.HelpDeskApplication)Application).M442();
+            ((N0.N1.N12.HelpDeskApplication)Application).M443();
         }
     }
 
@@ -191,14 +191,14 @@ namespace N0.N1.N14.N15
         {
             // The grid is bound to the application's shared Employees collection instead of a new
             // instance, so it reflects whatever M438 last loaded.
-            N0.N1.N14.N15.EmployeeGrid requestGrid = new EmployeeGrid(false, ((N0.N1.N12.T237)Application).Employees, new Guid("ea8fb2ff-383e-4a7e-a29e-f67cb2773292"));
-            N0.N3.N9.T149<N0.N1.N12.T200> panel = new N0.N3.N9.T149<N0.N1.N12.T200>(Application, requestGrid, new N0.N1.N14.N15.EmployeeFilter((N0.N1.N12.T237)Application), FullTitle);
+            N0.N1.N14.N15.EmployeeGrid requestGrid = new EmployeeGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Employees, new Guid("ea8fb2ff-383e-4a7e-a29e-f67cb2773292"));
+            N0.N3.N9.T149<N0.N1.N12.Employee> panel = new N0.N3.N9.T149<N0.N1.N12.Employee>(Application, requestGrid, new N0.N1.N14.N15.EmployeeFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M438();
+            ((N0.N1.N12.HelpDeskApplication)Application).M438();
         }
     }
 
@@ -244,9 +244,9 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M438();
-            ((N0.N1.N12.T237)Application).M443();
-            ((N0.N1.N12.T237)Application).M444();
+            ((N0.N1.N12.HelpDeskApplication)Application).M438();
+            ((N0.N1.N12.HelpDeskApplication)Application).M443();
+            ((N0.N1.N12.HelpDeskApplication)Application).M444();
 
             // The logins are refilled before the rows are rebuilt. In the other order, the grid
             // would show the old data.
@@ -278,7 +278,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.T122 GetRightControl()
         {
             N0.N1.N14.N15.MessengerSentGrid messageGrid = new MessengerSentGrid(false, new N0.N1.N12.SentMessages(Application), new Guid("{AE146CEB-15B1-40aa-BE5A-A1EAC21574EC}"));
-            N0.N3.N9.T149<N0.N1.N12.T269> panel = new N0.N3.N9.T149<N0.N1.N12.T269>(Application, messageGrid, new SentMessageFilter((N0.N1.N12.T237)Application), FullTitle);
+            N0.N3.N9.T149<N0.N1.N12.SentMessage> panel = new N0.N3.N9.T149<N0.N1.N12.SentMessage>(Application, messageGrid, new SentMessageFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
@@ -436,8 +436,8 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.T122 GetRightControl()
         {
             N0.N1.N14.N15.CallGrid requestGrid = new CallGrid(false, new N0.N1.N12.Calls(Application), new Guid("e03f7d89-7d4d-4729-b625-20a5adeff182"));
-            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.T237)Application, N0.N1.N12.T208.T450.Inbound);
-            N0.N3.N9.T149<N0.N1.N12.T208> panel = new N0.N3.N9.T149<N0.N1.N12.T208>(Application, requestGrid, navigation, FullTitle);
+            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.HelpDeskApplication)Application, N0.N1.N12.Call.T450.Inbound);
+            N0.N3.N9.T149<N0.N1.N12.Call> panel = new N0.N3.N9.T149<N0.N1.N12.Call>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
@@ -510,8 +510,8 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            N0.N1.N14.N15.AgreementGrid requestGrid = new AgreementGrid(false, ((N0.N1.N12.T237)Application).Agreements, new Guid("1a19ba02-c2f3-4660-b593-ba4133f97efc"));
-            N0.N3.N9.T149<N0.N1.N12.T235> panel = new N0.N3.N9.T149<N0.N1.N12.T235>(Application, requestGrid, new AgreementFilter((N0.N1.N12.T237)Application), FullTitle);
+            N0.N1.N14.N15.AgreementGrid requestGrid = new AgreementGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Agreements, new Guid("1a19ba02-c2f3-4660-b593-ba4133f97efc"));
+            N0.N3.N9.T149<N0.N1.N12.Agreement> panel = new N0.N3.N9.T149<N0.N1.N12.Agreement>(Application, requestGrid, new AgreementFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
@@ -521,12 +521,12 @@ namespace N0.N1.N14.N15
 
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M438();
-            ((N0.N1.N12.T237)Application).M437();
-            ((N0.N1.N12.T237)Application).M436();
-            ((N0.N1.N12.T237)Application).M434();
-            ((N0.N1.N12.T237)Application).M442();
-            ((N0.N1.N12.T237)Application).M443();
+            ((N0.N1.N12.HelpDeskApplication)Application).M438();
+            ((N0.N1.N12.HelpDeskApplication)Application).M437();
+            ((N0.N1.N12.HelpDeskApplication)Application).M436();
+            ((N0.N1.N12.HelpDeskApplication)Application).M434();
+            ((N0.N1.N12.HelpDeskApplication)Application).M442();
+            ((N0.N1.N12.HelpDeskApplication)Application).M443();
         }
     }
 
@@ -553,8 +553,8 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            localityGrid = new N0.N1.N14.N16.LocalityGrid(false, ((N0.N1.N12.T237)Application).Localities, new Guid("32479ca5-5e6d-41ae-b151-847b41cac053"));
-            N0.N3.N9.T149<N0.N1.N12.T231> panel = new N0.N3.N9.T149<N0.N1.N12.T231>(Application, localityGrid, FullTitle);
+            localityGrid = new N0.N1.N14.N16.LocalityGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Localities, new Guid("32479ca5-5e6d-41ae-b151-847b41cac053"));
+            N0.N3.N9.T149<N0.N1.N12.Locality> panel = new N0.N3.N9.T149<N0.N1.N12.Locality>(Application, localityGrid, FullTitle);
             localityGrid.CreateRows();
             return panel;
         }
@@ -565,7 +565,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M438();
+            ((N0.N1.N12.HelpDeskApplication)Application).M438();
 
             // Rebuilds the rows after M438 has reloaded the shared Localities collection that the
             // grid is bound to.
@@ -593,7 +593,7 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            bankHolidayGrid = new N0.N1.N14.N16.BankHolidayGrid(false, ((N0.N1.N12.T237)Application).BankHolidays, new Guid("936764cc-1ade-4a43-8fdd-a4936b8b2e74"));
+            bankHolidayGrid = new N0.N1.N14.N16.BankHolidayGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).BankHolidays, new Guid("936764cc-1ade-4a43-8fdd-a4936b8b2e74"));
             N0.N3.N9.T149<N0.N1.N12.T253> panel = new N0.N3.N9.T149<N0.N1.N12.T253>(Application, bankHolidayGrid, FullTitle);
             bankHolidayGrid.CreateRows();
             return panel;
@@ -605,7 +605,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M435();
+            ((N0.N1.N12.HelpDeskApplication)Application).M435();
 
             bankHolidayGrid.CreateRows();
         }
@@ -631,16 +631,16 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            serviceLevelGrid = new N0.N1.N14.N16.ServiceLevelsTab(false, ((N0.N1.N12.T237)Application).ServiceLevels, new Guid("612df85c-9f37-48af-a987-2c4183a198ac"));
+            serviceLevelGrid = new N0.N1.N14.N16.ServiceLevelsTab(false, ((N0.N1.N12.HelpDeskApplication)Application).ServiceLevels, new Guid("612df85c-9f37-48af-a987-2c4183a198ac"));
             // Unlike the other code lists, this panel also receives a navigation part and a ServiceLevelControl
             // editor over a new ServiceLevel, passed true. Refresh reloads data through M436 but does not
             // rebuild the grid's rows.
-            return new N0.N3.N9.T149<N0.N1.N12.ServiceLevel>(Application, serviceLevelGrid, new N0.N1.N14.N16.ServiceLevelFilter((N0.N1.N12.T237)Application), new N0.N1.N14.N16.ServiceLevelControl(new N0.N1.N12.ServiceLevel(Application), true), FullTitle);
+            return new N0.N3.N9.T149<N0.N1.N12.ServiceLevel>(Application, serviceLevelGrid, new N0.N1.N14.N16.ServiceLevelFilter((N0.N1.N12.HelpDeskApplication)Application), new N0.N1.N14.N16.ServiceLevelControl(new N0.N1.N12.ServiceLevel(Application), true), FullTitle);
         }
 
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M436();
+            ((N0.N1.N12.HelpDeskApplication)Application).M436();
         }
     }
 
@@ -672,7 +672,7 @@ namespace N0.N1.N14.N15
             roles = new N0.N3.N5.T36(Application);
             roles.Fill();
             roleGrid = new N0.N3.N9.RolesGrid(false, roles, new Guid("7226a4e8-6833-4778-92c1-96f8da296fd6"));
-            N0.N3.N9.T149<N0.N3.N5.T35> panel = new N0.N3.N9.T149<N0.N3.N5.T35>(Application, roleGrid, FullTitle);
+            N0.N3.N9.T149<N0.N3.N5.Role> panel = new N0.N3.N9.T149<N0.N3.N5.Role>(Application, roleGrid, FullTitle);
             roleGrid.CreateRows();
             return panel;
         }
@@ -709,7 +709,7 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.T122 GetRightControl()
         {
-            projectGroupGrid = new N0.N1.N14.N16.ProjectGroupGrid(false, ((N0.N1.N12.T237)Application).ProjectGroups, new Guid("c988a1ad-aff8-4df0-93e6-44dce5826033"));
+            projectGroupGrid = new N0.N1.N14.N16.ProjectGroupGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).ProjectGroups, new Guid("c988a1ad-aff8-4df0-93e6-44dce5826033"));
             N0.N3.N9.T149<N0.N1.N12.T221> panel = new N0.N3.N9.T149<N0.N1.N12.T221>(Application, projectGroupGrid, FullTitle);
             projectGroupGrid.CreateRows();
             return panel;
@@ -721,7 +721,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M439();
+            ((N0.N1.N12.HelpDeskApplication)Application).M439();
 
             projectGroupGrid.CreateRows();
         }
@@ -781,7 +781,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.T122 GetRightControl()
         {
             N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.Requests(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
-            T393 navigation = new T393((N0.N1.N12.T237)Application, T436.Closed, false);
+            T393 navigation = new T393((N0.N1.N12.HelpDeskApplication)Application, T436.Closed, false);
             N0.N3.N9.T149<N0.N1.N12.Request> panel = new N0.N3.N9.T149<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
@@ -792,13 +792,13 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.T237)Application).M441();
-            ((N0.N1.N12.T237)Application).M438();
-            ((N0.N1.N12.T237)Application).M442();
-            ((N0.N1.N12.T237)Application).M443();
-            ((N0.N1.N12.T237)Application).M440();
-            ((N0.N1.N12.T237)Application).M444();
-            ((N0.N1.N12.T237)Application).M434();
+            ((N0.N1.N12.HelpDeskApplication)Application).M441();
+            ((N0.N1.N12.HelpDeskApplication)Application).M438();
+            ((N0.N1.N12.HelpDeskApplication)Application).M442();
+            ((N0.N1.N12.HelpDeskApplication)Application).M443();
+            ((N0.N1.N12.HelpDeskApplication)Application).M440();
+            ((N0.N1.N12.HelpDeskApplication)Application).M444();
+            ((N0.N1.N12.HelpDeskApplication)Application).M434();
         }
     }
 }

@@ -32,9 +32,9 @@ public class RequestTypesElement : T153
     {
         // The grid is created here, so Refresh before the panel is first built would find the
         // field still null.
-        requestTypeGrid = new T348(false, ((T237)Application).RequestTypes, new Guid("91fa2796-e7d2-44cc-b802-6465ffd82c84"));
-        T149<T267> requestTypeControl =
-          new T149<T267>(Application,
+        requestTypeGrid = new T348(false, ((HelpDeskApplication)Application).RequestTypes, new Guid("91fa2796-e7d2-44cc-b802-6465ffd82c84"));
+        T149<RequestType> requestTypeControl =
+          new T149<RequestType>(Application,
             requestTypeGrid,
             this.FullTitle);
         requestTypeGrid.CreateRows();
@@ -44,7 +44,7 @@ public class RequestTypesElement : T153
     #region Refreshing
     public override void Refresh()
     {
-        ((T237)Application).M440();
+        ((HelpDeskApplication)Application).M440();
         // Reloads the request types first, then rebuilds the rows; in the other order the grid
         // would show old data.
         requestTypeGrid.CreateRows();

@@ -30,9 +30,9 @@ public class TechnologiesElement : T153
 
 	protected override T122 GetRightControl()
     {
-        technologyGrid = new T355(false, ((T237)Application).Technologies, new Guid("abab2f3d-19ec-48fb-accc-f1ebaa3f626a"));
-        T149<T193> technologyControl =
-          new T149<T193>(Application,
+        technologyGrid = new T355(false, ((HelpDeskApplication)Application).Technologies, new Guid("abab2f3d-19ec-48fb-accc-f1ebaa3f626a"));
+        T149<Technology> technologyControl =
+          new T149<Technology>(Application,
             technologyGrid,
             this.FullTitle);
         // Rows are built from the application's technology list as it is at this moment.
@@ -46,7 +46,7 @@ public class TechnologiesElement : T153
 	/// </summary>
 	public override void Refresh()
 	{
-		((T237)Application).M441();
+		((HelpDeskApplication)Application).M441();
         technologyGrid.CreateRows();
 	}
 	#endregion

@@ -11,26 +11,26 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Edit form for one agreement group: its name and its chief, chosen from the employees.
     /// </summary>
-    public class AgreementGroupControl : T128<T284>
+    public class AgreementGroupControl : T128<AgreementGroup>
     {
         private System.ComponentModel.IContainer components;
-        private T174<T200> chiefHelper;
+        private T174<Employee> chiefHelper;
 
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.TextBox txtName;
         private System.Windows.Forms.Label lblChief;
         private System.Windows.Forms.ComboBox cboChief;
 
-        public AgreementGroupControl(T284 agreementGroup, bool displayOnly)
+        public AgreementGroupControl(AgreementGroup agreementGroup, bool displayOnly)
             : base(agreementGroup, new Guid("6e19d0b7-4c2a-4f85-b3e1-7a9c5d2e8f40"), displayOnly)
         {
             InitializeComponent();
             hlpProvider.SetHelpKeyword(this, "ApplicationDescription/Codelist/AgreementGroups.htm");
 
-            txtName.MaxLength = T284.MaxLengthName;
+            txtName.MaxLength = AgreementGroup.MaxLengthName;
 
-            chiefHelper = new T174<T200>(cboChief, displayOnly);
-            chiefHelper.FillData(((T237)Application).Employees);
+            chiefHelper = new T174<Employee>(cboChief, displayOnly);
+            chiefHelper.FillData(((HelpDeskApplication)Application).Employees);
         }
 
         protected override void Dispose(bool disposing)

@@ -11,7 +11,7 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Tab listing agreement groups, one row per group showing its name and chief.
     /// </summary>
-    public class AgreementGroupsTab : T124<AgreementGroupDataCollection, T284>
+    public class AgreementGroupsTab : T124<AgreementGroupDataCollection, AgreementGroup>
     {
         private System.ComponentModel.IContainer components;
 
@@ -26,7 +26,7 @@ namespace N0.N1.N14.N16
             Columns.Add(new T158(Texts.GroupChief, 150));
         }
 
-        protected override object[] GetValues(T284 persistentObject) 
+        protected override object[] GetValues(AgreementGroup persistentObject) 
         {
             // A group without a chief shows an empty cell instead of failing on the null Chief.
             string chief = "";
@@ -38,15 +38,15 @@ namespace N0.N1.N14.N16
             return new object[] {persistentObject.Name, chief};
         }
 
-        protected override T138 GetNewForm(T284 persistentObject, bool displayOnly) 
+        protected override T138 GetNewForm(AgreementGroup persistentObject, bool displayOnly) 
         {
             AgreementGroupControl detailForm = new AgreementGroupControl(persistentObject, displayOnly);
             return new T138(detailForm);
         }
 
-        protected override T284 GetNewBusinessObject() 
+        protected override AgreementGroup GetNewBusinessObject() 
         {
-            return new T284(BusinessObjects.Application);
+            return new AgreementGroup(BusinessObjects.Application);
         }
 
         #region Component Designer generated code

@@ -12,7 +12,7 @@ namespace N0.N1.N14.N16
     /// Edit form for one business relation: its name and whether it is an agreement type. The
     /// system flag is only shown.
     /// </summary>
-    public class BusinessRelationControl : T128<T247>
+    public class BusinessRelationControl : T128<BusinessRelation>
     {
         private System.ComponentModel.IContainer components;
 
@@ -21,13 +21,13 @@ namespace N0.N1.N14.N16
         private System.Windows.Forms.CheckBox chkIsAgreementType;
         private System.Windows.Forms.CheckBox chkIsSystem;
 
-        public BusinessRelationControl(T247 businessRelation, bool displayOnly)
+        public BusinessRelationControl(BusinessRelation businessRelation, bool displayOnly)
             : base(businessRelation, new Guid("c2a8e4d1-6b3f-4e07-a95c-0d7f2b18e6c4"), displayOnly)
         {
             InitializeComponent();
             hlpProvider.SetHelpKeyword(this, "ApplicationDescription/Codelist/BusinessRelations.htm");
 
-            txtName.MaxLength = T247.MaxLengthName;
+            txtName.MaxLength = BusinessRelation.MaxLengthName;
         }
 
         protected override void Dispose(bool disposing)

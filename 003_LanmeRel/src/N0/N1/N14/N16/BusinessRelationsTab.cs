@@ -11,7 +11,7 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Tab listing business relations with their system and agreement-type flags.
     /// </summary>
-    public class BusinessRelationsTab : T124<BusinessRelations,T247>
+    public class BusinessRelationsTab : T124<BusinessRelations,BusinessRelation>
     {
         private System.ComponentModel.IContainer components;
 
@@ -51,21 +51,21 @@ namespace N0.N1.N14.N16
             Columns.Add(new T167(Texts.AgreementType, 90));
         }
 
-        protected override object[] GetValues(T247 persistentObject) 
+        protected override object[] GetValues(BusinessRelation persistentObject) 
         {
             // Keep the order name, IsSystem, IsAgreementType so each value lands under its column.
             return new object[] {persistentObject.Name, persistentObject.IsSystem, persistentObject.IsAgreementType};
         }
 
-        protected override T138 GetNewForm(T247 persistentObject, bool displayOnly) 
+        protected override T138 GetNewForm(BusinessRelation persistentObject, bool displayOnly) 
         {
             BusinessRelationControl detailForm = new BusinessRelationControl(persistentObject, displayOnly);
             return new T138(detailForm);
         }
 
-        protected override T247 GetNewBusinessObject() 
+        protected override BusinessRelation GetNewBusinessObject() 
         {
-            return new T247(BusinessObjects.Application);
+            return new BusinessRelation(BusinessObjects.Application);
         }
 
 

@@ -13,7 +13,7 @@ namespace N0.N1.N14.N16
     /// Edit form for one equipment of a technology: its name and, on a tab, its failures. The
     /// failures are edited on a clone of the list, which FillObjectFromControl copies back.
     /// </summary>
-    public class EquipmentControl : T128<T261>
+    public class EquipmentControl : T128<Equipment>
     {
         private System.ComponentModel.IContainer components;
         private EquipmentFailures failuresClone;
@@ -23,13 +23,13 @@ namespace N0.N1.N14.N16
         private System.Windows.Forms.TabControl tabFailures;
         private System.Windows.Forms.TabPage tpgFailures;
 
-        public EquipmentControl(T261 equipment, bool displayOnly)
+        public EquipmentControl(Equipment equipment, bool displayOnly)
             : base(equipment, new Guid("3f0b6a52-8d1e-4c57-9a2b-6e4d1c7f0a93"), displayOnly)
         {
             InitializeComponent();
             hlpProvider.SetHelpKeyword(this, "ApplicationDescription/Codelist/Technologies.htm");
 
-            txtName.MaxLength = T261.MaxLengthName;
+            txtName.MaxLength = Equipment.MaxLengthName;
 
             // The equipment belongs to its technology and is saved with it.
             IsComposite = true;

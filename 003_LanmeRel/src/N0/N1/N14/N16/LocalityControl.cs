@@ -10,7 +10,7 @@ namespace N0.N1.N14.N16
     /// Edit form for a single locality, with a code field and a contact field. Only the code is
     /// validated.
     /// </summary>
-    public class LocalityControl : N0.N3.N9.T128<N0.N1.N12.T231>
+    public class LocalityControl : N0.N3.N9.T128<N0.N1.N12.Locality>
     {
         System.ComponentModel.IContainer components;
 
@@ -19,7 +19,7 @@ namespace N0.N1.N14.N16
         private System.Windows.Forms.Label lblContact;
         private System.Windows.Forms.TextBox txtContact;
 
-        public LocalityControl(N0.N1.N12.T231 locality, Boolean displayOnly)
+        public LocalityControl(N0.N1.N12.Locality locality, Boolean displayOnly)
             : base(locality, new Guid("897fee70-4dd7-42f1-a65a-613805d74445"), displayOnly)
         {
             InitializeComponent();

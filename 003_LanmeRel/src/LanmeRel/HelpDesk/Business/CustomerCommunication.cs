@@ -11,21 +11,21 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("CustomerCommunication", 
 		"e915a8ce-cab3-4b01-be3c-2201a02202ef")]
-	public class T223 : T19 {
+	public class CustomerCommunication : T19 {
 
 		public const int MaxLengthDescription = 10000;
 		public const int MaxLengthPerson = 256;
 
 		private Request request;
-		private T208 call;
-		public T223(Request request) : base(request.Application) {
+		private Call call;
+		public CustomerCommunication(Request request) : base(request.Application) {
 
 			this.request = request;
 			CommunicationTime = DateTime.Now;
-			CommunicationType = ((T237)Application).RequestTypes.GetByRequestType(T266.Email);
+			CommunicationType = ((HelpDeskApplication)Application).RequestTypes.GetByRequestType(T266.Email);
 		}
 
-		public T223(Request request, T218 deliveredMessage) :
+		public CustomerCommunication(Request request, DeliveredMessage deliveredMessage) :
 		  base(request.Application) {
 			this.request = request;
 			CommunicationTime = deliveredMessage.DeliveredTime;
@@ -35,21 +35,21 @@ namespace N0.N1.N12 {
 			Description = "";
 		}
 
-		public T223(Request request, T269 sentMessage)
+		public CustomerCommunication(Request request, SentMessage sentMessage)
 			: base(request.Application) {
 			this.request = request;
 			CommunicationTime = sentMessage.SentTime;
-			CommunicationType = ((T237)Application).RequestTypes.GetByRequestType(T266.Email);
+			CommunicationType = ((HelpDeskApplication)Application).RequestTypes.GetByRequestType(T266.Email);
 			Person = sentMessage.Recipient;
 			SentMessage = sentMessage;
 			Description = "";
 		}
 
-		public T223(Request request, T208 call)
+		public CustomerCommunication(Request request, Call call)
 			: base(request.Application) {
 			this.request = request;
 			CommunicationTime = DateTime.Now;
-			CommunicationType = ((T237)Application).RequestTypes.GetByRequestType(T266.Phone);
+			CommunicationType = ((HelpDeskApplication)Application).RequestTypes.GetByRequestType(T266.Phone);
 			CallUniqueId = call.UniqueId;
 			if (string.IsNullOrEmpty(call.ContactName)) {
 				Person = call.Phone;
@@ -59,7 +59,7 @@ namespace N0.N1.N12 {
 			Description = "";
 		}
 
-		internal T223(T66 row, Request request) : base(request.Application, row) {
+		internal CustomerCommunication(T66 row, Request request) : base(request.Application, row) {
 			this.request = request;
 		}
 
@@ -86,10 +86,10 @@ namespace N0.N1.N12 {
 			}
 		}
 
-		public T267 CommunicationType {
+		public RequestType CommunicationType {
 			get {
-				return this.M55<T267>("id_communication_type", 
-					((T237)Application).RequestTypes);
+				return this.M55<RequestType>("id_communication_type", 
+					((HelpDeskApplication)Application).RequestTypes);
 			}
 			set {
 				M57("id_communication_type", value);
@@ -129,20 +129,20 @@ namespace N0.N1.N12 {
 			}
 		}
 
-		public T218 DeliveredMessage {
+		public DeliveredMessage DeliveredMessage {
 			get {
-				return this.M55<T218>("id_delivered_message", 
-					((T237)Application).DeliveredMessages);
+				return this.M55<DeliveredMessage>("id_delivered_message", 
+					((HelpDeskApplication)Application).DeliveredMessages);
 			}
 			private set {
 				M57("id_delivered_message", value);
 			}
 		}
 
-		public T269 SentMessage {
+		public SentMessage SentMessage {
 			get {
-				return this.M55<T269>("id_sent_message",
-					((T237)Application).SentMessages);
+				return this.M55<SentMessage>("id_sent_message",
+					((HelpDeskApplication)Application).SentMessages);
 			}
 			private set {
 				M57("id_sent_message", value);
@@ -158,7 +158,7 @@ namespace N0.N1.N12 {
 			}
 		}
 
-		public T208 Call {
+		public Call Call {
 			get {
 				if (call == null) {
 					Calls calls = new Calls(Application);
@@ -199,7 +199,7 @@ namespace N0.N1.N12 {
 			               MaxLengthDescription, true);
 		}
 
-		public T39 ValidateCommunicationType(T267 communicationType) {
+		public T39 ValidateCommunicationType(RequestType communicationType) {
 			return new T46(communicationType, CoreTexts.Type);
 		}
 

@@ -13,14 +13,14 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("DeliveredMessage", 
 		"e708fdd9-539c-458e-9ae2-7ef514ccf4a0")]
-	public class T218 : T19 {
+	public class DeliveredMessage : T19 {
 
 		private T203 attachments;
 
 		public const int MaxLengthSender = 32;
 		public const int MaxLengthSubject = 256;
-		public T218(T32 application,
-			T267 messageType, DateTime deliveredTime, string sender, 
+		public DeliveredMessage(T32 application,
+			RequestType messageType, DateTime deliveredTime, string sender, 
 			string subject, string body)
 			:this 
 				(application, messageType, deliveredTime, sender, subject, body,
@@ -28,9 +28,9 @@ namespace N0.N1.N12 {
 		{
 		}
 
-		public T218(T32 application,
-			T267 messageType, DateTime deliveredTime, string sender, 
-			string subject, string body, T235 agreement, T238 customer)
+		public DeliveredMessage(T32 application,
+			RequestType messageType, DateTime deliveredTime, string sender, 
+			string subject, string body, Agreement agreement, Customer customer)
 			: base(application) {
 
 			IsSystem = true;
@@ -45,7 +45,7 @@ namespace N0.N1.N12 {
 			Agreement = agreement;
 		}
 
-		internal T218(T32 application, T66 row)
+		internal DeliveredMessage(T32 application, T66 row)
 			: base(application, row) {
 			IsSystem = true;
 		}
@@ -60,10 +60,10 @@ namespace N0.N1.N12 {
 
 		#region properties
 
-		public T267 MessageType {
+		public RequestType MessageType {
 			get {
-				return this.M55<T267>("id_message_type", 
-					((T237)Application).RequestTypes);
+				return this.M55<RequestType>("id_message_type", 
+					((HelpDeskApplication)Application).RequestTypes);
 			}
 			private set {
 				M57("id_message_type", value);
@@ -106,18 +106,18 @@ namespace N0.N1.N12 {
 			}
 		}
 
-		public T238 Customer {
+		public Customer Customer {
 			get {
-				return this.M55<T238>("id_customer", ((T237)Application).Customers);
+				return this.M55<Customer>("id_customer", ((HelpDeskApplication)Application).Customers);
 			}
 			private set {
 				M57("id_customer", value);
 			}
 		}
 
-		public T235 Agreement {
+		public Agreement Agreement {
 			get {
-				return this.M55<T235>("pin", ((T237)Application).Agreements);
+				return this.M55<Agreement>("pin", ((HelpDeskApplication)Application).Agreements);
 			}
 			private set {
 				M57("pin", value);
@@ -175,7 +175,7 @@ namespace N0.N1.N12 {
 
 		public static bool M407(T32 application) {
 			return application.UserEmployee.M77
-				                              (typeof(T218), T36.ViewModeDetails);
+				                              (typeof(DeliveredMessage), T36.ViewModeDetails);
 		}
 
 	}

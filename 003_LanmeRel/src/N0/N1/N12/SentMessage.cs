@@ -12,7 +12,7 @@ namespace N0.N1.N12
     /// Message sent by HelpDesk.
     /// </summary>
     [N0.N3.N5.T15("SentMessage", "A229F7DF-7622-4074-829C-9C3303009E45")]
-    public class T269 : N0.N3.N5.T19
+    public class SentMessage : N0.N3.N5.T19
     {
         /// <summary>
         /// Maximum length for the recipient's TO property.
@@ -43,7 +43,7 @@ namespace N0.N1.N12
         /// Initializes a new instance of the SentMessage entity class.
         /// </summary>
         /// <param name="application">Containing application</param>
-        public T269(N0.N3.N5.T32 application) 
+        public SentMessage(N0.N3.N5.T32 application) 
             : base(application)
         {
             // Sent messages are always marked as system records.
@@ -58,7 +58,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="deliveredMessage">Sent message</param>
-        public T269(N0.N3.N5.T32 application, T218 deliveredMessage)
+        public SentMessage(N0.N3.N5.T32 application, DeliveredMessage deliveredMessage)
             : base(application)
         {
             IsSystem = true;
@@ -72,7 +72,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="row">Map for database</param>
-        internal T269(N0.N3.N5.T32 application, N0.N3.N6.T66 row) 
+        internal SentMessage(N0.N3.N5.T32 application, N0.N3.N6.T66 row) 
             : base(application, row)
         {
             // Only IsSystem is set here. Priority and the other fields come from the row.
@@ -91,11 +91,11 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets or sets the delivered message.
         /// </summary>
-        public T218 DeliveredMessage
+        public DeliveredMessage DeliveredMessage
         {
             // The message is resolved through the application's cached DeliveredMessages each time
             // it is read. It is not stored in a field.
-            get { return M55<T218>("id_delivered_message", ((T237)Application).DeliveredMessages); }
+            get { return M55<DeliveredMessage>("id_delivered_message", ((HelpDeskApplication)Application).DeliveredMessages); }
             set { M57("id_delivered_message", value); }
         }
 
@@ -232,7 +232,7 @@ namespace N0.N1.N12
             Attachments.Save();
 
             // Send message.
-            SendMailResult result = ((T237)Application).HelpDeskApplicationServer.SendMail(
+            SendMailResult result = ((HelpDeskApplication)Application).HelpDeskApplicationServer.SendMail(
                 ConvertStringToCollection(Recipient), 
                 ConvertStringToCollection(RecipientCc), 
                 ConvertStringToCollection(RecipientBcc), 

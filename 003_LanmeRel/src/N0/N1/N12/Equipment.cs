@@ -9,7 +9,7 @@ namespace N0.N1.N12
     /// Equipment entity.
     /// </summary>
     [N0.N3.N5.T15("Equipment", "20f8b90b-415e-4296-9187-17d237a5de92")]
-    public class T261 : N0.N3.N5.T19
+    public class Equipment : N0.N3.N5.T19
     {
         /// <summary>
         /// Equipment name max length.
@@ -19,7 +19,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Containing Technology.
         /// </summary>
-        private T193 technology;
+        private Technology technology;
 
         /// <summary>
         /// Contained failures.
@@ -30,7 +30,7 @@ namespace N0.N1.N12
         /// Initializes a new instance of the Equipment entity class.
         /// </summary>
         /// <param name="technology">Containing 'Technology' entity</param>
-        public T261(T193 technology)
+        public Equipment(Technology technology)
             : base(technology.Application)
         {
             // The Technology is kept only as a reference here. Its Id is written to the row on
@@ -44,7 +44,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <param name="technology">Containing 'Technology' entity</param>
-        internal T261(N0.N3.N6.T66 row, T193 technology)
+        internal Equipment(N0.N3.N6.T66 row, Technology technology)
             : base(technology.Application, row)
         {
             // The row already holds id_technology. The Technology passed in becomes the parent
@@ -65,7 +65,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets the Technology.
         /// </summary>
-        public T193 Technology
+        public Technology Technology
         {
             get { return technology; }
         }
@@ -188,7 +188,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="technology">Technology on which equipment is present</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.T39 ValidateTechnology(T193 technology)
+        public N0.N3.N5.T39 ValidateTechnology(Technology technology)
         {
             return new N0.N3.N5.T46(technology, Texts.Technology);
         }

@@ -9,7 +9,7 @@ namespace N0.N1.N12
     /// Request type entity.
     /// </summary>
     [N0.N3.N5.T15("RequestType", "60391442-9156-4448-be8c-9a85ec10df15")]
-    public class T267 : N0.N3.N5.T19
+    public class RequestType : N0.N3.N5.T19
     {
         /// <summary>
         /// Request type name max length.
@@ -20,7 +20,7 @@ namespace N0.N1.N12
         /// Initializes a new instance of the RequestType entity class.
         /// </summary>
         /// <param name="application">Containing application</param>
-        public T267(N0.N3.N5.T32 application)
+        public RequestType(N0.N3.N5.T32 application)
             : base(application)
         {
             // Request types created in the application are user types, so they start as
@@ -34,7 +34,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="row">Map for database</param>
-        internal T267(N0.N3.N5.T32 application, N0.N3.N6.T66 row)
+        internal RequestType(N0.N3.N5.T32 application, N0.N3.N6.T66 row)
             : base(application, row)
         {
             // The flag is read from the row so that system request types loaded from the database
