@@ -467,7 +467,7 @@ CREATE TABLE hd_request_customer_communication (
     id_call NVARCHAR(255)
 );
 
--- T316 (Asterisk call records, read by the application server). A call is its unique_id, T316's key,
+-- CallDetailRecordTable (Asterisk call records, read by the application server). A call is its unique_id, CallDetailRecordTable's key,
 -- by which the server writes its note (userfield).
 -- call_type is Call.T450 as text: '1' inbound, '2' outbound.
 CREATE TABLE cdr (

@@ -37,12 +37,12 @@ namespace ApplicationServer
 			get { return "Stand-in"; }
 		}
 
-		public override T114 LogonEmployee(string loginName, string password)
+		public override AuthenticationResult LogonEmployee(string loginName, string password)
 		{
 			return CoreSecurity.M161(dataFactory, loginName, password, this.License);
 		}
 
-		public override T114 LogonCustomer(string loginName, string password)
+		public override AuthenticationResult LogonCustomer(string loginName, string password)
 		{
 			throw new NotSupportedException("The stand-in server logs on employees only.");
 		}
@@ -124,9 +124,9 @@ namespace ApplicationServer
 		/// </summary>
 		public override Collection<CallDetailItem> GetCallDetailItems(CallFilter filter)
 		{
-			T316 cdr = T316.Instance;
+			CallDetailRecordTable cdr = CallDetailRecordTable.Instance;
 			T92 condition = new T92(LogicalOperator.OperatorAND);
-			condition.Add(new RelationalCondition(((int)filter.CallType).ToString(), cdr.Columns[T316.ColumnCallType]));
+			condition.Add(new RelationalCondition(((int)filter.CallType).ToString(), cdr.Columns[CallDetailRecordTable.ColumnCallType]));
 			condition.Add(cdr.WithCalldateBetween(filter.CallDateFrom, filter.CallDateTo));
 			if (!string.IsNullOrEmpty(filter.Src))
 				condition.Add(cdr.WithSrc(filter.Src));
@@ -141,12 +141,12 @@ namespace ApplicationServer
 			foreach (T66 row in cdr.GetRows(dataFactory, condition))
 			{
 				CallDetailItem item = new CallDetailItem();
-				item.UniqueId = (string)Value(row, T316.ColumnUniqueId);
-				item.CallDate = Convert.ToDateTime(Value(row, T316.ColumnCalldate));
-				item.Billsec = Convert.ToInt32(Value(row, T316.ColumnBillsec));
-				item.Src = (string)Value(row, T316.ColumnSrc);
-				item.Dst = (string)Value(row, T316.ColumnDst);
-				item.Note = (string)Value(row, T316.ColumnUserfield) ?? "";
+				item.UniqueId = (string)Value(row, CallDetailRecordTable.ColumnUniqueId);
+				item.CallDate = Convert.ToDateTime(Value(row, CallDetailRecordTable.ColumnCalldate));
+				item.Billsec = Convert.ToInt32(Value(row, CallDetailRecordTable.ColumnBillsec));
+				item.Src = (string)Value(row, CallDetailRecordTable.ColumnSrc);
+				item.Dst = (string)Value(row, CallDetailRecordTable.ColumnDst);
+				item.Note = (string)Value(row, CallDetailRecordTable.ColumnUserfield) ?? "";
 				items.Add(item);
 			}
 			return items;
@@ -157,14 +157,14 @@ namespace ApplicationServer
 		/// </summary>
 		public override void UpdateNote(string note, string uniqueId)
 		{
-			T91 call = new RelationalCondition(uniqueId, T316.Instance.Columns[T316.ColumnUniqueId]);
-			T66 row = T316.Instance.GetRowByUniqueKey(dataFactory, call);
+			T91 call = new RelationalCondition(uniqueId, CallDetailRecordTable.Instance.Columns[CallDetailRecordTable.ColumnUniqueId]);
+			T66 row = CallDetailRecordTable.Instance.GetRowByUniqueKey(dataFactory, call);
 			if (row == null)
 			{
-				throw new RowNotFoundException(LanmeRel.Core.Resources.CoreTexts.RowNotFoundFormat(T316.ColumnUniqueId, uniqueId), null);
+				throw new RowNotFoundException(LanmeRel.Core.Resources.CoreTexts.RowNotFoundFormat(CallDetailRecordTable.ColumnUniqueId, uniqueId), null);
 			}
-			row.M101(T316.Table, T316.ColumnUserfield).Value = note;
-			T316.Instance.Update(dataFactory, row, call);
+			row.M101(CallDetailRecordTable.Table, CallDetailRecordTable.ColumnUserfield).Value = note;
+			CallDetailRecordTable.Instance.Update(dataFactory, row, call);
 		}
 
 		/// <summary>
@@ -186,7 +186,7 @@ namespace ApplicationServer
 
 		private static object Value(T66 row, string column)
 		{
-			object value = row.M101(T316.Table, column).Value;
+			object value = row.M101(CallDetailRecordTable.Table, column).Value;
 			return value == DBNull.Value ? null : value;
 		}
 

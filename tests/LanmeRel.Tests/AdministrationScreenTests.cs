@@ -67,7 +67,7 @@ namespace LanmeRel.Tests
             demo.Roles.Single().IsForDelete = true;
             demo.Roles.Add(new T48(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
-            application.M80(new T114 { IdUser = 1 });
+            application.M80(new AuthenticationResult { IdUser = 1 });
             using (MainForm main = Open(application, Texts.CodeLists, Texts.Localities))
             {
                 Assert.True(Menu(Screens.All<LocalityGrid>(main).Single(), 0).Enabled);
@@ -91,7 +91,7 @@ namespace LanmeRel.Tests
                     Type(dialog, "txtUserName", "novak");
                     Type(dialog, "txtPassword", "tajne");
                     Field<TabControl>(dialog.FormControl, "tabLogin").SelectedIndex = 1;
-                    T122 roles = Field<T122>(dialog.FormControl, "roleGrid");
+                    ApplicationUserControl roles = Field<ApplicationUserControl>(dialog.FormControl, "roleGrid");
                     Menu(roles, 0).PerformClick();
                     Assert.Equal("Operátor", ((T48)Screens.All<DataGridView>(roles).First().Rows[0].Tag).Role.Name);
                 }, picker => Select(Screens.All<RolesGrid>(picker).Single(), role => ((Role)role).Id == 2));
@@ -182,13 +182,13 @@ namespace LanmeRel.Tests
         }
 
         /// <summary>The grid's context menu item: 0 New, 1 Edit, 2 View, 3 Delete, 4 Export.</summary>
-        private static ToolStripMenuItem Menu(T122 grid, int index)
+        private static ToolStripMenuItem Menu(ApplicationUserControl grid, int index)
         {
             return (ToolStripMenuItem)((ContextMenuStrip)grid.GetType().GetProperty("GridContextMenu").GetValue(grid)).Items[index];
         }
 
         /// <summary>Selects the grid's row whose object answers the test, as a click on it does.</summary>
-        private static void Select(T122 grid, Func<object, bool> row)
+        private static void Select(ApplicationUserControl grid, Func<object, bool> row)
         {
             DataGridView view = Screens.All<DataGridView>(grid).First();
             view.ClearSelection();
@@ -196,7 +196,7 @@ namespace LanmeRel.Tests
         }
 
         /// <summary>Types the text into the edit control's box as a user does: focus, then text.</summary>
-        private static void Type(T138 dialog, string box, string text)
+        private static void Type(FormWindow dialog, string box, string text)
         {
             Control control = Field<Control>(dialog.FormControl, box);
             control.Focus();
@@ -246,16 +246,16 @@ namespace LanmeRel.Tests
         /// user action and confirmed with OK, then closed if OK leaves it open. Returns the texts of
         /// the message boxes shown. Mono fires no timer inside its own tick: one timer a dialog.
         /// </summary>
-        private static List<string> InDialogs(Action open, params Action<T138>[] users)
+        private static List<string> InDialogs(Action open, params Action<FormWindow>[] users)
         {
-            List<T138> handled = new List<T138>();
+            List<FormWindow> handled = new List<FormWindow>();
             List<Timer> timers = users.Select((user, index) =>
             {
                 Timer timer = new Timer();
                 timer.Interval = 50;
                 timer.Tick += delegate
                 {
-                    T138 dialog = Application.OpenForms.OfType<T138>().LastOrDefault(form => form.Visible && !handled.Contains(form));
+                    FormWindow dialog = Application.OpenForms.OfType<FormWindow>().LastOrDefault(form => form.Visible && !handled.Contains(form));
                     if (dialog != null && handled.Count == index)
                     {
                         handled.Add(dialog);

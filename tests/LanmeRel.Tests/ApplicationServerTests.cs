@@ -28,7 +28,7 @@ namespace LanmeRel.Tests
             {
                 Assert.Equal(new[] { "1762157520.11", "1762933500.27" }, RecordScreenTests.LookUp(main, 0).OrderBy(id => id));
                 Control filter = RecordScreenTests.Filter(main);
-                RecordScreenTests.Field<T131>(filter, "txtCallDateFrom").Value = new DateTime(2025, 11, 10);
+                RecordScreenTests.Field<DateTextBox>(filter, "txtCallDateFrom").Value = new DateTime(2025, 11, 10);
                 Assert.Equal(new[] { "732222340" }, RecordScreenTests.LookUp(main, 1));
 
                 RecordScreenTests.Select(main, 1, "732222340");
@@ -40,7 +40,7 @@ namespace LanmeRel.Tests
                     Assert.Empty(RecordScreenTests.Ok(form));
                 });
 
-                RecordScreenTests.Field<T131>(filter, "txtCallDateFrom").Value = null;
+                RecordScreenTests.Field<DateTextBox>(filter, "txtCallDateFrom").Value = null;
                 RecordScreenTests.Field<TextBox>(filter, "txtNote").Text = "hale B";
                 Assert.Equal(new[] { "Zásuvky v hale B" }, RecordScreenTests.LookUp(main, 5));
             });
@@ -108,7 +108,7 @@ namespace LanmeRel.Tests
             {
                 DemoDatabase.LogOn();
                 HelpDeskApplication application = new HelpDeskApplication(new CallCentreTests.RemoteWorkplace());
-                T114 logon = new T114();
+                AuthenticationResult logon = new AuthenticationResult();
                 logon.IdUser = 1;
                 application.M80(logon);
                 using (MainForm main = RecordScreenTests.Open(application, node))

@@ -104,7 +104,7 @@ namespace LanmeRel.Tests
             demo.Roles.Add(new T48(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
 
-            N0.N3.N6.N7.T114 logon = new N0.N3.N6.N7.T114();
+            N0.N3.N6.N7.AuthenticationResult logon = new N0.N3.N6.N7.AuthenticationResult();
             logon.IdUser = 1;
             application.M80(logon);
 

@@ -64,7 +64,7 @@ namespace LanmeRel.Tests
             {
                 DemoDatabase.LogOn();
                 HelpDeskApplication application = new HelpDeskApplication(new RemoteWorkplace());
-                T114 logon = new T114();
+                AuthenticationResult logon = new AuthenticationResult();
                 logon.IdUser = 1;
                 application.M80(logon);
                 using (MainForm main = new MainForm(application))

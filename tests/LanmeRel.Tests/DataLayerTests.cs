@@ -23,14 +23,14 @@ namespace LanmeRel.Tests
             row.GetField("administration_role.access_type").Value = (short)1;
             roles.Insert(factory, row);
             int id = (int)row.PrimaryKey.Value;
-            Assert.Equal(T65.NotModifiedRow, row.State);
+            Assert.Equal(RowState.NotModifiedRow, row.State);
 
             T66 read = roles.M93(factory, id);
             Assert.Equal("Dispečer", read.M101("administration_role", "name").Value);
             Assert.Equal((short)1, read.M101("administration_role", "access_type").Value);
 
             read.M101("administration_role", "name").Value = "Dispečink";
-            Assert.Equal(T65.ModifiedRow, read.State);
+            Assert.Equal(RowState.ModifiedRow, read.State);
             roles.Update(factory, read);
             row.GetField("administration_role.name").Value = "jiné";
             roles.Restore(factory, row);
@@ -38,7 +38,7 @@ namespace LanmeRel.Tests
 
             // An emptied text is a change, and it is written.
             read.M101("administration_role", "name").Value = "";
-            Assert.Equal(T65.ModifiedRow, read.State);
+            Assert.Equal(RowState.ModifiedRow, read.State);
             roles.Update(factory, read);
             Assert.Equal("", roles.M93(factory, id).M101("administration_role", "name").Value);
 

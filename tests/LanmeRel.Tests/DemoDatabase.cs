@@ -45,7 +45,7 @@ namespace LanmeRel.Tests
             File.Copy(Built, Path.Combine(data, "HelpDesk.sdf"), true);
 
             HelpDeskApplication application = new HelpDeskApplication(new DemoApplicationServerProvider(new DemoApplicationServer()));
-            T114 logon = new T114();
+            AuthenticationResult logon = new AuthenticationResult();
             logon.AccessAllowed = true;
             logon.IdUser = 1;
             application.M80(logon);

@@ -16,15 +16,15 @@ namespace LanmeRel.Tests
         {
             T75 factory = DemoDatabase.Open();
 
-            T114 noName = CoreSecurity.M161(factory, "", "heslo", null);
+            AuthenticationResult noName = CoreSecurity.M161(factory, "", "heslo", null);
             Assert.False(noName.AccessAllowed);
             Assert.Equal(CoreTexts.UserNameRequired, noName.Description);
 
-            T114 noPassword = CoreSecurity.M161(factory, "demo", "", null);
+            AuthenticationResult noPassword = CoreSecurity.M161(factory, "demo", "", null);
             Assert.False(noPassword.AccessAllowed);
             Assert.Equal(CoreTexts.PasswordRequired, noPassword.Description);
 
-            T114 unknown = CoreSecurity.M161(factory, "nobody", "heslo", null);
+            AuthenticationResult unknown = CoreSecurity.M161(factory, "nobody", "heslo", null);
             Assert.False(unknown.AccessAllowed);
             Assert.Null(unknown.IdUser);
             Assert.Equal(CoreTexts.WrongUserNameOrPassword, unknown.Description);

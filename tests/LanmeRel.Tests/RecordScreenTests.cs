@@ -97,7 +97,7 @@ namespace LanmeRel.Tests
                     Field<DateBox>(form, "txtExpireDate").Text = "01012020";
                     refused = Ok(form);
                     Pick(form, "cboCustomerLocality", "PRG");
-                    Pick(Field<T178>(form, "cboCustomerName").ComboBox, "Alfa Logistika s.r.o.");
+                    Pick(Field<ComboBoxWithDetail>(form, "cboCustomerName").ComboBox, "Alfa Logistika s.r.o.");
                     Tab(form, "tpgServiceLevels");
                     New(form, picker => { Choose(picker, "Konzultace"); Assert.Empty(Ok(picker)); });
                     Tab(form, "tpgContacts");
@@ -128,8 +128,8 @@ namespace LanmeRel.Tests
                 {
                     Field<TextBox>(form, "txtCode").Text = "BETA-UPS-01";
                     Pick(form, "cboAgreementPin", "1002");
-                    Pick(Field<T178>(form, "cboTechnology").ComboBox, "Počítačové sítě");
-                    Pick(Field<T178>(form, "cboEquipment").ComboBox, "Wi-Fi");
+                    Pick(Field<ComboBoxWithDetail>(form, "cboTechnology").ComboBox, "Počítačové sítě");
+                    Pick(Field<ComboBoxWithDetail>(form, "cboEquipment").ComboBox, "Wi-Fi");
                     refused = Ok(form);
                     Field<TextBox>(form, "txtName").Text = "Záložní zdroj Beta";
                     Assert.Empty(Ok(form));
@@ -173,9 +173,9 @@ namespace LanmeRel.Tests
                 {
                     Pick(form, "cboProjectGroup", "INS");
                     Pick(form, "cboCustomerLocality", "BRN");
-                    Pick(Field<T178>(form, "cboCustomerName").ComboBox, "Beta");
+                    Pick(Field<ComboBoxWithDetail>(form, "cboCustomerName").ComboBox, "Beta");
                     Pick(form, "cboProjectManagerLocality", "BRN");
-                    Pick(Field<T178>(form, "cboProjectManagerName").ComboBox, "Dvořák");
+                    Pick(Field<ComboBoxWithDetail>(form, "cboProjectManagerName").ComboBox, "Dvořák");
                     refused = Ok(form);
                     Field<TextBox>(form, "txtName").Text = "Wi-Fi v hale B";
                     Assert.Empty(Ok(form));
@@ -200,12 +200,12 @@ namespace LanmeRel.Tests
                 New(main, form =>
                 {
                     Pick(form, "cboTechnicianLocality", "BRN");
-                    Pick(Field<T178>(form, "cboTechnicianName").ComboBox, "Dvořák");
-                    Field<T131>(form, "txtEmergencyFrom").Value = new DateTime(2026, 12, 14, 8, 0, 0);
-                    Field<T131>(form, "txtEmergencyTo").Value = new DateTime(2026, 12, 7, 8, 0, 0);
+                    Pick(Field<ComboBoxWithDetail>(form, "cboTechnicianName").ComboBox, "Dvořák");
+                    Field<DateTextBox>(form, "txtEmergencyFrom").Value = new DateTime(2026, 12, 14, 8, 0, 0);
+                    Field<DateTextBox>(form, "txtEmergencyTo").Value = new DateTime(2026, 12, 7, 8, 0, 0);
                     refused = Ok(form);
-                    Pick(Field<T178>(form, "cboAgreementGroup").ComboBox, "IT");
-                    Field<T131>(form, "txtEmergencyTo").Value = new DateTime(2026, 12, 21, 8, 0, 0);
+                    Pick(Field<ComboBoxWithDetail>(form, "cboAgreementGroup").ComboBox, "IT");
+                    Field<DateTextBox>(form, "txtEmergencyTo").Value = new DateTime(2026, 12, 21, 8, 0, 0);
                     Assert.Empty(Ok(form));
                 });
                 Assert.Equal(new[] { CoreTexts.Field1GreaterThanField2Format(Texts.EmergencyFrom, Texts.EmergencyTo) + "\n"
@@ -262,7 +262,7 @@ namespace LanmeRel.Tests
             {
                 New(main, form =>
                 {
-                    T131 from = Field<T131>(form, "txtEmergencyFrom");
+                    DateTextBox from = Field<DateTextBox>(form, "txtEmergencyFrom");
                     from.Text = "05032027";
                     Assert.Equal(new DateTime(2027, 3, 5), from.Value);
                     from.Text = "5.3.2027";
@@ -419,7 +419,7 @@ namespace LanmeRel.Tests
         internal static Control Filter(MainForm main)
         {
             return Screens.All<Control>(main).First(control => control.GetType().BaseType.IsGenericType
-                && control.GetType().BaseType.GetGenericTypeDefinition() == typeof(T150<>));
+                && control.GetType().BaseType.GetGenericTypeDefinition() == typeof(FilterControl<>));
         }
 
         /// <summary>Presses Look up and returns the texts of the list's given column.</summary>
@@ -447,7 +447,7 @@ namespace LanmeRel.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                T138 dialog = Application.OpenForms.OfType<T138>().FirstOrDefault(form => form.Visible && !before.Contains(form));
+                FormWindow dialog = Application.OpenForms.OfType<FormWindow>().FirstOrDefault(form => form.Visible && !before.Contains(form));
                 if (dialog == null)
                 {
                     return;

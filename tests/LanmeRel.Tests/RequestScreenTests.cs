@@ -27,14 +27,14 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
                 {
                     RequestControl form = (RequestControl)dialog.FormControl;
                     Field<TextBox>(form, "txtFailureDescription").Text = "Tiskárna v recepci netiskne";
                     Field<TextBoxWithDetail>(form, "txtTechnicianName").Tag = application.Employees.M68(2);
-                    Field<T131>(form, "txtHandleTime").Value = DateTime.Now.AddMinutes(-1);
-                    Field<T131>(form, "txtActionEndTime").Value = DateTime.Now;
+                    Field<DateTextBox>(form, "txtHandleTime").Value = DateTime.Now.AddMinutes(-1);
+                    Field<DateTextBox>(form, "txtActionEndTime").Value = DateTime.Now;
                     Field<Button>(dialog, "btnOk").PerformClick();
                 });
                 LookUp(main);
@@ -56,10 +56,10 @@ namespace LanmeRel.Tests
             demo.Roles.Single().IsForDelete = true;
             demo.Roles.Add(new N0.N3.N5.T48(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
-            application.M80(new N0.N3.N6.N7.T114 { IdUser = 1 });
+            application.M80(new N0.N3.N6.N7.AuthenticationResult { IdUser = 1 });
             using (MainForm main = Open(application, Texts.All))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
                 Assert.True(GridContextMenu(grid).Items.Cast<ToolStripItem>().Single(i => i.Text == CoreTexts.Edit).Enabled);
                 Select(grid, "Od rána nefunguje linka 214 v účtárně.");
@@ -72,7 +72,7 @@ namespace LanmeRel.Tests
         {
             using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 RequestFilter filter = Screens.All<RequestFilter>(main).Single();
                 Assert.False(Field<CheckBox>(filter, "chkClosed").Enabled);
                 Field<TextBox>(filter, "txtDescription").Text = "Wi-Fi";
@@ -111,13 +111,13 @@ namespace LanmeRel.Tests
         {
             using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
                 {
-                    Type(Field<T131>(dialog.FormControl, "txtRequestTime"), "");
+                    Type(Field<DateTextBox>(dialog.FormControl, "txtRequestTime"), "");
                     string message = Screens.AnsweringMessageBoxes(() => Field<Button>(dialog, "btnOk").PerformClick()).Single();
                     Assert.Contains(Texts.FoundationTime, message);
-                    Assert.Equal(T172.Storno, dialog.State);
+                    Assert.Equal(OperationResult.Storno, dialog.State);
                     dialog.Close();
                 });
                 Assert.Equal(4, grid.CountRows);
@@ -130,7 +130,7 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
                 {
                     TextBoxWithDetail technician = Field<TextBoxWithDetail>(dialog.FormControl, "txtTechnicianName");
@@ -145,7 +145,7 @@ namespace LanmeRel.Tests
                     technician.Tag = application.Employees.M68(2);
                     string message = Screens.AnsweringMessageBoxes(() => Field<Button>(dialog, "btnOk").PerformClick()).Single();
                     Assert.Contains(Texts.HandleTime, message);
-                    Assert.Equal(T172.Storno, dialog.State);
+                    Assert.Equal(OperationResult.Storno, dialog.State);
                     dialog.Close();
                 });
                 Assert.Equal(4, grid.CountRows);
@@ -158,7 +158,7 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
                 {
                     ComboBox pin = Field<ComboBox>(dialog.FormControl, "cboAgreementPin");
@@ -176,7 +176,7 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.New), dialog =>
                 {
                     foreach (string[] pick in new[] { new[] { "cboTechnologyTechnician", "Telefonní" }, new[] { "cboEquipmentTechnician", "Ústředna" }, new[] { "cboFailureTechnician", "Výpadek ústředny" } })
@@ -197,7 +197,7 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.Edit), dialog =>
                 {
@@ -215,7 +215,7 @@ namespace LanmeRel.Tests
         {
             using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Delivered2))
             {
-                Field<T131>(Screens.All<DeliveredMessageFilter>(main).Single(), "txtDeliveredTime").Text = "18112025";
+                Field<DateTextBox>(Screens.All<DeliveredMessageFilter>(main).Single(), "txtDeliveredTime").Text = "18112025";
                 LookUp(main);
                 Assert.Equal(new object[] { "Dotaz na nastavení VLAN" },
                     Screens.All<DataGridView>(main).Single().Rows.Cast<DataGridViewRow>().Select(row => row.Cells[4].Value));
@@ -245,13 +245,13 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.Edit), dialog =>
                 {
-                    Field<T131>(dialog.FormControl, "txtActionEndTime").Value = DateTime.Now;
+                    Field<DateTextBox>(dialog.FormControl, "txtActionEndTime").Value = DateTime.Now;
                     Assert.Contains("eskalace", Screens.AnsweringMessageBoxes(() => Field<Button>(dialog, "btnOk").PerformClick()).Single());
-                    Assert.Equal(T172.Storno, dialog.State);
+                    Assert.Equal(OperationResult.Storno, dialog.State);
                     dialog.Close();
                 });
                 Assert.Equal(Request.TRequestStatus.Forwarded, Stored(application, 3).RequestStatus);
@@ -264,7 +264,7 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             using (MainForm main = Open(application, Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
                 WithDialog<RequestControl>(() => Menu(grid, CoreTexts.Edit), dialog =>
                 {
@@ -272,7 +272,7 @@ namespace LanmeRel.Tests
                     WithDialog<RequestEscalationControl>(() => Menu(escalations, CoreTexts.New), escalation =>
                     {
                         Field<ComboBox>(escalation.FormControl, "cboTechnicianLocality").SelectedIndex = 1;
-                        Field<T178>(escalation.FormControl, "cboTechnicianName").ComboBox.SelectedIndex = 1;
+                        Field<ComboBoxWithDetail>(escalation.FormControl, "cboTechnicianName").ComboBox.SelectedIndex = 1;
                         Field<Button>(escalation, "btnOk").PerformClick();
                     });
                     Control communications = Tab(dialog, "tpgCustomerCommunication", "requestCustomerCommunicationGrid");
@@ -298,7 +298,7 @@ namespace LanmeRel.Tests
             string file = Path.Combine(Path.GetTempPath(), "protokol-" + Guid.NewGuid().ToString("N") + ".txt");
             using (MainForm main = Open(application, Texts.Unclosed))
             {
-                T392 grid = Screens.All<T392>(main).Single();
+                RequestGrid grid = Screens.All<RequestGrid>(main).Single();
                 Select(grid, "V hale B nefungují síťové zásuvky 12 až 24.");
                 List<string> questions = null;
                 foreach (string content in new[] { "první", "druhá" })
@@ -365,7 +365,7 @@ namespace LanmeRel.Tests
             return requests.Cast<Request>().Single(request => request.Id == id);
         }
 
-        private static Control Tab(T138 dialog, string page, string grid)
+        private static Control Tab(FormWindow dialog, string page, string grid)
         {
             Field<TabControl>(dialog.FormControl, "tabRequest").SelectedTab = Field<TabPage>(dialog.FormControl, page);
             Application.DoEvents();
@@ -412,9 +412,9 @@ namespace LanmeRel.Tests
         }
 
         /// <summary>
-        /// Runs the action that opens a modal T138 dialog, and drives the dialog once it shows.
+        /// Runs the action that opens a modal FormWindow dialog, and drives the dialog once it shows.
         /// </summary>
-        private static void WithDialog<TControl>(Action open, Action<T138> drive)
+        private static void WithDialog<TControl>(Action open, Action<FormWindow> drive)
         {
             Exception failure = null;
             using (Timer timer = new Timer())
@@ -422,7 +422,7 @@ namespace LanmeRel.Tests
                 timer.Interval = 50;
                 timer.Tick += delegate
                 {
-                    T138 dialog = Application.OpenForms.OfType<T138>().FirstOrDefault(form => form.Visible && form.FormControl is TControl);
+                    FormWindow dialog = Application.OpenForms.OfType<FormWindow>().FirstOrDefault(form => form.Visible && form.FormControl is TControl);
                     if (dialog == null)
                     {
                         return;

@@ -23,7 +23,7 @@ namespace LanmeRel.Tests
                 FileNotFoundException error = Assert.Throws<FileNotFoundException>(() => dialog.AcceptButton.PerformClick());
 
                 Assert.EndsWith("HelpDesk.key", error.FileName);
-                Assert.Equal(T172.Storno, dialog.State);
+                Assert.Equal(OperationResult.Storno, dialog.State);
                 Assert.Null(dialog.User);
                 Assert.True(dialog.Visible);
             }

@@ -61,13 +61,13 @@ using System;
 		}
 
 
-		public override N0.N3.N5.T39 Validate()
+		public override N0.N3.N5.IValidation Validate()
 		{
-			return new N0.N3.N5.T40("");
+			return new N0.N3.N5.ValidationMessage("");
 		}
 
 		
-		public N0.N3.N5.T39 CreateRuleDate(System.Nullable<System.DateTime> date)
+		public N0.N3.N5.IValidation CreateRuleDate(System.Nullable<System.DateTime> date)
 		{
 			return new N0.N3.N5.DateRequiredValidation(date, LanmeRel.Core.Resources.CoreTexts.Date);
 		}

@@ -8,14 +8,14 @@ using LanmeRel.HelpDesk.Resources;
 using N0.N3.N9;
 using N0.N1.N14.N16;
 using AgreementSLColl = N0.N1.N12.AgreementServiceLevels;
-using AgreementSLItem = N0.N1.N12.T264;
+using AgreementSLItem = N0.N1.N12.AgreementServiceLevel;
 using ServiceLevelColl = N0.N1.N12.ServiceLevelCollection;
 using ServiceLevelItem = N0.N1.N12.ServiceLevel;
 using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 
 namespace RenreZa {
     public class AgreementSLCollectionControl
-            : T123<AgreementSLColl, AgreementSLItem> {
+            : GridBase<AgreementSLColl, AgreementSLItem> {
         private System.ComponentModel.IContainer components;
         
         public AgreementSLCollectionControl(bool displayOnly, AgreementSLColl agreementServiceLevels, Guid uid)
@@ -27,11 +27,11 @@ namespace RenreZa {
         protected override void DoCreateColumns()
         {
           // The name and priority columns sort ascending by the matching ServiceLevelColl field.
-          Columns.Add(new T158(CommonTexts.Name, 30, SortOrder.Ascending,
+          Columns.Add(new GridTextColumn(CommonTexts.Name, 30, SortOrder.Ascending,
                                                    1));
           Columns.Add(new DataGridViewColumnShort(Texts.Priority, 20, SortOrder.Ascending,
                                                     0, LanmeRel.Core.NumberStringFormat.NumericFormat));
-          Columns.Add(new T158(CommonTexts.Type, 60));
+          Columns.Add(new GridTextColumn(CommonTexts.Type, 60));
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace RenreZa {
             selectCardCtrl.CreateRows();
 
             // Cancelling adds nothing. Each chosen level becomes a new link to this agreement.
-            if (T169.ShowForm(selectDialog) == DialogResult.OK) {
+            if (MessageDialog.ShowForm(selectDialog) == DialogResult.OK) {
                 ServiceLevelColl selectedItems = selectCardCtrl.SelectedItems;
                 // A null selection is handled like an empty one.
                 if (selectedItems != null) {

@@ -6,20 +6,17 @@ using System.IO;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using Application = N0.N3.N5.T32;
-using ControlWithSettings = N0.N3.N9.T122;
+using ControlWithSettings = N0.N3.N9.ApplicationUserControl;
 using DataGridControlWithSettings = N0.N3.N9.IGridEvents;
 using NavigationElement = N0.N3.N9.N11.NavigationElement;
-using DataNavigationElement = N0.N3.N9.N11.T153;
-using ToolStripItemConverter = N0.N3.N9.ToolStripItemConverter;
-using ToolStripControlButton = N0.N3.N9.ToolStripControlButton;
+using DataNavigationElement = N0.N3.N9.N11.DataNavigationElement;
 using ToolStripControlItem = N0.N3.N9.ToolStripControlDropDownButton;
-using ToolStripMenuStripItem = N0.N3.N9.ToolStripMenuStripItem;
 using MainWindowSetting = LanmeRel.HelpDesk.Business.UserWindowSetting;
-using RenreZaState = N0.N3.N6.T65;
+using RenreZaState = N0.N3.N6.RowState;
 using ApplicationPaths = LanmeRel.Core.CoreConstants;
 using FormMDIChild = LanmeRel.HelpDesk.Forms.ChangePasswordControl;
-using FormManager = N0.N3.N9.T138;
-using FormManagerFlowState = N0.N3.N9.T172;
+using FormManager = N0.N3.N9.FormWindow;
+using FormManagerFlowState = N0.N3.N9.OperationResult;
 
 namespace N0.N3.N9
 {
@@ -562,7 +559,7 @@ namespace N0.N3.N9
             // is disposed either way.
             if (formManager.State == FormManagerFlowState.Ok)
             {
-                T169.M334(CoreTexts.PasswordSuccessfullyChanged);
+                MessageDialog.M334(CoreTexts.PasswordSuccessfullyChanged);
             }
             formManager.Dispose();
         }

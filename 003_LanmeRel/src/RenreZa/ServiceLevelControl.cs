@@ -16,7 +16,7 @@ namespace N0.N1.N14.N16
 	/// and two timeouts (Time 1 and 2). Only the name and the type are checked and given error
 	/// marks.
 	/// </summary>
-	public class ServiceLevelControl : T128<ServiceLevel>
+	public class ServiceLevelControl : FormControl<ServiceLevel>
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label lblName;
@@ -75,7 +75,7 @@ namespace N0.N1.N14.N16
 		private System.Windows.Forms.Label lblLimit2;
 		private System.Windows.Forms.Label lblTime2;
 		private System.Windows.Forms.Label lblLimit3;
-		private T174<ServiceLevelType> comboBoxLevelType;
+		private ComboBoxHelper<ServiceLevelType> comboBoxLevelType;
 
 		/// <summary>
 		/// displayOnly goes both to the base and to the combo helper, so the two agree on whether
@@ -91,7 +91,7 @@ namespace N0.N1.N14.N16
 			// 32-character limit on the name.
 			txtName.MaxLength = 32;
 
-			this.comboBoxLevelType = new T174<ServiceLevelType>(cboLevelType, displayOnly);
+			this.comboBoxLevelType = new ComboBoxHelper<ServiceLevelType>(cboLevelType, displayOnly);
 			// Type choices are loaded only when editing. In display-only mode the combo shows just
 			// the item set in FillControlFromObject.
 			if(!DisplayOnly)

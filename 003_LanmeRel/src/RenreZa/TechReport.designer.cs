@@ -4,13 +4,13 @@ using LanmeRel.Core.Data;
 using N0.N3.N9;
 using TechnicianReportDetailsCollection = N0.N1.N12.TechnicianReports;
 using TechnicianReportDetails = N0.N1.N12.TechnicianReport;
-using ObjectsTextObjectColumn = N0.N3.N9.T158;
+using ObjectsTextObjectColumn = N0.N3.N9.GridTextColumn;
 using ObjectsFormattedObjectColumn = N0.N3.N9.FormattedIntegerColumn;
 using ObjectsPercentObjectColumn = N0.N3.N9.DataGridViewColumnDouble;
 using ObjectsColumn = LanmeRel.Core.NumberStringFormat;
 
 namespace RenreZa {
-    public class TechReport : T123<TechnicianReportDetailsCollection, TechnicianReportDetails> {
+    public class TechReport : GridBase<TechnicianReportDetailsCollection, TechnicianReportDetails> {
         private System.ComponentModel.IContainer components;
 
         public TechReport(bool displayOnly, TechnicianReportDetailsCollection projects, Guid uid) : base(uid, displayOnly, projects) {

@@ -1,16 +1,8 @@
 using Table = N0.N3.N5.T15;
 using PersistentObject = N0.N3.N5.T18;
 using DbPersistent = N0.N3.N5.T19;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
-using Customer = N0.N1.N12.Customer;
-using Employee = N0.N1.N12.Employee;
-using Request = N0.N1.N12.Request;
-using Agreement = N0.N1.N12.Agreement;
 using HelpDeskMessage = N0.N1.N12.DeliveredMessage;
 using SentHelpDeskMessage = N0.N1.N12.SentMessage;
-using Installation = N0.N1.N12.Installation;
-using Attachment = N0.N1.N12.Attachment;
-using Attachments = N0.N1.N12.T203;
 using HelpDeskApplicationFile = N0.N1.N12.AttachmentFileInfo;
 using System;
 using System.IO;
@@ -166,12 +158,12 @@ namespace N0.N1.N12
   }
 
   [Table("Attachments", "2f1afe02-a64f-422f-87fb-85d64c7563be")]
-  public class T203 : N0.N3.N5.T21<Attachment>
+  public class Attachments : N0.N3.N5.T21<Attachment>
   {
 
     private DbPersistent owner;
 
-    public T203(DbPersistent owner)
+    public Attachments(DbPersistent owner)
       : base(owner.Application)
     {
       this.owner = owner;

@@ -1,13 +1,6 @@
 using Table = N0.N3.N5.T15;
 using PersistentObject = N0.N3.N5.T18;
 using IPersistentObjectOwner = N0.N3.N5.T32;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
-using Agent = N0.N1.N12.T195;
-using Customer = N0.N1.N12.Customer;
-using Call = N0.N1.N12.Call;
-using CallTypeObject = N0.N1.N12.CallTypeObject;
-using CallDetailItem = N0.N1.N12.CallDetailItem;
-using CallFilter = N0.N1.N12.CallFilter;
 using Settings = LanmeRel.Core.CoreConstants;
 using System;
 using LanmeRel.Core.Data.SqlServer;

@@ -7,7 +7,7 @@ using LanmeRel.Core.Resources;
 using ViewDetailButton = LanmeRel.Windows.Forms.SearchFormulaBasisButton;
 namespace N0.N3.N9
 {
-	public class T178 : UserControl
+	public class ComboBoxWithDetail : UserControl
 	{
 		private IContainer components;
 		private ComboBox comboBox1;
@@ -15,7 +15,7 @@ namespace N0.N3.N9
 		private ToolTip toolTip1;
 		private Size mySize;
 
-		public T178()
+		public ComboBoxWithDetail()
 		{
 			InitializeComponent();
 
@@ -36,7 +36,7 @@ namespace N0.N3.N9
 		private void InitializeComponent()
 		{
 			this.components = new Container();
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(T178));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(ComboBoxWithDetail));
 			this.comboBox1 = new ComboBox();
 			this.viewDetailButton1 = new ViewDetailButton();
 			this.toolTip1 = new ToolTip(this.components);

@@ -2,7 +2,6 @@ using TableAttribute = N0.N3.N5.T15;
 using IPersistentObjectOwner = N0.N3.N5.T32;
 using DbPersistentRow = N0.N3.N6.T66;
 using TableBase = N0.N3.N6.T62;
-using CustomerUser = N0.N1.N12.CustomerUser;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Data;
 using LanmeRel.Core;

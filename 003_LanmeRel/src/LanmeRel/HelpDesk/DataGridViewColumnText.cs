@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
-using DataGridViewColumnBase = N0.N3.N9.T157;
+using DataGridViewColumnBase = N0.N3.N9.GridColumn;
 using DataGridViewColumnFormatted = N0.N3.N9.FormattedColumn;
 using NumberFormat = LanmeRel.Core.NumberStringFormat;
 using Globals = LanmeRel.Core.CoreConstants;
@@ -188,24 +188,24 @@ namespace N0.N3.N9 {
         }
     }
 
-    public class T167 : DataGridViewColumnBase
+    public class GridCheckBoxColumn : DataGridViewColumnBase
     {
-        public T167(string headerText)
+        public GridCheckBoxColumn(string headerText)
             : this(headerText, true)
         {
         }
 
-        public T167(string headerText, bool visible)
+        public GridCheckBoxColumn(string headerText, bool visible)
             : base(new DataGridViewCheckBoxColumn(), headerText, visible)
         {
         }
 
-        public T167(string headerText, float width)
+        public GridCheckBoxColumn(string headerText, float width)
             : this(headerText)
         {
             this.Width = width;
         }
-        public T167(string headerText, float width, SortOrder sortType, int sortIndex)
+        public GridCheckBoxColumn(string headerText, float width, SortOrder sortType, int sortIndex)
             : this(headerText, width)
         {
             this.Width = width;

@@ -6,17 +6,16 @@ using N0.N3.N9;
 using Employee = N0.N1.N12.Employee;
 using Locality = N0.N1.N12.Locality;
 using Application = N0.N1.N12.HelpDeskApplication;
-using AttachmentCollection = N0.N1.N12.T203;
+using AttachmentCollection = N0.N1.N12.Attachments;
 using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
 using EmployeeTechnologyCollection = N0.N1.N12.QualificationDataCollection;
-using EmployeeTechnologyGrid = N0.N1.N14.EmployeeTechnologyGrid;
-using LookUpControl = N0.N3.N9.T178;
-using DataRowState = N0.N3.N6.T65;
-using DialogUtility = N0.N3.N9.T169;
+using LookUpControl = N0.N3.N9.ComboBoxWithDetail;
+using DataRowState = N0.N3.N6.RowState;
+using DialogUtility = N0.N3.N9.MessageDialog;
 
 namespace N0.N1.N14
 {
-	public class EmployeeControl : T128<Employee>
+	public class EmployeeControl : FormControl<Employee>
 	{
 		#region Components
 
@@ -52,9 +51,9 @@ namespace N0.N1.N14
 		private System.Windows.Forms.Label lblEmail;
 
 		//Combo boxes
-		private T174<Locality> comboBoxLocality;
-		private T174<Locality> comboBoxChiefLocality;
-		private T174<Employee> comboBoxChief;
+		private ComboBoxHelper<Locality> comboBoxLocality;
+		private ComboBoxHelper<Locality> comboBoxChiefLocality;
+		private ComboBoxHelper<Employee> comboBoxChief;
 
 		//Attachment grid
 		private AttachmentCollection attachmentsClone;
@@ -92,9 +91,9 @@ namespace N0.N1.N14
 
 			// The fillers must exist before FillCombos and before any handler from
 			// DoCreateEventHandlers uses them.
-			this.comboBoxLocality = new T174<Locality>(cboLocality, displayOnly);
-			this.comboBoxChiefLocality = new T174<Locality>(cboChiefLocality, displayOnly);
-			this.comboBoxChief = new T174<Employee>(cboChief.ComboBox, displayOnly);
+			this.comboBoxLocality = new ComboBoxHelper<Locality>(cboLocality, displayOnly);
+			this.comboBoxChiefLocality = new ComboBoxHelper<Locality>(cboChiefLocality, displayOnly);
+			this.comboBoxChief = new ComboBoxHelper<Employee>(cboChief.ComboBox, displayOnly);
 
 			// Combos are filled only for editing, so a display-only panel does not load the
 			// locality lists.
@@ -156,7 +155,7 @@ namespace N0.N1.N14
 			this.tpgGeneral = new System.Windows.Forms.TabPage();
 			this.txtEmail = new System.Windows.Forms.TextBox();
 			this.lblEmail = new System.Windows.Forms.Label();
-			this.cboChief = new T178();
+			this.cboChief = new ComboBoxWithDetail();
 			this.cboChiefLocality = new System.Windows.Forms.ComboBox();
 			this.lblChief = new System.Windows.Forms.Label();
 			this.chkIsCurrent = new System.Windows.Forms.CheckBox();

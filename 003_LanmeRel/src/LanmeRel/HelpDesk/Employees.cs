@@ -3,13 +3,9 @@ using IPersistentObjectOwner = N0.N3.N5.T32;
 using DbPersistentRow = N0.N3.N6.T66;
 using TableBase = N0.N3.N6.T62;
 using DataFilter = N0.N3.N6.T91;
-using HelpDeskServerApplication = N0.N1.N12.T183;
-using Employee = N0.N1.N12.Employee;
-using Employees = N0.N1.N12.Employees;
+using HelpDeskServerApplication = N0.N1.N12.IHelpDeskApplicationServer;
 using EmployeeTechnologies = N0.N1.N12.QualificationDataCollection;
 using EmployeeTechnology = N0.N1.N12.QualificationData;
-using Locality = N0.N1.N12.Locality;
-using Technology = N0.N1.N12.Technology;
 using System;
 
 using LanmeRel.Core.Data.SqlServer;

@@ -13,10 +13,10 @@ namespace LanmeRel.HelpDesk
 	/// Edit form for one call-centre agent: the employee login it belongs to, its name, its
 	/// extension and its context.
 	/// </summary>
-	public class ExtensionForm : T128<T195>
+	public class ExtensionForm : FormControl<Agent>
 	{
 		private System.ComponentModel.IContainer components;
-		private T174<EmployeeUser> userHelper;
+		private ComboBoxHelper<EmployeeUser> userHelper;
 
 		private System.Windows.Forms.Label lblUser;
 		private System.Windows.Forms.ComboBox cboUser;
@@ -27,17 +27,17 @@ namespace LanmeRel.HelpDesk
 		private System.Windows.Forms.Label lblContext;
 		private System.Windows.Forms.TextBox txtContext;
 
-		public ExtensionForm(T195 agent, bool displayOnly)
+		public ExtensionForm(Agent agent, bool displayOnly)
 			: base(agent, new Guid("9a3e5c71-0f2b-4d86-b4e9-57c1d8a20f36"), displayOnly)
 		{
 			InitializeComponent();
 			hlpProvider.SetHelpKeyword(this, "ApplicationDescription/Administration/Agents.htm");
 
-			txtName.MaxLength = T195.MaxLengthName;
-			txtExten.MaxLength = T195.MaxLengthExten;
-			txtContext.MaxLength = T195.MaxLengthContext;
+			txtName.MaxLength = Agent.MaxLengthName;
+			txtExten.MaxLength = Agent.MaxLengthExten;
+			txtContext.MaxLength = Agent.MaxLengthContext;
 
-			userHelper = new T174<EmployeeUser>(cboUser, displayOnly);
+			userHelper = new ComboBoxHelper<EmployeeUser>(cboUser, displayOnly);
 			userHelper.FillData(((HelpDeskApplication)Application).UserEmployees);
 		}
 

@@ -4,13 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using N0.N3.N9;
 using HelpDeskUserCollection = N0.N1.N12.Agents;
-using HelpDeskUser = N0.N1.N12.T195;
-using gridColInfo = N0.N3.N9.T158;
-using HelpDeskBaseFormWindow = N0.N3.N9.T138;
+using HelpDeskUser = N0.N1.N12.Agent;
+using gridColInfo = N0.N3.N9.GridTextColumn;
+using HelpDeskBaseFormWindow = N0.N3.N9.FormWindow;
 
 namespace LanmeRel.HelpDesk
 {
-	public class ExtensionGrid : T123<HelpDeskUserCollection, HelpDeskUser>
+	public class ExtensionGrid : GridBase<HelpDeskUserCollection, HelpDeskUser>
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -12,23 +12,21 @@ using Customer = N0.N1.N12.Customer;
 using Technology = N0.N1.N12.Technology;
 using Equipment = N0.N1.N12.Equipment;
 using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
-using AttachmentList = N0.N1.N12.T203;
+using AttachmentList = N0.N1.N12.Attachments;
 using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
-using ListDetailComboBox = N0.N3.N9.T178;
+using ListDetailComboBox = N0.N3.N9.ComboBoxWithDetail;
 using AgreementHandleListControl = N0.N1.N14.N15.AgreementGrid;
 using InstallationNewFormController = N0.N1.N14.N15.AgreementFilter;
 using CustomerHandleListControl = N0.N1.N14.N15.CustomerGrid;
 using NewCustomerFormController = N0.N1.N14.N15.CustomerFilter;
-using AgreementControl = N0.N1.N14.AgreementControl;
-using CustomerControl = N0.N1.N14.CustomerControl;
-using Controller = N0.N3.N9.T169;
+using Controller = N0.N3.N9.MessageDialog;
 using TechnologyControl = RenreZa.Controls.TechnologyControl;
 using LanmeRel.HelpDesk.Resources;
 using System.Drawing;
 
 namespace N0.N1.N14
 {
-	public class InstallationControl : T128<Installation>
+	public class InstallationControl : FormControl<Installation>
 	{
 		private TabControl tabInstallation;
 		private TabPage tpgGeneral;
@@ -47,12 +45,12 @@ namespace N0.N1.N14
 		private Label lblEquipmentString;
 
 
-		private T174<Agreement> comboBoxAgreementPin;
-		private T174<Agreement> comboBoxAgreementName;
-		private T174<Locality> comboBoxCustomerLocality;
-		private T174<Customer> comboBoxCustomerName;
-		private T174<Technology> comboBoxTechnology;
-		private T174<Equipment> comboBoxEquipment;
+		private ComboBoxHelper<Agreement> comboBoxAgreementPin;
+		private ComboBoxHelper<Agreement> comboBoxAgreementName;
+		private ComboBoxHelper<Locality> comboBoxCustomerLocality;
+		private ComboBoxHelper<Customer> comboBoxCustomerName;
+		private ComboBoxHelper<Technology> comboBoxTechnology;
+		private ComboBoxHelper<Equipment> comboBoxEquipment;
 
 
 		private ListDetailComboBox cboAgreementName;
@@ -82,12 +80,12 @@ namespace N0.N1.N14
 			txtTown.MaxLength = 32;
 			txtAddress.MaxLength = 64;
 
-			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, displayOnly);
-			comboBoxCustomerName = new T174<Customer>(cboCustomerName.ComboBox, displayOnly);
-			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, displayOnly);
-			comboBoxAgreementName = new T174<Agreement>(cboAgreementName.ComboBox, displayOnly, true);
-			comboBoxTechnology = new T174<Technology>(cboTechnology.ComboBox, displayOnly);
-			comboBoxEquipment = new T174<Equipment>(cboEquipment.ComboBox, displayOnly);
+			comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, displayOnly);
+			comboBoxCustomerName = new ComboBoxHelper<Customer>(cboCustomerName.ComboBox, displayOnly);
+			comboBoxAgreementPin = new ComboBoxHelper<Agreement>(cboAgreementPin, displayOnly);
+			comboBoxAgreementName = new ComboBoxHelper<Agreement>(cboAgreementName.ComboBox, displayOnly, true);
+			comboBoxTechnology = new ComboBoxHelper<Technology>(cboTechnology.ComboBox, displayOnly);
+			comboBoxEquipment = new ComboBoxHelper<Equipment>(cboEquipment.ComboBox, displayOnly);
 			// Lists are loaded only for editing; a display-only panel shows just the stored
 			// values.
 			if (!displayOnly)
@@ -189,7 +187,7 @@ namespace N0.N1.N14
 
 			// The picked agreement is taken only when the dialog closes with DialogResult.None;
 			// any other result leaves the selection as it was.
-			if (T169.ShowForm(formController) == System.Windows.Forms.DialogResult.OK)
+			if (MessageDialog.ShowForm(formController) == System.Windows.Forms.DialogResult.OK)
 			{
 				Agreement agreement = agreementListControl.SelectedItem;
 
@@ -203,7 +201,7 @@ namespace N0.N1.N14
 			CustomerHandleListControl customerListControl = new CustomerHandleListControl(true, ((HelpDeskApplication)PersistentObject.Application).Customers, new Guid("d3bcef06-0f83-4517-b38d-c32d9c43d8cc"));
 			T149<Customer> formController = new T149<Customer>(PersistentObject.Application, new Guid("8c6439c8-8b9d-4d18-8192-78e9ad6f3911"), customerListControl, new NewCustomerFormController((HelpDeskApplication)PersistentObject.Application));
 			// As with agreements, the pick is used only on DialogResult.None.
-			if(T169.ShowForm(formController) == DialogResult.OK)
+			if(MessageDialog.ShowForm(formController) == DialogResult.OK)
 			{
 				Customer customer = customerListControl.SelectedItem;
 

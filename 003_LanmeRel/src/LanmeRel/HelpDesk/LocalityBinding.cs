@@ -4,8 +4,8 @@ using IApplication = N0.N3.N5.T32;
 using HelpDeskEngine = N0.N1.N12.HelpDeskApplication;
 using DataRow = N0.N3.N6.T66;
 using DataTable = N0.N3.N6.T62;
-using DataValidationResult = N0.N3.N5.T39;
-using StringLengthValidation = N0.N3.N5.T41;
+using DataValidationResult = N0.N3.N5.IValidation;
+using StringLengthValidation = N0.N3.N5.StringLengthValidation;
 namespace N0.N1.N12
 {
     using LanmeRel.Core;

@@ -4,11 +4,11 @@ using IApplication = N0.N3.N5.T32;
 using HelpDeskEngine = N0.N1.N12.HelpDeskApplication;
 using DataRow = N0.N3.N6.T66;
 using DataTable = N0.N3.N6.T62;
-using DataValidationResult = N0.N3.N5.T39;
-using StringLengthValidation = N0.N3.N5.T41;
-using BindingValidation = N0.N3.N5.T46;
-using CommittingState = N0.N3.N6.T65;
-using IHelpDeskServer = N0.N1.N12.T183;
+using DataValidationResult = N0.N3.N5.IValidation;
+using StringLengthValidation = N0.N3.N5.StringLengthValidation;
+using BindingValidation = N0.N3.N5.RequiredValidation;
+using CommittingState = N0.N3.N6.RowState;
+using IHelpDeskServer = N0.N1.N12.IHelpDeskApplicationServer;
 using ProjectGroupBinding = N0.N1.N12.T221;
 using EmployeeBinding = N0.N1.N12.Employee;
 using CustomerBinding = N0.N1.N12.Customer;
@@ -218,8 +218,8 @@ namespace N0.N1.N12
         public override DataValidationResult
         Validate()
         {
-            N0.N3.N5.T47
-                result = new N0.N3.N5.T47();
+            N0.N3.N5.ValidationCollection
+                result = new N0.N3.N5.ValidationCollection();
 
             // All four checks feed one result, so an overlong name and every missing link are
             // reported together.

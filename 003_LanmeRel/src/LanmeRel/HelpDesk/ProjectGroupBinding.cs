@@ -4,8 +4,8 @@ using IApplication = N0.N3.N5.T32;
 using HelpDeskEngine = N0.N1.N12.HelpDeskApplication;
 using DataRow = N0.N3.N6.T66;
 using DataTable = N0.N3.N6.T62;
-using DataValidationResult = N0.N3.N5.T39;
-using StringLengthValidation = N0.N3.N5.T41;
+using DataValidationResult = N0.N3.N5.IValidation;
+using StringLengthValidation = N0.N3.N5.StringLengthValidation;
 namespace N0.N1.N12
 {
     using LanmeRel.Core;
@@ -135,8 +135,8 @@ namespace N0.N1.N12
         public override DataValidationResult
         Validate()
         {
-            N0.N3.N5.T47
-                result = new N0.N3.N5.T47();
+            N0.N3.N5.ValidationCollection
+                result = new N0.N3.N5.ValidationCollection();
 
             // Both checks go into one result, so name and code failures are reported together
             // rather than stopping at the first.

@@ -2,7 +2,7 @@ using HelpDeskDataBinding = N0.N3.N5.T19;
 using IApplication = N0.N3.N5.T32;
 using DataRow = N0.N3.N6.T66;
 using DataTable = N0.N3.N6.T62;
-using DataValidationResult = N0.N3.N5.T39;
+using DataValidationResult = N0.N3.N5.IValidation;
 using System;
 using LanmeRel.Core;
 using LanmeRel.Core.Data;

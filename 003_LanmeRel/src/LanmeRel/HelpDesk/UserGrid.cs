@@ -5,14 +5,14 @@ using System.Windows.Forms;
 using N0.N3.N9;
 using LoginCollection = N0.N1.N12.CustomerUsers;
 using Login = N0.N1.N12.CustomerUser;
-using gridColInfo = N0.N3.N9.T158;
-using gridColBool = N0.N3.N9.T167;
-using HelpDeskBaseFormWindow = N0.N3.N9.T138;
+using gridColInfo = N0.N3.N9.GridTextColumn;
+using gridColBool = N0.N3.N9.GridCheckBoxColumn;
+using HelpDeskBaseFormWindow = N0.N3.N9.FormWindow;
 using LoginForm = LanmeRel.HelpDesk.Client.UserCustomerControl;
 
 namespace N0.N1.N14.N15
 {
-	public class UserGrid : T123<LoginCollection, Login>
+	public class UserGrid : GridBase<LoginCollection, Login>
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -31,12 +31,12 @@ namespace N0.N1
       get { return "Demo"; }
     }
 
-    public override N0.N3.N6.N7.T114 LogonCustomer(string loginName, string password)
+    public override N0.N3.N6.N7.AuthenticationResult LogonCustomer(string loginName, string password)
     {
       throw new Exception("The method or operation is not implemented.");
     }
 
-    public override N0.N3.N6.N7.T114 LogonEmployee(string loginName, string password)
+    public override N0.N3.N6.N7.AuthenticationResult LogonEmployee(string loginName, string password)
     {
       return N0.N3.N6.N7.CoreSecurity.M161(dataFactory, loginName, password, this.License);
     }

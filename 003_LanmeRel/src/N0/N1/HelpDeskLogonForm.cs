@@ -49,7 +49,7 @@ namespace N0.N1
 
     protected override void ActionAfterOk()
     {
-      T114 logonResult = application.M79(txtUserName.Text, txtPassword.Text);
+      AuthenticationResult logonResult = application.M79(txtUserName.Text, txtPassword.Text);
 
       if (logonResult.AccessAllowed)
       {
@@ -58,7 +58,7 @@ namespace N0.N1
         if (application.M433(N0.N1.N12.HelpDeskApplication.RoleAccessType.Desktop))
         {
           this.User = application.UserEmployee;
-          this.State = T172.Ok;
+          this.State = OperationResult.Ok;
           this.Close();
           return;
         }
@@ -68,7 +68,7 @@ namespace N0.N1
         }
       }
       // Reached on a failed or refused logon. The form stays open for another try.
-      T169.M337(logonResult.Description, MessageBoxButtons.OK);
+      MessageDialog.M337(logonResult.Description, MessageBoxButtons.OK);
     }
   }
 }

@@ -115,7 +115,7 @@ namespace N0.N1
     /// </summary>
     private void M9()
     {
-      T195 agent = helpDeskApplication.Agents.M374(helpDeskApplication.UserEmployee.Id.Value);
+      Agent agent = helpDeskApplication.Agents.M374(helpDeskApplication.UserEmployee.Id.Value);
       Cti = new CtiManager(helpDeskApplication.HelpDeskApplicationServer.GetAsteriskServer(), agent);
       Cti.AgentCalled += new EventHandler<AgentCalledEventArgs>(Cti_AgentCalled);
       Cti.QueueMemberPaused += new EventHandler<QueueMemberPausedEventArgs>(Cti_QueueMemberPaused);
@@ -269,7 +269,7 @@ namespace N0.N1
 
     protected override void ShowOptionsForm()
     {
-      T169.M344(new OptionsControl(this.helpDeskApplication.Configuration), Cor.CoreTexts.Options, FormButtons.OkStorno);
+      MessageDialog.M344(new OptionsControl(this.helpDeskApplication.Configuration), Cor.CoreTexts.Options, FormButtons.OkStorno);
     }
   }
 }

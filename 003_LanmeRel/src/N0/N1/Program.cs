@@ -14,7 +14,7 @@ namespace N0.N1
       // DatabaseServerPausedException and DatabaseServerStoppedException are shown as plain messages. Any other exception gets the detailed dialog.
       if (e.Exception is N0.N3.N6.DatabaseServerPausedException || e.Exception is N0.N3.N6.DatabaseServerStoppedException)
       {
-        T169.M336(e.Exception.Message, MessageBoxButtons.OK);
+        MessageDialog.M336(e.Exception.Message, MessageBoxButtons.OK);
       }
       else
       {
@@ -48,11 +48,11 @@ namespace N0.N1
 
       logonForm.ShowDialog();
 
-      T172 state = logonForm.State;
+      OperationResult state = logonForm.State;
       // Read before Dispose, because the application object outlives the logon form.
       N0.N1.N12.HelpDeskApplication application = (N0.N1.N12.HelpDeskApplication) logonForm.Application;
       logonForm.Dispose();
-      if (state == T172.Ok)
+      if (state == OperationResult.Ok)
       {
         // The licence must be loaded before its owner and key are read for the splash screen.
         N0.N3.N6.N7.T110.Instance.M151(application.ApplicationServer.License);

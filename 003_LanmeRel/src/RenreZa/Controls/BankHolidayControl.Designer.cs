@@ -1,4 +1,4 @@
-using MaskedDateTimePicker = N0.N3.N9.T131;
+using MaskedDateTimePicker = N0.N3.N9.DateTextBox;
 using System.Windows.Forms;
 
 

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace RenreZa.Controls
 {
-    public partial class BankHolidayControl : T128<IBankHoliday>
+    public partial class BankHolidayControl : FormControl<IBankHoliday>
     {
 
         #region Constructor

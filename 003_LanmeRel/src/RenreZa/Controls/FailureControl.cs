@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace RenreZa.Controls
 {
-    public partial class FailureControl : T128<IFailure>
+    public partial class FailureControl : FormControl<IFailure>
     {
         #region Constructor
 

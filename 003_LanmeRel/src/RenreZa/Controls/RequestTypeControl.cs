@@ -9,7 +9,7 @@ using LanmeRel.HelpDesk.Resources;
 
 namespace RenreZa.Controls
 {
-    public partial class RequestTypeControl : T128<IRequestType>
+    public partial class RequestTypeControl : FormControl<IRequestType>
     {
         #region Constructor
 

@@ -12,9 +12,9 @@ using LanmeRel.HelpDesk.Resources;
 
 namespace N0.N1.N14.N16
 {
-    public partial class ServiceLevelFilter : T150<IServiceLevel>
+    public partial class ServiceLevelFilter : FilterControl<IServiceLevel>
     {
-        T174<IServiceLevelType> _comboBoxLevelType;
+        ComboBoxHelper<IServiceLevelType> _comboBoxLevelType;
 
         #region Constructor
 
@@ -23,7 +23,7 @@ namespace N0.N1.N14.N16
         {
             this.InitializeComponent();
 
-            this._comboBoxLevelType = new T174<IServiceLevelType>(this.cboType, false);
+            this._comboBoxLevelType = new ComboBoxHelper<IServiceLevelType>(this.cboType, false);
             this._comboBoxLevelType.FillData(application.ServiceLevelTypeObjects);
 
             this.lblType.Text = CoreTexts.Type;

@@ -11,7 +11,7 @@ using LanmeRel.HelpDesk.Resources;
 
 namespace RenreZa.Controls
 {
-    public partial class TechnologyControl : T128<ITechnology>
+    public partial class TechnologyControl : FormControl<ITechnology>
     {
         #region Constructor
 

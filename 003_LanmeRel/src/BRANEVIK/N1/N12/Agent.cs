@@ -11,7 +11,7 @@ namespace N0.N1.N12
 	/// Telephony agents. Lookups scan linearly and return the first match, or null.
 	/// </summary>
 	[T15("Agents", "17842b24-6d4e-4b59-a26f-03ff88c53308")]
-	public class Agents : N3.N5.T22<T195>
+	public class Agents : N3.N5.T22<Agent>
 	{
 		#region Constructors
 
@@ -24,9 +24,9 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override T195 GetNewPersistentObject(N3.N6.T66 row)
+		protected override Agent GetNewPersistentObject(N3.N6.T66 row)
 		{
-			return new T195(Application, row);
+			return new Agent(Application, row);
 		}
 
 		protected override N3.N6.T62 GetTable()
@@ -38,9 +38,9 @@ namespace N0.N1.N12
 
 		#region Public Methods
 
-		public T195 M374(int idUser)
+		public Agent M374(int idUser)
 		{
-			foreach (T195 agent in this)
+			foreach (Agent agent in this)
 			{
 				if (agent.User.Id == idUser)
 				{
@@ -51,9 +51,9 @@ namespace N0.N1.N12
 			return null;
 		}
 
-		public T195 GetAgentByPhone(string exten)
+		public Agent GetAgentByPhone(string exten)
 		{
-			foreach (T195 agent in this)
+			foreach (Agent agent in this)
 			{
 				// Exact, case-sensitive comparison of the extension.
 				if (agent.Exten == exten)

@@ -1,5 +1,4 @@
 using T294 = LanmeRel.HelpDesk.Data.AgreementContactTable;
-using AgreementContact = N0.N1.N12.AgreementContact;
 using System;
 using N0.N3.N5;
 using N0.N3.N6;

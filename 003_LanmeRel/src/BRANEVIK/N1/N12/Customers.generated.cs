@@ -66,7 +66,7 @@ namespace N0.N1.N12 {
         public override void Fill(T91 filter) {
             Exception generatedException = null;
             try {
-                ((T183)(this.Application.ApplicationServer)).RefreshCustomers();
+                ((IHelpDeskApplicationServer)(this.Application.ApplicationServer)).RefreshCustomers();
             }
             catch (Exception ex) {
                 generatedException = ex;

@@ -7,16 +7,14 @@ using N0.N3.N6.N7;
 using N0.N1.N12;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using HelpDeskApplicationServer = N0.N1.N12.HelpDeskApplicationServer;
-using SendMailResult = N0.N1.N12.SendMailResult;
 
 namespace N0.N1.N12
 {
 	/// <summary>
-	/// Client-side proxy that forwards each call to the remote server object through the T183
+	/// Client-side proxy that forwards each call to the remote server object through the IHelpDeskApplicationServer
 	/// interface. Logon also initializes the returned security manager locally.
 	/// </summary>
-	public class HelpDeskApplicationServer : N3.N6.N7.T112, T183, N3.N6.N7.T111
+	public class HelpDeskApplicationServer : N3.N6.N7.T112, IHelpDeskApplicationServer, N3.N6.N7.T111
 	{
 		#region Constructors
 
@@ -29,11 +27,11 @@ namespace N0.N1.N12
 
 		#region Public Methods
 
-		public T114 LogonCustomer(string loginName, string password)
+		public AuthenticationResult LogonCustomer(string loginName, string password)
 		{
 			// The cast through object is needed because the field's static type does not implement
-			// T183; it throws if the remote object does not.
-			T114 securityManager = ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).LogonCustomer(loginName, password);
+			// IHelpDeskApplicationServer; it throws if the remote object does not.
+			AuthenticationResult securityManager = ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).LogonCustomer(loginName, password);
 			// Must run before the manager is returned, otherwise callers get a manager without
 			// local setup.
 			LogonEmployee(securityManager);
@@ -54,90 +52,90 @@ namespace N0.N1.N12
 
 		public void RefreshMessages()
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).RefreshMessages();
+			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).RefreshMessages();
 		}
 
 		public void RefreshEmployees()
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).RefreshEmployees();
+			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).RefreshEmployees();
 		}
 
 		public void RefreshCustomers()
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).RefreshCustomers();
+			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).RefreshCustomers();
 		}
 
 		public void SendMail(string to, string subject, string body, MailPriority priority, string textAttachment)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SendMail(to, subject, body, priority, textAttachment);
+			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).SendMail(to, subject, body, priority, textAttachment);
 		}
 
 		public void SaveProject(int idProjectGroup, int idProjectManager, int idCustomer, int projectNumber,
 			string projectName, DateTime created)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SaveProject(idProjectGroup, idProjectManager, idCustomer,
+			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).SaveProject(idProjectGroup, idProjectManager, idCustomer,
 				projectNumber, projectName, created);
 		}
 
 		public byte[] GetTemplate(string templateName)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetTemplate(templateName);
+			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetTemplate(templateName);
 		}
 
 		public bool ExistsTemplate(string templateName)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).ExistsTemplate(templateName);
+			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).ExistsTemplate(templateName);
 		}
 
 		public byte[] GetAttachment(string fileName)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAttachment(fileName);
+			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetAttachment(fileName);
 		}
 
 		public void SaveAttachment(byte[] content, string fileName)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SaveAttachment(content, fileName);
+			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).SaveAttachment(content, fileName);
 		}
 
 		public void DeleteAttachment(string fileName)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).DeleteAttachment(fileName);
+			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).DeleteAttachment(fileName);
 		}
 
 		public AttachmentFileInfo[] GetAttachmentsFileInfo(string directory)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAttachmentsFileInfo(directory);
+			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetAttachmentsFileInfo(directory);
 		}
 
 		public SendMailResult SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject,
 			string body, MailPriority priority, string directory)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).SendMail(to, cc, bcc, subject, body, priority, directory);
+			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).SendMail(to, cc, bcc, subject, body, priority, directory);
 		}
 
 		public Collection<CallDetailItem> GetCallDetailItems(CallFilter filter)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetCallDetailItems(filter);
+			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetCallDetailItems(filter);
 		}
 
 		public void UpdateNote(string note, string uniqueId)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).UpdateNote(note, uniqueId);
+			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).UpdateNote(note, uniqueId);
 		}
 
 		public byte[] GetCallFile(string uniqueId)
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetCallFile(uniqueId);
+			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetCallFile(uniqueId);
 		}
 
 		public void DeleteCall(int id)
 		{
-			((BRANEVIK.N1.N12.T183)(object)fApplicationServer).DeleteCall(id);
+			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).DeleteCall(id);
 		}
 
 		public AsteriskServer GetAsteriskServer()
 		{
-			return ((BRANEVIK.N1.N12.T183)(object)fApplicationServer).GetAsteriskServer();
+			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetAsteriskServer();
 		}
 
 		#endregion

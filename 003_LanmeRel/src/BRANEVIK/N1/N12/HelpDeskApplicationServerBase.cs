@@ -7,7 +7,6 @@ using System.Reflection;
 using System.IO;
 using System.Collections.Specialized;
 using System.Collections.ObjectModel;
-using SendMailResult = N0.N1.N12.SendMailResult;
 
 namespace N0.N1.N12
 {
@@ -16,7 +15,7 @@ namespace N0.N1.N12
 	/// Templates and attachments live in folders under the parent of the entry assembly's
 	/// directory. Optional features default to no-ops or empty results.
 	/// </summary>
-	public abstract class HelpDeskApplicationServerBase : MarshalByRefObject, T183, N3.N6.N7.T111
+	public abstract class HelpDeskApplicationServerBase : MarshalByRefObject, IHelpDeskApplicationServer, N3.N6.N7.T111
 	{
 		#region Properties
 
@@ -177,9 +176,9 @@ namespace N0.N1.N12
 		{
 		}
 
-		public abstract T114 LogonEmployee(string loginName, string password);
+		public abstract AuthenticationResult LogonEmployee(string loginName, string password);
 
-		public abstract T114 LogonCustomer(string loginName, string password);
+		public abstract AuthenticationResult LogonCustomer(string loginName, string password);
 
 		public virtual void SaveProject(int idProjectGroup, int idProjectManager, int idCustomer, int projectNumber,
 			string projectName, DateTime created)

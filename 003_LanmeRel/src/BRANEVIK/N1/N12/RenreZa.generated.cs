@@ -231,9 +231,9 @@ namespace N0.N1.N12 {
             }
         }
         
-        public T183 HelpDeskApplicationServer {
+        public IHelpDeskApplicationServer HelpDeskApplicationServer {
             get {
-                return ((T183)(this.ApplicationServer));
+                return ((IHelpDeskApplicationServer)(this.ApplicationServer));
             }
         }
         
@@ -266,8 +266,8 @@ namespace N0.N1.N12 {
         /// The customer is loaded only when access is allowed; a denied result is returned with
         /// UserCustomer left unset.
         /// </summary>
-        public T114 M431(string loginName, string password) {
-            T114 authenticationResult = this.HelpDeskApplicationServer.LogonCustomer(loginName, password);
+        public AuthenticationResult M431(string loginName, string password) {
+            AuthenticationResult authenticationResult = this.HelpDeskApplicationServer.LogonCustomer(loginName, password);
             if (authenticationResult.AccessAllowed) {
                 this.M432(authenticationResult);
             }
@@ -278,7 +278,7 @@ namespace N0.N1.N12 {
         /// IdUser.Value throws if the result carries no user id. The lookup uses a fresh CustomerUsers
         /// rather than the cached customers list.
         /// </summary>
-        public void M432(BRANEVIK.N3.N6.N7.T114 authenticationResult) {
+        public void M432(BRANEVIK.N3.N6.N7.AuthenticationResult authenticationResult) {
             CustomerUsers customers = new CustomerUsers(this);
             this.userCustomer = customers.M68(authenticationResult.IdUser.Value);
         }
@@ -382,29 +382,29 @@ namespace N0.N1.N12 {
         /// The last argument separates the generic new, edit and delete right (0) from a specific
         /// right (1). Request type Request appears twice, once for each kind.
         /// </summary>
-        public override List<T17> GetPermissionItems() {
-            List<T17> items = new List<T17>();
-            items.Add(new T17(this, typeof(Request), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(Request), LanmeRel.HelpDesk.Resources.Texts.OpeningClosedRequest, 1));
-            items.Add(new T17(this, typeof(DeliveredMessage), LanmeRel.HelpDesk.Resources.Texts.DeletingUnprocessedMessage, 1));
-            items.Add(new T17(this, typeof(Employee), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(Customer), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(Agreement), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(Installation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(Project), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(EmergencyService), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(Locality), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(BusinessRelation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(ServiceLevel), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T221), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(Technology), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T253), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(AgreementGroup), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(RequestType), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(Role), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(EmployeeUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(CustomerUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new T17(this, typeof(T195), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+        public override List<PermissionItem> GetPermissionItems() {
+            List<PermissionItem> items = new List<PermissionItem>();
+            items.Add(new PermissionItem(this, typeof(Request), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Request), LanmeRel.HelpDesk.Resources.Texts.OpeningClosedRequest, 1));
+            items.Add(new PermissionItem(this, typeof(DeliveredMessage), LanmeRel.HelpDesk.Resources.Texts.DeletingUnprocessedMessage, 1));
+            items.Add(new PermissionItem(this, typeof(Employee), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Customer), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Agreement), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Installation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Project), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(EmergencyService), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Locality), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(BusinessRelation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(ServiceLevel), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(T221), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Technology), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(T253), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(AgreementGroup), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(RequestType), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Role), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(EmployeeUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(CustomerUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Agent), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             return items;
         }
         

@@ -1,6 +1,5 @@
 using System;
 using N0.N3.N6.N7;
-using HelpDeskApplicationServer = N0.N1.N12.HelpDeskApplicationServer;
 
 namespace N0.N1.N12
 {

@@ -149,7 +149,7 @@ namespace N0.N1.N12
 		/// <summary>
 		/// Report rows are never validated; calling this throws.
 		/// </summary>
-		public override T39 Validate()
+		public override IValidation Validate()
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}

@@ -181,9 +181,9 @@ namespace N0.N1.N12
 
 		#endregion
 
-		public override N3.N5.T39 Validate()
+		public override N3.N5.IValidation Validate()
 		{
-			return new N3.N5.T40("");
+			return new N3.N5.ValidationMessage("");
 		}
 	}
 }

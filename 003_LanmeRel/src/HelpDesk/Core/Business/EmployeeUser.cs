@@ -6,11 +6,9 @@ using RoleUserCollection = LanmeRel.Core.Objects.UserRoleFilterCollection;
 using Table = N0.N3.N6.T62;
 using EmployeeUserTable = LanmeRel.Core.Data.TableiUserTableInfoBase;
 using PasswordHasher = N0.N3.N6.N7.CoreSecurity;
-using ValidationResult = N0.N3.N5.T39;
-using ValidationList = N0.N3.N5.T47;
-using LengthValidation = N0.N3.N5.T41;
-using RequiredValidation = N0.N3.N5.T46;
-using ValidationMessage = N0.N3.N5.T40;
+using ValidationResult = N0.N3.N5.IValidation;
+using ValidationList = N0.N3.N5.ValidationCollection;
+using LengthValidation = N0.N3.N5.StringLengthValidation;
 
 namespace N0.N3.N5
 {

@@ -2,8 +2,8 @@ using System;
 using BusinessObject = N0.N3.N5.T19;
 using HelpDeskApplication = N0.N3.N5.T32;
 using Table = N0.N3.N6.T62;
-using ValidationResult = N0.N3.N5.T39;
-using ValidationMessage = N0.N3.N5.T40;
+using ValidationResult = N0.N3.N5.IValidation;
+using ValidationMessage = N0.N3.N5.ValidationMessage;
 using GridColumnSettingCollection = LanmeRel.Core.Objects.GridColumnSettingCollection;
 
 namespace HelpDesk.Core.Business

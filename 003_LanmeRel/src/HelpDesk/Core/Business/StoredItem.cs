@@ -2,8 +2,7 @@ using System;
 using BusinessObject = N0.N3.N5.T19;
 using HelpDeskApplication = N0.N3.N5.T32;
 using Table = N0.N3.N6.T62;
-using ValidationResult = N0.N3.N5.T39;
-using ValidationMessage = N0.N3.N5.T40;
+using ValidationResult = N0.N3.N5.IValidation;
 
 namespace N0.N3.N5
 {

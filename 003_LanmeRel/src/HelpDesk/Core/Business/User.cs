@@ -1,7 +1,7 @@
 using BusinessObject = N0.N3.N5.T19;
 using HelpDeskApplication = N0.N3.N5.T32;
-using ValidationResult = N0.N3.N5.T39;
-using LengthValidation = N0.N3.N5.T41;
+using ValidationResult = N0.N3.N5.IValidation;
+using LengthValidation = N0.N3.N5.StringLengthValidation;
 
 namespace HelpDesk.Core.Business
 {

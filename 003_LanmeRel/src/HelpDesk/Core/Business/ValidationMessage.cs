@@ -1,12 +1,12 @@
-using ValidationResult = N0.N3.N5.T39;
+using ValidationResult = N0.N3.N5.IValidation;
 
 namespace N0.N3.N5
 {
-    public class T40 : ValidationResult
+    public class ValidationMessage : ValidationResult
     {
         private string text;
 
-        public T40(string text)
+        public ValidationMessage(string text)
         {
             this.text = text;
         }

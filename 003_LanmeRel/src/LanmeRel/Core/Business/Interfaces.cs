@@ -2,7 +2,7 @@ using System.Linq.Expressions;
 
 namespace N0.N3.N5
 {
-    public interface T39
+    public interface IValidation
     {
         /// <summary>
         /// Text carries the message shown when IsValid is false.

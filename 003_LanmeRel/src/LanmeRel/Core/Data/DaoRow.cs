@@ -1,5 +1,5 @@
 using LanmeRel.Core.Resources;
-using DaoRowState = N0.N3.N6.T65;
+using DaoRowState = N0.N3.N6.RowState;
 using TypeCodes = LanmeRel.Core.DataType;
 
 namespace N0.N3.N6

@@ -3,7 +3,7 @@ namespace N0.N3.N6
     /// <summary>
     /// Tracks the state of a row relative to what is stored.
     /// </summary>
-    public enum T65
+    public enum RowState
     {
         NewRow,
         AddedRow = NewRow,

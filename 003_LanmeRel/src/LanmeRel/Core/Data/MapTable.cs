@@ -10,7 +10,6 @@ using Condition = N0.N3.N6.T91;
 using ValueCondition = N0.N3.N6.RelationalCondition;
 using NullCondition = N0.N3.N6.NullValueCondition;
 using OrderByColumnCollection = N0.N3.N6.TableOrderByColumnCollection;
-using RowNotFoundException = N0.N3.N6.RowNotFoundException;
 
 namespace N0.N3.N6
 {

@@ -1,8 +1,8 @@
 using System;
 using TablePersistentObject = N0.N3.N5.T19;
 using Aplikace = N0.N3.N5.T32;
-using ValidationResult = N0.N3.N5.T39;
-using ValidationMessage = N0.N3.N5.T40;
+using ValidationResult = N0.N3.N5.IValidation;
+using ValidationMessage = N0.N3.N5.ValidationMessage;
 using MapRecord = N0.N3.N6.T66;
 using MapTable = N0.N3.N6.T62;
 using PrintToFileMapTable = LanmeRel.Core.Data.TableSettingFormTableInfoBase;

@@ -3,7 +3,7 @@ namespace N0.N3.N9
     /// <summary>
     /// Storno means the form was cancelled.
     /// </summary>
-    public enum T172
+    public enum OperationResult
     {
         Ok,
         Storno

@@ -12,10 +12,10 @@ namespace LanmeRel.Core.UI
     /// check box that grants it. Rows are neither added nor removed; FillObjectFromRows writes the
     /// check boxes back into the permissions.
     /// </summary>
-    public class PermissionGrid : T123<PermissionCollection, Permission>
+    public class PermissionGrid : GridBase<PermissionCollection, Permission>
     {
         private System.ComponentModel.IContainer components = null;
-        private T167 allowColumn;
+        private GridCheckBoxColumn allowColumn;
 
         public PermissionGrid(bool displayOnly, PermissionCollection permissions, Guid uid)
             : base(uid, displayOnly, permissions)
@@ -25,9 +25,9 @@ namespace LanmeRel.Core.UI
 
         protected override void DoCreateColumns()
         {
-            Columns.Add(new T158(CoreTexts.Object, 150f));
-            Columns.Add(new T158(CoreTexts.ActionName, 150f));
-            allowColumn = new T167(CoreTexts.Allow, 60f);
+            Columns.Add(new GridTextColumn(CoreTexts.Object, 150f));
+            Columns.Add(new GridTextColumn(CoreTexts.ActionName, 150f));
+            allowColumn = new GridCheckBoxColumn(CoreTexts.Allow, 60f);
             // Only the check box can be changed, and only when the role may be edited.
             allowColumn.ReadOnly = DisplayOnly;
             Columns.Add(allowColumn);

@@ -15,7 +15,7 @@ namespace LanmeRel.Core.UI
     /// Edits a Role; permissions are edited on a clone and copied back only when the object is
     /// filled from the controls.
     /// </summary>
-    public class RoleControl : T128<Role>
+    public class RoleControl : FormControl<Role>
     {
         #region Fields
 

@@ -1,4 +1,4 @@
-using IValidation = N0.N3.N5.T39;
+using IValidation = N0.N3.N5.IValidation;
 using System;
 using LanmeRel.Core.Resources;
 namespace LanmeRel.Framework.Business {

@@ -1,4 +1,3 @@
-using IValidation = N0.N3.N5.T39;
 using System.Text.RegularExpressions;
 using LanmeRel.Core.Resources;
 namespace N0.N3.N5 {

@@ -1,6 +1,5 @@
 using BusinessType = N0.N3.N5.T15;
 using BusinessApplication = N0.N3.N5.T32;
-using EmployeeUser = N0.N3.N5.EmployeeUser;
 namespace N0.N3.N5 {
     [BusinessType("EmployeeUsers", "4fed0131-6a8d-4ccd-a1c7-76febe25a48b", true)]
     public class EmployeeUsers : T22<EmployeeUser> {

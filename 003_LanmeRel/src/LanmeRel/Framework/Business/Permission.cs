@@ -3,10 +3,10 @@ using BusinessType = N0.N3.N5.T15;
 using PersistentObject = N0.N3.N5.T19;
 using BusinessApplication = N0.N3.N5.T32;
 using Role = N0.N3.N5.Role;
-using PermissionItem = N0.N3.N5.T17;
-using RowState = N0.N3.N6.T65;
-using IValidation = N0.N3.N5.T39;
-using ValidationMessage = N0.N3.N5.T40;
+using PermissionItem = N0.N3.N5.PermissionItem;
+using RowState = N0.N3.N6.RowState;
+using IValidation = N0.N3.N5.IValidation;
+using ValidationMessage = N0.N3.N5.ValidationMessage;
 using LanmeRel.Core.Resources;
 namespace LanmeRel.Framework.Business {
     [BusinessType("Permission", "ac24358a-db77-469d-bf26-27d665aa42c8", true)]

@@ -1,8 +1,6 @@
 using System;
 using N0.N3.N5;
 using BusinessType = N0.N3.N5.T15;
-using Role = N0.N3.N5.Role;
-using PermissionItem = N0.N3.N5.T17;
 using PermissionsTable = LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase;
 using FieldFilter = N0.N3.N6.RelationalCondition;
 namespace LanmeRel.Framework.Business {

@@ -141,7 +141,7 @@ namespace N0.N3.N5 {
         /// </summary>
         public bool HasModifiedRows() {
             foreach (T item in this) {
-                if (item.State == N0.N3.N6.T65.ModifiedRow || item.State == N0.N3.N6.T65.AddedRow || item.IsForDelete) {
+                if (item.State == N0.N3.N6.RowState.ModifiedRow || item.State == N0.N3.N6.RowState.AddedRow || item.IsForDelete) {
                     return true;
                 }
             }

@@ -1,12 +1,11 @@
-using IValidation = N0.N3.N5.T39;
 using LanmeRel.Core.Resources;
 namespace N0.N3.N5 {
     /// <summary>
     /// Fails only on a null reference, so an empty string still passes.
     /// </summary>
-    public class T46 : IValidation {
+    public class RequiredValidation : IValidation {
         private string text = "";
-        public T46(object fieldValue, string fieldName) {
+        public RequiredValidation(object fieldValue, string fieldName) {
             if (fieldValue == null) {
                 this.text = CoreTexts.FieldNotFillFormat(fieldName);
             }

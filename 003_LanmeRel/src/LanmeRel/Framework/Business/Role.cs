@@ -2,9 +2,7 @@ using BusinessType = N0.N3.N5.T15;
 using PersistentObject = N0.N3.N5.T19;
 using BusinessApplication = N0.N3.N5.T32;
 using Permissions = LanmeRel.Framework.Business.Permissions;
-using IValidation = N0.N3.N5.T39;
-using ValidationCollection = N0.N3.N5.T47;
-using StringValidation = N0.N3.N5.T41;
+using StringValidation = N0.N3.N5.StringLengthValidation;
 using LanmeRel.Core.Resources;
 namespace N0.N3.N5 {
     [BusinessType("Role", "cab5dcac-6fe2-49fd-b73a-128951263ebc", true)]

@@ -1,6 +1,5 @@
 using BusinessType = N0.N3.N5.T15;
 using BusinessApplication = N0.N3.N5.T32;
-using Role = N0.N3.N5.Role;
 namespace N0.N3.N5 {
     [BusinessType("Roles", "09407cea-5edd-432b-ac6d-69a8017d4377", true)]
     public class T36 : T22<Role> {

@@ -1,13 +1,12 @@
-using IValidation = N0.N3.N5.T39;
 using LanmeRel.Core.Resources;
 namespace N0.N3.N5 {
     /// <summary>
     /// Checks a string field: it must be filled, and its length must not exceed maxLength. An empty
     /// text means the value is valid.
     /// </summary>
-    public class T41 : IValidation {
+    public class StringLengthValidation : IValidation {
         private string text = "";
-        public T41(string fieldValue, string fieldName, int maxLength) {
+        public StringLengthValidation(string fieldValue, string fieldName, int maxLength) {
             if (string.IsNullOrEmpty(fieldValue)) {
                 this.text = CoreTexts.FieldNotFillFormat(fieldName);
                 return;
@@ -20,7 +19,7 @@ namespace N0.N3.N5 {
         /// When canBeEmpty is true, null or empty passes, and only the length is checked for
         /// non-empty values.
         /// </summary>
-        public T41(string fieldValue, string fieldName, int maxLength, bool canBeEmpty) {
+        public StringLengthValidation(string fieldValue, string fieldName, int maxLength, bool canBeEmpty) {
             if (string.IsNullOrEmpty(fieldValue)) {
                 if (!canBeEmpty) {
                     this.text = CoreTexts.FieldNotFillFormat(fieldName);

@@ -1,4 +1,3 @@
-using IValidation = N0.N3.N5.T39;
 using System.Collections.ObjectModel;
 using System.Text;
 namespace N0.N3.N5 {
@@ -6,8 +5,8 @@ namespace N0.N3.N5 {
     /// Combines several validations. It is valid only when every member is valid, and an empty
     /// collection is valid.
     /// </summary>
-    public class T47 : Collection<IValidation>, IValidation {
-        public T47() {
+    public class ValidationCollection : Collection<IValidation>, IValidation {
+        public ValidationCollection() {
         }
         public bool IsValid {
             get {

@@ -3,8 +3,7 @@ using Application = N0.N3.N5.T32;
 using Row = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
 using PersistentObject = N0.N3.N5.T19;
-using CException = N0.N3.N5.T39;
-using BusinessRelationTable = LanmeRel.HelpDesk.Data.BusinessRelationTable;
+using CException = N0.N3.N5.IValidation;
 using T246 = LanmeRel.HelpDesk.Services.ContractType;
 using System;
 using LanmeRel.HelpDesk.Data;
@@ -103,7 +102,7 @@ namespace N0.N1.N12
         /// </summary>
         public CException ValidateName(string name)
         {
-            return new N0.N3.N5.T41(name, CoreTexts.Name, MaxLengthName);
+            return new N0.N3.N5.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
         }
 
         #endregion ==========  METHODS - PUBLIC  ==================

@@ -3,9 +3,8 @@ using Application = N0.N3.N5.T32;
 using Row = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
 using PersistentObject = N0.N3.N5.T19;
-using CException = N0.N3.N5.T39;
-using CExceptionGroup = N0.N3.N5.T47;
-using FailureTable = LanmeRel.HelpDesk.Data.FailureTable;
+using CException = N0.N3.N5.IValidation;
+using CExceptionGroup = N0.N3.N5.ValidationCollection;
 using System;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
@@ -126,7 +125,7 @@ namespace N0.N1.N12
 
         public CException ValidateName(string name)
         {
-            return new N0.N3.N5.T41(name, CoreTexts.Name, MaxLengthName);
+            return new N0.N3.N5.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
         }
 
         #endregion ==========  METHODS - PRIVATE  ==================

@@ -34,28 +34,28 @@ namespace LanmeRel.HelpDesk.Application
 	/// <summary>
 	/// Zajišťuje uživatelské rozhraní pro určení filtru nad seznamem požadavků.
 	/// </summary>
-	public partial class RequestFilter : T150<Request>
+	public partial class RequestFilter : FilterControl<Request>
 	{
 		private RequestStateType requestStateType;
 		private bool enabledChangeRequestState;
 
 		// Definice comboBoxů se speciálním chováním
-		private T174<RequestType> comboBoxRequestType;
-		private T174<BusinessRelation> comboBoxBusinessRelation;
+		private ComboBoxHelper<RequestType> comboBoxRequestType;
+		private ComboBoxHelper<BusinessRelation> comboBoxBusinessRelation;
 
-		private T174<Technology> comboBoxTechnology;
-		private T174<Equipment> comboBoxEquipment;
-		private T174<Failure> comboBoxFailure;
+		private ComboBoxHelper<Technology> comboBoxTechnology;
+		private ComboBoxHelper<Equipment> comboBoxEquipment;
+		private ComboBoxHelper<Failure> comboBoxFailure;
 
-		private T174<Locality> comboBoxCustomerLocality;
-		private T174<Customer> comboBoxCustomerIc;
-		private T174<Customer> comboBoxCustomerName;
+		private ComboBoxHelper<Locality> comboBoxCustomerLocality;
+		private ComboBoxHelper<Customer> comboBoxCustomerIc;
+		private ComboBoxHelper<Customer> comboBoxCustomerName;
 
 
-		private T174<Employee> comboBoxOperatorName;
-		private T174<Agreement> comboBoxAgreementPin;
-		private T174<Agreement> comboBoxAgreementName;
-		private T174<Employee> comboBoxTechnicianName;
+		private ComboBoxHelper<Employee> comboBoxOperatorName;
+		private ComboBoxHelper<Agreement> comboBoxAgreementPin;
+		private ComboBoxHelper<Agreement> comboBoxAgreementName;
+		private ComboBoxHelper<Employee> comboBoxTechnicianName;
 
 		/// <summary>
 		/// Vytvoří instanci uživatelského rozhraní pro určení filtru nad seznamem požadavků.
@@ -82,49 +82,49 @@ namespace LanmeRel.HelpDesk.Application
 			// Definice comboBoxů se speciálním chováním
 
 			// Druh požadavku
-			comboBoxRequestType = new T174<RequestType>(cboRequestType, false);
+			comboBoxRequestType = new ComboBoxHelper<RequestType>(cboRequestType, false);
 			// These pickers are filled once from the application lists. Equipment and failure
 			// start empty and are filled only by the technology and equipment handlers.
 			comboBoxRequestType.FillData(application.RequestTypes);
 
 			// Obchodní vztah
-			comboBoxBusinessRelation = new T174<BusinessRelation>(cboBusinessRelation, false);
+			comboBoxBusinessRelation = new ComboBoxHelper<BusinessRelation>(cboBusinessRelation, false);
 			comboBoxBusinessRelation.FillData(application.BusinessRelations);
 
 			// Technologie
-			comboBoxTechnology = new T174<Technology>(cboTechnology, false);
+			comboBoxTechnology = new ComboBoxHelper<Technology>(cboTechnology, false);
 			comboBoxTechnology.FillData(application.Technologies);
 			
             // Typ zařízení
-			comboBoxEquipment = new T174<Equipment>(cboEquipment, false);
+			comboBoxEquipment = new ComboBoxHelper<Equipment>(cboEquipment, false);
 
 			// Typ závady
-			comboBoxFailure = new T174<Failure>(cboFailure, false);
+			comboBoxFailure = new ComboBoxHelper<Failure>(cboFailure, false);
 			
             // Lokalita
-			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, false);
+			comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, false);
 			comboBoxCustomerLocality.FillData(application.Localities);
 			
             // Zákazník - IČ
-			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, false, true);
+			comboBoxCustomerIc = new ComboBoxHelper<Customer>(cboCustomerIc, false, true);
 			
             // Zákazník - nazeu
-			comboBoxCustomerName = new T174<Customer>(cboCustomerName, false);
+			comboBoxCustomerName = new ComboBoxHelper<Customer>(cboCustomerName, false);
 
 			// Operátor
-			comboBoxOperatorName = new T174<Employee>(cboOperatorName, false);
+			comboBoxOperatorName = new ComboBoxHelper<Employee>(cboOperatorName, false);
 			comboBoxOperatorName.FillData(application.Employees);
 			
             // Číslo smlouvy
-			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, false);
+			comboBoxAgreementPin = new ComboBoxHelper<Agreement>(cboAgreementPin, false);
 			comboBoxAgreementPin.FillData(application.Agreements);
 			
             // Název smlouvy
-			comboBoxAgreementName = new T174<Agreement>(cboAgreementName, false, true);
+			comboBoxAgreementName = new ComboBoxHelper<Agreement>(cboAgreementName, false, true);
 			comboBoxAgreementName.FillData(application.Agreements);
 
 			// Technik
-			comboBoxTechnicianName = new T174<Employee>(cboTechnicianName, false);
+			comboBoxTechnicianName = new ComboBoxHelper<Employee>(cboTechnicianName, false);
 			comboBoxTechnicianName.FillData(application.Employees);
 
 			//- Registrace obsluh událostí interních prvků rozhraní --------------------

@@ -27,7 +27,7 @@ namespace LanmeRel.HelpDesk.Asterisk
 		private static readonly Encoding encoding = new UTF8Encoding(false);
 
 		private AsteriskServer server;
-		private T195 agent;
+		private Agent agent;
 		private TcpClient client;
 		private TextWriter writer;
 		private int actionId;
@@ -53,7 +53,7 @@ namespace LanmeRel.HelpDesk.Asterisk
 		/// The agent is null for a user who is no agent, the server null when the application server
 		/// names none; then there is no member to pause and the agent stays not ready.
 		/// </summary>
-		public CtiManager(AsteriskServer server, T195 agent)
+		public CtiManager(AsteriskServer server, Agent agent)
 		{
 			this.server = server;
 			this.agent = agent;

@@ -114,8 +114,8 @@ namespace N0.N1.N12 {
 		}
 		#endregion
 
-		public override T39 Validate() {
-			return new T40("");
+		public override IValidation Validate() {
+			return new ValidationMessage("");
 		}
 	}
 }

@@ -181,8 +181,8 @@ namespace N0.N1.N12 {
 		#endregion
 
 		#region implementation interface
-		public override T39 Validate() {
-			T47 reason = new T47();
+		public override IValidation Validate() {
+			ValidationCollection reason = new ValidationCollection();
 			reason.Add(ValidatePerson(Person));
 			reason.Add(ValidateDescription(Description));
 			reason.Add(ValidateCommunicationType(CommunicationType));
@@ -190,20 +190,20 @@ namespace N0.N1.N12 {
 			return reason;
 		}
 
-		public T39 ValidatePerson(string person) {
-			return new T41(person, Texts.Person, MaxLengthPerson);
+		public IValidation ValidatePerson(string person) {
+			return new StringLengthValidation(person, Texts.Person, MaxLengthPerson);
 		}
 
-		public T39 ValidateDescription(string description) {
-			return new T41(description, CoreTexts.Description,
+		public IValidation ValidateDescription(string description) {
+			return new StringLengthValidation(description, CoreTexts.Description,
 			               MaxLengthDescription, true);
 		}
 
-		public T39 ValidateCommunicationType(RequestType communicationType) {
-			return new T46(communicationType, CoreTexts.Type);
+		public IValidation ValidateCommunicationType(RequestType communicationType) {
+			return new RequiredValidation(communicationType, CoreTexts.Type);
 		}
 
-		public T39 ValidateCommunicationTime(DateTime? communicationTime) {
+		public IValidation ValidateCommunicationTime(DateTime? communicationTime) {
 			return new DateRequiredValidation(communicationTime, CoreTexts.Date);
 		}
 		#endregion

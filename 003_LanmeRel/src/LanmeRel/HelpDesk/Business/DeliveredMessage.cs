@@ -15,7 +15,7 @@ namespace N0.N1.N12 {
 		"e708fdd9-539c-458e-9ae2-7ef514ccf4a0")]
 	public class DeliveredMessage : T19 {
 
-		private T203 attachments;
+		private Attachments attachments;
 
 		public const int MaxLengthSender = 32;
 		public const int MaxLengthSubject = 256;
@@ -133,10 +133,10 @@ namespace N0.N1.N12 {
 			}
 		}
 
-		public T203 Attachments {
+		public Attachments Attachments {
 			get {
 				if (attachments == null) {
-					attachments = new T203(this);
+					attachments = new Attachments(this);
 					if (Id.HasValue) {
 						attachments.Fill();
 					}
@@ -168,8 +168,8 @@ namespace N0.N1.N12 {
 		#endregion
 
 		#region implementation interface
-		public override T39 Validate() {
-			return new T40("");
+		public override IValidation Validate() {
+			return new ValidationMessage("");
 		}
 		#endregion
 

@@ -26,7 +26,7 @@ namespace N0.N1.N12 {
 		public override void Fill(T91 filter) {
 			Exception e = null;
 			try {
-				((T183)Application.ApplicationServer).
+				((IHelpDeskApplicationServer)Application.ApplicationServer).
 					RefreshMessages();
 			} catch (Exception ex) {
 				e = ex;

@@ -1,14 +1,12 @@
 using BusinessTable = N0.N3.N5.T15;
 using BusinessObject = N0.N3.N5.T19;
 using Application = N0.N3.N5.T32;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using DatabaseRow = N0.N3.N6.T66;
 using IDatabaseTable = N0.N3.N6.T62;
-using IErrors = N0.N3.N5.T39;
-using Errors = N0.N3.N5.T47;
-using Textuality = N0.N3.N5.T41;
-using CannotBeEmpty = N0.N3.N5.T46;
-using TechnologyEquipments = N0.N1.N12.TechnologyEquipments;
+using IErrors = N0.N3.N5.IValidation;
+using Errors = N0.N3.N5.ValidationCollection;
+using Textuality = N0.N3.N5.StringLengthValidation;
+using CannotBeEmpty = N0.N3.N5.RequiredValidation;
 using User = N0.N3.N5.EmployeeUser;
 using System;
 using LanmeRel.Core.Business;
@@ -107,13 +105,13 @@ namespace N0.N1.N12
 	/// Contato telefonico 
 	/// </summary>
 	[BusinessTable("Agent", "a79e2c7a-cd1f-46a0-9e91-911d867ad7cd")]	
-	public class T195 : BusinessObject {
+	public class Agent : BusinessObject {
 		public const int MaxLengthName = 16;
 		public const int MaxLengthExten = 8;
 		public const int MaxLengthContext = 16;
 
-		public T195(Application application) : base(application) {}
-		internal T195(Application application, DatabaseRow row) : base(application, row) {}
+		public Agent(Application application) : base(application) {}
+		internal Agent(Application application, DatabaseRow row) : base(application, row) {}
 
         public override String UniqueText
         {

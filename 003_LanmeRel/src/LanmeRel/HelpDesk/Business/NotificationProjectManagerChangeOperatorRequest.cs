@@ -1,9 +1,6 @@
-using NotificationMessage = N0.N1.N12.NotificationMessage;
 using NotificationEvents = N0.N3.N5.TableSettingsCollection;
 using Application = N0.N1.N12.HelpDeskApplication;
-using Request = N0.N1.N12.Request;
 using RequestEscalation = N0.N1.N12.Escalation;
-using Employee = N0.N1.N12.Employee;
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Business;

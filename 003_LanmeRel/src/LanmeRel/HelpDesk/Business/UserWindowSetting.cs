@@ -3,8 +3,8 @@ using BusinessApplication = N0.N3.N5.T32;
 using TableRow = N0.N3.N6.T66;
 using TableDefinition = N0.N3.N6.T62;
 using UserWindowSettingTable = LanmeRel.Core.Data.TableSettingMainWindowTableInfoBase;
-using ValidationResult = N0.N3.N5.T39;
-using SimpleValidationResult = N0.N3.N5.T40;
+using ValidationResult = N0.N3.N5.IValidation;
+using SimpleValidationResult = N0.N3.N5.ValidationMessage;
 
 namespace LanmeRel.HelpDesk.Business
 {

@@ -25,7 +25,7 @@ namespace N0.N1.N14.N15
     /// Search panel for agreements. The BusinessFilter property turns every non-empty field into
     /// one criterion of a composite query, and Clear returns every field to its unfiltered state.
     /// </summary>
-    public class AgreementFilter : T150<Agreement>
+    public class AgreementFilter : FilterControl<Agreement>
     {
         private IContainer components;
         private Label lblPin;
@@ -51,14 +51,14 @@ namespace N0.N1.N14.N15
         private ComboBox cboProjectManagerLocality;
         private ComboBox cboProjectManagerPersonalNumber;
         private ComboBox cboProjectManagerName;
-        private T174<AgreementGroup> agreementGroupComboBox;
-        private T174<AgreementType> agreementTypeComboBox;
-        private T174<Locality> comboBoxCustomerLocality;
-        private T174<Customer> comboBoxCustomerIc;
-        private T174<Customer> comboBoxCustomerName;
-        private T174<Locality> comboBoxProjectManagerLocality;
-        private T174<Employee> comboBoxProjectManagerPersonalNumber;
-        private T174<Employee> comboBoxProjectManagerName;
+        private ComboBoxHelper<AgreementGroup> agreementGroupComboBox;
+        private ComboBoxHelper<AgreementType> agreementTypeComboBox;
+        private ComboBoxHelper<Locality> comboBoxCustomerLocality;
+        private ComboBoxHelper<Customer> comboBoxCustomerIc;
+        private ComboBoxHelper<Customer> comboBoxCustomerName;
+        private ComboBoxHelper<Locality> comboBoxProjectManagerLocality;
+        private ComboBoxHelper<Employee> comboBoxProjectManagerPersonalNumber;
+        private ComboBoxHelper<Employee> comboBoxProjectManagerName;
 
         public AgreementFilter(HelpDeskApplication application)
             : base(application)
@@ -75,24 +75,24 @@ namespace N0.N1.N14.N15
             txtDescription.MaxLength = 20;
 
             // combo box helpers
-            agreementGroupComboBox = new T174<AgreementGroup>(cboAgreementGroup, false);
+            agreementGroupComboBox = new ComboBoxHelper<AgreementGroup>(cboAgreementGroup, false);
             // Group, type and both locality lists are filled once here. The customer and project
             // manager lists stay empty until a locality is chosen.
             agreementGroupComboBox.FillData(application.AgreementGroups);
-            agreementTypeComboBox = new T174<AgreementType>(cboAgreementType, false);
+            agreementTypeComboBox = new ComboBoxHelper<AgreementType>(cboAgreementType, false);
             agreementTypeComboBox.FillData(application.BusinessRelations.AgreementTypes);
-            comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, false);
+            comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, false);
             comboBoxCustomerLocality.FillData(application.Localities);
             // The identifier combo and the name combo show the same customers. The handlers below
             // keep their selections in step.
-            comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, false, true);
-            comboBoxCustomerName = new T174<Customer>(cboCustomerName, false);
-            comboBoxProjectManagerLocality = new T174<Locality>(cboProjectManagerLocality, false);
+            comboBoxCustomerIc = new ComboBoxHelper<Customer>(cboCustomerIc, false, true);
+            comboBoxCustomerName = new ComboBoxHelper<Customer>(cboCustomerName, false);
+            comboBoxProjectManagerLocality = new ComboBoxHelper<Locality>(cboProjectManagerLocality, false);
             comboBoxProjectManagerLocality.FillData(application.Localities);
             // The personal number combo mirrors the name combo in the same way as the customer
             // pair.
-            comboBoxProjectManagerPersonalNumber = new T174<Employee>(cboProjectManagerPersonalNumber, false, true);
-            comboBoxProjectManagerName = new T174<Employee>(cboProjectManagerName, false);
+            comboBoxProjectManagerPersonalNumber = new ComboBoxHelper<Employee>(cboProjectManagerPersonalNumber, false, true);
+            comboBoxProjectManagerName = new ComboBoxHelper<Employee>(cboProjectManagerName, false);
 
             // event handlers
             InitializeEventHandlers();

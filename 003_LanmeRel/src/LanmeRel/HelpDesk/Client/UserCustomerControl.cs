@@ -26,7 +26,7 @@ namespace LanmeRel.HelpDesk.Client
 	/// agreement combo boxes are kept in step with each other through their SelectedValueChanged
 	/// handlers.
 	/// </summary>
-	public class UserCustomerControl : T128<CustomerUser>
+	public class UserCustomerControl : FormControl<CustomerUser>
 	{
 		#region Private data members
 		/// <summary>
@@ -34,11 +34,11 @@ namespace LanmeRel.HelpDesk.Client
 		/// such as writing the placeholder, do not set it.
 		/// </summary>
 		private bool PasswordChanged = false;
-		private T174<Agreement> comboBoxAgreementPin;
-		private T174<Agreement> comboBoxAgreementName;
-		private T174<Locality> comboBoxCustomerLocality;
-		private T174<Customer> comboBoxCustomerIc;
-		private T174<Customer> comboBoxCustomerName;
+		private ComboBoxHelper<Agreement> comboBoxAgreementPin;
+		private ComboBoxHelper<Agreement> comboBoxAgreementName;
+		private ComboBoxHelper<Locality> comboBoxCustomerLocality;
+		private ComboBoxHelper<Customer> comboBoxCustomerIc;
+		private ComboBoxHelper<Customer> comboBoxCustomerName;
 		#endregion
 		/// <summary>
 		/// Required designer variable.
@@ -58,15 +58,15 @@ namespace LanmeRel.HelpDesk.Client
 			txtPassword.MaxLength = 16;
 
 			// Combo Customer
-			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, displayOnly);
-			comboBoxCustomerName = new T174<Customer>(cboCustomerName.ComboBox, displayOnly);
-			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, displayOnly, true);
+			comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, displayOnly);
+			comboBoxCustomerName = new ComboBoxHelper<Customer>(cboCustomerName.ComboBox, displayOnly);
+			comboBoxCustomerIc = new ComboBoxHelper<Customer>(cboCustomerIc, displayOnly, true);
 
 			// Code Agreement
-			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, displayOnly);
+			comboBoxAgreementPin = new ComboBoxHelper<Agreement>(cboAgreementPin, displayOnly);
 
 			// Name Agreement
-			comboBoxAgreementName = new T174<Agreement>(cboAgreementName.ComboBox, displayOnly, true);
+			comboBoxAgreementName = new ComboBoxHelper<Agreement>(cboAgreementName.ComboBox, displayOnly, true);
 
 			// Prepare combo boxes if not only for display
 			if (! displayOnly)
@@ -91,7 +91,7 @@ namespace LanmeRel.HelpDesk.Client
 			T149<Customer> formForChoice = new T149<Customer>(this.PersistentObject.Application, new Guid("401fdf86-9036-4361-9fff-be256d67d327"), customerDisplay, new CustomerLV((HelpDeskApplication)this.PersistentObject.Application));
 			// The chosen item is applied only when the dialog is closed with OK. Any other result
 			// leaves the combos unchanged.
-			if (T169.ShowForm(formForChoice) == DialogResult.OK)
+			if (MessageDialog.ShowForm(formForChoice) == DialogResult.OK)
 			{
 				// change values select customer combo box
 				if (customerDisplay.SelectedItem != null)
@@ -173,7 +173,7 @@ namespace LanmeRel.HelpDesk.Client
 			agreementSettings.Customer = comboBoxCustomerName.SelectedItem;
 
 			T149<Agreement> formForChoice = new T149<Agreement>(this.PersistentObject.Application, new Guid("9984a031-1159-4b79-b53c-e5b614daa680"), agreementDisplay, agreementSettings);
-			if (T169.ShowForm(formForChoice) == DialogResult.OK)
+			if (MessageDialog.ShowForm(formForChoice) == DialogResult.OK)
 			{
 				// change values select customer combo box
 				if (agreementDisplay.SelectedItem != null)
@@ -270,7 +270,7 @@ namespace LanmeRel.HelpDesk.Client
 			if (cust != null)
 			{
 				CustomerControl customerGUIControl = new CustomerControl(cust, true);
-				T169.M343(customerGUIControl, cust);
+				MessageDialog.M343(customerGUIControl, cust);
 			}
 		}
 		private void cboAgreementName_ViewDetailButtonClick(object sender, System.EventArgs e)
@@ -290,7 +290,7 @@ namespace LanmeRel.HelpDesk.Client
 			if (agr != null)
 			{
 				AgreementControl agrGUIControl = new AgreementControl(agr, true);
-				T169.M343(agrGUIControl, agr);
+				MessageDialog.M343(agrGUIControl, agr);
 			}
 		}
 		#endregion
@@ -446,8 +446,8 @@ namespace LanmeRel.HelpDesk.Client
         /// </summary>
         private void InitializeComponent()
 		{
-			this.cboCustomerName = new T178();
-			this.cboAgreementName = new T178();
+			this.cboCustomerName = new ComboBoxWithDetail();
+			this.cboAgreementName = new ComboBoxWithDetail();
             this.lblAgreement = new System.Windows.Forms.LinkLabel();
             this.lblCustomer = new System.Windows.Forms.LinkLabel();
             this.cboCustomerLocality = new System.Windows.Forms.ComboBox();
@@ -588,8 +588,8 @@ namespace LanmeRel.HelpDesk.Client
             this.PerformLayout();
 		}
 
-		private T178 cboCustomerName;
-		private T178 cboAgreementName;
+		private ComboBoxWithDetail cboCustomerName;
+		private ComboBoxWithDetail cboAgreementName;
 		private System.Windows.Forms.LinkLabel lblAgreement;
 		private System.Windows.Forms.LinkLabel lblCustomer;
 		private System.Windows.Forms.ComboBox cboCustomerLocality;

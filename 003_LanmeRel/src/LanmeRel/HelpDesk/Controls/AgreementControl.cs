@@ -11,19 +11,15 @@ using Locality = N0.N1.N12.Locality;
 using Employee = N0.N1.N12.Employee;
 using AgreementLevelCollection = N0.N1.N12.AgreementServiceLevels;
 using AgreementContactCollection = N0.N1.N12.AgreementContacts;
-using AttachmentCollection = N0.N1.N12.T203;
+using AttachmentCollection = N0.N1.N12.Attachments;
 using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using AgreementAgreementLevelGridControl = RenreZa.AgreementSLCollectionControl;
-using AgreementContactGridControl = N0.N1.N14.AgreementContactGridControl;
 using AttachmentGridControl = N0.N1.N14.AttachmentsDialog;
-using CustomerControl = N0.N1.N14.CustomerControl;
-using EmployeeControl = N0.N1.N14.EmployeeControl;
 using IntegerBox = N0.N3.N9.T151;
-using ObjectSelector = N0.N3.N9.T178;
-using DateBox = N0.N3.N9.DateBox;
+using ObjectSelector = N0.N3.N9.ComboBoxWithDetail;
 using DateUtils = LanmeRel.Core.CoreConstants;
-using BaseDialog = N0.N3.N9.T169;
-using PersistentObjectState = N0.N3.N6.T65;
+using BaseDialog = N0.N3.N9.MessageDialog;
+using PersistentObjectState = N0.N3.N6.RowState;
 
 namespace N0.N1.N14
 {
@@ -31,14 +27,14 @@ namespace N0.N1.N14
     /// Edit form for one agreement. Grid tabs edit copies of the agreement's collections, and
     /// values go back to the object only in FillObjectFromControl.
     /// </summary>
-    public class AgreementControl : T128<Agreement>
+    public class AgreementControl : FormControl<Agreement>
     {
-        private T174<EmployeeGroup> comboBoxAgreementGroup;
-        private T174<AgreementType> comboBoxAgreementType;
-        private T174<Customer> comboBoxCustomer;
-        private T174<Locality> comboBoxCustomerLocality;
-        private T174<Employee> comboBoxProjectManager;
-        private T174<Locality> comboBoxProjectManagerLocality;
+        private ComboBoxHelper<EmployeeGroup> comboBoxAgreementGroup;
+        private ComboBoxHelper<AgreementType> comboBoxAgreementType;
+        private ComboBoxHelper<Customer> comboBoxCustomer;
+        private ComboBoxHelper<Locality> comboBoxCustomerLocality;
+        private ComboBoxHelper<Employee> comboBoxProjectManager;
+        private ComboBoxHelper<Locality> comboBoxProjectManagerLocality;
 
         private AgreementLevelCollection levelsClone;
         private AgreementAgreementLevelGridControl agreementLevelGrid;
@@ -105,12 +101,12 @@ namespace N0.N1.N14
             txtEmail.MaxLength = 50;
             txtJobCard.MaxLength = 32;
 
-            comboBoxAgreementGroup = new T174<EmployeeGroup>(cboAgreementGroup, displayOnly);
-            comboBoxAgreementType = new T174<AgreementType>(cboAgreementType, displayOnly);
-            comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, displayOnly);
-            comboBoxProjectManagerLocality = new T174<Locality>(cboProjectManagerLocality, displayOnly);
-            comboBoxCustomer = new T174<Customer>(cboCustomerName.ComboBox, displayOnly);
-            comboBoxProjectManager = new T174<Employee>(cboProjectManagerName.ComboBox, displayOnly);
+            comboBoxAgreementGroup = new ComboBoxHelper<EmployeeGroup>(cboAgreementGroup, displayOnly);
+            comboBoxAgreementType = new ComboBoxHelper<AgreementType>(cboAgreementType, displayOnly);
+            comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, displayOnly);
+            comboBoxProjectManagerLocality = new ComboBoxHelper<Locality>(cboProjectManagerLocality, displayOnly);
+            comboBoxCustomer = new ComboBoxHelper<Customer>(cboCustomerName.ComboBox, displayOnly);
+            comboBoxProjectManager = new ComboBoxHelper<Employee>(cboProjectManagerName.ComboBox, displayOnly);
             // Only editable forms load the group, type and locality lists. The customer and
             // manager lists are loaded later, from the chosen locality.
             if (!displayOnly)

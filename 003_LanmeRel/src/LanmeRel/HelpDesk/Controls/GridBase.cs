@@ -16,24 +16,18 @@ using LanmeRel.Core.UI;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Resources;
 using N0.N3.N5;
-using BaseControl = N0.N3.N9.T122;
-using GridColumnsCollection = N0.N3.N9.GridColumnsCollection;
-using GridRowsCollection = N0.N3.N9.GridRowsCollection;
-using GridRowItem = N0.N3.N9.GridRowItem;
-using GridColumn = N0.N3.N9.T157;
-using GridOperationMode = N0.N3.N9.GridOperationMode;
-using ComplexBaseForm = N0.N3.N9.T138;
-using OperationResult = N0.N3.N9.T172;
+using BaseControl = N0.N3.N9.ApplicationUserControl;
+using ComplexBaseForm = N0.N3.N9.FormWindow;
 using GridSetting = HelpDesk.Core.Business.GridSetting;
 using GridColumnSetting = LanmeRel.Core.Objects.GridColumnSetting;
-using ObjectState = N0.N3.N6.T65;
+using ObjectState = N0.N3.N6.RowState;
 using MRUFile = LanmeRel.Core.CoreConstants;
 
 #endregion using
 
 namespace N0.N3.N9
 {
-  public abstract class T123<T, U> : BaseControl, T121<U> where T : T21<U> where U : T18
+  public abstract class GridBase<T, U> : BaseControl, T121<U> where T : T21<U> where U : T18
   {
     #region Event
 
@@ -59,17 +53,17 @@ namespace N0.N3.N9
 
     #region Constructors
 
-    internal T123()
+    internal GridBase()
     {
       InitializeComponent();
     }
 
-    protected T123(Guid uid, bool displayOnly, T businessObjects)
+    protected GridBase(Guid uid, bool displayOnly, T businessObjects)
       : this(uid, displayOnly, businessObjects, GridOperationMode.EditMode)
     {
     }
 
-    protected T123(Guid uid, bool displayOnly, T businessObjects, GridOperationMode mode) : base(businessObjects.Application, uid, displayOnly)
+    protected GridBase(Guid uid, bool displayOnly, T businessObjects, GridOperationMode mode) : base(businessObjects.Application, uid, displayOnly)
     {
       InitializeComponent();
 

@@ -7,9 +7,9 @@ using PersistentObject = N0.N3.N5.T19;
 using EmployeeTCData = N0.N1.N12.Employee;
 using TechnologyData = N0.N1.N12.Technology;
 using EmployeeTechnologyTable = LanmeRel.HelpDesk.Data.EmployeeTechnologyTable;
-using PersistentObjectValidateResult = N0.N3.N5.T39;
-using PersistentObjectValidateResultCollection = N0.N3.N5.T47;
-using NotEmptyValidateResult = N0.N3.N5.T46;
+using PersistentObjectValidateResult = N0.N3.N5.IValidation;
+using PersistentObjectValidateResultCollection = N0.N3.N5.ValidationCollection;
+using NotEmptyValidateResult = N0.N3.N5.RequiredValidation;
 using System;
 using LanmeRel.HelpDesk.Business;
 

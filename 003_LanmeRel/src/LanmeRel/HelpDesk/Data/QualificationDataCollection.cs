@@ -3,7 +3,6 @@ using PersistentApplication = N0.N3.N5.T32;
 using LanmerelApplication = N0.N1.N12.HelpDeskApplication;
 using PersistentMemberRow = N0.N3.N6.T66;
 using PersistentTable = N0.N3.N6.T62;
-using QualificationData = N0.N1.N12.QualificationData;
 using EmployeeTCData = N0.N1.N12.Employee;
 using EmployeeTechnologyTable = LanmeRel.HelpDesk.Data.EmployeeTechnologyTable;
 using System;

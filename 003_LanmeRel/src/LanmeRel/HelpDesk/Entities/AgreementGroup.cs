@@ -1,14 +1,12 @@
 using EntityAttribute = N0.N3.N5.T15;
 using Entity = N0.N3.N5.T19;
 using BusinessApplication = N0.N3.N5.T32;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using TableRow = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
-using Employee = N0.N1.N12.Employee;
 using AgreementGroupTable = LanmeRel.HelpDesk.Data.THdAgreementGroup;
-using ValidationResult = N0.N3.N5.T39;
-using CompositeValidation = N0.N3.N5.T47;
-using StringLengthValidation = N0.N3.N5.T41;
+using ValidationResult = N0.N3.N5.IValidation;
+using CompositeValidation = N0.N3.N5.ValidationCollection;
+using StringLengthValidation = N0.N3.N5.StringLengthValidation;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using System.Drawing.Design;

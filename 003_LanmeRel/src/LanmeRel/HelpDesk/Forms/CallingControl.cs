@@ -12,7 +12,7 @@ namespace LanmeRel.HelpDesk.Forms
     /// Shows one call's id, number and time read-only, and lets only the note be edited; the fixed
     /// Guid passed to the base is this control's identifier for AccessControl.
     /// </summary>
-    public class CallingControl : T128<Call>
+    public class CallingControl : FormControl<Call>
     {
         public CallingControl(Call call, bool displayOnly)
             : base(call, new Guid("e23ac09c-5b37-4e91-ae90-af0db6d8de28"), displayOnly)

@@ -13,7 +13,7 @@ namespace LanmeRel.HelpDesk.Forms
 	/// <summary>
 	/// Description of ChangePasswordControl.
 	/// </summary>
-    public class ChangePasswordControl : T128<LoginEmployee>    
+    public class ChangePasswordControl : FormControl<LoginEmployee>    
 	{
         System.ComponentModel.IContainer components;
         private Label lblOriginalPassword;
@@ -52,7 +52,7 @@ namespace LanmeRel.HelpDesk.Forms
             {
                 ClearPasswords();
                 
-                T169.M337(LanmeRel.Core.Resources.CoreTexts.WrongOriginalPassword, MessageBoxButtons.OK);
+                MessageDialog.M337(LanmeRel.Core.Resources.CoreTexts.WrongOriginalPassword, MessageBoxButtons.OK);
                 
                 return false;
             }
@@ -61,7 +61,7 @@ namespace LanmeRel.HelpDesk.Forms
             {
                 ClearPasswords(); 
                 
-                T169.M337(LanmeRel.Core.Resources.CoreTexts.NewPasswordRequired, MessageBoxButtons.OK);
+                MessageDialog.M337(LanmeRel.Core.Resources.CoreTexts.NewPasswordRequired, MessageBoxButtons.OK);
 
                 return false;
             }
@@ -70,7 +70,7 @@ namespace LanmeRel.HelpDesk.Forms
             {
                 ClearPasswords(); 
                 
-                T169.M337(LanmeRel.Core.Resources.CoreTexts.PasswordsDoNotEqual, MessageBoxButtons.OK);
+                MessageDialog.M337(LanmeRel.Core.Resources.CoreTexts.PasswordsDoNotEqual, MessageBoxButtons.OK);
                 
                 return false;
             }

@@ -6,9 +6,6 @@ using LanmeRel.Core.Business;
 using N0.N1.N12;
 using N0.N3.N5;
 using N0.N3.N9;
-using Employee = N0.N1.N12.Employee;
-using Locality = N0.N1.N12.Locality;
-using Technology = N0.N1.N12.Technology;
 using EmployeeFilterItems = N0.N1.N12.Employees;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Data.SqlServer;
@@ -21,7 +18,7 @@ namespace N0.N1.N14.N15
     /// item, and Clear resets the fields to the state where only the current-staff condition
     /// applies.
     /// </summary>
-    public class EmployeeFilter : T150<Employee>
+    public class EmployeeFilter : FilterControl<Employee>
     {
         public EmployeeFilter(HelpDeskApplication application)
             : base(application)
@@ -39,13 +36,13 @@ namespace N0.N1.N14.N15
             // The false passed to each ListComboBox is kept the same for all four wrappers; the
             // chief-name wrapper gets no list here because its contents depend on the chief
             // locality choice.
-            comboBoxLocality = new T174<Locality>(cboLocality, false);
+            comboBoxLocality = new ComboBoxHelper<Locality>(cboLocality, false);
             comboBoxLocality.FillData(application.Localities);
-            comboBoxChiefLocality = new T174<Locality>(cboChiefLocality, false);
+            comboBoxChiefLocality = new ComboBoxHelper<Locality>(cboChiefLocality, false);
             comboBoxChiefLocality.FillData(application.Localities);
-            comboBoxTechnology = new T174<Technology>(cboTechnology, false);
+            comboBoxTechnology = new ComboBoxHelper<Technology>(cboTechnology, false);
             comboBoxTechnology.FillData(application.Technologies);
-            comboBoxChiefName = new T174<Employee>(cboChiefName, false);
+            comboBoxChiefName = new ComboBoxHelper<Employee>(cboChiefName, false);
 
             // Runs after the combo wrappers exist, since the chief-locality handler refills
             // comboBoxChiefName through its wrapper.
@@ -339,10 +336,10 @@ namespace N0.N1.N14.N15
 
         #region List comboboxes
 
-        private T174<Locality> comboBoxLocality;
-        private T174<Locality> comboBoxChiefLocality;
-        private T174<Employee> comboBoxChiefName;
-        private T174<Technology> comboBoxTechnology;
+        private ComboBoxHelper<Locality> comboBoxLocality;
+        private ComboBoxHelper<Locality> comboBoxChiefLocality;
+        private ComboBoxHelper<Employee> comboBoxChiefName;
+        private ComboBoxHelper<Technology> comboBoxTechnology;
 
         #endregion List comboboxes
 

@@ -14,9 +14,9 @@ namespace N0.N1.N14
 	/// Edits one employee's technology and qualification level; the technology choice is validated
 	/// whenever it changes.
 	/// </summary>
-	public class EmployeeTechnologyControl : T128<EmployeeTechnology>
+	public class EmployeeTechnologyControl : FormControl<EmployeeTechnology>
 	{
-		private T174<Technology> comboBoxTechnology;
+		private ComboBoxHelper<Technology> comboBoxTechnology;
 		private IContainer components;
 		private Label lblTechnology;
 		private ComboBox cboTechnology;
@@ -33,7 +33,7 @@ namespace N0.N1.N14
             // At most three digits can be typed for the qualification level.
             txtEskalLevel.MaxLength = 3;
 
-            comboBoxTechnology = new T174<Technology>(cboTechnology, displayOnly);
+            comboBoxTechnology = new ComboBoxHelper<Technology>(cboTechnology, displayOnly);
             // In display-only mode no technology list is loaded; only the current value is shown.
             if (!displayOnly) comboBoxTechnology.FillData(((Application)PersistentObject.Application).Technologies);
             // Marks the control as composite in the base class.

@@ -6,7 +6,6 @@ namespace N0.N3.N9
     using LanmeRel.Core.Resources;
 
     using N0.N3.N5;
-    using ApplicationUserControl = N0.N3.N9.T122;
     using PersistentObject = N0.N3.N5.T18;
     using DataFilter = N0.N3.N6.T91;
 
@@ -18,12 +17,12 @@ namespace N0.N3.N9
         private System.Windows.Forms.Panel pnlFilter;
         private System.Windows.Forms.Button btnClear;
         private System.Windows.Forms.Button btnRefresh;
-        private T150<TPersistentObject> filter;
+        private FilterControl<TPersistentObject> filter;
         private T121<TPersistentObject> grid;
 
         public FilterControlWithButtons(
             T121<TPersistentObject> grid,
-            T150<TPersistentObject> filter)
+            FilterControl<TPersistentObject> filter)
         {
             InitializeComponent();
             hlpProvider.SetHelpKeyword(this, "ApplicationControl/Filters.htm");

@@ -4,7 +4,6 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core;
 using N0.N3.N9;
 using EmergencyService = N0.N1.N12.EmergencyService;
-using DateTimeColumn = N0.N3.N9.T165;
 using DateTimeFormats = LanmeRel.Core.DateTimeFormat;
 using FormAllowedEmergency = LanmeRel.HelpDesk.WinUI.EmergencyServiceControl;
 
@@ -12,7 +11,7 @@ namespace N0.N1.N14.N15 {
 	/// <summary>
 	/// Summary description for FormAllowedEmergencies.
 	/// </summary>
-	public class FormAllowedEmergencies : T123<N0.N1.N12.EmergencyServices,N0.N1.N12.EmergencyService> {
+	public class FormAllowedEmergencies : GridBase<N0.N1.N12.EmergencyServices,N0.N1.N12.EmergencyService> {
 		private System.ComponentModel.IContainer components;
 
 		public FormAllowedEmergencies (bool displayOnly, N0.N1.N12.EmergencyServices emergencyServices, System.Guid uid) : base(uid, displayOnly, emergencyServices) { 
@@ -21,12 +20,12 @@ namespace N0.N1.N14.N15 {
 		}
 
 		protected override void DoCreateColumns () { 
-			Columns.Add(new T158(Texts.AgreementGroup, 250));
+			Columns.Add(new GridTextColumn(Texts.AgreementGroup, 250));
 			// Both period bounds show the full date and time, down to seconds.
 			Columns.Add(new DateTimeColumn(Texts.EmergencyFrom, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
 			Columns.Add(new DateTimeColumn(Texts.EmergencyTo, 200, DateTimeFormats.DayMonthYearHourMinuteSecondFormat));
-			Columns.Add(new T158(Texts.Technician, 250));
-			Columns.Add(new T158(Texts.Phone, 250));
+			Columns.Add(new GridTextColumn(Texts.Technician, 250));
+			Columns.Add(new GridTextColumn(Texts.Phone, 250));
 		}
 		protected override object[] GetValues (EmergencyService persistentObject)
 		{
@@ -35,11 +34,11 @@ namespace N0.N1.N14.N15 {
 			return new object[] { persistentObject.AgreementGroup.Name, persistentObject.EmergencyFrom, persistentObject.EmergencyTo, persistentObject.Technician.Name, persistentObject.Phone};
 		}
 
-		protected override T138 GetNewForm (EmergencyService persistentObject, bool displayOnly)
+		protected override FormWindow GetNewForm (EmergencyService persistentObject, bool displayOnly)
 		{
 			// Each row opens its own detail form with the displayOnly flag given by the caller.
 			FormAllowedEmergency allowedEmergencyForm = new FormAllowedEmergency(persistentObject, displayOnly);
-			return new T138(allowedEmergencyForm);
+			return new FormWindow(allowedEmergencyForm);
 		}
 
 		protected override EmergencyService GetNewBusinessObject ()

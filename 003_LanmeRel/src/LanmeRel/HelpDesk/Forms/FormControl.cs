@@ -7,10 +7,9 @@ namespace N0.N3.N9
     using System.Reflection;
     using System.Windows.Forms;
 
-    using ApplicationUserControl = N0.N3.N9.T122;
     using PersistentObject = N0.N3.N5.T18;
-    using InputException = N0.N3.N5.T47;
-    using InputExceptionItem = N0.N3.N5.T40;
+    using InputException = N0.N3.N5.ValidationCollection;
+    using InputExceptionItem = N0.N3.N5.ValidationMessage;
     using NullValueException = N0.N3.N6.RowNotFoundException;
     using EmptyValueException = N0.N3.N6.ReferenceViolationException;
     using UniqueValueException = N0.N3.N6.UniqueViolationException;
@@ -19,7 +18,7 @@ namespace N0.N3.N9
     /// <summary>
     /// Description of FormControl.
     /// </summary>
-    public class T128<TPersistentObject> : ApplicationUserControl
+    public class FormControl<TPersistentObject> : ApplicationUserControl
         where TPersistentObject : PersistentObject
     {
         /// <summary>
@@ -54,7 +53,7 @@ namespace N0.N3.N9
         /// </summary>
         protected System.Windows.Forms.ErrorProvider errProvider;
 
-        public T128(TPersistentObject persistentObject, Guid uid, bool displayOnly)
+        public FormControl(TPersistentObject persistentObject, Guid uid, bool displayOnly)
             : base(persistentObject.Application, uid, displayOnly)
         {
             InitializeComponent();
@@ -68,7 +67,7 @@ namespace N0.N3.N9
         /*
          * Internal constructor
          */
-        internal T128()
+        internal FormControl()
         {
             InitializeComponent();
         }
@@ -286,7 +285,7 @@ namespace N0.N3.N9
             }
             else
             {
-                T169.M337(inputException.Text, MessageBoxButtons.OK);
+                MessageDialog.M337(inputException.Text, MessageBoxButtons.OK);
 
                 // Nastav focus na control s chybou
                 Control fromControl = (Control)controlsWithError[0];

@@ -8,12 +8,11 @@ namespace N0.N3.N9
     using LanmeRel.HelpDesk.Resources;
     using N0.N3.N5;
     using EditModeEnum = N0.N3.N9.GridOperationMode;
-    using FormWindow = N0.N3.N9.T138;
     using DataFilter = N0.N3.N6.T91;
     using PersistentBase = N0.N3.N5.T16;
 
 
-    public class T124<TBusinessObject, TPersistentObject> : T123<TBusinessObject, TPersistentObject>
+    public class T124<TBusinessObject, TPersistentObject> : GridBase<TBusinessObject, TPersistentObject>
           where TBusinessObject : T22<TPersistentObject>
           where TPersistentObject : T19
     {
@@ -74,7 +73,7 @@ namespace N0.N3.N9
             TPersistentObject persistentObject = (TPersistentObject)row.Tag;
 
             FormWindow form = GetNewForm(persistentObject, true);
-            ((T128<TPersistentObject>)form.FormControl).DataGridView = DataGridView;
+            ((FormControl<TPersistentObject>)form.FormControl).DataGridView = DataGridView;
             form.HeaderText = CoreTexts.ViewRecord + " - " + PersistentBase.M31(typeof(TPersistentObject), this.BusinessObjects.Application);
 
             form.ShowDialog();

@@ -12,7 +12,7 @@ namespace LanmeRel.HelpDesk.Forms {
 	/// <summary>
 	/// Summary description for FormEmployeesForDesktop.
 	/// </summary>
-	public class FormEmployeesForDesktop : T123<Employees,Employee> {
+	public class FormEmployeesForDesktop : GridBase<Employees,Employee> {
 		private System.ComponentModel.IContainer components;
 
 		public FormEmployeesForDesktop (bool displayOnly, Employees employees, System.Guid uid) : base(uid, displayOnly, employees) { 
@@ -51,11 +51,11 @@ namespace LanmeRel.HelpDesk.Forms {
 			mniNew.Enabled = false;
 			mniDelete.Enabled = false;
 		}
-		protected override T138 GetNewForm (Employee persistentObject, bool displayOnly)
+		protected override FormWindow GetNewForm (Employee persistentObject, bool displayOnly)
 		{
 			// Employees open in the same detail form that the technology list uses.
 			FormEmployee form = new FormEmployee(persistentObject, displayOnly);
-			return new T138(form);
+			return new FormWindow(form);
 		}
 
 		protected override Employee GetNewBusinessObject ()

@@ -15,7 +15,7 @@ namespace N0.N1.N14 {
 	/// <summary>
 	/// Summary description for FormEmployeesOfTechnology.
 	/// </summary>
-	public class FormEmployeesOfTechnology : T123<Employees,Employee> {
+	public class FormEmployeesOfTechnology : GridBase<Employees,Employee> {
 		private System.ComponentModel.IContainer components;
 		private Technology technology;
 
@@ -53,9 +53,9 @@ namespace N0.N1.N14 {
 		#endregion
 
 		protected override void DoCreateColumns () { 
-			Columns.Add(new T158(Texts.Locality, 80));
+			Columns.Add(new GridTextColumn(Texts.Locality, 80));
 			Columns.Add(new FormattedIntegerColumn(Texts.PersonalNumber, 100, NumberFormats.NoFormat));
-			Columns.Add(new T158(CoreTexts.Name1, 250));
+			Columns.Add(new GridTextColumn(CoreTexts.Name1, 250));
 			// Qualification is the column given an ascending sort.
 			Columns.Add(new DataGridViewColumnShort(Texts.Qualification, 100, SortOrder.Ascending, 0, NumberFormats.NoFormat));
 		}
@@ -65,10 +65,10 @@ namespace N0.N1.N14 {
 			// technology, found by its id, so the technology must already have an Id.
 			return new object[] { persistentObject.Locality.Code, persistentObject.PersonalNumber, persistentObject.Name, persistentObject.EmployeeTechnologies.GetQualificationByTechnologyId(technology.Id.Value).EskalLevel };
 		}
-		protected override T138 GetNewForm (Employee persistentObject, bool displayOnly)
+		protected override FormWindow GetNewForm (Employee persistentObject, bool displayOnly)
 		{
 			FormEmployee employeeForm = new FormEmployee(persistentObject, displayOnly);
-			return new T138(employeeForm);
+			return new FormWindow(employeeForm);
 		}
 	}
 }

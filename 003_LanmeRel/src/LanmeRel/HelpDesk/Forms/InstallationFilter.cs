@@ -22,7 +22,7 @@ namespace N0.N1.N14.N15
 	/// Filter panel for installations: each filled field or chosen combo adds one condition, and
 	/// all conditions are combined with AND.
 	/// </summary>
-	public class InstallationFilter : T150<Installation>
+	public class InstallationFilter : FilterControl<Installation>
 	{
 		#region controls
 
@@ -51,13 +51,13 @@ namespace N0.N1.N14.N15
 
 
 
-		private T174<Locality> comboBoxCustomerLocality;
-		private T174<Customer> comboBoxCustomerIc;
-		private T174<Customer> comboBoxCustomerName;
-		private T174<Agreement> comboBoxAgreementPin;
-		private T174<Agreement> comboBoxAgreementName;
-		private T174<Technology> comboBoxTechnology;
-		private T174<Equipment> comboBoxEquipment;
+		private ComboBoxHelper<Locality> comboBoxCustomerLocality;
+		private ComboBoxHelper<Customer> comboBoxCustomerIc;
+		private ComboBoxHelper<Customer> comboBoxCustomerName;
+		private ComboBoxHelper<Agreement> comboBoxAgreementPin;
+		private ComboBoxHelper<Agreement> comboBoxAgreementName;
+		private ComboBoxHelper<Technology> comboBoxTechnology;
+		private ComboBoxHelper<Equipment> comboBoxEquipment;
 
 		#endregion
 
@@ -72,27 +72,27 @@ namespace N0.N1.N14.N15
 			txtAddress.MaxLength = 64;
 			txtEquipmentString.MaxLength = 16;
 
-			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, false);
+			comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, false);
 			comboBoxCustomerLocality.FillData(application.Localities);
 
 			// Customer name and IC combos get no data here; their lists are loaded by
 			// ChangeCboCustomerView when the locality selection changes.
-			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, false, true);
-			comboBoxCustomerName = new T174<Customer>(cboCustomerName, false);
+			comboBoxCustomerIc = new ComboBoxHelper<Customer>(cboCustomerIc, false, true);
+			comboBoxCustomerName = new ComboBoxHelper<Customer>(cboCustomerName, false);
 
-			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, false);
+			comboBoxAgreementPin = new ComboBoxHelper<Agreement>(cboAgreementPin, false);
 			comboBoxAgreementPin.FillData(application.Agreements);
 			// Both agreement combos share one data view so the same Agreement object can be
 			// selected in either and mirrored to the other.
-			comboBoxAgreementName = new T174<Agreement>(cboAgreementName, false, true);
+			comboBoxAgreementName = new ComboBoxHelper<Agreement>(cboAgreementName, false, true);
 			comboBoxAgreementName.FillData(application.Agreements);
 
-			comboBoxTechnology = new T174<Technology>(cboTechnology, false);
+			comboBoxTechnology = new ComboBoxHelper<Technology>(cboTechnology, false);
 			comboBoxTechnology.FillData(application.Technologies);
 
 			// Equipment list stays unloaded until a technology is chosen, because its items come
 			// from that technology.
-			comboBoxEquipment = new T174<Equipment>(cboEquipment, false);
+			comboBoxEquipment = new ComboBoxHelper<Equipment>(cboEquipment, false);
 
 			// Handlers are attached only after all helpers exist, since each handler reads or sets
 			// another helper.

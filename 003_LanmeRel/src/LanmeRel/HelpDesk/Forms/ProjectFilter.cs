@@ -15,20 +15,20 @@ using DataFilter = N0.N3.N6.T91;
 using DataFilterCollection = N0.N3.N6.T92;
 using ProjectFilterItems = LanmeRel.HelpDesk.Data.ProjectTable;
 using TextBoxNumber = N0.N3.N9.T151;
-using TextBoxDateTime = N0.N3.N9.T131;
+using TextBoxDateTime = N0.N3.N9.DateTextBox;
 
 namespace N0.N1.N14.N15
 {
-	public class ProjectFilter : T150<Project>
+	public class ProjectFilter : FilterControl<Project>
 	{
-		private T174<ProjectGroup> projectGroupComboBox;
+		private ComboBoxHelper<ProjectGroup> projectGroupComboBox;
 		
-		private T174<Locality> comboBoxCustomerLocality;
-		private T174<Customer> comboBoxCustomerIc;
-		private T174<Customer> comboBoxCustomerName;
-		private T174<Locality> comboBoxProjectManagerLocality;
-		private T174<Employee> comboBoxProjectManagerPersonalNumber;
-		private T174<Employee> comboBoxProjectManagerName;
+		private ComboBoxHelper<Locality> comboBoxCustomerLocality;
+		private ComboBoxHelper<Customer> comboBoxCustomerIc;
+		private ComboBoxHelper<Customer> comboBoxCustomerName;
+		private ComboBoxHelper<Locality> comboBoxProjectManagerLocality;
+		private ComboBoxHelper<Employee> comboBoxProjectManagerPersonalNumber;
+		private ComboBoxHelper<Employee> comboBoxProjectManagerName;
 
 		public ProjectFilter(N0.N1.N12.HelpDeskApplication application)
 			: base(application)
@@ -40,22 +40,22 @@ namespace N0.N1.N14.N15
 			txtName.MaxLength = 50;
 
 			// Initializing the Filter "Project Group" ComboBox
-			projectGroupComboBox = new T174<ProjectGroup>(cboProjectGroup, false);
+			projectGroupComboBox = new ComboBoxHelper<ProjectGroup>(cboProjectGroup, false);
 			// Customer and manager boxes get no data source here. They are filled only when a
 			// locality selection changes.
 			projectGroupComboBox.FillData(application.ProjectGroups);
 			
 			// Initializing the Filter "Customer" ComboBoxes
-			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, false);
+			comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, false);
 			comboBoxCustomerLocality.FillData(application.Localities);
-			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, false, true);
-			comboBoxCustomerName = new T174<Customer>(cboCustomerName, false);
+			comboBoxCustomerIc = new ComboBoxHelper<Customer>(cboCustomerIc, false, true);
+			comboBoxCustomerName = new ComboBoxHelper<Customer>(cboCustomerName, false);
 
 			// Initializing the Filter "Project Manager" ComboBoxes
-			comboBoxProjectManagerLocality = new T174<Locality>(cboProjectManagerLocality, false);
+			comboBoxProjectManagerLocality = new ComboBoxHelper<Locality>(cboProjectManagerLocality, false);
 			comboBoxProjectManagerLocality.FillData(application.Localities);
-			comboBoxProjectManagerPersonalNumber = new T174<Employee>(cboProjectManagerPersonalNumber, false, true);
-			comboBoxProjectManagerName = new T174<Employee>(cboProjectManagerName, false);
+			comboBoxProjectManagerPersonalNumber = new ComboBoxHelper<Employee>(cboProjectManagerPersonalNumber, false, true);
+			comboBoxProjectManagerName = new ComboBoxHelper<Employee>(cboProjectManagerName, false);
 
 			// Handlers are wired after all wrappers and data sources exist, so the setup above
 			// raises no cascading reloads.

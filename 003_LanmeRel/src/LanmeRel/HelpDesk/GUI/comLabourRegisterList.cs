@@ -4,7 +4,7 @@ namespace LanmeRel.HelpDesk.GUI
 	using comLabourRegisterForm = LanmeRel.HelpDesk.Controls.RequestEscalation.RequestEscalationControl;
 	using T8 = LanmeRel.Core.DateTimeFormat;
 
-	public class comLabourRegisterList : T123<N0.N1.N12.Escalations, N0.N1.N12.Escalation> {
+	public class comLabourRegisterList : GridBase<N0.N1.N12.Escalations, N0.N1.N12.Escalation> {
 		private System.ComponentModel.IContainer components;
 
 		private N0.N1.N12.Escalations escalations;
@@ -48,16 +48,16 @@ namespace LanmeRel.HelpDesk.GUI
 		/// </summary>
 		protected override void DoCreateColumns() {
 			// Title, Width, Format.
-			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.HandleTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.HandleTime, 250, T8.DayMonthYearHourMinuteFormat));
 			// The five time columns share one date-and-minute format and are compared as values.
-			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.WorkStartTime, 250, T8.DayMonthYearHourMinuteFormat));
-			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.LocalityArriveTime, 250, T8.DayMonthYearHourMinuteFormat));
-			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.LocalityDepartureTime, 250, T8.DayMonthYearHourMinuteFormat));
-			Columns.Add(new T165(LanmeRel.HelpDesk.Resources.Texts.WorkEndTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.WorkStartTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.LocalityArriveTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.LocalityDepartureTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.WorkEndTime, 250, T8.DayMonthYearHourMinuteFormat));
 
-			Columns.Add(new T158(LanmeRel.HelpDesk.Resources.Texts.Technician, 250));
-			Columns.Add(new T158(LanmeRel.Core.Resources.CoreTexts.Description, 450));
-			Columns.Add(new T158(LanmeRel.HelpDesk.Resources.Texts.InternalDescription, 450));
+			Columns.Add(new GridTextColumn(LanmeRel.HelpDesk.Resources.Texts.Technician, 250));
+			Columns.Add(new GridTextColumn(LanmeRel.Core.Resources.CoreTexts.Description, 450));
+			Columns.Add(new GridTextColumn(LanmeRel.HelpDesk.Resources.Texts.InternalDescription, 450));
 		}
 
 		/// <summary>
@@ -92,9 +92,9 @@ namespace LanmeRel.HelpDesk.GUI
 			}
 		}
 
-		protected override T138 GetNewForm(N0.N1.N12.Escalation persistentObject, bool displayOnly) {
+		protected override FormWindow GetNewForm(N0.N1.N12.Escalation persistentObject, bool displayOnly) {
 			// displayOnly is passed through, so a read-only list opens read-only edit forms.
-			return new T138(new comLabourRegisterForm(persistentObject, displayOnly));
+			return new FormWindow(new comLabourRegisterForm(persistentObject, displayOnly));
 		}
 
 		protected override N0.N1.N12.Escalation GetNewBusinessObject() {

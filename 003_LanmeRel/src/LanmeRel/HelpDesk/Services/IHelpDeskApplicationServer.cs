@@ -3,10 +3,8 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Net.Mail;
 using IApplicationServer = N0.N3.N6.N7.T111;
-using TLogon = N0.N3.N6.N7.T114;
+using TLogon = N0.N3.N6.N7.AuthenticationResult;
 using MailResult = N0.N1.N12.SendMailResult;
-using AttachmentFileInfo = N0.N1.N12.AttachmentFileInfo;
-using CallDetailItem = N0.N1.N12.CallDetailItem;
 using CallDetailFilter = N0.N1.N12.CallFilter;
 
 namespace N0.N1.N12
@@ -14,7 +12,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Adds customer logon, mail, attachments and call records to the base server contract.
     /// </summary>
-    public interface T183 : IApplicationServer
+    public interface IHelpDeskApplicationServer : IApplicationServer
     {
         TLogon LogonCustomer(string loginName, string password);
 

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 
 using LanmeRel.Core.UI;
 using Role = N0.N3.N5.Role;
-using GridTextColumn = N0.N3.N9.T158;
-using GridCheckBoxColumn = N0.N3.N9.T167;
 using LanmeRel.HelpDesk.Resources;
 
 using MFC = LanmeRel.Core.Resources.CoreTexts;
@@ -14,7 +12,7 @@ namespace N0.N3.N9
     /// Lists roles in a grid; GetValues must return values in the same order as the columns from
     /// DoCreateColumns.
     /// </summary>
-    public class RolesGrid : T123<N0.N3.N5.T36, Role> 
+    public class RolesGrid : GridBase<N0.N3.N5.T36, Role> 
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -46,10 +44,10 @@ namespace N0.N3.N9
         /// <summary>
         /// Viewing or editing a role opens a RoleControl in a dialog window.
         /// </summary>
-        protected override T138 GetNewForm(Role persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(Role persistentObject, bool displayOnly)
         {
-            T122 form = new RoleControl(persistentObject, displayOnly);
-            return new T138(form);
+            ApplicationUserControl form = new RoleControl(persistentObject, displayOnly);
+            return new FormWindow(form);
         }
 
         /// <summary>

@@ -7,16 +7,13 @@ namespace LanmeRel.HelpDesk.UI
     using UserRoleList = LanmeRel.Core.Objects.UserRoleFilterCollection;
     using Role = N0.N3.N5.Role;
     using RoleList = N0.N3.N5.T36;
-    using RolesGrid = N0.N3.N9.RolesGrid;
-    using GridTextColumn = N0.N3.N9.T158;
-    using GridCheckBoxColumn = N0.N3.N9.T167;
     using MFC = LanmeRel.Core.Resources.CoreTexts;
     using LanmeRel.Core.UI;
 
     /// <summary>
     /// Lists a user's roles in select mode, showing each linked role's fields.
     /// </summary>
-    public class UserRoleGrid : T123<UserRoleList, UserRole> 
+    public class UserRoleGrid : GridBase<UserRoleList, UserRole> 
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -59,7 +56,7 @@ namespace LanmeRel.HelpDesk.UI
 
             T149<Role> form = new T149<Role>(BusinessObjects.Application, new System.Guid("5df51727-e4d7-4750-b971-1ea0235deb73"), persistentList);
 
-            if (T169.ShowForm(form) == DialogResult.OK)
+            if (MessageDialog.ShowForm(form) == DialogResult.OK)
             {
                 RoleList roles = persistentList.SelectedItems;
    

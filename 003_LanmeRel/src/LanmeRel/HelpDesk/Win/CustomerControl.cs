@@ -7,8 +7,7 @@ using Customer = N0.N1.N12.Customer;
 using Locality = N0.N1.N12.Locality;
 using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using CustomerContactList = N0.N1.N12.CustomerContacts;
-using CustomerContactGrid = N0.N1.N14.CustomerContactGrid;
-using CustomerAttachmentList = N0.N1.N12.T203;
+using CustomerAttachmentList = N0.N1.N12.Attachments;
 using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
 
 namespace N0.N1.N14
@@ -16,7 +15,7 @@ namespace N0.N1.N14
   /// <summary>
   /// Controler pro zakazniky.
   /// </summary>
-  public class CustomerControl : T128<Customer>
+  public class CustomerControl : FormControl<Customer>
   {
     private IContainer components;
     private Label lblIc;
@@ -38,7 +37,7 @@ namespace N0.N1.N14
     private TextBox txtFax;
     private ComboBox cboLocality;
 
-    private T174<Locality> comboBoxLocality;
+    private ComboBoxHelper<Locality> comboBoxLocality;
     private CustomerContactList contactsClone;
     private TabControl tabCustomer;
     private TabPage tpgGeneral;
@@ -79,7 +78,7 @@ namespace N0.N1.N14
       txtEmail.MaxLength = 50;
       txtJobCard.MaxLength = 32;
 
-      comboBoxLocality = new T174<Locality>(cboLocality, displayOnly);
+      comboBoxLocality = new ComboBoxHelper<Locality>(cboLocality, displayOnly);
       // Localities are loaded once at construction; localities added later do not appear until the
       // control is rebuilt.
       comboBoxLocality.FillData(((HelpDeskApplication)(PersistentObject.Application)).Localities);

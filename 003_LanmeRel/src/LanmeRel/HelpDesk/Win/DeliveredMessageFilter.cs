@@ -7,7 +7,7 @@ using N0.N3.N9;
 using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using DeliveredMessage = N0.N1.N12.DeliveredMessage;
 using MessageType = N0.N1.N12.RequestType;
-using DateTimeBox = N0.N3.N9.T131;
+using DateTimeBox = N0.N3.N9.DateTextBox;
 using DataFilter = N0.N3.N6.T91;
 using AndFilter = N0.N3.N6.T92;
 using Relation = N0.N3.N6.RelationalOperator;
@@ -18,7 +18,7 @@ namespace LanmeRel.HelpDesk.Win
   /// <summary>
   /// Filtr dorucenych zprav.
   /// </summary>
-  public class DeliveredMessageFilter : T150<DeliveredMessage>
+  public class DeliveredMessageFilter : FilterControl<DeliveredMessage>
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label lblMessageType;
@@ -32,7 +32,7 @@ namespace LanmeRel.HelpDesk.Win
 		private System.Windows.Forms.RadioButton rdbProcessed;
 		private System.Windows.Forms.RadioButton rdbUnprocessed;
 		private System.Windows.Forms.RadioButton rdbAll;
-		private T174<MessageType> messageTypeComboBox;
+		private ComboBoxHelper<MessageType> messageTypeComboBox;
 
     /// <summary>
     /// Konstruktor.
@@ -44,7 +44,7 @@ namespace LanmeRel.HelpDesk.Win
       InitializeComponent();
       // The false argument is the same flag CustomerControl passes as displayOnly, so the combo
       // stays editable here.
-      messageTypeComboBox = new T174<MessageType>(cboMessageType, false);
+      messageTypeComboBox = new ComboBoxHelper<MessageType>(cboMessageType, false);
       messageTypeComboBox.FillData(application.RequestTypes.MessageTypes);
 
       // The box takes a date written as dd.MM.yyyy, ten characters (its format sets the length).

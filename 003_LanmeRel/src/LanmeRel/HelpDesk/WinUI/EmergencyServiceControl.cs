@@ -5,22 +5,22 @@ using EmployeeForm = N0.N1.N14.EmployeeControl;
 
 namespace LanmeRel.HelpDesk.WinUI
 {
-    public class EmergencyServiceControl : N0.N3.N9.T128<N0.N1.N12.EmergencyService>
+    public class EmergencyServiceControl : N0.N3.N9.FormControl<N0.N1.N12.EmergencyService>
     {
         private System.Windows.Forms.Label lblAgreementGroup;
         private System.Windows.Forms.Label lblEmergencyFrom;
         private System.Windows.Forms.Label lblEmergencyTo;
         private System.Windows.Forms.Label lblTechnician;
         private System.Windows.Forms.Label lblPhone;
-        private N0.N3.N9.T178 cboAgreementGroup;
-        private N0.N3.N9.T174<N0.N1.N12.AgreementGroup> comboBoxAgreementGroup;
-        private N0.N3.N9.T174<N0.N1.N12.Employee> comboBoxTechnicianName;
-        private N0.N3.N9.T174<N0.N1.N12.Locality> comboBoxTechnicianLocality;
+        private N0.N3.N9.ComboBoxWithDetail cboAgreementGroup;
+        private N0.N3.N9.ComboBoxHelper<N0.N1.N12.AgreementGroup> comboBoxAgreementGroup;
+        private N0.N3.N9.ComboBoxHelper<N0.N1.N12.Employee> comboBoxTechnicianName;
+        private N0.N3.N9.ComboBoxHelper<N0.N1.N12.Locality> comboBoxTechnicianLocality;
         private System.Windows.Forms.ComboBox cboTechnicianLocality;
-        private N0.N3.N9.T178 cboTechnicianName;
+        private N0.N3.N9.ComboBoxWithDetail cboTechnicianName;
         private System.Windows.Forms.TextBox txtPhone;
-        private N0.N3.N9.T131 txtEmergencyFrom;
-        private N0.N3.N9.T131 txtEmergencyTo;
+        private N0.N3.N9.DateTextBox txtEmergencyFrom;
+        private N0.N3.N9.DateTextBox txtEmergencyTo;
         private System.ComponentModel.IContainer components;
 
         public EmergencyServiceControl(N0.N1.N12.EmergencyService emergencyService, 
@@ -37,14 +37,14 @@ namespace LanmeRel.HelpDesk.WinUI
             // Typed numbers are capped at 16 characters.
             txtPhone.MaxLength = 16;
             comboBoxAgreementGroup = new 
-                N0.N3.N9.T174<N0.N1.N12.AgreementGroup>(cboAgreementGroup.ComboBox,
+                N0.N3.N9.ComboBoxHelper<N0.N1.N12.AgreementGroup>(cboAgreementGroup.ComboBox,
                                  displayOnly);
             comboBoxTechnicianLocality = 
-                new N0.N3.N9.T174<N0.N1.N12.Locality>(
+                new N0.N3.N9.ComboBoxHelper<N0.N1.N12.Locality>(
                     cboTechnicianLocality,
                     displayOnly);
             comboBoxTechnicianName = new
-                N0.N3.N9.T174<N0.N1.N12.Employee>(
+                N0.N3.N9.ComboBoxHelper<N0.N1.N12.Employee>(
                     cboTechnicianName.ComboBox,
                     displayOnly);
             // Lists are filled only when editing. LoadTechnicians follows the same rule for the
@@ -122,7 +122,7 @@ namespace LanmeRel.HelpDesk.WinUI
                 // from here.
                 EmployeeForm detailForm = 
                     new EmployeeForm(technician, true);
-                N0.N3.N9.T169.M343(detailForm, technician);
+                N0.N3.N9.MessageDialog.M343(detailForm, technician);
             }
         }
 
@@ -140,7 +140,7 @@ namespace LanmeRel.HelpDesk.WinUI
                 // Opened display-only, like the technician form.
                 AgreementGroupControl detailForm = 
                     new AgreementGroupControl(agreementGroup, true);
-                N0.N3.N9.T169.M343(detailForm, agreementGroup);
+                N0.N3.N9.MessageDialog.M343(detailForm, agreementGroup);
             }
         }
 
@@ -190,7 +190,7 @@ namespace LanmeRel.HelpDesk.WinUI
             // Locality and technician are restored only for rows that already exist. For a new row
             // the technician list stays as LoadTechnicians left it.
             if (this.PersistentObject.State != 
-                N0.N3.N6.T65.NewRow)
+                N0.N3.N6.RowState.NewRow)
             {
                 this.comboBoxTechnicianLocality.SelectedItem =
                     this.PersistentObject.Technician.Locality;
@@ -241,7 +241,7 @@ namespace LanmeRel.HelpDesk.WinUI
                         GetByLocality(
                         comboBoxTechnicianLocality.SelectedItem,
                         PersistentObject.State ==
-                        N0.N3.N6.T65.NewRow));
+                        N0.N3.N6.RowState.NewRow));
             }
         }
 
@@ -301,12 +301,12 @@ namespace LanmeRel.HelpDesk.WinUI
             this.lblEmergencyTo = new System.Windows.Forms.Label();
             this.lblTechnician = new System.Windows.Forms.Label();
             this.lblPhone = new System.Windows.Forms.Label();
-            this.cboAgreementGroup = new N0.N3.N9.T178();
+            this.cboAgreementGroup = new N0.N3.N9.ComboBoxWithDetail();
             this.cboTechnicianLocality = new System.Windows.Forms.ComboBox();
-            this.cboTechnicianName = new N0.N3.N9.T178();
+            this.cboTechnicianName = new N0.N3.N9.ComboBoxWithDetail();
             this.txtPhone = new System.Windows.Forms.TextBox();
-            this.txtEmergencyFrom = new N0.N3.N9.T131();
-            this.txtEmergencyTo = new N0.N3.N9.T131();
+            this.txtEmergencyFrom = new N0.N3.N9.DateTextBox();
+            this.txtEmergencyTo = new N0.N3.N9.DateTextBox();
             this.SuspendLayout();
             //
             // lblAgreementGroup

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using LanmeRel.Core.Resources;
-using DateTimeTextBoxBase = N0.N3.N9.DateTimeTextBoxBase;
 using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using DateTimeBase = LanmeRel.Core.CoreConstants;
 namespace N0.N3.N9
@@ -14,11 +13,11 @@ namespace N0.N3.N9
    /// the chosen format; fValue is cleared whenever the text cannot be parsed or falls outside the
    /// allowed range.
    /// </summary>
-   public class T131 : DateTimeTextBoxBase
+   public class DateTextBox : DateTimeTextBoxBase
     {
         private DateTimeFormat format;        
         private IContainer components;
-    public T131()
+    public DateTextBox()
     {
         InitializeComponent();
         format = DateTimeFormat.DayMonthYearHourMinuteFormat;

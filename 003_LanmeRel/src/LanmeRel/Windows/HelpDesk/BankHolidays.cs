@@ -12,7 +12,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for BankHolidays.
 	/// </summary>
-	public class BankHolidayGrid : T123<BankHolidays, T253>
+	public class BankHolidayGrid : GridBase<BankHolidays, T253>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -38,7 +38,7 @@ namespace N0.N1.N14.N16
 		{
             // The date column uses the shared DayMonthYearFormat setting, so changing that setting
             // changes how every holiday date appears here.
-            this.Columns.Add(new T165(CoreTexts.Date, 350, LanmeRel.Core.DateTimeFormat.DayMonthYearFormat));
+            this.Columns.Add(new DateTimeColumn(CoreTexts.Date, 350, LanmeRel.Core.DateTimeFormat.DayMonthYearFormat));
         }
         
         protected override object[] GetValues(T253 persistentObject)
@@ -48,9 +48,9 @@ namespace N0.N1.N14.N16
             return new object[] {persistentObject.Date};
 		}
         
-        protected override T138 GetNewForm(T253 persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(T253 persistentObject, bool displayOnly)
 		{
-            return new T138(new BankHolidayControl(persistentObject, displayOnly));
+            return new FormWindow(new BankHolidayControl(persistentObject, displayOnly));
         }
 
         /// <summary>

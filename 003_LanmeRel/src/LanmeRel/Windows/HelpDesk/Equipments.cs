@@ -9,7 +9,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Equipments.
 	/// </summary>
-	public class Equipments : T123<TechnologyEquipments, Equipment>
+	public class Equipments : GridBase<TechnologyEquipments, Equipment>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -39,7 +39,7 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            this.Columns.Add(new T158(CoreTexts.Name, 350));
+            this.Columns.Add(new GridTextColumn(CoreTexts.Name, 350));
         }
         
         protected override object[] GetValues(Equipment persistentObject)
@@ -47,9 +47,9 @@ namespace LanmeRel.Windows.HelpDesk
             return new object[] {persistentObject.Name};
         }
         
-        protected override T138 GetNewForm(Equipment persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(Equipment persistentObject, bool displayOnly)
 		{
-            return new T138(new EquipmentControl(persistentObject, displayOnly));
+            return new FormWindow(new EquipmentControl(persistentObject, displayOnly));
         }
 
         protected override Equipment GetNewBusinessObject()

@@ -12,7 +12,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Failures.
 	/// </summary>
-	public class Failures : T123<EquipmentFailures, Failure>
+	public class Failures : GridBase<EquipmentFailures, Failure>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -39,7 +39,7 @@ namespace LanmeRel.Windows.HelpDesk
         protected override void DoCreateColumns()
 		{
             // One Name column. GetValues returns a single value to match.
-            this.Columns.Add(new T158(CoreTexts.Name,          350));
+            this.Columns.Add(new GridTextColumn(CoreTexts.Name,          350));
         }
         
         protected override object[] GetValues(Failure persistentObject)
@@ -47,9 +47,9 @@ namespace LanmeRel.Windows.HelpDesk
             return new object[] {persistentObject.Name};
 		}
         
-        protected override T138 GetNewForm(Failure persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(Failure persistentObject, bool displayOnly)
 		{
-            return new T138(new FailureControl(persistentObject, displayOnly));
+            return new FormWindow(new FailureControl(persistentObject, displayOnly));
         }
 
         /// <summary>

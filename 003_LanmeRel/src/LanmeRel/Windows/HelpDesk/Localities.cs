@@ -9,7 +9,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for Localities.
 	/// </summary>
-	public class LocalityGrid : T123<Localities, Locality>
+	public class LocalityGrid : GridBase<Localities, Locality>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -37,8 +37,8 @@ namespace N0.N1.N14.N16
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            this.Columns.Add(new T158(CoreTexts.Code, 80));
-            this.Columns.Add(new T158(Texts.Contact, 80));
+            this.Columns.Add(new GridTextColumn(CoreTexts.Code, 80));
+            this.Columns.Add(new GridTextColumn(Texts.Contact, 80));
         }
         
         /// <summary>
@@ -53,9 +53,9 @@ namespace N0.N1.N14.N16
         /// <summary>
         /// The displayOnly argument is passed straight to the Locality form.
         /// </summary>
-        protected override T138 GetNewForm(Locality persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(Locality persistentObject, bool displayOnly)
 		{
-            return new T138(new LocalityControl(persistentObject, displayOnly));
+            return new FormWindow(new LocalityControl(persistentObject, displayOnly));
         }
 
         /// <summary>

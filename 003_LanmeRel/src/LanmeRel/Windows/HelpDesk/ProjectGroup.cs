@@ -10,7 +10,7 @@ namespace LanmeRel.Windows.HelpDesk
     /// <summary>
     /// Edit form for one project group: its code and name.
     /// </summary>
-    public class ProjectGroup : T128<T221>
+    public class ProjectGroup : FormControl<T221>
     {
         private System.ComponentModel.IContainer components;
 

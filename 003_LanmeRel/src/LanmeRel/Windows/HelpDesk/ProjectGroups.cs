@@ -13,7 +13,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for ProjectGroups.
 	/// </summary>
-	public class ProjectGroupGrid : T123<ProjectGroups, T221>
+	public class ProjectGroupGrid : GridBase<ProjectGroups, T221>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -46,8 +46,8 @@ namespace N0.N1.N14.N16
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            Columns.Add(new T158(CoreTexts.Code,             350));
-            Columns.Add(new T158(CoreTexts.Name,               350));
+            Columns.Add(new GridTextColumn(CoreTexts.Code,             350));
+            Columns.Add(new GridTextColumn(CoreTexts.Name,               350));
         }
         
         protected override object[] GetValues(T221 persistentObject)
@@ -60,9 +60,9 @@ namespace N0.N1.N14.N16
         /// The record form gets the displayOnly flag passed in here, so a display-only request
         /// opens a read-only form.
         /// </summary>
-        protected override T138 GetNewForm(T221 persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(T221 persistentObject, bool displayOnly)
 		{
-            return new T138(new LanmeRel.Windows.HelpDesk.ProjectGroup(persistentObject, displayOnly));
+            return new FormWindow(new LanmeRel.Windows.HelpDesk.ProjectGroup(persistentObject, displayOnly));
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for RequestTypes.
 	/// </summary>
-	public class RequestTypes : T123<RequestTypeCollection, RequestType>
+	public class RequestTypes : GridBase<RequestTypeCollection, RequestType>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -41,9 +41,9 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            this.Columns.Add(new T158(CoreTexts.Name,              350));
-            this.Columns.Add(new T167(Texts.DeliveredMessage,120));
-            this.Columns.Add(new T167(CoreTexts.IsSystem,    90));
+            this.Columns.Add(new GridTextColumn(CoreTexts.Name,              350));
+            this.Columns.Add(new GridCheckBoxColumn(Texts.DeliveredMessage,120));
+            this.Columns.Add(new GridCheckBoxColumn(CoreTexts.IsSystem,    90));
         }
         
         /// <summary>
@@ -60,9 +60,9 @@ namespace LanmeRel.Windows.HelpDesk
         /// <summary>
         /// The displayOnly argument is passed straight to the RequestType form.
         /// </summary>
-        protected override T138 GetNewForm(RequestType persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(RequestType persistentObject, bool displayOnly)
 		{
-            return new T138(new RequestTypeControl(persistentObject, displayOnly));
+            return new FormWindow(new RequestTypeControl(persistentObject, displayOnly));
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace LanmeRel.Windows.HelpDesk
 	/// <summary>
 	/// Summary description for Technologies.
 	/// </summary>
-	public class Technologies : T123<TechnologyCollection, Technology>
+	public class Technologies : GridBase<TechnologyCollection, Technology>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -40,7 +40,7 @@ namespace LanmeRel.Windows.HelpDesk
         /// </summary>
         protected override void DoCreateColumns()
 		{
-            Columns.Add(new T158(CoreTexts.Name, 350));
+            Columns.Add(new GridTextColumn(CoreTexts.Name, 350));
         }
         
         protected override object[] GetValues(Technology persistentObject)
@@ -51,9 +51,9 @@ namespace LanmeRel.Windows.HelpDesk
         /// <summary>
         /// The form is built read-only when displayOnly is true.
         /// </summary>
-        protected override T138 GetNewForm(Technology persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(Technology persistentObject, bool displayOnly)
 		{
-            return new T138(new TechnologyControl(persistentObject, displayOnly));
+            return new FormWindow(new TechnologyControl(persistentObject, displayOnly));
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace N0.N1.N12
     /// Collection of AgreementServiceLevel entities.
     /// </summary>
     [N0.N3.N5.T15("AgreementServiceLevels", "97970c6e-dead-460e-b280-604b7d4fc4f7")]
-    public class AgreementServiceLevels : N0.N3.N5.T22<T264>
+    public class AgreementServiceLevels : N0.N3.N5.T22<AgreementServiceLevel>
     {
         /// <summary>
         /// Containing agreement.
@@ -47,11 +47,11 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override T264 GetNewPersistentObject(N0.N3.N6.T66 row)
+        protected override AgreementServiceLevel GetNewPersistentObject(N0.N3.N6.T66 row)
         {
             // Every item shares this collection's agreement instance, so loading does not look up
             // the parent for each row.
-            return new T264(row, agreement);
+            return new AgreementServiceLevel(row, agreement);
         }
 
         /// <summary>
@@ -59,9 +59,9 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="idServiceLevel">ServiceLevel ID</param>
         /// <returns>Record with specified ServiceLevel ID</returns>
-        public T264 GetByIdServiceLevel(int idServiceLevel)
+        public AgreementServiceLevel GetByIdServiceLevel(int idServiceLevel)
         {
-            foreach (T264 item in this)
+            foreach (AgreementServiceLevel item in this)
             {
                 // The HasValue test keeps an unsaved service level, read as the default 0, from
                 // matching a request for id 0.
@@ -94,7 +94,7 @@ namespace N0.N1.N12
             // The result is built from the levels themselves, not the link records, in the order
             // of this collection.
             ServiceLevelCollection result = new ServiceLevelCollection(this.Application);
-            foreach (T264 item in this)
+            foreach (AgreementServiceLevel item in this)
             {
                 result.Add(item.ServiceLevel);
             }

@@ -76,7 +76,7 @@ namespace N0.N1.N12
         public string Name
         {
             // The value is not checked here. Validate checks it against MaxLengthName (64) and
-            // whatever else T41 requires.
+            // whatever else StringLengthValidation requires.
             get { return M48("name"); }
             set { M56("name", value); }
         }
@@ -161,11 +161,11 @@ namespace N0.N1.N12
         /// Validates state of the object.
         /// </summary>
         /// <returns>Description of each error</returns>
-        public override N0.N3.N5.T39 Validate()
+        public override N0.N3.N5.IValidation Validate()
         {
             // The errors from each check are merged into one result, so a caller sees every
             // problem at once and not only the first.
-            N0.N3.N5.T47 result = new N0.N3.N5.T47();
+            N0.N3.N5.ValidationCollection result = new N0.N3.N5.ValidationCollection();
             result.Add(ValidateName(Name));
             // Technology is checked as a required reference in addition to the name.
             result.Add(ValidateTechnology(Technology));
@@ -177,10 +177,10 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="name">Name of the equipment</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.T39 ValidateName(string name)
+        public N0.N3.N5.IValidation ValidateName(string name)
         {
             // The name is checked against the 64-character limit that MaxLengthName defines.
-            return new N0.N3.N5.T41(name, CoreTexts.Name, MaxLengthName);
+            return new N0.N3.N5.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
         }
 
         /// <summary>
@@ -188,9 +188,9 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="technology">Technology on which equipment is present</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.T39 ValidateTechnology(Technology technology)
+        public N0.N3.N5.IValidation ValidateTechnology(Technology technology)
         {
-            return new N0.N3.N5.T46(technology, Texts.Technology);
+            return new N0.N3.N5.RequiredValidation(technology, Texts.Technology);
         }
     }
 }

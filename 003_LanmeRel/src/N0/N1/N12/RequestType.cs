@@ -102,7 +102,7 @@ namespace N0.N1.N12
         /// Validates state of the object.
         /// </summary>
         /// <returns>Description of each error</returns>
-        public override N0.N3.N5.T39 Validate()
+        public override N0.N3.N5.IValidation Validate()
         {
             // Only the name is checked. Its limit is MaxLengthName (32).
             return ValidateName(Name);
@@ -113,9 +113,9 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="name">Request type name</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.T39 ValidateName(string name)
+        public N0.N3.N5.IValidation ValidateName(string name)
         {
-            return new N0.N3.N5.T41(name, CoreTexts.Name, MaxLengthName);
+            return new N0.N3.N5.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
         }
     }
 }

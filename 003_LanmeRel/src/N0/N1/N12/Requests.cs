@@ -4,16 +4,16 @@ using TRequests = N0.N1.N12.Requests;
 using TRequestStateObjects = N0.N1.N12.RequestStateObjects;
 using BusinessObject = N0.N3.N5.T15;
 using DataRow = N0.N3.N6.T66;
-using DataState = N0.N3.N6.T65;
+using DataState = N0.N3.N6.RowState;
 using T300 = LanmeRel.HelpDesk.Data.THdRequest;
 using T266 = LanmeRel.HelpDesk.Services.ContactType;
 using T11 = LanmeRel.Core.CoreConstants;
 using T8 = LanmeRel.Core.DateTimeFormat;
-using TransactionalObjectValidationMessage = N0.N3.N5.T39;
-using TransactionalObjectValidationResult = N0.N3.N5.T47;
+using TransactionalObjectValidationMessage = N0.N3.N5.IValidation;
+using TransactionalObjectValidationResult = N0.N3.N5.ValidationCollection;
 using TransactionalObjectValidationMessageIsEmpty = N0.N3.N5.DateRequiredValidation;
-using TransactionalObjectValidationMessageIsOk = N0.N3.N5.T40;
-using TransactionalObjectValidationMessageIsNull = N0.N3.N5.T46;
+using TransactionalObjectValidationMessageIsOk = N0.N3.N5.ValidationMessage;
+using TransactionalObjectValidationMessageIsNull = N0.N3.N5.RequiredValidation;
 using TransactionalObjectValidationMessageDateIsNotGreaterThenDate = LanmeRel.Framework.Business.DateRangeValidation;
 using System;
 using System.Collections.Generic;
@@ -195,7 +195,7 @@ namespace N0.N1.N12
 				return businessRelationName;
 			}
 		}
-		public T264 ServiceLevelType
+		public AgreementServiceLevel ServiceLevelType
 		{
 			get
 			{
@@ -204,7 +204,7 @@ namespace N0.N1.N12
 				if (Agreement == null)
 					return null;
 				else
-					return M55<T264>("id_service_level_type", Agreement.ServiceLevels);
+					return M55<AgreementServiceLevel>("id_service_level_type", Agreement.ServiceLevels);
 			}
 			set
 			{
@@ -408,14 +408,14 @@ namespace N0.N1.N12
 			}
 		}
 
-		public T264 ServiceLevelTypeTechnician
+		public AgreementServiceLevel ServiceLevelTypeTechnician
 		{
 			get
 			{
 				if (Agreement == null)
 					return null;
 				else
-					return M55<T264>("id_service_level_type_technician", Agreement.ServiceLevels);
+					return M55<AgreementServiceLevel>("id_service_level_type_technician", Agreement.ServiceLevels);
 			}
 			set
 			{
@@ -728,13 +728,13 @@ namespace N0.N1.N12
 				return customerCommunications;
 			}
 		}
-		public T203 Attachments
+		public Attachments Attachments
 		{
 			get
 			{
 				if (attachments == null)
 				{
-					attachments = new T203(this);
+					attachments = new Attachments(this);
 					attachments.Fill();
 				}
 
@@ -1108,7 +1108,7 @@ namespace N0.N1.N12
 		// Collections
 		private Escalations escalations;
 		private CustomerCommunications customerCommunications;
-		private T203 attachments;
+		private Attachments attachments;
 		private TRequests subRequests;
 		private THistory history;
 

@@ -37,7 +37,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Attachments.
         /// </summary>
-        private T203 attachments;
+        private Attachments attachments;
 
         /// <summary>
         /// Initializes a new instance of the SentMessage entity class.
@@ -167,7 +167,7 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets the attachments of the email.
         /// </summary>
-        public T203 Attachments
+        public Attachments Attachments
         {
             get
             {
@@ -175,7 +175,7 @@ namespace N0.N1.N12
                 // the database, and a new one starts with an empty collection.
                 if (attachments == null)
                 {
-                    attachments = new T203(this);
+                    attachments = new Attachments(this);
                     if (Id.HasValue)
                     {
                         attachments.Fill();
@@ -278,10 +278,10 @@ namespace N0.N1.N12
         /// Validates state of the object.
         /// </summary>
         /// <returns>Description of each error</returns>
-        public override N0.N3.N5.T39 Validate()
+        public override N0.N3.N5.IValidation Validate()
         {
             // Subject and body are not checked. Only the three address fields are.
-            N0.N3.N5.T47 result = new N0.N3.N5.T47();
+            N0.N3.N5.ValidationCollection result = new N0.N3.N5.ValidationCollection();
             result.Add(ValidateRecipient(Recipient));
             result.Add(ValidateRecipientCc(RecipientCc));
             result.Add(ValidateRecipientBcc(RecipientBcc));
@@ -293,7 +293,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="emails">Email adresses</param>
         /// <returns>Error messages</returns>
-        private N0.N3.N5.T39 ValidateEmailCollection(StringCollection emails)
+        private N0.N3.N5.IValidation ValidateEmailCollection(StringCollection emails)
         {
             // This stops at the first invalid address and returns that validator's error. An empty
             // collection passes.
@@ -307,7 +307,7 @@ namespace N0.N1.N12
                 }
             }
 
-            return new N0.N3.N5.T40("");
+            return new N0.N3.N5.ValidationMessage("");
         }
 
         /// <summary>
@@ -315,14 +315,14 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="email">Recipient's email adress</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.T39 ValidateRecipient(string email)
+        public N0.N3.N5.IValidation ValidateRecipient(string email)
         {
             // To needs at least one address after splitting, while Cc and Bcc may be empty.
             StringCollection addresses = ConvertStringToCollection(email);
 
             if (addresses.Count == 0)
             {
-                return new N0.N3.N5.T40("Pole 'Komu' musí být zadáno.");
+                return new N0.N3.N5.ValidationMessage("Pole 'Komu' musí být zadáno.");
             }
 
             return ValidateEmailCollection(addresses);
@@ -333,7 +333,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="email">Recipient's email adress (may be empty)</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.T39 ValidateRecipientCc(string email)
+        public N0.N3.N5.IValidation ValidateRecipientCc(string email)
         {
             return ValidateEmailCollection(ConvertStringToCollection(email));
         }
@@ -343,7 +343,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="email">Recipient's email adress (may be empty)</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.T39 ValidateRecipientBcc(string email)
+        public N0.N3.N5.IValidation ValidateRecipientBcc(string email)
         {
             return ValidateEmailCollection(ConvertStringToCollection(email));
         }

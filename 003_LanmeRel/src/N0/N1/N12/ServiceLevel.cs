@@ -610,22 +610,22 @@ using System;
 	/// <summary>
 	/// Both rules are always collected: the name against MaxLengthName and the level type object.
 	/// </summary>
-	public override N0.N3.N5.T39 Validate()
+	public override N0.N3.N5.IValidation Validate()
 	{
-		N0.N3.N5.T47 coll = new N0.N3.N5.T47();
+		N0.N3.N5.ValidationCollection coll = new N0.N3.N5.ValidationCollection();
 		coll.Add(CreateRuleName(Name));
 		coll.Add(CreateRuleLevelTypeObject(LevelTypeObject));
 		return coll;
 	}
 
-    public N0.N3.N5.T39 CreateRuleName(string name)
+    public N0.N3.N5.IValidation CreateRuleName(string name)
 	{
-		return new N0.N3.N5.T41(name, LanmeRel.Core.Resources.CoreTexts.Name, MaxLengthName);
+		return new N0.N3.N5.StringLengthValidation(name, LanmeRel.Core.Resources.CoreTexts.Name, MaxLengthName);
 	}
 
-    public N0.N3.N5.T39 CreateRuleLevelTypeObject(ServiceLevelTypeItem levelTypeObject)
+    public N0.N3.N5.IValidation CreateRuleLevelTypeObject(ServiceLevelTypeItem levelTypeObject)
 	{
-		return new N0.N3.N5.T46(levelTypeObject, LanmeRel.Core.Resources.CoreTexts.Type);
+		return new N0.N3.N5.RequiredValidation(levelTypeObject, LanmeRel.Core.Resources.CoreTexts.Type);
 	}
     #endregion
 

@@ -44,12 +44,12 @@ namespace N0.N1.N14
 
 		protected override void DoCreateColumns()
 		{
-			Columns.Add(new T158(CoreTexts.Name1));
-			Columns.Add(new T158(CoreTexts.Description));
-			Columns.Add(new T158(Texts.Phone));
-			Columns.Add(new T158(Texts.Mobile));
-			Columns.Add(new T158(Texts.Fax));
-			Columns.Add(new T158(Texts.Email));
+			Columns.Add(new GridTextColumn(CoreTexts.Name1));
+			Columns.Add(new GridTextColumn(CoreTexts.Description));
+			Columns.Add(new GridTextColumn(Texts.Phone));
+			Columns.Add(new GridTextColumn(Texts.Mobile));
+			Columns.Add(new GridTextColumn(Texts.Fax));
+			Columns.Add(new GridTextColumn(Texts.Email));
 		}
 		
 		protected override object[] GetValues(AgreementContact persistentObject)
@@ -71,7 +71,7 @@ namespace N0.N1.N14
 			customerContactsForm.CreateRows();
 
 			T149<CustomerContact> customerContactsDialog = new T149<CustomerContact>(BusinessObjects.Application, new Guid("466ea9e8-ca5d-42ae-bdb7-65ea252416f6"), customerContactsForm);
-			if (T169.ShowForm(customerContactsDialog) == DialogResult.OK)
+			if (MessageDialog.ShowForm(customerContactsDialog) == DialogResult.OK)
 			{
 				CustomerContacts selectedCustomerContacts = customerContactsForm.SelectedItems;
 				if (selectedCustomerContacts != null)

@@ -20,10 +20,10 @@ namespace N0.N1.N14
     /// Lists request attachments by name, size and date. Files are added from disk and opened
     /// through the shell.
     /// </summary>
-    public class AttachmentsDialog : T123<T203, Attachment>
+    public class AttachmentsDialog : GridBase<Attachments, Attachment>
     {
         private System.ComponentModel.IContainer components;
-        public AttachmentsDialog(bool displayOnly, T203 attachments, Guid uid)
+        public AttachmentsDialog(bool displayOnly, Attachments attachments, Guid uid)
             : base(uid, displayOnly, attachments)
         {
             InitializeComponent();
@@ -39,9 +39,9 @@ namespace N0.N1.N14
 
         protected override void DoCreateColumns()
         {
-            Columns.Add(new T158(CoreTexts.Name, 350));
+            Columns.Add(new GridTextColumn(CoreTexts.Name, 350));
             Columns.Add(new DataGridViewColumnLong(CoreTexts.Size, 150, T10.NumericFormat));
-            Columns.Add(new T165(CoreTexts.Date, 250, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new DateTimeColumn(CoreTexts.Date, 250, T8.DayMonthYearHourMinuteFormat));
         }
 
         protected override object[] GetValues(Attachment businessObject)
@@ -69,7 +69,7 @@ namespace N0.N1.N14
                 // answering No discards it.
                 if (BusinessObjects.M392(attachment.Name)) // in case file already exists user is asked whether replace or nor.
                 {
-                    if (T169.M335(Texts.FileAlreadyExistsFormat(attachment.Name), MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    if (MessageDialog.M335(Texts.FileAlreadyExistsFormat(attachment.Name), MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         Attachment existing = BusinessObjects.M393(attachment.Name);
                         existing.M389(content, info.LastWriteTime);

@@ -23,7 +23,7 @@ namespace N0.N1.N14.N15
 	/// Grid of recorded calls where New and Delete are off and a context item plays the selected
 	/// recording.
 	/// </summary>
-	public class CallGrid : T123<Calls, Call>
+	public class CallGrid : GridBase<Calls, Call>
 	{
 		private System.ComponentModel.IContainer components;
 		
@@ -83,7 +83,7 @@ namespace N0.N1.N14.N15
 			}
 			else
 			{
-				T169.M335(Texts.FileNotFoundFormat(call.FileName), MessageBoxButtons.OK);
+				MessageDialog.M335(Texts.FileNotFoundFormat(call.FileName), MessageBoxButtons.OK);
 			}
 		}
 		
@@ -113,12 +113,12 @@ namespace N0.N1.N14.N15
 		
 		protected override void DoCreateColumns()
 		{
-			Columns.Add(new T158(Texts.CallNumber, 200));
-			Columns.Add(new T158(Texts.Phone, 250));
-			Columns.Add(new T158(Texts.Agent, 250));
-			Columns.Add(new T165("Čas volání", 200, T8.DayMonthYearHourMinuteSecondFormat));
+			Columns.Add(new GridTextColumn(Texts.CallNumber, 200));
+			Columns.Add(new GridTextColumn(Texts.Phone, 250));
+			Columns.Add(new GridTextColumn(Texts.Agent, 250));
+			Columns.Add(new DateTimeColumn("Čas volání", 200, T8.DayMonthYearHourMinuteSecondFormat));
 			Columns.Add(new FormattedIntegerColumn("Délka hovoru [s]", 200, T10.NoFormat));
-			Columns.Add(new T158(CoreTexts.Description, 250));
+			Columns.Add(new GridTextColumn(CoreTexts.Description, 250));
 		}
 
 		public override void CreateRows(CustomFilterBase<Call> filter)
@@ -141,10 +141,10 @@ namespace N0.N1.N14.N15
 			}
 		}
 		
-		protected override T138 GetNewForm(Call persistentObject, bool displayOnly)
+		protected override FormWindow GetNewForm(Call persistentObject, bool displayOnly)
 		{
 			T421 callForm = new T421(persistentObject, displayOnly);
-			return new T138(callForm);
+			return new FormWindow(callForm);
 		}
 	}
 }

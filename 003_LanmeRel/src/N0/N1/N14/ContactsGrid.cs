@@ -29,12 +29,12 @@ namespace N0.N1.N14
         protected override void DoCreateColumns()
         {
             // The column order must match the array returned by GetValues.
-            Columns.Add(new T158(CoreTexts.Name1, 350));
-            Columns.Add(new T158(CoreTexts.Description, 350));
-            Columns.Add(new T158(Texts.Phone, 350));
-            Columns.Add(new T158(Texts.Mobile, 350));
-            Columns.Add(new T158(Texts.Fax, 350));
-            Columns.Add(new T158(Texts.Email, 350));
+            Columns.Add(new GridTextColumn(CoreTexts.Name1, 350));
+            Columns.Add(new GridTextColumn(CoreTexts.Description, 350));
+            Columns.Add(new GridTextColumn(Texts.Phone, 350));
+            Columns.Add(new GridTextColumn(Texts.Mobile, 350));
+            Columns.Add(new GridTextColumn(Texts.Fax, 350));
+            Columns.Add(new GridTextColumn(Texts.Email, 350));
         }
 
         protected override object[] GetValues(CustomerContact persistentObject)
@@ -49,10 +49,10 @@ namespace N0.N1.N14
         }
 
 
-        protected override T138 GetNewForm(CustomerContact persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(CustomerContact persistentObject, bool displayOnly)
         {
             CustomerContactControl form = new CustomerContactControl(persistentObject, displayOnly);
-            return new T138(form);
+            return new FormWindow(form);
         }
 
 

@@ -49,19 +49,19 @@ namespace N0.N1.N14.N15
         protected override void DoCreateColumns()
         {
             // The column order must match the array returned by GetValues.
-            Columns.Add(new T158(Texts.Pin, 150));
-            Columns.Add(new T158(CoreTexts.Name, 350));
-            Columns.Add(new T158(Texts.Phone, 250));
-            Columns.Add(new T158(Texts.RequiredContact, 250));
-            Columns.Add(new T158(Texts.AgreementGroup, 250));
-            Columns.Add(new T158(Texts.Customer, 350));
-            Columns.Add(new T158(Texts.ProjectManager, 350));
-            Columns.Add(new T158(Texts.AgreementType, 350));
-            Columns.Add(new T165(Texts.ExpireDate, 350, T8.DayMonthYearFormat));
-            Columns.Add(new T158(Texts.ProjectNumber, 350));
-            Columns.Add(new T158(Texts.Email, 250));
-            Columns.Add(new T158(Texts.JobCard, 250));
-            Columns.Add(new T167(Texts.SendNotification, 250));
+            Columns.Add(new GridTextColumn(Texts.Pin, 150));
+            Columns.Add(new GridTextColumn(CoreTexts.Name, 350));
+            Columns.Add(new GridTextColumn(Texts.Phone, 250));
+            Columns.Add(new GridTextColumn(Texts.RequiredContact, 250));
+            Columns.Add(new GridTextColumn(Texts.AgreementGroup, 250));
+            Columns.Add(new GridTextColumn(Texts.Customer, 350));
+            Columns.Add(new GridTextColumn(Texts.ProjectManager, 350));
+            Columns.Add(new GridTextColumn(Texts.AgreementType, 350));
+            Columns.Add(new DateTimeColumn(Texts.ExpireDate, 350, T8.DayMonthYearFormat));
+            Columns.Add(new GridTextColumn(Texts.ProjectNumber, 350));
+            Columns.Add(new GridTextColumn(Texts.Email, 250));
+            Columns.Add(new GridTextColumn(Texts.JobCard, 250));
+            Columns.Add(new GridCheckBoxColumn(Texts.SendNotification, 250));
         }
 
         /// <summary>
@@ -100,10 +100,10 @@ namespace N0.N1.N14.N15
         }
 
 
-        protected override T138 GetNewForm(Agreement persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(Agreement persistentObject, bool displayOnly)
         {
             AgreementControl form = new AgreementControl(persistentObject, displayOnly);
-            return new T138(form);
+            return new FormWindow(form);
         }
 
         /// <summary>

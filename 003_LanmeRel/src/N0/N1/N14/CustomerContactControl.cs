@@ -10,7 +10,7 @@ namespace N0.N1.N14
     /// Edit form for one contact person of a customer. Only the name is validated, as the contact
     /// itself validates only the name.
     /// </summary>
-    public class CustomerContactControl : N0.N3.N9.T128<N0.N1.N12.CustomerContact>
+    public class CustomerContactControl : N0.N3.N9.FormControl<N0.N1.N12.CustomerContact>
     {
         System.ComponentModel.IContainer components;
 

@@ -10,7 +10,7 @@ namespace N0.N1.N14
     /// <summary>
     /// Zobrazuje podrobnosti k doručené zprávě.
     /// </summary>
-    public class DeliveredMessageControl : T128<DeliveredMessage>
+    public class DeliveredMessageControl : FormControl<DeliveredMessage>
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblDeliveredTime;

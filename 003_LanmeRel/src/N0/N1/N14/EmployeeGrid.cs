@@ -28,18 +28,18 @@ namespace N0.N1.N14.N15
         /// </summary>
         protected override void DoCreateColumns()
         {
-            this.Columns.Add(new T158(Texts.Locality, 140));
+            this.Columns.Add(new GridTextColumn(Texts.Locality, 140));
             this.Columns.Add(new FormattedIntegerColumn(Texts.PersonalNumber, 100, T10.NoFormat));
-            this.Columns.Add(new T158(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
-            this.Columns.Add(new T158(Texts.Department, 250));
-            this.Columns.Add(new T158(Texts.Address, 350)); 
-            this.Columns.Add(new T158(Texts.Town, 350)); 
+            this.Columns.Add(new GridTextColumn(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
+            this.Columns.Add(new GridTextColumn(Texts.Department, 250));
+            this.Columns.Add(new GridTextColumn(Texts.Address, 350)); 
+            this.Columns.Add(new GridTextColumn(Texts.Town, 350)); 
             this.Columns.Add(new FormattedIntegerColumn(Texts.Zipcode, 350, T10.NoFormat));
-            this.Columns.Add(new T158(Texts.Phone, 350));
-            this.Columns.Add(new T158(Texts.Email, 350));
-            this.Columns.Add(new T158(Texts.Car, 350));
-            this.Columns.Add(new T167(Texts.IsCurrent, 250));
-            this.Columns.Add(new T158(Texts.Chief, 250));
+            this.Columns.Add(new GridTextColumn(Texts.Phone, 350));
+            this.Columns.Add(new GridTextColumn(Texts.Email, 350));
+            this.Columns.Add(new GridTextColumn(Texts.Car, 350));
+            this.Columns.Add(new GridCheckBoxColumn(Texts.IsCurrent, 250));
+            this.Columns.Add(new GridTextColumn(Texts.Chief, 250));
         }
 
         protected override object [] GetValues(Employee persistentObject)
@@ -66,10 +66,10 @@ namespace N0.N1.N14.N15
             return values;
         }
  
-        protected override T138 GetNewForm(Employee persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(Employee persistentObject, bool displayOnly)
         {
             EmployeeControl form = new EmployeeControl(persistentObject, displayOnly);
-            return new T138(form);
+            return new FormWindow(form);
         }
 
         protected override Employee GetNewBusinessObject()

@@ -25,7 +25,7 @@ namespace N0.N1.N14
 
 		protected override void DoCreateColumns()
 		{			
-			Columns.Add(new T158(Texts.Technology, 350));
+			Columns.Add(new GridTextColumn(Texts.Technology, 350));
 			Columns.Add(new DataGridViewColumnShort(Texts.Qualification, 100, T10.NoFormat));
 		}
 		
@@ -36,10 +36,10 @@ namespace N0.N1.N14
 			return new object[] { persistentObject.Technology.Name, persistentObject.EskalLevel };
 		}
 
-		protected override T138 GetNewForm(QualificationData persistentObject, bool displayOnly)
+		protected override FormWindow GetNewForm(QualificationData persistentObject, bool displayOnly)
 		{	
 			EmployeeTechnologyControl form = new EmployeeTechnologyControl(persistentObject, displayOnly);
-			return new T138(form);
+			return new FormWindow(form);
 		}
 
 		protected override QualificationData GetNewBusinessObject()

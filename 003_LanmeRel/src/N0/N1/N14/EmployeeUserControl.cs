@@ -20,10 +20,10 @@ namespace N0.N1.N14
 	/// of the list, which FillObjectFromControl copies back. An empty password box keeps the
 	/// stored password of an existing login.
 	/// </summary>
-	public class EmployeeUserControl : T128<EmployeeUser>
+	public class EmployeeUserControl : FormControl<EmployeeUser>
 	{
 		private System.ComponentModel.IContainer components;
-		private T174<Employee> employeeHelper;
+		private ComboBoxHelper<Employee> employeeHelper;
 		private UserRoleList rolesClone;
 		private UserRoleGrid roleGrid;
 
@@ -51,7 +51,7 @@ namespace N0.N1.N14
 			txtPassword.MaxLength = EmployeeUser.MaxLengthPassword;
 			txtDomain.MaxLength = EmployeeUser.MaxLengthDomain;
 
-			employeeHelper = new T174<Employee>(cboEmployee, displayOnly);
+			employeeHelper = new ComboBoxHelper<Employee>(cboEmployee, displayOnly);
 			employeeHelper.FillData(((HelpDeskApplication)Application).Employees);
 
 			rolesClone = (UserRoleList)login.Roles.Clone();

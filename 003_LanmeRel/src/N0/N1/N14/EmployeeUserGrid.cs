@@ -24,12 +24,12 @@ namespace N0.N1.N14
 
 		protected override void DoCreateColumns()
 		{			
-			Columns.Add(new T158(Texts.Employee, 350));
-			Columns.Add(new T158(CoreTexts.UserName, 350));
-			Columns.Add(new T158(CoreTexts.Role, 400));			
-			Columns.Add(new T167(CoreTexts.DomainAuthentication, 150));
-			Columns.Add(new T158(CoreTexts.Domain, 350));
-			Columns.Add(new T167(CoreTexts.AccountIsBlocked, 150));
+			Columns.Add(new GridTextColumn(Texts.Employee, 350));
+			Columns.Add(new GridTextColumn(CoreTexts.UserName, 350));
+			Columns.Add(new GridTextColumn(CoreTexts.Role, 400));			
+			Columns.Add(new GridCheckBoxColumn(CoreTexts.DomainAuthentication, 150));
+			Columns.Add(new GridTextColumn(CoreTexts.Domain, 350));
+			Columns.Add(new GridCheckBoxColumn(CoreTexts.AccountIsBlocked, 150));
 		}
 		
 		protected override object[] GetValues(EmployeeUser persistentObject)
@@ -59,10 +59,10 @@ namespace N0.N1.N14
 			};
 		}
 
-		protected override T138 GetNewForm(EmployeeUser persistentObject, bool displayOnly)
+		protected override FormWindow GetNewForm(EmployeeUser persistentObject, bool displayOnly)
 		{	
 			EmployeeUserControl form = new EmployeeUserControl(persistentObject, displayOnly);
-			return new T138(form);
+			return new FormWindow(form);
 		}
 
 		protected override EmployeeUser GetNewBusinessObject()

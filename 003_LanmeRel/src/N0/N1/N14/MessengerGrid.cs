@@ -96,7 +96,7 @@ namespace N0.N1.N14
             // The message is only marked processed and its row refreshed when the dialog returns
             // 0. Any other result leaves the message unprocessed, so the item stays available.
             T382 form = new T382(request, false);
-            var result = T169.M340(form);
+            var result = MessageDialog.M340(form);
 
             // Uloží se vazba na požadavek
             if (result == 0)
@@ -146,7 +146,7 @@ namespace N0.N1.N14
         {
             if (deliveredMessage.Application.M81())
             {
-                T169.M334("Tato funkce není v demo verzi dostupná.");
+                MessageDialog.M334("Tato funkce není v demo verzi dostupná.");
                 return null;   
             }
 
@@ -193,7 +193,7 @@ namespace N0.N1.N14
             message.Body = sb.ToString();
 
             SentMessageControl newMessage = new SentMessageControl(message, false);
-            if (T169.M340(newMessage) == 0)
+            if (MessageDialog.M340(newMessage) == 0)
             {
                 return message;
             }
@@ -240,11 +240,11 @@ namespace N0.N1.N14
         protected override void DoCreateColumns()
         {
             Columns.Add(new FormattedIntegerColumn(CoreTexts.Id, 200, T10.NumericFormat));
-            Columns.Add(new T165(Texts.DeliveredTime, 200, T8.DayMonthYearHourMinuteFormat));
-            Columns.Add(new T158(Texts.MessageType, 250));
-            Columns.Add(new T158(Texts.Sender, 250));
-            Columns.Add(new T158(Texts.Subject, 550));
-            Columns.Add(new T167(Texts.Processed, 350));
+            Columns.Add(new DateTimeColumn(Texts.DeliveredTime, 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new GridTextColumn(Texts.MessageType, 250));
+            Columns.Add(new GridTextColumn(Texts.Sender, 250));
+            Columns.Add(new GridTextColumn(Texts.Subject, 550));
+            Columns.Add(new GridCheckBoxColumn(Texts.Processed, 350));
         }
 
 
@@ -265,10 +265,10 @@ namespace N0.N1.N14
         }
 
 
-        protected override T138 GetNewForm(DeliveredMessage persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(DeliveredMessage persistentObject, bool displayOnly)
         {
             DeliveredMessageControl form = new DeliveredMessageControl(persistentObject, displayOnly);
-            return new T138(form);
+            return new FormWindow(form);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace N0.N1.N14.N15
         {
             if (Application.M81())
             {
-                T169.M334("Tato funkce není v demo verzi dostupná.");
+                MessageDialog.M334("Tato funkce není v demo verzi dostupná.");
                 return;
             }
 
@@ -46,11 +46,11 @@ namespace N0.N1.N14.N15
             // The column order must match GetValues. The three recipient columns hold To, Cc and
             // Bcc.
             Columns.Add(new FormattedIntegerColumn(CoreTexts.Id, 200, T10.NumericFormat));
-            Columns.Add(new T165("Čas odeslání", 200, T8.DayMonthYearHourMinuteFormat));
-            Columns.Add(new T158("Komu", 250));
-            Columns.Add(new T158("Kopie", 250));
-            Columns.Add(new T158("Skrytá", 250));
-            Columns.Add(new T158(Texts.Subject, 250));
+            Columns.Add(new DateTimeColumn("Čas odeslání", 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new GridTextColumn("Komu", 250));
+            Columns.Add(new GridTextColumn("Kopie", 250));
+            Columns.Add(new GridTextColumn("Skrytá", 250));
+            Columns.Add(new GridTextColumn(Texts.Subject, 250));
         }
 
 
@@ -68,10 +68,10 @@ namespace N0.N1.N14.N15
         }
 
 
-        protected override T138 GetNewForm(SentMessage persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(SentMessage persistentObject, bool displayOnly)
         {
             SentMessageControl form = new SentMessageControl(persistentObject, displayOnly);
-            return new T138(form);
+            return new FormWindow(form);
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace N0.N1.N14
     /// The subject and body of one notification e-mail. OK writes them into the notification;
     /// they are stored when the configuration is saved.
     /// </summary>
-    public class NotificationMessageControl : T122
+    public class NotificationMessageControl : ApplicationUserControl
     {
         private System.ComponentModel.IContainer components;
         private NotificationMessage notification;

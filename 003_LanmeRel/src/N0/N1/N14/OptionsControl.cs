@@ -10,7 +10,7 @@ namespace N0.N1.N14
     /// The Options page (Tools > Options): the notification settings of the configuration. OK
     /// stores the ticks into the configuration and saves it.
     /// </summary>
-    public class OptionsControl : T122
+    public class OptionsControl : ApplicationUserControl
     {
         private System.ComponentModel.IContainer components;
         private HelpDeskConfiguration configuration;

@@ -9,13 +9,13 @@ namespace N0.N1.N14
     using N0.N3.N6;
     using N0.N3.N9;
     
-    public class ProjectControl : T128<Project>
+    public class ProjectControl : FormControl<Project>
     {
-        private T174<T221> comboBoxProjectGroup;
-        private T174<Customer> comboBoxCustomer;
-        private T174<Locality> comboBoxCustomerLocality;
-        private T174<Employee> comboBoxProjectManager;
-        private T174<Locality> comboBoxProjectManagerLocality;
+        private ComboBoxHelper<T221> comboBoxProjectGroup;
+        private ComboBoxHelper<Customer> comboBoxCustomer;
+        private ComboBoxHelper<Locality> comboBoxCustomerLocality;
+        private ComboBoxHelper<Employee> comboBoxProjectManager;
+        private ComboBoxHelper<Locality> comboBoxProjectManagerLocality;
 
         /// <summary> 
         /// Vyžaduje se proměnná návrháře.
@@ -30,8 +30,8 @@ namespace N0.N1.N14
         private TextBox txtName;
         private ComboBox cboProjectGroup;
         private TextBox txtCreateDate;
-        private T178 cboProjectManagerName;
-        private T178 cboCustomerName;
+        private ComboBoxWithDetail cboProjectManagerName;
+        private ComboBoxWithDetail cboCustomerName;
         private ComboBox cboCustomerLocality;
         private ComboBox cboProjectManagerLocality;
         private Label lblProjectManager;
@@ -48,12 +48,12 @@ namespace N0.N1.N14
             txtName.MaxLength = 50;
 
             // nastavení dalších combo boxů
-            this.comboBoxProjectGroup = new T174<T221>(cboProjectGroup, displayOnly);
+            this.comboBoxProjectGroup = new ComboBoxHelper<T221>(cboProjectGroup, displayOnly);
             this.comboBoxProjectGroup.FillData(((HelpDeskApplication)PersistentObject.Application).ProjectGroups);
-            this.comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, displayOnly);
-            this.comboBoxProjectManagerLocality = new T174<Locality>(cboProjectManagerLocality, displayOnly);
-            this.comboBoxCustomer = new T174<Customer>(cboCustomerName.ComboBox, displayOnly);
-            this.comboBoxProjectManager = new T174<Employee>(cboProjectManagerName.ComboBox, displayOnly);
+            this.comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, displayOnly);
+            this.comboBoxProjectManagerLocality = new ComboBoxHelper<Locality>(cboProjectManagerLocality, displayOnly);
+            this.comboBoxCustomer = new ComboBoxHelper<Customer>(cboCustomerName.ComboBox, displayOnly);
+            this.comboBoxProjectManager = new ComboBoxHelper<Employee>(cboProjectManagerName.ComboBox, displayOnly);
             
             if (!displayOnly) // pokud není pouze k prohlížení, vezmeme čerstvá data
             {
@@ -113,7 +113,7 @@ namespace N0.N1.N14
             if (customer != null)
             {
                 CustomerControl detail = new CustomerControl(customer, true);
-                T169.M343(detail, customer);
+                MessageDialog.M343(detail, customer);
             }
         }
 
@@ -133,7 +133,7 @@ namespace N0.N1.N14
             if (employee != null)
             {
                 EmployeeControl detail = new EmployeeControl(employee, true);
-                T169.M343(detail, employee);
+                MessageDialog.M343(detail, employee);
             }
         }
         #endregion
@@ -244,7 +244,7 @@ namespace N0.N1.N14
             }
             else
             {
-                this.comboBoxProjectManager.FillData(((HelpDeskApplication)PersistentObject.Application).Employees.GetByLocality(this.comboBoxProjectManagerLocality.SelectedItem, PersistentObject.State == T65.NewRow));
+                this.comboBoxProjectManager.FillData(((HelpDeskApplication)PersistentObject.Application).Employees.GetByLocality(this.comboBoxProjectManagerLocality.SelectedItem, PersistentObject.State == RowState.NewRow));
             }
         }
 
@@ -297,8 +297,8 @@ namespace N0.N1.N14
             this.txtName = new System.Windows.Forms.TextBox();
             this.cboProjectGroup = new System.Windows.Forms.ComboBox();
             this.txtCreateDate = new System.Windows.Forms.TextBox();
-            this.cboProjectManagerName = new T178();
-            this.cboCustomerName = new T178();
+            this.cboProjectManagerName = new ComboBoxWithDetail();
+            this.cboCustomerName = new ComboBoxWithDetail();
             this.cboCustomerLocality = new System.Windows.Forms.ComboBox();
             this.cboProjectManagerLocality = new System.Windows.Forms.ComboBox();
             this.lblProjectManager = new System.Windows.Forms.Label();

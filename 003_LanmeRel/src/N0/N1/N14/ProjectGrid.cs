@@ -25,12 +25,12 @@ namespace N0.N1.N14.N15
 
 		protected override void DoCreateColumns()
 		{
-			Columns.Add(new T158(CoreTexts.Number, 150));
-			Columns.Add(new T158(CoreTexts.Name, 350));
-			Columns.Add(new T165(Texts.CreatedDate, 250, LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat));
-			Columns.Add(new T158(Texts.ProjectGroup, 350));
-			Columns.Add(new T158(Texts.Customer, 350));
-			Columns.Add(new T158(Texts.ProjectManager, 350));
+			Columns.Add(new GridTextColumn(CoreTexts.Number, 150));
+			Columns.Add(new GridTextColumn(CoreTexts.Name, 350));
+			Columns.Add(new DateTimeColumn(Texts.CreatedDate, 250, LanmeRel.Core.DateTimeFormat.DayMonthYearHourMinuteFormat));
+			Columns.Add(new GridTextColumn(Texts.ProjectGroup, 350));
+			Columns.Add(new GridTextColumn(Texts.Customer, 350));
+			Columns.Add(new GridTextColumn(Texts.ProjectManager, 350));
 		}
 
 		protected override object[] GetValues(Project persistentObject)
@@ -61,10 +61,10 @@ namespace N0.N1.N14.N15
 			return new object[] { persistentObject.Id, persistentObject.Name, persistentObject.Created, projectGroupName, customerName, projectManagerName };
 		}
 		
-		protected override T138 GetNewForm(Project persistentObject, bool displayOnly)
+		protected override FormWindow GetNewForm(Project persistentObject, bool displayOnly)
 		{
 			ProjectControl projectForm = new ProjectControl(persistentObject, displayOnly);
-			return new T138(projectForm);
+			return new FormWindow(projectForm);
 		}
 
 		protected override Project GetNewBusinessObject()

@@ -10,18 +10,18 @@ namespace N0.N1.N14
     /// <summary>
     /// Zobrazuje a upravuje jeden zaznam komunikace se zakaznikem k pozadavku.
     /// </summary>
-    public class RequestCommunicationControl : T128<CustomerCommunication>
+    public class RequestCommunicationControl : FormControl<CustomerCommunication>
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblCommunicationTime;
-        private T131 txtCommunicationTime;
+        private DateTextBox txtCommunicationTime;
         private System.Windows.Forms.Label lblCommunicationType;
         private System.Windows.Forms.ComboBox cboCommunicationType;
         private System.Windows.Forms.Label lblPerson;
         private System.Windows.Forms.TextBox txtPerson;
         private System.Windows.Forms.Label lblDescription;
         private System.Windows.Forms.TextBox txtDescription;
-        private T174<RequestType> comboBoxCommunicationType;
+        private ComboBoxHelper<RequestType> comboBoxCommunicationType;
 
         /// <summary>
         /// Vytvoří novou instanci formuláře.
@@ -36,7 +36,7 @@ namespace N0.N1.N14
             txtPerson.MaxLength = CustomerCommunication.MaxLengthPerson;
             txtDescription.MaxLength = CustomerCommunication.MaxLengthDescription;
 
-            comboBoxCommunicationType = new T174<RequestType>(cboCommunicationType, displayOnly);
+            comboBoxCommunicationType = new ComboBoxHelper<RequestType>(cboCommunicationType, displayOnly);
             if (!displayOnly)
             {
                 comboBoxCommunicationType.FillData(((HelpDeskApplication)PersistentObject.Application).RequestTypes);
@@ -64,7 +64,7 @@ namespace N0.N1.N14
         private void InitializeComponent()
         {
             this.lblCommunicationTime = new System.Windows.Forms.Label();
-            this.txtCommunicationTime = new T131();
+            this.txtCommunicationTime = new DateTextBox();
             this.lblCommunicationType = new System.Windows.Forms.Label();
             this.cboCommunicationType = new System.Windows.Forms.ComboBox();
             this.lblPerson = new System.Windows.Forms.Label();

@@ -12,7 +12,7 @@ namespace N0.N1.N14
     /// Grid of a request's communication with the customer (time, type, person, description). Like
     /// the escalation grid it works on the request's own list: changes are saved with the request.
     /// </summary>
-    public class RequestCommunicationGrid : T123<CustomerCommunications, CustomerCommunication>
+    public class RequestCommunicationGrid : GridBase<CustomerCommunications, CustomerCommunication>
     {
         private System.ComponentModel.IContainer components;
 
@@ -25,10 +25,10 @@ namespace N0.N1.N14
         protected override void DoCreateColumns()
         {
             // The column order must match GetValues.
-            Columns.Add(new T165(CoreTexts.Date, 200, T8.DayMonthYearHourMinuteFormat));
-            Columns.Add(new T158(CoreTexts.Type, 200));
-            Columns.Add(new T158(Texts.Person, 250));
-            Columns.Add(new T158(CoreTexts.Description, 450));
+            Columns.Add(new DateTimeColumn(CoreTexts.Date, 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new GridTextColumn(CoreTexts.Type, 200));
+            Columns.Add(new GridTextColumn(Texts.Person, 250));
+            Columns.Add(new GridTextColumn(CoreTexts.Description, 450));
         }
 
         protected override object[] GetValues(CustomerCommunication persistentObject)
@@ -42,10 +42,10 @@ namespace N0.N1.N14
             };
         }
 
-        protected override T138 GetNewForm(CustomerCommunication persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(CustomerCommunication persistentObject, bool displayOnly)
         {
             RequestCommunicationControl form = new RequestCommunicationControl(persistentObject, displayOnly);
-            return new T138(form);
+            return new FormWindow(form);
         }
 
         /// <summary>

@@ -9,9 +9,9 @@ using N0.N1.N14.N15;
 using N0.N1.N14.N16;
 using N0.N3.N9;
 using N0.N3;
-using ApplicationHelper = N0.N3.N9.T169;
+using ApplicationHelper = N0.N3.N9.MessageDialog;
 using tFormResult = System.Windows.Forms.DialogResult;
-using ObjectState = N0.N3.N6.T65;
+using ObjectState = N0.N3.N6.RowState;
 using T300 = LanmeRel.HelpDesk.Data.THdRequest;
 using T333 = N0.N1.N14.AttachmentsDialog;
 using T335 = LanmeRel.HelpDesk.GUI.comLabourRegisterList;
@@ -21,26 +21,26 @@ using T362 = RenreZa.Controls.TechnologyControl;
 using T343 = RenreZa.Controls.FailureControl;
 
 namespace N0.N1.N14 {
-	public class RequestControl : T128<Request> {
-		private T174<RequestType> comboBoxRequestType;
-		private T174<BusinessRelation> comboBoxBusinessRelation;
-		private T174<BusinessRelation> comboBoxBusinessRelationTechnician;
-		private T174<Agreement> comboBoxAgreementPin;
-		private T174<Agreement> comboBoxAgreementName;
-		private T174<Locality> comboBoxCustomerLocality;
-		private T174<Customer> comboBoxCustomerIc;
-		private T174<Customer> comboBoxCustomerName;
-		private T174<Technology> comboBoxTechnology;
-		private T174<Equipment> comboBoxEquipment;
-		private T174<Failure> comboBoxFailure;
-		private T174<Technology> comboBoxTechnologyTechnician;
-		private T174<Equipment> comboBoxEquipmentTechnician;
-		private T174<Failure> comboBoxFailureTechnician;
-		private T174<T264> comboBoxServiceLevel;
-		private T174<T264> comboBoxServiceLevelTechnician;
+	public class RequestControl : FormControl<Request> {
+		private ComboBoxHelper<RequestType> comboBoxRequestType;
+		private ComboBoxHelper<BusinessRelation> comboBoxBusinessRelation;
+		private ComboBoxHelper<BusinessRelation> comboBoxBusinessRelationTechnician;
+		private ComboBoxHelper<Agreement> comboBoxAgreementPin;
+		private ComboBoxHelper<Agreement> comboBoxAgreementName;
+		private ComboBoxHelper<Locality> comboBoxCustomerLocality;
+		private ComboBoxHelper<Customer> comboBoxCustomerIc;
+		private ComboBoxHelper<Customer> comboBoxCustomerName;
+		private ComboBoxHelper<Technology> comboBoxTechnology;
+		private ComboBoxHelper<Equipment> comboBoxEquipment;
+		private ComboBoxHelper<Failure> comboBoxFailure;
+		private ComboBoxHelper<Technology> comboBoxTechnologyTechnician;
+		private ComboBoxHelper<Equipment> comboBoxEquipmentTechnician;
+		private ComboBoxHelper<Failure> comboBoxFailureTechnician;
+		private ComboBoxHelper<AgreementServiceLevel> comboBoxServiceLevel;
+		private ComboBoxHelper<AgreementServiceLevel> comboBoxServiceLevelTechnician;
 		private Escalations escalationsClone;
 		private CustomerCommunications customerCommunicationsClone;
-		private T203 attachmentsClone;
+		private Attachments attachmentsClone;
 		private T335 requestEscalationGrid;
 		private RequestCommunicationGrid requestCustomerCommunicationGrid;
 		private T381 subRequestTreeList;
@@ -77,22 +77,22 @@ namespace N0.N1.N14 {
 			txtCallingPerson.MaxLength = 64;
 			cboBackwardContact.MaxLength = 64;
 
-			comboBoxRequestType = new T174<RequestType>(cboRequestType, DisplayOnly);
-			comboBoxCustomerLocality = new T174<Locality>(cboCustomerLocality, DisplayOnly);
-			comboBoxCustomerName = new T174<Customer>(cboCustomerName.ComboBox, DisplayOnly);
-			comboBoxCustomerIc = new T174<Customer>(cboCustomerIc, DisplayOnly, true);
-			comboBoxAgreementPin = new T174<Agreement>(cboAgreementPin, DisplayOnly);
-			comboBoxAgreementName = new T174<Agreement>(cboAgreementName.ComboBox, DisplayOnly, true);
-			comboBoxBusinessRelation = new T174<BusinessRelation>(cboBusinessRelation, DisplayOnly);
-			comboBoxTechnology = new T174<Technology>(cboTechnology.ComboBox, DisplayOnly);
-			comboBoxEquipment = new T174<Equipment>(cboEquipment.ComboBox, DisplayOnly);
-			comboBoxFailure = new T174<Failure>(cboFailure.ComboBox, DisplayOnly);
-			comboBoxBusinessRelationTechnician = new T174<BusinessRelation>(cboBusinessRelationTechnician, DisplayOnly);
-			comboBoxTechnologyTechnician = new T174<Technology>(cboTechnologyTechnician, DisplayOnly);
-			comboBoxEquipmentTechnician = new T174<Equipment>(cboEquipmentTechnician, DisplayOnly);
-			comboBoxFailureTechnician = new T174<Failure>(cboFailureTechnician, DisplayOnly);
-			comboBoxServiceLevel = new T174<T264>(cboServiceLevel.ComboBox, DisplayOnly);
-			comboBoxServiceLevelTechnician = new T174<T264>(cboServiceLevelTechnician, DisplayOnly);
+			comboBoxRequestType = new ComboBoxHelper<RequestType>(cboRequestType, DisplayOnly);
+			comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, DisplayOnly);
+			comboBoxCustomerName = new ComboBoxHelper<Customer>(cboCustomerName.ComboBox, DisplayOnly);
+			comboBoxCustomerIc = new ComboBoxHelper<Customer>(cboCustomerIc, DisplayOnly, true);
+			comboBoxAgreementPin = new ComboBoxHelper<Agreement>(cboAgreementPin, DisplayOnly);
+			comboBoxAgreementName = new ComboBoxHelper<Agreement>(cboAgreementName.ComboBox, DisplayOnly, true);
+			comboBoxBusinessRelation = new ComboBoxHelper<BusinessRelation>(cboBusinessRelation, DisplayOnly);
+			comboBoxTechnology = new ComboBoxHelper<Technology>(cboTechnology.ComboBox, DisplayOnly);
+			comboBoxEquipment = new ComboBoxHelper<Equipment>(cboEquipment.ComboBox, DisplayOnly);
+			comboBoxFailure = new ComboBoxHelper<Failure>(cboFailure.ComboBox, DisplayOnly);
+			comboBoxBusinessRelationTechnician = new ComboBoxHelper<BusinessRelation>(cboBusinessRelationTechnician, DisplayOnly);
+			comboBoxTechnologyTechnician = new ComboBoxHelper<Technology>(cboTechnologyTechnician, DisplayOnly);
+			comboBoxEquipmentTechnician = new ComboBoxHelper<Equipment>(cboEquipmentTechnician, DisplayOnly);
+			comboBoxFailureTechnician = new ComboBoxHelper<Failure>(cboFailureTechnician, DisplayOnly);
+			comboBoxServiceLevel = new ComboBoxHelper<AgreementServiceLevel>(cboServiceLevel.ComboBox, DisplayOnly);
+			comboBoxServiceLevelTechnician = new ComboBoxHelper<AgreementServiceLevel>(cboServiceLevelTechnician, DisplayOnly);
 			comboBoxBackwardContact = new StringComboBoxHelper(cboBackwardContact, DisplayOnly);
 
 			// Closed or Solved requests are frozen for everyone except administrators. Only the
@@ -145,7 +145,7 @@ namespace N0.N1.N14 {
 			subRequestTreeList.Dock = DockStyle.Fill;
 			tpgHistory.Controls.Add(subRequestTreeList);
 
-			attachmentGrid = new T333(DisplayOnly, new T203(PersistentObject), new Guid("980EAEE1-D322-40D1-8B5B-B6392532AFA0"));
+			attachmentGrid = new T333(DisplayOnly, new Attachments(PersistentObject), new Guid("980EAEE1-D322-40D1-8B5B-B6392532AFA0"));
 			attachmentGrid.Dock = DockStyle.Fill;
 			tpgAttachments.Controls.Add(attachmentGrid);
 		}
@@ -486,7 +486,7 @@ namespace N0.N1.N14 {
 		}
 
 		private void cboServiceLevel_ViewDetailButtonClick(object sender, EventArgs e) {
-			T264 serviceLevelType = null;
+			AgreementServiceLevel serviceLevelType = null;
 			if (comboBoxServiceLevel.DisplayOnly) {
 				serviceLevelType = PersistentObject.ServiceLevelType;
 			} else {
@@ -564,7 +564,7 @@ namespace N0.N1.N14 {
 					project.ProjectManager = comboBoxAgreementPin.SelectedItem.ProjectManager;
 				}
 				var projectEditor = new ProjectControl(project, false);
-				if (ApplicationHelper.M340(projectEditor) == T172.Ok) {
+				if (ApplicationHelper.M340(projectEditor) == OperationResult.Ok) {
 					txtProjectNumber.Text = project.Id.ToString();
 					txtProjectName.Text = project.Name;
 					txtProjectNumber.Tag = project;
@@ -986,7 +986,7 @@ namespace N0.N1.N14 {
 			requestCustomerCommunicationGrid.CreateRows();
 			subRequestTreeList.Request = PersistentObject;
 			subRequestTreeList.ShowSubRequests();
-			attachmentsClone = (T203)PersistentObject.Attachments.Clone();
+			attachmentsClone = (Attachments)PersistentObject.Attachments.Clone();
 			attachmentGrid.BusinessObjects = attachmentsClone;
 			attachmentGrid.CreateRows();
 		}
@@ -1228,7 +1228,7 @@ namespace N0.N1.N14 {
 		private CheckBox chkProjectCreated;
 		private ComboBox cboRequestType;
 		private Label lblRequestType;
-		private T131 txtRequestTime;
+		private DateTextBox txtRequestTime;
 		private Label lblRequestTime;
 		private TextBox txtOperator;
 		private Label lblOperator;
@@ -1241,17 +1241,17 @@ namespace N0.N1.N14 {
 		private TextBoxWithDetail txtInstallation;
 		private Label lblBusinessRelation;
 		private ComboBox cboBusinessRelation;
-		private T178 cboFailure;
-		private T178 cboEquipment;
-		private T178 cboTechnology;
+		private ComboBoxWithDetail cboFailure;
+		private ComboBoxWithDetail cboEquipment;
+		private ComboBoxWithDetail cboTechnology;
 		private Label lblTechnology;
 		private Label lblBackwardContact;
 		private TextBox txtLimit;
 		private Label lblLimit;
-		private T178 cboServiceLevel;
+		private ComboBoxWithDetail cboServiceLevel;
 		private LinkLabel lblServiceLevel;
 		private Label lblRemainingTime;
-		private T131 txtLevelEstimatedTime;
+		private DateTextBox txtLevelEstimatedTime;
 		private Label lblLevelEstimatedTime;
 		private Label lblPutOffTime;
 		private GroupBox grbCustomerInformation;
@@ -1261,9 +1261,9 @@ namespace N0.N1.N14 {
 		private LinkLabel lblAgreement;
 		private LinkLabel lblCustomer;
 		private LinkLabel lblInstallation;
-		private T178 cboAgreementName;
+		private ComboBoxWithDetail cboAgreementName;
 		private GroupBox grbFoundation;
-		private T178 cboCustomerName;
+		private ComboBoxWithDetail cboCustomerName;
 		private Label lblActionEndTime;
 		private Label lblHandleTime;
 		private TextBox txtStateInfo;
@@ -1279,7 +1279,7 @@ namespace N0.N1.N14 {
 		private TextBox txtRemainingTimeTechnician;
 		private Label lblRemainingTimeTechnician;
 		private Label lblTechnologyTechnician;
-		private T131 txtLevelEstimatedTimeTechnician;
+		private DateTextBox txtLevelEstimatedTimeTechnician;
 		private ComboBox cboTechnologyTechnician;
 		private Label lblLevelEstimatedTimeTechnician;
 		private ComboBox cboEquipmentTechnician;
@@ -1291,7 +1291,7 @@ namespace N0.N1.N14 {
 		private TextBox txtRemainingTimeEvaluation;
 		private Label lblRemainingTimeEvaluation;
 		private Label lblTechnologyEvaluation;
-		private T131 txtLevelEstimatedTimeEvaluation;
+		private DateTextBox txtLevelEstimatedTimeEvaluation;
 		private Label lblLevelEstimatedTimeEvaluation;
 		private TextBox txtLimitEvaluation;
 		private Label lblLimitEvaluation;
@@ -1306,10 +1306,10 @@ namespace N0.N1.N14 {
 		private LinkLabel lblCallingPerson;
 		private TextBox txtCallingPerson;
 		private Timer timer1;
-		private T131 txtPutOffTime;
-		private T131 txtRequestEndTime;
-		private T131 txtActionEndTime;
-		private T131 txtHandleTime;
+		private DateTextBox txtPutOffTime;
+		private DateTextBox txtRequestEndTime;
+		private DateTextBox txtActionEndTime;
+		private DateTextBox txtHandleTime;
 		private LinkLabel lblTechnician;
 		private TextBoxWithDetail txtTechnicianName;
 		private ComboBox cboBackwardContact;
@@ -1333,7 +1333,7 @@ namespace N0.N1.N14 {
 			this.txtOperator = new System.Windows.Forms.TextBox();
 			this.lblOperator = new System.Windows.Forms.Label();
 			this.lblRequestTime = new System.Windows.Forms.Label();
-			this.txtRequestTime = new N0.N3.N9.T131();
+			this.txtRequestTime = new N0.N3.N9.DateTextBox();
 			this.lblRequestType = new System.Windows.Forms.Label();
 			this.cboRequestType = new System.Windows.Forms.ComboBox();
 			this.grbProject = new System.Windows.Forms.GroupBox();
@@ -1348,7 +1348,7 @@ namespace N0.N1.N14 {
 			this.txtRemainingTime = new System.Windows.Forms.TextBox();
 			this.lblFailureType = new System.Windows.Forms.Label();
 			this.lblEquipment = new System.Windows.Forms.Label();
-			this.txtPutOffTime = new N0.N3.N9.T131();
+			this.txtPutOffTime = new N0.N3.N9.DateTextBox();
 			this.lblInstallation = new System.Windows.Forms.LinkLabel();
 			this.lblPutOffTime = new System.Windows.Forms.Label();
 			this.lblBusinessRelation = new System.Windows.Forms.Label();
@@ -1356,18 +1356,18 @@ namespace N0.N1.N14 {
 			this.lblRemainingTime = new System.Windows.Forms.Label();
 			this.lblTechnology = new System.Windows.Forms.Label();
 			this.txtInstallation = new N0.N3.N9.TextBoxWithDetail();
-			this.txtLevelEstimatedTime = new N0.N3.N9.T131();
-			this.cboTechnology = new N0.N3.N9.T178();
+			this.txtLevelEstimatedTime = new N0.N3.N9.DateTextBox();
+			this.cboTechnology = new N0.N3.N9.ComboBoxWithDetail();
 			this.lblLevelEstimatedTime = new System.Windows.Forms.Label();
-			this.cboEquipment = new N0.N3.N9.T178();
+			this.cboEquipment = new N0.N3.N9.ComboBoxWithDetail();
 			this.txtLimit = new System.Windows.Forms.TextBox();
-			this.cboFailure = new N0.N3.N9.T178();
+			this.cboFailure = new N0.N3.N9.ComboBoxWithDetail();
 			this.lblLimit = new System.Windows.Forms.Label();
-			this.cboServiceLevel = new N0.N3.N9.T178();
+			this.cboServiceLevel = new N0.N3.N9.ComboBoxWithDetail();
 			this.lblServiceLevel = new System.Windows.Forms.LinkLabel();
 			this.grbCustomer = new System.Windows.Forms.GroupBox();
-			this.cboCustomerName = new N0.N3.N9.T178();
-			this.cboAgreementName = new N0.N3.N9.T178();
+			this.cboCustomerName = new N0.N3.N9.ComboBoxWithDetail();
+			this.cboAgreementName = new N0.N3.N9.ComboBoxWithDetail();
 			this.lblAgreement = new System.Windows.Forms.LinkLabel();
 			this.lblCustomer = new System.Windows.Forms.LinkLabel();
 			this.txtCallingPerson = new System.Windows.Forms.TextBox();
@@ -1381,9 +1381,9 @@ namespace N0.N1.N14 {
 			this.tpgExecution = new System.Windows.Forms.TabPage();
 			this.lblTechnician = new System.Windows.Forms.LinkLabel();
 			this.txtTechnicianName = new N0.N3.N9.TextBoxWithDetail();
-			this.txtRequestEndTime = new N0.N3.N9.T131();
-			this.txtActionEndTime = new N0.N3.N9.T131();
-			this.txtHandleTime = new N0.N3.N9.T131();
+			this.txtRequestEndTime = new N0.N3.N9.DateTextBox();
+			this.txtActionEndTime = new N0.N3.N9.DateTextBox();
+			this.txtHandleTime = new N0.N3.N9.DateTextBox();
 			this.txtStateInfo = new System.Windows.Forms.TextBox();
 			this.lblStateInfo = new System.Windows.Forms.Label();
 			this.txtState = new System.Windows.Forms.TextBox();
@@ -1405,7 +1405,7 @@ namespace N0.N1.N14 {
 			this.txtRemainingTimeEvaluation = new System.Windows.Forms.TextBox();
 			this.lblRemainingTimeEvaluation = new System.Windows.Forms.Label();
 			this.lblTechnologyEvaluation = new System.Windows.Forms.Label();
-			this.txtLevelEstimatedTimeEvaluation = new N0.N3.N9.T131();
+			this.txtLevelEstimatedTimeEvaluation = new N0.N3.N9.DateTextBox();
 			this.lblLevelEstimatedTimeEvaluation = new System.Windows.Forms.Label();
 			this.txtLimitEvaluation = new System.Windows.Forms.TextBox();
 			this.lblLimitEvaluation = new System.Windows.Forms.Label();
@@ -1418,7 +1418,7 @@ namespace N0.N1.N14 {
 			this.txtRemainingTimeTechnician = new System.Windows.Forms.TextBox();
 			this.lblRemainingTimeTechnician = new System.Windows.Forms.Label();
 			this.lblTechnologyTechnician = new System.Windows.Forms.Label();
-			this.txtLevelEstimatedTimeTechnician = new N0.N3.N9.T131();
+			this.txtLevelEstimatedTimeTechnician = new N0.N3.N9.DateTextBox();
 			this.cboTechnologyTechnician = new System.Windows.Forms.ComboBox();
 			this.lblLevelEstimatedTimeTechnician = new System.Windows.Forms.Label();
 			this.cboEquipmentTechnician = new System.Windows.Forms.ComboBox();

@@ -4,14 +4,14 @@ using N0.N1.N12;
 using N0.N3.N9;
 using LanmeRel.HelpDesk.Resources;
 using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
-using ObjectState = N0.N3.N6.T65;
+using ObjectState = N0.N3.N6.RowState;
 
 namespace N0.N1.N14
 {
     /// <summary>
     /// Zobrazuje podrobnosti k odeslané zprávě.
     /// </summary>
-    public class SentMessageControl : T128<SentMessage>
+    public class SentMessageControl : FormControl<SentMessage>
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblSentTime;

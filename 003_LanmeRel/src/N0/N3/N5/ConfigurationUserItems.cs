@@ -44,9 +44,9 @@ namespace N0.N3.N5
                 return ConfigurationUserTable.Instance;
             }
 
-            public override T39 Validate()
+            public override IValidation Validate()
             {
-                return new T40("");
+                return new ValidationMessage("");
             }
         }
     }

@@ -3,7 +3,7 @@ using System;
 namespace N0.N3.N5
 {
   /// <summary>
-  /// Base of the custom filters that a filter panel (T150) hands to its grid. The grid casts it to
+  /// Base of the custom filters that a filter panel (FilterControl) hands to its grid. The grid casts it to
   /// the concrete filter it knows (CallFilter for calls), so the base carries no members. Concrete filters
   /// are serializable, so the base is too.
   /// </summary>

@@ -95,7 +95,7 @@ namespace N0.N3.N5
   }
 
   /// <summary>
-  /// Action checked by EmployeeUser.M77. The value is the action number of a T17 permission item; 0 is
+  /// Action checked by EmployeeUser.M77. The value is the action number of a PermissionItem permission item; 0 is
   /// new record, editing and deleting, 1 a type's second action (DeliveredMessage calls it T36.ViewModeDetails).
   /// </summary>
   public enum TOperations

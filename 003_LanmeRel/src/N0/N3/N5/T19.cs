@@ -83,7 +83,7 @@ namespace N0.N3.N5
     ///<summary>
     ///Property vrací stav záznamu.
     ///</summary>
-    public T65 State
+    public RowState State
     {
       get { return daRow.State; }
     }
@@ -94,7 +94,7 @@ namespace N0.N3.N5
     }
     #endregion
 
-    public abstract T39 Validate();
+    public abstract IValidation Validate();
 
     public override void Save()
     {
@@ -102,9 +102,9 @@ namespace N0.N3.N5
       if (IsForDelete) return;
 
       // Unchanged rows skip validation but still run SaveOthers between M116 and M118.
-      if (State != T65.NotModifiedRow)
+      if (State != RowState.NotModifiedRow)
       {
-        T39 valResult = Validate();
+        IValidation valResult = Validate();
         if (!valResult.IsValid)
           throw new Exception(valResult.Text);
       }
@@ -115,7 +115,7 @@ namespace N0.N3.N5
         // call it before rethrowing. M119 therefore runs twice on those paths.
         Application.DataFactory.M116();
 
-        if (State == T65.AddedRow)
+        if (State == RowState.AddedRow)
         {
           try
           {
@@ -135,7 +135,7 @@ namespace N0.N3.N5
             throw new UniqueViolationException(Cor.CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(this.ClassName, this.UniqueText), e);
           }
         }
-        else if (State == T65.ModifiedRow)
+        else if (State == RowState.ModifiedRow)
         {
           try
           {
@@ -175,7 +175,7 @@ namespace N0.N3.N5
       {
         Application.DataFactory.M119();
         // Added rows are not refreshed, because they were never stored.
-        if (State == T65.ModifiedRow || State == T65.NotModifiedRow)
+        if (State == RowState.ModifiedRow || State == RowState.NotModifiedRow)
           Refresh();
 
         throw;
@@ -202,7 +202,7 @@ namespace N0.N3.N5
     public override void Delete()
     {
       // Rows that are new, already deleted or without an Id are skipped.
-      if (State == T65.AddedRow || State == T65.DeletedRow)
+      if (State == RowState.AddedRow || State == RowState.DeletedRow)
         return;
       if (!this.Id.HasValue)
         return;

@@ -15,7 +15,7 @@ namespace N0.N3.N9
         // Fields
         private IContainer components;
         private GridColumnsCollection columns;
-        private List<T157> orderedColumns = new List<T157>();
+        private List<GridColumn> orderedColumns = new List<GridColumn>();
         private CheckedListBox lstColumns;
         private Label lblInfo;
         private Button btnUp;
@@ -31,15 +31,15 @@ namespace N0.N3.N9
             this.UseResources();
 
             // The list follows the display order of the grid.
-            foreach (T157 column in columns)
+            foreach (GridColumn column in columns)
             {
                 this.orderedColumns.Add(column);
             }
-            this.orderedColumns.Sort(delegate(T157 x, T157 y)
+            this.orderedColumns.Sort(delegate(GridColumn x, GridColumn y)
             {
                 return x.DataGridViewColumn.DisplayIndex.CompareTo(y.DataGridViewColumn.DisplayIndex);
             });
-            foreach (T157 column in this.orderedColumns)
+            foreach (GridColumn column in this.orderedColumns)
             {
                 this.lstColumns.Items.Add(column.HeaderText, column.Visible);
             }
@@ -66,7 +66,7 @@ namespace N0.N3.N9
             }
             bool isChecked = this.lstColumns.GetItemChecked(index);
             object item = this.lstColumns.Items[index];
-            T157 column = this.orderedColumns[index];
+            GridColumn column = this.orderedColumns[index];
             this.lstColumns.Items.RemoveAt(index);
             this.orderedColumns.RemoveAt(index);
             this.lstColumns.Items.Insert(newIndex, item);

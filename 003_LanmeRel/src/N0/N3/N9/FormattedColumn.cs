@@ -7,7 +7,7 @@ namespace N0.N3.N9
     /// <summary>
     /// Right-aligned numeric column whose display format comes from the given T10 value.
     /// </summary>
-    public abstract class FormattedColumn : T157
+    public abstract class FormattedColumn : GridColumn
     {
         protected T10 format;
         protected FormattedColumn(string headerText, T10 format) : this(headerText, format, true)

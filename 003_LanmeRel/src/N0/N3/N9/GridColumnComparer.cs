@@ -9,10 +9,10 @@ namespace N0.N3.N9
     public class GridColumnComparer : IComparer
     {
         // Fields
-        private T157 column;
+        private GridColumn column;
 
         // Constructors
-        public GridColumnComparer(T157 column)
+        public GridColumnComparer(GridColumn column)
         {
             this.column = column;
         }

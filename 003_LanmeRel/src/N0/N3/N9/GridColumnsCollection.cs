@@ -10,11 +10,11 @@ namespace N0.N3.N9
     /// The columns of a grid: adding a column adds its DataGridViewColumn to the grid, and the
     /// sorting of the rows is kept here.
     /// </summary>
-    public class GridColumnsCollection : IEnumerable, IEnumerable<T157>
+    public class GridColumnsCollection : IEnumerable, IEnumerable<GridColumn>
     {
         // Fields
         private DataGridView dataGridView;
-        private Collection<T157> innerCollection = new Collection<T157>();
+        private Collection<GridColumn> innerCollection = new Collection<GridColumn>();
 
         // Constructors
         internal GridColumnsCollection(DataGridView dataGridView)
@@ -31,7 +31,7 @@ namespace N0.N3.N9
             }
         }
 
-        public T157 this[int index]
+        public GridColumn this[int index]
         {
             get
             {
@@ -40,7 +40,7 @@ namespace N0.N3.N9
         }
 
         // Methods
-        public void Add(T157 column)
+        public void Add(GridColumn column)
         {
             column.Parent = this;
             this.innerCollection.Add(column);
@@ -49,7 +49,7 @@ namespace N0.N3.N9
 
         public void ClearColumns()
         {
-            foreach (T157 column in this.innerCollection)
+            foreach (GridColumn column in this.innerCollection)
             {
                 column.Parent = null;
             }
@@ -60,9 +60,9 @@ namespace N0.N3.N9
         /// <summary>
         /// The column whose DataGridViewColumn has the given index in the grid.
         /// </summary>
-        public T157 GetColumn(int index)
+        public GridColumn GetColumn(int index)
         {
-            foreach (T157 column in this.innerCollection)
+            foreach (GridColumn column in this.innerCollection)
             {
                 if (column.DataGridViewColumn.Index == index)
                 {
@@ -78,10 +78,10 @@ namespace N0.N3.N9
         /// </summary>
         public void SetSorting(int index, bool shift, bool ctrl)
         {
-            T157 sortedColumn = this.GetColumn(index);
+            GridColumn sortedColumn = this.GetColumn(index);
             if (!shift && !ctrl)
             {
-                foreach (T157 column in this.innerCollection)
+                foreach (GridColumn column in this.innerCollection)
                 {
                     if (column != sortedColumn)
                     {
@@ -102,8 +102,8 @@ namespace N0.N3.N9
         /// </summary>
         public void AutoSizeColumns()
         {
-            T157 sortedColumn = null;
-            foreach (T157 column in this.innerCollection)
+            GridColumn sortedColumn = null;
+            foreach (GridColumn column in this.innerCollection)
             {
                 if (column.SortType != SortOrder.None && column.SortIndex >= 0)
                 {
@@ -119,7 +119,7 @@ namespace N0.N3.N9
             }
         }
 
-        public IEnumerator<T157> GetEnumerator()
+        public IEnumerator<GridColumn> GetEnumerator()
         {
             return this.innerCollection.GetEnumerator();
         }

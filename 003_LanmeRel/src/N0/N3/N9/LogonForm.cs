@@ -14,7 +14,7 @@ namespace N0.N3.N9
     {
         // Fields
         private IContainer components;
-        private T172 state = T172.Storno;
+        private OperationResult state = OperationResult.Storno;
         private EmployeeUser user;
         private PictureBox picLogon;
         private Label lblUserName;
@@ -33,7 +33,7 @@ namespace N0.N3.N9
         }
 
         // Properties
-        public T172 State
+        public OperationResult State
         {
             get
             {
@@ -76,7 +76,7 @@ namespace N0.N3.N9
         /// </summary>
         protected virtual void ActionAfterOk()
         {
-            this.State = T172.Ok;
+            this.State = OperationResult.Ok;
             this.Close();
         }
 

@@ -9,16 +9,16 @@ namespace N0.N3.N9.N11
     public abstract class NavigationElement
     {
         // Fields
-        private T154 subElements;
+        private NavigationElementCollection subElements;
 
         // Properties
-        public T154 SubElements
+        public NavigationElementCollection SubElements
         {
             get
             {
                 if (this.subElements == null)
                 {
-                    this.subElements = new T154();
+                    this.subElements = new NavigationElementCollection();
                     this.FillSubElements(ref this.subElements);
                 }
                 return this.subElements;
@@ -29,7 +29,7 @@ namespace N0.N3.N9.N11
         /// <summary>
         /// Adds the sub-elements in the order they appear in the tree; the base adds none.
         /// </summary>
-        protected virtual void FillSubElements(ref T154 subElements)
+        protected virtual void FillSubElements(ref NavigationElementCollection subElements)
         {
         }
 

@@ -5,7 +5,7 @@ namespace N0.N3.N9
 
     /// <summary>
     /// Drives an editable combo box of plain strings: the list offers suggestions, and the text
-    /// typed or chosen is the value. Like T174, a combo box only for display cannot be opened.
+    /// typed or chosen is the value. Like ComboBoxHelper, a combo box only for display cannot be opened.
     /// </summary>
     public class StringComboBoxHelper
     {

@@ -16,7 +16,7 @@ namespace N0.N3.N9
     /// optional collapsible detail pane below, and re-raises the grid's row events with this
     /// control as sender.
     /// </summary>
-    public class T149<T> : T122, IGridEvents where T: T18
+    public class T149<T> : ApplicationUserControl, IGridEvents where T: T18
     {
         // Fields
         private const int filterMinHeight = 0x5c;
@@ -25,8 +25,8 @@ namespace N0.N3.N9
         private T119 endCreateRows;
         private T120 selectedRowChanged;
         private T121<T> grid;
-        private T128<T> detail;
-        private T150<T> filter;
+        private FormControl<T> detail;
+        private FilterControl<T> filter;
         private System.Windows.Forms.Button btnViewDetail;
         private System.Windows.Forms.Button btnViewFilter;
         private System.Windows.Forms.Label lblDetail;
@@ -107,33 +107,33 @@ namespace N0.N3.N9
             this.pnlBottom.Height = 0;
         }
 
-        public T149(T32 application, T121<T> grid, T150<T> filter, string title) : this(application, Guid.Empty, grid, filter)
+        public T149(T32 application, T121<T> grid, FilterControl<T> filter, string title) : this(application, Guid.Empty, grid, filter)
         {
             this.lblTitle.Text = title;
         }
 
-        public T149(T32 application, Guid uid, T121<T> grid, T150<T> filter) : this(application, uid, grid)
+        public T149(T32 application, Guid uid, T121<T> grid, FilterControl<T> filter) : this(application, uid, grid)
         {
             this.filter = filter;
             this.SetFilter();
         }
 
-        public T149(T32 application, T121<T> grid, T128<T> detail) : this(application, Guid.Empty, grid, detail)
+        public T149(T32 application, T121<T> grid, FormControl<T> detail) : this(application, Guid.Empty, grid, detail)
         {
         }
 
-        public T149(T32 application, Guid uid, T121<T> grid, T128<T> detail) : this(application, uid, grid)
+        public T149(T32 application, Guid uid, T121<T> grid, FormControl<T> detail) : this(application, uid, grid)
         {
             this.detail = detail;
             this.SetDetail();
         }
 
-        public T149(T32 application, T121<T> grid, T150<T> filter, T128<T> detail, string title) : this(application, Guid.Empty, grid, filter, detail)
+        public T149(T32 application, T121<T> grid, FilterControl<T> filter, FormControl<T> detail, string title) : this(application, Guid.Empty, grid, filter, detail)
         {
             this.lblTitle.Text = title;
         }
 
-        public T149(T32 application, Guid uid, T121<T> grid, T150<T> filter, T128<T> detail) : this(application, uid, grid)
+        public T149(T32 application, Guid uid, T121<T> grid, FilterControl<T> filter, FormControl<T> detail) : this(application, uid, grid)
         {
             this.filter = filter;
             this.detail = detail;
@@ -260,7 +260,7 @@ namespace N0.N3.N9
 
         public override void SaveUserSetting()
         {
-            ((T122) this.grid).SaveUserSetting();
+            ((ApplicationUserControl) this.grid).SaveUserSetting();
         }
 
         /// <summary>

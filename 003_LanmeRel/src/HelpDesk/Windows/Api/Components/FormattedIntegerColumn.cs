@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using FormattedColumn = N0.N3.N9.FormattedColumn;
 using ColumnFormat = LanmeRel.Core.NumberStringFormat;
 using ColumnFormatHelper = LanmeRel.Core.CoreConstants;
 

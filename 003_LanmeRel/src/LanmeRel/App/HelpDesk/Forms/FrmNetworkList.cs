@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using N0.N3.N9;
-using ColumnInfo = N0.N3.N9.T158;
+using ColumnInfo = N0.N3.N9.GridTextColumn;
 using FrmNetwork = N0.N1.N14.InstallationControl;
 
 namespace N0.N1.N14.N15
@@ -122,13 +122,13 @@ namespace N0.N1.N14.N15
         /// <returns>
         /// The get new form.
         /// </returns>
-        protected override T138 GetNewForm(
+        protected override FormWindow GetNewForm(
             N0.N1.N12.Installation persistentObject, bool displayOnly)
         {
             // The detail form is wrapped in an EntityForm, which is the type the base list form
             // expects.
             var tmpForm = new FrmNetwork(persistentObject, displayOnly);
-            return new T138(tmpForm);
+            return new FormWindow(tmpForm);
         }
 
         protected override N0.N1.N12.Installation GetNewBusinessObject()

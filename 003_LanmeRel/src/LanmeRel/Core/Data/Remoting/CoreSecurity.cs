@@ -2,7 +2,6 @@ using System;
 using SecurityObject = N0.N3.N4.T14;
 using SecurityAlgorithm = N0.N3.N4.T13;
 using LanmeRel.Core.Resources;
-using AuthenticationResult = N0.N3.N6.N7.T114;
 using ApplicationServerCrypto = N0.N3.N6.N7.T110;
 using DataFactory = N0.N3.N6.T75;
 using MapRecord = N0.N3.N6.T66;
@@ -13,7 +12,7 @@ using LoginMapTable = LanmeRel.Core.Data.TableiUserTableInfoBase;
 namespace N0.N3.N6.N7
 {
     [Serializable]
-    public class T114
+    public class AuthenticationResult
     {
         public bool AccessAllowed;
         public string Description;
@@ -21,7 +20,7 @@ namespace N0.N3.N6.N7
         public string ConnectionString;
         public int? IdUser;
 
-        public T114()
+        public AuthenticationResult()
         {
         }
     }

@@ -1,5 +1,5 @@
 using IApplicationServer = N0.N3.N6.N7.T111;
-using TLogon = N0.N3.N6.N7.T114;
+using TLogon = N0.N3.N6.N7.AuthenticationResult;
 using IDataFactory = N0.N3.N6.T75;
 
 namespace N0.N3.N6.N7

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using DataFactory = N0.N3.N6.T75;
 using MapTable = N0.N3.N6.T62;
 using MapRecord = N0.N3.N6.T66;
-using RowState = N0.N3.N6.T65;
+using RowState = N0.N3.N6.RowState;
 using WhereParameter = N0.N3.N6.DbParameterInfo;
 using TableColumn = N0.N3.N6.TableColumn;
 using TableColumnCollection = N0.N3.N6.TableColumnCollection;

@@ -5,11 +5,8 @@ using System.Data.SqlServerCe;
 using DataFactory = N0.N3.N6.T75;
 using MapTable = N0.N3.N6.T62;
 using MapRecord = N0.N3.N6.T66;
-using RowState = N0.N3.N6.T65;
 using WhereParameter = N0.N3.N6.DbParameterInfo;
 using ColumnDataType = LanmeRel.Core.DataType;
-using ReferenceViolationException = N0.N3.N6.ReferenceViolationException;
-using UniqueViolationException = N0.N3.N6.UniqueViolationException;
 
 namespace N0.N3.N6.N8
 {

@@ -7,20 +7,20 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
     using Technician = N0.N1.N12.Employee;
     using Locality = N0.N1.N12.Locality;
     using ApplicationObject = N0.N1.N12.HelpDeskApplication;
-    using RowState = N0.N3.N6.T65;
-    using DetailComboBox = N0.N3.N9.T178;
-    using DateTimeTextBox = N0.N3.N9.T131;
-    using ObjectDisplayer = N0.N3.N9.T169;
+    using RowState = N0.N3.N6.RowState;
+    using DetailComboBox = N0.N3.N9.ComboBoxWithDetail;
+    using DateTimeTextBox = N0.N3.N9.DateTextBox;
+    using ObjectDisplayer = N0.N3.N9.MessageDialog;
     using formEmployeeTechnician = N0.N1.N14.EmployeeControl;
 
     /// <summary>
     /// Řízení práce technika na žádosti o eskalaci.
     /// </summary>
-    public class RequestEscalationControl : T128<RequestEscalation>
+    public class RequestEscalationControl : FormControl<RequestEscalation>
     {
 
-        T174<Technician> comboBoxTechnicianName;
-        T174<Locality> comboBoxTechnicianLocality;
+        ComboBoxHelper<Technician> comboBoxTechnicianName;
+        ComboBoxHelper<Locality> comboBoxTechnicianLocality;
         
         public RequestEscalationControl(RequestEscalation requestEscalation, Boolean displayOnly)
             : base(requestEscalation, new Guid("6f53361b-3149-46b3-8516-8144a26ad5cc"), displayOnly)
@@ -41,8 +41,8 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
               this.txtWorkStartTime.Value = DateTime.Now;
               this.txtWorkEndTime.Value = DateTime.Now;
 
-              this.comboBoxTechnicianLocality = new T174<Locality>(this.cboTechnicianLocality, displayOnly);
-              this.comboBoxTechnicianName = new T174<Technician>(this.cboTechnicianName.ComboBox, displayOnly);
+              this.comboBoxTechnicianLocality = new ComboBoxHelper<Locality>(this.cboTechnicianLocality, displayOnly);
+              this.comboBoxTechnicianName = new ComboBoxHelper<Technician>(this.cboTechnicianName.ComboBox, displayOnly);
               if (!displayOnly)
               {
                   // Localities are loaded only for editing. The display-only combo gets no items

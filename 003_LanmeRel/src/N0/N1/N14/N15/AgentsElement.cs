@@ -16,11 +16,11 @@ namespace N0.N1.N14.N15
 	/// Unlike most nodes, the agent list belongs to this node and is not shared through the
 	/// application.
 	/// </summary>
-	public class AgentsElement : T153
+	public class AgentsElement : DataNavigationElement
 	{
         private Agents agents;
         private T431 agentGrid;
-		internal AgentsElement(T153 parent, T32 application)
+		internal AgentsElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("21ec6dc0-e7dc-424c-9da6-c74249a4afa6"), application)
 	    {
         }
@@ -29,15 +29,15 @@ namespace N0.N1.N14.N15
 
 		public override Icon Icon{ get{ return Icons.Agent; } }
 
-		protected override T122 GetRightControl()
+		protected override ApplicationUserControl GetRightControl()
         {
             // A new list is created and filled each time the panel is built.
             agents = new Agents(Application);
             agents.Fill();
 
             agentGrid = new T431(false, agents, new Guid("c7eb288a-0cea-4ee8-adbd-1c9943536832"));
-            T149<T195> agentControl =
-              new T149<T195>(Application,
+            T149<Agent> agentControl =
+              new T149<Agent>(Application,
                 agentGrid,
                 this.FullTitle);
             agentGrid.CreateRows();

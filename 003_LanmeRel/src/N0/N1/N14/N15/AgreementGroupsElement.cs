@@ -16,10 +16,10 @@ namespace N0.N1.N14.N15
 	/// <summary>
 	/// Agreement group node; the grid is kept in a field for Refresh.
 	/// </summary>
-	public class AgreementGroupsElement : T153
+	public class AgreementGroupsElement : DataNavigationElement
 	{
         private T378 agreementGroupGrid;
-        internal AgreementGroupsElement(T153 parent, T32 application)
+        internal AgreementGroupsElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("59079f21-4b41-453d-afb2-456557f73acb"), application)
         {
 		}
@@ -28,7 +28,7 @@ namespace N0.N1.N14.N15
 
 		public override Icon Icon{ get{ return Icons.AgreementGroup;}}
 
-        protected override T122 GetRightControl()
+        protected override ApplicationUserControl GetRightControl()
 		{
             agreementGroupGrid = new T378(false, ((HelpDeskApplication)Application).AgreementGroups, new Guid("8aca780b-a878-44ab-9926-940b2908cc9a"));
             T149<AgreementGroup> agreementGroupControl =

@@ -17,9 +17,9 @@ namespace N0.N1.N14.N15
 	/// Node for the grid of all requests; the grid is given a new request collection and the panel
 	/// gets a filter set to All.
 	/// </summary>
-	public class AllRequestsElement : T153
+	public class AllRequestsElement : DataNavigationElement
 	{
-		internal AllRequestsElement(T153 parent, T32 application)
+		internal AllRequestsElement(DataNavigationElement parent, T32 application)
 			: base(parent, new Guid("3559f290-cae1-4bd5-8a32-a2a3aee27387"), application)
 		{
 		}
@@ -28,12 +28,12 @@ namespace N0.N1.N14.N15
 
 		public override Icon Icon{ get{ return Icons.Request; }}
 
-		protected override T122 GetRightControl()
+		protected override ApplicationUserControl GetRightControl()
 		{
             // A new data source is created each time the panel is built, so separate panels do not
             // share state.
-            T392 requestGrid =
-                new T392(false,
+            RequestGrid requestGrid =
+                new RequestGrid(false,
                   new Requests(Application),
                   new Guid("d55e19e1-b6b2-46bc-a59e-557471339fd8"));
             T149<Request> requestControl =

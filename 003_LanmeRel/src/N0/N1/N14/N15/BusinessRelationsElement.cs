@@ -16,10 +16,10 @@ namespace N0.N1.N14.N15
 	/// <summary>
 	/// The grid is kept in a field because Refresh needs it again after the panel is built.
 	/// </summary>
-	public class BusinessRelationsElement : T153
+	public class BusinessRelationsElement : DataNavigationElement
 	{
         private T387 businessRelationGrid;
-        internal BusinessRelationsElement(T153 parent, T32 application)
+        internal BusinessRelationsElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("a4fde668-9f1a-4bc1-8edc-6ad389d20867"), application)
         {
 		}
@@ -28,7 +28,7 @@ namespace N0.N1.N14.N15
 
 		public override Icon Icon{ get{ return Icons.BusinessRelation;}}
 
-		protected override T122 GetRightControl()
+		protected override ApplicationUserControl GetRightControl()
 		{
             businessRelationGrid = new T387(false, ((HelpDeskApplication)Application).BusinessRelations, new Guid("59ac3fda-73d4-45c3-9261-a766babf4f80"));
             T149<BusinessRelation> businessRelationControl =

@@ -13,9 +13,9 @@ namespace N0.N1.N14.N15
 	/// <summary>
 	/// Call-centre grouping node with an empty panel of its own; its only child is the agent node.
 	/// </summary>
-	public class CallCentreElement : T153
+	public class CallCentreElement : DataNavigationElement
 	{		
-        internal CallCentreElement(T153 parent, T32 application)
+        internal CallCentreElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("45d00c35-03dc-4da9-8a61-17364bcf7512"), application)
 		{
 		}
@@ -24,14 +24,14 @@ namespace N0.N1.N14.N15
 
 		public override Icon Icon{ get{ return Icons.Callcentrum; }}
 
-		protected override T122 GetRightControl()
+		protected override ApplicationUserControl GetRightControl()
 		{
-            return new T122();
+            return new ApplicationUserControl();
 		}
         /// <summary>
         /// The agent node is the only child.
         /// </summary>
-        protected override void FillSubElements(ref T154 subElements)
+        protected override void FillSubElements(ref NavigationElementCollection subElements)
         {
             subElements.Add(new AgentsElement(this, Application));
         }

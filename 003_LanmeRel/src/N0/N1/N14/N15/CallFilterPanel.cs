@@ -5,7 +5,7 @@ using N0.N3.N9;
 using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using Call = N0.N1.N12.Call;
 using CallFilter = N0.N1.N12.CallFilter;
-using DateTimeBox = N0.N3.N9.T131;
+using DateTimeBox = N0.N3.N9.DateTextBox;
 using DateTimeBase = LanmeRel.Core.CoreConstants;
 
 namespace N0.N1.N14.N15
@@ -14,7 +14,7 @@ namespace N0.N1.N14.N15
   /// Filtr hovoru jednoho smeru (prichozi nebo odchozi): datum hovoru od-do, cislo volajiciho,
   /// volane cislo, cislo hovoru a poznamka. Hovory nacita aplikacni server podle filtru.
   /// </summary>
-  public class CallFilterPanel : T150<Call>
+  public class CallFilterPanel : FilterControl<Call>
   {
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Label lblCallDate;

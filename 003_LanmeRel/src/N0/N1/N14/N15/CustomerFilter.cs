@@ -12,7 +12,7 @@ namespace N0.N1.N14.N15
     /// Filter panel for customers; every filled field becomes one in-memory filter of the customer
     /// list, and all of them must match.
     /// </summary>
-    public class CustomerFilter : T150<Customer>
+    public class CustomerFilter : FilterControl<Customer>
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -29,7 +29,7 @@ namespace N0.N1.N14.N15
         private System.Windows.Forms.Label lblTown;
         private System.Windows.Forms.TextBox txtTown;
 
-        private T174<Locality> comboBoxLocality;
+        private ComboBoxHelper<Locality> comboBoxLocality;
 
         public CustomerFilter(HelpDeskApplication application)
             : base(application)
@@ -43,7 +43,7 @@ namespace N0.N1.N14.N15
             txtAddress2.MaxLength = 64;
             txtTown.MaxLength = 32;
 
-            comboBoxLocality = new T174<Locality>(cboLocality, false);
+            comboBoxLocality = new ComboBoxHelper<Locality>(cboLocality, false);
             comboBoxLocality.FillData(application.Localities);
         }
 

@@ -27,16 +27,16 @@ namespace N0.N1.N14.N15
         /// </summary>
         protected override void DoCreateColumns()
         {
-            this.Columns.Add(new T158(Texts.Locality, 140));
-            this.Columns.Add(new T158(Texts.Ic, 100));
-            this.Columns.Add(new T158(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
-            this.Columns.Add(new T158(Texts.Address + " 1", 350));
-            this.Columns.Add(new T158(Texts.Address + " 2", 350));
-            this.Columns.Add(new T158(Texts.Town, 250));
-            this.Columns.Add(new T158(Texts.ContactPerson, 250));
-            this.Columns.Add(new T158(Texts.Phone, 200));
-            this.Columns.Add(new T158(Texts.Fax, 200));
-            this.Columns.Add(new T158(Texts.Email, 250));
+            this.Columns.Add(new GridTextColumn(Texts.Locality, 140));
+            this.Columns.Add(new GridTextColumn(Texts.Ic, 100));
+            this.Columns.Add(new GridTextColumn(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
+            this.Columns.Add(new GridTextColumn(Texts.Address + " 1", 350));
+            this.Columns.Add(new GridTextColumn(Texts.Address + " 2", 350));
+            this.Columns.Add(new GridTextColumn(Texts.Town, 250));
+            this.Columns.Add(new GridTextColumn(Texts.ContactPerson, 250));
+            this.Columns.Add(new GridTextColumn(Texts.Phone, 200));
+            this.Columns.Add(new GridTextColumn(Texts.Fax, 200));
+            this.Columns.Add(new GridTextColumn(Texts.Email, 250));
         }
 
         protected override object[] GetValues(Customer persistentObject)
@@ -54,10 +54,10 @@ namespace N0.N1.N14.N15
                 persistentObject.Email };
         }
 
-        protected override T138 GetNewForm(Customer persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(Customer persistentObject, bool displayOnly)
         {
             CustomerControl form = new CustomerControl(persistentObject, displayOnly);
-            return new T138(form);
+            return new FormWindow(form);
         }
 
         protected override Customer GetNewBusinessObject()

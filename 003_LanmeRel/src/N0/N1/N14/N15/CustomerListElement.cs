@@ -15,9 +15,9 @@ namespace N0.N1.N14.N15
 	/// Tree node that opens the customer grid; the fixed Guid gives the node a stable identity
 	/// between sessions.
 	/// </summary>
-	public class CustomerListElement : T153
+	public class CustomerListElement : DataNavigationElement
 	{
-		internal CustomerListElement(T153 parent, T32 application)
+		internal CustomerListElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("26185c36-d4f3-4bb7-a79c-f2222aa2ad73"), application)
 		{
 		}
@@ -26,7 +26,7 @@ namespace N0.N1.N14.N15
 
 		public override Icon Icon{ get{ return Icons.Customer;}}
 
-		protected override T122 GetRightControl()
+		protected override ApplicationUserControl GetRightControl()
 		{
             // The grid uses the customer list the application has already loaded, so a refresh
             // that reloads it is seen by the grid.

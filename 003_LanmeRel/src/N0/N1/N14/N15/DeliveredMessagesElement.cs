@@ -16,9 +16,9 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Node for delivered messages, with a grid and a filter panel.
     /// </summary>
-    public class DeliveredMessagesElement : T153
+    public class DeliveredMessagesElement : DataNavigationElement
 	{
-        internal DeliveredMessagesElement(T153 parent, T32 application)
+        internal DeliveredMessagesElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("3e92fdfe-c72d-4ad3-96fc-5bbeeb5f8b73"), application)
 		{
 		}
@@ -27,7 +27,7 @@ namespace N0.N1.N14.N15
 
 		public override Icon Icon{ get{ return Icons.DeliveredMessage; }}
 
-		protected override T122 GetRightControl()
+		protected override ApplicationUserControl GetRightControl()
 		{
             T398 deliveredGrid =
                 new T398(false,
@@ -43,7 +43,7 @@ namespace N0.N1.N14.N15
         /// <summary>
         /// Left empty on purpose so the node has no children, whatever the base would add.
         /// </summary>
-        protected override void FillSubElements(ref T154 subElements)
+        protected override void FillSubElements(ref NavigationElementCollection subElements)
         {
         }
 

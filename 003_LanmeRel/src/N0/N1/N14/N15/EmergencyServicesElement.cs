@@ -15,11 +15,11 @@ namespace N0.N1.N14.N15
     /// The emergency service list belongs to this node and is filled here, not loaded through the
     /// application.
     /// </summary>
-    public class EmergencyServicesElement : T153
+    public class EmergencyServicesElement : DataNavigationElement
     {
         private FormAllowedEmergencies emergencyServiceGrid;
         EmergencyServices emergencyServices;
-        internal EmergencyServicesElement(T153 parent, T32 application)
+        internal EmergencyServicesElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("838de4cc-3a88-4ffe-b951-54347bbc840c"), application)
         {
         }
@@ -28,7 +28,7 @@ namespace N0.N1.N14.N15
 
         public override Icon Icon { get { return Icons.EmergencyService; } }
 
-        protected override T122 GetRightControl()
+        protected override ApplicationUserControl GetRightControl()
         {
             // The list must be filled before the grid is created and its rows are built.
             emergencyServices = new EmergencyServices(Application);

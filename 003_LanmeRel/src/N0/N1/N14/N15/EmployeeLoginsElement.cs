@@ -11,13 +11,13 @@ using N0.N3.N9.N11;
 
 namespace N0.N1.N14.N15
 {
-public class EmployeeLoginsElement : T153
+public class EmployeeLoginsElement : DataNavigationElement
 {
     /// <summary>
     /// The field stays null until GetRightControl runs, and Refresh relies on it.
     /// </summary>
     private EmployeeUserGrid loginEmployeeGrid;
-	internal EmployeeLoginsElement(T153 parent, T32 application)
+	internal EmployeeLoginsElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("74ddf82c-75dc-499d-9f09-82159f9339e9"), application)
 	{}
 	#region Build
@@ -28,7 +28,7 @@ public class EmployeeLoginsElement : T153
 		get{ return Icons.Employee; }
 	}
 
-	protected override T122 GetRightControl()
+	protected override ApplicationUserControl GetRightControl()
     {
         loginEmployeeGrid = new EmployeeUserGrid(false, ((HelpDeskApplication)Application).UserEmployees, new Guid("74fffc68-5b58-48d9-a60b-a3656cbf56a4"));
 

@@ -14,9 +14,9 @@ namespace N0.N1.N14.N15
 	/// <summary>
 	/// Installation node; the grid gets a new data source and a filter panel.
 	/// </summary>
-	public class InstallationsElement : T153
+	public class InstallationsElement : DataNavigationElement
 	{
-        internal InstallationsElement(T153 parent, T32 application)
+        internal InstallationsElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("fa94fb98-9230-4142-8462-36e92669daf9"), application)
 		{
 		}
@@ -25,7 +25,7 @@ namespace N0.N1.N14.N15
 
 		public override Icon Icon{ get { return Icons.Installation; } }
 
-		protected override T122 GetRightControl()
+		protected override ApplicationUserControl GetRightControl()
 		{
             InstallationGrid installationGrid =
               new InstallationGrid(false,

@@ -9,9 +9,9 @@ namespace N0.N1.N14.N15
     /// Groups administration items under one node. It shows an empty right panel and only serves as
     /// a parent for its children.
     /// </summary>
-    public class AdministrationElement : N0.N3.N9.N11.T153
+    public class AdministrationElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal AdministrationElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal AdministrationElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("f9937535-bb31-494a-88a5-d9d88a0daf9c"), application)
         { }
 
@@ -25,12 +25,12 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Administration; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.T122();
+            return new N0.N3.N9.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
             subElements.Add(new N0.N1.N14.N15.RolesElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.UsersElement(this, Application));
@@ -45,9 +45,9 @@ namespace N0.N1.N14.N15
     /// Shows outbound calls in a grid with a navigation panel. It has no children, and Refresh
     /// reloads nothing.
     /// </summary>
-    public class OutboundCallsElement : N0.N3.N9.N11.T153
+    public class OutboundCallsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal OutboundCallsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal OutboundCallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("a63bb12c-2c1e-43b9-abcb-2e8a7cdc3925"), application)
         { }
 
@@ -61,7 +61,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.OutboundCall; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.CallGrid requestGrid = new CallGrid(false, new N0.N1.N12.Calls(Application), new Guid("a9ce03f8-91eb-4e20-b393-3f0d77240366"));
             // The navigation is built with T450.Outbound. InboundCallsElement builds the same grid
@@ -72,7 +72,7 @@ namespace N0.N1.N14.N15
             return panel;
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
         }
 
@@ -84,9 +84,9 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Lists unclosed requests. It is the only node shown that reports itself as selected.
     /// </summary>
-    public class UnclosedRequestsElement : N0.N3.N9.N11.T153
+    public class UnclosedRequestsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal UnclosedRequestsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal UnclosedRequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("00df800d-a597-44ce-8807-bc21e7acf936"), application)
         { }
 
@@ -109,9 +109,9 @@ namespace N0.N1.N14.N15
             get { return true; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
-            N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.Requests(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
+            N0.N1.N14.N15.RequestGrid requestGrid = new RequestGrid(false, new N0.N1.N12.Requests(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
             // T436.Unclosed selects which requests the navigation works on. ClosedRequestsElement
             // uses the same grid with Closed.
             T393 navigation = new T393((N0.N1.N12.HelpDeskApplication)Application, T436.Unclosed, false);
@@ -135,9 +135,9 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class ProjectsElement : N0.N3.N9.N11.T153
+    public class ProjectsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal ProjectsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal ProjectsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("62408d91-6733-494a-bc3d-3cf0e00955cf"), application)
         { }
 
@@ -151,7 +151,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Project; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.ProjectGrid requestGrid = new ProjectGrid(false, new N0.N1.N12.Projects(Application), new Guid("c3a66cc8-51ec-4b0d-95d0-79b9c5336b65"));
             N0.N3.N9.T149<N0.N1.N12.Project> panel = new N0.N3.N9.T149<N0.N1.N12.Project>(Application, requestGrid, new N0.N1.N14.N15.ProjectFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
@@ -171,9 +171,9 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class EmployeesElement : N0.N3.N9.N11.T153
+    public class EmployeesElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal EmployeesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal EmployeesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("44024e61-9621-4ee1-9c7b-d5dd366e9c85"), application)
         { }
 
@@ -187,7 +187,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Employee; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             // The grid is bound to the application's shared Employees collection instead of a new
             // instance, so it reflects whatever M438 last loaded.
@@ -206,12 +206,12 @@ namespace N0.N1.N14.N15
     /// Shows customer logins. Unlike most nodes, it owns its collection and grid as fields so that
     /// Refresh can refill them.
     /// </summary>
-    public class CustomersElement : N0.N3.N9.N11.T153
+    public class CustomersElement : N0.N3.N9.N11.DataNavigationElement
     {
         private N0.N1.N12.CustomerUsers logins;
         private N0.N1.N14.N15.UserGrid loginCustomerGrid;
 
-        internal CustomersElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal CustomersElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("3db747ce-684b-4ed1-8bb9-6de2b3d5b49b"), application)
         { }
 
@@ -225,7 +225,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Customer; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             logins = new N0.N1.N12.CustomerUsers(Application);
             // The collection is filled before the grid is built on it, so the grid starts with
@@ -255,13 +255,13 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class SentMessagesElement : N0.N3.N9.N11.T153
+    public class SentMessagesElement : N0.N3.N9.N11.DataNavigationElement
     {
         /// <summary>
         /// The Guid is written in brace form here. Guid parses it the same as the hyphen-only form
         /// used by the other nodes.
         /// </summary>
-        internal SentMessagesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal SentMessagesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("{B8106A6F-A2FF-4120-9A8B-2423E0224E6B}"), application)
         { }
 
@@ -275,14 +275,14 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.SentMessage; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.MessengerSentGrid messageGrid = new MessengerSentGrid(false, new N0.N1.N12.SentMessages(Application), new Guid("{AE146CEB-15B1-40aa-BE5A-A1EAC21574EC}"));
             N0.N3.N9.T149<N0.N1.N12.SentMessage> panel = new N0.N3.N9.T149<N0.N1.N12.SentMessage>(Application, messageGrid, new SentMessageFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
         }
 
@@ -294,9 +294,9 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Parent node for message folders. It shows an empty right panel.
     /// </summary>
-    public class MessagesElement : N0.N3.N9.N11.T153
+    public class MessagesElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal MessagesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal MessagesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("1e541dd2-39b5-4b10-bcc1-8e36d07f52e1"), application)
         { }
 
@@ -310,12 +310,12 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Message; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.T122();
+            return new N0.N3.N9.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
             subElements.Add(new N0.N1.N14.N15.DeliveredMessagesElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.SentMessagesElement(this, Application));
@@ -330,9 +330,9 @@ namespace N0.N1.N14.N15
     /// Top-level requests node. It holds unclosed, closed and one further child and shows no data
     /// of its own.
     /// </summary>
-    public class RequestsElement : N0.N3.N9.N11.T153
+    public class RequestsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal RequestsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal RequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("6e781f47-3dd3-4eca-90e8-ba388cfc20dc"), application)
         { }
 
@@ -358,12 +358,12 @@ namespace N0.N1.N14.N15
             }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.T122();
+            return new N0.N3.N9.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
             subElements.Add(new N0.N1.N14.N15.UnclosedRequestsElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.ClosedRequestsElement(this, Application));
@@ -375,9 +375,9 @@ namespace N0.N1.N14.N15
     /// Parent node for the code lists. The order of the Add calls fixes the order of the child
     /// nodes.
     /// </summary>
-    public class CodeListsElement : N0.N3.N9.N11.T153
+    public class CodeListsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal CodeListsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal CodeListsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("ee33e2eb-b572-44d9-946c-64554b2827e4"), application)
         { }
 
@@ -399,12 +399,12 @@ namespace N0.N1.N14.N15
             }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.T122();
+            return new N0.N3.N9.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
             subElements.Add(new N0.N1.N14.N15.LocalitiesElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.BusinessRelationsElement(this, Application));
@@ -417,9 +417,9 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class InboundCallsElement : N0.N3.N9.N11.T153
+    public class InboundCallsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal InboundCallsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal InboundCallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("7805e0d9-da38-4e43-9b20-87c73ca1a46e"), application)
         { }
 
@@ -433,7 +433,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.InboundCall; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.CallGrid requestGrid = new CallGrid(false, new N0.N1.N12.Calls(Application), new Guid("e03f7d89-7d4d-4729-b625-20a5adeff182"));
             N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.HelpDeskApplication)Application, N0.N1.N12.Call.T450.Inbound);
@@ -441,7 +441,7 @@ namespace N0.N1.N14.N15
             return panel;
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
         }
 
@@ -454,7 +454,7 @@ namespace N0.N1.N14.N15
     /// The tree's root node. It has no parent, which is why null is passed to the base constructor.
     /// Its empty title means it carries no caption.
     /// </summary>
-    public class RootElement : N0.N3.N9.N11.T153
+    public class RootElement : N0.N3.N9.N11.DataNavigationElement
     {
         public RootElement(N0.N3.N5.T32 application)
             : base(null, new Guid("9e8b0988-a2f5-408b-a129-6c2456294d79"), application)
@@ -468,7 +468,7 @@ namespace N0.N1.N14.N15
         /// <summary>
         /// This always throws, so the base type must never ask the root for a right panel.
         /// </summary>
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             throw new Exception("The method or operation is not implemented.");
         }
@@ -476,7 +476,7 @@ namespace N0.N1.N14.N15
         /// <summary>
         /// The order of the Add calls sets the order of the top-level sections.
         /// </summary>
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
             subElements.Add(new N0.N1.N14.N15.RequestsElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.MessagesElement(this, Application));
@@ -492,9 +492,9 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class AgreementsElement : N0.N3.N9.N11.T153
+    public class AgreementsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal AgreementsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal AgreementsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("8fc39340-dab4-43ae-9a0d-338721f8e401"), application)
         { }
 
@@ -508,14 +508,14 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Agreement; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.AgreementGrid requestGrid = new AgreementGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Agreements, new Guid("1a19ba02-c2f3-4660-b593-ba4133f97efc"));
             N0.N3.N9.T149<N0.N1.N12.Agreement> panel = new N0.N3.N9.T149<N0.N1.N12.Agreement>(Application, requestGrid, new AgreementFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
         }
 
@@ -533,11 +533,11 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Code list of localities. It keeps its grid in a field so that Refresh can rebuild the rows.
     /// </summary>
-    public class LocalitiesElement : N0.N3.N9.N11.T153
+    public class LocalitiesElement : N0.N3.N9.N11.DataNavigationElement
     {
         private N0.N1.N14.N16.LocalityGrid localityGrid;
 
-        internal LocalitiesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal LocalitiesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("291d3345-3485-495f-b2b0-4fd4448a2d18"), application)
         { }
 
@@ -551,7 +551,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Locality; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             localityGrid = new N0.N1.N14.N16.LocalityGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Localities, new Guid("32479ca5-5e6d-41ae-b151-847b41cac053"));
             N0.N3.N9.T149<N0.N1.N12.Locality> panel = new N0.N3.N9.T149<N0.N1.N12.Locality>(Application, localityGrid, FullTitle);
@@ -573,11 +573,11 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class BankHolidaysElement : N0.N3.N9.N11.T153
+    public class BankHolidaysElement : N0.N3.N9.N11.DataNavigationElement
     {
         private N0.N1.N14.N16.BankHolidayGrid bankHolidayGrid;
 
-        internal BankHolidaysElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal BankHolidaysElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("8df7cd8b-6f43-4819-b61d-ac3b7e8e0808"), application)
         { }
 
@@ -591,7 +591,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.BankHoliday; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             bankHolidayGrid = new N0.N1.N14.N16.BankHolidayGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).BankHolidays, new Guid("936764cc-1ade-4a43-8fdd-a4936b8b2e74"));
             N0.N3.N9.T149<N0.N1.N12.T253> panel = new N0.N3.N9.T149<N0.N1.N12.T253>(Application, bankHolidayGrid, FullTitle);
@@ -611,11 +611,11 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class ServiceLevelsElement : N0.N3.N9.N11.T153
+    public class ServiceLevelsElement : N0.N3.N9.N11.DataNavigationElement
     {
         private N0.N1.N14.N16.ServiceLevelsTab serviceLevelGrid;
 
-        internal ServiceLevelsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal ServiceLevelsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("66222a36-0ffc-4899-bf6c-5ef55ef83397"), application)
         { }
 
@@ -629,7 +629,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.ServiceLevel; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             serviceLevelGrid = new N0.N1.N14.N16.ServiceLevelsTab(false, ((N0.N1.N12.HelpDeskApplication)Application).ServiceLevels, new Guid("612df85c-9f37-48af-a987-2c4183a198ac"));
             // Unlike the other code lists, this panel also receives a navigation part and a ServiceLevelControl
@@ -648,12 +648,12 @@ namespace N0.N1.N14.N15
     /// Administration list of roles. The roles collection is created and filled locally, not taken
     /// from the application.
     /// </summary>
-    public class RolesElement : N0.N3.N9.N11.T153
+    public class RolesElement : N0.N3.N9.N11.DataNavigationElement
     {
         private N0.N3.N5.T36 roles;
         private N0.N3.N9.RolesGrid roleGrid;
 
-        internal RolesElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal RolesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("1c1a58f6-a5ea-46a8-84d9-f1369c40b047"), application)
         { }
 
@@ -667,7 +667,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.Core.Resources.CoreIcons.Role; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             roles = new N0.N3.N5.T36(Application);
             roles.Fill();
@@ -689,11 +689,11 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class ProjectGroupsElement : N0.N3.N9.N11.T153
+    public class ProjectGroupsElement : N0.N3.N9.N11.DataNavigationElement
     {
         private N0.N1.N14.N16.ProjectGroupGrid projectGroupGrid;
 
-        internal ProjectGroupsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal ProjectGroupsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("2184590b-1d5a-4566-8d80-7f4abd74b519"), application)
         { }
 
@@ -707,7 +707,7 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.ProjectGroup; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             projectGroupGrid = new N0.N1.N14.N16.ProjectGroupGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).ProjectGroups, new Guid("c988a1ad-aff8-4df0-93e6-44dce5826033"));
             N0.N3.N9.T149<N0.N1.N12.T221> panel = new N0.N3.N9.T149<N0.N1.N12.T221>(Application, projectGroupGrid, FullTitle);
@@ -730,9 +730,9 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Parent node for the inbound and outbound call lists. It shows an empty right panel.
     /// </summary>
-    public class CallsElement : N0.N3.N9.N11.T153
+    public class CallsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal CallsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal CallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("02b2c33a-c766-4338-b4d4-bc4da450ac71"), application)
         { }
 
@@ -746,12 +746,12 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Call; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.T122();
+            return new N0.N3.N9.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.T154 subElements)
+        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
         {
             subElements.Add(new N0.N1.N14.N15.InboundCallsElement(this, Application));
             subElements.Add(new N0.N1.N14.N15.OutboundCallsElement(this, Application));
@@ -762,9 +762,9 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class ClosedRequestsElement : N0.N3.N9.N11.T153
+    public class ClosedRequestsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal ClosedRequestsElement(N0.N3.N9.N11.T153 parent, N0.N3.N5.T32 application)
+        internal ClosedRequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
             : base(parent, new Guid("08108365-4f5c-40d7-ba4b-e4d8337c28e5"), application)
         { }
 
@@ -778,9 +778,9 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.ClosedRequest; }
         }
 
-        protected override N0.N3.N9.T122 GetRightControl()
+        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
-            N0.N1.N14.N15.T392 requestGrid = new T392(false, new N0.N1.N12.Requests(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
+            N0.N1.N14.N15.RequestGrid requestGrid = new RequestGrid(false, new N0.N1.N12.Requests(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
             T393 navigation = new T393((N0.N1.N12.HelpDeskApplication)Application, T436.Closed, false);
             N0.N3.N9.T149<N0.N1.N12.Request> panel = new N0.N3.N9.T149<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;

@@ -16,10 +16,10 @@ namespace N0.N1.N14.N15
 /// <summary>
 /// The grid is kept in a field because Refresh rebuilds its rows.
 /// </summary>
-public class RequestTypesElement : T153
+public class RequestTypesElement : DataNavigationElement
 {
     private T348 requestTypeGrid;
-	internal RequestTypesElement(T153 parent, T32 application)
+	internal RequestTypesElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("b28a1bab-7878-4d6a-8442-2f987f6edd6b"), application)
 	{
 	}
@@ -28,7 +28,7 @@ public class RequestTypesElement : T153
 
 	public override Icon Icon{ get{ return Icons.RequestType; }}
 
-	protected override T122 GetRightControl()
+	protected override ApplicationUserControl GetRightControl()
     {
         // The grid is created here, so Refresh before the panel is first built would find the
         // field still null.

@@ -5,7 +5,7 @@ using N0.N3.N6;
 using N0.N3.N9;
 using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using SentMessage = N0.N1.N12.SentMessage;
-using DateTimeBox = N0.N3.N9.T131;
+using DateTimeBox = N0.N3.N9.DateTextBox;
 using DataFilter = N0.N3.N6.T91;
 using AndFilter = N0.N3.N6.T92;
 using DateTimeBase = LanmeRel.Core.CoreConstants;
@@ -16,7 +16,7 @@ namespace N0.N1.N14.N15
   /// <summary>
   /// Filtr odeslanych zprav: komu, kopie, skryta kopie, predmet a cas odeslani od-do.
   /// </summary>
-  public class SentMessageFilter : T150<SentMessage>
+  public class SentMessageFilter : FilterControl<SentMessage>
   {
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Label lblRecipient;

@@ -16,10 +16,10 @@ namespace N0.N1.N14.N15
 /// <summary>
 /// Technology node; Refresh reloads the technologies and then rebuilds the grid.
 /// </summary>
-public class TechnologiesElement : T153
+public class TechnologiesElement : DataNavigationElement
 {
     private T355 technologyGrid;
-	internal TechnologiesElement(T153 parent, T32 application)
+	internal TechnologiesElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("88ad582c-7d3c-429c-92a5-98b719681560"), application)
 	{
 	}
@@ -28,7 +28,7 @@ public class TechnologiesElement : T153
 
 	public override Icon Icon{ get{ return Icons.Technology; } }
 
-	protected override T122 GetRightControl()
+	protected override ApplicationUserControl GetRightControl()
     {
         technologyGrid = new T355(false, ((HelpDeskApplication)Application).Technologies, new Guid("abab2f3d-19ec-48fb-accc-f1ebaa3f626a"));
         T149<Technology> technologyControl =

@@ -17,9 +17,9 @@ namespace N0.N1.N14.N15
 	/// Grouping node for employees and the second child added below; it shows an empty panel of its
 	/// own.
 	/// </summary>
-	public class UsersElement : T153
+	public class UsersElement : DataNavigationElement
 	{
-		internal UsersElement(T153 parent, T32 application)
+		internal UsersElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("bc9a2ea1-859c-4d62-8833-02061fbea6d4"), application)
 		{
 		}
@@ -28,14 +28,14 @@ namespace N0.N1.N14.N15
 
 		public override Icon Icon{ get{ return CoreIcons.Users;}}
 
-		protected override T122 GetRightControl()
+		protected override ApplicationUserControl GetRightControl()
 		{
-			return new T122();
+			return new ApplicationUserControl();
 		}
         /// <summary>
         /// Children appear in the order they are added here.
         /// </summary>
-        protected override void FillSubElements(ref T154 subElements)
+        protected override void FillSubElements(ref NavigationElementCollection subElements)
         {
             subElements.Add(new EmployeeLoginsElement(this, Application));
             subElements.Add(new T409(this, Application));

@@ -11,10 +11,10 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Edit form for one agreement group: its name and its chief, chosen from the employees.
     /// </summary>
-    public class AgreementGroupControl : T128<AgreementGroup>
+    public class AgreementGroupControl : FormControl<AgreementGroup>
     {
         private System.ComponentModel.IContainer components;
-        private T174<Employee> chiefHelper;
+        private ComboBoxHelper<Employee> chiefHelper;
 
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.TextBox txtName;
@@ -29,7 +29,7 @@ namespace N0.N1.N14.N16
 
             txtName.MaxLength = AgreementGroup.MaxLengthName;
 
-            chiefHelper = new T174<Employee>(cboChief, displayOnly);
+            chiefHelper = new ComboBoxHelper<Employee>(cboChief, displayOnly);
             chiefHelper.FillData(((HelpDeskApplication)Application).Employees);
         }
 

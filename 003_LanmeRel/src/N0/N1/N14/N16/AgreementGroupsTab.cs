@@ -22,8 +22,8 @@ namespace N0.N1.N14.N16
 
         protected override void DoCreateColumns() 
         {
-            Columns.Add(new T158(CoreTexts.Name, 150));
-            Columns.Add(new T158(Texts.GroupChief, 150));
+            Columns.Add(new GridTextColumn(CoreTexts.Name, 150));
+            Columns.Add(new GridTextColumn(Texts.GroupChief, 150));
         }
 
         protected override object[] GetValues(AgreementGroup persistentObject) 
@@ -38,10 +38,10 @@ namespace N0.N1.N14.N16
             return new object[] {persistentObject.Name, chief};
         }
 
-        protected override T138 GetNewForm(AgreementGroup persistentObject, bool displayOnly) 
+        protected override FormWindow GetNewForm(AgreementGroup persistentObject, bool displayOnly) 
         {
             AgreementGroupControl detailForm = new AgreementGroupControl(persistentObject, displayOnly);
-            return new T138(detailForm);
+            return new FormWindow(detailForm);
         }
 
         protected override AgreementGroup GetNewBusinessObject() 

@@ -12,7 +12,7 @@ namespace N0.N1.N14.N16
     /// Edit form for one business relation: its name and whether it is an agreement type. The
     /// system flag is only shown.
     /// </summary>
-    public class BusinessRelationControl : T128<BusinessRelation>
+    public class BusinessRelationControl : FormControl<BusinessRelation>
     {
         private System.ComponentModel.IContainer components;
 

@@ -46,9 +46,9 @@ namespace N0.N1.N14.N16
         protected override void DoCreateColumns() 
         {
             // GetValues returns one value per column, in this same order.
-            Columns.Add(new T158(CoreTexts.Name, 350));
-            Columns.Add(new T167(CoreTexts.IsSystem, 90));
-            Columns.Add(new T167(Texts.AgreementType, 90));
+            Columns.Add(new GridTextColumn(CoreTexts.Name, 350));
+            Columns.Add(new GridCheckBoxColumn(CoreTexts.IsSystem, 90));
+            Columns.Add(new GridCheckBoxColumn(Texts.AgreementType, 90));
         }
 
         protected override object[] GetValues(BusinessRelation persistentObject) 
@@ -57,10 +57,10 @@ namespace N0.N1.N14.N16
             return new object[] {persistentObject.Name, persistentObject.IsSystem, persistentObject.IsAgreementType};
         }
 
-        protected override T138 GetNewForm(BusinessRelation persistentObject, bool displayOnly) 
+        protected override FormWindow GetNewForm(BusinessRelation persistentObject, bool displayOnly) 
         {
             BusinessRelationControl detailForm = new BusinessRelationControl(persistentObject, displayOnly);
-            return new T138(detailForm);
+            return new FormWindow(detailForm);
         }
 
         protected override BusinessRelation GetNewBusinessObject() 

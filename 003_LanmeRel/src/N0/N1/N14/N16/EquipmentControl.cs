@@ -13,7 +13,7 @@ namespace N0.N1.N14.N16
     /// Edit form for one equipment of a technology: its name and, on a tab, its failures. The
     /// failures are edited on a clone of the list, which FillObjectFromControl copies back.
     /// </summary>
-    public class EquipmentControl : T128<Equipment>
+    public class EquipmentControl : FormControl<Equipment>
     {
         private System.ComponentModel.IContainer components;
         private EquipmentFailures failuresClone;

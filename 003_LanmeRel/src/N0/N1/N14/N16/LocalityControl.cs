@@ -10,7 +10,7 @@ namespace N0.N1.N14.N16
     /// Edit form for a single locality, with a code field and a contact field. Only the code is
     /// validated.
     /// </summary>
-    public class LocalityControl : N0.N3.N9.T128<N0.N1.N12.Locality>
+    public class LocalityControl : N0.N3.N9.FormControl<N0.N1.N12.Locality>
     {
         System.ComponentModel.IContainer components;
 

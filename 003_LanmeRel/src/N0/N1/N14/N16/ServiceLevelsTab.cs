@@ -25,9 +25,9 @@ namespace N0.N1.N14.N16
         protected override void DoCreateColumns() 
         {
             // Name and priority both sort ascending, with 1 given here and 0 for priority.
-            Columns.Add(new T158(CoreTexts.Name, 30, SortOrder.Ascending, 1));
+            Columns.Add(new GridTextColumn(CoreTexts.Name, 30, SortOrder.Ascending, 1));
             Columns.Add(new DataGridViewColumnShort(Texts.Priority, 20, SortOrder.Ascending, 0, T10.NumericFormat));
-            Columns.Add(new T158(CoreTexts.Type, 60));
+            Columns.Add(new GridTextColumn(CoreTexts.Type, 60));
         }
 
         protected override object[] GetValues(ServiceLevel persistentObject) 
@@ -39,10 +39,10 @@ namespace N0.N1.N14.N16
                                  persistentObject.LevelTypeObject.UniqueText};
         }
 
-        protected override T138 GetNewForm(ServiceLevel persistentObject, bool displayOnly) 
+        protected override FormWindow GetNewForm(ServiceLevel persistentObject, bool displayOnly) 
         {
             ServiceLevelControl detailForm = new ServiceLevelControl(persistentObject, displayOnly);
-            return new T138(detailForm);
+            return new FormWindow(detailForm);
         }
 
         protected override ServiceLevel GetNewBusinessObject() 

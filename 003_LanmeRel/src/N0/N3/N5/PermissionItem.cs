@@ -5,7 +5,7 @@ namespace N0.N3.N5
   /// <summary>
   /// Třída obsahující čtyři atributy pro personalizaci uživatelského hlášení o systémové chybě.
   /// </summary>
-  public class T17
+  public class PermissionItem
   {
     private Guid uidObject;
     private string objectName;
@@ -16,7 +16,7 @@ namespace N0.N3.N5
     /// The UID and display name are resolved once, here. A class without T15 gives Guid.Empty and
     /// an empty name.
     /// </summary>
-    public T17(T32 application, Type classType, string actionName, int actionId )
+    public PermissionItem(T32 application, Type classType, string actionName, int actionId )
     {
       this.uidObject = T16.M32(classType, application);
       this.objectName = T16.M31(classType, application);

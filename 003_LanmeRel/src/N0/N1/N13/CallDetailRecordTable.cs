@@ -12,7 +12,7 @@ namespace N0.N1.N13
     /// Describes the call record table read from the telephony store; the column constants are the
     /// names queried, so renaming one changes the query.
     /// </summary>
-    public sealed class T316 : T62
+    public sealed class CallDetailRecordTable : T62
     {
         public const string Table = "cdr";
 
@@ -24,7 +24,7 @@ namespace N0.N1.N13
         public const string ColumnSrc = "src";
         public const string ColumnDst = "dst";
 
-        private T316() : base(Table)
+        private CallDetailRecordTable() : base(Table)
         {
             // The unique id column is the only one created with the extra flags, which makes it
             // the key of this table rather than the call type.
@@ -41,8 +41,8 @@ namespace N0.N1.N13
         /// Created once when the class is first used; the constructor is private, so every filter
         /// below uses these same column objects.
         /// </summary>
-        private static T316 instance = new T316();
-        public static T316 Instance { get { return instance; } }
+        private static CallDetailRecordTable instance = new CallDetailRecordTable();
+        public static CallDetailRecordTable Instance { get { return instance; } }
 
         /// <summary>
         /// Either bound may be null; what an open bound means is decided by the range filter, not

@@ -9,7 +9,7 @@ namespace N0.N3.N9
     /// Base of every control shown in the main window or in a dialog: it carries the application,
     /// the Uid under which the control keeps its user settings, and whether it only displays data.
     /// </summary>
-    public class T122 : UserControl
+    public class ApplicationUserControl : UserControl
     {
         // Fields
         private IContainer components;
@@ -19,13 +19,13 @@ namespace N0.N3.N9
         protected HelpProvider hlpProvider;
 
         // Constructors
-        public T122()
+        public ApplicationUserControl()
         {
             this.InitializeComponent();
             this.hlpProvider.HelpNamespace = LanmeRel.Core.CoreConstants.GetLanmeRelHelpFileName();
         }
 
-        protected T122(T32 application, Guid uid, bool displayOnly) : this()
+        protected ApplicationUserControl(T32 application, Guid uid, bool displayOnly) : this()
         {
             this.application = application;
             this.uid = uid;

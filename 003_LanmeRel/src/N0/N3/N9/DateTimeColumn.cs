@@ -8,17 +8,17 @@ namespace N0.N3.N9
     /// <summary>
     /// Date and time column shown in the given T8 format and ordered by the dates themselves.
     /// </summary>
-    public class T165 : T157
+    public class DateTimeColumn : GridColumn
     {
         // Fields
         private T8 format;
 
         // Constructors
-        public T165(string headerText, T8 format) : this(headerText, format, true)
+        public DateTimeColumn(string headerText, T8 format) : this(headerText, format, true)
         {
         }
 
-        public T165(string headerText, T8 format, bool visible) : base(new DataGridViewTextBoxColumn(), headerText, visible)
+        public DateTimeColumn(string headerText, T8 format, bool visible) : base(new DataGridViewTextBoxColumn(), headerText, visible)
         {
             DataGridViewCellStyle cellstyle = new DataGridViewCellStyle();
             this.format = format;
@@ -26,7 +26,7 @@ namespace N0.N3.N9
             base.DataGridViewColumn.DefaultCellStyle = cellstyle;
         }
 
-        public T165(string headerText, float width, T8 format) : this(headerText, format)
+        public DateTimeColumn(string headerText, float width, T8 format) : this(headerText, format)
         {
             this.Width = width;
         }

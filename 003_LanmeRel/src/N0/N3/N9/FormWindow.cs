@@ -12,12 +12,12 @@ namespace N0.N3.N9
     /// the control to finish its work (DoActionOk) and closes only when it succeeds; State then
     /// is Ok, otherwise it stays Storno.
     /// </summary>
-    public class T138 : Form
+    public class FormWindow : Form
     {
         // Fields
         private IContainer components;
-        private T122 formControl;
-        private T172 state = T172.Storno;
+        private ApplicationUserControl formControl;
+        private OperationResult state = OperationResult.Storno;
         private Panel pnlHeader;
         private Label lblHeader;
         private Panel pnlControl;
@@ -29,11 +29,11 @@ namespace N0.N3.N9
         private Button btnNext;
 
         // Constructors
-        public T138(T122 formControl) : this(formControl, FormButtons.OkStorno)
+        public FormWindow(ApplicationUserControl formControl) : this(formControl, FormButtons.OkStorno)
         {
         }
 
-        public T138(T122 formControl, FormButtons mode)
+        public FormWindow(ApplicationUserControl formControl, FormButtons mode)
         {
             this.InitializeComponent();
             this.formControl = formControl;
@@ -68,7 +68,7 @@ namespace N0.N3.N9
             }
         }
 
-        public T172 State
+        public OperationResult State
         {
             get
             {
@@ -76,7 +76,7 @@ namespace N0.N3.N9
             }
         }
 
-        public T122 FormControl
+        public ApplicationUserControl FormControl
         {
             get
             {
@@ -121,7 +121,7 @@ namespace N0.N3.N9
         {
             if (this.formControl.DoActionOk())
             {
-                this.state = T172.Ok;
+                this.state = OperationResult.Ok;
                 this.Close();
             }
         }
@@ -130,7 +130,7 @@ namespace N0.N3.N9
         {
             if (this.formControl.DoActionOk())
             {
-                this.state = T172.Ok;
+                this.state = OperationResult.Ok;
             }
         }
 

@@ -6,23 +6,23 @@ namespace N0.N3.N9
     /// <summary>
     /// Text column ordered by the values' string forms.
     /// </summary>
-    public class T158 : T157
+    public class GridTextColumn : GridColumn
     {
         // Constructors
-        public T158(string headerText) : base(new DataGridViewTextBoxColumn(), headerText)
+        public GridTextColumn(string headerText) : base(new DataGridViewTextBoxColumn(), headerText)
         {
         }
 
-        public T158(string headerText, bool visible) : base(new DataGridViewTextBoxColumn(), headerText, visible)
+        public GridTextColumn(string headerText, bool visible) : base(new DataGridViewTextBoxColumn(), headerText, visible)
         {
         }
 
-        public T158(string headerText, float width) : this(headerText)
+        public GridTextColumn(string headerText, float width) : this(headerText)
         {
             this.Width = width;
         }
 
-        public T158(string headerText, float width, SortOrder sortType, int sortIndex) : this(headerText, width)
+        public GridTextColumn(string headerText, float width, SortOrder sortType, int sortIndex) : this(headerText, width)
         {
             this.Width = width;
             this.SortType = sortType;

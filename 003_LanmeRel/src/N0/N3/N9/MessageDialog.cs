@@ -7,9 +7,9 @@ namespace N0.N3.N9
 
     /// <summary>
     /// Message boxes of the four kinds (information, question, error, warning) and the dialogs
-    /// that show a control in a T138 window.
+    /// that show a control in a FormWindow window.
     /// </summary>
-    public static class T169
+    public static class MessageDialog
     {
         // Methods
         public static DialogResult M334(string text)
@@ -35,7 +35,7 @@ namespace N0.N3.N9
         /// <summary>
         /// Shows the control with OK and Cancel; the result is Ok when OK saved it.
         /// </summary>
-        public static T172 M340(T122 control)
+        public static OperationResult M340(ApplicationUserControl control)
         {
             return M344(control, "", FormButtons.OkStorno);
         }
@@ -43,15 +43,15 @@ namespace N0.N3.N9
         /// <summary>
         /// Shows the control for the given object, headed with the object's kind; only closes.
         /// </summary>
-        public static void M343(T122 control, T18 persistentObject)
+        public static void M343(ApplicationUserControl control, T18 persistentObject)
         {
             M344(control, CoreTexts.ViewRecord + " - " + T16.M31(persistentObject.GetType(), persistentObject.Application), FormButtons.Ok);
         }
 
-        public static T172 M344(T122 control, string headerText, FormButtons mode)
+        public static OperationResult M344(ApplicationUserControl control, string headerText, FormButtons mode)
         {
-            T172 state;
-            T138 form = new T138(control, mode);
+            OperationResult state;
+            FormWindow form = new FormWindow(control, mode);
             form.HeaderText = headerText;
             form.ShowDialog();
             state = form.State;
@@ -67,7 +67,7 @@ namespace N0.N3.N9
         /// </summary>
         public static DialogResult ShowForm<T>(T149<T> control) where T : T18
         {
-            if (M344(control, "", FormButtons.OkStorno) == T172.Ok)
+            if (M344(control, "", FormButtons.OkStorno) == OperationResult.Ok)
             {
                 return DialogResult.OK;
             }

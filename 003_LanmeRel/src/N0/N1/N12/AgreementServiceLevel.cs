@@ -8,7 +8,7 @@ namespace N0.N1.N12
     /// Agreement service level entity.
     /// </summary>
     [N0.N3.N5.T15("AgreementServiceLevel", "92abdf36-dca5-4e61-ae6a-85e80ec3351a")]
-    public class T264 : N0.N3.N5.T19
+    public class AgreementServiceLevel : N0.N3.N5.T19
     {
         /// <summary>
         /// Containing Agreement.
@@ -25,7 +25,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="agreement">Containing Agreement</param>
         /// <param name="serviceLevel">Containing ServiceLevel</param>
-        public T264(Agreement agreement, ServiceLevel serviceLevel)
+        public AgreementServiceLevel(Agreement agreement, ServiceLevel serviceLevel)
             : base(agreement.Application)
         {
             // Both parents are required. The service level Id is copied into the row right away
@@ -54,7 +54,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <param name="agreement">Containing Agreement</param>
-        internal T264(N0.N3.N6.T66 row, Agreement agreement)
+        internal AgreementServiceLevel(N0.N3.N6.T66 row, Agreement agreement)
             : base(agreement.Application, row)
         {
             this.agreement = agreement;
@@ -113,11 +113,11 @@ namespace N0.N1.N12
         /// Validates state of the object.
         /// </summary>
         /// <returns>Description of each error</returns>
-        public override N0.N3.N5.T39 Validate()
+        public override N0.N3.N5.IValidation Validate()
         {
             // This record always validates with an empty message, because both references are set
             // by the constructors.
-            return new N0.N3.N5.T40("");
+            return new N0.N3.N5.ValidationMessage("");
         }
     }
 }

@@ -10,14 +10,14 @@ namespace N0.N3.N9
     /// Base for filter panels: subclasses override whichever of the three filter kinds they
     /// produce; the defaults return null, meaning no filter of that kind.
     /// </summary>
-    public class T150<T> : System.Windows.Forms.UserControl where T: T18
+    public class FilterControl<T> : System.Windows.Forms.UserControl where T: T18
     {
         // Fields
         private IContainer components;
         private T32 application;
 
         // Constructors
-        public T150(T32 application)
+        public FilterControl(T32 application)
         {
             this.InitializeComponent();
             this.application = application;

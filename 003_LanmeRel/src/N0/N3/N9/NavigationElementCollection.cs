@@ -5,7 +5,7 @@ namespace N0.N3.N9.N11
     /// <summary>
     /// The sub-elements of a navigation element, in tree order.
     /// </summary>
-    public class T154 : Collection<T153>
+    public class NavigationElementCollection : Collection<DataNavigationElement>
     {
     }
 }

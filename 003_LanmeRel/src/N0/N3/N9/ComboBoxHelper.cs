@@ -10,7 +10,7 @@ namespace N0.N3.N9
     /// always the empty one, which stands for no object. Each object is shown by its UniqueText,
     /// or by its UniqueText1 when the second text was asked for.
     /// </summary>
-    public class T174<T> where T : T18
+    public class ComboBoxHelper<T> where T : T18
     {
         // Fields
         private ComboBox comboBox;
@@ -18,11 +18,11 @@ namespace N0.N3.N9
         private bool useSecondText;
 
         // Constructors
-        public T174(ComboBox comboBox, bool displayOnly) : this(comboBox, displayOnly, false)
+        public ComboBoxHelper(ComboBox comboBox, bool displayOnly) : this(comboBox, displayOnly, false)
         {
         }
 
-        public T174(ComboBox comboBox, bool displayOnly, bool useSecondText)
+        public ComboBoxHelper(ComboBox comboBox, bool displayOnly, bool useSecondText)
         {
             this.comboBox = comboBox;
             this.useSecondText = useSecondText;

@@ -7,19 +7,18 @@ using LanmeRel.HelpDesk.Resources;
 using N0.N1.N12;
 using N0.N3.N9;
 using ColumnInteger = N0.N3.N9.FormattedIntegerColumn;
-using ColumnString = N0.N3.N9.T158;
-using ColumnDateTime = N0.N3.N9.T165;
-using ColumnBoolean = N0.N3.N9.T167;
+using ColumnString = N0.N3.N9.GridTextColumn;
+using ColumnDateTime = N0.N3.N9.DateTimeColumn;
+using ColumnBoolean = N0.N3.N9.GridCheckBoxColumn;
 using ColumnDouble = N0.N3.N9.DataGridViewColumnDouble;
 using FormatType = LanmeRel.Core.NumberStringFormat;
 using DateTimeFormatType = LanmeRel.Core.DateTimeFormat;
-using MessageDialog = N0.N3.N9.T169;
 using Globals = LanmeRel.Core.CoreConstants;
 using ExcelCommander = LanmeRel.Core.Data.ExcelCommander;
 
 namespace N0.N1.N14.N15
 {
-    public class T392 : T124<Requests, Request>
+    public class RequestGrid : T124<Requests, Request>
     {
         #region Fields
 
@@ -31,7 +30,7 @@ namespace N0.N1.N14.N15
 
         #region Constructors
 
-        public T392(
+        public RequestGrid(
             bool displayOnly,
             Requests requests,
             Guid uid)
@@ -439,7 +438,7 @@ namespace N0.N1.N14.N15
         /// <param name="persistentObject">Request</param>
         /// <param name="displayOnly">Display only mode on</param>
         /// <returns>new object form</returns>
-        protected override T138 GetNewForm(
+        protected override FormWindow GetNewForm(
             Request persistentObject,
             bool displayOnly)
         {
@@ -449,7 +448,7 @@ namespace N0.N1.N14.N15
                 persistentObject,
                 displayOnly);
 
-            return new T138(
+            return new FormWindow(
                 form,
                 FormButtons.OkStorno);
         }

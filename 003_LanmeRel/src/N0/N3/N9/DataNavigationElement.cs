@@ -8,15 +8,15 @@ namespace N0.N3.N9.N11
     /// Navigation element that shows a control in the right half of the main window. The control
     /// is made once, the first time it is asked for, and then kept.
     /// </summary>
-    public abstract class T153 : NavigationElement
+    public abstract class DataNavigationElement : NavigationElement
     {
         // Fields
-        private T153 parent;
+        private DataNavigationElement parent;
         private T32 application;
-        private T122 rightControl;
+        private ApplicationUserControl rightControl;
 
         // Constructors
-        protected T153(T153 parent, Guid uid, T32 application)
+        protected DataNavigationElement(DataNavigationElement parent, Guid uid, T32 application)
         {
             this.parent = parent;
             this.application = application;
@@ -86,7 +86,7 @@ namespace N0.N3.N9.N11
             }
         }
 
-        public T122 RightControl
+        public ApplicationUserControl RightControl
         {
             get
             {
@@ -99,6 +99,6 @@ namespace N0.N3.N9.N11
         }
 
         // Methods
-        protected abstract T122 GetRightControl();
+        protected abstract ApplicationUserControl GetRightControl();
     }
 }

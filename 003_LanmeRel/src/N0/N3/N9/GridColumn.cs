@@ -8,7 +8,7 @@ namespace N0.N3.N9
     /// Wraps a grid column that is sorted in code: header clicks do nothing by themselves, and the
     /// rows are ordered by the comparer built from this column.
     /// </summary>
-    public abstract class T157
+    public abstract class GridColumn
     {
         // Fields
         private DataGridViewColumn dataGridViewColumn;
@@ -19,11 +19,11 @@ namespace N0.N3.N9
         private int sortIndex=-1;
 
         // Constructors
-        protected T157(DataGridViewColumn dataGridViewColumn, string headerText) : this(dataGridViewColumn, headerText, true)
+        protected GridColumn(DataGridViewColumn dataGridViewColumn, string headerText) : this(dataGridViewColumn, headerText, true)
         {
         }
 
-        protected T157(DataGridViewColumn dataGridViewColumn, string headerText, bool visible)
+        protected GridColumn(DataGridViewColumn dataGridViewColumn, string headerText, bool visible)
         {
             this.dataGridViewColumn = dataGridViewColumn;
             this.dataGridViewColumn.HeaderText = headerText;
@@ -34,7 +34,7 @@ namespace N0.N3.N9
             this.columnComparer = new GridColumnComparer(this);
         }
 
-        protected T157(DataGridViewColumn dataGridViewColumn, string headerText, float width) : this(dataGridViewColumn, headerText)
+        protected GridColumn(DataGridViewColumn dataGridViewColumn, string headerText, float width) : this(dataGridViewColumn, headerText)
         {
             this.dataGridViewColumn.FillWeight = width;
         }
