@@ -1,4 +1,4 @@
-using T303 = LanmeRel.HelpDesk.Data.THdBankHoliday;
+using THdBankHoliday = LanmeRel.HelpDesk.Data.THdBankHoliday;
 namespace N0 { namespace N1 { namespace N12 {
 
 #region using
@@ -57,7 +57,7 @@ using System;
 		#region Methods
 		protected override N0.N3.N6.T62 GetTable()
 		{
-			return T303.Instance;
+			return THdBankHoliday.Instance;
 		}
 
 

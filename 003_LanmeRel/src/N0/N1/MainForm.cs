@@ -14,7 +14,6 @@ using Cor = LanmeRel.Core.Resources;
 
 using N0.N3.N9;
 using N0.N3.N9.N11;
-using T422 = N0.N1.N14.N15.RootElement;
 namespace N0.N1
 {
   public partial class MainForm : MainFormBase
@@ -254,7 +253,7 @@ namespace N0.N1
 
     protected override NavigationElement GetRootNavigation()
     {
-      return new T422(Application);
+      return new RootElement(Application);
     }
 
     protected override void ShowAboutForm()

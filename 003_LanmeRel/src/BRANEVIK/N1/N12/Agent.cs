@@ -1,4 +1,4 @@
-using T304 = LanmeRel.HelpDesk.Data.THdAgent;
+using THdAgent = LanmeRel.HelpDesk.Data.THdAgent;
 using System;
 using N0.N3.N5;
 using N0.N3.N6;
@@ -31,7 +31,7 @@ namespace N0.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return T304.Instance;
+			return THdAgent.Instance;
 		}
 
 		#endregion

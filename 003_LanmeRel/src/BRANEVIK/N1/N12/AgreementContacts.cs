@@ -1,4 +1,4 @@
-using T294 = LanmeRel.HelpDesk.Data.AgreementContactTable;
+using AgreementContactTable = LanmeRel.HelpDesk.Data.AgreementContactTable;
 using System;
 using N0.N3.N5;
 using N0.N3.N6;
@@ -71,7 +71,7 @@ namespace N0.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return T294.Instance;
+			return AgreementContactTable.Instance;
 		}
 
 		/// <summary>

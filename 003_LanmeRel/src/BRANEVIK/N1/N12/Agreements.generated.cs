@@ -1,5 +1,5 @@
 using BRANEVIK = N0;
-using T298 = LanmeRel.HelpDesk.Data.AgreementTable;
+using AgreementTable = LanmeRel.HelpDesk.Data.AgreementTable;
 namespace N0.N1.N12 {
     using System;
     using BRANEVIK.N3.N5;
@@ -21,7 +21,7 @@ namespace N0.N1.N12 {
         }
         
         protected override BRANEVIK.N3.N6.T62 GetTable() {
-            return T298.Instance;
+            return AgreementTable.Instance;
         }
         
         /// <summary>

@@ -1,5 +1,5 @@
 using BRANEVIK = N0;
-using T306 = LanmeRel.HelpDesk.Data.THdCustomer;
+using THdCustomer = LanmeRel.HelpDesk.Data.THdCustomer;
 namespace N0.N1.N12 {
     using System;
     using BRANEVIK.N3.N5;
@@ -22,7 +22,7 @@ namespace N0.N1.N12 {
         }
         
         protected override BRANEVIK.N3.N6.T62 GetTable() {
-            return T306.Instance;
+            return THdCustomer.Instance;
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using T291 = LanmeRel.HelpDesk.Data.RequestResultTable;
+using RequestResultTable = LanmeRel.HelpDesk.Data.RequestResultTable;
 using System;
 using N0.N3;
 using N0.N3.N5;
@@ -141,7 +141,7 @@ namespace N0.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return T291.Instance;
+			return RequestResultTable.Instance;
 		}
 
 		#endregion

@@ -1,6 +1,4 @@
-using T104 = N0.N3.N6.LogicalOperator;
-using T300 = LanmeRel.HelpDesk.Data.THdRequest;
-using T107 = N0.N3.N6.OperatorForNullValue;
+using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 using System;
 using N0.N3;
 using N0.N3.N5;
@@ -179,13 +177,13 @@ namespace N0.N1.N12
 		/// </summary>
 		public void Fill(DateTime? dateFrom, DateTime? dateTo)
 		{
-			T92 filter = new T92(T104.OperatorAND);
-			filter.Add(T300.Instance.M95("request_end_time", T107.IsNot));
-			filter.Add(T300.Instance.CreateByIdTechnician(idTechnician));
+			T92 filter = new T92(LogicalOperator.OperatorAND);
+			filter.Add(THdRequest.Instance.M95("request_end_time", OperatorForNullValue.IsNot));
+			filter.Add(THdRequest.Instance.CreateByIdTechnician(idTechnician));
 
 			if (dateFrom != null || dateTo != null)
 			{
-				filter.Add(T300.Instance.CreateBetweenRequestTime(LanmeRel.Core.CoreConstants.DateTimeFrom(dateFrom), LanmeRel.Core.CoreConstants.DateTimeTo(dateTo)));
+				filter.Add(THdRequest.Instance.CreateBetweenRequestTime(LanmeRel.Core.CoreConstants.DateTimeFrom(dateFrom), LanmeRel.Core.CoreConstants.DateTimeTo(dateTo)));
 			}
 
 			Fill(filter);

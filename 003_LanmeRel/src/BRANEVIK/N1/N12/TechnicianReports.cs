@@ -1,7 +1,5 @@
-using T104 = N0.N3.N6.LogicalOperator;
-using T300 = LanmeRel.HelpDesk.Data.THdRequest;
-using T107 = N0.N3.N6.OperatorForNullValue;
-using T291 = LanmeRel.HelpDesk.Data.RequestResultTable;
+using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
+using RequestResultTable = LanmeRel.HelpDesk.Data.RequestResultTable;
 using System;
 using N0.N3;
 using N0.N3.N5;
@@ -162,7 +160,7 @@ namespace N0.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return T291.Instance;
+			return RequestResultTable.Instance;
 		}
 
 		#endregion
@@ -178,14 +176,14 @@ namespace N0.N1.N12
 			this.dateFrom = dateFrom;
 			this.dateTo = dateTo;
 
-			T92 filter = new T92(T104.OperatorAND);
-			filter.Add(T300.Instance.M95("request_end_time", T107.IsNot));
+			T92 filter = new T92(LogicalOperator.OperatorAND);
+			filter.Add(THdRequest.Instance.M95("request_end_time", OperatorForNullValue.IsNot));
 			// Excludes requests with no technician assigned.
-			filter.Add(T300.Instance.M95("id_technician", T107.IsNot));
+			filter.Add(THdRequest.Instance.M95("id_technician", OperatorForNullValue.IsNot));
 
 			if (dateFrom != null || dateTo != null)
 			{
-				filter.Add(T300.Instance.CreateBetweenRequestTime(LanmeRel.Core.CoreConstants.DateTimeFrom(dateFrom), LanmeRel.Core.CoreConstants.DateTimeTo(dateTo)));
+				filter.Add(THdRequest.Instance.CreateBetweenRequestTime(LanmeRel.Core.CoreConstants.DateTimeFrom(dateFrom), LanmeRel.Core.CoreConstants.DateTimeTo(dateTo)));
 			}
 
 			Fill(filter);

@@ -1,4 +1,4 @@
-using T305 = LanmeRel.HelpDesk.Data.THdTechnology;
+using THdTechnology = LanmeRel.HelpDesk.Data.THdTechnology;
 using N0.N3.N5;
 using N0.N3.N6;
 using N0.N1.N13;
@@ -30,7 +30,7 @@ namespace N0.N1.N12
 
 		protected override N3.N6.T62 GetTable()
 		{
-			return T305.Instance;
+			return THdTechnology.Instance;
 		}
 
 		#endregion

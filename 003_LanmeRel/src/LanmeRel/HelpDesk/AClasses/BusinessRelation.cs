@@ -4,7 +4,7 @@ using Row = N0.N3.N6.T66;
 using Table = N0.N3.N6.T62;
 using PersistentObject = N0.N3.N5.T19;
 using CException = N0.N3.N5.IValidation;
-using T246 = LanmeRel.HelpDesk.Services.ContractType;
+using ContractType = LanmeRel.HelpDesk.Services.ContractType;
 using System;
 using LanmeRel.HelpDesk.Data;
 using LanmeRel.Core.Data;
@@ -65,17 +65,17 @@ namespace N0.N1.N12
         }
 
         /// <summary>
-        /// The row id doubles as the T246 value, so built-in relations must keep ids that match the
+        /// The row id doubles as the ContractType value, so built-in relations must keep ids that match the
         /// enumeration; an unsaved relation with no id counts as UserDefined.
         /// </summary>
-        public T246 Type
+        public ContractType Type
         {
             get
             {
                 if (Id != null)
-                    return (T246)Id;
+                    return (ContractType)Id;
                 else
-                    return T246.UserDefined;
+                    return ContractType.UserDefined;
             }
         }
 
@@ -164,7 +164,7 @@ namespace N0.N1.N12
         /// Matches on Type, which comes from the id, and returns the first hit or null; asking for
         /// UserDefined matches any relation without an id.
         /// </summary>
-        public BusinessRelation GetBusinessRelationType(T246 type)
+        public BusinessRelation GetBusinessRelationType(ContractType type)
         {
             foreach (BusinessRelation r in this)
                 if (r.Type == type)

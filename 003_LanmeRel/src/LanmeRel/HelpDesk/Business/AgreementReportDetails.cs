@@ -2,8 +2,6 @@ using N0.N3.N5;
 using N0.N3.N6;
 using DActions = N0.N1.N13.RequestAgreementTable;
 using DAgreements = LanmeRel.HelpDesk.Data.THdRequest;
-using T104 = N0.N3.N6.LogicalOperator;
-using T107 = N0.N3.N6.OperatorForNullValue;
 using Ext = LanmeRel.Core.CoreConstants;
 namespace N0.N1.N12 {
 	using System;
@@ -95,8 +93,8 @@ namespace N0.N1.N12 {
 		#endregion
 
 		public void Fill(DateTime? dateFrom, DateTime? dateTo) {
-			T92 filter = new T92(T104.OperatorAND);
-			filter.Add(DAgreements.Instance.M95("request_end_time", T107.IsNot));
+			T92 filter = new T92(LogicalOperator.OperatorAND);
+			filter.Add(DAgreements.Instance.M95("request_end_time", OperatorForNullValue.IsNot));
 			filter.Add(DAgreements.Instance.CreateByPin(agreementPin));
 			if (dateFrom != null || dateTo != null) {
 				filter.Add(DAgreements.Instance.

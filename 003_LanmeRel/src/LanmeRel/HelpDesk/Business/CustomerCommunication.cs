@@ -2,7 +2,7 @@ using N0.N3.N5;
 using N0.N3.N6;
 using VersionInfo = N0.N3.N5.T15;
 using DCommunications = LanmeRel.HelpDesk.Data.RequestCommunicationTable;
-using T266 = LanmeRel.HelpDesk.Services.ContactType;
+using ContactType = LanmeRel.HelpDesk.Services.ContactType;
 namespace N0.N1.N12 {
 	using System;
 	using LanmeRel.Core.Data;
@@ -22,7 +22,7 @@ namespace N0.N1.N12 {
 
 			this.request = request;
 			CommunicationTime = DateTime.Now;
-			CommunicationType = ((HelpDeskApplication)Application).RequestTypes.GetByRequestType(T266.Email);
+			CommunicationType = ((HelpDeskApplication)Application).RequestTypes.GetByRequestType(ContactType.Email);
 		}
 
 		public CustomerCommunication(Request request, DeliveredMessage deliveredMessage) :
@@ -39,7 +39,7 @@ namespace N0.N1.N12 {
 			: base(request.Application) {
 			this.request = request;
 			CommunicationTime = sentMessage.SentTime;
-			CommunicationType = ((HelpDeskApplication)Application).RequestTypes.GetByRequestType(T266.Email);
+			CommunicationType = ((HelpDeskApplication)Application).RequestTypes.GetByRequestType(ContactType.Email);
 			Person = sentMessage.Recipient;
 			SentMessage = sentMessage;
 			Description = "";
@@ -49,7 +49,7 @@ namespace N0.N1.N12 {
 			: base(request.Application) {
 			this.request = request;
 			CommunicationTime = DateTime.Now;
-			CommunicationType = ((HelpDeskApplication)Application).RequestTypes.GetByRequestType(T266.Phone);
+			CommunicationType = ((HelpDeskApplication)Application).RequestTypes.GetByRequestType(ContactType.Phone);
 			CallUniqueId = call.UniqueId;
 			if (string.IsNullOrEmpty(call.ContactName)) {
 				Person = call.Phone;

@@ -2,7 +2,6 @@ using N0.N3.N5;
 using N0.N3.N6;
 using VersionInfo = N0.N3.N5.T15;
 using DCommunications = LanmeRel.HelpDesk.Data.RequestCommunicationTable;
-using T94 = N0.N3.N6.RelationalCondition;
 namespace N0.N1.N12 {
 	using System;
 	using System.Resources;
@@ -39,7 +38,7 @@ namespace N0.N1.N12 {
 
 		public void Fill() {
 			if (!request.Id.HasValue) return;
-			T94 filter = DCommunications.Instance.GetIdRequestPredicate(request.Id.Value);
+			RelationalCondition filter = DCommunications.Instance.GetIdRequestPredicate(request.Id.Value);
 			Fill(filter);
 		}
 	}

@@ -2,7 +2,6 @@ using N0.N3.N5;
 using N0.N3.N6;
 using VersionInfo = N0.N3.N5.T15;
 using DDeliveredMessages = LanmeRel.HelpDesk.Data.THdDeliveredMessage;
-using T36 = N0.N3.N5.TOperations;
 namespace N0.N1.N12 {
 	using System;
 	using System.Resources;
@@ -175,7 +174,7 @@ namespace N0.N1.N12 {
 
 		public static bool M407(T32 application) {
 			return application.UserEmployee.M77
-				                              (typeof(DeliveredMessage), T36.ViewModeDetails);
+				                              (typeof(DeliveredMessage), TOperations.ViewModeDetails);
 		}
 
 	}

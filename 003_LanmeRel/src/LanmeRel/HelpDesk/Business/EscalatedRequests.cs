@@ -2,8 +2,6 @@ using N0.N3.N5;
 using N0.N3.N6;
 using DWorkItems = LanmeRel.HelpDesk.Data.EscalatedRequestTable;
 using DRequestWorkloads = LanmeRel.HelpDesk.Data.THdRequestEscalation;
-using T104 = N0.N3.N6.LogicalOperator;
-using T107 = N0.N3.N6.OperatorForNullValue;
 namespace N0.N1.N12 {
 	using System.Resources;
 	
@@ -25,19 +23,19 @@ namespace N0.N1.N12 {
 		#endregion
 
 		public void FilterCurrent(int idTechnician) {
-			T92 filter = new T92(T104.OperatorAND);
+			T92 filter = new T92(LogicalOperator.OperatorAND);
 			filter.Add(DRequestWorkloads.Instance.
 			           CreateByIdTechnician(idTechnician));
-			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", T107.Is));
+			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", OperatorForNullValue.Is));
 
 			Fill(filter);
 		}
 
 		public void FilterHistory(int idTechnician) {
-			T92 filter = new T92(T104.OperatorAND);
+			T92 filter = new T92(LogicalOperator.OperatorAND);
 			filter.Add(DRequestWorkloads.Instance.
 			           CreateByIdTechnician(idTechnician));
-			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", T107.IsNot));
+			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", OperatorForNullValue.IsNot));
 
 			Fill(filter);
 		}

@@ -2,7 +2,7 @@ namespace LanmeRel.HelpDesk.GUI
 {
 	using N0.N3.N9;
 	using comLabourRegisterForm = LanmeRel.HelpDesk.Controls.RequestEscalation.RequestEscalationControl;
-	using T8 = LanmeRel.Core.DateTimeFormat;
+	using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 
 	public class comLabourRegisterList : GridBase<N0.N1.N12.Escalations, N0.N1.N12.Escalation> {
 		private System.ComponentModel.IContainer components;
@@ -48,12 +48,12 @@ namespace LanmeRel.HelpDesk.GUI
 		/// </summary>
 		protected override void DoCreateColumns() {
 			// Title, Width, Format.
-			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.HandleTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.HandleTime, 250, DateTimeFormat.DayMonthYearHourMinuteFormat));
 			// The five time columns share one date-and-minute format and are compared as values.
-			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.WorkStartTime, 250, T8.DayMonthYearHourMinuteFormat));
-			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.LocalityArriveTime, 250, T8.DayMonthYearHourMinuteFormat));
-			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.LocalityDepartureTime, 250, T8.DayMonthYearHourMinuteFormat));
-			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.WorkEndTime, 250, T8.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.WorkStartTime, 250, DateTimeFormat.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.LocalityArriveTime, 250, DateTimeFormat.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.LocalityDepartureTime, 250, DateTimeFormat.DayMonthYearHourMinuteFormat));
+			Columns.Add(new DateTimeColumn(LanmeRel.HelpDesk.Resources.Texts.WorkEndTime, 250, DateTimeFormat.DayMonthYearHourMinuteFormat));
 
 			Columns.Add(new GridTextColumn(LanmeRel.HelpDesk.Resources.Texts.Technician, 250));
 			Columns.Add(new GridTextColumn(LanmeRel.Core.Resources.CoreTexts.Description, 450));

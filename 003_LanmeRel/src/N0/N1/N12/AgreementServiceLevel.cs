@@ -1,4 +1,4 @@
-using T297 = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
+using AgreementServiceLevelTable = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
 using System;
 using N0.N1.N13;
 
@@ -106,7 +106,7 @@ namespace N0.N1.N12
         /// <returns>'Agreement_service_level' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return T297.Instance;
+            return AgreementServiceLevelTable.Instance;
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using T297 = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
+using AgreementServiceLevelTable = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
 using System.Collections.Generic;
 using N0.N1.N13;
 
@@ -82,7 +82,7 @@ namespace N0.N1.N12
         /// <returns>'Agreement_service_level' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return T297.Instance;
+            return AgreementServiceLevelTable.Instance;
         }
 
         /// <summary>

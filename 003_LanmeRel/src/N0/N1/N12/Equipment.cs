@@ -1,4 +1,4 @@
-using T292 = LanmeRel.HelpDesk.Data.EquipmentTable;
+using EquipmentTable = LanmeRel.HelpDesk.Data.EquipmentTable;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using N0.N1.N13;
@@ -154,7 +154,7 @@ namespace N0.N1.N12
         {
             // The same table is used by the collection of equipments, so entities and collections
             // stay on one table.
-            return T292.Instance;
+            return EquipmentTable.Instance;
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
-using T266 = LanmeRel.HelpDesk.Services.ContactType;
-using T308 = LanmeRel.HelpDesk.Data.THdRequestType;
+using ContactType = LanmeRel.HelpDesk.Services.ContactType;
+using THdRequestType = LanmeRel.HelpDesk.Data.THdRequestType;
 using LanmeRel.Core.Resources;
 using N0.N1.N13;
 
@@ -73,19 +73,19 @@ namespace N0.N1.N12
         /// <summary>
         /// Gets the type/category of the request (incident, problem, change,...).
         /// </summary>
-        public T266 Type
+        public ContactType Type
         {
             get 
             {
-                // A saved request type's Id is cast directly to T266, so Ids that match enum
+                // A saved request type's Id is cast directly to ContactType, so Ids that match enum
                 // values identify the built-in categories.
                 if (Id.HasValue)
                 {
-                    return (T266)Id.Value;
+                    return (ContactType)Id.Value;
                 }
 
                 // An unsaved type has no Id and always counts as user-defined.
-                return T266.UserDefined;
+                return ContactType.UserDefined;
             }
         }
 
@@ -95,7 +95,7 @@ namespace N0.N1.N12
         /// <returns>'Request_type' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return T308.Instance;
+            return THdRequestType.Instance;
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
-using T266 = LanmeRel.HelpDesk.Services.ContactType;
-using T308 = LanmeRel.HelpDesk.Data.THdRequestType;
+using ContactType = LanmeRel.HelpDesk.Services.ContactType;
+using THdRequestType = LanmeRel.HelpDesk.Data.THdRequestType;
 using N0.N1.N13;
 
 namespace N0.N1.N12
@@ -57,7 +57,7 @@ namespace N0.N1.N12
         /// <returns>'Request_type' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return T308.Instance;
+            return THdRequestType.Instance;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="requestBasedOn">Request type</param>
         /// <returns>Matching request type</returns>
-        public RequestType GetByRequestType(T266 requestBasedOn)
+        public RequestType GetByRequestType(ContactType requestBasedOn)
         {
             // The first match in collection order wins. A user-defined request yields any unsaved
             // item, because their Type is UserDefined.

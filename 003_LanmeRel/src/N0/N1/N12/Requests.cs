@@ -5,10 +5,10 @@ using TRequestStateObjects = N0.N1.N12.RequestStateObjects;
 using BusinessObject = N0.N3.N5.T15;
 using DataRow = N0.N3.N6.T66;
 using DataState = N0.N3.N6.RowState;
-using T300 = LanmeRel.HelpDesk.Data.THdRequest;
-using T266 = LanmeRel.HelpDesk.Services.ContactType;
-using T11 = LanmeRel.Core.CoreConstants;
-using T8 = LanmeRel.Core.DateTimeFormat;
+using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
+using ContactType = LanmeRel.HelpDesk.Services.ContactType;
+using CoreConstants = LanmeRel.Core.CoreConstants;
+using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using TransactionalObjectValidationMessage = N0.N3.N5.IValidation;
 using TransactionalObjectValidationResult = N0.N3.N5.ValidationCollection;
 using TransactionalObjectValidationMessageIsEmpty = N0.N3.N5.DateRequiredValidation;
@@ -752,7 +752,7 @@ namespace N0.N1.N12
 					// Without a project the request is its own only sub-request; with one, all
 					// requests of that project are loaded.
 					if (IdProject.HasValue)
-						subRequests.Fill(T300.Instance.CreateByIdProject(IdProject.Value));
+						subRequests.Fill(THdRequest.Instance.CreateByIdProject(IdProject.Value));
 					else
 						subRequests.Add(this);
 				}
@@ -893,7 +893,7 @@ namespace N0.N1.N12
 
 			// For alarms the installation found by the sender's code overrides the customer and
 			// agreement taken from the message.
-			if (message.MessageType.Type == T266.Alarm)
+			if (message.MessageType.Type == ContactType.Alarm)
 			{
 				Installations installations = new Installations(Application);
 
@@ -1116,7 +1116,7 @@ namespace N0.N1.N12
 
 		protected override T62 GetTable()
 		{
-			return T300.Instance;
+			return THdRequest.Instance;
 		}
 		/// <summary>
 		/// Validate object.
@@ -1340,7 +1340,7 @@ namespace N0.N1.N12
 		}
 		protected override T62 GetTable()
 		{
-			return T300.Instance;
+			return THdRequest.Instance;
 		}
 		#endregion
 	}
@@ -1530,7 +1530,7 @@ namespace N0.N1.N12
 
 				// Description and internal description are appended directly after the text, with
 				// no separator before the description part.
-				return date.ToString(T11.DateTimeToString(T8.DayMonthYearHourMinuteFormat)) + " " + text + strDescription;
+				return date.ToString(CoreConstants.DateTimeToString(DateTimeFormat.DayMonthYearHourMinuteFormat)) + " " + text + strDescription;
 			}
 		}
 	}

@@ -1,4 +1,4 @@
-using T311 = LanmeRel.HelpDesk.Data.THdSentMessage;
+using THdSentMessage = LanmeRel.HelpDesk.Data.THdSentMessage;
 using System;
 using System.Net.Mail;
 using System.Collections.Specialized;
@@ -271,7 +271,7 @@ namespace N0.N1.N12
         /// <returns>'Sent_Message' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return T311.Instance;
+            return THdSentMessage.Instance;
         }
 
         /// <summary>

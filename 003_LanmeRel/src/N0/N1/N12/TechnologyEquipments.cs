@@ -1,4 +1,4 @@
-using T292 = LanmeRel.HelpDesk.Data.EquipmentTable;
+using EquipmentTable = LanmeRel.HelpDesk.Data.EquipmentTable;
 using N0.N1.N13;
 
 namespace N0.N1.N12
@@ -50,7 +50,7 @@ namespace N0.N1.N12
             if (technology.Id.HasValue)
             {
                 // The query is limited to equipments of this Technology.
-                N0.N3.N6.RelationalCondition query = T292.Instance.GetIdTechnologyPredicate(technology.Id.Value);
+                N0.N3.N6.RelationalCondition query = EquipmentTable.Instance.GetIdTechnologyPredicate(technology.Id.Value);
                 Fill(query);
             }
         }
@@ -73,7 +73,7 @@ namespace N0.N1.N12
         /// <returns>'Equipment' database table</returns>
         protected override N0.N3.N6.T62 GetTable()
         {
-            return T292.Instance;
+            return EquipmentTable.Instance;
         }
     }
 }

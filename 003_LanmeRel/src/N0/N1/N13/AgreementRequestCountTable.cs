@@ -1,13 +1,8 @@
 using System;
 using N0.N3.N6;
 using N0.N3;
-using T69 = N0.N3.N6.AggregateFunction;
-using T70 = N0.N3.N6.TableColumn;
-using T72 = N0.N3.N6.SortOrder;
-using T73 = N0.N3.N6.TableOrderByColumn;
-using T102 = N0.N3.N6.Relation;
-using T298 = LanmeRel.HelpDesk.Data.AgreementTable;
-using T300 = LanmeRel.HelpDesk.Data.THdRequest;
+using AgreementTable = LanmeRel.HelpDesk.Data.AgreementTable;
+using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 
 namespace N0.N1.N13
 {
@@ -24,23 +19,23 @@ namespace N0.N1.N13
 
         private AgreementRequestCountTable() : base("hd_request")
         {
-            T70 pin = T300.Instance.Columns["pin"];
+            TableColumn pin = THdRequest.Instance.Columns["pin"];
 
             Columns.Add(pin);
             // Counts pin values under the alias above, so each row gives the number of requests
             // per pin.
-            Columns.Add(new T70(pin.Name, pin.TableName, T69.Count, ColumnRequestCount));
-            Columns.Add(T298.Instance.Columns["name"]);
+            Columns.Add(new TableColumn(pin.Name, pin.TableName, AggregateFunction.Count, ColumnRequestCount));
+            Columns.Add(AgreementTable.Instance.Columns["name"]);
 
-            Relations.Add(new T102(T298.Instance, pin));
+            Relations.Add(new Relation(AgreementTable.Instance, pin));
 
             // Every selected column that is not aggregated must be grouped, so pin and name are
             // both listed here; dropping one makes the query invalid.
-            GroupByColumns.Add(T300.Instance.Columns["pin"]);
-            GroupByColumns.Add(T298.Instance.Columns["name"]);
+            GroupByColumns.Add(THdRequest.Instance.Columns["pin"]);
+            GroupByColumns.Add(AgreementTable.Instance.Columns["name"]);
 
             // Sorted by name rather than pin, so the list reads alphabetically.
-            OrderByColumns.Add(new T73(T298.Instance.Columns["name"], T72.Asc));
+            OrderByColumns.Add(new TableOrderByColumn(AgreementTable.Instance.Columns["name"], SortOrder.Asc));
         }
 
         private static AgreementRequestCountTable instance = new AgreementRequestCountTable();

@@ -1,10 +1,7 @@
 using System;
 using N0.N3.N6;
 using N0.N3;
-using T7 = LanmeRel.Core.DataType;
-using T70 = N0.N3.N6.TableColumn;
-using T96 = N0.N3.N6.LikeCondition;
-using T101 = N0.N3.N6.FilterByInterval;
+using DataType = LanmeRel.Core.DataType;
 
 namespace N0.N1.N13
 {
@@ -28,13 +25,13 @@ namespace N0.N1.N13
         {
             // The unique id column is the only one created with the extra flags, which makes it
             // the key of this table rather than the call type.
-            Columns.Add(new T70(ColumnCallType, T7.String));
-            Columns.Add(new T70(ColumnUniqueId, T7.String, true, false));
-            Columns.Add(new T70(ColumnCalldate, T7.Date));
-            Columns.Add(new T70(ColumnBillsec, T7.Int));
-            Columns.Add(new T70(ColumnUserfield, T7.String));
-            Columns.Add(new T70(ColumnSrc, T7.String));
-            Columns.Add(new T70(ColumnDst, T7.String));
+            Columns.Add(new TableColumn(ColumnCallType, DataType.String));
+            Columns.Add(new TableColumn(ColumnUniqueId, DataType.String, true, false));
+            Columns.Add(new TableColumn(ColumnCalldate, DataType.Date));
+            Columns.Add(new TableColumn(ColumnBillsec, DataType.Int));
+            Columns.Add(new TableColumn(ColumnUserfield, DataType.String));
+            Columns.Add(new TableColumn(ColumnSrc, DataType.String));
+            Columns.Add(new TableColumn(ColumnDst, DataType.String));
         }
 
         /// <summary>
@@ -48,10 +45,10 @@ namespace N0.N1.N13
         /// Either bound may be null; what an open bound means is decided by the range filter, not
         /// here.
         /// </summary>
-        public T101 WithCalldateBetween(DateTime? calldateFrom, DateTime? calldateTo) { return new T101(calldateFrom, calldateTo, Columns[ColumnCalldate]); }
-        public T96 WithUniqueId(string uniqueId) { return new T96(uniqueId, Columns[ColumnUniqueId]); }
-        public T96 WithSrc(string src) { return new T96(src, Columns[ColumnSrc]); }
-        public T96 WithDst(string dst) { return new T96(dst, Columns[ColumnDst]); }
-        public T96 WithUserfield(string userfield) { return new T96(userfield, Columns[ColumnUserfield]); }
+        public FilterByInterval WithCalldateBetween(DateTime? calldateFrom, DateTime? calldateTo) { return new FilterByInterval(calldateFrom, calldateTo, Columns[ColumnCalldate]); }
+        public LikeCondition WithUniqueId(string uniqueId) { return new LikeCondition(uniqueId, Columns[ColumnUniqueId]); }
+        public LikeCondition WithSrc(string src) { return new LikeCondition(src, Columns[ColumnSrc]); }
+        public LikeCondition WithDst(string dst) { return new LikeCondition(dst, Columns[ColumnDst]); }
+        public LikeCondition WithUserfield(string userfield) { return new LikeCondition(userfield, Columns[ColumnUserfield]); }
     }
 }

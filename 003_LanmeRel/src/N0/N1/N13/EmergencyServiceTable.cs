@@ -1,8 +1,7 @@
 using System;
 using N0.N3.N6;
 using N0.N3;
-using T7 = LanmeRel.Core.DataType;
-using T70 = N0.N3.N6.TableColumn;
+using DataType = LanmeRel.Core.DataType;
 
 namespace N0.N1.N13
 {
@@ -28,12 +27,12 @@ namespace N0.N1.N13
         {
             // The id is flagged as key and is the only column given the extra second flag; the
             // other columns use the plain form.
-            Columns.Add(new T70(ColumnId, T7.Int, true, true));
-            Columns.Add(new T70(ColumnIdAgreementGroup, T7.Int));
-            Columns.Add(new T70(ColumnIdTechnician, T7.Int));
-            Columns.Add(new T70(ColumnEmergencyFrom, T7.Date));
-            Columns.Add(new T70(ColumnEmergencyTo, T7.Date));
-            Columns.Add(new T70(ColumnPhone, T7.String));
+            Columns.Add(new TableColumn(ColumnId, DataType.Int, true, true));
+            Columns.Add(new TableColumn(ColumnIdAgreementGroup, DataType.Int));
+            Columns.Add(new TableColumn(ColumnIdTechnician, DataType.Int));
+            Columns.Add(new TableColumn(ColumnEmergencyFrom, DataType.Date));
+            Columns.Add(new TableColumn(ColumnEmergencyTo, DataType.Date));
+            Columns.Add(new TableColumn(ColumnPhone, DataType.String));
         }
 
         private static EmergencyServiceTable instance = new EmergencyServiceTable();

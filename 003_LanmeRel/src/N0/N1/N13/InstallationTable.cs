@@ -1,10 +1,7 @@
 using System;
 using N0.N3.N6;
 using N0.N3;
-using T7 = LanmeRel.Core.DataType;
-using T70 = N0.N3.N6.TableColumn;
-using T94 = N0.N3.N6.RelationalCondition;
-using T96 = N0.N3.N6.LikeCondition;
+using DataType = LanmeRel.Core.DataType;
 
 namespace N0.N1.N13
 {
@@ -30,19 +27,19 @@ namespace N0.N1.N13
 
         private InstallationTable() : base(Table)
         {
-            Columns.Add(new T70(ColumnId, T7.Int, true, true));
-            Columns.Add(new T70(ColumnIdCustomer, T7.Int));
+            Columns.Add(new TableColumn(ColumnId, DataType.Int, true, true));
+            Columns.Add(new TableColumn(ColumnIdCustomer, DataType.Int));
             // The pin is a plain integer column with no relation set up here, so it does not join
             // to any other table.
-            Columns.Add(new T70(ColumnPin, T7.Int));            
-            Columns.Add(new T70(ColumnIdTechnology, T7.Int));
-            Columns.Add(new T70(ColumnIdEquipment, T7.Int));            
-            Columns.Add(new T70(ColumnName, T7.String));
-            Columns.Add(new T70(ColumnCode, T7.String));
-            Columns.Add(new T70(ColumnInfo, T7.String));
-            Columns.Add(new T70(ColumnEquipmentString, T7.String));            
-            Columns.Add(new T70(ColumnTown, T7.String));
-            Columns.Add(new T70(ColumnAddress, T7.String));
+            Columns.Add(new TableColumn(ColumnPin, DataType.Int));            
+            Columns.Add(new TableColumn(ColumnIdTechnology, DataType.Int));
+            Columns.Add(new TableColumn(ColumnIdEquipment, DataType.Int));            
+            Columns.Add(new TableColumn(ColumnName, DataType.String));
+            Columns.Add(new TableColumn(ColumnCode, DataType.String));
+            Columns.Add(new TableColumn(ColumnInfo, DataType.String));
+            Columns.Add(new TableColumn(ColumnEquipmentString, DataType.String));            
+            Columns.Add(new TableColumn(ColumnTown, DataType.String));
+            Columns.Add(new TableColumn(ColumnAddress, DataType.String));
         }
 
         private static InstallationTable instance = new InstallationTable();
@@ -52,17 +49,17 @@ namespace N0.N1.N13
         /// The integer filters use one filter type and the string filters another; pass a value of
         /// the type the column declares.
         /// </summary>
-        public T94 WithPin(int pin) { return new T94(pin, Columns[ColumnPin]); }
-        public T94 WithIdCustomer(int idCustomer) { return new T94(idCustomer, Columns[ColumnIdCustomer]); }
-        public T96 WithName(string name) { return new T96(name, Columns[ColumnName]); }
-        public T96 WithCode(string code) { return new T96(code, Columns[ColumnCode]); }
+        public RelationalCondition WithPin(int pin) { return new RelationalCondition(pin, Columns[ColumnPin]); }
+        public RelationalCondition WithIdCustomer(int idCustomer) { return new RelationalCondition(idCustomer, Columns[ColumnIdCustomer]); }
+        public LikeCondition WithName(string name) { return new LikeCondition(name, Columns[ColumnName]); }
+        public LikeCondition WithCode(string code) { return new LikeCondition(code, Columns[ColumnCode]); }
         /// <summary>
         /// Filters on the free-text equipment string, which is separate from the equipment id.
         /// </summary>
-        public T96 WithEquipmentString(string equipmentString) { return new T96(equipmentString, Columns[ColumnEquipmentString]); }        
-        public T94 WithIdTechnology(int idTechnology) { return new T94(idTechnology, Columns[ColumnIdTechnology]); }
-        public T94 WithIdEquipment(int idEquipment) { return new T94(idEquipment, Columns[ColumnIdEquipment]); }
-        public T96 WithTown(string town) { return new T96(town, Columns[ColumnTown]); }
-        public T96 WithAddress(string address) { return new T96(address, Columns[ColumnAddress]); }
+        public LikeCondition WithEquipmentString(string equipmentString) { return new LikeCondition(equipmentString, Columns[ColumnEquipmentString]); }        
+        public RelationalCondition WithIdTechnology(int idTechnology) { return new RelationalCondition(idTechnology, Columns[ColumnIdTechnology]); }
+        public RelationalCondition WithIdEquipment(int idEquipment) { return new RelationalCondition(idEquipment, Columns[ColumnIdEquipment]); }
+        public LikeCondition WithTown(string town) { return new LikeCondition(town, Columns[ColumnTown]); }
+        public LikeCondition WithAddress(string address) { return new LikeCondition(address, Columns[ColumnAddress]); }
     }
 }

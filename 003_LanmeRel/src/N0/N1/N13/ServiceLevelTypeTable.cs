@@ -1,8 +1,7 @@
 using System;
 using N0.N3.N6;
 using N0.N3;
-using T7 = LanmeRel.Core.DataType;
-using T70 = N0.N3.N6.TableColumn;
+using DataType = LanmeRel.Core.DataType;
 
 namespace N0.N1.N13
 {
@@ -61,48 +60,48 @@ namespace N0.N1.N13
 
         private ServiceLevelTypeTable() : base(Table)
         {
-            Columns.Add(new T70(ColumnId, T7.Int, true, true));
+            Columns.Add(new TableColumn(ColumnId, DataType.Int, true, true));
             // The type column holds the service-level type number (1 to 8), and each limit a number of
             // hours; both are read and written as short.
-            Columns.Add(new T70(ColumnType, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnName, T7.String));            
-            Columns.Add(new T70(ColumnLimit11, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit12, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit13, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit14, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit15, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit16, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit17, T7.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnType, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnName, DataType.String));            
+            Columns.Add(new TableColumn(ColumnLimit11, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit12, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit13, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit14, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit15, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit16, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit17, DataType.DataTypeShort));
             // Times are kept as strings, not dates; nothing in this definition checks their
             // format, so any text is accepted and parsing is left to whoever reads it.
-            Columns.Add(new T70(ColumnTime11, T7.String));            
-            Columns.Add(new T70(ColumnTime12, T7.String));
-            Columns.Add(new T70(ColumnTime13, T7.String));
-            Columns.Add(new T70(ColumnTime14, T7.String));
-            Columns.Add(new T70(ColumnTime15, T7.String));
-            Columns.Add(new T70(ColumnTime16, T7.String));
-            Columns.Add(new T70(ColumnTime17, T7.String));
-            Columns.Add(new T70(ColumnLimit21, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit22, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit23, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit24, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit25, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit26, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit27, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnTime21, T7.String));
-            Columns.Add(new T70(ColumnTime22, T7.String));
-            Columns.Add(new T70(ColumnTime23, T7.String));
-            Columns.Add(new T70(ColumnTime24, T7.String));
-            Columns.Add(new T70(ColumnTime25, T7.String));
-            Columns.Add(new T70(ColumnTime26, T7.String));
-            Columns.Add(new T70(ColumnTime27, T7.String));
-            Columns.Add(new T70(ColumnLimit31, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit32, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit33, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit34, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit35, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit36, T7.DataTypeShort));
-            Columns.Add(new T70(ColumnLimit37, T7.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnTime11, DataType.String));            
+            Columns.Add(new TableColumn(ColumnTime12, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime13, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime14, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime15, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime16, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime17, DataType.String));
+            Columns.Add(new TableColumn(ColumnLimit21, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit22, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit23, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit24, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit25, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit26, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit27, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnTime21, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime22, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime23, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime24, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime25, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime26, DataType.String));
+            Columns.Add(new TableColumn(ColumnTime27, DataType.String));
+            Columns.Add(new TableColumn(ColumnLimit31, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit32, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit33, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit34, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit35, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit36, DataType.DataTypeShort));
+            Columns.Add(new TableColumn(ColumnLimit37, DataType.DataTypeShort));
         }
 
         private static ServiceLevelTypeTable instance = new ServiceLevelTypeTable();

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using N0.N1.N12;
 using N0.N3.N9;
 using N0.N3;
-using T8 = LanmeRel.Core.DateTimeFormat;
-using T10 = LanmeRel.Core.NumberStringFormat;
-using T11 = LanmeRel.Core.CoreConstants;
+using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
+using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
+using CoreConstants = LanmeRel.Core.CoreConstants;
 
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
@@ -40,8 +40,8 @@ namespace N0.N1.N14
         protected override void DoCreateColumns()
         {
             Columns.Add(new GridTextColumn(CoreTexts.Name, 350));
-            Columns.Add(new DataGridViewColumnLong(CoreTexts.Size, 150, T10.NumericFormat));
-            Columns.Add(new DateTimeColumn(CoreTexts.Date, 250, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new DataGridViewColumnLong(CoreTexts.Size, 150, NumberStringFormat.NumericFormat));
+            Columns.Add(new DateTimeColumn(CoreTexts.Date, 250, DateTimeFormat.DayMonthYearHourMinuteFormat));
         }
 
         protected override object[] GetValues(Attachment businessObject)
@@ -87,7 +87,7 @@ namespace N0.N1.N14
 
         protected override void ViewRow()
         {
-            string path = T11.CreateTemporaryFileDirectory("HELP DESK");
+            string path = CoreConstants.CreateTemporaryFileDirectory("HELP DESK");
             // GetFileName drops any directory part of the stored name, and WriteAllBytes
             // overwrites an earlier copy.
             string file = Path.Combine(path, Path.GetFileName(SelectedItem.Name));

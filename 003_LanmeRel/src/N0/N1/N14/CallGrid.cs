@@ -10,14 +10,14 @@ namespace N0.N1.N14.N15
 	using N0.N3;
 	using N0.N3.N5;
 	using N0.N3.N9;
-	using T8 = LanmeRel.Core.DateTimeFormat;
-	using T10 = LanmeRel.Core.NumberStringFormat;
+	using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
+	using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 
 	using LanmeRel.Core.Data;
 	using LanmeRel.Core.Resources;
 	using LanmeRel.HelpDesk.Business;
 	using LanmeRel.HelpDesk.Resources;
-	using T421 = LanmeRel.HelpDesk.Forms.CallingControl;
+	using CallingControl = LanmeRel.HelpDesk.Forms.CallingControl;
 
 	/// <summary>
 	/// Grid of recorded calls where New and Delete are off and a context item plays the selected
@@ -116,8 +116,8 @@ namespace N0.N1.N14.N15
 			Columns.Add(new GridTextColumn(Texts.CallNumber, 200));
 			Columns.Add(new GridTextColumn(Texts.Phone, 250));
 			Columns.Add(new GridTextColumn(Texts.Agent, 250));
-			Columns.Add(new DateTimeColumn("Čas volání", 200, T8.DayMonthYearHourMinuteSecondFormat));
-			Columns.Add(new FormattedIntegerColumn("Délka hovoru [s]", 200, T10.NoFormat));
+			Columns.Add(new DateTimeColumn("Čas volání", 200, DateTimeFormat.DayMonthYearHourMinuteSecondFormat));
+			Columns.Add(new FormattedIntegerColumn("Délka hovoru [s]", 200, NumberStringFormat.NoFormat));
 			Columns.Add(new GridTextColumn(CoreTexts.Description, 250));
 		}
 
@@ -143,7 +143,7 @@ namespace N0.N1.N14.N15
 		
 		protected override FormWindow GetNewForm(Call persistentObject, bool displayOnly)
 		{
-			T421 callForm = new T421(persistentObject, displayOnly);
+			CallingControl callForm = new CallingControl(persistentObject, displayOnly);
 			return new FormWindow(callForm);
 		}
 	}

@@ -4,7 +4,7 @@ using LanmeRel.Core.Resources;
 using N0.N1.N12;
 using N0.N3;
 using N0.N3.N9;
-using T8 = LanmeRel.Core.DateTimeFormat;
+using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -57,7 +57,7 @@ namespace N0.N1.N14.N15
             Columns.Add(new GridTextColumn(Texts.Customer, 350));
             Columns.Add(new GridTextColumn(Texts.ProjectManager, 350));
             Columns.Add(new GridTextColumn(Texts.AgreementType, 350));
-            Columns.Add(new DateTimeColumn(Texts.ExpireDate, 350, T8.DayMonthYearFormat));
+            Columns.Add(new DateTimeColumn(Texts.ExpireDate, 350, DateTimeFormat.DayMonthYearFormat));
             Columns.Add(new GridTextColumn(Texts.ProjectNumber, 350));
             Columns.Add(new GridTextColumn(Texts.Email, 250));
             Columns.Add(new GridTextColumn(Texts.JobCard, 250));

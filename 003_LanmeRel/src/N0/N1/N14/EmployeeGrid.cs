@@ -4,7 +4,7 @@ namespace N0.N1.N14.N15
     using System.Windows.Forms;
     using System.ComponentModel;
     using LanmeRel.HelpDesk.Resources;
-    using T10 = LanmeRel.Core.NumberStringFormat;
+    using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
     using N0.N1.N12;
     using N0.N3.N9;
     using N0.N3;
@@ -29,12 +29,12 @@ namespace N0.N1.N14.N15
         protected override void DoCreateColumns()
         {
             this.Columns.Add(new GridTextColumn(Texts.Locality, 140));
-            this.Columns.Add(new FormattedIntegerColumn(Texts.PersonalNumber, 100, T10.NoFormat));
+            this.Columns.Add(new FormattedIntegerColumn(Texts.PersonalNumber, 100, NumberStringFormat.NoFormat));
             this.Columns.Add(new GridTextColumn(LanmeRel.Core.Resources.CoreTexts.Name1, 350));
             this.Columns.Add(new GridTextColumn(Texts.Department, 250));
             this.Columns.Add(new GridTextColumn(Texts.Address, 350)); 
             this.Columns.Add(new GridTextColumn(Texts.Town, 350)); 
-            this.Columns.Add(new FormattedIntegerColumn(Texts.Zipcode, 350, T10.NoFormat));
+            this.Columns.Add(new FormattedIntegerColumn(Texts.Zipcode, 350, NumberStringFormat.NoFormat));
             this.Columns.Add(new GridTextColumn(Texts.Phone, 350));
             this.Columns.Add(new GridTextColumn(Texts.Email, 350));
             this.Columns.Add(new GridTextColumn(Texts.Car, 350));

@@ -7,7 +7,7 @@ namespace N0.N1.N14
 	using N0.N1.N12;
 	using N0.N3;
 	using N0.N3.N9;
-	using T10 = LanmeRel.Core.NumberStringFormat;
+	using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 	
 	public class EmployeeTechnologyGrid : T124<QualificationDataCollection, QualificationData>
 	{
@@ -26,7 +26,7 @@ namespace N0.N1.N14
 		protected override void DoCreateColumns()
 		{			
 			Columns.Add(new GridTextColumn(Texts.Technology, 350));
-			Columns.Add(new DataGridViewColumnShort(Texts.Qualification, 100, T10.NoFormat));
+			Columns.Add(new DataGridViewColumnShort(Texts.Qualification, 100, NumberStringFormat.NoFormat));
 		}
 		
 		protected override object[] GetValues(QualificationData persistentObject)

@@ -3,10 +3,9 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 using N0.N1.N12;
 using N0.N3;
-using T8 = LanmeRel.Core.DateTimeFormat;
-using T10 = LanmeRel.Core.NumberStringFormat;
-using T266 = LanmeRel.HelpDesk.Services.ContactType;
-using T382 = N0.N1.N14.RequestControl;
+using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
+using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
+using ContactType = LanmeRel.HelpDesk.Services.ContactType;
 using N0.N3.N9;
 using System;
 using System.ComponentModel;
@@ -95,7 +94,7 @@ namespace N0.N1.N14
 
             // The message is only marked processed and its row refreshed when the dialog returns
             // 0. Any other result leaves the message unprocessed, so the item stays available.
-            T382 form = new T382(request, false);
+            RequestControl form = new RequestControl(request, false);
             var result = MessageDialog.M340(form);
 
             // Uloží se vazba na požadavek
@@ -219,7 +218,7 @@ namespace N0.N1.N14
                 // Zpracování
                 mniProcess.Enabled = !SelectedItem.Processed;
                 // Odpovědět
-                mniAnswer.Enabled = SelectedItem.MessageType.Type == T266.Email;
+                mniAnswer.Enabled = SelectedItem.MessageType.Type == ContactType.Email;
 
                 // Smazat
                 if (!SelectedItem.Processed)
@@ -239,8 +238,8 @@ namespace N0.N1.N14
 
         protected override void DoCreateColumns()
         {
-            Columns.Add(new FormattedIntegerColumn(CoreTexts.Id, 200, T10.NumericFormat));
-            Columns.Add(new DateTimeColumn(Texts.DeliveredTime, 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new FormattedIntegerColumn(CoreTexts.Id, 200, NumberStringFormat.NumericFormat));
+            Columns.Add(new DateTimeColumn(Texts.DeliveredTime, 200, DateTimeFormat.DayMonthYearHourMinuteFormat));
             Columns.Add(new GridTextColumn(Texts.MessageType, 250));
             Columns.Add(new GridTextColumn(Texts.Sender, 250));
             Columns.Add(new GridTextColumn(Texts.Subject, 550));

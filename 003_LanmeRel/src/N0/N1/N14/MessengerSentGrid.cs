@@ -3,8 +3,8 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 using N0.N1.N12;
 using N0.N3;
-using T8 = LanmeRel.Core.DateTimeFormat;
-using T10 = LanmeRel.Core.NumberStringFormat;
+using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
+using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 using N0.N3.N9;
 using System;
 using System.ComponentModel;
@@ -45,8 +45,8 @@ namespace N0.N1.N14.N15
         {
             // The column order must match GetValues. The three recipient columns hold To, Cc and
             // Bcc.
-            Columns.Add(new FormattedIntegerColumn(CoreTexts.Id, 200, T10.NumericFormat));
-            Columns.Add(new DateTimeColumn("Čas odeslání", 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new FormattedIntegerColumn(CoreTexts.Id, 200, NumberStringFormat.NumericFormat));
+            Columns.Add(new DateTimeColumn("Čas odeslání", 200, DateTimeFormat.DayMonthYearHourMinuteFormat));
             Columns.Add(new GridTextColumn("Komu", 250));
             Columns.Add(new GridTextColumn("Kopie", 250));
             Columns.Add(new GridTextColumn("Skrytá", 250));

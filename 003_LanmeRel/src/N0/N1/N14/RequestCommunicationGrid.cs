@@ -4,7 +4,7 @@ using N0.N1.N12;
 using N0.N3.N9;
 using System;
 using System.Windows.Forms;
-using T8 = LanmeRel.Core.DateTimeFormat;
+using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 
 namespace N0.N1.N14
 {
@@ -25,7 +25,7 @@ namespace N0.N1.N14
         protected override void DoCreateColumns()
         {
             // The column order must match GetValues.
-            Columns.Add(new DateTimeColumn(CoreTexts.Date, 200, T8.DayMonthYearHourMinuteFormat));
+            Columns.Add(new DateTimeColumn(CoreTexts.Date, 200, DateTimeFormat.DayMonthYearHourMinuteFormat));
             Columns.Add(new GridTextColumn(CoreTexts.Type, 200));
             Columns.Add(new GridTextColumn(Texts.Person, 250));
             Columns.Add(new GridTextColumn(CoreTexts.Description, 450));

@@ -12,13 +12,12 @@ using N0.N3;
 using ApplicationHelper = N0.N3.N9.MessageDialog;
 using tFormResult = System.Windows.Forms.DialogResult;
 using ObjectState = N0.N3.N6.RowState;
-using T300 = LanmeRel.HelpDesk.Data.THdRequest;
-using T333 = N0.N1.N14.AttachmentsDialog;
-using T335 = LanmeRel.HelpDesk.GUI.comLabourRegisterList;
-using T381 = LanmeRel.HelpDesk.Controls.SubRequestsTreeList;
-using T8 = LanmeRel.Core.DateTimeFormat;
-using T362 = RenreZa.Controls.TechnologyControl;
-using T343 = RenreZa.Controls.FailureControl;
+using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
+using comLabourRegisterList = LanmeRel.HelpDesk.GUI.comLabourRegisterList;
+using SubRequestsTreeList = LanmeRel.HelpDesk.Controls.SubRequestsTreeList;
+using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
+using TechnologyControl = RenreZa.Controls.TechnologyControl;
+using FailureControl = RenreZa.Controls.FailureControl;
 
 namespace N0.N1.N14 {
 	public class RequestControl : FormControl<Request> {
@@ -41,10 +40,10 @@ namespace N0.N1.N14 {
 		private Escalations escalationsClone;
 		private CustomerCommunications customerCommunicationsClone;
 		private Attachments attachmentsClone;
-		private T335 requestEscalationGrid;
+		private comLabourRegisterList requestEscalationGrid;
 		private RequestCommunicationGrid requestCustomerCommunicationGrid;
-		private T381 subRequestTreeList;
-		private T333 attachmentGrid;
+		private SubRequestsTreeList subRequestTreeList;
+		private AttachmentsDialog attachmentGrid;
 		private bool callingPersonChanged;
 		private StringComboBoxHelper comboBoxBackwardContact;
 
@@ -133,7 +132,7 @@ namespace N0.N1.N14 {
 				comboBoxTechnologyTechnician.FillData(((HelpDeskApplication)PersistentObject.Application).Technologies);
 			}
 
-			requestEscalationGrid = new T335(DisplayOnly, new Escalations(PersistentObject), new Guid("28643953-B42A-4E08-A52A-7E8B789BEFD8"));
+			requestEscalationGrid = new comLabourRegisterList(DisplayOnly, new Escalations(PersistentObject), new Guid("28643953-B42A-4E08-A52A-7E8B789BEFD8"));
 			requestEscalationGrid.Dock = DockStyle.Fill;
 			tpgEscalation.Controls.Add(requestEscalationGrid);
 
@@ -141,11 +140,11 @@ namespace N0.N1.N14 {
 			requestCustomerCommunicationGrid.Dock = DockStyle.Fill;
 			tpgCustomerCommunication.Controls.Add(requestCustomerCommunicationGrid);
 
-			subRequestTreeList = new T381(PersistentObject);
+			subRequestTreeList = new SubRequestsTreeList(PersistentObject);
 			subRequestTreeList.Dock = DockStyle.Fill;
 			tpgHistory.Controls.Add(subRequestTreeList);
 
-			attachmentGrid = new T333(DisplayOnly, new Attachments(PersistentObject), new Guid("980EAEE1-D322-40D1-8B5B-B6392532AFA0"));
+			attachmentGrid = new AttachmentsDialog(DisplayOnly, new Attachments(PersistentObject), new Guid("980EAEE1-D322-40D1-8B5B-B6392532AFA0"));
 			attachmentGrid.Dock = DockStyle.Fill;
 			tpgAttachments.Controls.Add(attachmentGrid);
 		}
@@ -172,7 +171,7 @@ namespace N0.N1.N14 {
 					ValidateControl(txtRequestTime);
 					if (PersistentObject.State == ObjectState.NewRow) {
 						var projectContractions = new Requests(Application);
-						projectContractions.Fill(T300.Instance.CreateByIdProject(project.Id.Value));
+						projectContractions.Fill(THdRequest.Instance.CreateByIdProject(project.Id.Value));
 						if ((projectContractions.Count > 0)) {
 							// Setting the agreement also sets the customer through its handler, so
 							// the customer is only set directly when there is no agreement.
@@ -506,7 +505,7 @@ namespace N0.N1.N14 {
 				technology = comboBoxTechnology.SelectedItem;
 			}
 			if (technology != null) {
-				var technologyEditor = new T362(technology, true);
+				var technologyEditor = new TechnologyControl(technology, true);
 				ApplicationHelper.M343(technologyEditor, technology);
 			}
 		}
@@ -519,7 +518,7 @@ namespace N0.N1.N14 {
 				failure = comboBoxFailure.SelectedItem;
 			}
 			if (failure != null) {
-				var failureEditor = new T343(failure, true);
+				var failureEditor = new FailureControl(failure, true);
 				ApplicationHelper.M343(failureEditor, failure);
 			}
 		}
@@ -1523,7 +1522,7 @@ namespace N0.N1.N14 {
 			// 
 			// txtRequestTime
 			// 
-			this.txtRequestTime.Format = T8.DayMonthYearHourMinuteFormat;
+			this.txtRequestTime.Format = DateTimeFormat.DayMonthYearHourMinuteFormat;
 			this.txtRequestTime.Location = new System.Drawing.Point(116, 44);
 			this.txtRequestTime.MaxLength = 16;
 			this.txtRequestTime.Name = "txtRequestTime";
@@ -1702,7 +1701,7 @@ namespace N0.N1.N14 {
 			// 
 			// txtPutOffTime
 			// 
-			this.txtPutOffTime.Format = T8.DayMonthYearHourMinuteFormat;
+			this.txtPutOffTime.Format = DateTimeFormat.DayMonthYearHourMinuteFormat;
 			this.txtPutOffTime.Location = new System.Drawing.Point(116, 96);
 			this.txtPutOffTime.MaxLength = 16;
 			this.txtPutOffTime.Name = "txtPutOffTime";
@@ -1780,7 +1779,7 @@ namespace N0.N1.N14 {
 			// 
 			// txtLevelEstimatedTime
 			// 
-			this.txtLevelEstimatedTime.Format = T8.DayMonthYearHourMinuteFormat;
+			this.txtLevelEstimatedTime.Format = DateTimeFormat.DayMonthYearHourMinuteFormat;
 			this.txtLevelEstimatedTime.Location = new System.Drawing.Point(116, 70);
 			this.txtLevelEstimatedTime.MaxLength = 16;
 			this.txtLevelEstimatedTime.Name = "txtLevelEstimatedTime";
@@ -2044,7 +2043,7 @@ namespace N0.N1.N14 {
 			// 
 			// txtRequestEndTime
 			// 
-			this.txtRequestEndTime.Format = T8.DayMonthYearHourMinuteFormat;
+			this.txtRequestEndTime.Format = DateTimeFormat.DayMonthYearHourMinuteFormat;
 			this.txtRequestEndTime.Location = new System.Drawing.Point(144, 87);
 			this.txtRequestEndTime.MaxLength = 16;
 			this.txtRequestEndTime.Name = "txtRequestEndTime";
@@ -2055,7 +2054,7 @@ namespace N0.N1.N14 {
 			// 
 			// txtActionEndTime
 			// 
-			this.txtActionEndTime.Format = T8.DayMonthYearHourMinuteFormat;
+			this.txtActionEndTime.Format = DateTimeFormat.DayMonthYearHourMinuteFormat;
 			this.txtActionEndTime.Location = new System.Drawing.Point(144, 61);
 			this.txtActionEndTime.MaxLength = 16;
 			this.txtActionEndTime.Name = "txtActionEndTime";
@@ -2066,7 +2065,7 @@ namespace N0.N1.N14 {
 			// 
 			// txtHandleTime
 			// 
-			this.txtHandleTime.Format = T8.DayMonthYearHourMinuteFormat;
+			this.txtHandleTime.Format = DateTimeFormat.DayMonthYearHourMinuteFormat;
 			this.txtHandleTime.Location = new System.Drawing.Point(144, 35);
 			this.txtHandleTime.MaxLength = 16;
 			this.txtHandleTime.Name = "txtHandleTime";
@@ -2290,7 +2289,7 @@ namespace N0.N1.N14 {
 			// 
 			// txtLevelEstimatedTimeEvaluation
 			// 
-			this.txtLevelEstimatedTimeEvaluation.Format = T8.DayMonthYearHourMinuteFormat;
+			this.txtLevelEstimatedTimeEvaluation.Format = DateTimeFormat.DayMonthYearHourMinuteFormat;
 			this.txtLevelEstimatedTimeEvaluation.Location = new System.Drawing.Point(284, 70);
 			this.txtLevelEstimatedTimeEvaluation.MaxLength = 16;
 			this.txtLevelEstimatedTimeEvaluation.Name = "txtLevelEstimatedTimeEvaluation";
@@ -2429,7 +2428,7 @@ namespace N0.N1.N14 {
 			// 
 			// txtLevelEstimatedTimeTechnician
 			// 
-			this.txtLevelEstimatedTimeTechnician.Format = T8.DayMonthYearHourMinuteFormat;
+			this.txtLevelEstimatedTimeTechnician.Format = DateTimeFormat.DayMonthYearHourMinuteFormat;
 			this.txtLevelEstimatedTimeTechnician.Location = new System.Drawing.Point(281, 73);
 			this.txtLevelEstimatedTimeTechnician.MaxLength = 16;
 			this.txtLevelEstimatedTimeTechnician.Name = "txtLevelEstimatedTimeTechnician";

@@ -3,9 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core.Resources;
-using T8 = LanmeRel.Core.DateTimeFormat;
+using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using LanmeRel.HelpDesk.Resources;
-using T11 = LanmeRel.Core.CoreConstants;
+using CoreConstants = LanmeRel.Core.CoreConstants;
 using System.ComponentModel;
 namespace N0.N3.N9
 {
@@ -118,20 +118,20 @@ namespace N0.N3.N9
 
 			// Unparsable or out-of-range text is cleared and the value stays null. The box reads back
 			// the text it wrote in its own format, or day first, whatever the culture.
-			if (!DateTime.TryParseExact(base.Text, new string[] { T11.DateTimeToString(T8.DayMonthYearFormat), "d.M", "d.M.yy", "d.M.yyyy" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) && !DateTime.TryParse(base.Text, out date))
+			if (!DateTime.TryParseExact(base.Text, new string[] { CoreConstants.DateTimeToString(DateTimeFormat.DayMonthYearFormat), "d.M", "d.M.yy", "d.M.yyyy" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) && !DateTime.TryParse(base.Text, out date))
 			{
 				base.Text = "";
 				return;
 			}
 
-			if (date < T11.MinDateTime || date > T11.MaxDateTime)
+			if (date < CoreConstants.MinDateTime || date > CoreConstants.MaxDateTime)
 			{
 				base.Text = "";
 				return;
 			}
 
 			fValue = date;
-			base.Text = fValue.Value.ToString(T11.DateTimeToString(T8.DayMonthYearFormat));
+			base.Text = fValue.Value.ToString(CoreConstants.DateTimeToString(DateTimeFormat.DayMonthYearFormat));
 
 		}
 

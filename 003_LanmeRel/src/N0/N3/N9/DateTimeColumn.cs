@@ -2,31 +2,31 @@ namespace N0.N3.N9
 {
     using System;
     using System.Windows.Forms;
-    using T8 = LanmeRel.Core.DateTimeFormat;
-    using T11 = LanmeRel.Core.CoreConstants;
+    using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
+    using CoreConstants = LanmeRel.Core.CoreConstants;
 
     /// <summary>
-    /// Date and time column shown in the given T8 format and ordered by the dates themselves.
+    /// Date and time column shown in the given DateTimeFormat format and ordered by the dates themselves.
     /// </summary>
     public class DateTimeColumn : GridColumn
     {
         // Fields
-        private T8 format;
+        private DateTimeFormat format;
 
         // Constructors
-        public DateTimeColumn(string headerText, T8 format) : this(headerText, format, true)
+        public DateTimeColumn(string headerText, DateTimeFormat format) : this(headerText, format, true)
         {
         }
 
-        public DateTimeColumn(string headerText, T8 format, bool visible) : base(new DataGridViewTextBoxColumn(), headerText, visible)
+        public DateTimeColumn(string headerText, DateTimeFormat format, bool visible) : base(new DataGridViewTextBoxColumn(), headerText, visible)
         {
             DataGridViewCellStyle cellstyle = new DataGridViewCellStyle();
             this.format = format;
-            cellstyle.Format = T11.DateTimeToString(format);
+            cellstyle.Format = CoreConstants.DateTimeToString(format);
             base.DataGridViewColumn.DefaultCellStyle = cellstyle;
         }
 
-        public DateTimeColumn(string headerText, float width, T8 format) : this(headerText, format)
+        public DateTimeColumn(string headerText, float width, DateTimeFormat format) : this(headerText, format)
         {
             this.Width = width;
         }
@@ -49,7 +49,7 @@ namespace N0.N3.N9
             {
                 return "";
             }
-            return ((DateTime) value).ToString(T11.DateTimeToString(this.format));
+            return ((DateTime) value).ToString(CoreConstants.DateTimeToString(this.format));
         }
     }
 }

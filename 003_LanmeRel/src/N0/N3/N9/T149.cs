@@ -7,9 +7,9 @@ namespace N0.N3.N9
     using System.Windows.Forms;
     using N0.N3.N5;
     using LanmeRel.Core.Resources;
-    using T118 = LanmeRel.Core.UI.BeginCreateRowsEventHandler;
-    using T119 = LanmeRel.Core.UI.EndCreateRowsEventHandler;
-    using T120 = LanmeRel.Core.UI.SelectedRowChangedEventHandler;
+    using BeginCreateRowsEventHandler = LanmeRel.Core.UI.BeginCreateRowsEventHandler;
+    using EndCreateRowsEventHandler = LanmeRel.Core.UI.EndCreateRowsEventHandler;
+    using SelectedRowChangedEventHandler = LanmeRel.Core.UI.SelectedRowChangedEventHandler;
 
     /// <summary>
     /// Hosts a grid in the middle pane with an optional collapsible filter pane above and an
@@ -21,9 +21,9 @@ namespace N0.N3.N9
         // Fields
         private const int filterMinHeight = 0x5c;
         private IContainer components;
-        private T118 beginCreateRows;
-        private T119 endCreateRows;
-        private T120 selectedRowChanged;
+        private BeginCreateRowsEventHandler beginCreateRows;
+        private EndCreateRowsEventHandler endCreateRows;
+        private SelectedRowChangedEventHandler selectedRowChanged;
         private T121<T> grid;
         private FormControl<T> detail;
         private FilterControl<T> filter;
@@ -43,47 +43,47 @@ namespace N0.N3.N9
         private System.Windows.Forms.Splitter splTop;
 
         // Events
-        public event T118 OnBeginCreateRows
+        public event BeginCreateRowsEventHandler OnBeginCreateRows
         {
             // Synchronized accessors lock the instance, so subscribing from several threads cannot
             // lose a handler.
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.beginCreateRows = (T118) Delegate.Combine(this.beginCreateRows, value);
+                this.beginCreateRows = (BeginCreateRowsEventHandler) Delegate.Combine(this.beginCreateRows, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.beginCreateRows = (T118) Delegate.Remove(this.beginCreateRows, value);
+                this.beginCreateRows = (BeginCreateRowsEventHandler) Delegate.Remove(this.beginCreateRows, value);
             }
         }
 
-        public event T119 OnEndCreateRows
+        public event EndCreateRowsEventHandler OnEndCreateRows
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.endCreateRows = (T119) Delegate.Combine(this.endCreateRows, value);
+                this.endCreateRows = (EndCreateRowsEventHandler) Delegate.Combine(this.endCreateRows, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.endCreateRows = (T119) Delegate.Remove(this.endCreateRows, value);
+                this.endCreateRows = (EndCreateRowsEventHandler) Delegate.Remove(this.endCreateRows, value);
             }
         }
 
-        public event T120 OnSelectedRowChanged
+        public event SelectedRowChangedEventHandler OnSelectedRowChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.selectedRowChanged = (T120) Delegate.Combine(this.selectedRowChanged, value);
+                this.selectedRowChanged = (SelectedRowChangedEventHandler) Delegate.Combine(this.selectedRowChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.selectedRowChanged = (T120) Delegate.Remove(this.selectedRowChanged, value);
+                this.selectedRowChanged = (SelectedRowChangedEventHandler) Delegate.Remove(this.selectedRowChanged, value);
             }
         }
         // Constructors
@@ -275,9 +275,9 @@ namespace N0.N3.N9
             ((UserControl) this.grid).Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom | AnchorStyles.Top;
             ((UserControl) this.grid).Size = this.pnlMiddle.Size;
             this.pnlMiddle.Controls.Add((UserControl) this.grid);
-            this.grid.OnBeginCreateRows += new T118(this.Grid_BeginCreateRows);
-            this.grid.OnEndCreateRows += new T119(this.Grid_EndCreateRows);
-            this.grid.OnSelectedRowChanged += new T120(this.Grid_SelectedRowChanged);
+            this.grid.OnBeginCreateRows += new BeginCreateRowsEventHandler(this.Grid_BeginCreateRows);
+            this.grid.OnEndCreateRows += new EndCreateRowsEventHandler(this.Grid_EndCreateRows);
+            this.grid.OnSelectedRowChanged += new SelectedRowChangedEventHandler(this.Grid_SelectedRowChanged);
         }
 
         private void SetFilter()

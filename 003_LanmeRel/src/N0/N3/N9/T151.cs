@@ -4,7 +4,7 @@ namespace N0.N3.N9
     using System.ComponentModel;
     using System.Globalization;
     using System.Windows.Forms;
-    using T10 = LanmeRel.Core.NumberStringFormat;
+    using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 
     /// <summary>
     /// Text box holding a whole number; Value is null when the text is not a number and AllowNull
@@ -17,7 +17,7 @@ namespace N0.N3.N9
         private bool allowNumericSign;
         private IContainer components;
         private System.Nullable<int> value = new System.Nullable<int>();
-        private T10 format = T10.NumericFormat;
+        private NumberStringFormat format = NumberStringFormat.NumericFormat;
 
         // Constructors
         public T151()
@@ -93,7 +93,7 @@ namespace N0.N3.N9
             else
             {
                 this.value = new System.Nullable<int>(result);
-                if (this.format == T10.NumericFormat)
+                if (this.format == NumberStringFormat.NumericFormat)
                 {
                     // "N0" adds group separators without decimals, for example 1234567 becomes
                     // "1,234,567" in an English culture.
@@ -197,7 +197,7 @@ namespace N0.N3.N9
         }
 
         [DefaultValue(1)]
-        public T10 Format
+        public NumberStringFormat Format
         {
             get
             {

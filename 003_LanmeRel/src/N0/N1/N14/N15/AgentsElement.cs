@@ -8,7 +8,7 @@ using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
 using N0.N1.N12;
-using T431 = LanmeRel.HelpDesk.ExtensionGrid;
+using ExtensionGrid = LanmeRel.HelpDesk.ExtensionGrid;
 
 namespace N0.N1.N14.N15
 {
@@ -19,7 +19,7 @@ namespace N0.N1.N14.N15
 	public class AgentsElement : DataNavigationElement
 	{
         private Agents agents;
-        private T431 agentGrid;
+        private ExtensionGrid agentGrid;
 		internal AgentsElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("21ec6dc0-e7dc-424c-9da6-c74249a4afa6"), application)
 	    {
@@ -35,7 +35,7 @@ namespace N0.N1.N14.N15
             agents = new Agents(Application);
             agents.Fill();
 
-            agentGrid = new T431(false, agents, new Guid("c7eb288a-0cea-4ee8-adbd-1c9943536832"));
+            agentGrid = new ExtensionGrid(false, agents, new Guid("c7eb288a-0cea-4ee8-adbd-1c9943536832"));
             T149<Agent> agentControl =
               new T149<Agent>(Application,
                 agentGrid,

@@ -9,7 +9,6 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
-using T378 = N0.N1.N14.N16.AgreementGroupsTab;
 
 namespace N0.N1.N14.N15
 {
@@ -18,7 +17,7 @@ namespace N0.N1.N14.N15
 	/// </summary>
 	public class AgreementGroupsElement : DataNavigationElement
 	{
-        private T378 agreementGroupGrid;
+        private AgreementGroupsTab agreementGroupGrid;
         internal AgreementGroupsElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("59079f21-4b41-453d-afb2-456557f73acb"), application)
         {
@@ -30,7 +29,7 @@ namespace N0.N1.N14.N15
 
         protected override ApplicationUserControl GetRightControl()
 		{
-            agreementGroupGrid = new T378(false, ((HelpDeskApplication)Application).AgreementGroups, new Guid("8aca780b-a878-44ab-9926-940b2908cc9a"));
+            agreementGroupGrid = new AgreementGroupsTab(false, ((HelpDeskApplication)Application).AgreementGroups, new Guid("8aca780b-a878-44ab-9926-940b2908cc9a"));
             T149<AgreementGroup> agreementGroupControl =
               new T149<AgreementGroup>(Application,
                 agreementGroupGrid,

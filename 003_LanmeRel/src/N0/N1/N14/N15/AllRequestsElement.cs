@@ -8,8 +8,8 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
-using T393 = LanmeRel.HelpDesk.Application.RequestFilter;
-using T436 = LanmeRel.HelpDesk.Reports.ClosedStateFilter;
+using RequestFilter = LanmeRel.HelpDesk.Application.RequestFilter;
+using ClosedStateFilter = LanmeRel.HelpDesk.Reports.ClosedStateFilter;
 
 namespace N0.N1.N14.N15
 {
@@ -39,7 +39,7 @@ namespace N0.N1.N14.N15
             T149<Request> requestControl =
               new T149<Request>(Application,
                 requestGrid,
-                new T393(((HelpDeskApplication)Application), T436.All, true),
+                new RequestFilter(((HelpDeskApplication)Application), ClosedStateFilter.All, true),
                 this.FullTitle);
             return requestControl;
 		}

@@ -9,7 +9,6 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
-using T387 = N0.N1.N14.N16.BusinessRelationsTab;
 
 namespace N0.N1.N14.N15
 {
@@ -18,7 +17,7 @@ namespace N0.N1.N14.N15
 	/// </summary>
 	public class BusinessRelationsElement : DataNavigationElement
 	{
-        private T387 businessRelationGrid;
+        private BusinessRelationsTab businessRelationGrid;
         internal BusinessRelationsElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("a4fde668-9f1a-4bc1-8edc-6ad389d20867"), application)
         {
@@ -30,7 +29,7 @@ namespace N0.N1.N14.N15
 
 		protected override ApplicationUserControl GetRightControl()
 		{
-            businessRelationGrid = new T387(false, ((HelpDeskApplication)Application).BusinessRelations, new Guid("59ac3fda-73d4-45c3-9261-a766babf4f80"));
+            businessRelationGrid = new BusinessRelationsTab(false, ((HelpDeskApplication)Application).BusinessRelations, new Guid("59ac3fda-73d4-45c3-9261-a766babf4f80"));
             T149<BusinessRelation> businessRelationControl =
               new T149<BusinessRelation>(Application,
                 businessRelationGrid,

@@ -8,8 +8,7 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
-using T398 = N0.N1.N14.MessengerGrid;
-using T352 = LanmeRel.HelpDesk.Win.DeliveredMessageFilter;
+using DeliveredMessageFilter = LanmeRel.HelpDesk.Win.DeliveredMessageFilter;
 
 namespace N0.N1.N14.N15
 {
@@ -29,14 +28,14 @@ namespace N0.N1.N14.N15
 
 		protected override ApplicationUserControl GetRightControl()
 		{
-            T398 deliveredGrid =
-                new T398(false,
+            MessengerGrid deliveredGrid =
+                new MessengerGrid(false,
                   new DeliveredMessages(Application),
                   new Guid("a64800f1-96e0-43f2-8833-61b746468ce7"));
             T149<DeliveredMessage> deliveredControl =
               new T149<DeliveredMessage>(Application,
                 deliveredGrid,
-                new T352(((HelpDeskApplication)Application)),
+                new DeliveredMessageFilter(((HelpDeskApplication)Application)),
                 this.FullTitle);
             return deliveredControl;
 		}

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using T393 = LanmeRel.HelpDesk.Application.RequestFilter;
-using T436 = LanmeRel.HelpDesk.Reports.ClosedStateFilter;
+using RequestFilter = LanmeRel.HelpDesk.Application.RequestFilter;
+using ClosedStateFilter = LanmeRel.HelpDesk.Reports.ClosedStateFilter;
 
 namespace N0.N1.N14.N15
 {
@@ -112,9 +112,9 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.RequestGrid requestGrid = new RequestGrid(false, new N0.N1.N12.Requests(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
-            // T436.Unclosed selects which requests the navigation works on. ClosedRequestsElement
+            // ClosedStateFilter.Unclosed selects which requests the navigation works on. ClosedRequestsElement
             // uses the same grid with Closed.
-            T393 navigation = new T393((N0.N1.N12.HelpDeskApplication)Application, T436.Unclosed, false);
+            RequestFilter navigation = new RequestFilter((N0.N1.N12.HelpDeskApplication)Application, ClosedStateFilter.Unclosed, false);
             N0.N3.N9.T149<N0.N1.N12.Request> panel = new N0.N3.N9.T149<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
@@ -781,7 +781,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.RequestGrid requestGrid = new RequestGrid(false, new N0.N1.N12.Requests(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
-            T393 navigation = new T393((N0.N1.N12.HelpDeskApplication)Application, T436.Closed, false);
+            RequestFilter navigation = new RequestFilter((N0.N1.N12.HelpDeskApplication)Application, ClosedStateFilter.Closed, false);
             N0.N3.N9.T149<N0.N1.N12.Request> panel = new N0.N3.N9.T149<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }

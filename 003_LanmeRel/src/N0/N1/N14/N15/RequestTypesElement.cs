@@ -9,7 +9,7 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
-using T348 = LanmeRel.Windows.HelpDesk.RequestTypes;
+using RequestTypes = LanmeRel.Windows.HelpDesk.RequestTypes;
 
 namespace N0.N1.N14.N15
 {
@@ -18,7 +18,7 @@ namespace N0.N1.N14.N15
 /// </summary>
 public class RequestTypesElement : DataNavigationElement
 {
-    private T348 requestTypeGrid;
+    private RequestTypes requestTypeGrid;
 	internal RequestTypesElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("b28a1bab-7878-4d6a-8442-2f987f6edd6b"), application)
 	{
@@ -32,7 +32,7 @@ public class RequestTypesElement : DataNavigationElement
     {
         // The grid is created here, so Refresh before the panel is first built would find the
         // field still null.
-        requestTypeGrid = new T348(false, ((HelpDeskApplication)Application).RequestTypes, new Guid("91fa2796-e7d2-44cc-b802-6465ffd82c84"));
+        requestTypeGrid = new RequestTypes(false, ((HelpDeskApplication)Application).RequestTypes, new Guid("91fa2796-e7d2-44cc-b802-6465ffd82c84"));
         T149<RequestType> requestTypeControl =
           new T149<RequestType>(Application,
             requestTypeGrid,

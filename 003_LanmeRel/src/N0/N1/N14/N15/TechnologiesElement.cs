@@ -9,7 +9,7 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
-using T355 = LanmeRel.Windows.HelpDesk.Technologies;
+using Technologies = LanmeRel.Windows.HelpDesk.Technologies;
 
 namespace N0.N1.N14.N15
 {
@@ -18,7 +18,7 @@ namespace N0.N1.N14.N15
 /// </summary>
 public class TechnologiesElement : DataNavigationElement
 {
-    private T355 technologyGrid;
+    private Technologies technologyGrid;
 	internal TechnologiesElement(DataNavigationElement parent, T32 application)
             : base(parent, new Guid("88ad582c-7d3c-429c-92a5-98b719681560"), application)
 	{
@@ -30,7 +30,7 @@ public class TechnologiesElement : DataNavigationElement
 
 	protected override ApplicationUserControl GetRightControl()
     {
-        technologyGrid = new T355(false, ((HelpDeskApplication)Application).Technologies, new Guid("abab2f3d-19ec-48fb-accc-f1ebaa3f626a"));
+        technologyGrid = new Technologies(false, ((HelpDeskApplication)Application).Technologies, new Guid("abab2f3d-19ec-48fb-accc-f1ebaa3f626a"));
         T149<Technology> technologyControl =
           new T149<Technology>(Application,
             technologyGrid,

@@ -9,7 +9,6 @@ using N0.N3;
 using N0.N3.N5;
 using N0.N3.N9;
 using N0.N3.N9.N11;
-using T409 = N0.N1.N14.N15.CustomersElement;
 
 namespace N0.N1.N14.N15
 {
@@ -38,7 +37,7 @@ namespace N0.N1.N14.N15
         protected override void FillSubElements(ref NavigationElementCollection subElements)
         {
             subElements.Add(new EmployeeLoginsElement(this, Application));
-            subElements.Add(new T409(this, Application));
+            subElements.Add(new CustomersElement(this, Application));
         }
 		#endregion
 	}

@@ -6,7 +6,7 @@ using LanmeRel.HelpDesk.Resources;
 using N0.N1.N12;
 using N0.N3;
 using N0.N3.N9;
-using T10 = LanmeRel.Core.NumberStringFormat;
+using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 
 namespace N0.N1.N14.N16
 {
@@ -26,7 +26,7 @@ namespace N0.N1.N14.N16
         {
             // Name and priority both sort ascending, with 1 given here and 0 for priority.
             Columns.Add(new GridTextColumn(CoreTexts.Name, 30, SortOrder.Ascending, 1));
-            Columns.Add(new DataGridViewColumnShort(Texts.Priority, 20, SortOrder.Ascending, 0, T10.NumericFormat));
+            Columns.Add(new DataGridViewColumnShort(Texts.Priority, 20, SortOrder.Ascending, 0, NumberStringFormat.NumericFormat));
             Columns.Add(new GridTextColumn(CoreTexts.Type, 60));
         }
 
