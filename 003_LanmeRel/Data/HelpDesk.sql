@@ -469,7 +469,7 @@ CREATE TABLE hd_request_customer_communication (
 
 -- CallDetailRecordTable (Asterisk call records, read by the application server). A call is its unique_id, CallDetailRecordTable's key,
 -- by which the server writes its note (userfield).
--- call_type is Call.T450 as text: '1' inbound, '2' outbound.
+-- call_type is Call.CallDirection as text: '1' inbound, '2' outbound.
 CREATE TABLE cdr (
     call_type NVARCHAR(255) NOT NULL,
     unique_id NVARCHAR(255) PRIMARY KEY,

@@ -25,7 +25,7 @@ namespace ApplicationServer
 {
 	public class StandInApplicationServer : HelpDeskApplicationServerBase
 	{
-		private T75 dataFactory;
+		private DataFactory dataFactory;
 
 		public StandInApplicationServer()
 		{
@@ -125,7 +125,7 @@ namespace ApplicationServer
 		public override Collection<CallDetailItem> GetCallDetailItems(CallFilter filter)
 		{
 			CallDetailRecordTable cdr = CallDetailRecordTable.Instance;
-			T92 condition = new T92(LogicalOperator.OperatorAND);
+			DataFilterGroup condition = new DataFilterGroup(LogicalOperator.OperatorAND);
 			condition.Add(new RelationalCondition(((int)filter.CallType).ToString(), cdr.Columns[CallDetailRecordTable.ColumnCallType]));
 			condition.Add(cdr.WithCalldateBetween(filter.CallDateFrom, filter.CallDateTo));
 			if (!string.IsNullOrEmpty(filter.Src))
@@ -138,7 +138,7 @@ namespace ApplicationServer
 				condition.Add(cdr.WithUserfield(filter.Note));
 
 			Collection<CallDetailItem> items = new Collection<CallDetailItem>();
-			foreach (T66 row in cdr.GetRows(dataFactory, condition))
+			foreach (DaoRow row in cdr.GetRows(dataFactory, condition))
 			{
 				CallDetailItem item = new CallDetailItem();
 				item.UniqueId = (string)Value(row, CallDetailRecordTable.ColumnUniqueId);
@@ -157,8 +157,8 @@ namespace ApplicationServer
 		/// </summary>
 		public override void UpdateNote(string note, string uniqueId)
 		{
-			T91 call = new RelationalCondition(uniqueId, CallDetailRecordTable.Instance.Columns[CallDetailRecordTable.ColumnUniqueId]);
-			T66 row = CallDetailRecordTable.Instance.GetRowByUniqueKey(dataFactory, call);
+			IDataFilter call = new RelationalCondition(uniqueId, CallDetailRecordTable.Instance.Columns[CallDetailRecordTable.ColumnUniqueId]);
+			DaoRow row = CallDetailRecordTable.Instance.GetRowByUniqueKey(dataFactory, call);
 			if (row == null)
 			{
 				throw new RowNotFoundException(LanmeRel.Core.Resources.CoreTexts.RowNotFoundFormat(CallDetailRecordTable.ColumnUniqueId, uniqueId), null);
@@ -184,7 +184,7 @@ namespace ApplicationServer
 			return null;
 		}
 
-		private static object Value(T66 row, string column)
+		private static object Value(DaoRow row, string column)
 		{
 			object value = row.M101(CallDetailRecordTable.Table, column).Value;
 			return value == DBNull.Value ? null : value;

@@ -58,14 +58,14 @@ namespace LanmeRel.Tests
                 {
                     Field<TabControl>(dialog.FormControl, "tabRole").SelectedIndex = 1;
                     DataGridView permissions = Screens.All<DataGridView>(Field<Control>(dialog.FormControl, "permissionGrid")).First();
-                    permissions.Rows.Cast<DataGridViewRow>().Single(row => ((Permission)row.Tag).ObjectName == T16.M31(typeof(Locality), application)
+                    permissions.Rows.Cast<DataGridViewRow>().Single(row => ((Permission)row.Tag).ObjectName == PersistentClassInfo.M31(typeof(Locality), application)
                         && ((Permission)row.Tag).ActionNumber == 0).Cells[2].Value = true;
                 });
             }
 
             EmployeeUser demo = application.UserEmployee;
             demo.Roles.Single().IsForDelete = true;
-            demo.Roles.Add(new T48(application, demo, application.Roles.M68(2)));
+            demo.Roles.Add(new UserRole(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
             application.M80(new AuthenticationResult { IdUser = 1 });
             using (MainForm main = Open(application, Texts.CodeLists, Texts.Localities))
@@ -93,7 +93,7 @@ namespace LanmeRel.Tests
                     Field<TabControl>(dialog.FormControl, "tabLogin").SelectedIndex = 1;
                     ApplicationUserControl roles = Field<ApplicationUserControl>(dialog.FormControl, "roleGrid");
                     Menu(roles, 0).PerformClick();
-                    Assert.Equal("Operátor", ((T48)Screens.All<DataGridView>(roles).First().Rows[0].Tag).Role.Name);
+                    Assert.Equal("Operátor", ((UserRole)Screens.All<DataGridView>(roles).First().Rows[0].Tag).Role.Name);
                 }, picker => Select(Screens.All<RolesGrid>(picker).Single(), role => ((Role)role).Id == 2));
 
                 // Save asks the licence for its user count; with no licence loaded that read fails.

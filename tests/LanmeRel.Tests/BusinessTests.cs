@@ -57,7 +57,7 @@ namespace LanmeRel.Tests
             locality.Code = "BRN";
 
             UniqueViolationException error = Assert.Throws<UniqueViolationException>(() => locality.Save());
-            Assert.Equal(CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(T16.M31(typeof(Locality), application), "BRN"), error.Message);
+            Assert.Equal(CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(PersistentClassInfo.M31(typeof(Locality), application), "BRN"), error.Message);
         }
 
         [Fact]
@@ -72,7 +72,7 @@ namespace LanmeRel.Tests
 
             stale.Contact = "Zlín";
             RowNotFoundException error = Assert.Throws<RowNotFoundException>(() => stale.Save());
-            Assert.Equal(CoreTexts.RowNotFoundFormat(T16.M31(typeof(Locality), application), "ZLN"), error.Message);
+            Assert.Equal(CoreTexts.RowNotFoundFormat(PersistentClassInfo.M31(typeof(Locality), application), "ZLN"), error.Message);
         }
 
         [Fact]
@@ -86,7 +86,7 @@ namespace LanmeRel.Tests
             right.Allow = true;
             role.Save();
 
-            Role stored = new T36(application).M68(2);
+            Role stored = new Roles(application).M68(2);
             Assert.True(stored.Permissions.FindFirst(right.UidObject, right.ActionNumber).Allow);
         }
 
@@ -97,11 +97,11 @@ namespace LanmeRel.Tests
             Assert.True(application.UserEmployee.M77(typeof(Locality), default(TOperations)));
 
             EmployeeUser demo = application.UserEmployee;
-            foreach (T48 link in demo.Roles)
+            foreach (UserRole link in demo.Roles)
             {
                 link.IsForDelete = true;
             }
-            demo.Roles.Add(new T48(application, demo, application.Roles.M68(2)));
+            demo.Roles.Add(new UserRole(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
 
             N0.N3.N6.N7.AuthenticationResult logon = new N0.N3.N6.N7.AuthenticationResult();

@@ -107,14 +107,14 @@ namespace LanmeRel.Tests
         internal class RemoteWorkplace : T113
         {
             private T111 server = RemoteServer.Client();
-            private T75 data = new SqlCeFactory("Data Source=" + System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(RemoteWorkplace).Assembly.Location), "..", "Data", "HelpDesk.sdf") + "; Password=");
+            private DataFactory data = new SqlCeFactory("Data Source=" + System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(RemoteWorkplace).Assembly.Location), "..", "Data", "HelpDesk.sdf") + "; Password=");
 
             public T111 ApplicationServer
             {
                 get { return server; }
             }
 
-            public T75 DataFactory
+            public DataFactory DataFactory
             {
                 get { return data; }
             }

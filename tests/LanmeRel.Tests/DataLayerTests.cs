@@ -13,10 +13,10 @@ namespace LanmeRel.Tests
         [Fact]
         public void RowIsInsertedReadByKeyUpdatedAndDeleted()
         {
-            T75 factory = DemoDatabase.Open();
-            T62 roles = TableAdministrationRoleTableInfoBase.Instance;
+            DataFactory factory = DemoDatabase.Open();
+            MapTable roles = TableAdministrationRoleTableInfoBase.Instance;
 
-            T66 row = roles.M91();
+            DaoRow row = roles.M91();
             row.GetField("administration_role.name").Value = "Dispečer";
             row.GetField("administration_role.is_system").Value = false;
             row.GetField("administration_role.is_administrator").Value = false;
@@ -25,7 +25,7 @@ namespace LanmeRel.Tests
             int id = (int)row.PrimaryKey.Value;
             Assert.Equal(RowState.NotModifiedRow, row.State);
 
-            T66 read = roles.M93(factory, id);
+            DaoRow read = roles.M93(factory, id);
             Assert.Equal("Dispečer", read.M101("administration_role", "name").Value);
             Assert.Equal((short)1, read.M101("administration_role", "access_type").Value);
 
@@ -50,10 +50,10 @@ namespace LanmeRel.Tests
         [Fact]
         public void LikeConditionSelectsMatchingLogins()
         {
-            T75 factory = DemoDatabase.Open();
+            DataFactory factory = DemoDatabase.Open();
             TableiUserTableInfoBase users = TableiUserTableInfoBase.Instance;
 
-            Collection<T66> rows = users.GetRows(factory, users.FilterLoginName("em", TextRelationalOperator.Like));
+            Collection<DaoRow> rows = users.GetRows(factory, users.FilterLoginName("em", TextRelationalOperator.Like));
             Assert.Single(rows);
             Assert.Equal("demo", rows[0].GetField("administration_user.login_name").Value);
             Assert.Empty(users.GetRows(factory, users.FilterLoginName("em", TextRelationalOperator.Equals)));
@@ -63,7 +63,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void NullBetweenAndDateConditionsSelectTheRightRequests()
         {
-            T75 factory = DemoDatabase.Open();
+            DataFactory factory = DemoDatabase.Open();
             THdRequest requests = THdRequest.Instance;
 
             Assert.Equal(new[] { 2, 3, 4, 5 }, Ids(requests.GetRows(factory, requests.M95("request_end_time", OperatorForNullValue.Is))));
@@ -75,13 +75,13 @@ namespace LanmeRel.Tests
 
             Assert.Equal(new[] { 3 }, Ids(requests.GetRows(factory, requests.CreateByRequestTime(new DateTime(2025, 11, 12)))));
 
-            T92 unclosedNotForwarded = new T92(LogicalOperator.OperatorAND);
+            DataFilterGroup unclosedNotForwarded = new DataFilterGroup(LogicalOperator.OperatorAND);
             unclosedNotForwarded.Add(requests.M95("request_end_time", OperatorForNullValue.Is));
             unclosedNotForwarded.Add(requests.CreateByRequestState(2, RelationalOperator.NotEquals));
             Assert.Equal(new[] { 2, 4, 5 }, Ids(requests.GetRows(factory, unclosedNotForwarded)));
         }
 
-        private static int[] Ids(Collection<T66> rows)
+        private static int[] Ids(Collection<DaoRow> rows)
         {
             return rows.Select(row => (int)row.PrimaryKey.Value).OrderBy(id => id).ToArray();
         }
@@ -89,17 +89,17 @@ namespace LanmeRel.Tests
         [Fact]
         public void UniqueAndReferenceViolationsReachTheCodeAsItsOwnExceptions()
         {
-            T75 factory = DemoDatabase.Open();
-            T62 users = TableiUserTableInfoBase.Instance;
+            DataFactory factory = DemoDatabase.Open();
+            MapTable users = TableiUserTableInfoBase.Instance;
 
-            T66 second = users.M91();
+            DaoRow second = users.M91();
             second.GetField("administration_user.login_name").Value = "demo";
             second.GetField("administration_user.disabled").Value = false;
             second.GetField("administration_user.ad_authentication").Value = false;
             Assert.Throws<UniqueViolationException>(() => users.Insert(factory, second));
 
-            T62 roles = TableAdministrationRoleTableInfoBase.Instance;
-            T66 usedRole = roles.M93(factory, 1);
+            MapTable roles = TableAdministrationRoleTableInfoBase.Instance;
+            DaoRow usedRole = roles.M93(factory, 1);
             Assert.Throws<ReferenceViolationException>(() => roles.Delete(factory, usedRole));
         }
     }

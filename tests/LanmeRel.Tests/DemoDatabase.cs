@@ -28,7 +28,7 @@ namespace LanmeRel.Tests
             return copy;
         }
 
-        internal static T75 Open()
+        internal static DataFactory Open()
         {
             return new SqlCeFactory("Data Source=" + CopyFile() + "; Password=test");
         }

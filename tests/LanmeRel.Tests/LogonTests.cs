@@ -14,7 +14,7 @@ namespace LanmeRel.Tests
         [Fact]
         public void MissingOrUnknownCredentialsGetTheirOwnMessages()
         {
-            T75 factory = DemoDatabase.Open();
+            DataFactory factory = DemoDatabase.Open();
 
             AuthenticationResult noName = CoreSecurity.M161(factory, "", "heslo", null);
             Assert.False(noName.AccessAllowed);
@@ -33,8 +33,8 @@ namespace LanmeRel.Tests
         [Fact]
         public void PasswordAlwaysHashesToTheStoredForm()
         {
-            T75 factory = DemoDatabase.Open();
-            T66 demo = LanmeRel.Core.Data.TableiUserTableInfoBase.Instance.M93(factory, 1);
+            DataFactory factory = DemoDatabase.Open();
+            DaoRow demo = LanmeRel.Core.Data.TableiUserTableInfoBase.Instance.M93(factory, 1);
 
             Assert.Equal(demo.M101("administration_user", "password").Value, CoreSecurity.GetPassword("heslo"));
             Assert.Equal(CoreSecurity.GetPassword("heslo"), CoreSecurity.GetPassword("heslo"));

@@ -28,7 +28,7 @@ namespace LanmeRel.Tests
                 New(main, form =>
                 {
                     Pick(form, "cboLocality", "BRN");
-                    Field<T151>(form, "txtPersonalNumber").Text = "2001";
+                    Field<IntegerTextBox>(form, "txtPersonalNumber").Text = "2001";
                     Tab(form, "tpgQualification");
                     New(form, qualification =>
                     {

@@ -54,7 +54,7 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             N0.N3.N5.EmployeeUser demo = application.UserEmployee;
             demo.Roles.Single().IsForDelete = true;
-            demo.Roles.Add(new N0.N3.N5.T48(application, demo, application.Roles.M68(2)));
+            demo.Roles.Add(new N0.N3.N5.UserRole(application, demo, application.Roles.M68(2)));
             demo.Roles.Save();
             application.M80(new N0.N3.N6.N7.AuthenticationResult { IdUser = 1 });
             using (MainForm main = Open(application, Texts.All))

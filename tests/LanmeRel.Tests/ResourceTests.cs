@@ -30,9 +30,9 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             foreach (Type type in typeof(HelpDeskApplication).Assembly.GetTypes())
             {
-                if (type.IsDefined(typeof(T15), false))
+                if (type.IsDefined(typeof(BusinessType), false))
                 {
-                    Assert.True(Record.Exception(() => T16.M31(type, application)) == null, type.FullName);
+                    Assert.True(Record.Exception(() => PersistentClassInfo.M31(type, application)) == null, type.FullName);
                 }
             }
         }

@@ -58,8 +58,8 @@ namespace RenreZa {
                     new ServiceLevelFilter(
                     (HelpDeskApplication)BusinessObjects.Application);
 
-            T149<ServiceLevelItem> selectDialog =
-                    new T149<ServiceLevelItem>(BusinessObjects.Application,
+            GridPanel<ServiceLevelItem> selectDialog =
+                    new GridPanel<ServiceLevelItem>(BusinessObjects.Application,
                     new Guid("0cc4c3d1-bff9-4f93-b151-9da50d07dd6b"), selectCardCtrl, selectObjectsCtrl);
 
             // Rows are filled before the dialog opens, so the offered levels are listed when it

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
-using Application = N0.N3.N5.T32;
+using Application = N0.N3.N5.BusinessApplication;
 using ControlWithSettings = N0.N3.N9.ApplicationUserControl;
 using DataGridControlWithSettings = N0.N3.N9.IGridEvents;
 using NavigationElement = N0.N3.N9.N11.NavigationElement;

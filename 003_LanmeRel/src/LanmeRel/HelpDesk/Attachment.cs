@@ -1,6 +1,6 @@
-using Table = N0.N3.N5.T15;
-using PersistentObject = N0.N3.N5.T18;
-using DbPersistent = N0.N3.N5.T19;
+using Table = N0.N3.N5.BusinessType;
+using BusinessObject = N0.N3.N5.BusinessObject;
+using DbPersistent = N0.N3.N5.PersistentObject;
 using HelpDeskMessage = N0.N1.N12.DeliveredMessage;
 using SentHelpDeskMessage = N0.N1.N12.SentMessage;
 using HelpDeskApplicationFile = N0.N1.N12.AttachmentFileInfo;
@@ -18,7 +18,7 @@ namespace N0.N1.N12
   /// track the pending file operations.
   /// </summary>
   [Table("Attachment", "5eb38da6-e987-4555-aa93-14233829e25b")]
-  public class Attachment : PersistentObject
+  public class Attachment : BusinessObject
   {
     private long size;
     private DateTime creationTime;
@@ -158,7 +158,7 @@ namespace N0.N1.N12
   }
 
   [Table("Attachments", "2f1afe02-a64f-422f-87fb-85d64c7563be")]
-  public class Attachments : N0.N3.N5.T21<Attachment>
+  public class Attachments : N0.N3.N5.BusinessObjects<Attachment>
   {
 
     private DbPersistent owner;

@@ -1,6 +1,6 @@
-using Table = N0.N3.N5.T15;
-using PersistentObject = N0.N3.N5.T18;
-using IPersistentObjectOwner = N0.N3.N5.T32;
+using Table = N0.N3.N5.BusinessType;
+using BusinessObject = N0.N3.N5.BusinessObject;
+using IPersistentObjectOwner = N0.N3.N5.BusinessApplication;
 using Settings = LanmeRel.Core.CoreConstants;
 using System;
 using LanmeRel.Core.Data.SqlServer;
@@ -13,7 +13,7 @@ using LanmeRel.HelpDesk.Resources;
 namespace N0.N1.N12
 {
   [Table("Call", "a324357f-46b7-4876-b122-e01c251147c1")]
-  public class Call : PersistentObject
+  public class Call : BusinessObject
   {
     Agent agent;
     Customer customer;
@@ -21,7 +21,7 @@ namespace N0.N1.N12
     DateTime callTime;
     int billsec;
     string phone;
-    T450 callType;
+    CallDirection callType;
     string description;
     string contact = "";
     string fullFileName = "";
@@ -39,7 +39,7 @@ namespace N0.N1.N12
       int billsec,
       string phone,
       string description,
-      T450 callType
+      CallDirection callType
       )
       : base(application)
     {
@@ -150,7 +150,7 @@ namespace N0.N1.N12
       set { description = value; }
     }
 
-    public T450 CallType
+    public CallDirection CallType
     {
       get { return callType; }
     }
@@ -171,7 +171,7 @@ namespace N0.N1.N12
     /// <summary>
     /// The numeric values are explicit, so they must not be renumbered.
     /// </summary>
-    public enum T450
+    public enum CallDirection
     {
       Inbound = 1,
       Outbound = 2
@@ -179,7 +179,7 @@ namespace N0.N1.N12
   }
 
   [Table("Calls", "5498ebc1-8300-48eb-bb65-f31c76ad4001")]
-  public class Calls : N0.N3.N5.T21<Call>
+  public class Calls : N0.N3.N5.BusinessObjects<Call>
   {
     public Calls(IPersistentObjectOwner application)
       : base(application)
@@ -197,12 +197,12 @@ namespace N0.N1.N12
       {
         string phone = "";
         Agent agent = null;
-        if (filter.CallType == Call.T450.Inbound)
+        if (filter.CallType == Call.CallDirection.Inbound)
         {
           agent = ((HelpDeskApplication)Application).Agents.GetAgentByPhone(item.Dst);
           phone = item.Src;
         }
-        if (filter.CallType == Call.T450.Outbound)
+        if (filter.CallType == Call.CallDirection.Outbound)
         {
           agent = ((HelpDeskApplication)Application).Agents.GetAgentByPhone(item.Src);
           phone = item.Dst;
@@ -217,12 +217,12 @@ namespace N0.N1.N12
     }
   }
 
-  public class CallTypeObject : PersistentObject
+  public class CallTypeObject : BusinessObject
   {
-    Call.T450 callingType;
+    Call.CallDirection callingType;
     string text;
 
-    internal CallTypeObject(IPersistentObjectOwner application, Call.T450 callingType, string text)
+    internal CallTypeObject(IPersistentObjectOwner application, Call.CallDirection callingType, string text)
       : base(application)
     {
       this.callingType = callingType;
@@ -239,22 +239,22 @@ namespace N0.N1.N12
       get { return text; }
     }
 
-    public Call.T450 CallingType
+    public Call.CallDirection CallingType
     {
       get { return callingType; }
     }
   }
 
-  public class CallTypeObjects : N0.N3.N5.T21<CallTypeObject>
+  public class CallTypeObjects : N0.N3.N5.BusinessObjects<CallTypeObject>
   {
     internal CallTypeObjects(IPersistentObjectOwner application)
       : base(application)
     {
-      Add(new CallTypeObject(Application, Call.T450.Inbound, Texts.Inbound));
-      Add(new CallTypeObject(Application, Call.T450.Outbound, Texts.Outbound));
+      Add(new CallTypeObject(Application, Call.CallDirection.Inbound, Texts.Inbound));
+      Add(new CallTypeObject(Application, Call.CallDirection.Outbound, Texts.Outbound));
     }
 
-    public CallTypeObject GetCallType(Call.T450 callingType)
+    public CallTypeObject GetCallType(Call.CallDirection callingType)
     {
       foreach (CallTypeObject call in this)
       {
@@ -283,7 +283,7 @@ namespace N0.N1.N12
   {
     public int Id;
     public int Billsec;
-    public Call.T450 CallType;
+    public Call.CallDirection CallType;
     public DateTime? CallDateFrom = null;
     public DateTime? CallDateTo = null;
     public string Src = "";

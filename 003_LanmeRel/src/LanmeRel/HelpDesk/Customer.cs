@@ -1,7 +1,7 @@
-using Table = N0.N3.N5.T15;
-using DbPersistent = N0.N3.N5.T19;
-using DbPersistentRow = N0.N3.N6.T66;
-using TableBase = N0.N3.N6.T62;
+using Table = N0.N3.N5.BusinessType;
+using DbPersistent = N0.N3.N5.PersistentObject;
+using DbPersistentRow = N0.N3.N6.DaoRow;
+using TableBase = N0.N3.N6.MapTable;
 using ValidationStatus = N0.N3.N5.IValidation;
 using ValidationStatusCollection = N0.N3.N5.ValidationCollection;
 using TextLengthValidationStatus = N0.N3.N5.StringLengthValidation;
@@ -135,7 +135,7 @@ namespace N0.N1.N12
   }
 
   [Table("CustomerContacts", "f41c3e13-1c3f-4439-92dc-92c92cc421be")]
-  public class CustomerContacts : N0.N3.N5.T22<CustomerContact>
+  public class CustomerContacts : N0.N3.N5.PersistentObjects<CustomerContact>
   {
     private Customer customer;
 

@@ -1,7 +1,7 @@
-using TableAttribute = N0.N3.N5.T15;
-using IPersistentObjectOwner = N0.N3.N5.T32;
-using DbPersistentRow = N0.N3.N6.T66;
-using TableBase = N0.N3.N6.T62;
+using TableAttribute = N0.N3.N5.BusinessType;
+using IPersistentObjectOwner = N0.N3.N5.BusinessApplication;
+using DbPersistentRow = N0.N3.N6.DaoRow;
+using TableBase = N0.N3.N6.MapTable;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Data;
 using LanmeRel.Core;
@@ -13,7 +13,7 @@ namespace N0.N1.N12
   /// CustomerUsers.
   /// </summary>
   [TableAttribute("CustomerUsers", "27765dcd-7066-46aa-8758-0a57e1738ddd")]
-  public class CustomerUsers : N0.N3.N5.T22<CustomerUser>
+  public class CustomerUsers : N0.N3.N5.PersistentObjects<CustomerUser>
   {
     public CustomerUsers(IPersistentObjectOwner application)
       : base(application)

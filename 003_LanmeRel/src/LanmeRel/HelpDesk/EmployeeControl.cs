@@ -36,11 +36,11 @@ namespace N0.N1.N14
 		private System.Windows.Forms.TabControl tabEmployee;
 		private System.Windows.Forms.TabPage tpgGeneral;
 		private System.Windows.Forms.Label lblZipCode;
-		private T151 txtZipCode;
+		private IntegerTextBox txtZipCode;
 		private System.Windows.Forms.TabPage tpgAttachments;
 		private System.Windows.Forms.ComboBox cboLocality;
 		private System.Windows.Forms.Label lblLocality;
-		private T151 txtPersonalNumber;
+		private IntegerTextBox txtPersonalNumber;
 		private System.Windows.Forms.Label lblPersonalNumber;
 		private System.Windows.Forms.TabPage tpgQualification;
 		private System.Windows.Forms.CheckBox chkIsCurrent;
@@ -159,12 +159,12 @@ namespace N0.N1.N14
 			this.cboChiefLocality = new System.Windows.Forms.ComboBox();
 			this.lblChief = new System.Windows.Forms.Label();
 			this.chkIsCurrent = new System.Windows.Forms.CheckBox();
-			this.txtPersonalNumber = new T151();
+			this.txtPersonalNumber = new IntegerTextBox();
 			this.lblPersonalNumber = new System.Windows.Forms.Label();
 			this.cboLocality = new System.Windows.Forms.ComboBox();
 			this.lblLocality = new System.Windows.Forms.Label();
 			this.lblZipCode = new System.Windows.Forms.Label();
-			this.txtZipCode = new T151();
+			this.txtZipCode = new IntegerTextBox();
 			this.tpgQualification = new System.Windows.Forms.TabPage();
 			this.tpgAttachments = new System.Windows.Forms.TabPage();
 			this.tabEmployee.SuspendLayout();

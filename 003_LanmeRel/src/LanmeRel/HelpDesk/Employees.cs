@@ -1,8 +1,8 @@
-using Table = N0.N3.N5.T15;
-using IPersistentObjectOwner = N0.N3.N5.T32;
-using DbPersistentRow = N0.N3.N6.T66;
-using TableBase = N0.N3.N6.T62;
-using DataFilter = N0.N3.N6.T91;
+using Table = N0.N3.N5.BusinessType;
+using IPersistentObjectOwner = N0.N3.N5.BusinessApplication;
+using DbPersistentRow = N0.N3.N6.DaoRow;
+using TableBase = N0.N3.N6.MapTable;
+using DataFilter = N0.N3.N6.IDataFilter;
 using HelpDeskServerApplication = N0.N1.N12.IHelpDeskApplicationServer;
 using EmployeeTechnologies = N0.N1.N12.QualificationDataCollection;
 using EmployeeTechnology = N0.N1.N12.QualificationData;
@@ -15,7 +15,7 @@ using LanmeRel.Core;
 namespace N0.N1.N12
 {
   [Table("Employees", "af57637d-7c67-4acd-9f0d-d884fef591ed")]
-  public class Employees : N0.N3.N5.T22<Employee>
+  public class Employees : N0.N3.N5.PersistentObjects<Employee>
   {
     private EmployeeTechnologies employeeTechnologies = null;
 
@@ -148,7 +148,7 @@ namespace N0.N1.N12
 
     }
 
-    public class NameFilter : N0.N3.N5.T58<Employee>
+    public class NameFilter : N0.N3.N5.StringContainsFilter<Employee>
     {
       public NameFilter(string name)
         : base(name)
@@ -160,7 +160,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class DepartmentFilter : N0.N3.N5.T58<Employee>
+    public class DepartmentFilter : N0.N3.N5.StringContainsFilter<Employee>
     {
       public DepartmentFilter(string department)
         : base(department)
@@ -172,7 +172,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class AddressFilter : N0.N3.N5.T58<Employee>
+    public class AddressFilter : N0.N3.N5.StringContainsFilter<Employee>
     {
       public AddressFilter(string address)
         : base(address)
@@ -184,7 +184,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class TownFilter : N0.N3.N5.T58<Employee>
+    public class TownFilter : N0.N3.N5.StringContainsFilter<Employee>
     {
       public TownFilter(string town)
         : base(town)
@@ -211,7 +211,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Matches an employee who holds the technology by id, whatever their current status.
     /// </summary>
-    public class TechnologyFilter : N0.N3.N5.T55<Employee>
+    public class TechnologyFilter : N0.N3.N5.IBusinessFilter<Employee>
     {
       private Technology technology;
 
@@ -231,7 +231,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class PhoneFilter : N0.N3.N5.T58<Employee>
+    public class PhoneFilter : N0.N3.N5.StringContainsFilter<Employee>
     {
       public PhoneFilter(string phone)
         : base(phone)
@@ -243,7 +243,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class CarFilter : N0.N3.N5.T58<Employee>
+    public class CarFilter : N0.N3.N5.StringContainsFilter<Employee>
     {
       public CarFilter(string car)
         : base(car)

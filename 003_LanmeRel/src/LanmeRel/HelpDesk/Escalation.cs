@@ -1,9 +1,9 @@
-using Table = N0.N3.N5.T15;
-using DbPersistent = N0.N3.N5.T19;
-using IPersistentObjectOwner = N0.N3.N5.T32;
-using DbPersistentRow = N0.N3.N6.T66;
-using TableBase = N0.N3.N6.T62;
-using DataFilter = N0.N3.N6.T91;
+using Table = N0.N3.N5.BusinessType;
+using DbPersistent = N0.N3.N5.PersistentObject;
+using IPersistentObjectOwner = N0.N3.N5.BusinessApplication;
+using DbPersistentRow = N0.N3.N6.DaoRow;
+using TableBase = N0.N3.N6.MapTable;
+using DataFilter = N0.N3.N6.IDataFilter;
 using PersistentState = N0.N3.N6.RowState;
 using EscalationTable = LanmeRel.HelpDesk.Data.THdRequestEscalation;
 using ValidationStatus = N0.N3.N5.IValidation;
@@ -197,7 +197,7 @@ namespace N0.N1.N12
   }
 
   [Table("Escalations", "c520a27b-ce66-43f2-94c4-418dca17d14f")]
-  public class Escalations : N0.N3.N5.T22<Escalation>
+  public class Escalations : N0.N3.N5.PersistentObjects<Escalation>
   {
     Request request;
 

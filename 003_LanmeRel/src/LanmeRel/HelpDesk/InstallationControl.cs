@@ -183,7 +183,7 @@ namespace N0.N1.N14
 			// The agreement list opened from here proposes the currently chosen customer for a new
 			// agreement; this may be null when no customer is chosen.
 			NewFormController.Customer = comboBoxCustomerName.SelectedItem;
-			T149<Agreement> formController = new T149<Agreement>(PersistentObject.Application, new Guid("1b64ffb1-5348-4658-8779-c03f34e8928e"), agreementListControl, NewFormController);
+			GridPanel<Agreement> formController = new GridPanel<Agreement>(PersistentObject.Application, new Guid("1b64ffb1-5348-4658-8779-c03f34e8928e"), agreementListControl, NewFormController);
 
 			// The picked agreement is taken only when the dialog closes with DialogResult.None;
 			// any other result leaves the selection as it was.
@@ -199,7 +199,7 @@ namespace N0.N1.N14
 		private void lblCustomer_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			CustomerHandleListControl customerListControl = new CustomerHandleListControl(true, ((HelpDeskApplication)PersistentObject.Application).Customers, new Guid("d3bcef06-0f83-4517-b38d-c32d9c43d8cc"));
-			T149<Customer> formController = new T149<Customer>(PersistentObject.Application, new Guid("8c6439c8-8b9d-4d18-8192-78e9ad6f3911"), customerListControl, new NewCustomerFormController((HelpDeskApplication)PersistentObject.Application));
+			GridPanel<Customer> formController = new GridPanel<Customer>(PersistentObject.Application, new Guid("8c6439c8-8b9d-4d18-8192-78e9ad6f3911"), customerListControl, new NewCustomerFormController((HelpDeskApplication)PersistentObject.Application));
 			// As with agreements, the pick is used only on DialogResult.None.
 			if(MessageDialog.ShowForm(formController) == DialogResult.OK)
 			{

@@ -1,9 +1,9 @@
-using DataBinding = N0.N3.N5.T15;
-using HelpDeskDataBinding = N0.N3.N5.T19;
-using IApplication = N0.N3.N5.T32;
+using DataBinding = N0.N3.N5.BusinessType;
+using HelpDeskDataBinding = N0.N3.N5.PersistentObject;
+using IApplication = N0.N3.N5.BusinessApplication;
 using HelpDeskEngine = N0.N1.N12.HelpDeskApplication;
-using DataRow = N0.N3.N6.T66;
-using DataTable = N0.N3.N6.T62;
+using DataRow = N0.N3.N6.DaoRow;
+using DataTable = N0.N3.N6.MapTable;
 using DataValidationResult = N0.N3.N5.IValidation;
 using StringLengthValidation = N0.N3.N5.StringLengthValidation;
 namespace N0.N1.N12

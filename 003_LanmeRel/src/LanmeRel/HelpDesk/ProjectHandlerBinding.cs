@@ -1,7 +1,7 @@
-using HelpDeskDataBinding = N0.N3.N5.T19;
-using IApplication = N0.N3.N5.T32;
-using DataRow = N0.N3.N6.T66;
-using DataTable = N0.N3.N6.T62;
+using HelpDeskDataBinding = N0.N3.N5.PersistentObject;
+using IApplication = N0.N3.N5.BusinessApplication;
+using DataRow = N0.N3.N6.DaoRow;
+using DataTable = N0.N3.N6.MapTable;
 using DataValidationResult = N0.N3.N5.IValidation;
 using System;
 using LanmeRel.Core;

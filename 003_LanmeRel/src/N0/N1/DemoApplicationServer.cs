@@ -10,7 +10,7 @@ namespace N0.N1
 {
   internal class DemoApplicationServer : HelpDeskApplicationServerBase
   {
-    private T75 dataFactory;
+    private DataFactory dataFactory;
 
     internal DemoApplicationServer()
     {
@@ -21,7 +21,7 @@ namespace N0.N1
       dataFactory = new SqlCeFactory("Data Source=" + dbFilePath + "; Password=" + password);
     }
 
-    public T75 DataFactory
+    public DataFactory DataFactory
     {
       get { return this.dataFactory; }
     }

@@ -1,6 +1,6 @@
 using T111 = N0.N3.N6.N7.T111;
 using T113 = N0.N3.N6.N7.T113;
-using T75 = N0.N3.N6.T75;
+using DataFactory = N0.N3.N6.DataFactory;
 
 namespace N0.N1
 {
@@ -21,7 +21,7 @@ namespace N0.N1
       get { return this.helpDeskApplicationServer; }
     }
 
-    public T75 DataFactory
+    public DataFactory DataFactory
     {
       get { return this.helpDeskApplicationServer.DataFactory; }
     }

@@ -1,5 +1,5 @@
 using LanmeRel.HelpDesk.Business;
-using IBankHoliday = N0.N1.N12.T253;
+using IBankHoliday = N0.N1.N12.BankHoliday;
 using N0.N3.N9;
 using LanmeRel.Core.Resources;
 using System;

@@ -36,7 +36,7 @@ namespace N0.N1.N14.N16
         /// <summary>
         /// A new filter is built on each read, so it always reflects the current combo selection.
         /// </summary>
-        public override T55<IServiceLevel> BusinessFilter
+        public override IBusinessFilter<IServiceLevel> BusinessFilter
         {
             get
             {

@@ -10,12 +10,12 @@ namespace N0.N1.N12
 	/// <summary>
 	/// Telephony agents. Lookups scan linearly and return the first match, or null.
 	/// </summary>
-	[T15("Agents", "17842b24-6d4e-4b59-a26f-03ff88c53308")]
-	public class Agents : N3.N5.T22<Agent>
+	[BusinessType("Agents", "17842b24-6d4e-4b59-a26f-03ff88c53308")]
+	public class Agents : N3.N5.PersistentObjects<Agent>
 	{
 		#region Constructors
 
-		public Agents(N3.N5.T32 application)
+		public Agents(N3.N5.BusinessApplication application)
 			: base(application)
 		{
 		}
@@ -24,12 +24,12 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override Agent GetNewPersistentObject(N3.N6.T66 row)
+		protected override Agent GetNewPersistentObject(N3.N6.DaoRow row)
 		{
 			return new Agent(Application, row);
 		}
 
-		protected override N3.N6.T62 GetTable()
+		protected override N3.N6.MapTable GetTable()
 		{
 			return THdAgent.Instance;
 		}

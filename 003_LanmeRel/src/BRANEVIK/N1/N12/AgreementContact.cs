@@ -11,8 +11,8 @@ namespace N0.N1.N12
 	/// The agreement is dereferenced for the base call before the null checks run, so a null
 	/// agreement throws NullReferenceException instead of ArgumentNullException.
 	/// </summary>
-	[T15("AgreementContact", "e30f670a-fb0f-462c-ba61-364678dd9d72")]
-	public class AgreementContact : N3.N5.T19
+	[BusinessType("AgreementContact", "e30f670a-fb0f-462c-ba61-364678dd9d72")]
+	public class AgreementContact : N3.N5.PersistentObject
 	{
 		#region Fields
 
@@ -33,7 +33,7 @@ namespace N0.N1.N12
 			M56("id_customer_contact", this.contact.Id);
 		}
 
-		internal AgreementContact(N3.N6.T66 row, Agreement agreement)
+		internal AgreementContact(N3.N6.DaoRow row, Agreement agreement)
 			: base(agreement.Application, row)
 		{
 			this.agreement = agreement;
@@ -79,7 +79,7 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override N3.N6.T62 GetTable()
+		protected override N3.N6.MapTable GetTable()
 		{
 			return AgreementContactTable.Instance;
 		}

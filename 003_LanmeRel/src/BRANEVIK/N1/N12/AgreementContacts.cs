@@ -11,8 +11,8 @@ namespace N0.N1.N12
 	/// Contacts of one agreement. The same base-call ordering in the constructor applies as in
 	/// AgreementContact.
 	/// </summary>
-	[T15("AgreementContacts", "8a1ef06b-7392-44c0-a0ac-e043da20d158")]
-	public class AgreementContacts : N3.N5.T22<AgreementContact>
+	[BusinessType("AgreementContacts", "8a1ef06b-7392-44c0-a0ac-e043da20d158")]
+	public class AgreementContacts : N3.N5.PersistentObjects<AgreementContact>
 	{
 		#region Fields
 
@@ -42,7 +42,7 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override AgreementContact GetNewPersistentObject(N3.N6.T66 row)
+		protected override AgreementContact GetNewPersistentObject(N3.N6.DaoRow row)
 		{
 			return new AgreementContact(row, agreement);
 		}
@@ -69,7 +69,7 @@ namespace N0.N1.N12
 
 		#endregion
 
-		protected override N3.N6.T62 GetTable()
+		protected override N3.N6.MapTable GetTable()
 		{
 			return AgreementContactTable.Instance;
 		}

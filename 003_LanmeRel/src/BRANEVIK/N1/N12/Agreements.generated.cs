@@ -9,18 +9,18 @@ namespace N0.N1.N12 {
     /// Cached list of agreements; each row of the table returned by GetTable becomes one Agreement bound
     /// to the owning application.
     /// </summary>
-    [T15("Agreements", "9ce18410-87b0-4a59-8a51-3d148434527e")]
-    public class Agreements : BRANEVIK.N3.N5.T22<Agreement> {
+    [BusinessType("Agreements", "9ce18410-87b0-4a59-8a51-3d148434527e")]
+    public class Agreements : BRANEVIK.N3.N5.PersistentObjects<Agreement> {
         
-        public Agreements(T32 application) : 
+        public Agreements(BusinessApplication application) : 
                 base(application) {
         }
         
-        protected override Agreement GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
+        protected override Agreement GetNewPersistentObject(BRANEVIK.N3.N6.DaoRow row) {
             return new Agreement(this.Application, row);
         }
         
-        protected override BRANEVIK.N3.N6.T62 GetTable() {
+        protected override BRANEVIK.N3.N6.MapTable GetTable() {
             return AgreementTable.Instance;
         }
         
@@ -39,7 +39,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class AgreementNameFilter : BRANEVIK.N3.N5.T58<Agreement> {
+        public class AgreementNameFilter : BRANEVIK.N3.N5.StringContainsFilter<Agreement> {
             
             public AgreementNameFilter(string name) : 
                     base(name) {
@@ -95,7 +95,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class InfoFilter : BRANEVIK.N3.N5.T58<Agreement> {
+        public class InfoFilter : BRANEVIK.N3.N5.StringContainsFilter<Agreement> {
             
             public InfoFilter(string info) : 
                     base(info) {
@@ -106,7 +106,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class ProjectNumberFilter : BRANEVIK.N3.N5.T58<Agreement> {
+        public class ProjectNumberFilter : BRANEVIK.N3.N5.StringContainsFilter<Agreement> {
             
             public ProjectNumberFilter(string projectNumber) : 
                     base(projectNumber) {

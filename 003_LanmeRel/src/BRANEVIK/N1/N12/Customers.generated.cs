@@ -10,18 +10,18 @@ namespace N0.N1.N12 {
     /// Cached list of customers with lookups by phone and locality. Fill also asks the server to
     /// refresh customers first.
     /// </summary>
-    [T15("Customers", "939249d2-36ab-4a7e-855f-0e32528ecda2")]
-    public class T239 : BRANEVIK.N3.N5.T22<Customer> {
+    [BusinessType("Customers", "939249d2-36ab-4a7e-855f-0e32528ecda2")]
+    public class Customers : BRANEVIK.N3.N5.PersistentObjects<Customer> {
         
-        public T239(BRANEVIK.N3.N5.T32 application) : 
+        public Customers(BRANEVIK.N3.N5.BusinessApplication application) : 
                 base(application) {
         }
         
-        protected override Customer GetNewPersistentObject(BRANEVIK.N3.N6.T66 row) {
+        protected override Customer GetNewPersistentObject(BRANEVIK.N3.N6.DaoRow row) {
             return new Customer(this.Application, row);
         }
         
-        protected override BRANEVIK.N3.N6.T62 GetTable() {
+        protected override BRANEVIK.N3.N6.MapTable GetTable() {
             return THdCustomer.Instance;
         }
 
@@ -49,8 +49,8 @@ namespace N0.N1.N12 {
         /// Matches by reference, so the locality must be the same object held in the cache and not
         /// an equal copy.
         /// </summary>
-        public T239 M458(Locality locality) {
-            T239 newList = new T239(this.Application);
+        public Customers M458(Locality locality) {
+            Customers newList = new Customers(this.Application);
             foreach (Customer customer in this) {
                 if ((customer.Locality == locality)) {
                     newList.Add(customer);
@@ -63,7 +63,7 @@ namespace N0.N1.N12 {
         /// The server refresh failure is held back so the local reload still runs, and is then
         /// rethrown. Callers still get the error, but the list has already been refilled.
         /// </summary>
-        public override void Fill(T91 filter) {
+        public override void Fill(IDataFilter filter) {
             Exception generatedException = null;
             try {
                 ((IHelpDeskApplicationServer)(this.Application.ApplicationServer)).RefreshCustomers();
@@ -98,7 +98,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class IcFilter : BRANEVIK.N3.N5.T58<Customer> {
+        public class IcFilter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
             
             public IcFilter(string ic) : 
                     base(ic) {
@@ -109,7 +109,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class CustomerNameFilter : BRANEVIK.N3.N5.T58<Customer> {
+        public class CustomerNameFilter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
             
             public CustomerNameFilter(string name) : 
                     base(name) {
@@ -120,7 +120,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class Address1Filter : BRANEVIK.N3.N5.T58<Customer> {
+        public class Address1Filter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
             
             public Address1Filter(string address1) : 
                     base(address1) {
@@ -131,7 +131,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class Address2Filter : BRANEVIK.N3.N5.T58<Customer> {
+        public class Address2Filter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
             
             public Address2Filter(string address2) : 
                     base(address2) {
@@ -142,7 +142,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class CustomerTownFilter : BRANEVIK.N3.N5.T58<Customer> {
+        public class CustomerTownFilter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
             
             public CustomerTownFilter(string town) : 
                     base(town) {

@@ -9,7 +9,7 @@ namespace N0.N1.N12
 	/// The six notification settings share one item list loaded once in the constructor. Saving the
 	/// list saves all of them together.
 	/// </summary>
-	public class NotificationCollection : N3.N5.T18
+	public class NotificationCollection : N3.N5.BusinessObject
 	{
 		#region Fields
 

@@ -10,7 +10,7 @@ namespace N0.N1.N12 {
     /// Application root: owns every cached list, the logged-in customer and the configuration, and
     /// routes refreshes, permissions and notifications.
     /// </summary>
-    public class HelpDeskApplication : BRANEVIK.N3.N5.T32 {
+    public class HelpDeskApplication : BRANEVIK.N3.N5.BusinessApplication {
           private BusinessRelations businessRelations;
 
           private BankHolidays bankHolidays;
@@ -29,7 +29,7 @@ namespace N0.N1.N12 {
 
           private Employees employees;
 
-          private T239 customers;
+          private Customers customers;
 
           private Agreements agreements;
 
@@ -73,7 +73,7 @@ namespace N0.N1.N12 {
             this.requestTypes = new RequestTypeCollection(this);
             this.technologies = new TechnologyCollection(this);
             this.employees = new Employees(this);
-            this.customers = new T239(this);
+            this.customers = new Customers(this);
             this.agreements = new Agreements(this);
             this.userEmployees = new EmployeeUsers(this);
             this.agents = new Agents(this);
@@ -174,7 +174,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public T239 Customers {
+        public Customers Customers {
             get {
                 return this.customers;
             }
@@ -289,7 +289,7 @@ namespace N0.N1.N12 {
         /// either bit is granted.
         /// </summary>
         public bool M433(RoleAccessType accessType) {
-            foreach (T48 userRoleRelation in base.UserEmployee.Roles) {
+            foreach (UserRole userRoleRelation in base.UserEmployee.Roles) {
                 if (((userRoleRelation.Role.AccessType & ((short)(accessType))) 
                             != 0)) {
                     return true;
@@ -396,9 +396,9 @@ namespace N0.N1.N12 {
             items.Add(new PermissionItem(this, typeof(Locality), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new PermissionItem(this, typeof(BusinessRelation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new PermissionItem(this, typeof(ServiceLevel), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(T221), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(ProjectGroupBinding), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new PermissionItem(this, typeof(Technology), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(T253), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(BankHoliday), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new PermissionItem(this, typeof(AgreementGroup), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new PermissionItem(this, typeof(RequestType), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
             items.Add(new PermissionItem(this, typeof(Role), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));

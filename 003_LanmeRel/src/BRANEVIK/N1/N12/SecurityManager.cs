@@ -32,7 +32,7 @@ namespace N0.N1.N12
 			get { return helpDeskApplicationServer; }
 		}
 
-		public N3.N6.T75 DataFactory
+		public N3.N6.DataFactory DataFactory
 		{
 			get { return helpDeskApplicationServer.DataFactory; }
 		}

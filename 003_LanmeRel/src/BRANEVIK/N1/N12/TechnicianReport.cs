@@ -12,7 +12,7 @@ namespace N0.N1.N12
 	/// One technician's aggregate row. Its detail counts come from a separate lazy query over the
 	/// same date range.
 	/// </summary>
-	public class TechnicianReport : N3.N5.T19
+	public class TechnicianReport : N3.N5.PersistentObject
 	{
 		#region Fields
 
@@ -24,7 +24,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		internal TechnicianReport(N3.N5.T32 application, System.Nullable<DateTime> dateFrom, System.Nullable<DateTime> dateTo, N3.N6.T66 row)
+		internal TechnicianReport(N3.N5.BusinessApplication application, System.Nullable<DateTime> dateFrom, System.Nullable<DateTime> dateTo, N3.N6.DaoRow row)
 			: base(application, row)
 		{
 			this.dateFrom = dateFrom;
@@ -139,7 +139,7 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override N3.N6.T62 GetTable()
+		protected override N3.N6.MapTable GetTable()
 		{
 			return RequestResultTable.Instance;
 		}

@@ -7,7 +7,7 @@ using N0.N1.N12;
 
 namespace N0.N1.N12
 {
-	public class TechnicianReportDetail : N3.N5.T19
+	public class TechnicianReportDetail : N3.N5.PersistentObject
 	{
 		#region Fields
 
@@ -19,8 +19,8 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		internal TechnicianReportDetail(N3.N5.T32 application, int idTechnician, string technicianName, int technicianPersonalNumber,
-			N3.N6.T66 row)
+		internal TechnicianReportDetail(N3.N5.BusinessApplication application, int idTechnician, string technicianName, int technicianPersonalNumber,
+			N3.N6.DaoRow row)
 			: base(application, row)
 		{
 			this.idTechnician = idTechnician;
@@ -174,7 +174,7 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override N3.N6.T62 GetTable()
+		protected override N3.N6.MapTable GetTable()
 		{
 			return N1.N13.RequestAgreementTable.Instance;
 		}

@@ -12,7 +12,7 @@ namespace N0.N1.N12
 	/// Closed requests of one technician. Technician name and number are handed to every row, since
 	/// the row itself only reads them from this collection.
 	/// </summary>
-	public class TechnicianReportDetails : N3.N5.T22<TechnicianReportDetail>
+	public class TechnicianReportDetails : N3.N5.PersistentObjects<TechnicianReportDetail>
 	{
 		#region Fields
 
@@ -24,7 +24,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		public TechnicianReportDetails(N3.N5.T32 application, int idTechnician, string technicianName, int technicianPersonalNumber)
+		public TechnicianReportDetails(N3.N5.BusinessApplication application, int idTechnician, string technicianName, int technicianPersonalNumber)
 			: base(application)
 		{
 			IsDictionary = false;
@@ -157,12 +157,12 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override TechnicianReportDetail GetNewPersistentObject(N3.N6.T66 row)
+		protected override TechnicianReportDetail GetNewPersistentObject(N3.N6.DaoRow row)
 		{
 			return new TechnicianReportDetail(Application, idTechnician, technicianName, technicianPersonalNumber, row);
 		}
 
-		protected override N3.N6.T62 GetTable()
+		protected override N3.N6.MapTable GetTable()
 		{
 			return N1.N13.RequestAgreementTable.Instance;
 		}
@@ -177,7 +177,7 @@ namespace N0.N1.N12
 		/// </summary>
 		public void Fill(DateTime? dateFrom, DateTime? dateTo)
 		{
-			T92 filter = new T92(LogicalOperator.OperatorAND);
+			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
 			filter.Add(THdRequest.Instance.M95("request_end_time", OperatorForNullValue.IsNot));
 			filter.Add(THdRequest.Instance.CreateByIdTechnician(idTechnician));
 

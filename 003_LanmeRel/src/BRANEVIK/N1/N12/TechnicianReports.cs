@@ -12,7 +12,7 @@ namespace N0.N1.N12
 	/// <summary>
 	/// List of technician report rows with totals across all technicians.
 	/// </summary>
-	public class TechnicianReports : N3.N5.T22<TechnicianReport>
+	public class TechnicianReports : N3.N5.PersistentObjects<TechnicianReport>
 	{
 		#region Fields
 
@@ -23,7 +23,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		public TechnicianReports(N3.N5.T32 application)
+		public TechnicianReports(N3.N5.BusinessApplication application)
 			: base(application)
 		{
 			IsDictionary = false;
@@ -153,12 +153,12 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override TechnicianReport GetNewPersistentObject(N3.N6.T66 row)
+		protected override TechnicianReport GetNewPersistentObject(N3.N6.DaoRow row)
 		{
 			return new TechnicianReport(Application, dateFrom, dateTo, row);
 		}
 
-		protected override N3.N6.T62 GetTable()
+		protected override N3.N6.MapTable GetTable()
 		{
 			return RequestResultTable.Instance;
 		}
@@ -176,7 +176,7 @@ namespace N0.N1.N12
 			this.dateFrom = dateFrom;
 			this.dateTo = dateTo;
 
-			T92 filter = new T92(LogicalOperator.OperatorAND);
+			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
 			filter.Add(THdRequest.Instance.M95("request_end_time", OperatorForNullValue.IsNot));
 			// Excludes requests with no technician assigned.
 			filter.Add(THdRequest.Instance.M95("id_technician", OperatorForNullValue.IsNot));

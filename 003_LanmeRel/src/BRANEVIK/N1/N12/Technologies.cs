@@ -9,12 +9,12 @@ namespace N0.N1.N12
 	/// <summary>
 	/// Plain list of technologies read from their table.
 	/// </summary>
-	[T15("Technologies", "0d995d28-acff-43f0-90a6-4455d997651d")]
-	public class TechnologyCollection : N3.N5.T22<Technology>
+	[BusinessType("Technologies", "0d995d28-acff-43f0-90a6-4455d997651d")]
+	public class TechnologyCollection : N3.N5.PersistentObjects<Technology>
 	{
 		#region Constructors
 
-		public TechnologyCollection(N3.N5.T32 application)
+		public TechnologyCollection(N3.N5.BusinessApplication application)
 			: base(application)
 		{
 		}
@@ -23,12 +23,12 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override Technology GetNewPersistentObject(N3.N6.T66 row)
+		protected override Technology GetNewPersistentObject(N3.N6.DaoRow row)
 		{
 			return new Technology(Application, row);
 		}
 
-		protected override N3.N6.T62 GetTable()
+		protected override N3.N6.MapTable GetTable()
 		{
 			return THdTechnology.Instance;
 		}

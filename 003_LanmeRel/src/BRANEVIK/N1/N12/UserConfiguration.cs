@@ -5,11 +5,11 @@ namespace N0.N1.N12 {
     /// <summary>
     /// Wraps a ConfigurationUserItems list that is filled on construction. Saving saves that whole list.
     /// </summary>
-    public class UserConfiguration : BRANEVIK.N3.N5.T18 {
+    public class UserConfiguration : BRANEVIK.N3.N5.BusinessObject {
         
         private ConfigurationUserItems items;
         
-        public UserConfiguration(T32 application) : 
+        public UserConfiguration(BusinessApplication application) : 
                 base(application) {
             this.items = new ConfigurationUserItems(application);
             this.items.Fill();

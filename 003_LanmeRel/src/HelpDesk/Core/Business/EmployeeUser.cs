@@ -1,9 +1,8 @@
 using System;
-using BusinessObject = N0.N3.N5.T15;
 using User = HelpDesk.Core.Business.User;
-using HelpDeskApplication = N0.N3.N5.T32;
+using HelpDeskApplication = N0.N3.N5.BusinessApplication;
 using RoleUserCollection = LanmeRel.Core.Objects.UserRoleFilterCollection;
-using Table = N0.N3.N6.T62;
+using Table = N0.N3.N6.MapTable;
 using EmployeeUserTable = LanmeRel.Core.Data.TableiUserTableInfoBase;
 using PasswordHasher = N0.N3.N6.N7.CoreSecurity;
 using ValidationResult = N0.N3.N5.IValidation;
@@ -12,7 +11,7 @@ using LengthValidation = N0.N3.N5.StringLengthValidation;
 
 namespace N0.N3.N5
 {
-    [BusinessObject("EmployeeUser", "f6680915-a98a-4e3f-84b7-df613f5fdab5", true)]
+    [BusinessType("EmployeeUser", "f6680915-a98a-4e3f-84b7-df613f5fdab5", true)]
     public class EmployeeUser : User
     {
         public const int MaxLengthDomain = 32;
@@ -24,7 +23,7 @@ namespace N0.N3.N5
         {
         }
 
-        internal EmployeeUser(HelpDeskApplication application, N0.N3.N6.T66 row)
+        internal EmployeeUser(HelpDeskApplication application, N0.N3.N6.DaoRow row)
             : base(application, row)
         {
         }
@@ -83,7 +82,7 @@ namespace N0.N3.N5
             {
                 string result = "";
                 bool first = true;
-                foreach (N0.N3.N5.T48 role_user in Roles)
+                foreach (N0.N3.N5.UserRole role_user in Roles)
                 {
                     if (!role_user.IsForDelete)
                     {
@@ -101,7 +100,7 @@ namespace N0.N3.N5
         {
             get
             {
-                foreach (N0.N3.N5.T48 role_user in Roles)
+                foreach (N0.N3.N5.UserRole role_user in Roles)
                 {
                     if (!role_user.IsForDelete)
                     {
@@ -198,8 +197,8 @@ namespace N0.N3.N5
             if (IsAdministrator)
                 return true;
 
-            Guid uid = N0.N3.N5.T16.M32(type, Application);
-            foreach (N0.N3.N5.T48 role_user in Roles)
+            Guid uid = N0.N3.N5.PersistentClassInfo.M32(type, Application);
+            foreach (N0.N3.N5.UserRole role_user in Roles)
             {
                 if (!role_user.IsForDelete)
                 {

@@ -1,14 +1,14 @@
 using System;
-using BusinessObject = N0.N3.N5.T19;
-using HelpDeskApplication = N0.N3.N5.T32;
-using Table = N0.N3.N6.T62;
+using PersistentObject = N0.N3.N5.PersistentObject;
+using HelpDeskApplication = N0.N3.N5.BusinessApplication;
+using Table = N0.N3.N6.MapTable;
 using ValidationResult = N0.N3.N5.IValidation;
 using ValidationMessage = N0.N3.N5.ValidationMessage;
 using GridColumnSettingCollection = LanmeRel.Core.Objects.GridColumnSettingCollection;
 
 namespace HelpDesk.Core.Business
 {
-    public class GridSetting : BusinessObject
+    public class GridSetting : PersistentObject
     {
         private GridColumnSettingCollection gridColumnsSetting;
 
@@ -19,7 +19,7 @@ namespace HelpDesk.Core.Business
             M56("id_user", Application.UserEmployee.Id.Value);
         }
 
-        internal GridSetting(HelpDeskApplication application, N0.N3.N6.T66 row)
+        internal GridSetting(HelpDeskApplication application, N0.N3.N6.DaoRow row)
             : base(application, row)
         {
         }
@@ -43,7 +43,7 @@ namespace HelpDesk.Core.Business
                     gridColumnsSetting = new GridColumnSettingCollection(Application, this);
                     if (Id != null)
                     {
-                        N0.N3.N6.T91 colSetting = LanmeRel.Core.Data.TableSettingGridColumnTableInfoBase.Instance.FilterIdGrid((int)Id);
+                        N0.N3.N6.IDataFilter colSetting = LanmeRel.Core.Data.TableSettingGridColumnTableInfoBase.Instance.FilterIdGrid((int)Id);
                         gridColumnsSetting.Fill(colSetting);
                     }
                 }

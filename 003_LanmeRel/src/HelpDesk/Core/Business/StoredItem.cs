@@ -1,19 +1,18 @@
 using System;
-using BusinessObject = N0.N3.N5.T19;
-using HelpDeskApplication = N0.N3.N5.T32;
-using Table = N0.N3.N6.T62;
+using HelpDeskApplication = N0.N3.N5.BusinessApplication;
+using Table = N0.N3.N6.MapTable;
 using ValidationResult = N0.N3.N5.IValidation;
 
 namespace N0.N3.N5
 {
-    public class StoredItem : BusinessObject
+    public class StoredItem : PersistentObject
     {
         public StoredItem(HelpDeskApplication application)
             : base(application)
         {
         }
 
-        internal StoredItem(HelpDeskApplication application, N0.N3.N6.T66 row)
+        internal StoredItem(HelpDeskApplication application, N0.N3.N6.DaoRow row)
             : base(application, row)
         {
         }

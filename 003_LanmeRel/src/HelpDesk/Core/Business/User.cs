@@ -1,11 +1,11 @@
-using BusinessObject = N0.N3.N5.T19;
-using HelpDeskApplication = N0.N3.N5.T32;
+using PersistentObject = N0.N3.N5.PersistentObject;
+using HelpDeskApplication = N0.N3.N5.BusinessApplication;
 using ValidationResult = N0.N3.N5.IValidation;
 using LengthValidation = N0.N3.N5.StringLengthValidation;
 
 namespace HelpDesk.Core.Business
 {
-    public abstract class User : BusinessObject
+    public abstract class User : PersistentObject
     {
         public const int MaxLengthLoginName = 32;
         public const int MaxLengthPassword = 16; // plaintext password
@@ -20,7 +20,7 @@ namespace HelpDesk.Core.Business
         {
         }
 
-        protected User(HelpDeskApplication application, N0.N3.N6.T66 row)
+        protected User(HelpDeskApplication application, N0.N3.N6.DaoRow row)
             : base(application, row)
         {
         }

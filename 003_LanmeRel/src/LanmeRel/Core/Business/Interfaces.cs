@@ -11,7 +11,7 @@ namespace N0.N3.N5
         string Text { get;  }
     }
 
-    public interface T55<T> where T : T18
+    public interface IBusinessFilter<T> where T : BusinessObject
     {
         /// <summary>
         /// Filters objects in memory, unlike the expression filters.

@@ -8,7 +8,7 @@ namespace N0.N3.N6
 	/// A row of field values in the order of the columns it was built from, with a change state
 	/// that tells whether it is new, modified or deleted.
 	/// </summary>
-	public class T66
+	public class DaoRow
 	{
 		#region Private fields
 
@@ -22,7 +22,7 @@ namespace N0.N3.N6
 		/// <summary>
 		/// Passing true makes the row start as not modified instead of new.
 		/// </summary>
-		internal T66(TableColumnCollection columns, bool setNotModifiedState) : this(columns)
+		internal DaoRow(TableColumnCollection columns, bool setNotModifiedState) : this(columns)
 		{
 			if (setNotModifiedState)
 			{
@@ -34,7 +34,7 @@ namespace N0.N3.N6
 
 		#region Public constructors
 
-		public T66(TableColumnCollection colColumn)
+		public DaoRow(TableColumnCollection colColumn)
 		{
 			fields = new DaoField[colColumn.Count];
 
@@ -124,11 +124,11 @@ namespace N0.N3.N6
 
 		#region Cloning
 
-		public T66 M102()
+		public DaoRow M102()
 		{
 			// MemberwiseClone would share the field array, so a fresh array of copied fields is
 			// built. The copies still share each TableColumn.
-			T66 row = (T66)MemberwiseClone();
+			DaoRow row = (DaoRow)MemberwiseClone();
 
 			row.fields = new DaoField[fields.Length];
 

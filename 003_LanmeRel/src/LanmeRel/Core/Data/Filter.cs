@@ -1,8 +1,7 @@
 using SqlCondition = N0.N3.N6.RdbmsBaseFilter;
-using WhereCondition = N0.N3.N6.T92;
+using WhereCondition = N0.N3.N6.DataFilterGroup;
 using WhereParameter = N0.N3.N6.DbParameterInfo;
 using FilterByYear = N0.N3.N6.YearCondition;
-using MapTable = N0.N3.N6.T62;
 
 namespace N0.N3.N6
 {

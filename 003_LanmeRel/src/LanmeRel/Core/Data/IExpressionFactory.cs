@@ -5,7 +5,7 @@ namespace N0.N3.N6
     /// <summary>
     /// Builds a condition string together with the parameters it refers to.
     /// </summary>
-    public interface T91
+    public interface IDataFilter
     {
         string GetCondition();
 

@@ -1,5 +1,5 @@
 using N0.N3.N6;
-using TableInfoBase = N0.N3.N6.T62;
+using TableInfoBase = N0.N3.N6.MapTable;
 using TypeCodes = LanmeRel.Core.DataType;
 
 namespace LanmeRel.Core.Data

@@ -3,17 +3,15 @@ using System.Reflection;
 using System.Collections.ObjectModel;
 using System.Data;
 using LanmeRel.Core.Resources;
-using MapTable = N0.N3.N6.T62;
-using MapRecord = N0.N3.N6.T66;
-using DataFactory = N0.N3.N6.T75;
-using Condition = N0.N3.N6.T91;
+using MapRecord = N0.N3.N6.DaoRow;
+using Condition = N0.N3.N6.IDataFilter;
 using ValueCondition = N0.N3.N6.RelationalCondition;
 using NullCondition = N0.N3.N6.NullValueCondition;
 using OrderByColumnCollection = N0.N3.N6.TableOrderByColumnCollection;
 
 namespace N0.N3.N6
 {
-	public class T62
+	public class MapTable
 	{
         private TableColumnCollection columns;
         private TableColumnCollection groupByColumns;
@@ -21,7 +19,7 @@ namespace N0.N3.N6
         private RelationCollection innerJoins;
         private string tableName;
         
-        public T62(string tableName)
+        public MapTable(string tableName)
 		{
             this.tableName = tableName;
 			columns = new TableColumnCollection(tableName);

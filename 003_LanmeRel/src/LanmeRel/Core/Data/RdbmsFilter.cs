@@ -1,5 +1,5 @@
 using System.Text;
-using RdbmsFilter = N0.N3.N6.T91;
+using RdbmsFilter = N0.N3.N6.IDataFilter;
 using BooleanOperator = N0.N3.N6.LogicalOperator;
 using NullValueOperator = N0.N3.N6.OperatorForNullValue;
 using LikeOperator = N0.N3.N6.TextRelationalOperator;
@@ -10,7 +10,7 @@ namespace N0.N3.N6
 	/// <summary>
 	/// Combines child filters with one boolean operator and is itself a filter, so groups can nest.
 	/// </summary>
-	public class T92 : System.Collections.ObjectModel.Collection<RdbmsFilter>, RdbmsFilter
+	public class DataFilterGroup : System.Collections.ObjectModel.Collection<RdbmsFilter>, RdbmsFilter
 	{
 		#region Private fields
 
@@ -20,7 +20,7 @@ namespace N0.N3.N6
 
 		#region Public constructors
 
-		public T92(BooleanOperator logicalOperator)
+		public DataFilterGroup(BooleanOperator logicalOperator)
 		{
 			this.logicalOperator = logicalOperator;
 		}

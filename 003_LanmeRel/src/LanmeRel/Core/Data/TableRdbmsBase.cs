@@ -1,9 +1,8 @@
 using System.Text;
 using System.Collections.ObjectModel;
 using System.Data;
-using TableInfoBase = N0.N3.N6.T62;
-using DaoRow = N0.N3.N6.T66;
-using RdbmsFilter = N0.N3.N6.T91;
+using TableInfoBase = N0.N3.N6.MapTable;
+using RdbmsFilter = N0.N3.N6.IDataFilter;
 
 namespace N0.N3.N6
 {
@@ -11,7 +10,7 @@ namespace N0.N3.N6
 	/// Builds and runs SQL commands on one connection and keeps a nested transaction count. Only
 	/// the outermost begin starts a transaction, and only the matching last commit ends it.
 	/// </summary>
-	public abstract class T75
+	public abstract class DataFactory
 	{
 		#region Private fields
 
@@ -49,7 +48,7 @@ namespace N0.N3.N6
 
 		#region Public constructors
 
-		public T75(string connectionString)
+		public DataFactory(string connectionString)
 		{
 			this.connectionString = connectionString;
 		}

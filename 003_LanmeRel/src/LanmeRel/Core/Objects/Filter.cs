@@ -1,18 +1,17 @@
 using System;
 using LanmeRel.Core.Data;
 using N0.N3.N5;
-using PersistentInfo = N0.N3.N5.T15;
-using TablePersistentObject = N0.N3.N5.T19;
-using PersistentObject = N0.N3.N5.T19;
-using Aplikace = N0.N3.N5.T32;
+using PersistentInfo = N0.N3.N5.BusinessType;
+using TablePersistentObject = N0.N3.N5.PersistentObject;
+using Aplikace = N0.N3.N5.BusinessApplication;
 using User = N0.N3.N5.EmployeeUser;
 using ObjectRole = N0.N3.N5.Role;
 using ValidationResult = N0.N3.N5.IValidation;
 using GridSetting = HelpDesk.Core.Business.GridSetting;
-using MapRecord = N0.N3.N6.T66;
-using MapTable = N0.N3.N6.T62;
+using MapRecord = N0.N3.N6.DaoRow;
+using MapTable = N0.N3.N6.MapTable;
 using ValueCondition = N0.N3.N6.RelationalCondition;
-using WhereCondition = N0.N3.N6.T92;
+using WhereCondition = N0.N3.N6.DataFilterGroup;
 using LogicalOperator = N0.N3.N6.LogicalOperator;
 using FilterMapTable = LanmeRel.Core.Data.TableiUserRoleTableInfoBase;
 using PrintToFileMapTable = LanmeRel.Core.Data.TableSettingFormTableInfoBase;
@@ -21,12 +20,12 @@ using GridColumnMapTable = LanmeRel.Core.Data.TableSettingGridColumnTableInfoBas
 namespace N0.N3.N5
 {
     [PersistentInfo("UserRole", "49a42a4b-8995-4cd1-a726-69b164cb6ca8", true)]
-    public class T48 : TablePersistentObject
+    public class UserRole : TablePersistentObject
     {
         private User user;
         private ObjectRole role;
 
-        public T48(Aplikace application, User user, ObjectRole role)	: base(application)
+        public UserRole(Aplikace application, User user, ObjectRole role)	: base(application)
 		{
             if (user == null)
             {
@@ -44,7 +43,7 @@ namespace N0.N3.N5
             this.M57("id_role", this.role);
 		}
 
-        internal T48(Aplikace application, MapRecord row, User user) : base(application,row)
+        internal UserRole(Aplikace application, MapRecord row, User user) : base(application,row)
 		{
             if (user == null)
             {
@@ -101,7 +100,7 @@ namespace LanmeRel.Core.Objects
 {
 
     [PersistentInfo("UserRoles", "7f0bbb73-65f3-4ec8-82cd-2dba2a69dda7", true)]
-    public class UserRoleFilterCollection : T22<T48>
+    public class UserRoleFilterCollection : PersistentObjects<UserRole>
     {
         private User user;
         
@@ -127,9 +126,9 @@ namespace LanmeRel.Core.Objects
         }
 
 
-        protected override T48 GetNewPersistentObject(MapRecord row)
+        protected override UserRole GetNewPersistentObject(MapRecord row)
         {
-            return new T48(Application, row, user);
+            return new UserRole(Application, row, user);
         }
 
         public void FillUserRoles()
@@ -151,7 +150,7 @@ namespace LanmeRel.Core.Objects
 
     }
 
-    public class PrintToFileFilter : T22<PrintToFile>
+    public class PrintToFileFilter : PersistentObjects<PrintToFile>
     {
         public PrintToFileFilter(Aplikace application) : base(application)
         {
@@ -196,7 +195,7 @@ namespace LanmeRel.Core.Objects
 }
 namespace N0.N3.N5
 {
-    public abstract class IntegerEqualFilter<T> : T55<T> where T : PersistentObject
+    public abstract class IntegerEqualFilter<T> : IBusinessFilter<T> where T : PersistentObject
     {
         private int numericValue;
 
@@ -215,13 +214,13 @@ namespace N0.N3.N5
         }
     }
 
-    public abstract class T58<T> : T55<T> where T : PersistentObject
+    public abstract class StringContainsFilter<T> : IBusinessFilter<T> where T : PersistentObject
     {
         private string stringValue;
 
         protected abstract string GetComparedValue(T persistentObject);
 
-        public T58(string stringValue)
+        public StringContainsFilter(string stringValue)
         {
             this.stringValue = stringValue;
         }
@@ -234,7 +233,7 @@ namespace N0.N3.N5
         }
     }
 
-    public abstract class BooleanEqualFilter<T> : T55<T> where T : PersistentObject
+    public abstract class BooleanEqualFilter<T> : IBusinessFilter<T> where T : PersistentObject
     {
         private bool boolValue;
 
@@ -374,7 +373,7 @@ namespace LanmeRel.Core.Objects
         }
     }
 
-    public class GridColumnSettingCollection : T22<GridColumnSetting>
+    public class GridColumnSettingCollection : PersistentObjects<GridColumnSetting>
     {
         private GridSetting gridSetting;
 

@@ -1,10 +1,10 @@
 using System;
-using TablePersistentObject = N0.N3.N5.T19;
-using Aplikace = N0.N3.N5.T32;
+using TablePersistentObject = N0.N3.N5.PersistentObject;
+using Aplikace = N0.N3.N5.BusinessApplication;
 using ValidationResult = N0.N3.N5.IValidation;
 using ValidationMessage = N0.N3.N5.ValidationMessage;
-using MapRecord = N0.N3.N6.T66;
-using MapTable = N0.N3.N6.T62;
+using MapRecord = N0.N3.N6.DaoRow;
+using MapTable = N0.N3.N6.MapTable;
 using PrintToFileMapTable = LanmeRel.Core.Data.TableSettingFormTableInfoBase;
 
 namespace LanmeRel.Core.Objects

@@ -3,14 +3,14 @@ using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.UI;
 using N0.N3.N5;
-using IExpressionFactory = N0.N3.N6.T91;
+using IExpressionFactory = N0.N3.N6.IDataFilter;
 
 namespace N0.N3.N9
 {
     /// <summary>
     /// Grid bound to persistent objects of type U, filled by one of the CreateRows overloads.
     /// </summary>
-    public interface T121<U> where U : T18
+    public interface IBusinessObjectGrid<U> where U : BusinessObject
     {
         int CountRows { get; }
         
@@ -24,7 +24,7 @@ namespace N0.N3.N9
         /// The overloads differ only in where filtering happens: in memory, by expression or by a
         /// condition factory.
         /// </summary>
-        void CreateRows(T55<U> filter);
+        void CreateRows(IBusinessFilter<U> filter);
 
         void CreateRows(CustomFilterBase<U> filter);
 

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using ApplicationWorkplace = N0.N3.N6.N7.T113;
 using ApplicationServer = N0.N3.N6.N7.T111;
 using AuthenticationResult = N0.N3.N6.N7.AuthenticationResult;
-using DataFactory = N0.N3.N6.T75;
-using Roles = N0.N3.N5.T36;
+using DataFactory = N0.N3.N6.DataFactory;
 using GridSettingsCollection = LanmeRel.Framework.Business.GridSettingsCollection;
 using FormSettingsCollection = LanmeRel.Core.Objects.PrintToFileFilter;
 using MainWindowSettingsCollection = LanmeRel.Framework.Business.MainWindowSettingsCollection;
@@ -13,7 +12,7 @@ namespace N0.N3.N5 {
     /// Application-wide context: the data access, the logged-on user, the roles and the saved UI
     /// settings.
     /// </summary>
-    public abstract class T32 {
+    public abstract class BusinessApplication {
         private ApplicationWorkplace applicationWorkplace;
         private EmployeeUser userEmployee;
         private Roles roles;
@@ -29,7 +28,7 @@ namespace N0.N3.N5 {
         /// <summary>
         /// The settings collections start empty and are filled on demand.
         /// </summary>
-        protected T32(ApplicationWorkplace applicationWorkplace) {
+        protected BusinessApplication(ApplicationWorkplace applicationWorkplace) {
             this.applicationWorkplace = applicationWorkplace;
             this.gridSettings = new GridSettingsCollection(this);
             this.formSettings = new FormSettingsCollection(this);

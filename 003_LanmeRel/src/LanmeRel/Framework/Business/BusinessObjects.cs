@@ -1,5 +1,3 @@
-using BusinessObject = N0.N3.N5.T18;
-using BusinessApplication = N0.N3.N5.T32;
 using ItemEventArgs = LanmeRel.Framework.Business.ItemEventArgs;
 using ItemAddedEventHandler = LanmeRel.Core.Business.ObjectEventHandler;
 using ItemRemovedEventHandler = LanmeRel.Core.Business.ObjectEventHandler;
@@ -11,13 +9,13 @@ namespace N0.N3.N5 {
     /// Base list of business records that raises events as items are added or removed. It is not
     /// thread-safe, and the non-generic ICollection members throw.
     /// </summary>
-    public abstract class T21<T> : ICollection, IEnumerable<T>, ICollection<T> where T : BusinessObject {
+    public abstract class BusinessObjects<T> : ICollection, IEnumerable<T>, ICollection<T> where T : BusinessObject {
         private BusinessApplication application;
         protected List<T> innerCollection = new List<T>();
         public event ItemAddedEventHandler OnItemAdded;
         public event ItemRemovedEventHandler OnItemRemoved;
         public event EventHandler Refreshed;
-        protected T21(BusinessApplication application) {
+        protected BusinessObjects(BusinessApplication application) {
             this.application = application;
         }
         public BusinessApplication Application {
@@ -56,8 +54,8 @@ namespace N0.N3.N5 {
         /// The shallow copy shares the application and the event subscribers with this collection.
         /// It gets only a fresh, empty list, so the copy never shares items with the original.
         /// </summary>
-        public virtual T21<T> GetNewBusinessObjects() {
-            T21<T> r = (T21<T>)this.MemberwiseClone();
+        public virtual BusinessObjects<T> GetNewBusinessObjects() {
+            BusinessObjects<T> r = (BusinessObjects<T>)this.MemberwiseClone();
             r.innerCollection = new List<T>();
             return r;
         }
@@ -65,8 +63,8 @@ namespace N0.N3.N5 {
         /// Items are cloned one by one, so changing a clone leaves the original record as it was.
         /// Handlers on OnItemAdded also fire on the copy for each item.
         /// </summary>
-        public T21<T> Clone() {
-            T21<T> r = GetNewBusinessObjects();
+        public BusinessObjects<T> Clone() {
+            BusinessObjects<T> r = GetNewBusinessObjects();
             foreach (T item in this) {
                 T clone = (T)item.Clone();
                 r.Add(clone);
@@ -77,8 +75,8 @@ namespace N0.N3.N5 {
         /// The result holds the same item instances, not copies, so an edit made through the
         /// filtered set also changes this collection's items.
         /// </summary>
-        public T21<T> Filter(T55<T> businessFilter) {
-            T21<T> r = GetNewBusinessObjects();
+        public BusinessObjects<T> Filter(IBusinessFilter<T> businessFilter) {
+            BusinessObjects<T> r = GetNewBusinessObjects();
             foreach (T item in this) {
                 if (businessFilter.MatchWith(item)) {
                     r.Add(item);
@@ -89,7 +87,7 @@ namespace N0.N3.N5 {
         /// <summary>
         /// Returns null when nothing matches, including when the collection is empty.
         /// </summary>
-        public T FindFirst(T55<T> businessFilter) {
+        public T FindFirst(IBusinessFilter<T> businessFilter) {
             foreach (T item in this) {
                 if (businessFilter.MatchWith(item)) {
                     return item;
@@ -138,7 +136,7 @@ namespace N0.N3.N5 {
         /// This clears the collection first, so despite the name it replaces the contents. Passing
         /// this same collection would empty it.
         /// </summary>
-        public void Append(T21<T> businessObjects) {
+        public void Append(BusinessObjects<T> businessObjects) {
             Clear();
             foreach (T item in businessObjects) {
                 Add(item);
@@ -187,7 +185,7 @@ namespace N0.N3.N5 {
                 Refreshed(this, new EventArgs());
             }
         }
-        public T21<T>.Sorter GetSorter() {
+        public BusinessObjects<T>.Sorter GetSorter() {
             return new Sorter();
         }
         #region ICollection Members

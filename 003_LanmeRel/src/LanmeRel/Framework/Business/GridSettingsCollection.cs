@@ -1,17 +1,16 @@
 using System;
 using N0.N3.N5;
-using BusinessApplication = N0.N3.N5.T32;
 using GridSetting = HelpDesk.Core.Business.GridSetting;
-using DbRow = N0.N3.N6.T66;
-using DbTable = N0.N3.N6.T62;
+using DbRow = N0.N3.N6.DaoRow;
+using DbTable = N0.N3.N6.MapTable;
 using GridSettingsTable = LanmeRel.Core.Data.TableSettingGridTableInfoBase;
-using DataFilterGroup = N0.N3.N6.T92;
+using DataFilterGroup = N0.N3.N6.DataFilterGroup;
 using FilterOperator = N0.N3.N6.LogicalOperator;
 namespace LanmeRel.Framework.Business {
     /// <summary>
     /// Grid layouts saved for the logged-on user. Lookups scan the list rather than an Id index.
     /// </summary>
-    public class GridSettingsCollection : T22<GridSetting> {
+    public class GridSettingsCollection : PersistentObjects<GridSetting> {
         public GridSettingsCollection(BusinessApplication application) : base(application) {
             this.IsDictionary = false;
         }

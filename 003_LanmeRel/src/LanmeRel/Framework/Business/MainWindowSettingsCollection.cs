@@ -1,16 +1,15 @@
 using N0.N3.N5;
-using BusinessApplication = N0.N3.N5.T32;
 using MainWindowSetting = LanmeRel.HelpDesk.Business.UserWindowSetting;
-using DbRow = N0.N3.N6.T66;
-using DbTable = N0.N3.N6.T62;
+using DbRow = N0.N3.N6.DaoRow;
+using DbTable = N0.N3.N6.MapTable;
 using MainWindowSettingsTable = LanmeRel.Core.Data.TableSettingMainWindowTableInfoBase;
-using DataFilterGroup = N0.N3.N6.T92;
+using DataFilterGroup = N0.N3.N6.DataFilterGroup;
 using FilterOperator = N0.N3.N6.LogicalOperator;
 namespace LanmeRel.Framework.Business {
     /// <summary>
     /// The current user's main window settings. Lookups are not indexed by Id.
     /// </summary>
-    public class MainWindowSettingsCollection : T22<MainWindowSetting> {
+    public class MainWindowSettingsCollection : PersistentObjects<MainWindowSetting> {
         public MainWindowSettingsCollection(BusinessApplication application) : base(application) {
             this.IsDictionary = false;
         }

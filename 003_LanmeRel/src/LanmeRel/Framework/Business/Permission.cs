@@ -1,7 +1,7 @@
 using System;
-using BusinessType = N0.N3.N5.T15;
-using PersistentObject = N0.N3.N5.T19;
-using BusinessApplication = N0.N3.N5.T32;
+using BusinessType = N0.N3.N5.BusinessType;
+using PersistentObject = N0.N3.N5.PersistentObject;
+using BusinessApplication = N0.N3.N5.BusinessApplication;
 using Role = N0.N3.N5.Role;
 using PermissionItem = N0.N3.N5.PermissionItem;
 using RowState = N0.N3.N6.RowState;
@@ -31,7 +31,7 @@ namespace LanmeRel.Framework.Business {
         /// Loaded from a row. The Allow flag is not read from the row; the owning collection sets
         /// it.
         /// </summary>
-        internal Permission(BusinessApplication application, N0.N3.N6.T66 row, Role role)
+        internal Permission(BusinessApplication application, N0.N3.N6.DaoRow row, Role role)
             : base(application, row) {
             this.role = role;
         }
@@ -121,7 +121,7 @@ namespace LanmeRel.Framework.Business {
                 throw;
             }
         }
-        protected override N0.N3.N6.T62 GetTable() {
+        protected override N0.N3.N6.MapTable GetTable() {
             return LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase.Instance;
         }
         public override IValidation Validate() {

@@ -1,11 +1,10 @@
 using System;
 using N0.N3.N5;
-using BusinessType = N0.N3.N5.T15;
 using PermissionsTable = LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase;
 using FieldFilter = N0.N3.N6.RelationalCondition;
 namespace LanmeRel.Framework.Business {
     [BusinessType("Permissions", "2bc03a0f-765f-49ea-994a-122d68404e8c", true)]
-    public class Permissions : T22<Permission> {
+    public class Permissions : PersistentObjects<Permission> {
         private Role role;
         public Permissions(Role role)
             : base(role.Application) {
@@ -20,10 +19,10 @@ namespace LanmeRel.Framework.Business {
                 return role;
             }
         }
-        protected override Permission GetNewPersistentObject(N0.N3.N6.T66 row) {
+        protected override Permission GetNewPersistentObject(N0.N3.N6.DaoRow row) {
             return new Permission(this.Application, row, this.role);
         }
-        protected override N0.N3.N6.T62 GetTable() {
+        protected override N0.N3.N6.MapTable GetTable() {
             return LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase.Instance;
         }
         /// <summary>

@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
-using PersistentObject = N0.N3.N5.T19;
-using BusinessApplication = N0.N3.N5.T32;
 using LanmeRel.Core.Resources;
 namespace N0.N3.N5 {
     /// <summary>
     /// Adds database loading, transactional save and delete, and an optional index by Id on top of
     /// BusinessObjects.
     /// </summary>
-    public abstract class T22<T> : T21<T> where T : PersistentObject {
+    public abstract class PersistentObjects<T> : BusinessObjects<T> where T : PersistentObject {
         protected Dictionary<int, T> innerDictionary = new Dictionary<int, T>();
         /// <summary>
         /// When this is on, every added item must have a non-null Id that is not already present,
@@ -16,7 +14,7 @@ namespace N0.N3.N5 {
         /// it off.
         /// </summary>
         private bool isDictionary = true;
-        protected T22(BusinessApplication application) : base(application) {
+        protected PersistentObjects(BusinessApplication application) : base(application) {
         }
         public bool IsDictionary {
             get {
@@ -48,20 +46,20 @@ namespace N0.N3.N5 {
         /// <summary>
         /// Also replaces the dictionary, so the copy does not index the original's items.
         /// </summary>
-        public override T21<T> GetNewBusinessObjects() {
-            T22<T> r = (T22<T>)this.MemberwiseClone();
+        public override BusinessObjects<T> GetNewBusinessObjects() {
+            PersistentObjects<T> r = (PersistentObjects<T>)this.MemberwiseClone();
             r.innerCollection = new List<T>();
             r.innerDictionary = new Dictionary<int, T>();
             return r;
         }
-        protected abstract T GetNewPersistentObject(N0.N3.N6.T66 row);
-        protected abstract N0.N3.N6.T62 GetTable();
+        protected abstract T GetNewPersistentObject(N0.N3.N6.DaoRow row);
+        protected abstract N0.N3.N6.MapTable GetTable();
         /// <summary>
         /// Reads a single row straight from the database and does not add the result to this
         /// collection.
         /// </summary>
-        public T FindFirst(N0.N3.N6.T91 filter) {
-            N0.N3.N6.T66 row = this.GetTable().GetRowByUniqueKey(this.Application.DataFactory, filter);
+        public T FindFirst(N0.N3.N6.IDataFilter filter) {
+            N0.N3.N6.DaoRow row = this.GetTable().GetRowByUniqueKey(this.Application.DataFactory, filter);
             T value = null;
             if (row != null) {
                 value = this.GetNewPersistentObject(row);
@@ -74,10 +72,10 @@ namespace N0.N3.N5 {
         /// <summary>
         /// A null filter loads every row of the table. Refreshed fires once, after all rows are in.
         /// </summary>
-        public virtual void Fill(N0.N3.N6.T91 filter) {
+        public virtual void Fill(N0.N3.N6.IDataFilter filter) {
             this.Clear();
-            System.Collections.ObjectModel.Collection<N0.N3.N6.T66> rowCollection = this.GetTable().GetRows(this.Application.DataFactory, filter);
-            foreach (N0.N3.N6.T66 row in rowCollection) {
+            System.Collections.ObjectModel.Collection<N0.N3.N6.DaoRow> rowCollection = this.GetTable().GetRows(this.Application.DataFactory, filter);
+            foreach (N0.N3.N6.DaoRow row in rowCollection) {
                 T businessObject = this.GetNewPersistentObject(row);
                 this.Add(businessObject);
             }
@@ -128,7 +126,7 @@ namespace N0.N3.N5 {
                     }
                 }
             }
-            N0.N3.N6.T66 row = GetTable().M93(this.Application.DataFactory, id);
+            N0.N3.N6.DaoRow row = GetTable().M93(this.Application.DataFactory, id);
             if (row == null) {
                 throw new ArgumentException("id");
             }

@@ -1,6 +1,3 @@
-using BusinessType = N0.N3.N5.T15;
-using PersistentObject = N0.N3.N5.T19;
-using BusinessApplication = N0.N3.N5.T32;
 using Permissions = LanmeRel.Framework.Business.Permissions;
 using StringValidation = N0.N3.N5.StringLengthValidation;
 using LanmeRel.Core.Resources;
@@ -19,7 +16,7 @@ namespace N0.N3.N5 {
             this.M56("is_system", false);
             this.IsAdministrator = false;
         }
-        internal Role(BusinessApplication application, N0.N3.N6.T66 row)
+        internal Role(BusinessApplication application, N0.N3.N6.DaoRow row)
             : base(application, row) {
             this.IsSystem = this.M53("is_system");
         }
@@ -89,7 +86,7 @@ namespace N0.N3.N5 {
             base.Refresh();
             permissions = null;
         }
-        protected override N0.N3.N6.T62 GetTable() {
+        protected override N0.N3.N6.MapTable GetTable() {
             return LanmeRel.Core.Data.TableAdministrationRoleTableInfoBase.Instance;
         }
         public override IValidation Validate() {

@@ -1,18 +1,17 @@
 using System;
-using BusinessApplication = N0.N3.N5.T32;
 using TableSetting = N0.N3.N5.StoredItem;
 namespace N0.N3.N5 {
     /// <summary>
     /// Table settings kept in memory. Lookups by type only search items already loaded.
     /// </summary>
-    public class TableSettingsCollection : T22<StoredItem> {
+    public class TableSettingsCollection : PersistentObjects<StoredItem> {
         public TableSettingsCollection(BusinessApplication application) : base(application) {
             this.IsDictionary = false;
         }
-        protected override TableSetting GetNewPersistentObject(N0.N3.N6.T66 row) {
+        protected override TableSetting GetNewPersistentObject(N0.N3.N6.DaoRow row) {
             return new TableSetting(this.Application, row);
         }
-        protected override N0.N3.N6.T62 GetTable() {
+        protected override N0.N3.N6.MapTable GetTable() {
             return LanmeRel.Core.Data.ItemConfigurationAdministratorTableInfoBase.Instance;
         }
         /// <summary>

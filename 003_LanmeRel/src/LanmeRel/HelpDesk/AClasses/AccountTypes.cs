@@ -1,7 +1,7 @@
-using Metadata = N0.N3.N5.T15;
-using Application = N0.N3.N5.T32;
-using Row = N0.N3.N6.T66;
-using Table = N0.N3.N6.T62;
+using Metadata = N0.N3.N5.BusinessType;
+using Application = N0.N3.N5.BusinessApplication;
+using Row = N0.N3.N6.DaoRow;
+using Table = N0.N3.N6.MapTable;
 using ServiceLevelTypeTable = N0.N1.N13.ServiceLevelTypeTable;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
@@ -15,7 +15,7 @@ namespace N0.N1.N12
     /// to the same application.
     /// </summary>
     [Metadata("ServiceLevels","3c53bce3-9257-4208-9348-5c4507966d9a")]
-    public class ServiceLevelCollection : N0.N3.N5.T22<ServiceLevel>
+    public class ServiceLevelCollection : N0.N3.N5.PersistentObjects<ServiceLevel>
     {
         public ServiceLevelCollection(Application application) : base(application)
         {

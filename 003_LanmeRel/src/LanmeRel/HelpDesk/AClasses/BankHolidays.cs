@@ -1,7 +1,7 @@
-using Metadata = N0.N3.N5.T15;
-using Application = N0.N3.N5.T32;
-using Row = N0.N3.N6.T66;
-using Table = N0.N3.N6.T62;
+using Metadata = N0.N3.N5.BusinessType;
+using Application = N0.N3.N5.BusinessApplication;
+using Row = N0.N3.N6.DaoRow;
+using Table = N0.N3.N6.MapTable;
 using Holidays = LanmeRel.HelpDesk.Data.THdBankHoliday;
 using System;
 using LanmeRel.Core.Data;
@@ -13,7 +13,7 @@ namespace N0.N1.N12
     /// Bank holidays from the Holidays table, loaded as a plain list rather than a dictionary.
     /// </summary>
     [Metadata("BankHolidays", "141e5990-2bd8-40a5-84b0-9c2a792eec21")]
-    public class BankHolidays : N0.N3.N5.T22<T253>
+    public class BankHolidays : N0.N3.N5.PersistentObjects<BankHoliday>
     {
         public BankHolidays(Application application)
             : base(application)
@@ -21,9 +21,9 @@ namespace N0.N1.N12
             IsDictionary = false;
         }
 
-        protected override T253 GetNewPersistentObject(Row row)
+        protected override BankHoliday GetNewPersistentObject(Row row)
         {
-            return new T253(Application, row);
+            return new BankHoliday(Application, row);
         }
 
         protected override Table GetTable()
@@ -37,7 +37,7 @@ namespace N0.N1.N12
         /// </summary>
         public bool M482(DateTime date)
         {
-            foreach (T253 h in this)
+            foreach (BankHoliday h in this)
             {
                 if (h.Date.Year == date.Year && h.Date.Month == date.Month && h.Date.Day == date.Day)
                     return true;

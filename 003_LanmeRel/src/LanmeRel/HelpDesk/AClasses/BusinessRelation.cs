@@ -1,8 +1,8 @@
-using Metadata = N0.N3.N5.T15;
-using Application = N0.N3.N5.T32;
-using Row = N0.N3.N6.T66;
-using Table = N0.N3.N6.T62;
-using PersistentObject = N0.N3.N5.T19;
+using Metadata = N0.N3.N5.BusinessType;
+using Application = N0.N3.N5.BusinessApplication;
+using Row = N0.N3.N6.DaoRow;
+using Table = N0.N3.N6.MapTable;
+using PersistentObject = N0.N3.N5.PersistentObject;
 using CException = N0.N3.N5.IValidation;
 using ContractType = LanmeRel.HelpDesk.Services.ContractType;
 using System;
@@ -109,7 +109,7 @@ namespace N0.N1.N12
     }
 
     [Metadata("BusinessRelations","90578773-b936-422c-8311-d210b3eaa70f")]
-    public class BusinessRelations : N0.N3.N5.T22<BusinessRelation>
+    public class BusinessRelations : N0.N3.N5.PersistentObjects<BusinessRelation>
     {
         #region ==========  CONSTRUCTOR  ==================
 

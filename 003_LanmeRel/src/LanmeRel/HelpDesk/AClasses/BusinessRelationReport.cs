@@ -1,11 +1,11 @@
-using Application = N0.N3.N5.T32;
-using Row = N0.N3.N6.T66;
-using Table = N0.N3.N6.T62;
-using PersistentObject = N0.N3.N5.T19;
+using Application = N0.N3.N5.BusinessApplication;
+using Row = N0.N3.N6.DaoRow;
+using Table = N0.N3.N6.MapTable;
+using PersistentObject = N0.N3.N5.PersistentObject;
 using CException = N0.N3.N5.IValidation;
 using Bargains = N0.N1.N13.AgreementRequestCountTable;
 using RequestFields = LanmeRel.HelpDesk.Data.THdRequest;
-using QueryCondition = N0.N3.N6.T92;
+using QueryCondition = N0.N3.N6.DataFilterGroup;
 using QueryConditionOperator = N0.N3.N6.LogicalOperator;
 using QueryFieldOperator = N0.N3.N6.OperatorForNullValue;
 using CoreService = LanmeRel.Core.CoreConstants;
@@ -167,7 +167,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Totals over the per-agreement report rows; a plain list rather than a dictionary.
     /// </summary>
-    public class AgreementReports : N0.N3.N5.T22<AgreementReport>
+    public class AgreementReports : N0.N3.N5.PersistentObjects<AgreementReport>
     {
         #region ==========  FIELDS  ==================
 

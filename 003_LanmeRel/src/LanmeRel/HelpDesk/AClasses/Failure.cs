@@ -1,8 +1,8 @@
-using Metadata = N0.N3.N5.T15;
-using Application = N0.N3.N5.T32;
-using Row = N0.N3.N6.T66;
-using Table = N0.N3.N6.T62;
-using PersistentObject = N0.N3.N5.T19;
+using Metadata = N0.N3.N5.BusinessType;
+using Application = N0.N3.N5.BusinessApplication;
+using Row = N0.N3.N6.DaoRow;
+using Table = N0.N3.N6.MapTable;
+using PersistentObject = N0.N3.N5.PersistentObject;
 using CException = N0.N3.N5.IValidation;
 using CExceptionGroup = N0.N3.N5.ValidationCollection;
 using System;
@@ -132,7 +132,7 @@ namespace N0.N1.N12
     }
     
     [Metadata("Failures","1c6daa93-82b8-4a51-b927-777556926c15")]
-    public class EquipmentFailures : N0.N3.N5.T22<Failure>
+    public class EquipmentFailures : N0.N3.N5.PersistentObjects<Failure>
     {
         private Equipment equipment;
 

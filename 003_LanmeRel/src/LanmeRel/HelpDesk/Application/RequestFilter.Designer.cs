@@ -1,5 +1,5 @@
 using LanmeRel.Core;
-using CustomMaskedTextBox = N0.N3.N9.T151;
+using CustomMaskedTextBox = N0.N3.N9.IntegerTextBox;
 using LanmeRel.Core.Resources;
 using CustomDateTimePicker = N0.N3.N9.DateBox;
 using LanmeRel.HelpDesk.Resources;

@@ -9,13 +9,13 @@ namespace N0.N1.N12 {
 	using LanmeRel.HelpDesk.Resources;
 	using LanmeRel.Core.Resources;
 
-	public class AgreementReportDetail : T19 {
+	public class AgreementReportDetail : PersistentObject {
 
 		private int agreementPin;
 		private string agreementName;
 
-		internal AgreementReportDetail(T32 application, int agreementPin, 
-		             string agreementName, T66 row)
+		internal AgreementReportDetail(BusinessApplication application, int agreementPin, 
+		             string agreementName, DaoRow row)
 		: base(application, row) {
 			this.agreementPin = agreementPin;
 			this.agreementName = agreementName;
@@ -109,7 +109,7 @@ namespace N0.N1.N12 {
 		public override void Delete() {
 		}
 
-		protected override T62 GetTable() { 
+		protected override MapTable GetTable() { 
 			return DActions.Instance; 
 		}
 		#endregion

@@ -8,12 +8,12 @@ namespace N0.N1.N12 {
 	using LanmeRel.Core.Data;
 
 	/* ActionStats */
-	public class AgreementReportDetails : T22<AgreementReportDetail> {
+	public class AgreementReportDetails : PersistentObjects<AgreementReportDetail> {
 
 		private int agreementPin;
 		private string agreementName;
 	
-		public AgreementReportDetails(T32 application, int agreementPin, string agreementName)
+		public AgreementReportDetails(BusinessApplication application, int agreementPin, string agreementName)
 			: base(application) {
 			IsDictionary = false;
 			this.agreementPin = agreementPin;
@@ -86,14 +86,14 @@ namespace N0.N1.N12 {
 		}
 
 		#region implementation abstract
-		protected override AgreementReportDetail GetNewPersistentObject(T66 row) {
+		protected override AgreementReportDetail GetNewPersistentObject(DaoRow row) {
 			return new AgreementReportDetail(Application, agreementPin, agreementName, row);
 		}
-		protected override T62 GetTable() { return DActions.Instance; }
+		protected override MapTable GetTable() { return DActions.Instance; }
 		#endregion
 
 		public void Fill(DateTime? dateFrom, DateTime? dateTo) {
-			T92 filter = new T92(LogicalOperator.OperatorAND);
+			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
 			filter.Add(DAgreements.Instance.M95("request_end_time", OperatorForNullValue.IsNot));
 			filter.Add(DAgreements.Instance.CreateByPin(agreementPin));
 			if (dateFrom != null || dateTo != null) {

@@ -1,6 +1,6 @@
 using N0.N3.N5;
 using N0.N3.N6;
-using VersionInfo = N0.N3.N5.T15;
+using VersionInfo = N0.N3.N5.BusinessType;
 using DCommunications = LanmeRel.HelpDesk.Data.RequestCommunicationTable;
 using ContactType = LanmeRel.HelpDesk.Services.ContactType;
 namespace N0.N1.N12 {
@@ -11,7 +11,7 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("CustomerCommunication", 
 		"e915a8ce-cab3-4b01-be3c-2201a02202ef")]
-	public class CustomerCommunication : T19 {
+	public class CustomerCommunication : PersistentObject {
 
 		public const int MaxLengthDescription = 10000;
 		public const int MaxLengthPerson = 256;
@@ -59,7 +59,7 @@ namespace N0.N1.N12 {
 			Description = "";
 		}
 
-		internal CustomerCommunication(T66 row, Request request) : base(request.Application, row) {
+		internal CustomerCommunication(DaoRow row, Request request) : base(request.Application, row) {
 			this.request = request;
 		}
 
@@ -177,7 +177,7 @@ namespace N0.N1.N12 {
 		}
 
 		#region implementation abstract
-		protected override T62 GetTable() { return DCommunications.Instance; }
+		protected override MapTable GetTable() { return DCommunications.Instance; }
 		#endregion
 
 		#region implementation interface

@@ -1,6 +1,6 @@
 using N0.N3.N5;
 using N0.N3.N6;
-using VersionInfo = N0.N3.N5.T15;
+using VersionInfo = N0.N3.N5.BusinessType;
 using DCommunications = LanmeRel.HelpDesk.Data.RequestCommunicationTable;
 namespace N0.N1.N12 {
 	using System;
@@ -12,7 +12,7 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("CustomerCommunications", 
 		"9ddb6524-c44e-4804-916a-825855b04eee")]
-	public class CustomerCommunications : T22<CustomerCommunication> {
+	public class CustomerCommunications : PersistentObjects<CustomerCommunication> {
 		
 		private Request request;
 
@@ -30,10 +30,10 @@ namespace N0.N1.N12 {
 		}
 
 		#region implementation abstract
-		protected override CustomerCommunication GetNewPersistentObject(T66 row) {
+		protected override CustomerCommunication GetNewPersistentObject(DaoRow row) {
 			return new CustomerCommunication(row, request);
 		}
-		protected override T62 GetTable() { return DCommunications.Instance; }
+		protected override MapTable GetTable() { return DCommunications.Instance; }
 		#endregion
 
 		public void Fill() {

@@ -1,6 +1,6 @@
 using N0.N3.N5;
 using N0.N3.N6;
-using VersionInfo = N0.N3.N5.T15;
+using VersionInfo = N0.N3.N5.BusinessType;
 using DDeliveredMessages = LanmeRel.HelpDesk.Data.THdDeliveredMessage;
 namespace N0.N1.N12 {
 	using System;
@@ -12,13 +12,13 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("DeliveredMessage", 
 		"e708fdd9-539c-458e-9ae2-7ef514ccf4a0")]
-	public class DeliveredMessage : T19 {
+	public class DeliveredMessage : PersistentObject {
 
 		private Attachments attachments;
 
 		public const int MaxLengthSender = 32;
 		public const int MaxLengthSubject = 256;
-		public DeliveredMessage(T32 application,
+		public DeliveredMessage(BusinessApplication application,
 			RequestType messageType, DateTime deliveredTime, string sender, 
 			string subject, string body)
 			:this 
@@ -27,7 +27,7 @@ namespace N0.N1.N12 {
 		{
 		}
 
-		public DeliveredMessage(T32 application,
+		public DeliveredMessage(BusinessApplication application,
 			RequestType messageType, DateTime deliveredTime, string sender, 
 			string subject, string body, Agreement agreement, Customer customer)
 			: base(application) {
@@ -44,7 +44,7 @@ namespace N0.N1.N12 {
 			Agreement = agreement;
 		}
 
-		internal DeliveredMessage(T32 application, T66 row)
+		internal DeliveredMessage(BusinessApplication application, DaoRow row)
 			: base(application, row) {
 			IsSystem = true;
 		}
@@ -163,7 +163,7 @@ namespace N0.N1.N12 {
 		#endregion
 
 		#region implementation abstract
-		protected override T62 GetTable() { return DDeliveredMessages.Instance; }
+		protected override MapTable GetTable() { return DDeliveredMessages.Instance; }
 		#endregion
 
 		#region implementation interface
@@ -172,7 +172,7 @@ namespace N0.N1.N12 {
 		}
 		#endregion
 
-		public static bool M407(T32 application) {
+		public static bool M407(BusinessApplication application) {
 			return application.UserEmployee.M77
 				                              (typeof(DeliveredMessage), TOperations.ViewModeDetails);
 		}

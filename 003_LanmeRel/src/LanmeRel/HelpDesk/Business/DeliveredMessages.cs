@@ -1,6 +1,6 @@
 using N0.N3.N5;
 using N0.N3.N6;
-using VersionInfo = N0.N3.N5.T15;
+using VersionInfo = N0.N3.N5.BusinessType;
 using DDeliveredMessages = LanmeRel.HelpDesk.Data.THdDeliveredMessage;
 namespace N0.N1.N12 {
 	using System;
@@ -12,18 +12,18 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("DeliveredMessages", 
 		"78b603ad-992a-4db0-94b7-4c42af41828a")]
-	public class DeliveredMessages : T22<DeliveredMessage> {
-		public DeliveredMessages(T32 application)
+	public class DeliveredMessages : PersistentObjects<DeliveredMessage> {
+		public DeliveredMessages(BusinessApplication application)
 			: base(application) {
 		}
 		#region implementation abstract
-		protected override DeliveredMessage GetNewPersistentObject(T66 row) {
+		protected override DeliveredMessage GetNewPersistentObject(DaoRow row) {
 			return new DeliveredMessage(Application, row);
 		}
-		protected override T62 GetTable() { return DDeliveredMessages.Instance; }
+		protected override MapTable GetTable() { return DDeliveredMessages.Instance; }
 		#endregion
 
-		public override void Fill(T91 filter) {
+		public override void Fill(IDataFilter filter) {
 			Exception e = null;
 			try {
 				((IHelpDeskApplicationServer)Application.ApplicationServer).

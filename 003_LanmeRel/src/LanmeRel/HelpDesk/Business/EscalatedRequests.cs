@@ -9,21 +9,21 @@ namespace N0.N1.N12 {
 	using LanmeRel.HelpDesk.Resources;
 	using LanmeRel.Core.Resources;
 
-	public class EscalatedRequests : T22<ProjectHandlerBinding> {
+	public class EscalatedRequests : PersistentObjects<ProjectHandlerBinding> {
 	
-		public EscalatedRequests(T32 application)
+		public EscalatedRequests(BusinessApplication application)
 			: base(application) {
 			IsDictionary = false;
 		}
 		#region implementation abstract
-		protected override ProjectHandlerBinding GetNewPersistentObject(T66 row) {
+		protected override ProjectHandlerBinding GetNewPersistentObject(DaoRow row) {
 			return new ProjectHandlerBinding(Application, row);
 		}
-		protected override T62 GetTable() { return DWorkItems.Instance; }
+		protected override MapTable GetTable() { return DWorkItems.Instance; }
 		#endregion
 
 		public void FilterCurrent(int idTechnician) {
-			T92 filter = new T92(LogicalOperator.OperatorAND);
+			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
 			filter.Add(DRequestWorkloads.Instance.
 			           CreateByIdTechnician(idTechnician));
 			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", OperatorForNullValue.Is));
@@ -32,7 +32,7 @@ namespace N0.N1.N12 {
 		}
 
 		public void FilterHistory(int idTechnician) {
-			T92 filter = new T92(LogicalOperator.OperatorAND);
+			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
 			filter.Add(DRequestWorkloads.Instance.
 			           CreateByIdTechnician(idTechnician));
 			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", OperatorForNullValue.IsNot));

@@ -6,7 +6,7 @@ namespace N0.N1.N12 {
 	using LanmeRel.HelpDesk.Resources;
 	using LanmeRel.Core.Resources;
 
-	public class HelpDeskConfiguration : T18 {
+	public class HelpDeskConfiguration : BusinessObject {
 
 		private NotificationCollection configurationAdministrator;
 		private UserConfiguration configurationUser;

@@ -1,8 +1,8 @@
-using BusinessTable = N0.N3.N5.T15;
-using BusinessObject = N0.N3.N5.T19;
-using Application = N0.N3.N5.T32;
-using DatabaseRow = N0.N3.N6.T66;
-using IDatabaseTable = N0.N3.N6.T62;
+using BusinessTable = N0.N3.N5.BusinessType;
+using PersistentObject = N0.N3.N5.PersistentObject;
+using Application = N0.N3.N5.BusinessApplication;
+using DatabaseRow = N0.N3.N6.DaoRow;
+using IDatabaseTable = N0.N3.N6.MapTable;
 using IErrors = N0.N3.N5.IValidation;
 using Errors = N0.N3.N5.ValidationCollection;
 using Textuality = N0.N3.N5.StringLengthValidation;
@@ -18,7 +18,7 @@ namespace N0.N1.N12
 {	
 	#region Technology
 	[BusinessTable("Technology", "83f1e078-7ef1-4d8e-8a49-5b7fd52d92fc")]	
-	public class Technology : BusinessObject {
+	public class Technology : PersistentObject {
 		public const int MaxLengthName = 96;
 		
 		private TechnologyEquipments equipments;
@@ -105,7 +105,7 @@ namespace N0.N1.N12
 	/// Contato telefonico 
 	/// </summary>
 	[BusinessTable("Agent", "a79e2c7a-cd1f-46a0-9e91-911d867ad7cd")]	
-	public class Agent : BusinessObject {
+	public class Agent : PersistentObject {
 		public const int MaxLengthName = 16;
 		public const int MaxLengthExten = 8;
 		public const int MaxLengthContext = 16;

@@ -1,6 +1,6 @@
 using N0.N3.N5;
 using N0.N3.N6;
-using VersionInfo = N0.N3.N5.T15;
+using VersionInfo = N0.N3.N5.BusinessType;
 using DLocalities = LanmeRel.HelpDesk.Data.THdLocality;
 namespace N0.N1.N12 {
 	using System.Resources;
@@ -12,17 +12,17 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("Localities", 
 		"2a777dc2-7400-4f3c-b116-ccc117649600")]
-	public class Localities : T22<Locality> {
+	public class Localities : PersistentObjects<Locality> {
 
-		public Localities(T32 application)
+		public Localities(BusinessApplication application)
 			: base(application) {
 		}
 
 		#region implementation abstract
-		protected override Locality GetNewPersistentObject(T66 row) {
+		protected override Locality GetNewPersistentObject(DaoRow row) {
 			return new Locality(Application, row);
 		}
-		protected override T62 GetTable() { return DLocalities.Instance; }
+		protected override MapTable GetTable() { return DLocalities.Instance; }
 		#endregion
 	}
 }

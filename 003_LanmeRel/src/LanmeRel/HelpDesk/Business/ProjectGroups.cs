@@ -1,6 +1,6 @@
 using N0.N3.N5;
 using N0.N3.N6;
-using VersionInfo = N0.N3.N5.T15;
+using VersionInfo = N0.N3.N5.BusinessType;
 using DProjectGroups = LanmeRel.HelpDesk.Data.THdProjectGroup;
 namespace N0.N1.N12 {
 	using System.Resources;
@@ -11,16 +11,16 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("ProjectGroups", 
 		"3f661f7b-890e-48c7-b055-6c887cc98972")]
-	public class ProjectGroups : T22<T221> {
+	public class ProjectGroups : PersistentObjects<ProjectGroupBinding> {
 		
-		public ProjectGroups(T32 application)
+		public ProjectGroups(BusinessApplication application)
 			: base(application) {
 		}
 		#region implementation abstract
-		protected override T221 GetNewPersistentObject(T66 row) {
-			return new T221(Application, row);
+		protected override ProjectGroupBinding GetNewPersistentObject(DaoRow row) {
+			return new ProjectGroupBinding(Application, row);
 		}
-		protected override T62 GetTable() { return DProjectGroups.Instance; }
+		protected override MapTable GetTable() { return DProjectGroups.Instance; }
 		#endregion
 	
 	}

@@ -1,6 +1,6 @@
 using N0.N3.N5;
 using N0.N3.N6;
-using VersionInfo = N0.N3.N5.T15;
+using VersionInfo = N0.N3.N5.BusinessType;
 using DProjects = LanmeRel.HelpDesk.Data.ProjectTable;
 namespace N0.N1.N12 {
 	using System.Resources;
@@ -13,18 +13,18 @@ namespace N0.N1.N12 {
 
 	[VersionInfo("Projects", 
 		"0b469bc0-5586-4049-88f5-30aec103bb8f")]
-	public class Projects : T22<Project> {
+	public class Projects : PersistentObjects<Project> {
 
-		public Projects(T32 application)
+		public Projects(BusinessApplication application)
 			: base(application) {
 			IsDictionary = false;
 		}
 
 		#region implementation abstract
-		protected override Project GetNewPersistentObject(T66 row) {
+		protected override Project GetNewPersistentObject(DaoRow row) {
 			return new Project(Application, row);
 		}
-		protected override T62 GetTable() { return DProjects.Instance; }
+		protected override MapTable GetTable() { return DProjects.Instance; }
 		#endregion
 
 	}

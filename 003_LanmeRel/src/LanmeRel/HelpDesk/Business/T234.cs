@@ -6,16 +6,16 @@ namespace LanmeRel.HelpDesk.Business {
 	using LanmeRel.HelpDesk.Resources;
 	using LanmeRel.Core.Resources;
 
-	public class T234 : T22<T233> {
-		public T234(T32 application)
+	public class T234 : PersistentObjects<T233> {
+		public T234(BusinessApplication application)
 			: base(application) {
 			IsDictionary = false;
 		}
 		#region implementation abstract
-		protected override T233 GetNewPersistentObject(T66 row) {
+		protected override T233 GetNewPersistentObject(DaoRow row) {
 			return new T233(Application, row);
 		}
-		protected override T62 GetTable() { return DSentMessages.Instance; }
+		protected override MapTable GetTable() { return DSentMessages.Instance; }
 		#endregion
 	}
 }

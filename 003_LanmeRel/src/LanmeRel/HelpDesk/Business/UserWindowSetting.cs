@@ -1,7 +1,7 @@
-using BusinessObject = N0.N3.N5.T19;
-using BusinessApplication = N0.N3.N5.T32;
-using TableRow = N0.N3.N6.T66;
-using TableDefinition = N0.N3.N6.T62;
+using PersistentObject = N0.N3.N5.PersistentObject;
+using BusinessApplication = N0.N3.N5.BusinessApplication;
+using TableRow = N0.N3.N6.DaoRow;
+using TableDefinition = N0.N3.N6.MapTable;
 using UserWindowSettingTable = LanmeRel.Core.Data.TableSettingMainWindowTableInfoBase;
 using ValidationResult = N0.N3.N5.IValidation;
 using SimpleValidationResult = N0.N3.N5.ValidationMessage;
@@ -11,7 +11,7 @@ namespace LanmeRel.HelpDesk.Business
 	/// <summary>
 	/// One user's main window layout: maximized state, size, position and navigation pane width.
 	/// </summary>
-	public class UserWindowSetting : BusinessObject
+	public class UserWindowSetting : PersistentObject
 	{
 		#region constructor ---------------------------------------------------------------------------
 

@@ -15,7 +15,7 @@ using Customer = N0.N1.N12.Customer;
 using Employee = N0.N1.N12.Employee;
 using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using AgreementQueryCriteria = N0.N1.N12.Agreements;
-using NumberField = N0.N3.N9.T151;
+using NumberField = N0.N3.N9.IntegerTextBox;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
@@ -401,7 +401,7 @@ namespace N0.N1.N14.N15
         }
 
         //Prekryti
-        public override T55<Agreement> BusinessFilter
+        public override IBusinessFilter<Agreement> BusinessFilter
         {
             // A new composite is built on every read, so it always reflects the current field
             // values. With every field empty, the composite holds no criteria.

@@ -88,7 +88,7 @@ namespace LanmeRel.HelpDesk.Client
 		private void lblCustomer_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			CustomerDisplayControl customerDisplay = new CustomerDisplayControl(true, ((HelpDeskApplication)PersistentObject.Application).Customers, new Guid("249d2dbe-3b7b-4aea-9670-818efee3c84a"));
-			T149<Customer> formForChoice = new T149<Customer>(this.PersistentObject.Application, new Guid("401fdf86-9036-4361-9fff-be256d67d327"), customerDisplay, new CustomerLV((HelpDeskApplication)this.PersistentObject.Application));
+			GridPanel<Customer> formForChoice = new GridPanel<Customer>(this.PersistentObject.Application, new Guid("401fdf86-9036-4361-9fff-be256d67d327"), customerDisplay, new CustomerLV((HelpDeskApplication)this.PersistentObject.Application));
 			// The chosen item is applied only when the dialog is closed with OK. Any other result
 			// leaves the combos unchanged.
 			if (MessageDialog.ShowForm(formForChoice) == DialogResult.OK)
@@ -172,7 +172,7 @@ namespace LanmeRel.HelpDesk.Client
 			// null when no customer is selected.
 			agreementSettings.Customer = comboBoxCustomerName.SelectedItem;
 
-			T149<Agreement> formForChoice = new T149<Agreement>(this.PersistentObject.Application, new Guid("9984a031-1159-4b79-b53c-e5b614daa680"), agreementDisplay, agreementSettings);
+			GridPanel<Agreement> formForChoice = new GridPanel<Agreement>(this.PersistentObject.Application, new Guid("9984a031-1159-4b79-b53c-e5b614daa680"), agreementDisplay, agreementSettings);
 			if (MessageDialog.ShowForm(formForChoice) == DialogResult.OK)
 			{
 				// change values select customer combo box

@@ -27,7 +27,7 @@ using MRUFile = LanmeRel.Core.CoreConstants;
 
 namespace N0.N3.N9
 {
-  public abstract class GridBase<T, U> : BaseControl, T121<U> where T : T21<U> where U : T18
+  public abstract class GridBase<T, U> : BaseControl, IBusinessObjectGrid<U> where T : BusinessObjects<U> where U : BusinessObject
   {
     #region Event
 
@@ -477,7 +477,7 @@ namespace N0.N3.N9
       }
     }
 
-    public virtual void CreateRows(T55<U> filter)
+    public virtual void CreateRows(IBusinessFilter<U> filter)
     {
       try
       {
@@ -491,7 +491,7 @@ namespace N0.N3.N9
       }
     }
 
-    public virtual void CreateRows(N0.N3.N6.T91 filter)
+    public virtual void CreateRows(N0.N3.N6.IDataFilter filter)
     {
     }
 
@@ -659,13 +659,13 @@ namespace N0.N3.N9
       }
 
       // Database rights apply last, so they win over every other rule above.
-      if (!T18.M33(typeof(U), businessObjects.Application))
+      if (!BusinessObject.M33(typeof(U), businessObjects.Application))
         mniNew.Enabled = false;
 
-      if (!T18.M34(typeof(U), businessObjects.Application))
+      if (!BusinessObject.M34(typeof(U), businessObjects.Application))
         mniEdit.Enabled = false;
 
-      if (!T18.M35(typeof(U), businessObjects.Application))
+      if (!BusinessObject.M35(typeof(U), businessObjects.Application))
         mniDelete.Enabled = false;
     }
 
@@ -681,7 +681,7 @@ namespace N0.N3.N9
       ComplexBaseForm frmAdd = GetNewForm(businessObject, false);
       // Only a dialog closed with changes adds a row. Cancelling leaves the new object out of both
       // the grid and the BusinessObjects list.
-      frmAdd.HeaderText = CoreTexts.NewRecord + " - " + T16.M31(typeof(U), businessObjects.Application);
+      frmAdd.HeaderText = CoreTexts.NewRecord + " - " + PersistentClassInfo.M31(typeof(U), businessObjects.Application);
 
       frmAdd.ShowDialog();
       if (frmAdd.State == OperationResult.Ok)
@@ -742,7 +742,7 @@ namespace N0.N3.N9
         return;
 
       ComplexBaseForm frmEdit = GetNewForm(SelectedItem, false);
-      frmEdit.HeaderText = CoreTexts.EditRecord + " - " + T16.M31(typeof(U), businessObjects.Application);
+      frmEdit.HeaderText = CoreTexts.EditRecord + " - " + PersistentClassInfo.M31(typeof(U), businessObjects.Application);
       frmEdit.ShowDialog();
 
       if (frmEdit.State == OperationResult.Ok)
@@ -808,7 +808,7 @@ namespace N0.N3.N9
       // both leave the record untouched.
       if (!isComposite)
         dlgResult = MessageBox.Show(CoreTexts.DeleteRecordQuestion, CoreTexts.DeleteRecord + " - " +
-                                    T16.M31(typeof(U), businessObjects.Application),
+                                    PersistentClassInfo.M31(typeof(U), businessObjects.Application),
                                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
       if (dlgResult == DialogResult.Yes)
@@ -845,7 +845,7 @@ namespace N0.N3.N9
 
     private string GetGridTheme()
     {
-      return T16.M31(typeof(U), businessObjects.Application);
+      return PersistentClassInfo.M31(typeof(U), businessObjects.Application);
     }
 
     /// <summary>
@@ -979,12 +979,12 @@ namespace N0.N3.N9
 
         // XML names cannot contain spaces, so spaces in the themes become underscores. The root
         // uses the list type's theme and each record uses the item type's theme.
-        tw.WriteStartElement(T16.M31(typeof(T), businessObjects.Application).Replace(' ', '_'));
+        tw.WriteStartElement(PersistentClassInfo.M31(typeof(T), businessObjects.Application).Replace(' ', '_'));
 
         // DATA
         foreach (DataGridViewRow row in dataGridView.Rows)
         {
-          tw.WriteStartElement(T16.M31(typeof(U), businessObjects.Application).Replace(' ', '_'));
+          tw.WriteStartElement(PersistentClassInfo.M31(typeof(U), businessObjects.Application).Replace(' ', '_'));
 
           foreach (GridColumn gc in columns)
           {
@@ -1033,7 +1033,7 @@ namespace N0.N3.N9
         sw.WriteLine("<body>");
         sw.WriteLine("<table border=\"1\" cellpadding=\"6\" cellspacing=\"0\">");
         sw.WriteLine("<caption>");
-        sw.WriteLine(WebUtility.HtmlEncode(T16.M31(typeof(T), businessObjects.Application)));
+        sw.WriteLine(WebUtility.HtmlEncode(PersistentClassInfo.M31(typeof(T), businessObjects.Application)));
         sw.WriteLine("</caption>");
 
         sw.WriteLine("<tr>");

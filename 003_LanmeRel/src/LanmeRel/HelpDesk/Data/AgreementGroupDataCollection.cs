@@ -1,8 +1,8 @@
-using PersistentClass = N0.N3.N5.T15;
-using PersistentApplication = N0.N3.N5.T32;
+using PersistentClass = N0.N3.N5.BusinessType;
+using PersistentApplication = N0.N3.N5.BusinessApplication;
 using LanmerelApplication = N0.N1.N12.HelpDeskApplication;
-using PersistentMemberRow = N0.N3.N6.T66;
-using PersistentTable = N0.N3.N6.T62;
+using PersistentMemberRow = N0.N3.N6.DaoRow;
+using PersistentTable = N0.N3.N6.MapTable;
 using AgreementGroupData = N0.N1.N12.AgreementGroup;
 using AgreementGroupTable = LanmeRel.HelpDesk.Data.THdAgreementGroup;
 namespace N0.N1.N12
@@ -11,7 +11,7 @@ namespace N0.N1.N12
     /// AgreementGroupDataCollection defines database structure and behavior of the table AgreementGroup.
     /// </summary>
     [PersistentClass("AgreementGroups", "daee19c1-a588-473a-925d-f3516967aeb8")]
-    public class AgreementGroupDataCollection : N0.N3.N5.T22<AgreementGroupData>
+    public class AgreementGroupDataCollection : N0.N3.N5.PersistentObjects<AgreementGroupData>
     {
         /// <summary>
         /// Creates new AgreementGroupDataCollection object.

@@ -1,5 +1,5 @@
 using System;
-using PersistentTable = N0.N3.N6.T62;
+using PersistentTable = N0.N3.N6.MapTable;
 using PersistentTableColumn = N0.N3.N6.TableColumn;
 using PersistentMemberPredicate = N0.N3.N6.RelationalCondition;
 using DbType = LanmeRel.Core.DataType;

@@ -1,6 +1,6 @@
 using LanmeRel.HelpDesk.Business;
 using N0.N3.N6;
-using PersistentTable = N0.N3.N6.T62;
+using PersistentTable = N0.N3.N6.MapTable;
 using PersistentTableColumn = N0.N3.N6.TableColumn;
 using PersistentTableRelation = N0.N3.N6.Relation;
 using PersistentTableSortColumn = N0.N3.N6.TableOrderByColumn;

@@ -1,8 +1,8 @@
-using PersistentClass = N0.N3.N5.T15;
-using PersistentApplication = N0.N3.N5.T32;
+using PersistentClass = N0.N3.N5.BusinessType;
+using PersistentApplication = N0.N3.N5.BusinessApplication;
 using LanmerelApplication = N0.N1.N12.HelpDeskApplication;
-using PersistentMemberRow = N0.N3.N6.T66;
-using PersistentTable = N0.N3.N6.T62;
+using PersistentMemberRow = N0.N3.N6.DaoRow;
+using PersistentTable = N0.N3.N6.MapTable;
 using EmployeeTCData = N0.N1.N12.Employee;
 using EmployeeTechnologyTable = LanmeRel.HelpDesk.Data.EmployeeTechnologyTable;
 using System;
@@ -14,7 +14,7 @@ namespace N0.N1.N12
     /// QualificationDataCollection defines database structure and behavior of the table Qualification.
     /// </summary>
     [PersistentClass("Qualifications", "57811dd6-36d8-4e40-8239-f63f5d141d07")]
-    public class QualificationDataCollection : N0.N3.N5.T22<QualificationData>
+    public class QualificationDataCollection : N0.N3.N5.PersistentObjects<QualificationData>
     {
         /// <summary>
         /// Null when built through the application-only constructor; each loaded row then resolves

@@ -1,6 +1,6 @@
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
-using AbstractTable = N0.N3.N6.T62;
+using AbstractTable = N0.N3.N6.MapTable;
 using DbCoreColumn = N0.N3.N6.TableColumn;
 using DbCoreRelation = N0.N3.N6.Relation;
 using DbCoreOrderByColumn = N0.N3.N6.TableOrderByColumn;

@@ -3,15 +3,15 @@ using System;
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
 using N0.N3.N6;
-using AbstractTable = N0.N3.N6.T62;
+using AbstractTable = N0.N3.N6.MapTable;
 using DbCoreColumn = N0.N3.N6.TableColumn;
 using DbCoreCondition = N0.N3.N6.RelationalCondition;
 using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
 using DbCoreDateCondition = N0.N3.N6.FilterByDate;
 using DbCoreBetweenCondition = N0.N3.N6.FilterByInterval;
 using DbCoreRelation = N0.N3.N6.Relation;
-using DbCoreFactory = N0.N3.N6.T75;
-using DbCoreRow = N0.N3.N6.T66;
+using DbCoreFactory = N0.N3.N6.DataFactory;
+using DbCoreRow = N0.N3.N6.DaoRow;
 using DbCoreException = LanmeRel.HelpDesk.Exceptions.DataAccessException;
 using THdProject = LanmeRel.HelpDesk.Data.ProjectTable;
 

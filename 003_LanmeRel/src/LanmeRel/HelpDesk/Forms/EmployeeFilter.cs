@@ -72,7 +72,7 @@ namespace N0.N1.N14.N15
         private System.Windows.Forms.Label lblTown;
         private System.Windows.Forms.TextBox txtTown;
         private System.Windows.Forms.Label lblPersonalNumber;
-        private T151 txtPersonalNumber;
+        private IntegerTextBox txtPersonalNumber;
         private System.Windows.Forms.Label lblTechnology;
         private System.Windows.Forms.ComboBox cboTechnology;
         private System.Windows.Forms.CheckBox chkOnlyCurrent;
@@ -103,7 +103,7 @@ namespace N0.N1.N14.N15
             this.lblTown = new System.Windows.Forms.Label();
             this.txtTown = new System.Windows.Forms.TextBox();
             this.lblPersonalNumber = new System.Windows.Forms.Label();
-            this.txtPersonalNumber = new T151();
+            this.txtPersonalNumber = new IntegerTextBox();
             this.lblTechnology = new System.Windows.Forms.Label();
             this.cboTechnology = new System.Windows.Forms.ComboBox();
             this.chkOnlyCurrent = new System.Windows.Forms.CheckBox();
@@ -359,7 +359,7 @@ namespace N0.N1.N14.N15
             }
         }
 
-        public override T55<Employee> BusinessFilter
+        public override IBusinessFilter<Employee> BusinessFilter
         {
             get
             {

@@ -6,22 +6,21 @@ namespace N0.N3.N9
     using LanmeRel.Core.Resources;
 
     using N0.N3.N5;
-    using PersistentObject = N0.N3.N5.T18;
-    using DataFilter = N0.N3.N6.T91;
+    using DataFilter = N0.N3.N6.IDataFilter;
 
 
     public class FilterControlWithButtons<TPersistentObject> : ApplicationUserControl
-        where TPersistentObject : PersistentObject
+        where TPersistentObject : BusinessObject
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel pnlFilter;
         private System.Windows.Forms.Button btnClear;
         private System.Windows.Forms.Button btnRefresh;
         private FilterControl<TPersistentObject> filter;
-        private T121<TPersistentObject> grid;
+        private IBusinessObjectGrid<TPersistentObject> grid;
 
         public FilterControlWithButtons(
-            T121<TPersistentObject> grid,
+            IBusinessObjectGrid<TPersistentObject> grid,
             FilterControl<TPersistentObject> filter)
         {
             InitializeComponent();
@@ -119,7 +118,7 @@ namespace N0.N3.N9
 
         private void BtnRefresh_Click(object sender, System.EventArgs e)
         {
-            T55<TPersistentObject> businessFilter = filter.BusinessFilter;
+            IBusinessFilter<TPersistentObject> businessFilter = filter.BusinessFilter;
             CustomFilterBase<TPersistentObject> customFilter = filter.CustomFilter;
             DataFilter dataFilter = filter.DataFilter;
 

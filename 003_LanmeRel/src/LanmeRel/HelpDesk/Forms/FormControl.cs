@@ -7,7 +7,7 @@ namespace N0.N3.N9
     using System.Reflection;
     using System.Windows.Forms;
 
-    using PersistentObject = N0.N3.N5.T18;
+    using BusinessObject = N0.N3.N5.BusinessObject;
     using InputException = N0.N3.N5.ValidationCollection;
     using InputExceptionItem = N0.N3.N5.ValidationMessage;
     using NullValueException = N0.N3.N6.RowNotFoundException;
@@ -19,7 +19,7 @@ namespace N0.N3.N9
     /// Description of FormControl.
     /// </summary>
     public class FormControl<TPersistentObject> : ApplicationUserControl
-        where TPersistentObject : PersistentObject
+        where TPersistentObject : BusinessObject
     {
         /// <summary>
         /// Uid

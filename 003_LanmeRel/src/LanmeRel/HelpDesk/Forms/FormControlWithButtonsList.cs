@@ -8,31 +8,31 @@ namespace N0.N3.N9
     using LanmeRel.HelpDesk.Resources;
     using N0.N3.N5;
     using EditModeEnum = N0.N3.N9.GridOperationMode;
-    using DataFilter = N0.N3.N6.T91;
-    using PersistentBase = N0.N3.N5.T16;
+    using DataFilter = N0.N3.N6.IDataFilter;
+    using PersistentBase = N0.N3.N5.PersistentClassInfo;
 
 
-    public class T124<TBusinessObject, TPersistentObject> : GridBase<TBusinessObject, TPersistentObject>
-          where TBusinessObject : T22<TPersistentObject>
-          where TPersistentObject : T19
+    public class DatabaseGrid<TBusinessObject, TPersistentObject> : GridBase<TBusinessObject, TPersistentObject>
+          where TBusinessObject : PersistentObjects<TPersistentObject>
+          where TPersistentObject : PersistentObject
     {
         private System.ComponentModel.IContainer components = null;
 
-        private T124()
+        private DatabaseGrid()
         {
             InitializeComponent();
         }
 
-        protected T124(Guid uid, bool displayOnly, TBusinessObject businessObjects)
+        protected DatabaseGrid(Guid uid, bool displayOnly, TBusinessObject businessObjects)
             : this(uid, displayOnly, businessObjects, EditModeEnum.EditMode) { }
 
-        protected T124(Guid uid, bool displayOnly, TBusinessObject businessObjects, EditModeEnum mode)
+        protected DatabaseGrid(Guid uid, bool displayOnly, TBusinessObject businessObjects, EditModeEnum mode)
             : base(uid, displayOnly, businessObjects, mode)
         {
             InitializeComponent();
         }
 
-        public override void CreateRows(T55<TPersistentObject> filter)
+        public override void CreateRows(IBusinessFilter<TPersistentObject> filter)
         {
             TBusinessObject bol = this.BusinessObjects;
 
@@ -50,7 +50,7 @@ namespace N0.N3.N9
             StartCreateRows();
             
             TBusinessObject bol = this.BusinessObjects;
-            TBusinessObject bolNew = (TBusinessObject)((T21<TPersistentObject>)bol).GetNewBusinessObjects();
+            TBusinessObject bolNew = (TBusinessObject)((BusinessObjects<TPersistentObject>)bol).GetNewBusinessObjects();
 
             try
             {

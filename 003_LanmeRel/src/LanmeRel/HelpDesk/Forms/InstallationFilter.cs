@@ -13,8 +13,8 @@ namespace N0.N1.N14.N15
 	using Technology = N0.N1.N12.Technology;
 	using Equipment = N0.N1.N12.Equipment;
 	using Application = N0.N1.N12.HelpDeskApplication;
-	using FilterExpression = N0.N3.N6.T91;
-	using FilterAnd = N0.N3.N6.T92;
+	using FilterExpression = N0.N3.N6.IDataFilter;
+	using FilterAnd = N0.N3.N6.DataFilterGroup;
 	using InstallationView = N0.N1.N13.InstallationTable;
 	using LanmeRel.HelpDesk.Resources;
 

@@ -7,14 +7,14 @@ using LanmeRel.HelpDesk.Resources;
 using N0.N3.N6;
 using N0.N3.N9;
 using Project = N0.N1.N12.Project;
-using ProjectGroup = N0.N1.N12.T221;
+using ProjectGroup = N0.N1.N12.ProjectGroupBinding;
 using Locality = N0.N1.N12.Locality;
 using Customer = N0.N1.N12.Customer;
 using Employee = N0.N1.N12.Employee;
-using DataFilter = N0.N3.N6.T91;
-using DataFilterCollection = N0.N3.N6.T92;
+using DataFilter = N0.N3.N6.IDataFilter;
+using DataFilterCollection = N0.N3.N6.DataFilterGroup;
 using ProjectFilterItems = LanmeRel.HelpDesk.Data.ProjectTable;
-using TextBoxNumber = N0.N3.N9.T151;
+using TextBoxNumber = N0.N3.N9.IntegerTextBox;
 using TextBoxDateTime = N0.N3.N9.DateTextBox;
 
 namespace N0.N1.N14.N15

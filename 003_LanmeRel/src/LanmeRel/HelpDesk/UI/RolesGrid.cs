@@ -12,11 +12,11 @@ namespace N0.N3.N9
     /// Lists roles in a grid; GetValues must return values in the same order as the columns from
     /// DoCreateColumns.
     /// </summary>
-    public class RolesGrid : GridBase<N0.N3.N5.T36, Role> 
+    public class RolesGrid : GridBase<N0.N3.N5.Roles, Role> 
     {
         private System.ComponentModel.IContainer components = null;
 
-        public RolesGrid(bool displayOnly, N0.N3.N5.T36 roles, System.Guid uid)
+        public RolesGrid(bool displayOnly, N0.N3.N5.Roles roles, System.Guid uid)
             : base(uid, displayOnly, roles)
         {
             InitializeComponent();

@@ -3,10 +3,10 @@ namespace LanmeRel.HelpDesk.UI
     using System.Windows.Forms;
 
     using N0.N3.N9;
-    using UserRole = N0.N3.N5.T48;
+    using UserRole = N0.N3.N5.UserRole;
     using UserRoleList = LanmeRel.Core.Objects.UserRoleFilterCollection;
     using Role = N0.N3.N5.Role;
-    using RoleList = N0.N3.N5.T36;
+    using RoleList = N0.N3.N5.Roles;
     using MFC = LanmeRel.Core.Resources.CoreTexts;
     using LanmeRel.Core.UI;
 
@@ -54,7 +54,7 @@ namespace LanmeRel.HelpDesk.UI
             persistentList.MultiSelect = true;
             persistentList.CreateRows();
 
-            T149<Role> form = new T149<Role>(BusinessObjects.Application, new System.Guid("5df51727-e4d7-4750-b971-1ea0235deb73"), persistentList);
+            GridPanel<Role> form = new GridPanel<Role>(BusinessObjects.Application, new System.Guid("5df51727-e4d7-4750-b971-1ea0235deb73"), persistentList);
 
             if (MessageDialog.ShowForm(form) == DialogResult.OK)
             {

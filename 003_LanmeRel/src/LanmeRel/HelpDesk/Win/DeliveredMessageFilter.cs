@@ -8,8 +8,8 @@ using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using DeliveredMessage = N0.N1.N12.DeliveredMessage;
 using MessageType = N0.N1.N12.RequestType;
 using DateTimeBox = N0.N3.N9.DateTextBox;
-using DataFilter = N0.N3.N6.T91;
-using AndFilter = N0.N3.N6.T92;
+using DataFilter = N0.N3.N6.IDataFilter;
+using AndFilter = N0.N3.N6.DataFilterGroup;
 using Relation = N0.N3.N6.RelationalOperator;
 using DeliveredMessageTable = LanmeRel.HelpDesk.Data.THdDeliveredMessage;
 

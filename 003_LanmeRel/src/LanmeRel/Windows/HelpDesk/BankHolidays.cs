@@ -12,7 +12,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for BankHolidays.
 	/// </summary>
-	public class BankHolidayGrid : GridBase<BankHolidays, T253>
+	public class BankHolidayGrid : GridBase<BankHolidays, BankHoliday>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -41,14 +41,14 @@ namespace N0.N1.N14.N16
             this.Columns.Add(new DateTimeColumn(CoreTexts.Date, 350, LanmeRel.Core.DateTimeFormat.DayMonthYearFormat));
         }
         
-        protected override object[] GetValues(T253 persistentObject)
+        protected override object[] GetValues(BankHoliday persistentObject)
 		{
             // Returns the Date value itself rather than a string, so the date column applies the
             // formatting.
             return new object[] {persistentObject.Date};
 		}
         
-        protected override FormWindow GetNewForm(T253 persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(BankHoliday persistentObject, bool displayOnly)
 		{
             return new FormWindow(new BankHolidayControl(persistentObject, displayOnly));
         }
@@ -56,9 +56,9 @@ namespace N0.N1.N14.N16
         /// <summary>
         /// New bank holidays are created tied to BusinessObjects.Application.
         /// </summary>
-        protected override T253 GetNewBusinessObject()
+        protected override BankHoliday GetNewBusinessObject()
 		{
-            return new T253(BusinessObjects.Application);
+            return new BankHoliday(BusinessObjects.Application);
         }	
 	}
 }

@@ -10,7 +10,7 @@ namespace LanmeRel.Windows.HelpDesk
     /// <summary>
     /// Edit form for one project group: its code and name.
     /// </summary>
-    public class ProjectGroup : FormControl<T221>
+    public class ProjectGroup : FormControl<ProjectGroupBinding>
     {
         private System.ComponentModel.IContainer components;
 
@@ -19,14 +19,14 @@ namespace LanmeRel.Windows.HelpDesk
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.TextBox txtName;
 
-        public ProjectGroup(T221 projectGroup, bool displayOnly)
+        public ProjectGroup(ProjectGroupBinding projectGroup, bool displayOnly)
             : base(projectGroup, new Guid("0d4c7b19-e58a-4b62-9f31-2c6a8e5d7b04"), displayOnly)
         {
             InitializeComponent();
             hlpProvider.SetHelpKeyword(this, "ApplicationDescription/Codelist/ProjectGroups.htm");
 
-            txtCode.MaxLength = T221.MaxLengthCode;
-            txtName.MaxLength = T221.MaxLengthName;
+            txtCode.MaxLength = ProjectGroupBinding.MaxLengthCode;
+            txtName.MaxLength = ProjectGroupBinding.MaxLengthName;
         }
 
         protected override void Dispose(bool disposing)

@@ -13,7 +13,7 @@ namespace N0.N1.N14.N16
 	/// <summary>
 	/// Summary description for ProjectGroups.
 	/// </summary>
-	public class ProjectGroupGrid : GridBase<ProjectGroups, T221>
+	public class ProjectGroupGrid : GridBase<ProjectGroups, ProjectGroupBinding>
 	{
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -50,7 +50,7 @@ namespace N0.N1.N14.N16
             Columns.Add(new GridTextColumn(CoreTexts.Name,               350));
         }
         
-        protected override object[] GetValues(T221 persistentObject)
+        protected override object[] GetValues(ProjectGroupBinding persistentObject)
 		{
             return new object[] {persistentObject.Code,
                 persistentObject.Name};
@@ -60,7 +60,7 @@ namespace N0.N1.N14.N16
         /// The record form gets the displayOnly flag passed in here, so a display-only request
         /// opens a read-only form.
         /// </summary>
-        protected override FormWindow GetNewForm(T221 persistentObject, bool displayOnly)
+        protected override FormWindow GetNewForm(ProjectGroupBinding persistentObject, bool displayOnly)
 		{
             return new FormWindow(new LanmeRel.Windows.HelpDesk.ProjectGroup(persistentObject, displayOnly));
         }
@@ -68,9 +68,9 @@ namespace N0.N1.N14.N16
         /// <summary>
         /// New project groups are created tied to BusinessObjects.Application.
         /// </summary>
-        protected override T221 GetNewBusinessObject()
+        protected override ProjectGroupBinding GetNewBusinessObject()
 		{
-            return new T221(BusinessObjects.Application);
+            return new ProjectGroupBinding(BusinessObjects.Application);
         }	
 	}
 }

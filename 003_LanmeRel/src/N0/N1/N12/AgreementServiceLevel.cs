@@ -7,8 +7,8 @@ namespace N0.N1.N12
     /// <summary>
     /// Agreement service level entity.
     /// </summary>
-    [N0.N3.N5.T15("AgreementServiceLevel", "92abdf36-dca5-4e61-ae6a-85e80ec3351a")]
-    public class AgreementServiceLevel : N0.N3.N5.T19
+    [N0.N3.N5.BusinessType("AgreementServiceLevel", "92abdf36-dca5-4e61-ae6a-85e80ec3351a")]
+    public class AgreementServiceLevel : N0.N3.N5.PersistentObject
     {
         /// <summary>
         /// Containing Agreement.
@@ -54,7 +54,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <param name="agreement">Containing Agreement</param>
-        internal AgreementServiceLevel(N0.N3.N6.T66 row, Agreement agreement)
+        internal AgreementServiceLevel(N0.N3.N6.DaoRow row, Agreement agreement)
             : base(agreement.Application, row)
         {
             this.agreement = agreement;
@@ -104,7 +104,7 @@ namespace N0.N1.N12
         /// Returns 'Agreement_service_level' database table.
         /// </summary>
         /// <returns>'Agreement_service_level' database table</returns>
-        protected override N0.N3.N6.T62 GetTable()
+        protected override N0.N3.N6.MapTable GetTable()
         {
             return AgreementServiceLevelTable.Instance;
         }

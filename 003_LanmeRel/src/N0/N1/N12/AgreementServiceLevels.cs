@@ -7,8 +7,8 @@ namespace N0.N1.N12
     /// <summary>
     /// Collection of AgreementServiceLevel entities.
     /// </summary>
-    [N0.N3.N5.T15("AgreementServiceLevels", "97970c6e-dead-460e-b280-604b7d4fc4f7")]
-    public class AgreementServiceLevels : N0.N3.N5.T22<AgreementServiceLevel>
+    [N0.N3.N5.BusinessType("AgreementServiceLevels", "97970c6e-dead-460e-b280-604b7d4fc4f7")]
+    public class AgreementServiceLevels : N0.N3.N5.PersistentObjects<AgreementServiceLevel>
     {
         /// <summary>
         /// Containing agreement.
@@ -47,7 +47,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override AgreementServiceLevel GetNewPersistentObject(N0.N3.N6.T66 row)
+        protected override AgreementServiceLevel GetNewPersistentObject(N0.N3.N6.DaoRow row)
         {
             // Every item shares this collection's agreement instance, so loading does not look up
             // the parent for each row.
@@ -80,7 +80,7 @@ namespace N0.N1.N12
         /// Returns 'Agreement_service_level' database table.
         /// </summary>
         /// <returns>'Agreement_service_level' database table</returns>
-        protected override N0.N3.N6.T62 GetTable()
+        protected override N0.N3.N6.MapTable GetTable()
         {
             return AgreementServiceLevelTable.Instance;
         }

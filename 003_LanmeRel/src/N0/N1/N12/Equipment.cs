@@ -8,8 +8,8 @@ namespace N0.N1.N12
     /// <summary>
     /// Equipment entity.
     /// </summary>
-    [N0.N3.N5.T15("Equipment", "20f8b90b-415e-4296-9187-17d237a5de92")]
-    public class Equipment : N0.N3.N5.T19
+    [N0.N3.N5.BusinessType("Equipment", "20f8b90b-415e-4296-9187-17d237a5de92")]
+    public class Equipment : N0.N3.N5.PersistentObject
     {
         /// <summary>
         /// Equipment name max length.
@@ -44,7 +44,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <param name="technology">Containing 'Technology' entity</param>
-        internal Equipment(N0.N3.N6.T66 row, Technology technology)
+        internal Equipment(N0.N3.N6.DaoRow row, Technology technology)
             : base(technology.Application, row)
         {
             // The row already holds id_technology. The Technology passed in becomes the parent
@@ -150,7 +150,7 @@ namespace N0.N1.N12
         /// Returns 'Equipment' database table.
         /// </summary>
         /// <returns>'Equipment' database table</returns>
-        protected override N0.N3.N6.T62 GetTable()
+        protected override N0.N3.N6.MapTable GetTable()
         {
             // The same table is used by the collection of equipments, so entities and collections
             // stay on one table.

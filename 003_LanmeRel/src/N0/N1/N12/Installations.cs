@@ -5,14 +5,14 @@ namespace N0.N1.N12
     /// <summary>
     /// Collection of 'Helpdesk_installation' entities.
     /// </summary>
-    [N0.N3.N5.T15("Installations", "070454ee-5dc2-4099-b530-a58b9fa6886a")]
-    public class Installations : N0.N3.N5.T22<Installation>
+    [N0.N3.N5.BusinessType("Installations", "070454ee-5dc2-4099-b530-a58b9fa6886a")]
+    public class Installations : N0.N3.N5.PersistentObjects<Installation>
     {
         /// <summary>
         /// Initializes a new instance of the collection class.
         /// </summary>
         /// <param name="application">Current application</param>
-        public Installations(N0.N3.N5.T32 application)
+        public Installations(N0.N3.N5.BusinessApplication application)
             : base(application)
         {
             // The items are kept as a plain list, not as a dictionary.
@@ -24,7 +24,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override Installation GetNewPersistentObject(N0.N3.N6.T66 row)
+        protected override Installation GetNewPersistentObject(N0.N3.N6.DaoRow row)
         {
             return new Installation(Application, row);
         }
@@ -33,7 +33,7 @@ namespace N0.N1.N12
         /// Returns 'Helpdesk_installation' database table.
         /// </summary>
         /// <returns>'Helpdesk_installation' database table</returns>
-        protected override N0.N3.N6.T62 GetTable()
+        protected override N0.N3.N6.MapTable GetTable()
         {
             return N0.N1.N13.InstallationTable.Instance;
         }

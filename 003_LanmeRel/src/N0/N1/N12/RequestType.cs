@@ -8,8 +8,8 @@ namespace N0.N1.N12
     /// <summary>
     /// Request type entity.
     /// </summary>
-    [N0.N3.N5.T15("RequestType", "60391442-9156-4448-be8c-9a85ec10df15")]
-    public class RequestType : N0.N3.N5.T19
+    [N0.N3.N5.BusinessType("RequestType", "60391442-9156-4448-be8c-9a85ec10df15")]
+    public class RequestType : N0.N3.N5.PersistentObject
     {
         /// <summary>
         /// Request type name max length.
@@ -20,7 +20,7 @@ namespace N0.N1.N12
         /// Initializes a new instance of the RequestType entity class.
         /// </summary>
         /// <param name="application">Containing application</param>
-        public RequestType(N0.N3.N5.T32 application)
+        public RequestType(N0.N3.N5.BusinessApplication application)
             : base(application)
         {
             // Request types created in the application are user types, so they start as
@@ -34,7 +34,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="row">Map for database</param>
-        internal RequestType(N0.N3.N5.T32 application, N0.N3.N6.T66 row)
+        internal RequestType(N0.N3.N5.BusinessApplication application, N0.N3.N6.DaoRow row)
             : base(application, row)
         {
             // The flag is read from the row so that system request types loaded from the database
@@ -93,7 +93,7 @@ namespace N0.N1.N12
         /// Returns 'Request_Type' database table.
         /// </summary>
         /// <returns>'Request_type' database table</returns>
-        protected override N0.N3.N6.T62 GetTable()
+        protected override N0.N3.N6.MapTable GetTable()
         {
             return THdRequestType.Instance;
         }

@@ -2,8 +2,7 @@ using TBoolStringResult = LanmeRel.Core.ReturnArgument;
 using TRequest = N0.N1.N12.Request;
 using TRequests = N0.N1.N12.Requests;
 using TRequestStateObjects = N0.N1.N12.RequestStateObjects;
-using BusinessObject = N0.N3.N5.T15;
-using DataRow = N0.N3.N6.T66;
+using DataRow = N0.N3.N6.DaoRow;
 using DataState = N0.N3.N6.RowState;
 using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 using ContactType = LanmeRel.HelpDesk.Services.ContactType;
@@ -27,8 +26,8 @@ namespace N0.N1.N12
 {
 	#region Request
 
-	[BusinessObject("Request", "3e631524-2ffb-45df-9f0a-0b3f65deed6a")]
-	public class Request : T19
+	[BusinessType("Request", "3e631524-2ffb-45df-9f0a-0b3f65deed6a")]
+	public class Request : PersistentObject
 	{
 		public const int MaxLengthStatusInfo = 128;
 		public const int MaxLengthInternalInfo = 2048;
@@ -862,7 +861,7 @@ namespace N0.N1.N12
 		/// <summary>
 		/// Vytvoří novou business request.  Dodatečně je ukládán do databáze.
 		/// </summary>
-		public Request(T32 application) : base(application)
+		public Request(BusinessApplication application) : base(application)
 		{
 			// A new request records the current user's employee as operator and starts Opened with
 			// the current time; this fails if the user has no employee id.
@@ -916,7 +915,7 @@ namespace N0.N1.N12
 				BusinessRelation = Agreement.AgreementType;
 		}
 
-		internal Request(T32 application, DataRow row)
+		internal Request(BusinessApplication application, DataRow row)
 			: base(application, row)
 		{
 			// Project name is read from the joined project table when the row is loaded, not
@@ -1114,7 +1113,7 @@ namespace N0.N1.N12
 
 		#region Overrides of Transactional Object
 
-		protected override T62 GetTable()
+		protected override MapTable GetTable()
 		{
 			return THdRequest.Instance;
 		}
@@ -1196,7 +1195,7 @@ namespace N0.N1.N12
 		/// <summary>
 		/// Určí, zda-li může v ramci aktuální aplikace současně přihlášený uživatel aktuálně zpracovávaný požadavek prohlížet.
 		/// </summary>
-		public static new bool IsUserAuthorized(T32 application)
+		public static new bool IsUserAuthorized(BusinessApplication application)
 		{
 			return application.UserEmployee.M77(typeof(TRequest), TOperations.ViewModeDetails);
 		}
@@ -1318,12 +1317,12 @@ namespace N0.N1.N12
 	#endregion
 
 	#region Requests
-	[BusinessObject("Requests", "4ff42c95-cb6c-4459-a3af-5706fb1ca439")]
-	public class Requests : T22<TRequest>
+	[BusinessType("Requests", "4ff42c95-cb6c-4459-a3af-5706fb1ca439")]
+	public class Requests : PersistentObjects<TRequest>
 	{
 		#region Constructors
 
-		public Requests(T32 application)
+		public Requests(BusinessApplication application)
 			: base(application)
 		{
 			// Request lists are not kept as dictionaries.
@@ -1338,7 +1337,7 @@ namespace N0.N1.N12
 		{
 			return new TRequest(Application, row);
 		}
-		protected override T62 GetTable()
+		protected override MapTable GetTable()
 		{
 			return THdRequest.Instance;
 		}
@@ -1347,7 +1346,7 @@ namespace N0.N1.N12
 	#endregion
 
 	#region RequestStateObject
-	public class TRequestStateObject : T18
+	public class TRequestStateObject : BusinessObject
 	{
 		private TRequest.TRequestStatus requestState;
 		private string text;
@@ -1378,7 +1377,7 @@ namespace N0.N1.N12
 
 		#endregion
 
-		internal TRequestStateObject(T32 application, TRequest.TRequestStatus requestState, string text)
+		internal TRequestStateObject(BusinessApplication application, TRequest.TRequestStatus requestState, string text)
 			: base(application)
 		{
 			this.requestState = requestState;
@@ -1388,11 +1387,11 @@ namespace N0.N1.N12
 	#endregion
 
 	#region RequestStateObjects
-	public class RequestStateObjects : T21<TRequestStateObject>
+	public class RequestStateObjects : BusinessObjects<TRequestStateObject>
 	{
 		#region Constructors
 
-		internal RequestStateObjects(T32 application)
+		internal RequestStateObjects(BusinessApplication application)
 			: base(application)
 		{
 			Add(new TRequestStateObject(Application, TRequest.TRequestStatus.Opened, LanmeRel.HelpDesk.Resources.Texts.StateOpened));

@@ -11,8 +11,8 @@ namespace N0.N1.N12
     /// <summary>
     /// Message sent by HelpDesk.
     /// </summary>
-    [N0.N3.N5.T15("SentMessage", "A229F7DF-7622-4074-829C-9C3303009E45")]
-    public class SentMessage : N0.N3.N5.T19
+    [N0.N3.N5.BusinessType("SentMessage", "A229F7DF-7622-4074-829C-9C3303009E45")]
+    public class SentMessage : N0.N3.N5.PersistentObject
     {
         /// <summary>
         /// Maximum length for the recipient's TO property.
@@ -43,7 +43,7 @@ namespace N0.N1.N12
         /// Initializes a new instance of the SentMessage entity class.
         /// </summary>
         /// <param name="application">Containing application</param>
-        public SentMessage(N0.N3.N5.T32 application) 
+        public SentMessage(N0.N3.N5.BusinessApplication application) 
             : base(application)
         {
             // Sent messages are always marked as system records.
@@ -58,7 +58,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="deliveredMessage">Sent message</param>
-        public SentMessage(N0.N3.N5.T32 application, DeliveredMessage deliveredMessage)
+        public SentMessage(N0.N3.N5.BusinessApplication application, DeliveredMessage deliveredMessage)
             : base(application)
         {
             IsSystem = true;
@@ -72,7 +72,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="row">Map for database</param>
-        internal SentMessage(N0.N3.N5.T32 application, N0.N3.N6.T66 row) 
+        internal SentMessage(N0.N3.N5.BusinessApplication application, N0.N3.N6.DaoRow row) 
             : base(application, row)
         {
             // Only IsSystem is set here. Priority and the other fields come from the row.
@@ -269,7 +269,7 @@ namespace N0.N1.N12
         /// Returns 'Sent_Message' database table.
         /// </summary>
         /// <returns>'Sent_Message' database table</returns>
-        protected override N0.N3.N6.T62 GetTable()
+        protected override N0.N3.N6.MapTable GetTable()
         {
             return THdSentMessage.Instance;
         }

@@ -16,8 +16,8 @@ using System;
 /// Per weekday this stores three response limits in hours and two cutoff times of day. Column
 /// suffixes 1 to 7 stand for Monday to Sunday.
 /// </summary>
-[N0.N3.N5.T15("ServiceLevel", "e81a72dc-9187-4125-bf2e-214878ab2ed5")]
-    public class ServiceLevel : N0.N3.N5.T19
+[N0.N3.N5.BusinessType("ServiceLevel", "e81a72dc-9187-4125-bf2e-214878ab2ed5")]
+    public class ServiceLevel : N0.N3.N5.PersistentObject
     {
 
     #region public Fields
@@ -29,13 +29,13 @@ using System;
     #endregion
 
     #region Constructors
-    public ServiceLevel(N0.N3.N5.T32 application)
+    public ServiceLevel(N0.N3.N5.BusinessApplication application)
 			: base(application)
 		{
 		}
 
 
-		internal ServiceLevel(N0.N3.N5.T32 application, N0.N3.N6.T66 row)
+		internal ServiceLevel(N0.N3.N5.BusinessApplication application, N0.N3.N6.DaoRow row)
 			: base(application, row)
 		{ }
     #endregion
@@ -52,11 +52,11 @@ using System;
 		 }
 
 
-	public T467 LevelType
+	public LevelKind LevelType
 		 { 
 			get
 			{
-                return (T467)base.M44("type");
+                return (LevelKind)base.M44("type");
 			}
 		 }
 
@@ -64,7 +64,7 @@ using System;
 		{ 
 			get
 			{
-                T467 id = (T467)M44("type");
+                LevelKind id = (LevelKind)M44("type");
                 return ((HelpDeskApplication)Application).ServiceLevelTypeObjects.M476(id);
 			}
 			
@@ -601,7 +601,7 @@ using System;
 
     }
 
-	protected override N0.N3.N6.T62 GetTable()
+	protected override N0.N3.N6.MapTable GetTable()
 	{
 	return N0.N1.N13.ServiceLevelTypeTable.Instance;
 	}
@@ -629,11 +629,11 @@ using System;
 	}
     #endregion
 
-#region enum T467
+#region enum LevelKind
     /// <summary>
     /// Values are stored as short in the type column, so existing numbers must keep their values.
     /// </summary>
-    public enum T467: short
+    public enum LevelKind: short
     {
         UrgentAlarm = 1,
         MajorityAlarm = 2,

@@ -6,8 +6,8 @@ namespace N0.N1.N12
     /// <summary>
     /// Collection of 'Equipment' entities.
     /// </summary>
-    [N0.N3.N5.T15("Equipments", "61f1670a-dc00-44c2-8c9c-18abd0b1bbbf")]
-    public class TechnologyEquipments : N0.N3.N5.T22<Equipment>
+    [N0.N3.N5.BusinessType("Equipments", "61f1670a-dc00-44c2-8c9c-18abd0b1bbbf")]
+    public class TechnologyEquipments : N0.N3.N5.PersistentObjects<Equipment>
     {
         /// <summary>
         /// Containing Technology.
@@ -60,7 +60,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override Equipment GetNewPersistentObject(N0.N3.N6.T66 row)
+        protected override Equipment GetNewPersistentObject(N0.N3.N6.DaoRow row)
         {
             // Every loaded equipment shares this collection's Technology instance, so no extra
             // query per row is needed to load the parent.
@@ -71,7 +71,7 @@ namespace N0.N1.N12
         /// Returns 'Equipment' database table.
         /// </summary>
         /// <returns>'Equipment' database table</returns>
-        protected override N0.N3.N6.T62 GetTable()
+        protected override N0.N3.N6.MapTable GetTable()
         {
             return EquipmentTable.Instance;
         }

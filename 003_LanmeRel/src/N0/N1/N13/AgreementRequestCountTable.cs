@@ -9,7 +9,7 @@ namespace N0.N1.N13
     /// <summary>
     /// Represents the AgreementRequestCountTable DataTable class.
     /// </summary>
-    public sealed class AgreementRequestCountTable : T62
+    public sealed class AgreementRequestCountTable : MapTable
     {
         /// <summary>
         /// Alias of the aggregated column; code that reads the result must use this constant and

@@ -9,7 +9,7 @@ namespace N0.N1.N13
     /// Describes the call record table read from the telephony store; the column constants are the
     /// names queried, so renaming one changes the query.
     /// </summary>
-    public sealed class CallDetailRecordTable : T62
+    public sealed class CallDetailRecordTable : MapTable
     {
         public const string Table = "cdr";
 

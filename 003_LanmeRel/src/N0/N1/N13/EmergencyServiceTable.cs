@@ -8,7 +8,7 @@ namespace N0.N1.N13
     /// <summary>
     /// Represents the EmergencyServiceTable DataTable class.
     /// </summary>
-    public sealed class EmergencyServiceTable : T62
+    public sealed class EmergencyServiceTable : MapTable
     {
         /// <summary>
         /// Each row is a period, from one date to the other, for an agreement group and a

@@ -9,7 +9,7 @@ namespace N0.N1.N13
     /// Each installation belongs to a customer and a pin, and refers to a technology and a piece of
     /// equipment by id. A free-text equipment string and location fields are also kept.
     /// </summary>
-    public sealed class InstallationTable : T62
+    public sealed class InstallationTable : MapTable
     {
         public const string Table = "hd_installation";
 

@@ -8,7 +8,7 @@ namespace N0.N1.N13
     /// <summary>
     /// Table with basic requests data
     /// </summary>
-    public sealed class RequestAgreementTable : T62
+    public sealed class RequestAgreementTable : MapTable
     {       
         /// <summary>
         /// Reuses the column objects of the request table instead of declaring new ones, so this

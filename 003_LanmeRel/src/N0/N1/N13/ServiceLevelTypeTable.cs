@@ -8,7 +8,7 @@ namespace N0.N1.N13
     /// <summary>
     /// Represents the ServiceLevelTypeTable DataTable class.
     /// </summary>
-    public sealed class ServiceLevelTypeTable : T62
+    public sealed class ServiceLevelTypeTable : MapTable
     {
         /// <summary>
         /// The limit and time columns come in three groups, numbered 1 to 3, and the groups are not

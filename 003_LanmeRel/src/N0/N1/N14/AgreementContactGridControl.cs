@@ -16,7 +16,7 @@ namespace N0.N1.N14
 	/// <summary>
 	/// Contacts on one agreement; new rows are picked from the customer's contacts not yet on it.
 	/// </summary>
-	public class AgreementContactGridControl : T124<AgreementContacts, AgreementContact>
+	public class AgreementContactGridControl : DatabaseGrid<AgreementContacts, AgreementContact>
 	{
 		private System.ComponentModel.IContainer components;
 
@@ -70,7 +70,7 @@ namespace N0.N1.N14
 			customerContactsForm.MultiSelect = true;
 			customerContactsForm.CreateRows();
 
-			T149<CustomerContact> customerContactsDialog = new T149<CustomerContact>(BusinessObjects.Application, new Guid("466ea9e8-ca5d-42ae-bdb7-65ea252416f6"), customerContactsForm);
+			GridPanel<CustomerContact> customerContactsDialog = new GridPanel<CustomerContact>(BusinessObjects.Application, new Guid("466ea9e8-ca5d-42ae-bdb7-65ea252416f6"), customerContactsForm);
 			if (MessageDialog.ShowForm(customerContactsDialog) == DialogResult.OK)
 			{
 				CustomerContacts selectedCustomerContacts = customerContactsForm.SelectedItems;

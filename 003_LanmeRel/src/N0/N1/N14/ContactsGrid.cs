@@ -13,7 +13,7 @@ namespace N0.N1.N14
     /// <summary>
     /// Grid of customer contacts, with a detail form for viewing or editing.
     /// </summary>
-    public class CustomerContactGrid : T124<CustomerContacts, CustomerContact>
+    public class CustomerContactGrid : DatabaseGrid<CustomerContacts, CustomerContact>
     {
         private System.ComponentModel.IContainer components;
 

@@ -14,7 +14,7 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Grid of contracts, with a detail form for viewing or editing and creation of new contracts.
     /// </summary>
-    public class AgreementGrid : T124<Agreements, Agreement>
+    public class AgreementGrid : DatabaseGrid<Agreements, Agreement>
     {
         private System.ComponentModel.IContainer components;
 

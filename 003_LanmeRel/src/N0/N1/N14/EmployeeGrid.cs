@@ -9,7 +9,7 @@ namespace N0.N1.N14.N15
     using N0.N3.N9;
     using N0.N3;
 
-    public class EmployeeGrid : T124<Employees, Employee>
+    public class EmployeeGrid : DatabaseGrid<Employees, Employee>
     {
         private System.ComponentModel.IContainer components;
 

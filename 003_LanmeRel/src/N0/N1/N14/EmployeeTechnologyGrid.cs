@@ -9,7 +9,7 @@ namespace N0.N1.N14
 	using N0.N3.N9;
 	using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 	
-	public class EmployeeTechnologyGrid : T124<QualificationDataCollection, QualificationData>
+	public class EmployeeTechnologyGrid : DatabaseGrid<QualificationDataCollection, QualificationData>
 	{
 		System.ComponentModel.IContainer components;
 

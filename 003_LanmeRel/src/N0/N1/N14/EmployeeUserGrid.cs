@@ -10,7 +10,7 @@ namespace N0.N1.N14
 	using N0.N3.N5;
 	using N0.N3.N9;
 	
-	public class EmployeeUserGrid : T124<EmployeeUsers, EmployeeUser>
+	public class EmployeeUserGrid : DatabaseGrid<EmployeeUsers, EmployeeUser>
 	{
 		System.ComponentModel.IContainer components;
 

@@ -18,7 +18,7 @@ namespace N0.N1.N14
     /// Grid of delivered messages. Its context menu adds three items: create a support request,
     /// mark as processed, and reply.
     /// </summary>
-    public class MessengerGrid : T124<DeliveredMessages, DeliveredMessage>
+    public class MessengerGrid : DatabaseGrid<DeliveredMessages, DeliveredMessage>
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripMenuItem mniCreateRequest;

@@ -15,7 +15,7 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Grid of sent messages. New messages are opened in the same form that is used for replies.
     /// </summary>
-    public class MessengerSentGrid : T124<SentMessages, SentMessage>
+    public class MessengerSentGrid : DatabaseGrid<SentMessages, SentMessage>
     {
         private System.ComponentModel.IContainer components;
 

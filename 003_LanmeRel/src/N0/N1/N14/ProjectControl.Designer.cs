@@ -11,7 +11,7 @@ namespace N0.N1.N14
     
     public class ProjectControl : FormControl<Project>
     {
-        private ComboBoxHelper<T221> comboBoxProjectGroup;
+        private ComboBoxHelper<ProjectGroupBinding> comboBoxProjectGroup;
         private ComboBoxHelper<Customer> comboBoxCustomer;
         private ComboBoxHelper<Locality> comboBoxCustomerLocality;
         private ComboBoxHelper<Employee> comboBoxProjectManager;
@@ -26,7 +26,7 @@ namespace N0.N1.N14
         private Label lblName;
         private Label lblCreateDate;
         private Label lblProjectGroup;
-        private T151 txtNumber;
+        private IntegerTextBox txtNumber;
         private TextBox txtName;
         private ComboBox cboProjectGroup;
         private TextBox txtCreateDate;
@@ -48,7 +48,7 @@ namespace N0.N1.N14
             txtName.MaxLength = 50;
 
             // nastavení dalších combo boxů
-            this.comboBoxProjectGroup = new ComboBoxHelper<T221>(cboProjectGroup, displayOnly);
+            this.comboBoxProjectGroup = new ComboBoxHelper<ProjectGroupBinding>(cboProjectGroup, displayOnly);
             this.comboBoxProjectGroup.FillData(((HelpDeskApplication)PersistentObject.Application).ProjectGroups);
             this.comboBoxCustomerLocality = new ComboBoxHelper<Locality>(cboCustomerLocality, displayOnly);
             this.comboBoxProjectManagerLocality = new ComboBoxHelper<Locality>(cboProjectManagerLocality, displayOnly);
@@ -303,7 +303,7 @@ namespace N0.N1.N14
             this.cboProjectManagerLocality = new System.Windows.Forms.ComboBox();
             this.lblProjectManager = new System.Windows.Forms.Label();
             this.lblCustomer = new System.Windows.Forms.Label();
-            this.txtNumber = new T151();
+            this.txtNumber = new IntegerTextBox();
             this.SuspendLayout();
             // 
             // lblNumber

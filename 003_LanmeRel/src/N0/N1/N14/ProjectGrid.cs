@@ -14,7 +14,7 @@ namespace N0.N1.N14.N15
 	/// Editable project list; rows open a project form and new projects are created for the same
 	/// application.
 	/// </summary>
-	public class ProjectGrid : T124<Projects, Project>
+	public class ProjectGrid : DatabaseGrid<Projects, Project>
 	{
 		private System.ComponentModel.IContainer components;
 		

@@ -158,7 +158,7 @@ namespace N0.N1.N14 {
 			var projectGrid = new ProjectGrid(true, new Projects(PersistentObject.Application), new Guid("0B2EDD66-15BF-42BE-A67C-B47E73DF2807"));
 			var projectSearch = new ProjectFilter((HelpDeskApplication)PersistentObject.Application);
 			projectSearch.Customer = comboBoxCustomerName.SelectedItem;
-			var projectData = new T149<Project>(Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), projectGrid, projectSearch);
+			var projectData = new GridPanel<Project>(Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), projectGrid, projectSearch);
 			if (ApplicationHelper.ShowForm(projectData) == tFormResult.OK) {
 				var project = projectGrid.SelectedItem;
 				if (project != null) {
@@ -191,7 +191,7 @@ namespace N0.N1.N14 {
 			var installationSearch = new InstallationFilter((HelpDeskApplication)PersistentObject.Application);
 			installationSearch.Customer = comboBoxCustomerName.SelectedItem;
 			installationSearch.Agreement = comboBoxAgreementName.SelectedItem;
-			var installationData = new T149<Installation>(PersistentObject.Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), installationGrid, installationSearch);
+			var installationData = new GridPanel<Installation>(PersistentObject.Application, new Guid("9585DB3B-AF1C-4614-A81F-181112573397"), installationGrid, installationSearch);
 			if (ApplicationHelper.ShowForm(installationData) == tFormResult.OK) {
 				var installation = installationGrid.SelectedItem;
 				if (installation != null) {
@@ -205,7 +205,7 @@ namespace N0.N1.N14 {
 
 		private void lblCustomer_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			var customerGrid = new CustomerGrid(true, ((HelpDeskApplication)PersistentObject.Application).Customers, new Guid("A66A1938-CD01-4F33-A7A0-71C3C98DFDE1"));
-			var customerData = new T149<Customer>(Application, new Guid("4A869740-3943-432C-846A-C8E33D29EBC3"), customerGrid
+			var customerData = new GridPanel<Customer>(Application, new Guid("4A869740-3943-432C-846A-C8E33D29EBC3"), customerGrid
 			                                  , new CustomerFilter((HelpDeskApplication)PersistentObject.Application));
 			if (ApplicationHelper.ShowForm(customerData) == tFormResult.OK) {
 				var customer = customerGrid.SelectedItem;
@@ -263,7 +263,7 @@ namespace N0.N1.N14 {
 			var agreementGrid = new AgreementGrid(true, ((HelpDeskApplication)PersistentObject.Application).Agreements, new Guid("D1D5F302-48D9-4B78-BC4D-7CD622F791D2"));
 			var agreementSearch = new AgreementFilter((HelpDeskApplication)PersistentObject.Application);
 			agreementSearch.Customer = comboBoxCustomerName.SelectedItem;
-			var agreementData = new T149<Agreement>(Application, new Guid("5ef53bd1-a051-4c2e-9e72-1cbbae59105f"), agreementGrid, agreementSearch);
+			var agreementData = new GridPanel<Agreement>(Application, new Guid("5ef53bd1-a051-4c2e-9e72-1cbbae59105f"), agreementGrid, agreementSearch);
 			if (ApplicationHelper.ShowForm(agreementData) == tFormResult.OK) {
 				var agreement = agreementGrid.SelectedItem;
 				if (agreement != null) {
@@ -342,7 +342,7 @@ namespace N0.N1.N14 {
 			if (contactPersons != null) {
 				var contactPersonGrid = new CustomerContactGrid(true, contactPersons, new Guid("1FC8104D-A2BE-4B3B-BD93-8AD170793DF6"));
 				contactPersonGrid.CreateRows();
-				var customerPersonData = new T149<CustomerContact>(Application, new Guid("EB670707-7B17-4076-9213-981DCCFE3401"), contactPersonGrid);
+				var customerPersonData = new GridPanel<CustomerContact>(Application, new Guid("EB670707-7B17-4076-9213-981DCCFE3401"), contactPersonGrid);
 				if (ApplicationHelper.ShowForm(customerPersonData) == tFormResult.OK) {
 					var contactPerson = contactPersonGrid.SelectedItem;
 					if (contactPerson != null) {
@@ -373,7 +373,7 @@ namespace N0.N1.N14 {
 			if (!comboBoxAgreementPin.IsEmpty()) {
 				var serviceLevelGrid = new ServiceLevelsTab(true, comboBoxAgreementPin.SelectedItem.ServiceLevels.ToComboBoxItems(), new Guid("10B40948-4FFF-4684-B8AE-83244A72A047"));
 				serviceLevelGrid.CreateRows();
-				var serviceLevelData = new T149<ServiceLevel>(Application, new Guid("51D3304B-C573-4F1A-9D8C-EFEA4653B52A"), serviceLevelGrid, new ServiceLevelControl(new ServiceLevel(Application), true));
+				var serviceLevelData = new GridPanel<ServiceLevel>(Application, new Guid("51D3304B-C573-4F1A-9D8C-EFEA4653B52A"), serviceLevelGrid, new ServiceLevelControl(new ServiceLevel(Application), true));
 				if (ApplicationHelper.ShowForm(serviceLevelData) == tFormResult.OK) {
 					var serviceLevel = serviceLevelGrid.SelectedItem;
 					if (serviceLevel != null) {
@@ -600,17 +600,17 @@ namespace N0.N1.N14 {
 		/// </summary>
 		private void lblTechnician_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			var technology = comboBoxTechnology.SelectedItem;
-			T121<Employee> technicianGrid = null;
-			T149<Employee> technicianData = null;
+			IBusinessObjectGrid<Employee> technicianGrid = null;
+			GridPanel<Employee> technicianData = null;
 			Employee technician = null;
 			if (technology == null) {
 				technicianGrid = new EmployeeGrid(true, ((HelpDeskApplication)Application).Employees, new Guid("D9DAC7B3-C9E8-469B-B159-61F30F8358E7"));
 				var technicianSearch = new EmployeeFilter((HelpDeskApplication)PersistentObject.Application);
-				technicianData = new T149<Employee>(Application, new Guid("E7B2BE02-9134-45F4-804A-09C6F0A22FBD"), technicianGrid, technicianSearch);
+				technicianData = new GridPanel<Employee>(Application, new Guid("E7B2BE02-9134-45F4-804A-09C6F0A22FBD"), technicianGrid, technicianSearch);
 			} else {
 				technicianGrid = new FormEmployeesOfTechnology(true, technology, new Guid("E9821E3E-39BE-4373-89D7-AA89CCCE1F69"));
 				technicianGrid.CreateRows();
-				technicianData = new T149<Employee>(Application, new Guid("F0D3089E-A510-4C0E-8FAF-75A83E9E23E8"), technicianGrid);
+				technicianData = new GridPanel<Employee>(Application, new Guid("F0D3089E-A510-4C0E-8FAF-75A83E9E23E8"), technicianGrid);
 			}
 			if (ApplicationHelper.ShowForm(technicianData) == tFormResult.OK) {
 				technician = technicianGrid.SelectedItem;

@@ -6,20 +6,20 @@ namespace N0.N3.N5
     /// The per-user configuration items (configuration_user), filled and saved as one list, as TableSettingsCollection
     /// holds the administrator's items.
     /// </summary>
-    public class ConfigurationUserItems : T22<ConfigurationUserItems.Item>
+    public class ConfigurationUserItems : PersistentObjects<ConfigurationUserItems.Item>
     {
-        public ConfigurationUserItems(T32 application)
+        public ConfigurationUserItems(BusinessApplication application)
             : base(application)
         {
             this.IsDictionary = false;
         }
 
-        protected override Item GetNewPersistentObject(N0.N3.N6.T66 row)
+        protected override Item GetNewPersistentObject(N0.N3.N6.DaoRow row)
         {
             return new Item(this.Application, row);
         }
 
-        protected override N0.N3.N6.T62 GetTable()
+        protected override N0.N3.N6.MapTable GetTable()
         {
             return ConfigurationUserTable.Instance;
         }
@@ -27,9 +27,9 @@ namespace N0.N3.N5
         /// <summary>
         /// One stored user item (user, GUID item type, string value), saved with the list.
         /// </summary>
-        public class Item : T19
+        public class Item : PersistentObject
         {
-            internal Item(T32 application, N0.N3.N6.T66 row)
+            internal Item(BusinessApplication application, N0.N3.N6.DaoRow row)
                 : base(application, row)
             {
             }
@@ -39,7 +39,7 @@ namespace N0.N3.N5
                 get { return ""; }
             }
 
-            protected override N0.N3.N6.T62 GetTable()
+            protected override N0.N3.N6.MapTable GetTable()
             {
                 return ConfigurationUserTable.Instance;
             }

@@ -8,7 +8,7 @@ namespace N0.N3.N5
   /// are serializable, so the base is too.
   /// </summary>
   [Serializable]
-  public abstract class CustomFilterBase<T> where T : T18
+  public abstract class CustomFilterBase<T> where T : BusinessObject
   {
   }
 }

@@ -6,18 +6,18 @@ namespace N0.N3.N5
   /// Group of in-memory filters that a filter panel builds from its filled fields: an object
   /// matches when every filter in the group matches it, so an empty group matches everything.
   /// </summary>
-  public class FilterGroup<T> : T55<T> where T : T18
+  public class FilterGroup<T> : IBusinessFilter<T> where T : BusinessObject
   {
-    private List<T55<T>> filters = new List<T55<T>>();
+    private List<IBusinessFilter<T>> filters = new List<IBusinessFilter<T>>();
 
-    public void Add(T55<T> filter)
+    public void Add(IBusinessFilter<T> filter)
     {
       filters.Add(filter);
     }
 
     public bool MatchWith(T persistentObject)
     {
-      foreach (T55<T> filter in filters)
+      foreach (IBusinessFilter<T> filter in filters)
       {
         if (!filter.MatchWith(persistentObject))
         {

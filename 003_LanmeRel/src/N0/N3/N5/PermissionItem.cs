@@ -13,13 +13,13 @@ namespace N0.N3.N5
     private int actionId;
 
     /// <summary>
-    /// The UID and display name are resolved once, here. A class without T15 gives Guid.Empty and
+    /// The UID and display name are resolved once, here. A class without BusinessType gives Guid.Empty and
     /// an empty name.
     /// </summary>
-    public PermissionItem(T32 application, Type classType, string actionName, int actionId )
+    public PermissionItem(BusinessApplication application, Type classType, string actionName, int actionId )
     {
-      this.uidObject = T16.M32(classType, application);
-      this.objectName = T16.M31(classType, application);
+      this.uidObject = PersistentClassInfo.M32(classType, application);
+      this.objectName = PersistentClassInfo.M31(classType, application);
       this.actionName = actionName;
       this.actionId = actionId;
     }

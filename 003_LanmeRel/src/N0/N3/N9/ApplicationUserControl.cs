@@ -13,7 +13,7 @@ namespace N0.N3.N9
     {
         // Fields
         private IContainer components;
-        private T32 application;
+        private BusinessApplication application;
         private Guid uid = Guid.Empty;
         private bool displayOnly;
         protected HelpProvider hlpProvider;
@@ -25,7 +25,7 @@ namespace N0.N3.N9
             this.hlpProvider.HelpNamespace = LanmeRel.Core.CoreConstants.GetLanmeRelHelpFileName();
         }
 
-        protected ApplicationUserControl(T32 application, Guid uid, bool displayOnly) : this()
+        protected ApplicationUserControl(BusinessApplication application, Guid uid, bool displayOnly) : this()
         {
             this.application = application;
             this.uid = uid;
@@ -33,7 +33,7 @@ namespace N0.N3.N9
         }
 
         // Properties
-        public T32 Application
+        public BusinessApplication Application
         {
             get
             {

@@ -10,7 +10,7 @@ namespace N0.N3.N9
     /// always the empty one, which stands for no object. Each object is shown by its UniqueText,
     /// or by its UniqueText1 when the second text was asked for.
     /// </summary>
-    public class ComboBoxHelper<T> where T : T18
+    public class ComboBoxHelper<T> where T : BusinessObject
     {
         // Fields
         private ComboBox comboBox;

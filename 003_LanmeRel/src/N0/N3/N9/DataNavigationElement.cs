@@ -12,18 +12,18 @@ namespace N0.N3.N9.N11
     {
         // Fields
         private DataNavigationElement parent;
-        private T32 application;
+        private BusinessApplication application;
         private ApplicationUserControl rightControl;
 
         // Constructors
-        protected DataNavigationElement(DataNavigationElement parent, Guid uid, T32 application)
+        protected DataNavigationElement(DataNavigationElement parent, Guid uid, BusinessApplication application)
         {
             this.parent = parent;
             this.application = application;
         }
 
         // Properties
-        public T32 Application
+        public BusinessApplication Application
         {
             get
             {

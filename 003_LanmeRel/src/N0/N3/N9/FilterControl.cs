@@ -10,14 +10,14 @@ namespace N0.N3.N9
     /// Base for filter panels: subclasses override whichever of the three filter kinds they
     /// produce; the defaults return null, meaning no filter of that kind.
     /// </summary>
-    public class FilterControl<T> : System.Windows.Forms.UserControl where T: T18
+    public class FilterControl<T> : System.Windows.Forms.UserControl where T: BusinessObject
     {
         // Fields
         private IContainer components;
-        private T32 application;
+        private BusinessApplication application;
 
         // Constructors
-        public FilterControl(T32 application)
+        public FilterControl(BusinessApplication application)
         {
             this.InitializeComponent();
             this.application = application;
@@ -45,7 +45,7 @@ namespace N0.N3.N9
         }
 
         // Properties
-        public T32 Application
+        public BusinessApplication Application
         {
             get
             {
@@ -53,7 +53,7 @@ namespace N0.N3.N9
             }
         }
 
-        public virtual T91 DataFilter
+        public virtual IDataFilter DataFilter
         {
             get
             {
@@ -61,7 +61,7 @@ namespace N0.N3.N9
             }
         }
 
-        public virtual T55<T> BusinessFilter
+        public virtual IBusinessFilter<T> BusinessFilter
         {
             get
             {

@@ -9,10 +9,10 @@ namespace N0.N3.N9
     {
         // Fields
         private object[] values;
-        private T18 tag;
+        private BusinessObject tag;
 
         // Constructors
-        public GridRowItem(object[] values, T18 tag)
+        public GridRowItem(object[] values, BusinessObject tag)
         {
             this.values = values;
             this.tag = tag;
@@ -27,7 +27,7 @@ namespace N0.N3.N9
             }
         }
 
-        public T18 Tag
+        public BusinessObject Tag
         {
             get
             {

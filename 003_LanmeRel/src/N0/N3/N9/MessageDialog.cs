@@ -43,9 +43,9 @@ namespace N0.N3.N9
         /// <summary>
         /// Shows the control for the given object, headed with the object's kind; only closes.
         /// </summary>
-        public static void M343(ApplicationUserControl control, T18 persistentObject)
+        public static void M343(ApplicationUserControl control, BusinessObject persistentObject)
         {
-            M344(control, CoreTexts.ViewRecord + " - " + T16.M31(persistentObject.GetType(), persistentObject.Application), FormButtons.Ok);
+            M344(control, CoreTexts.ViewRecord + " - " + PersistentClassInfo.M31(persistentObject.GetType(), persistentObject.Application), FormButtons.Ok);
         }
 
         public static OperationResult M344(ApplicationUserControl control, string headerText, FormButtons mode)
@@ -65,7 +65,7 @@ namespace N0.N3.N9
         /// <summary>
         /// Shows a grid panel as a dialog for choosing its selected item.
         /// </summary>
-        public static DialogResult ShowForm<T>(T149<T> control) where T : T18
+        public static DialogResult ShowForm<T>(GridPanel<T> control) where T : BusinessObject
         {
             if (M344(control, "", FormButtons.OkStorno) == OperationResult.Ok)
             {

@@ -18,7 +18,7 @@ using ExcelCommander = LanmeRel.Core.Data.ExcelCommander;
 
 namespace N0.N1.N14.N15
 {
-    public class RequestGrid : T124<Requests, Request>
+    public class RequestGrid : DatabaseGrid<Requests, Request>
     {
         #region Fields
 

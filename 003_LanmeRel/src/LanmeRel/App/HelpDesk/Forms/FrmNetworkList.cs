@@ -13,7 +13,7 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// List form for networks.
     /// </summary>
-    public class InstallationGrid : T124<N0.N1.N12.Installations,
+    public class InstallationGrid : DatabaseGrid<N0.N1.N12.Installations,
                                                               N0.N1.N12.Installation>
     {
         private IContainer components;

@@ -7,7 +7,6 @@ using LanmeRel.Core.Data;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Resources;
 using ICoreApplicationServer = N0.N3.N6.N7.T111;
-using DataFactory = N0.N3.N6.T75;
 
 namespace N0.N3.N6.N7
 {

@@ -3,8 +3,7 @@ using SecurityObject = N0.N3.N4.T14;
 using SecurityAlgorithm = N0.N3.N4.T13;
 using LanmeRel.Core.Resources;
 using ApplicationServerCrypto = N0.N3.N6.N7.T110;
-using DataFactory = N0.N3.N6.T75;
-using MapRecord = N0.N3.N6.T66;
+using MapRecord = N0.N3.N6.DaoRow;
 using TextCondition = N0.N3.N6.LikeCondition;
 using LoginMapTable = LanmeRel.Core.Data.TableiUserTableInfoBase;
 

@@ -1,6 +1,6 @@
 using IApplicationServer = N0.N3.N6.N7.T111;
 using TLogon = N0.N3.N6.N7.AuthenticationResult;
-using IDataFactory = N0.N3.N6.T75;
+using IDataFactory = N0.N3.N6.DataFactory;
 
 namespace N0.N3.N6.N7
 {

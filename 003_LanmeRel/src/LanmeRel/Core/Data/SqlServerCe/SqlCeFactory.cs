@@ -2,9 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlServerCe;
-using DataFactory = N0.N3.N6.T75;
-using MapTable = N0.N3.N6.T62;
-using MapRecord = N0.N3.N6.T66;
+using MapRecord = N0.N3.N6.DaoRow;
 using WhereParameter = N0.N3.N6.DbParameterInfo;
 using ColumnDataType = LanmeRel.Core.DataType;
 

@@ -20,7 +20,7 @@ namespace N0.N1.N14.N15
 	{
         private Agents agents;
         private ExtensionGrid agentGrid;
-		internal AgentsElement(DataNavigationElement parent, T32 application)
+		internal AgentsElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("21ec6dc0-e7dc-424c-9da6-c74249a4afa6"), application)
 	    {
         }
@@ -36,8 +36,8 @@ namespace N0.N1.N14.N15
             agents.Fill();
 
             agentGrid = new ExtensionGrid(false, agents, new Guid("c7eb288a-0cea-4ee8-adbd-1c9943536832"));
-            T149<Agent> agentControl =
-              new T149<Agent>(Application,
+            GridPanel<Agent> agentControl =
+              new GridPanel<Agent>(Application,
                 agentGrid,
                 this.FullTitle);
             agentGrid.CreateRows();

@@ -18,7 +18,7 @@ namespace N0.N1.N14.N15
 	public class AgreementGroupsElement : DataNavigationElement
 	{
         private AgreementGroupsTab agreementGroupGrid;
-        internal AgreementGroupsElement(DataNavigationElement parent, T32 application)
+        internal AgreementGroupsElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("59079f21-4b41-453d-afb2-456557f73acb"), application)
         {
 		}
@@ -30,8 +30,8 @@ namespace N0.N1.N14.N15
         protected override ApplicationUserControl GetRightControl()
 		{
             agreementGroupGrid = new AgreementGroupsTab(false, ((HelpDeskApplication)Application).AgreementGroups, new Guid("8aca780b-a878-44ab-9926-940b2908cc9a"));
-            T149<AgreementGroup> agreementGroupControl =
-              new T149<AgreementGroup>(Application,
+            GridPanel<AgreementGroup> agreementGroupControl =
+              new GridPanel<AgreementGroup>(Application,
                 agreementGroupGrid,
                 this.FullTitle);
             // The rows are filled once here; after that only Refresh rebuilds them.

@@ -19,7 +19,7 @@ namespace N0.N1.N14.N15
 	/// </summary>
 	public class AllRequestsElement : DataNavigationElement
 	{
-		internal AllRequestsElement(DataNavigationElement parent, T32 application)
+		internal AllRequestsElement(DataNavigationElement parent, BusinessApplication application)
 			: base(parent, new Guid("3559f290-cae1-4bd5-8a32-a2a3aee27387"), application)
 		{
 		}
@@ -36,8 +36,8 @@ namespace N0.N1.N14.N15
                 new RequestGrid(false,
                   new Requests(Application),
                   new Guid("d55e19e1-b6b2-46bc-a59e-557471339fd8"));
-            T149<Request> requestControl =
-              new T149<Request>(Application,
+            GridPanel<Request> requestControl =
+              new GridPanel<Request>(Application,
                 requestGrid,
                 new RequestFilter(((HelpDeskApplication)Application), ClosedStateFilter.All, true),
                 this.FullTitle);

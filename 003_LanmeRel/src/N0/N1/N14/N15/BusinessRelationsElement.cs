@@ -18,7 +18,7 @@ namespace N0.N1.N14.N15
 	public class BusinessRelationsElement : DataNavigationElement
 	{
         private BusinessRelationsTab businessRelationGrid;
-        internal BusinessRelationsElement(DataNavigationElement parent, T32 application)
+        internal BusinessRelationsElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("a4fde668-9f1a-4bc1-8edc-6ad389d20867"), application)
         {
 		}
@@ -30,8 +30,8 @@ namespace N0.N1.N14.N15
 		protected override ApplicationUserControl GetRightControl()
 		{
             businessRelationGrid = new BusinessRelationsTab(false, ((HelpDeskApplication)Application).BusinessRelations, new Guid("59ac3fda-73d4-45c3-9261-a766babf4f80"));
-            T149<BusinessRelation> businessRelationControl =
-              new T149<BusinessRelation>(Application,
+            GridPanel<BusinessRelation> businessRelationControl =
+              new GridPanel<BusinessRelation>(Application,
                 businessRelationGrid,
                 this.FullTitle);
             // The rows are filled after the control wraps the grid, the same order used in the

@@ -15,7 +15,7 @@ namespace N0.N1.N14.N15
 	/// </summary>
 	public class CallCentreElement : DataNavigationElement
 	{		
-        internal CallCentreElement(DataNavigationElement parent, T32 application)
+        internal CallCentreElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("45d00c35-03dc-4da9-8a61-17364bcf7512"), application)
 		{
 		}

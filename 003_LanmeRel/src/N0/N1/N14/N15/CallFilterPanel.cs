@@ -30,14 +30,14 @@ namespace N0.N1.N14.N15
     private System.Windows.Forms.Label lblNote;
     private System.Windows.Forms.TextBox txtNote;
 
-    private Call.T450 callType;
+    private Call.CallDirection callType;
 
     /// <summary>
     /// Konstruktor.
     /// </summary>
     /// <param name="application">Business aplikace.</param>
     /// <param name="callType">Smer hovoru, ktery uzel zobrazuje.</param>
-    public CallFilterPanel(HelpDeskApplication application, Call.T450 callType)
+    public CallFilterPanel(HelpDeskApplication application, Call.CallDirection callType)
       : base(application)
     {
       InitializeComponent();

@@ -188,7 +188,7 @@ namespace N0.N1.N14.N15
         /// Each condition is added only when its field is filled, so an empty form matches every
         /// customer.
         /// </summary>
-        public override T55<Customer> BusinessFilter
+        public override IBusinessFilter<Customer> BusinessFilter
         {
             get
             {
@@ -196,27 +196,27 @@ namespace N0.N1.N14.N15
 
                 if (!comboBoxLocality.IsEmpty())
                 {
-                    res.Add(new T239.LocalityFilter(comboBoxLocality.SelectedItem.Id.Value));
+                    res.Add(new Customers.LocalityFilter(comboBoxLocality.SelectedItem.Id.Value));
                 }
                 if (txtIc.Text != "")
                 {
-                    res.Add(new T239.IcFilter(txtIc.Text));
+                    res.Add(new Customers.IcFilter(txtIc.Text));
                 }
                 if (txtName.Text != "")
                 {
-                    res.Add(new T239.CustomerNameFilter(txtName.Text));
+                    res.Add(new Customers.CustomerNameFilter(txtName.Text));
                 }
                 if (txtAddress1.Text != "")
                 {
-                    res.Add(new T239.Address1Filter(txtAddress1.Text));
+                    res.Add(new Customers.Address1Filter(txtAddress1.Text));
                 }
                 if (txtAddress2.Text != "")
                 {
-                    res.Add(new T239.Address2Filter(txtAddress2.Text));
+                    res.Add(new Customers.Address2Filter(txtAddress2.Text));
                 }
                 if (txtTown.Text != "")
                 {
-                    res.Add(new T239.CustomerTownFilter(txtTown.Text));
+                    res.Add(new Customers.CustomerTownFilter(txtTown.Text));
                 }
 
                 return res;

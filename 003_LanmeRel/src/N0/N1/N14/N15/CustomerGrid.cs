@@ -12,11 +12,11 @@ namespace N0.N1.N14.N15
     /// Grid of customers over the collection it is given (the application's shared Customers in
     /// the navigation and in the request's customer picker).
     /// </summary>
-    public class CustomerGrid : T124<T239, Customer>
+    public class CustomerGrid : DatabaseGrid<Customers, Customer>
     {
         private System.ComponentModel.IContainer components;
 
-        public CustomerGrid(bool displayOnly, T239 customers, System.Guid uid) :
+        public CustomerGrid(bool displayOnly, Customers customers, System.Guid uid) :
             base(uid, displayOnly, customers)
         {
             InitializeComponent();

@@ -17,7 +17,7 @@ namespace N0.N1.N14.N15
 	/// </summary>
 	public class CustomerListElement : DataNavigationElement
 	{
-		internal CustomerListElement(DataNavigationElement parent, T32 application)
+		internal CustomerListElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("26185c36-d4f3-4bb7-a79c-f2222aa2ad73"), application)
 		{
 		}
@@ -31,8 +31,8 @@ namespace N0.N1.N14.N15
             // The grid uses the customer list the application has already loaded, so a refresh
             // that reloads it is seen by the grid.
             CustomerGrid customerGrid = new CustomerGrid(false, ((HelpDeskApplication)Application).Customers, new Guid("50e806ca-15cb-442f-b39a-34fce566d193"));
-            T149<Customer> customerControl =
-              new T149<Customer>(Application,
+            GridPanel<Customer> customerControl =
+              new GridPanel<Customer>(Application,
                 customerGrid,
                 new CustomerFilter(((HelpDeskApplication)Application)),
                 this.FullTitle);

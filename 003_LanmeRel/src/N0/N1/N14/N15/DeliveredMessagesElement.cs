@@ -17,7 +17,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class DeliveredMessagesElement : DataNavigationElement
 	{
-        internal DeliveredMessagesElement(DataNavigationElement parent, T32 application)
+        internal DeliveredMessagesElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("3e92fdfe-c72d-4ad3-96fc-5bbeeb5f8b73"), application)
 		{
 		}
@@ -32,8 +32,8 @@ namespace N0.N1.N14.N15
                 new MessengerGrid(false,
                   new DeliveredMessages(Application),
                   new Guid("a64800f1-96e0-43f2-8833-61b746468ce7"));
-            T149<DeliveredMessage> deliveredControl =
-              new T149<DeliveredMessage>(Application,
+            GridPanel<DeliveredMessage> deliveredControl =
+              new GridPanel<DeliveredMessage>(Application,
                 deliveredGrid,
                 new DeliveredMessageFilter(((HelpDeskApplication)Application)),
                 this.FullTitle);

@@ -19,7 +19,7 @@ namespace N0.N1.N14.N15
     {
         private FormAllowedEmergencies emergencyServiceGrid;
         EmergencyServices emergencyServices;
-        internal EmergencyServicesElement(DataNavigationElement parent, T32 application)
+        internal EmergencyServicesElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("838de4cc-3a88-4ffe-b951-54347bbc840c"), application)
         {
         }
@@ -36,8 +36,8 @@ namespace N0.N1.N14.N15
             
             emergencyServiceGrid = new FormAllowedEmergencies(false, emergencyServices, new Guid("4d462a24-6196-436b-bf22-0e8121192b20"));
             emergencyServiceGrid.CreateRows();
-            T149<EmergencyService> emergencyServiceControl =
-              new T149<EmergencyService>(Application,
+            GridPanel<EmergencyService> emergencyServiceControl =
+              new GridPanel<EmergencyService>(Application,
                 emergencyServiceGrid,
                 this.FullTitle);
             return emergencyServiceControl;

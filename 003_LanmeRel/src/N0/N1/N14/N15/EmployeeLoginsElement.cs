@@ -17,7 +17,7 @@ public class EmployeeLoginsElement : DataNavigationElement
     /// The field stays null until GetRightControl runs, and Refresh relies on it.
     /// </summary>
     private EmployeeUserGrid loginEmployeeGrid;
-	internal EmployeeLoginsElement(DataNavigationElement parent, T32 application)
+	internal EmployeeLoginsElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("74ddf82c-75dc-499d-9f09-82159f9339e9"), application)
 	{}
 	#region Build
@@ -32,8 +32,8 @@ public class EmployeeLoginsElement : DataNavigationElement
     {
         loginEmployeeGrid = new EmployeeUserGrid(false, ((HelpDeskApplication)Application).UserEmployees, new Guid("74fffc68-5b58-48d9-a60b-a3656cbf56a4"));
 
-        T149<EmployeeUser> employeeGridControl =
-          new T149<EmployeeUser>(Application,
+        GridPanel<EmployeeUser> employeeGridControl =
+          new GridPanel<EmployeeUser>(Application,
             loginEmployeeGrid,
             this.FullTitle);
         loginEmployeeGrid.CreateRows();

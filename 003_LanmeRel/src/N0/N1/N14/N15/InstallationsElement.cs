@@ -16,7 +16,7 @@ namespace N0.N1.N14.N15
 	/// </summary>
 	public class InstallationsElement : DataNavigationElement
 	{
-        internal InstallationsElement(DataNavigationElement parent, T32 application)
+        internal InstallationsElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("fa94fb98-9230-4142-8462-36e92669daf9"), application)
 		{
 		}
@@ -31,8 +31,8 @@ namespace N0.N1.N14.N15
               new InstallationGrid(false,
                 new Installations(Application),
                 new Guid("2a688ac9-5dc2-4485-82bf-c11023626d25"));
-            T149<Installation> installationControl =
-              new T149<Installation>(Application,
+            GridPanel<Installation> installationControl =
+              new GridPanel<Installation>(Application,
                 installationGrid,
                 new InstallationFilter(((HelpDeskApplication)Application)),
                 this.FullTitle);

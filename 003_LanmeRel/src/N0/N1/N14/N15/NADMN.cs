@@ -11,7 +11,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class AdministrationElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal AdministrationElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal AdministrationElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("f9937535-bb31-494a-88a5-d9d88a0daf9c"), application)
         { }
 
@@ -47,7 +47,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class OutboundCallsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal OutboundCallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal OutboundCallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("a63bb12c-2c1e-43b9-abcb-2e8a7cdc3925"), application)
         { }
 
@@ -64,11 +64,11 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.CallGrid requestGrid = new CallGrid(false, new N0.N1.N12.Calls(Application), new Guid("a9ce03f8-91eb-4e20-b393-3f0d77240366"));
-            // The navigation is built with T450.Outbound. InboundCallsElement builds the same grid
+            // The navigation is built with CallDirection.Outbound. InboundCallsElement builds the same grid
             // type with Inbound, so the two nodes differ only in this value and in the grid's
             // Guid.
-            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.HelpDeskApplication)Application, N0.N1.N12.Call.T450.Outbound);
-            N0.N3.N9.T149<N0.N1.N12.Call> panel = new N0.N3.N9.T149<N0.N1.N12.Call>(Application, requestGrid, navigation, FullTitle);
+            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.HelpDeskApplication)Application, N0.N1.N12.Call.CallDirection.Outbound);
+            N0.N3.N9.GridPanel<N0.N1.N12.Call> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Call>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
@@ -86,7 +86,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class UnclosedRequestsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal UnclosedRequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal UnclosedRequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("00df800d-a597-44ce-8807-bc21e7acf936"), application)
         { }
 
@@ -115,7 +115,7 @@ namespace N0.N1.N14.N15
             // ClosedStateFilter.Unclosed selects which requests the navigation works on. ClosedRequestsElement
             // uses the same grid with Closed.
             RequestFilter navigation = new RequestFilter((N0.N1.N12.HelpDeskApplication)Application, ClosedStateFilter.Unclosed, false);
-            N0.N3.N9.T149<N0.N1.N12.Request> panel = new N0.N3.N9.T149<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.Request> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
@@ -137,7 +137,7 @@ namespace N0.N1.N14.N15
 
     public class ProjectsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal ProjectsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal ProjectsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("62408d91-6733-494a-bc3d-3cf0e00955cf"), application)
         { }
 
@@ -154,7 +154,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.ProjectGrid requestGrid = new ProjectGrid(false, new N0.N1.N12.Projects(Application), new Guid("c3a66cc8-51ec-4b0d-95d0-79b9c5336b65"));
-            N0.N3.N9.T149<N0.N1.N12.Project> panel = new N0.N3.N9.T149<N0.N1.N12.Project>(Application, requestGrid, new N0.N1.N14.N15.ProjectFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.Project> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Project>(Application, requestGrid, new N0.N1.N14.N15.ProjectFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
@@ -173,7 +173,7 @@ namespace N0.N1.N14.N15
 
     public class EmployeesElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal EmployeesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal EmployeesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("44024e61-9621-4ee1-9c7b-d5dd366e9c85"), application)
         { }
 
@@ -192,7 +192,7 @@ namespace N0.N1.N14.N15
             // The grid is bound to the application's shared Employees collection instead of a new
             // instance, so it reflects whatever M438 last loaded.
             N0.N1.N14.N15.EmployeeGrid requestGrid = new EmployeeGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Employees, new Guid("ea8fb2ff-383e-4a7e-a29e-f67cb2773292"));
-            N0.N3.N9.T149<N0.N1.N12.Employee> panel = new N0.N3.N9.T149<N0.N1.N12.Employee>(Application, requestGrid, new N0.N1.N14.N15.EmployeeFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.Employee> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Employee>(Application, requestGrid, new N0.N1.N14.N15.EmployeeFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
@@ -211,7 +211,7 @@ namespace N0.N1.N14.N15
         private N0.N1.N12.CustomerUsers logins;
         private N0.N1.N14.N15.UserGrid loginCustomerGrid;
 
-        internal CustomersElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal CustomersElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("3db747ce-684b-4ed1-8bb9-6de2b3d5b49b"), application)
         { }
 
@@ -232,7 +232,7 @@ namespace N0.N1.N14.N15
             // loaded data.
             logins.Fill();
             loginCustomerGrid = new UserGrid(false, logins, new Guid("09bc9623-f699-4a62-8268-f7f0f71ad6ee"));
-            N0.N3.N9.T149<N0.N1.N12.CustomerUser> panel = new N0.N3.N9.T149<N0.N1.N12.CustomerUser>(Application, loginCustomerGrid, FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.CustomerUser> panel = new N0.N3.N9.GridPanel<N0.N1.N12.CustomerUser>(Application, loginCustomerGrid, FullTitle);
             // Rows are created only after the panel has been built around the grid.
             loginCustomerGrid.CreateRows();
             return panel;
@@ -261,7 +261,7 @@ namespace N0.N1.N14.N15
         /// The Guid is written in brace form here. Guid parses it the same as the hyphen-only form
         /// used by the other nodes.
         /// </summary>
-        internal SentMessagesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal SentMessagesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("{B8106A6F-A2FF-4120-9A8B-2423E0224E6B}"), application)
         { }
 
@@ -278,7 +278,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.MessengerSentGrid messageGrid = new MessengerSentGrid(false, new N0.N1.N12.SentMessages(Application), new Guid("{AE146CEB-15B1-40aa-BE5A-A1EAC21574EC}"));
-            N0.N3.N9.T149<N0.N1.N12.SentMessage> panel = new N0.N3.N9.T149<N0.N1.N12.SentMessage>(Application, messageGrid, new SentMessageFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.SentMessage> panel = new N0.N3.N9.GridPanel<N0.N1.N12.SentMessage>(Application, messageGrid, new SentMessageFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
@@ -296,7 +296,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class MessagesElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal MessagesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal MessagesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("1e541dd2-39b5-4b10-bcc1-8e36d07f52e1"), application)
         { }
 
@@ -332,7 +332,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class RequestsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal RequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal RequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("6e781f47-3dd3-4eca-90e8-ba388cfc20dc"), application)
         { }
 
@@ -377,7 +377,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class CodeListsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal CodeListsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal CodeListsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("ee33e2eb-b572-44d9-946c-64554b2827e4"), application)
         { }
 
@@ -419,7 +419,7 @@ namespace N0.N1.N14.N15
 
     public class InboundCallsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal InboundCallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal InboundCallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("7805e0d9-da38-4e43-9b20-87c73ca1a46e"), application)
         { }
 
@@ -436,8 +436,8 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.CallGrid requestGrid = new CallGrid(false, new N0.N1.N12.Calls(Application), new Guid("e03f7d89-7d4d-4729-b625-20a5adeff182"));
-            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.HelpDeskApplication)Application, N0.N1.N12.Call.T450.Inbound);
-            N0.N3.N9.T149<N0.N1.N12.Call> panel = new N0.N3.N9.T149<N0.N1.N12.Call>(Application, requestGrid, navigation, FullTitle);
+            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.HelpDeskApplication)Application, N0.N1.N12.Call.CallDirection.Inbound);
+            N0.N3.N9.GridPanel<N0.N1.N12.Call> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Call>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
@@ -456,7 +456,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class RootElement : N0.N3.N9.N11.DataNavigationElement
     {
-        public RootElement(N0.N3.N5.T32 application)
+        public RootElement(N0.N3.N5.BusinessApplication application)
             : base(null, new Guid("9e8b0988-a2f5-408b-a129-6c2456294d79"), application)
         { }
 
@@ -494,7 +494,7 @@ namespace N0.N1.N14.N15
 
     public class AgreementsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal AgreementsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal AgreementsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("8fc39340-dab4-43ae-9a0d-338721f8e401"), application)
         { }
 
@@ -511,7 +511,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             N0.N1.N14.N15.AgreementGrid requestGrid = new AgreementGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Agreements, new Guid("1a19ba02-c2f3-4660-b593-ba4133f97efc"));
-            N0.N3.N9.T149<N0.N1.N12.Agreement> panel = new N0.N3.N9.T149<N0.N1.N12.Agreement>(Application, requestGrid, new AgreementFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.Agreement> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Agreement>(Application, requestGrid, new AgreementFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
@@ -537,7 +537,7 @@ namespace N0.N1.N14.N15
     {
         private N0.N1.N14.N16.LocalityGrid localityGrid;
 
-        internal LocalitiesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal LocalitiesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("291d3345-3485-495f-b2b0-4fd4448a2d18"), application)
         { }
 
@@ -554,7 +554,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             localityGrid = new N0.N1.N14.N16.LocalityGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Localities, new Guid("32479ca5-5e6d-41ae-b151-847b41cac053"));
-            N0.N3.N9.T149<N0.N1.N12.Locality> panel = new N0.N3.N9.T149<N0.N1.N12.Locality>(Application, localityGrid, FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.Locality> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Locality>(Application, localityGrid, FullTitle);
             localityGrid.CreateRows();
             return panel;
         }
@@ -577,7 +577,7 @@ namespace N0.N1.N14.N15
     {
         private N0.N1.N14.N16.BankHolidayGrid bankHolidayGrid;
 
-        internal BankHolidaysElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal BankHolidaysElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("8df7cd8b-6f43-4819-b61d-ac3b7e8e0808"), application)
         { }
 
@@ -594,7 +594,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             bankHolidayGrid = new N0.N1.N14.N16.BankHolidayGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).BankHolidays, new Guid("936764cc-1ade-4a43-8fdd-a4936b8b2e74"));
-            N0.N3.N9.T149<N0.N1.N12.T253> panel = new N0.N3.N9.T149<N0.N1.N12.T253>(Application, bankHolidayGrid, FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.BankHoliday> panel = new N0.N3.N9.GridPanel<N0.N1.N12.BankHoliday>(Application, bankHolidayGrid, FullTitle);
             bankHolidayGrid.CreateRows();
             return panel;
         }
@@ -615,7 +615,7 @@ namespace N0.N1.N14.N15
     {
         private N0.N1.N14.N16.ServiceLevelsTab serviceLevelGrid;
 
-        internal ServiceLevelsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal ServiceLevelsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("66222a36-0ffc-4899-bf6c-5ef55ef83397"), application)
         { }
 
@@ -635,7 +635,7 @@ namespace N0.N1.N14.N15
             // Unlike the other code lists, this panel also receives a navigation part and a ServiceLevelControl
             // editor over a new ServiceLevel, passed true. Refresh reloads data through M436 but does not
             // rebuild the grid's rows.
-            return new N0.N3.N9.T149<N0.N1.N12.ServiceLevel>(Application, serviceLevelGrid, new N0.N1.N14.N16.ServiceLevelFilter((N0.N1.N12.HelpDeskApplication)Application), new N0.N1.N14.N16.ServiceLevelControl(new N0.N1.N12.ServiceLevel(Application), true), FullTitle);
+            return new N0.N3.N9.GridPanel<N0.N1.N12.ServiceLevel>(Application, serviceLevelGrid, new N0.N1.N14.N16.ServiceLevelFilter((N0.N1.N12.HelpDeskApplication)Application), new N0.N1.N14.N16.ServiceLevelControl(new N0.N1.N12.ServiceLevel(Application), true), FullTitle);
         }
 
         public override void Refresh()
@@ -650,10 +650,10 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class RolesElement : N0.N3.N9.N11.DataNavigationElement
     {
-        private N0.N3.N5.T36 roles;
+        private N0.N3.N5.Roles roles;
         private N0.N3.N9.RolesGrid roleGrid;
 
-        internal RolesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal RolesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("1c1a58f6-a5ea-46a8-84d9-f1369c40b047"), application)
         { }
 
@@ -669,10 +669,10 @@ namespace N0.N1.N14.N15
 
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
-            roles = new N0.N3.N5.T36(Application);
+            roles = new N0.N3.N5.Roles(Application);
             roles.Fill();
             roleGrid = new N0.N3.N9.RolesGrid(false, roles, new Guid("7226a4e8-6833-4778-92c1-96f8da296fd6"));
-            N0.N3.N9.T149<N0.N3.N5.Role> panel = new N0.N3.N9.T149<N0.N3.N5.Role>(Application, roleGrid, FullTitle);
+            N0.N3.N9.GridPanel<N0.N3.N5.Role> panel = new N0.N3.N9.GridPanel<N0.N3.N5.Role>(Application, roleGrid, FullTitle);
             roleGrid.CreateRows();
             return panel;
         }
@@ -693,7 +693,7 @@ namespace N0.N1.N14.N15
     {
         private N0.N1.N14.N16.ProjectGroupGrid projectGroupGrid;
 
-        internal ProjectGroupsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal ProjectGroupsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("2184590b-1d5a-4566-8d80-7f4abd74b519"), application)
         { }
 
@@ -710,7 +710,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             projectGroupGrid = new N0.N1.N14.N16.ProjectGroupGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).ProjectGroups, new Guid("c988a1ad-aff8-4df0-93e6-44dce5826033"));
-            N0.N3.N9.T149<N0.N1.N12.T221> panel = new N0.N3.N9.T149<N0.N1.N12.T221>(Application, projectGroupGrid, FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.ProjectGroupBinding> panel = new N0.N3.N9.GridPanel<N0.N1.N12.ProjectGroupBinding>(Application, projectGroupGrid, FullTitle);
             projectGroupGrid.CreateRows();
             return panel;
         }
@@ -732,7 +732,7 @@ namespace N0.N1.N14.N15
     /// </summary>
     public class CallsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal CallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal CallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("02b2c33a-c766-4338-b4d4-bc4da450ac71"), application)
         { }
 
@@ -764,7 +764,7 @@ namespace N0.N1.N14.N15
 
     public class ClosedRequestsElement : N0.N3.N9.N11.DataNavigationElement
     {
-        internal ClosedRequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.T32 application)
+        internal ClosedRequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
             : base(parent, new Guid("08108365-4f5c-40d7-ba4b-e4d8337c28e5"), application)
         { }
 
@@ -782,7 +782,7 @@ namespace N0.N1.N14.N15
         {
             N0.N1.N14.N15.RequestGrid requestGrid = new RequestGrid(false, new N0.N1.N12.Requests(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
             RequestFilter navigation = new RequestFilter((N0.N1.N12.HelpDeskApplication)Application, ClosedStateFilter.Closed, false);
-            N0.N3.N9.T149<N0.N1.N12.Request> panel = new N0.N3.N9.T149<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
+            N0.N3.N9.GridPanel<N0.N1.N12.Request> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 

@@ -19,7 +19,7 @@ namespace N0.N1.N14.N15
 public class RequestTypesElement : DataNavigationElement
 {
     private RequestTypes requestTypeGrid;
-	internal RequestTypesElement(DataNavigationElement parent, T32 application)
+	internal RequestTypesElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("b28a1bab-7878-4d6a-8442-2f987f6edd6b"), application)
 	{
 	}
@@ -33,8 +33,8 @@ public class RequestTypesElement : DataNavigationElement
         // The grid is created here, so Refresh before the panel is first built would find the
         // field still null.
         requestTypeGrid = new RequestTypes(false, ((HelpDeskApplication)Application).RequestTypes, new Guid("91fa2796-e7d2-44cc-b802-6465ffd82c84"));
-        T149<RequestType> requestTypeControl =
-          new T149<RequestType>(Application,
+        GridPanel<RequestType> requestTypeControl =
+          new GridPanel<RequestType>(Application,
             requestTypeGrid,
             this.FullTitle);
         requestTypeGrid.CreateRows();

@@ -6,8 +6,8 @@ using N0.N3.N9;
 using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
 using SentMessage = N0.N1.N12.SentMessage;
 using DateTimeBox = N0.N3.N9.DateTextBox;
-using DataFilter = N0.N3.N6.T91;
-using AndFilter = N0.N3.N6.T92;
+using DataFilter = N0.N3.N6.IDataFilter;
+using AndFilter = N0.N3.N6.DataFilterGroup;
 using DateTimeBase = LanmeRel.Core.CoreConstants;
 using SentMessageTable = LanmeRel.HelpDesk.Data.THdSentMessage;
 

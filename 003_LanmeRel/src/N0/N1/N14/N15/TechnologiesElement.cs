@@ -19,7 +19,7 @@ namespace N0.N1.N14.N15
 public class TechnologiesElement : DataNavigationElement
 {
     private Technologies technologyGrid;
-	internal TechnologiesElement(DataNavigationElement parent, T32 application)
+	internal TechnologiesElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("88ad582c-7d3c-429c-92a5-98b719681560"), application)
 	{
 	}
@@ -31,8 +31,8 @@ public class TechnologiesElement : DataNavigationElement
 	protected override ApplicationUserControl GetRightControl()
     {
         technologyGrid = new Technologies(false, ((HelpDeskApplication)Application).Technologies, new Guid("abab2f3d-19ec-48fb-accc-f1ebaa3f626a"));
-        T149<Technology> technologyControl =
-          new T149<Technology>(Application,
+        GridPanel<Technology> technologyControl =
+          new GridPanel<Technology>(Application,
             technologyGrid,
             this.FullTitle);
         // Rows are built from the application's technology list as it is at this moment.

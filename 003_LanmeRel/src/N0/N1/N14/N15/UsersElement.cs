@@ -18,7 +18,7 @@ namespace N0.N1.N14.N15
 	/// </summary>
 	public class UsersElement : DataNavigationElement
 	{
-		internal UsersElement(DataNavigationElement parent, T32 application)
+		internal UsersElement(DataNavigationElement parent, BusinessApplication application)
             : base(parent, new Guid("bc9a2ea1-859c-4d62-8833-02061fbea6d4"), application)
 		{
 		}

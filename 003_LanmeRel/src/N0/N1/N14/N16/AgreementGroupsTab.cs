@@ -11,7 +11,7 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Tab listing agreement groups, one row per group showing its name and chief.
     /// </summary>
-    public class AgreementGroupsTab : T124<AgreementGroupDataCollection, AgreementGroup>
+    public class AgreementGroupsTab : DatabaseGrid<AgreementGroupDataCollection, AgreementGroup>
     {
         private System.ComponentModel.IContainer components;
 

@@ -11,7 +11,7 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Tab listing business relations with their system and agreement-type flags.
     /// </summary>
-    public class BusinessRelationsTab : T124<BusinessRelations,BusinessRelation>
+    public class BusinessRelationsTab : DatabaseGrid<BusinessRelations,BusinessRelation>
     {
         private System.ComponentModel.IContainer components;
 

@@ -13,7 +13,7 @@ namespace N0.N1.N14.N16
     /// <summary>
     /// Tab listing service levels by name, priority and type.
     /// </summary>
-    public class ServiceLevelsTab : T124<ServiceLevelCollection, ServiceLevel>
+    public class ServiceLevelsTab : DatabaseGrid<ServiceLevelCollection, ServiceLevel>
     {
         private System.ComponentModel.IContainer components;
 

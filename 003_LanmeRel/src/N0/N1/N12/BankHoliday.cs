@@ -7,13 +7,13 @@ using System;
 
 #endregion
 
-#region CLASS T253
-[N0.N3.N5.T15("BankHoliday", "2c0f0df4-61fa-45ac-89e3-1d8a833714c7")]
-	public class T253 : N0.N3.N5.T19
+#region CLASS BankHoliday
+[N0.N3.N5.BusinessType("BankHoliday", "2c0f0df4-61fa-45ac-89e3-1d8a833714c7")]
+	public class BankHoliday : N0.N3.N5.PersistentObject
 	{
 		#region Constructors
 		
-		public T253(N0.N3.N5.T32 application)
+		public BankHoliday(N0.N3.N5.BusinessApplication application)
 			: base(application)
 		{
 			// A new holiday defaults to the current local date and time, time of day included.
@@ -22,7 +22,7 @@ using System;
 
 		
 		
-		internal T253(N0.N3.N5.T32 application, N0.N3.N6.T66 row)
+		internal BankHoliday(N0.N3.N5.BusinessApplication application, N0.N3.N6.DaoRow row)
 			: base(application, row)
 		{ }
 		#endregion
@@ -55,7 +55,7 @@ using System;
 		}
 		#endregion
 		#region Methods
-		protected override N0.N3.N6.T62 GetTable()
+		protected override N0.N3.N6.MapTable GetTable()
 		{
 			return THdBankHoliday.Instance;
 		}

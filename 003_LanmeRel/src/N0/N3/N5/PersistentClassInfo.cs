@@ -7,13 +7,13 @@ namespace N0.N3.N5
   /// Attribut, jehož parametry jsou resName a unikatní UID
   /// </summary>
   [AttributeUsage(AttributeTargets.Class)]
-  public class T15 : Attribute
+  public class BusinessType : Attribute
   {
     private string resName;
     private string uid;
     private bool isCore;
 
-    public T15(string resName, string uid)
+    public BusinessType(string resName, string uid)
     {
       this.resName = resName;
       this.uid = uid;
@@ -23,7 +23,7 @@ namespace N0.N3.N5
     /// Only this internal constructor can set IsCore. The public one leaves it false, so those
     /// classes resolve text through the application's resources.
     /// </summary>
-    internal T15( string resName, string uid, bool isCore)
+    internal BusinessType( string resName, string uid, bool isCore)
     {
       this.resName = resName;
       this.uid = uid;
@@ -47,9 +47,9 @@ namespace N0.N3.N5
   }
 
   /// <summary>
-  /// Pro potřeby projektu pomáhá získat z persistentní třídy (T19) některé informace.
+  /// Pro potřeby projektu pomáhá získat z persistentní třídy (PersistentObject) některé informace.
   /// </summary>
-  public class T16
+  public class PersistentClassInfo
   {
 
     /// <summary>
@@ -57,14 +57,14 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="classType">Persistentní třída</param>
     /// <param name="application"></param>
-    public static string M31(Type classType, T32 application)
+    public static string M31(Type classType, BusinessApplication application)
     {
-      // A class without T15 yields an empty string.
+      // A class without BusinessType yields an empty string.
       string result = "";
-      if (classType.IsDefined(typeof(T15), true))
+      if (classType.IsDefined(typeof(BusinessType), true))
       {
-        // Inherited attributes count. T15 does not allow multiples, so index 0 is the only one.
-        T15 attribut = (T15)(classType.GetCustomAttributes(typeof(T15), true)[0]);
+        // Inherited attributes count. BusinessType does not allow multiples, so index 0 is the only one.
+        BusinessType attribut = (BusinessType)(classType.GetCustomAttributes(typeof(BusinessType), true)[0]);
         PropertyInfo property;
         if ( attribut.IsCore)
         {
@@ -87,13 +87,13 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="classType">Persistentní třída</param>
     /// <param name="application"></param>
-    public static Guid M32(Type classType, T32 application)
+    public static Guid M32(Type classType, BusinessApplication application)
     {
-      // A class without T15 yields Guid.Empty.
+      // A class without BusinessType yields Guid.Empty.
       Guid result = Guid.Empty;
-      if (classType.IsDefined(typeof(T15), true))
+      if (classType.IsDefined(typeof(BusinessType), true))
       {
-        T15 attribut = (T15)(classType.GetCustomAttributes(typeof(T15), true)[0]);
+        BusinessType attribut = (BusinessType)(classType.GetCustomAttributes(typeof(BusinessType), true)[0]);
         // Uid must be a valid GUID string, or the Guid constructor throws FormatException.
         result = new Guid(attribut.Uid);
       }

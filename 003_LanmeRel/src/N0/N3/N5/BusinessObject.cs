@@ -7,15 +7,15 @@ namespace N0.N3.N5
   /// <summary>
   /// Base class for every persistent object.
   /// </summary>
-  public abstract class T18
+  public abstract class BusinessObject
   {
-    private T32 application;
+    private BusinessApplication application;
     private bool isForDelete = false;
 
     private bool isSystem;
 
     /// <summary>
-    /// T19 uses this text in its unique-key, row-not-found and reference error messages.
+    /// PersistentObject uses this text in its unique-key, row-not-found and reference error messages.
     /// </summary>
     public abstract string UniqueText { get; }
 
@@ -23,7 +23,7 @@ namespace N0.N3.N5
     /// Konstruktor
     /// </summary>
     /// <param name="application"></param>
-    protected T18(T32 application)
+    protected BusinessObject(BusinessApplication application)
     {
       this.application = application;
     }
@@ -31,7 +31,7 @@ namespace N0.N3.N5
     /// <summary>
     /// Vrací referenci na aplikaci, která je klientem třídy.
     /// </summary>
-    public T32 Application
+    public BusinessApplication Application
     {
       get { return this.application; }
     }
@@ -61,7 +61,7 @@ namespace N0.N3.N5
     }
 
     /// <summary>
-    /// Save and Delete do nothing here. T19 supplies the database behaviour.
+    /// Save and Delete do nothing here. PersistentObject supplies the database behaviour.
     /// </summary>
     public virtual void Save()
     {
@@ -71,24 +71,24 @@ namespace N0.N3.N5
     {
     }
 
-    public virtual T18 Clone()
+    public virtual BusinessObject Clone()
     {
       // A shallow copy: the application reference and any referenced objects are shared with the
       // original.
-      return (T18)this.MemberwiseClone();
+      return (BusinessObject)this.MemberwiseClone();
     }
 
-    public static bool M33(Type type, T32 application)
+    public static bool M33(Type type, BusinessApplication application)
     {
       return application.UserEmployee.M77(type, default(TOperations));
     }
 
-    public static bool M34(Type type, T32 application)
+    public static bool M34(Type type, BusinessApplication application)
     {
       return application.UserEmployee.M77(type, default(TOperations));
     }
 
-    public static bool M35(Type type, T32 application)
+    public static bool M35(Type type, BusinessApplication application)
     {
       return application.UserEmployee.M77(type, default(TOperations));
     }
@@ -96,7 +96,7 @@ namespace N0.N3.N5
 
   /// <summary>
   /// Action checked by EmployeeUser.M77. The value is the action number of a PermissionItem permission item; 0 is
-  /// new record, editing and deleting, 1 a type's second action (DeliveredMessage calls it T36.ViewModeDetails).
+  /// new record, editing and deleting, 1 a type's second action (DeliveredMessage calls it Roles.ViewModeDetails).
   /// </summary>
   public enum TOperations
   {

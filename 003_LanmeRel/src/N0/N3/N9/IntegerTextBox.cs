@@ -10,7 +10,7 @@ namespace N0.N3.N9
     /// Text box holding a whole number; Value is null when the text is not a number and AllowNull
     /// is true.
     /// </summary>
-    public class T151 : TextBox
+    public class IntegerTextBox : TextBox
     {
         // Fields
         private bool allowNull = true;
@@ -20,7 +20,7 @@ namespace N0.N3.N9
         private NumberStringFormat format = NumberStringFormat.NumericFormat;
 
         // Constructors
-        public T151()
+        public IntegerTextBox()
         {
             this.InitializeComponent();
         }

@@ -16,7 +16,7 @@ namespace N0.N3.N9
     /// optional collapsible detail pane below, and re-raises the grid's row events with this
     /// control as sender.
     /// </summary>
-    public class T149<T> : ApplicationUserControl, IGridEvents where T: T18
+    public class GridPanel<T> : ApplicationUserControl, IGridEvents where T: BusinessObject
     {
         // Fields
         private const int filterMinHeight = 0x5c;
@@ -24,7 +24,7 @@ namespace N0.N3.N9
         private BeginCreateRowsEventHandler beginCreateRows;
         private EndCreateRowsEventHandler endCreateRows;
         private SelectedRowChangedEventHandler selectedRowChanged;
-        private T121<T> grid;
+        private IBusinessObjectGrid<T> grid;
         private FormControl<T> detail;
         private FilterControl<T> filter;
         private System.Windows.Forms.Button btnViewDetail;
@@ -87,7 +87,7 @@ namespace N0.N3.N9
             }
         }
         // Constructors
-        public T149(T32 application, T121<T> grid, string title) : this(application, Guid.Empty, grid)
+        public GridPanel(BusinessApplication application, IBusinessObjectGrid<T> grid, string title) : this(application, Guid.Empty, grid)
         {
             this.lblTitle.Text = title;
         }
@@ -96,7 +96,7 @@ namespace N0.N3.N9
         /// Every other constructor chains here, so the grid and designer controls always exist
         /// before a filter or detail is attached.
         /// </summary>
-        public T149(T32 application, Guid uid, T121<T> grid) : base(application, uid, false)
+        public GridPanel(BusinessApplication application, Guid uid, IBusinessObjectGrid<T> grid) : base(application, uid, false)
         {
             this.SetGrid(grid);
             this.lblTitle.Text = CoreTexts.Filter;
@@ -107,33 +107,33 @@ namespace N0.N3.N9
             this.pnlBottom.Height = 0;
         }
 
-        public T149(T32 application, T121<T> grid, FilterControl<T> filter, string title) : this(application, Guid.Empty, grid, filter)
+        public GridPanel(BusinessApplication application, IBusinessObjectGrid<T> grid, FilterControl<T> filter, string title) : this(application, Guid.Empty, grid, filter)
         {
             this.lblTitle.Text = title;
         }
 
-        public T149(T32 application, Guid uid, T121<T> grid, FilterControl<T> filter) : this(application, uid, grid)
+        public GridPanel(BusinessApplication application, Guid uid, IBusinessObjectGrid<T> grid, FilterControl<T> filter) : this(application, uid, grid)
         {
             this.filter = filter;
             this.SetFilter();
         }
 
-        public T149(T32 application, T121<T> grid, FormControl<T> detail) : this(application, Guid.Empty, grid, detail)
+        public GridPanel(BusinessApplication application, IBusinessObjectGrid<T> grid, FormControl<T> detail) : this(application, Guid.Empty, grid, detail)
         {
         }
 
-        public T149(T32 application, Guid uid, T121<T> grid, FormControl<T> detail) : this(application, uid, grid)
+        public GridPanel(BusinessApplication application, Guid uid, IBusinessObjectGrid<T> grid, FormControl<T> detail) : this(application, uid, grid)
         {
             this.detail = detail;
             this.SetDetail();
         }
 
-        public T149(T32 application, T121<T> grid, FilterControl<T> filter, FormControl<T> detail, string title) : this(application, Guid.Empty, grid, filter, detail)
+        public GridPanel(BusinessApplication application, IBusinessObjectGrid<T> grid, FilterControl<T> filter, FormControl<T> detail, string title) : this(application, Guid.Empty, grid, filter, detail)
         {
             this.lblTitle.Text = title;
         }
 
-        public T149(T32 application, Guid uid, T121<T> grid, FilterControl<T> filter, FormControl<T> detail) : this(application, uid, grid)
+        public GridPanel(BusinessApplication application, Guid uid, IBusinessObjectGrid<T> grid, FilterControl<T> filter, FormControl<T> detail) : this(application, uid, grid)
         {
             this.filter = filter;
             this.detail = detail;
@@ -142,7 +142,7 @@ namespace N0.N3.N9
         }
 
         // Properties
-        public T121<T> Grid
+        public IBusinessObjectGrid<T> Grid
         {
             get
             {
@@ -268,7 +268,7 @@ namespace N0.N3.N9
         /// only after the panels exist; the grid is sized to the middle pane before docking anchors
         /// it.
         /// </summary>
-        private void SetGrid(T121<T> grid)
+        private void SetGrid(IBusinessObjectGrid<T> grid)
         {
             this.InitializeComponent();
             this.grid = grid;

@@ -9,26 +9,26 @@ namespace N0.N3.N5
   /// <summary>
   /// Abstraktní třída pro persistenci dat, která řeší napojení na databázovou tabulku.
   /// </summary>
-  public abstract class T19 : T18
+  public abstract class PersistentObject : BusinessObject
   {
     # region Variables
     ///<summary>
     ///Objekt zpracovávající data jako jeden záznam z databázové tabulky.
     ///</summary> 
-    private T66 daRow;    
+    private DaoRow daRow;    
     # endregion
     /// <summary>
     /// GetTable is called from the constructors, before a derived constructor body runs, so
     /// overrides must not rely on derived fields.
     /// </summary>
-    protected abstract T62 GetTable();
+    protected abstract MapTable GetTable();
 
     # region Constructors
     ///<summary>
     ///Konstruktor.
     ///</summary>
     ///<param name="application">Reference na aplikaci.</param>
-    protected T19(T32 application) : base(application)
+    protected PersistentObject(BusinessApplication application) : base(application)
     {
       // A new row starts with a null key, so Id reports null until the row is inserted.
       daRow = GetTable().M91();
@@ -42,7 +42,7 @@ namespace N0.N3.N5
     ///<param name="application">Reference na aplikaci.</param>
     ///<param name="row">Identifikátor záznamu, pomocí kterého se inicializují hodnoty value all sloupců.
     ///</param>
-    protected T19(T32 application, T66 row) : base(application)
+    protected PersistentObject(BusinessApplication application, DaoRow row) : base(application)
     {
       this.daRow = row;
     }
@@ -54,7 +54,7 @@ namespace N0.N3.N5
     ///<param name="application">Reference na aplikaci.</param>
     ///<param name="id">Identifikátor záznamu, pomocí kterého se inicializují hodnoty value all sloupců.
     ///</param>
-    protected T19(T32 application, int id) : base(application)
+    protected PersistentObject(BusinessApplication application, int id) : base(application)
     {
       daRow = GetTable().M93(application.DataFactory, id);
 
@@ -90,7 +90,7 @@ namespace N0.N3.N5
 
     protected string ClassName
     {
-      get { return T16.M31(this.GetType(), this.Application); }
+      get { return PersistentClassInfo.M31(this.GetType(), this.Application); }
     }
     #endregion
 
@@ -493,7 +493,7 @@ namespace N0.N3.N5
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <param name="persistentObjects">Odkaz na třídu s patřičným persistentním vrstvou.</param>
     /// <returns></returns>
-    protected T M55<T>(string columnName, T22<T> persistentObjects) where T : T19
+    protected T M55<T>(string columnName, PersistentObjects<T> persistentObjects) where T : PersistentObject
     {
       // A non-null value must be a boxed int id, which persistentObjects.M68 resolves to an
       // object.
@@ -523,7 +523,7 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno číselníkového sloupce, jehož hodnota bude vrácena.</param>
     /// <param name="value">Hodnota, kterou chceme nastavit.</param>
-    protected void M57(string columnName, T19 value)
+    protected void M57(string columnName, PersistentObject value)
     {
       if (value == null || !value.Id.HasValue)
         this.daRow.M101(GetTable().Name, columnName).Value = DBNull.Value;
@@ -533,12 +533,12 @@ namespace N0.N3.N5
     # endregion
 
     /// <summary>
-    /// Creates a new T19 instance that is a copy of the current instance.
+    /// Creates a new PersistentObject instance that is a copy of the current instance.
     /// </summary>
     /// <returns></returns>
-    public override T18 Clone()
+    public override BusinessObject Clone()
     {
-      T19 persistentObject = (T19)this.MemberwiseClone();
+      PersistentObject persistentObject = (PersistentObject)this.MemberwiseClone();
       // The clone gets its own copy of the row, so edits to it do not change the original's row.
       // All other fields are shared.
       persistentObject.daRow = this.daRow.M102();
