@@ -5,6 +5,7 @@ namespace N0.N1.N12 {
     using BRANEVIK.N3.N5;
     using BRANEVIK.N3.N6;
     using BRANEVIK.N3.N6.N7;
+    using LanmeRel.Framework.Business;
     
     /// <summary>
     /// Application root: owns every cached list, the logged-in customer and the configuration, and
@@ -384,40 +385,39 @@ namespace N0.N1.N12 {
         /// </summary>
         public override List<PermissionItem> GetPermissionItems() {
             List<PermissionItem> items = new List<PermissionItem>();
-            items.Add(new PermissionItem(this, typeof(Request), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Request), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
             items.Add(new PermissionItem(this, typeof(Request), LanmeRel.HelpDesk.Resources.Texts.OpeningClosedRequest, 1));
             items.Add(new PermissionItem(this, typeof(DeliveredMessage), LanmeRel.HelpDesk.Resources.Texts.DeletingUnprocessedMessage, 1));
-            items.Add(new PermissionItem(this, typeof(Employee), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(Customer), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(Agreement), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(Installation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(Project), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(EmergencyService), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(Locality), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(BusinessRelation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(ServiceLevel), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(ProjectGroupBinding), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(Technology), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(BankHoliday), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(AgreementGroup), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(RequestType), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(Role), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(EmployeeUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(CustomerUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
-            items.Add(new PermissionItem(this, typeof(Agent), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, 0));
+            items.Add(new PermissionItem(this, typeof(Employee), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(Customer), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(Agreement), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(Installation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(Project), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(EmergencyService), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(Locality), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(BusinessRelation), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(ServiceLevel), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(ProjectGroupBinding), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(Technology), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(BankHoliday), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(AgreementGroup), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(RequestType), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(Role), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(EmployeeUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(CustomerUser), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
+            items.Add(new PermissionItem(this, typeof(Agent), LanmeRel.Core.Resources.CoreTexts.NewRecordEditingDeleting, Permission.NewEditDeletePermissionActionItemId));
             return items;
         }
         
         /// <summary>
-        /// Notification failures are caught and dropped so they never interrupt the caller; the
-        /// message is read but not used. The same pattern is used in the two methods below.
+        /// Notification failures are caught and dropped so they never interrupt the caller. The same
+        /// pattern is used in the two methods below.
         /// </summary>
         public void M447(Escalation escalation) {
             try {
                 NotificationTechnicianNewTask notification = this.Configuration.ConfigurationAdministrator.NotificationTechnicianNewTask;
                 notification.M520(escalation);
-            } catch (Exception e) {
-                string text = e.Message;
+            } catch (Exception) {
             }
         }
         
@@ -425,8 +425,7 @@ namespace N0.N1.N12 {
             try {
                 NotificationCustomerOpenRequest notification = this.Configuration.ConfigurationAdministrator.NotificationCustomerOpenRequest;
                 notification.M518(request);
-            } catch (Exception e) {
-                string text = e.Message;
+            } catch (Exception) {
             }
         }
         
@@ -434,8 +433,7 @@ namespace N0.N1.N12 {
             try {
                 NotificationCustomerCloseRequest notification = this.Configuration.ConfigurationAdministrator.NotificationCustomerCloseRequest;
                 notification.M519(request);
-            } catch (Exception e) {
-                string text = e.Message;
+            } catch (Exception) {
             }
         }
         

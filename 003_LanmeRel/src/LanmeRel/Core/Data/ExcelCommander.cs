@@ -48,9 +48,8 @@ namespace LanmeRel.Core.Data
                 {
                     cmd.ExecuteNonQuery();
                 }
-                catch (System.Exception e)
+                catch (System.Exception)
                 {
-                    string text = e.Message;
                 }
             }
 
