@@ -10,4 +10,9 @@ namespace LanmeRel.Core.UI
     public delegate void EndCreateRowsEventHandler(object sender, EventArgs e);
 
     public delegate void SelectedRowChangedEventHandler(object sender, EventArgs e);
+
+    /// <summary>
+    /// Raised when the grid state changes; it carries no data.
+    /// </summary>
+    public delegate void GridStateChangedHandler(object sender, EventArgs e);
 }
