@@ -163,7 +163,7 @@ namespace ApplicationServer
 			{
 				throw new RowNotFoundException(LanmeRel.Core.Resources.CoreTexts.RowNotFoundFormat(CallDetailRecordTable.ColumnUniqueId, uniqueId), null);
 			}
-			row.M101(CallDetailRecordTable.Table, CallDetailRecordTable.ColumnUserfield).Value = note;
+			row.GetField(CallDetailRecordTable.Table, CallDetailRecordTable.ColumnUserfield).Value = note;
 			CallDetailRecordTable.Instance.Update(dataFactory, row, call);
 		}
 
@@ -186,7 +186,7 @@ namespace ApplicationServer
 
 		private static object Value(DaoRow row, string column)
 		{
-			object value = row.M101(CallDetailRecordTable.Table, column).Value;
+			object value = row.GetField(CallDetailRecordTable.Table, column).Value;
 			return value == DBNull.Value ? null : value;
 		}
 

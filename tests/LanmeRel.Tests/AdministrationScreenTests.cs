@@ -58,16 +58,16 @@ namespace LanmeRel.Tests
                 {
                     Field<TabControl>(dialog.FormControl, "tabRole").SelectedIndex = 1;
                     DataGridView permissions = Screens.All<DataGridView>(Field<Control>(dialog.FormControl, "permissionGrid")).First();
-                    permissions.Rows.Cast<DataGridViewRow>().Single(row => ((Permission)row.Tag).ObjectName == PersistentClassInfo.M31(typeof(Locality), application)
+                    permissions.Rows.Cast<DataGridViewRow>().Single(row => ((Permission)row.Tag).ObjectName == PersistentClassInfo.GetDisplayName(typeof(Locality), application)
                         && ((Permission)row.Tag).ActionNumber == 0).Cells[2].Value = true;
                 });
             }
 
             EmployeeUser demo = application.UserEmployee;
             demo.Roles.Single().IsForDelete = true;
-            demo.Roles.Add(new UserRole(application, demo, application.Roles.M68(2)));
+            demo.Roles.Add(new UserRole(application, demo, application.Roles.GetById(2)));
             demo.Roles.Save();
-            application.M80(new AuthenticationResult { IdUser = 1 });
+            application.LogonUser(new AuthenticationResult { IdUser = 1 });
             using (MainForm main = Open(application, Texts.CodeLists, Texts.Localities))
             {
                 Assert.True(Menu(Screens.All<LocalityGrid>(main).Single(), 0).Enabled);
@@ -140,7 +140,7 @@ namespace LanmeRel.Tests
                 Assert.Equal(new[] { CoreTexts.WrongOriginalPassword }, shown);
                 EmployeeUsers stored = new EmployeeUsers(application);
                 stored.Fill();
-                Assert.Equal(hash, stored.M68(1).PasswordHash);
+                Assert.Equal(hash, stored.GetById(1).PasswordHash);
             }
         }
 

@@ -82,7 +82,7 @@ namespace LanmeRel.Tests
                 NotificationCustomerOpenRequest notification = application.Configuration.ConfigurationAdministrator.NotificationCustomerOpenRequest;
                 notification.IsAllowed = true;
                 notification.Subject = "Request #id_request received";
-                application.Agreements.M68(1001).SendNotification = true;
+                application.Agreements.GetById(1001).SendNotification = true;
                 RecordScreenTests.Press(main, CoreTexts.New, form =>
                 {
                     ComboBox pin = RecordScreenTests.Field<ComboBox>(form, "cboAgreementPin");
@@ -110,7 +110,7 @@ namespace LanmeRel.Tests
                 HelpDeskApplication application = new HelpDeskApplication(new CallCentreTests.RemoteWorkplace());
                 AuthenticationResult logon = new AuthenticationResult();
                 logon.IdUser = 1;
-                application.M80(logon);
+                application.LogonUser(logon);
                 using (MainForm main = RecordScreenTests.Open(application, node))
                 {
                     work(main);

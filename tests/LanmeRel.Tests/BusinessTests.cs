@@ -23,16 +23,16 @@ namespace LanmeRel.Tests
 
             Localities localities = new Localities(application);
             localities.Fill();
-            Assert.Equal("Ostrava", localities.M68(id).Contact);
+            Assert.Equal("Ostrava", localities.GetById(id).Contact);
 
-            localities.M68(id).Contact = "Ostrava-Poruba";
+            localities.GetById(id).Contact = "Ostrava-Poruba";
             localities.Save();
             localities.Fill();
-            Assert.Equal("Ostrava-Poruba", localities.M68(id).Contact);
+            Assert.Equal("Ostrava-Poruba", localities.GetById(id).Contact);
 
-            localities.M68(id).IsForDelete = true;
+            localities.GetById(id).IsForDelete = true;
             localities.Save();
-            Assert.Throws<ArgumentException>(() => localities.M68(id));
+            Assert.Throws<ArgumentException>(() => localities.GetById(id));
             localities.Fill();
             Assert.DoesNotContain(localities, l => l.Id == id);
         }
@@ -57,7 +57,7 @@ namespace LanmeRel.Tests
             locality.Code = "BRN";
 
             UniqueViolationException error = Assert.Throws<UniqueViolationException>(() => locality.Save());
-            Assert.Equal(CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(PersistentClassInfo.M31(typeof(Locality), application), "BRN"), error.Message);
+            Assert.Equal(CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(PersistentClassInfo.GetDisplayName(typeof(Locality), application), "BRN"), error.Message);
         }
 
         [Fact]
@@ -67,26 +67,26 @@ namespace LanmeRel.Tests
             Locality locality = new Locality(application);
             locality.Code = "ZLN";
             locality.Save();
-            Locality stale = new Localities(application).M68(locality.Id.Value);
+            Locality stale = new Localities(application).GetById(locality.Id.Value);
             locality.Delete();
 
             stale.Contact = "Zlín";
             RowNotFoundException error = Assert.Throws<RowNotFoundException>(() => stale.Save());
-            Assert.Equal(CoreTexts.RowNotFoundFormat(PersistentClassInfo.M31(typeof(Locality), application), "ZLN"), error.Message);
+            Assert.Equal(CoreTexts.RowNotFoundFormat(PersistentClassInfo.GetDisplayName(typeof(Locality), application), "ZLN"), error.Message);
         }
 
         [Fact]
         public void RightWithdrawnAndGrantedAgainInOneRoleIsStoredAgain()
         {
             HelpDeskApplication application = DemoDatabase.LogOn();
-            Role role = application.Roles.M68(2);
+            Role role = application.Roles.GetById(2);
             Permission right = role.Permissions.First(p => p.Allow);
             right.Allow = false;
             role.Save();
             right.Allow = true;
             role.Save();
 
-            Role stored = new Roles(application).M68(2);
+            Role stored = new Roles(application).GetById(2);
             Assert.True(stored.Permissions.FindFirst(right.UidObject, right.ActionNumber).Allow);
         }
 
@@ -94,25 +94,25 @@ namespace LanmeRel.Tests
         public void RolePermissionsAnswerForTheLoggedOnEmployee()
         {
             HelpDeskApplication application = DemoDatabase.LogOn();
-            Assert.True(application.UserEmployee.M77(typeof(Locality), default(TOperations)));
+            Assert.True(application.UserEmployee.HasPermission(typeof(Locality), default(TOperations)));
 
             EmployeeUser demo = application.UserEmployee;
             foreach (UserRole link in demo.Roles)
             {
                 link.IsForDelete = true;
             }
-            demo.Roles.Add(new UserRole(application, demo, application.Roles.M68(2)));
+            demo.Roles.Add(new UserRole(application, demo, application.Roles.GetById(2)));
             demo.Roles.Save();
 
             N0.N3.N6.N7.AuthenticationResult logon = new N0.N3.N6.N7.AuthenticationResult();
             logon.IdUser = 1;
-            application.M80(logon);
+            application.LogonUser(logon);
 
             Assert.False(application.UserEmployee.IsAdministrator);
-            Assert.True(application.UserEmployee.M77(typeof(Request), default(TOperations)));
-            Assert.False(application.UserEmployee.M77(typeof(Locality), default(TOperations)));
-            Assert.True(application.M433(HelpDeskApplication.RoleAccessType.Desktop));
-            Assert.False(application.M433(HelpDeskApplication.RoleAccessType.TechnicianSection | HelpDeskApplication.RoleAccessType.ManagerSection));
+            Assert.True(application.UserEmployee.HasPermission(typeof(Request), default(TOperations)));
+            Assert.False(application.UserEmployee.HasPermission(typeof(Locality), default(TOperations)));
+            Assert.True(application.HasRoleAccess(HelpDeskApplication.RoleAccessType.Desktop));
+            Assert.False(application.HasRoleAccess(HelpDeskApplication.RoleAccessType.TechnicianSection | HelpDeskApplication.RoleAccessType.ManagerSection));
         }
     }
 }

@@ -24,7 +24,7 @@ namespace LanmeRel.Tests
                 HelpDeskApplication application = DemoDatabase.LogOn();
                 Agents agents = new Agents(application);
                 agents.Fill();
-                CtiManager cti = new CtiManager(new AsteriskServer("localhost", 15038, "helpdesk", "helpdesk"), agents.M374(1));
+                CtiManager cti = new CtiManager(new AsteriskServer("localhost", 15038, "helpdesk", "helpdesk"), agents.GetByIdUser(1));
 
                 bool? paused = null;
                 string caller = null;
@@ -46,7 +46,7 @@ namespace LanmeRel.Tests
                 Assert.True(paused.Value);
                 cti.Logoff();
 
-                CtiManager wrongSecret = new CtiManager(new AsteriskServer("localhost", 15038, "helpdesk", "x"), agents.M374(1));
+                CtiManager wrongSecret = new CtiManager(new AsteriskServer("localhost", 15038, "helpdesk", "x"), agents.GetByIdUser(1));
                 Assert.False(wrongSecret.SetAgentReady());
             }
             finally
@@ -66,14 +66,14 @@ namespace LanmeRel.Tests
                 HelpDeskApplication application = new HelpDeskApplication(new RemoteWorkplace());
                 AuthenticationResult logon = new AuthenticationResult();
                 logon.IdUser = 1;
-                application.M80(logon);
+                application.LogonUser(logon);
                 using (MainForm main = new MainForm(application))
                 {
                     main.Show();
                     ToolStripButton button = (ToolStripButton)typeof(MainForm).GetField("btnAgentState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                     Assert.True(WaitFor(() => (string)button.Tag == "Ready"));
 
-                    CtiManager supervisor = new CtiManager(application.HelpDeskApplicationServer.GetAsteriskServer(), application.Agents.M374(1));
+                    CtiManager supervisor = new CtiManager(application.HelpDeskApplicationServer.GetAsteriskServer(), application.Agents.GetByIdUser(1));
                     Assert.True(supervisor.SetAgentNotReady());
                     Assert.True(WaitFor(() => (string)button.Tag == "NotReady"));
 

@@ -16,7 +16,7 @@ namespace LanmeRel.Tests
             DataFactory factory = DemoDatabase.Open();
             MapTable roles = TableAdministrationRoleTableInfoBase.Instance;
 
-            DaoRow row = roles.M91();
+            DaoRow row = roles.CreateRow();
             row.GetField("administration_role.name").Value = "Dispečer";
             row.GetField("administration_role.is_system").Value = false;
             row.GetField("administration_role.is_administrator").Value = false;
@@ -25,11 +25,11 @@ namespace LanmeRel.Tests
             int id = (int)row.PrimaryKey.Value;
             Assert.Equal(RowState.NotModifiedRow, row.State);
 
-            DaoRow read = roles.M93(factory, id);
-            Assert.Equal("Dispečer", read.M101("administration_role", "name").Value);
-            Assert.Equal((short)1, read.M101("administration_role", "access_type").Value);
+            DaoRow read = roles.GetRowByPrimaryKey(factory, id);
+            Assert.Equal("Dispečer", read.GetField("administration_role", "name").Value);
+            Assert.Equal((short)1, read.GetField("administration_role", "access_type").Value);
 
-            read.M101("administration_role", "name").Value = "Dispečink";
+            read.GetField("administration_role", "name").Value = "Dispečink";
             Assert.Equal(RowState.ModifiedRow, read.State);
             roles.Update(factory, read);
             row.GetField("administration_role.name").Value = "jiné";
@@ -37,13 +37,13 @@ namespace LanmeRel.Tests
             Assert.Equal("Dispečink", row.GetField("administration_role.name").Value);
 
             // An emptied text is a change, and it is written.
-            read.M101("administration_role", "name").Value = "";
+            read.GetField("administration_role", "name").Value = "";
             Assert.Equal(RowState.ModifiedRow, read.State);
             roles.Update(factory, read);
-            Assert.Equal("", roles.M93(factory, id).M101("administration_role", "name").Value);
+            Assert.Equal("", roles.GetRowByPrimaryKey(factory, id).GetField("administration_role", "name").Value);
 
             Assert.True(roles.Delete(factory, read));
-            Assert.Null(roles.M93(factory, id));
+            Assert.Null(roles.GetRowByPrimaryKey(factory, id));
             Assert.False(roles.Delete(factory, read));
         }
 
@@ -66,8 +66,8 @@ namespace LanmeRel.Tests
             DataFactory factory = DemoDatabase.Open();
             THdRequest requests = THdRequest.Instance;
 
-            Assert.Equal(new[] { 2, 3, 4, 5 }, Ids(requests.GetRows(factory, requests.M95("request_end_time", OperatorForNullValue.Is))));
-            Assert.Equal(new[] { 1 }, Ids(requests.GetRows(factory, requests.M95("request_end_time", OperatorForNullValue.IsNot))));
+            Assert.Equal(new[] { 2, 3, 4, 5 }, Ids(requests.GetRows(factory, requests.CreateNullCondition("request_end_time", OperatorForNullValue.Is))));
+            Assert.Equal(new[] { 1 }, Ids(requests.GetRows(factory, requests.CreateNullCondition("request_end_time", OperatorForNullValue.IsNot))));
 
             Assert.Equal(new[] { 2, 3 }, Ids(requests.GetRows(factory, requests.CreateBetweenRequestTime(new DateTime(2025, 11, 10), new DateTime(2025, 11, 14)))));
             Assert.Equal(new[] { 4, 5 }, Ids(requests.GetRows(factory, requests.CreateBetweenRequestTime(new DateTime(2025, 11, 14), null))));
@@ -76,7 +76,7 @@ namespace LanmeRel.Tests
             Assert.Equal(new[] { 3 }, Ids(requests.GetRows(factory, requests.CreateByRequestTime(new DateTime(2025, 11, 12)))));
 
             DataFilterGroup unclosedNotForwarded = new DataFilterGroup(LogicalOperator.OperatorAND);
-            unclosedNotForwarded.Add(requests.M95("request_end_time", OperatorForNullValue.Is));
+            unclosedNotForwarded.Add(requests.CreateNullCondition("request_end_time", OperatorForNullValue.Is));
             unclosedNotForwarded.Add(requests.CreateByRequestState(2, RelationalOperator.NotEquals));
             Assert.Equal(new[] { 2, 4, 5 }, Ids(requests.GetRows(factory, unclosedNotForwarded)));
         }
@@ -92,14 +92,14 @@ namespace LanmeRel.Tests
             DataFactory factory = DemoDatabase.Open();
             MapTable users = TableiUserTableInfoBase.Instance;
 
-            DaoRow second = users.M91();
+            DaoRow second = users.CreateRow();
             second.GetField("administration_user.login_name").Value = "demo";
             second.GetField("administration_user.disabled").Value = false;
             second.GetField("administration_user.ad_authentication").Value = false;
             Assert.Throws<UniqueViolationException>(() => users.Insert(factory, second));
 
             MapTable roles = TableAdministrationRoleTableInfoBase.Instance;
-            DaoRow usedRole = roles.M93(factory, 1);
+            DaoRow usedRole = roles.GetRowByPrimaryKey(factory, 1);
             Assert.Throws<ReferenceViolationException>(() => roles.Delete(factory, usedRole));
         }
     }

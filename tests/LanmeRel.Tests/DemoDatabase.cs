@@ -48,7 +48,7 @@ namespace LanmeRel.Tests
             AuthenticationResult logon = new AuthenticationResult();
             logon.AccessAllowed = true;
             logon.IdUser = 1;
-            application.M80(logon);
+            application.LogonUser(logon);
             application.LoadCacheData();
             return application;
         }

@@ -14,9 +14,9 @@ namespace LanmeRel.Tests
         {
             HelpDeskApplication application = DemoDatabase.LogOn();
             Request request = new Request(application);
-            request.Customer = application.Customers.M68(1);
-            request.Agreement = application.Agreements.M68(1001);
-            request.Technician = application.Employees.M68(2);
+            request.Customer = application.Customers.GetById(1);
+            request.Agreement = application.Agreements.GetById(1001);
+            request.Technician = application.Employees.GetById(2);
             request.HandleTime = DateTime.Now.AddHours(-2);
             request.Save();
 
@@ -36,10 +36,10 @@ namespace LanmeRel.Tests
             request.CloseRequest();
             Requests requests = new Requests(application);
             requests.Fill();
-            Request stored = requests.M68(request.Id.Value);
+            Request stored = requests.GetById(request.Id.Value);
             Assert.Equal(Request.TRequestStatus.Closed, stored.RequestStatus);
             Assert.True(stored.RequestEndTime.HasValue);
-            Assert.Equal(application.Employees.M68(2).Id, stored.Escalations.Single().Technician.Id);
+            Assert.Equal(application.Employees.GetById(2).Id, stored.Escalations.Single().Technician.Id);
         }
 
         [Fact]
@@ -59,7 +59,7 @@ namespace LanmeRel.Tests
         public void AgreementExpiresTheDayAfterItsExpiryDate()
         {
             HelpDeskApplication application = DemoDatabase.LogOn();
-            Agreement agreement = application.Agreements.M68(1003);
+            Agreement agreement = application.Agreements.GetById(1003);
 
             agreement.ExpireDate = DateTime.Today;
             Assert.False(agreement.IsExpired());
@@ -108,7 +108,7 @@ namespace LanmeRel.Tests
 
             Requests requests = new Requests(application);
             requests.Fill();
-            requests.M68(2).CloseRequest();
+            requests.GetById(2).CloseRequest();
 
             agreements.SetTimeInterval(new DateTime(2025, 11, 1), new DateTime(2025, 11, 30));
             Assert.Equal(2, agreements.Single(report => report.AgreementPin == 1001).ActionCount);

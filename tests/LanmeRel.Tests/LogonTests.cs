@@ -34,9 +34,9 @@ namespace LanmeRel.Tests
         public void PasswordAlwaysHashesToTheStoredForm()
         {
             DataFactory factory = DemoDatabase.Open();
-            DaoRow demo = LanmeRel.Core.Data.TableiUserTableInfoBase.Instance.M93(factory, 1);
+            DaoRow demo = LanmeRel.Core.Data.TableiUserTableInfoBase.Instance.GetRowByPrimaryKey(factory, 1);
 
-            Assert.Equal(demo.M101("administration_user", "password").Value, CoreSecurity.GetPassword("heslo"));
+            Assert.Equal(demo.GetField("administration_user", "password").Value, CoreSecurity.GetPassword("heslo"));
             Assert.Equal(CoreSecurity.GetPassword("heslo"), CoreSecurity.GetPassword("heslo"));
             Assert.NotEqual(CoreSecurity.GetPassword("heslo"), CoreSecurity.GetPassword("Heslo"));
         }
@@ -47,7 +47,7 @@ namespace LanmeRel.Tests
             DemoDatabase.LogOn();
             HelpDeskApplication application = new HelpDeskApplication(new DemoApplicationServerProvider(new DemoApplicationServer()));
 
-            FileNotFoundException error = Assert.Throws<FileNotFoundException>(() => application.M79("demo", "heslo"));
+            FileNotFoundException error = Assert.Throws<FileNotFoundException>(() => application.LogonUser("demo", "heslo"));
             Assert.EndsWith("HelpDesk.key", error.FileName);
             Exception notLoggedOn = Assert.Throws<Exception>(() => application.UserEmployee);
             Assert.Equal(CoreTexts.UnauthorizedAccess, notLoggedOn.Message);
@@ -59,7 +59,7 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = new HelpDeskApplication(new SecurityManager(RemoteServer.Client()));
 
             Assert.True(application.ApplicationServer is HelpDeskApplicationServer);
-            Assert.Throws<FileNotFoundException>(() => application.M79("demo", "heslo"));
+            Assert.Throws<FileNotFoundException>(() => application.LogonUser("demo", "heslo"));
             Assert.Throws<Exception>(() => application.UserEmployee);
         }
     }

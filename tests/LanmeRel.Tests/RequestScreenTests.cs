@@ -32,7 +32,7 @@ namespace LanmeRel.Tests
                 {
                     RequestControl form = (RequestControl)dialog.FormControl;
                     Field<TextBox>(form, "txtFailureDescription").Text = "Tiskárna v recepci netiskne";
-                    Field<TextBoxWithDetail>(form, "txtTechnicianName").Tag = application.Employees.M68(2);
+                    Field<TextBoxWithDetail>(form, "txtTechnicianName").Tag = application.Employees.GetById(2);
                     Field<DateTextBox>(form, "txtHandleTime").Value = DateTime.Now.AddMinutes(-1);
                     Field<DateTextBox>(form, "txtActionEndTime").Value = DateTime.Now;
                     Field<Button>(dialog, "btnOk").PerformClick();
@@ -54,9 +54,9 @@ namespace LanmeRel.Tests
             HelpDeskApplication application = DemoDatabase.LogOn();
             N0.N3.N5.EmployeeUser demo = application.UserEmployee;
             demo.Roles.Single().IsForDelete = true;
-            demo.Roles.Add(new N0.N3.N5.UserRole(application, demo, application.Roles.M68(2)));
+            demo.Roles.Add(new N0.N3.N5.UserRole(application, demo, application.Roles.GetById(2)));
             demo.Roles.Save();
-            application.M80(new N0.N3.N6.N7.AuthenticationResult { IdUser = 1 });
+            application.LogonUser(new N0.N3.N6.N7.AuthenticationResult { IdUser = 1 });
             using (MainForm main = Open(application, Texts.All))
             {
                 RequestGrid grid = Screens.All<RequestGrid>(main).Single();
@@ -135,14 +135,14 @@ namespace LanmeRel.Tests
                 {
                     TextBoxWithDetail technician = Field<TextBoxWithDetail>(dialog.FormControl, "txtTechnicianName");
                     ((TabControl)technician.Parent.Parent).SelectedTab = (TabPage)technician.Parent;
-                    technician.Text = application.Employees.M68(2).UniqueText;
-                    technician.Tag = application.Employees.M68(2);
+                    technician.Text = application.Employees.GetById(2).UniqueText;
+                    technician.Tag = application.Employees.GetById(2);
                     Field<Button>(technician, "deleteButton1").PerformClick();
                     Assert.Equal("", technician.Text);
                     Assert.Null(technician.Tag);
 
                     Field<TextBox>(dialog.FormControl, "txtFailureDescription").Text = "Technik bez času převzetí";
-                    technician.Tag = application.Employees.M68(2);
+                    technician.Tag = application.Employees.GetById(2);
                     string message = Screens.AnsweringMessageBoxes(() => Field<Button>(dialog, "btnOk").PerformClick()).Single();
                     Assert.Contains(Texts.HandleTime, message);
                     Assert.Equal(OperationResult.Storno, dialog.State);

@@ -32,7 +32,7 @@ namespace LanmeRel.Tests
             {
                 if (type.IsDefined(typeof(BusinessType), false))
                 {
-                    Assert.True(Record.Exception(() => PersistentClassInfo.M31(type, application)) == null, type.FullName);
+                    Assert.True(Record.Exception(() => PersistentClassInfo.GetDisplayName(type, application)) == null, type.FullName);
                 }
             }
         }

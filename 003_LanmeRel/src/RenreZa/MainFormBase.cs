@@ -265,8 +265,8 @@ namespace N0.N3.N9
                         // Each context menu item is converted twice, once for the toolbar and once
                         // for the Action menu. The foreach cast requires the context menu to hold
                         // only ToolStripMenuItem entries.
-                        tlbMain.Items.Add(ToolStripItemConverter.M283(item));
-                        mniAction.DropDownItems.Add(ToolStripItemConverter.M284(item));
+                        tlbMain.Items.Add(ToolStripItemConverter.ConvertToToolbarButton(item));
+                        mniAction.DropDownItems.Add(ToolStripItemConverter.ConvertToMenuItem(item));
                     }
 
                     ((DataGridControlWithSettings)rightControl).OnBeginCreateRows += this.rightControl_OnBeginCreateRows;
@@ -559,7 +559,7 @@ namespace N0.N3.N9
             // is disposed either way.
             if (formManager.State == FormManagerFlowState.Ok)
             {
-                MessageDialog.M334(CoreTexts.PasswordSuccessfullyChanged);
+                MessageDialog.ShowInformation(CoreTexts.PasswordSuccessfullyChanged);
             }
             formManager.Dispose();
         }

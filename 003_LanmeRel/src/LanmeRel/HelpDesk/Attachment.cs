@@ -120,7 +120,7 @@ namespace N0.N1.N12
       return Encoding.Default.GetString(Content);
     }
 
-    public void M389(byte[] content, DateTime creationTime)
+    public void SetContent(byte[] content, DateTime creationTime)
     {
       this.content = content;
       this.creationTime = creationTime;
@@ -233,7 +233,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Items pending deletion are ignored, so a name can be reused before saving.
     /// </summary>
-    public bool M392(string name)
+    public bool Contains(string name)
     {
       foreach (Attachment att in this)
       {
@@ -243,7 +243,7 @@ namespace N0.N1.N12
       return false;
     }
 
-    public Attachment M393(string name)
+    public Attachment GetByName(string name)
     {
       foreach (Attachment att in this)
       {

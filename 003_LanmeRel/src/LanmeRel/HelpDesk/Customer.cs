@@ -51,38 +51,38 @@ namespace N0.N1.N12
 
     public string Name
     {
-      get { return M48("name"); }
-      set { M56("name", value); }
+      get { return GetString("name"); }
+      set { SetValue("name", value); }
     }
 
     public string Description
     {
-      get { return M48("description"); }
-      set { M56("description", value); }
+      get { return GetString("description"); }
+      set { SetValue("description", value); }
     }
 
     public string Phone
     {
-      get { return M48("phone"); }
-      set { M56("phone", value); }
+      get { return GetString("phone"); }
+      set { SetValue("phone", value); }
     }
 
     public string Mobile
     {
-      get { return M48("mobile"); }
-      set { M56("mobile", value); }
+      get { return GetString("mobile"); }
+      set { SetValue("mobile", value); }
     }
 
     public string Fax
     {
-      get { return M48("fax"); }
-      set { M56("fax", value); }
+      get { return GetString("fax"); }
+      set { SetValue("fax", value); }
     }
 
     public string Email
     {
-      get { return M48("email"); }
-      set { M56("email", value); }
+      get { return GetString("email"); }
+      set { SetValue("email", value); }
     }
 
     /// <summary>
@@ -91,7 +91,7 @@ namespace N0.N1.N12
     /// </summary>
     public override void Save()
     {
-      M56("id_customer", customer.Id);
+      SetValue("id_customer", customer.Id);
       base.Save();
     }
 

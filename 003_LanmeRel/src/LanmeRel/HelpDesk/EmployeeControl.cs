@@ -516,7 +516,7 @@ namespace N0.N1.N14
 			if(chief != null)
 			{
 				EmployeeControl employeeControl = new EmployeeControl(chief, true);
-				DialogUtility.M343(employeeControl, chief);
+				DialogUtility.ShowDetailDisplay(employeeControl, chief);
 			}
 		}
 		#endregion

@@ -43,7 +43,7 @@ namespace N0.N1.N12
     {
       Requests hdr = new Requests(application);
 
-      request = hdr.M68(IdRequest);
+      request = hdr.GetById(IdRequest);
     }
 
     internal Escalation(DbPersistentRow row, Request request)
@@ -62,7 +62,7 @@ namespace N0.N1.N12
 
     public int IdRequest
     {
-      get { return M38("id_request"); }
+      get { return GetInt("id_request"); }
     }
 
     public Request Request
@@ -72,14 +72,14 @@ namespace N0.N1.N12
 
     public Employee Technician
     {
-      get { return M55("id_technician", ((HelpDeskApplication)Application).Employees); }
-      set { M57("id_technician", value); }
+      get { return GetReference("id_technician", ((HelpDeskApplication)Application).Employees); }
+      set { SetReference("id_technician", value); }
     }
 
     public string Info
     {
-      get { return M48("info"); }
-      set { M56("info", value); }
+      get { return GetString("info"); }
+      set { SetValue("info", value); }
     }
 
     /// <summary>
@@ -92,8 +92,8 @@ namespace N0.N1.N12
 
     public string InternalInfo
     {
-      get { return M48("internal_info"); }
-      set { M56("internal_info", value); }
+      get { return GetString("internal_info"); }
+      set { SetValue("internal_info", value); }
     }
 
     public string InternalInfoHtml
@@ -103,32 +103,32 @@ namespace N0.N1.N12
 
     public DateTime HandleTime
     {
-      get { return M50("handle_time"); }
-      set { M56("handle_time", value); }
+      get { return GetDateTime("handle_time"); }
+      set { SetValue("handle_time", value); }
     }
 
     public DateTime? WorkStartTime
     {
-      get { return M51("work_start_time"); }
-      set { M56("work_start_time", value); }
+      get { return GetNullableDateTime("work_start_time"); }
+      set { SetValue("work_start_time", value); }
     }
 
     public DateTime? WorkEndTime
     {
-      get { return M51("work_end_time"); }
-      set { M56("work_end_time", value); }
+      get { return GetNullableDateTime("work_end_time"); }
+      set { SetValue("work_end_time", value); }
     }
 
     public DateTime? ArriveTime
     {
-      get { return M51("arrive_time"); }
-      set { M56("arrive_time", value); }
+      get { return GetNullableDateTime("arrive_time"); }
+      set { SetValue("arrive_time", value); }
     }
 
     public DateTime? DepartureTime
     {
-      get { return M51("departure_time"); }
-      set { M56("departure_time", value); }
+      get { return GetNullableDateTime("departure_time"); }
+      set { SetValue("departure_time", value); }
     }
 
     /// <summary>
@@ -137,14 +137,14 @@ namespace N0.N1.N12
     /// </summary>
     public override void Save()
     {
-      M56("id_request", request.Id);
+      SetValue("id_request", request.Id);
 
       PersistentState state = this.State;
 
       base.Save();
 
       if (state == PersistentState.AddedRow)
-        ((HelpDeskApplication)Application).M447(this);
+        ((HelpDeskApplication)Application).NotifyTechnicianNewTask(this);
     }
 
     protected override TableBase GetTable()

@@ -232,7 +232,7 @@ namespace N0.N1.N14
 			if (agreement != null)
 			{
 				AgreementControl control = new AgreementControl(agreement, true);
-				Controller.M343(control, agreement);
+				Controller.ShowDetailDisplay(control, agreement);
 			}
 		}
 		private void cboCustomerName_ViewDetailButtonClick(object sender, EventArgs e)
@@ -245,7 +245,7 @@ namespace N0.N1.N14
 			if (customer != null)
 			{
 				CustomerControl control = new CustomerControl(customer, true);
-				Controller.M343(control, customer);
+				Controller.ShowDetailDisplay(control, customer);
 			}
 		}
 		private void cboTechnology_ViewDetailButtonClick(object sender, EventArgs e)
@@ -258,7 +258,7 @@ namespace N0.N1.N14
 			if (technology != null)
 			{
 				TechnologyControl control = new TechnologyControl(technology, true);
-				Controller.M343(control, technology);
+				Controller.ShowDetailDisplay(control, technology);
 			}
 		}
 		private void cboEquipment_ViewDetailButtonClick(object sender, EventArgs e)
@@ -271,7 +271,7 @@ namespace N0.N1.N14
 			if (equipment != null)
 			{
 				EquipmentControl control = new EquipmentControl(equipment, true);
-				Controller.M343(control, equipment);
+				Controller.ShowDetailDisplay(control, equipment);
 			}
 		}
 
@@ -385,7 +385,7 @@ namespace N0.N1.N14
 				if (comboBoxCustomerLocality.IsEmpty())
 					comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetNewBusinessObjects());
 				else
-					comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+					comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 		private void FillEquipmentCombo()

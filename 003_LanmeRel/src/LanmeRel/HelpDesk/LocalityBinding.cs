@@ -82,11 +82,11 @@ namespace N0.N1.N12
         {
             get
             {
-                return (M48("code"));
+                return (GetString("code"));
             }
             set
             {
-                M56("code", value);
+                SetValue("code", value);
             }
         }
 
@@ -98,11 +98,11 @@ namespace N0.N1.N12
         {
             get
             {
-                return (M48("contact"));
+                return (GetString("contact"));
             }
             set
             {
-                M56("contact", value);
+                SetValue("contact", value);
             }
         }
 
@@ -127,7 +127,7 @@ namespace N0.N1.N12
         Validate()
         {
             // Only the code length is checked here. Contact is stored as given.
-            return (M422(Code));
+            return (ValidateCode(Code));
         }
 
         #endregion
@@ -135,7 +135,7 @@ namespace N0.N1.N12
         #region Static ValidateCode
 
         public DataValidationResult
-        M422(
+        ValidateCode(
             string code
             )
         {

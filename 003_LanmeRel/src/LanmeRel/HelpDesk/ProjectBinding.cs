@@ -93,11 +93,11 @@ namespace N0.N1.N12
             {
                 // The stored id is resolved against the engine's ProjectGroups collection. The
                 // setter writes the binding itself to id_project_group.
-                return (M55<ProjectGroupBinding>("id_project_group", ((HelpDeskEngine)this.Application).ProjectGroups));
+                return (GetReference<ProjectGroupBinding>("id_project_group", ((HelpDeskEngine)this.Application).ProjectGroups));
             }
             set
             {
-                M57("id_project_group", value);
+                SetReference("id_project_group", value);
             }
         }
 
@@ -111,11 +111,11 @@ namespace N0.N1.N12
             {
                 // Resolved against the engine's Employees collection, in the same way as the
                 // project group.
-                return (M55<EmployeeBinding>("id_project_manager", ((HelpDeskEngine)this.Application).Employees));
+                return (GetReference<EmployeeBinding>("id_project_manager", ((HelpDeskEngine)this.Application).Employees));
             }
             set
             {
-                M57("id_project_manager", value);
+                SetReference("id_project_manager", value);
             }
         }
 
@@ -127,11 +127,11 @@ namespace N0.N1.N12
         {
             get
             {
-                return (M55<CustomerBinding>("id_customer", ((HelpDeskEngine)this.Application).Customers));
+                return (GetReference<CustomerBinding>("id_customer", ((HelpDeskEngine)this.Application).Customers));
             }
             set
             {
-                M57("id_customer", value);
+                SetReference("id_customer", value);
             }
         }
 
@@ -144,11 +144,11 @@ namespace N0.N1.N12
         {
             get
             {
-                return (M48("name"));
+                return (GetString("name"));
             }
             set
             {
-                M56("name", value);
+                SetValue("name", value);
             }
         }
 
@@ -160,11 +160,11 @@ namespace N0.N1.N12
         {
             get
             {
-                return (M50("created"));
+                return (GetDateTime("created"));
             }
             set
             {
-                M56("created", value);
+                SetValue("created", value);
             }
         }
 
@@ -222,10 +222,10 @@ namespace N0.N1.N12
 
             // All four checks feed one result, so an overlong name and every missing link are
             // reported together.
-            result.Add(M418(Name));
-            result.Add(M419(ProjectGroup));
-            result.Add(M420(Customer));
-            result.Add(M421(ProjectManager));
+            result.Add(ValidateName(Name));
+            result.Add(ValidateProjectGroup(ProjectGroup));
+            result.Add(ValidateCustomer(Customer));
+            result.Add(ValidateProjectManager(ProjectManager));
 
             return (result);
         }
@@ -234,7 +234,7 @@ namespace N0.N1.N12
         #region Static ValidateName
 
         public DataValidationResult
-        M418(
+        ValidateName(
             string name
             )
         {
@@ -247,7 +247,7 @@ namespace N0.N1.N12
         #region Static ValidateProjectGroup
 
         public DataValidationResult
-        M419(
+        ValidateProjectGroup(
             ProjectGroupBinding projectGroup
             )
         {
@@ -258,7 +258,7 @@ namespace N0.N1.N12
         #region Static ValidateCustomer
 
         public DataValidationResult
-        M420(
+        ValidateCustomer(
             CustomerBinding customer
             )
         {
@@ -269,7 +269,7 @@ namespace N0.N1.N12
         #region Static ValidateProjectManager
 
         public DataValidationResult
-        M421(
+        ValidateProjectManager(
             EmployeeBinding projectManager
             )
         {

@@ -90,11 +90,11 @@ namespace N0.N1.N12
         {
             get
             {
-                return (M48("name"));
+                return (GetString("name"));
             }
             set
             {
-                M56("name", value);
+                SetValue("name", value);
             }
         }
 
@@ -107,11 +107,11 @@ namespace N0.N1.N12
         {
             get
             {
-                return (M48("code"));
+                return (GetString("code"));
             }
             set
             {
-                M56("code", value);
+                SetValue("code", value);
             }
         }
 

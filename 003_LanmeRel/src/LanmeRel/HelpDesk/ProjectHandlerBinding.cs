@@ -56,7 +56,7 @@ namespace N0.N1.N12
             {
                 // The project id comes from the hd_request table, not from this binding's own row.
                 // It is null when that value is missing there.
-                return (M41("id_project", "hd_request"));
+                return (GetNullableInt("id_project", "hd_request"));
             }
         }
 
@@ -69,7 +69,7 @@ namespace N0.N1.N12
         {
             get
             {
-                return (M49("name", "hd_project"));
+                return (GetString("name", "hd_project"));
             }
         }
 
@@ -84,7 +84,7 @@ namespace N0.N1.N12
             {
                 // Unlike the project id and the estimated time, the handle time is read from this
                 // binding's own row.
-                return (M51("handle_time"));
+                return (GetNullableDateTime("handle_time"));
             }
         }
 
@@ -99,7 +99,7 @@ namespace N0.N1.N12
             {
                 // This is the estimated time stored with the request in hd_request, not a value of
                 // the handler row.
-                return (M52("level_estimated_time", "hd_request"));
+                return (GetNullableDateTime("level_estimated_time", "hd_request"));
             }
         }
 

@@ -34,7 +34,7 @@ namespace N0.N1
       }
       else
       {
-        applicationServer = new SecurityManager(HelpDeskApplicationServer.M362());
+        applicationServer = new SecurityManager(HelpDeskApplicationServer.CreateApplicationServer());
       }
 
       // The application object is created before sign-in, so Program can read it after the dialog
@@ -49,13 +49,13 @@ namespace N0.N1
 
     protected override void ActionAfterOk()
     {
-      AuthenticationResult logonResult = application.M79(txtUserName.Text, txtPassword.Text);
+      AuthenticationResult logonResult = application.LogonUser(txtUserName.Text, txtPassword.Text);
 
       if (logonResult.AccessAllowed)
       {
         // A successful logon is not enough. The user also needs Desktop access, or the message is
         // replaced with access denied.
-        if (application.M433(N0.N1.N12.HelpDeskApplication.RoleAccessType.Desktop))
+        if (application.HasRoleAccess(N0.N1.N12.HelpDeskApplication.RoleAccessType.Desktop))
         {
           this.User = application.UserEmployee;
           this.State = OperationResult.Ok;
@@ -68,7 +68,7 @@ namespace N0.N1
         }
       }
       // Reached on a failed or refused logon. The form stays open for another try.
-      MessageDialog.M337(logonResult.Description, MessageBoxButtons.OK);
+      MessageDialog.ShowWarning(logonResult.Description, MessageBoxButtons.OK);
     }
   }
 }

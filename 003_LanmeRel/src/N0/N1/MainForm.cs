@@ -97,11 +97,11 @@ namespace N0.N1
       lblPermission.Text += " " + Application.UserEmployee.RoleName;
       lblApplicationServer.Text += " " + Application.ApplicationServer.Name;
       // Closes the splash screen that Program opened before this form was built.
-      SplashScreen.M12();
+      SplashScreen.CloseSplashScreen();
 
       if (IsAsteriskEnabled())
       {
-        M9();
+        InitializeCti();
         // Tag is "NotReady" at this point, so this first toggle asks the CTI manager to make the
         // agent ready.
         ToggleAgentState();
@@ -112,9 +112,9 @@ namespace N0.N1
     /// Creates the CTI manager for the signed-in user's agent (null when the user is no agent) at
     /// the Asterisk server the application server names, and attaches the two handlers.
     /// </summary>
-    private void M9()
+    private void InitializeCti()
     {
-      Agent agent = helpDeskApplication.Agents.M374(helpDeskApplication.UserEmployee.Id.Value);
+      Agent agent = helpDeskApplication.Agents.GetByIdUser(helpDeskApplication.UserEmployee.Id.Value);
       Cti = new CtiManager(helpDeskApplication.HelpDeskApplicationServer.GetAsteriskServer(), agent);
       Cti.AgentCalled += new EventHandler<AgentCalledEventArgs>(Cti_AgentCalled);
       Cti.QueueMemberPaused += new EventHandler<QueueMemberPausedEventArgs>(Cti_QueueMemberPaused);
@@ -129,7 +129,7 @@ namespace N0.N1
     {
       // The button is enabled only when the signed-in employee has an agent record. The toggle
       // below runs either way.
-      btnAgentState.Enabled = helpDeskApplication.Agents.M374(helpDeskApplication.UserEmployee.Id.Value) != null;
+      btnAgentState.Enabled = helpDeskApplication.Agents.GetByIdUser(helpDeskApplication.UserEmployee.Id.Value) != null;
 
       // Tag holds "Ready" or "NotReady". The display changes only when the CTI call reports
       // success.
@@ -184,7 +184,7 @@ namespace N0.N1
       // This reads the setting directly, so M81() is not consulted at logoff.
       bool enableAsterisk = Convert.ToBoolean(ConfigurationManager.AppSettings["EnableAsterisk"]);
 
-      if (helpDeskApplication.Agents.M374(helpDeskApplication.UserEmployee.Id.Value) != null)
+      if (helpDeskApplication.Agents.GetByIdUser(helpDeskApplication.UserEmployee.Id.Value) != null)
       {
         if (enableAsterisk)
         {
@@ -268,7 +268,7 @@ namespace N0.N1
 
     protected override void ShowOptionsForm()
     {
-      MessageDialog.M344(new OptionsControl(this.helpDeskApplication.Configuration), Cor.CoreTexts.Options, FormButtons.OkStorno);
+      MessageDialog.ShowControlDialog(new OptionsControl(this.helpDeskApplication.Configuration), Cor.CoreTexts.Options, FormButtons.OkStorno);
     }
   }
 }

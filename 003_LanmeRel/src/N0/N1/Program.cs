@@ -14,7 +14,7 @@ namespace N0.N1
       // DatabaseServerPausedException and DatabaseServerStoppedException are shown as plain messages. Any other exception gets the detailed dialog.
       if (e.Exception is N0.N3.N6.DatabaseServerPausedException || e.Exception is N0.N3.N6.DatabaseServerStoppedException)
       {
-        MessageDialog.M336(e.Exception.Message, MessageBoxButtons.OK);
+        MessageDialog.ShowError(e.Exception.Message, MessageBoxButtons.OK);
       }
       else
       {
@@ -60,7 +60,7 @@ namespace N0.N1
         string licenseKey = N0.N3.N6.N7.T110.Instance.M157();
 
         // The splash appears before MainForm is built. MainForm's Shown handler closes it.
-        SplashScreen.M11( licensedTo, licenseKey);
+        SplashScreen.ShowSplashScreen( licensedTo, licenseKey);
         Application.Run(new MainForm(application));
       }
     }

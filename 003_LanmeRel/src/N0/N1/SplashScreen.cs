@@ -9,7 +9,7 @@ namespace N0.N1
   public partial class SplashScreen : SplashScreenBase // Form
   {
     /// <summary>
-    /// Only one splash screen exists at a time. M11 does nothing while an instance is set.
+    /// Only one splash screen exists at a time. ShowSplashScreen does nothing while an instance is set.
     /// </summary>
     private static SplashScreen instance = null;
 
@@ -23,7 +23,7 @@ namespace N0.N1
       this.lblLicenseKey.Text = Cor.CoreTexts.LicenseKey + ": " + licenseKey;
     }
 
-    public static void M11( string licensedTo, string licenseKey)
+    public static void ShowSplashScreen( string licensedTo, string licenseKey)
     {
       if (instance == null)
       {
@@ -34,7 +34,7 @@ namespace N0.N1
       }
     }
 
-    public static void M12()
+    public static void CloseSplashScreen()
     {
       if (instance != null)
       {

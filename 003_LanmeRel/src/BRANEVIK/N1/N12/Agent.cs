@@ -38,7 +38,7 @@ namespace N0.N1.N12
 
 		#region Public Methods
 
-		public Agent M374(int idUser)
+		public Agent GetByIdUser(int idUser)
 		{
 			foreach (Agent agent in this)
 			{

@@ -30,7 +30,7 @@ namespace N0.N1.N12
 			if (contact == null) throw new ArgumentNullException("contact");
 			this.agreement = agreement;
 			this.contact = contact;
-			M56("id_customer_contact", this.contact.Id);
+			SetValue("id_customer_contact", this.contact.Id);
 		}
 
 		internal AgreementContact(N3.N6.DaoRow row, Agreement agreement)
@@ -39,7 +39,7 @@ namespace N0.N1.N12
 			this.agreement = agreement;
 			// The contact is looked up among the agreement customer's contacts, so it must belong
 			// to that customer.
-			this.contact = M55<CustomerContact>("id_customer_contact", this.agreement.Customer.Contacts);
+			this.contact = GetReference<CustomerContact>("id_customer_contact", this.agreement.Customer.Contacts);
 		}
 
 		#endregion
@@ -71,7 +71,7 @@ namespace N0.N1.N12
 		/// </summary>
 		public override void Save()
 		{
-			M56("pin", agreement.Id);
+			SetValue("pin", agreement.Id);
 			base.Save();
 		}
 

@@ -87,7 +87,7 @@ namespace N0.N1.N12 {
             }
             
             /// <summary>
-            /// Compares the flag given to the constructor with the result of M423 on each
+            /// Compares the flag given to the constructor with the result of IsExpired on each
             /// agreement.
             /// </summary>
             protected override bool GetComparedValue(Agreement persistentObject) {

@@ -30,7 +30,7 @@ namespace N0.N1.N12 {
         /// already trimmed phone. The first match wins, checking the customer's own phone before
         /// each contact's phone and mobile.
         /// </summary>
-        public Customer M457(string phone) {
+        public Customer GetCustomerByPhone(string phone) {
             foreach (Customer customer in this) {
                 if ((customer.Phone.Trim() == phone)) {
                     return customer;
@@ -49,7 +49,7 @@ namespace N0.N1.N12 {
         /// Matches by reference, so the locality must be the same object held in the cache and not
         /// an equal copy.
         /// </summary>
-        public Customers M458(Locality locality) {
+        public Customers GetCustomersByLocality(Locality locality) {
             Customers newList = new Customers(this.Application);
             foreach (Customer customer in this) {
                 if ((customer.Locality == locality)) {
@@ -80,7 +80,7 @@ namespace N0.N1.N12 {
         /// <summary>
         /// Reloads without the server-side customer refresh or a filter.
         /// </summary>
-        public void M459() {
+        public void FillWithoutRefresh() {
             base.Fill(null);
         }
         

@@ -42,7 +42,7 @@ namespace N0.N1.N12
 		/// Reads name, protocol and port from appSettings. A missing port key converts to 0, and a
 		/// non-numeric one throws FormatException.
 		/// </summary>
-		public static HelpDeskApplicationServer M362()
+		public static HelpDeskApplicationServer CreateApplicationServer()
 		{
 			string ApplicationServerName = ConfigurationManager.AppSettings["ApplicationServerName"];
 			string ApplicationServerProtocol = ConfigurationManager.AppSettings["ApplicationServerProtocol"];

@@ -91,7 +91,7 @@ namespace N0.N1.N12 {
         }
         
         /// <summary>
-        /// Throws until M432 has set a customer, so code that runs before a customer logon must not
+        /// Throws until LoadUserCustomer has set a customer, so code that runs before a customer logon must not
         /// read this.
         /// </summary>
         public CustomerUser UserCustomer {
@@ -245,7 +245,7 @@ namespace N0.N1.N12 {
         public string UserEmployeeName {
             get {
                 if ((base.UserEmployee.IdEmployee != null)) {
-                    return this.Employees.M68(base.UserEmployee.IdEmployee.Value).Name;
+                    return this.Employees.GetById(base.UserEmployee.IdEmployee.Value).Name;
                 }
                 return base.UserEmployee.LoginName;
             }
@@ -257,7 +257,7 @@ namespace N0.N1.N12 {
         public Employee LoggedEmployee {
             get {
                 if ((base.UserEmployee.IdEmployee != null)) {
-                    return this.Employees.M68(base.UserEmployee.IdEmployee.Value);
+                    return this.Employees.GetById(base.UserEmployee.IdEmployee.Value);
                 }
                 return null;
             }
@@ -267,10 +267,10 @@ namespace N0.N1.N12 {
         /// The customer is loaded only when access is allowed; a denied result is returned with
         /// UserCustomer left unset.
         /// </summary>
-        public AuthenticationResult M431(string loginName, string password) {
+        public AuthenticationResult LogonCustomer(string loginName, string password) {
             AuthenticationResult authenticationResult = this.HelpDeskApplicationServer.LogonCustomer(loginName, password);
             if (authenticationResult.AccessAllowed) {
-                this.M432(authenticationResult);
+                this.LoadUserCustomer(authenticationResult);
             }
             return authenticationResult;
         }
@@ -279,9 +279,9 @@ namespace N0.N1.N12 {
         /// IdUser.Value throws if the result carries no user id. The lookup uses a fresh CustomerUsers
         /// rather than the cached customers list.
         /// </summary>
-        public void M432(BRANEVIK.N3.N6.N7.AuthenticationResult authenticationResult) {
+        public void LoadUserCustomer(BRANEVIK.N3.N6.N7.AuthenticationResult authenticationResult) {
             CustomerUsers customers = new CustomerUsers(this);
-            this.userCustomer = customers.M68(authenticationResult.IdUser.Value);
+            this.userCustomer = customers.GetById(authenticationResult.IdUser.Value);
         }
         
         /// <summary>
@@ -289,7 +289,7 @@ namespace N0.N1.N12 {
         /// always gives false, and a combined mask such as Desktop | ManagerSection (5) passes if
         /// either bit is granted.
         /// </summary>
-        public bool M433(RoleAccessType accessType) {
+        public bool HasRoleAccess(RoleAccessType accessType) {
             foreach (UserRole userRoleRelation in base.UserEmployee.Roles) {
                 if (((userRoleRelation.Role.AccessType & ((short)(accessType))) 
                             != 0)) {
@@ -327,55 +327,55 @@ namespace N0.N1.N12 {
             return typeof(LanmeRel.HelpDesk.Resources.Texts);
         }
         
-        public void M434() {
+        public void RefreshBusinessRelations() {
             this.businessRelations.Fill();
         }
         
-        public void M435() {
+        public void RefreshBankHolidays() {
             this.bankHolidays.Fill();
         }
         
-        public void M436() {
+        public void RefreshServiceLevels() {
             this.serviceLevels.Fill();
         }
         
-        public void M437() {
+        public void RefreshAgreementGroups() {
             this.agreementGroups.Fill();
         }
         
-        public void M438() {
+        public void RefreshLocalities() {
             this.localities.Fill();
         }
         
-        public void M439() {
+        public void RefreshProjectGroups() {
             this.projectGroups.Fill();
         }
         
-        public void M440() {
+        public void RefreshRequestTypes() {
             this.requestTypes.Fill();
         }
         
-        public void M441() {
+        public void RefreshTechnologies() {
             this.technologies.Fill();
         }
         
-        public void M442() {
+        public void RefreshEmployees() {
             this.employees.Fill();
         }
         
-        public void M443() {
+        public void RefreshCustomers() {
             this.customers.Fill();
         }
         
-        public void M444() {
+        public void RefreshAgreements() {
             this.agreements.Fill();
         }
         
-        public void M445() {
+        public void RefreshUserEmployees() {
             this.userEmployees.Fill();
         }
         
-        public void M446() {
+        public void RefreshAgents() {
             this.agents.Fill();
         }
         
@@ -413,26 +413,26 @@ namespace N0.N1.N12 {
         /// Notification failures are caught and dropped so they never interrupt the caller. The same
         /// pattern is used in the two methods below.
         /// </summary>
-        public void M447(Escalation escalation) {
+        public void NotifyTechnicianNewTask(Escalation escalation) {
             try {
                 NotificationTechnicianNewTask notification = this.Configuration.ConfigurationAdministrator.NotificationTechnicianNewTask;
-                notification.M520(escalation);
+                notification.RequestEscalationChanged(escalation);
             } catch (Exception) {
             }
         }
         
-        public void M448(Request request) {
+        public void NotifyRequestCreated(Request request) {
             try {
                 NotificationCustomerOpenRequest notification = this.Configuration.ConfigurationAdministrator.NotificationCustomerOpenRequest;
-                notification.M518(request);
+                notification.RequestIsCreated(request);
             } catch (Exception) {
             }
         }
         
-        public void M449(Request request) {
+        public void NotifyRequestClosedChanged(Request request) {
             try {
                 NotificationCustomerCloseRequest notification = this.Configuration.ConfigurationAdministrator.NotificationCustomerCloseRequest;
-                notification.M519(request);
+                notification.RequestClosedChanged(request);
             } catch (Exception) {
             }
         }

@@ -42,12 +42,12 @@ namespace N0.N1.N12
 
 		public int IdTechnician
 		{
-			get { return M39("id_technician", "hd_request"); }
+			get { return GetInt("id_technician", "hd_request"); }
 		}
 
 		public string TechnicianName
 		{
-			get { return M49("name", "hd_employee"); }
+			get { return GetString("name", "hd_employee"); }
 		}
 
 		public string TechnicianFullName
@@ -57,12 +57,12 @@ namespace N0.N1.N12
 
 		public int TechnicianPersonalNumber
 		{
-			get { return M39("personal_number", "hd_employee"); }
+			get { return GetInt("personal_number", "hd_employee"); }
 		}
 
 		public string LocalityCode
 		{
-			get { return M49("code", "hd_locality"); }
+			get { return GetString("code", "hd_locality"); }
 		}
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace N0.N1.N12
 		/// </summary>
 		public int ActionCount
 		{
-			get { return M38("RequestCount"); }
+			get { return GetInt("RequestCount"); }
 		}
 
 		/// <summary>

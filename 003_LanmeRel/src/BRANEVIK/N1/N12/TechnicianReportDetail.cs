@@ -39,12 +39,12 @@ namespace N0.N1.N12
 
 		public int? IdProject
 		{
-			get { return M40("id_project"); }
+			get { return GetNullableInt("id_project"); }
 		}
 
 		public string AgreementName
 		{
-			get { return M49("name", "hd_agreement"); }
+			get { return GetString("name", "hd_agreement"); }
 		}
 
 		public string TechnicianName
@@ -59,22 +59,22 @@ namespace N0.N1.N12
 
 		public DateTime RequestTime
 		{
-			get { return M51("request_time").Value; }
+			get { return GetNullableDateTime("request_time").Value; }
 		}
 
 		public DateTime ActionEndTime
 		{
-			get { return M51("action_end_time").Value; }
+			get { return GetNullableDateTime("action_end_time").Value; }
 		}
 
 		public DateTime? LevelEstimatedTime
 		{
-			get { return M51("level_estimated_time"); }
+			get { return GetNullableDateTime("level_estimated_time"); }
 		}
 
 		public DateTime? PutOffTime
 		{
-			get { return M51("put_off_time"); }
+			get { return GetNullableDateTime("put_off_time"); }
 		}
 
 		/// <summary>
@@ -100,7 +100,7 @@ namespace N0.N1.N12
 
 				if (serviceLevelLimit == null)
 				{
-					double? levelEstimatedTime = M43("service_level_limit");
+					double? levelEstimatedTime = GetNullableDouble("service_level_limit");
 					serviceLevelLimit = levelEstimatedTime != null ? (double?)levelEstimatedTime : null;
 				}
 

@@ -173,12 +173,12 @@ namespace N0.N1.N12
 
 		/// <summary>
 		/// Loads only finished requests of this technician. A date range is added when at least one
-		/// bound is given, and the null bound is left to M25 or M26.
+		/// bound is given, and the null bound is left to CoreConstants.DateTimeFrom or DateTimeTo.
 		/// </summary>
 		public void Fill(DateTime? dateFrom, DateTime? dateTo)
 		{
 			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
-			filter.Add(THdRequest.Instance.M95("request_end_time", OperatorForNullValue.IsNot));
+			filter.Add(THdRequest.Instance.CreateNullCondition("request_end_time", OperatorForNullValue.IsNot));
 			filter.Add(THdRequest.Instance.CreateByIdTechnician(idTechnician));
 
 			if (dateFrom != null || dateTo != null)

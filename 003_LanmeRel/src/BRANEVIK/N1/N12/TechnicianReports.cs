@@ -177,9 +177,9 @@ namespace N0.N1.N12
 			this.dateTo = dateTo;
 
 			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
-			filter.Add(THdRequest.Instance.M95("request_end_time", OperatorForNullValue.IsNot));
+			filter.Add(THdRequest.Instance.CreateNullCondition("request_end_time", OperatorForNullValue.IsNot));
 			// Excludes requests with no technician assigned.
-			filter.Add(THdRequest.Instance.M95("id_technician", OperatorForNullValue.IsNot));
+			filter.Add(THdRequest.Instance.CreateNullCondition("id_technician", OperatorForNullValue.IsNot));
 
 			if (dateFrom != null || dateTo != null)
 			{

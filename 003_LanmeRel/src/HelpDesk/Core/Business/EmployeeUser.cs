@@ -30,37 +30,37 @@ namespace N0.N3.N5
 
         public int? IdEmployee
         {
-            get { return M40("id_employee"); }
-            set { M56("id_employee", value); }
+            get { return GetNullableInt("id_employee"); }
+            set { SetValue("id_employee", value); }
         }
 
         public override string LoginName
         {
-            get { return M48("login_name"); }
-            set { M56("login_name", value); }
+            get { return GetString("login_name"); }
+            set { SetValue("login_name", value); }
         }
 
         public override string PasswordHash
         {
-            get { return M48("password"); }
+            get { return GetString("password"); }
         }
 
         public override bool Disabled
         {
-            get { return M53("disabled"); }
-            set { M56("disabled", value); }
+            get { return GetBool("disabled"); }
+            set { SetValue("disabled", value); }
         }
 
         public bool AdAuthentication
         {
-            get { return M53("ad_authentication"); }
-            set { M56("ad_authentication", value); }
+            get { return GetBool("ad_authentication"); }
+            set { SetValue("ad_authentication", value); }
         }
 
         public string AdDomain
         {
-            get { return M48("ad_domain"); }
-            set { M56("ad_domain", value); }
+            get { return GetString("ad_domain"); }
+            set { SetValue("ad_domain", value); }
         }
 
         public RoleUserCollection Roles
@@ -149,7 +149,7 @@ namespace N0.N3.N5
 
         public void SetPassword(string password)
         {
-            M56("password", PasswordHasher.GetPassword(password));
+            SetValue("password", PasswordHasher.GetPassword(password));
         }
 
         public override ValidationResult Validate()
@@ -192,12 +192,12 @@ namespace N0.N3.N5
                 return new ValidationMessage("");
         }
 
-        public bool M77(Type type, TOperations idAction)
+        public bool HasPermission(Type type, TOperations idAction)
         {
             if (IsAdministrator)
                 return true;
 
-            Guid uid = N0.N3.N5.PersistentClassInfo.M32(type, Application);
+            Guid uid = N0.N3.N5.PersistentClassInfo.GetUid(type, Application);
             foreach (N0.N3.N5.UserRole role_user in Roles)
             {
                 if (!role_user.IsForDelete)

@@ -15,8 +15,8 @@ namespace HelpDesk.Core.Business
         public GridSetting(HelpDeskApplication application, Guid uidGrid)
             : base(application)
         {
-            M56("uid_grid", uidGrid);
-            M56("id_user", Application.UserEmployee.Id.Value);
+            SetValue("uid_grid", uidGrid);
+            SetValue("id_user", Application.UserEmployee.Id.Value);
         }
 
         internal GridSetting(HelpDeskApplication application, N0.N3.N6.DaoRow row)
@@ -31,7 +31,7 @@ namespace HelpDesk.Core.Business
 
         public Guid UidGrid
         {
-            get { return M54("uid_grid"); }
+            get { return GetGuid("uid_grid"); }
         }
 
         public GridColumnSettingCollection GridColumnsSetting

@@ -24,14 +24,14 @@ namespace N0.N3.N5
 
         public Guid ItemType
         {
-            get { return M54("item_type"); }
-            set { M56("item_type", value); }
+            get { return GetGuid("item_type"); }
+            set { SetValue("item_type", value); }
         }
 
         public string ItemValue
         {
-            get { return M48("item_value"); }
-            set { M56("item_value", value); }
+            get { return GetString("item_value"); }
+            set { SetValue("item_value", value); }
         }
 
         protected override Table GetTable()

@@ -107,7 +107,7 @@ namespace N0.N3.N6
 			return null;
 		}
 
-		public DaoField M101(string tableName, string columnName)
+		public DaoField GetField(string tableName, string columnName)
 		{
 			foreach (DaoField field in fields)
 			{
@@ -124,7 +124,7 @@ namespace N0.N3.N6
 
 		#region Cloning
 
-		public DaoRow M102()
+		public DaoRow Clone()
 		{
 			// MemberwiseClone would share the field array, so a fresh array of copied fields is
 			// built. The copies still share each TableColumn.

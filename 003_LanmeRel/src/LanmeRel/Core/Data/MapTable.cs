@@ -76,7 +76,7 @@ namespace N0.N3.N6
             }
         }
 
-        public MapRecord M91()
+        public MapRecord CreateRow()
         {
             return new MapRecord(Columns);
         }
@@ -105,7 +105,7 @@ namespace N0.N3.N6
 
             Collection<MapRecord> rows = null;
 
-            factory.M116();
+            factory.BeginTransaction();
 
             try
             {
@@ -131,12 +131,12 @@ namespace N0.N3.N6
 
                 command = null;
 
-                factory.M118();
+                factory.CommitTransaction();
             }
 
             catch
             {
-                factory.M119();
+                factory.RollbackTransaction();
                 throw;
             }
 
@@ -227,7 +227,7 @@ namespace N0.N3.N6
 
             try
             {
-                factory.M116();
+                factory.BeginTransaction();
 
                 reader = factory.ExecuteReader(command);
 
@@ -251,7 +251,7 @@ namespace N0.N3.N6
 
                 reader.Close();
 
-                factory.M118();
+                factory.CommitTransaction();
             }
 
             catch
@@ -261,7 +261,7 @@ namespace N0.N3.N6
                     reader.Close();
                 }
 
-                factory.M119();
+                factory.RollbackTransaction();
                 throw;
             }
 
@@ -269,7 +269,7 @@ namespace N0.N3.N6
         }
 
 
-        public  MapRecord M93(DataFactory factory, object primaryKey)
+        public  MapRecord GetRowByPrimaryKey(DataFactory factory, object primaryKey)
         {
             return GetRowByUniqueKey(factory, CreatePrimaryKeyCondition(primaryKey));
         }
@@ -279,7 +279,7 @@ namespace N0.N3.N6
             return new ValueCondition(row.PrimaryKey.Value, this.Columns[columns.GetPrimaryKeyColumn().Name]);
         }
 
-        public NullCondition M95 (string columnName, OperatorForNullValue operatorForNullValue)
+        public NullCondition CreateNullCondition (string columnName, OperatorForNullValue operatorForNullValue)
         {
             return new NullCondition(this.Columns[columnName], operatorForNullValue);
         }

@@ -66,12 +66,12 @@ namespace N0.N3.N6
 
 		#region Public methods
 
-		public void M116()
+		public void BeginTransaction()
 		{
-			M117(IsolationLevel.ReadCommitted);
+			BeginTransaction(IsolationLevel.ReadCommitted);
 		}
 
-		public void M117(IsolationLevel isolationLevel)
+		public void BeginTransaction(IsolationLevel isolationLevel)
 		{
 			// Only the outermost call opens the connection and starts the transaction; inner calls
 			// just count. OpenConnection has to run before the transaction field is set, because
@@ -91,7 +91,7 @@ namespace N0.N3.N6
 			transCountStart++;
 		}
 
-		public void M118()
+		public void CommitTransaction()
 		{
 			transCountEnd++;
 
@@ -109,7 +109,7 @@ namespace N0.N3.N6
 			}
 		}
 
-		public void M119()
+		public void RollbackTransaction()
 		{
 			// Rollback ends the whole transaction at any nesting depth and resets both counters.
 			transCountStart = 0;

@@ -40,7 +40,7 @@ namespace N0.N3.N5
 			this.user = user;
 			this.role = role;
 
-            this.M57("id_role", this.role);
+            this.SetReference("id_role", this.role);
 		}
 
         internal UserRole(Aplikace application, MapRecord row, User user) : base(application,row)
@@ -51,7 +51,7 @@ namespace N0.N3.N5
             }
             
             this.user = user;
-            role = M55<ObjectRole>("id_role", Application.Roles);
+            role = GetReference<ObjectRole>("id_role", Application.Roles);
 		}
         
         public override string UniqueText
@@ -80,7 +80,7 @@ namespace N0.N3.N5
 
         public override void Save()
         {
-            this.M56("id_user", this.user.Id);
+            this.SetValue("id_user", this.user.Id);
             
             base.Save();
         }
@@ -287,11 +287,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return M53("visible");
+                return GetBool("visible");
             }
             set
             {
-                M56("visible", value);
+                SetValue("visible", value);
             }
         }
 
@@ -299,11 +299,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return M38("visible_index");
+                return GetInt("visible_index");
             }
             set
             {
-                M56("visible_index", value);
+                SetValue("visible_index", value);
             }
         }
 
@@ -311,11 +311,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return M38("absolute_index");
+                return GetInt("absolute_index");
             }
             set
             {
-                M56("absolute_index", value);
+                SetValue("absolute_index", value);
             }
         }
 
@@ -323,11 +323,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return M47("width");
+                return GetFloat("width");
             }
             set
             {
-                M56("width", value);
+                SetValue("width", value);
             }
         }
 
@@ -335,11 +335,11 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return M38("sort_order");
+                return GetInt("sort_order");
             }
             set
             {
-                M56("sort_order", value);
+                SetValue("sort_order", value);
             }
         }
 
@@ -347,17 +347,17 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return M38("sort_index");
+                return GetInt("sort_index");
             }
             set
             {
-                M56("sort_index", value);
+                SetValue("sort_index", value);
             }
         }
 
         public override void Save()
         {
-            this.M56("id_grid", this.gridSetting.Id);
+            this.SetValue("id_grid", this.gridSetting.Id);
 
             base.Save();
         }

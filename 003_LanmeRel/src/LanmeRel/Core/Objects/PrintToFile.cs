@@ -31,7 +31,7 @@ namespace LanmeRel.Core.Objects
         {
             get
             {
-                return M54("uid_ctrl");
+                return GetGuid("uid_ctrl");
             }
         }
 

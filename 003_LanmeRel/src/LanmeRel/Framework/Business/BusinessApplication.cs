@@ -55,7 +55,7 @@ namespace N0.N3.N5 {
             }
         }
         /// <summary>
-        /// Throws until M79 succeeds, so any code that depends on the current user fails
+        /// Throws until LogonUser succeeds, so any code that depends on the current user fails
         /// before logon.
         /// </summary>
         public EmployeeUser UserEmployee {
@@ -88,11 +88,11 @@ namespace N0.N3.N5 {
         /// The returned result is always passed back to the caller. The current user changes only
         /// when the server supplied a user id.
         /// </summary>
-        public AuthenticationResult M79(string loginName, string password) {
+        public AuthenticationResult LogonUser(string loginName, string password) {
             AuthenticationResult authenticationResult = null;
             authenticationResult = this.applicationWorkplace.ApplicationServer.LogonEmployee(loginName, password);
             if (authenticationResult.IdUser.HasValue) {
-                M80(authenticationResult);
+                LogonUser(authenticationResult);
             }
             return authenticationResult;
         }
@@ -100,9 +100,9 @@ namespace N0.N3.N5 {
         /// Reads the user from the database each time, using a fresh collection. A missing id
         /// throws ArgumentException.
         /// </summary>
-        public void M80(AuthenticationResult authenticationResult) {
+        public void LogonUser(AuthenticationResult authenticationResult) {
             EmployeeUsers users = new EmployeeUsers(this);
-            this.userEmployee = users.M68(authenticationResult.IdUser.Value);
+            this.userEmployee = users.GetById(authenticationResult.IdUser.Value);
         }
         public bool M81() {
             return this.applicationWorkplace.IsDemoVersion();

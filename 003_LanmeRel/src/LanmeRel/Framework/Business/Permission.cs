@@ -48,19 +48,19 @@ namespace LanmeRel.Framework.Business {
         }
         public Guid UidObject {
             get {
-                return this.M54("uid_object");
+                return this.GetGuid("uid_object");
             }
             internal set {
-                this.M56("uid_object", value);
+                this.SetValue("uid_object", value);
             }
         }
 
         public int ActionNumber {
             get {
-                return this.M38("action_number");
+                return this.GetInt("action_number");
             }
             internal set {
-                this.M56("action_number", value);
+                this.SetValue("action_number", value);
             }
         }
         public string ActionName {
@@ -98,14 +98,14 @@ namespace LanmeRel.Framework.Business {
             if (this.Role.IsAdministrator) {
                 return;
             }
-            this.M56("id_role", role.Id);
+            this.SetValue("id_role", role.Id);
             if (IsForDelete) {
                 return;
             }
             try {
                 if (State == RowState.InsertRow || State == RowState.DeletedRow) {
                     if (allow) {
-                        this.M36();
+                        this.InsertRow();
                     }
                 } else {
                     if (!allow) {

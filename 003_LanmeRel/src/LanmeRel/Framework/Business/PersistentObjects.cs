@@ -89,21 +89,21 @@ namespace N0.N3.N5 {
         /// </summary>
         public override void Save() {
             try {
-                this.Application.DataFactory.M116();
+                this.Application.DataFactory.BeginTransaction();
                 base.Save();
-                this.Application.DataFactory.M118();
+                this.Application.DataFactory.CommitTransaction();
             } catch {
-                this.Application.DataFactory.M119();
+                this.Application.DataFactory.RollbackTransaction();
                 throw;
             }
         }
         public override void Delete() {
             try {
-                this.Application.DataFactory.M116();
+                this.Application.DataFactory.BeginTransaction();
                 base.Delete();
-                this.Application.DataFactory.M118();
+                this.Application.DataFactory.CommitTransaction();
             } catch {
-                this.Application.DataFactory.M119();
+                this.Application.DataFactory.RollbackTransaction();
                 throw;
             }
         }
@@ -111,7 +111,7 @@ namespace N0.N3.N5 {
         /// Looks the item up in memory first, then falls back to the database and caches what it
         /// finds. An unknown id throws ArgumentException.
         /// </summary>
-        public T M68(int id) {
+        public T GetById(int id) {
             int? collectionId;
             if (isDictionary) {
                 if (this.innerDictionary.ContainsKey(id)) {
@@ -126,7 +126,7 @@ namespace N0.N3.N5 {
                     }
                 }
             }
-            N0.N3.N6.DaoRow row = GetTable().M93(this.Application.DataFactory, id);
+            N0.N3.N6.DaoRow row = GetTable().GetRowByPrimaryKey(this.Application.DataFactory, id);
             if (row == null) {
                 throw new ArgumentException("id");
             }

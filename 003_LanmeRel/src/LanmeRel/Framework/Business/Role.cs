@@ -13,12 +13,12 @@ namespace N0.N3.N5 {
         /// </summary>
         public Role(BusinessApplication application)
             : base(application) {
-            this.M56("is_system", false);
+            this.SetValue("is_system", false);
             this.IsAdministrator = false;
         }
         internal Role(BusinessApplication application, N0.N3.N6.DaoRow row)
             : base(application, row) {
-            this.IsSystem = this.M53("is_system");
+            this.IsSystem = this.GetBool("is_system");
         }
         public override string UniqueText {
             get {
@@ -27,18 +27,18 @@ namespace N0.N3.N5 {
         }
         public string Name {
             get {
-                return this.M48("name");
+                return this.GetString("name");
             }
             set {
-                this.M56("name", value);
+                this.SetValue("name", value);
             }
         }
         public string Description {
             get {
-                return this.M48("description");
+                return this.GetString("description");
             }
             set {
-                this.M56("description", value);
+                this.SetValue("description", value);
             }
         }
         /// <summary>
@@ -56,18 +56,18 @@ namespace N0.N3.N5 {
         }
         public bool IsAdministrator {
             get {
-                return this.M53("is_administrator");
+                return this.GetBool("is_administrator");
             }
             private set {
-                this.M56("is_administrator", value);
+                this.SetValue("is_administrator", value);
             }
         }
         public short AccessType {
             get {
-                return this.M44("access_type");
+                return this.GetShort("access_type");
             }
             set {
-                this.M56("access_type", value);
+                this.SetValue("access_type", value);
             }
         }
         /// <summary>

@@ -53,7 +53,7 @@ namespace N0.N1.N12
         /// Linear search over the fixed entries; returns null when the kind has no entry in the
         /// list.
         /// </summary>
-        public ServiceLevelTypeItem M476(ServiceLevel.LevelKind levelType)
+        public ServiceLevelTypeItem GetServiceLevelType(ServiceLevel.LevelKind levelType)
         {
             foreach (ServiceLevelTypeItem t in this)
                 if (t.ServiceLevelType == levelType)

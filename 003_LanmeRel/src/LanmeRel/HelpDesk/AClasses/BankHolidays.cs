@@ -35,7 +35,7 @@ namespace N0.N1.N12
         /// Compares only year, month and day, so the time of day on either value is ignored; scans
         /// every holiday on each call.
         /// </summary>
-        public bool M482(DateTime date)
+        public bool ThisDateIsHoliday(DateTime date)
         {
             foreach (BankHoliday h in this)
             {

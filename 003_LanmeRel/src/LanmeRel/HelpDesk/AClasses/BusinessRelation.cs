@@ -34,13 +34,13 @@ namespace N0.N1.N12
         public BusinessRelation(Application application)
             : base(application)
         {
-            M56("is_system", false);
+            SetValue("is_system", false);
         }
 
         internal BusinessRelation(Application application, Row row)
             : base(application, row)
         {
-            IsSystem = M53("is_system");
+            IsSystem = GetBool("is_system");
         }
 
         #endregion ==========  CONSTRUCTOR  ==================
@@ -54,14 +54,14 @@ namespace N0.N1.N12
 
         public string Name
         {
-            get { return M48("name"); }
-            set { M56("name", value); }
+            get { return GetString("name"); }
+            set { SetValue("name", value); }
         }
 
         public bool IsAgreementType
         {
-            get { return M53("is_agreement_type"); }
-            set { M56("is_agreement_type", value); }
+            get { return GetBool("is_agreement_type"); }
+            set { SetValue("is_agreement_type", value); }
         }
 
         /// <summary>

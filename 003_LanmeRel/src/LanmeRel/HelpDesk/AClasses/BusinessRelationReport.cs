@@ -50,17 +50,17 @@ namespace N0.N1.N12
 
         public string AgreementName
         {
-            get { return M49("name", "hd_agreement"); }
+            get { return GetString("name", "hd_agreement"); }
         }
 
         public int AgreementPin
         {
-            get { return M39("pin", "hd_request"); }
+            get { return GetInt("pin", "hd_request"); }
         }
 
         public int ActionCount
         {
-            get { return M38("RequestCount"); }
+            get { return GetInt("RequestCount"); }
         }
 
         /// <summary>
@@ -331,8 +331,8 @@ namespace N0.N1.N12
 
             QueryCondition where = new QueryCondition(QueryConditionOperator.OperatorAND);
 
-            where.Add(RequestFields.Instance.M95("request_end_time", QueryFieldOperator.IsNot));
-            where.Add(RequestFields.Instance.M95("pin", QueryFieldOperator.IsNot));
+            where.Add(RequestFields.Instance.CreateNullCondition("request_end_time", QueryFieldOperator.IsNot));
+            where.Add(RequestFields.Instance.CreateNullCondition("pin", QueryFieldOperator.IsNot));
 
             // Either bound may be null; the date filter is skipped only when both are missing and
             // the helpers widen a missing one.

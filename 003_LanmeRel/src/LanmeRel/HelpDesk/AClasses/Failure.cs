@@ -66,20 +66,20 @@ namespace N0.N1.N12
 
         public string Name
         {
-            get { return M48("name"); }
-            set { M56("name", value); }
+            get { return GetString("name"); }
+            set { SetValue("name", value); }
         }
 
         public string OperatorHelp
         {
-            get { return M48("operator_help"); }
-            set { M56("operator_help", value); }
+            get { return GetString("operator_help"); }
+            set { SetValue("operator_help", value); }
         }
 
         public string TechnicianInstruction
         {
-            get { return M48("technician_instruction"); }
-            set { M56("technician_instruction", value); }
+            get { return GetString("technician_instruction"); }
+            set { SetValue("technician_instruction", value); }
         }
 
         #endregion ==========  PROPERTIES  ==================
@@ -92,7 +92,7 @@ namespace N0.N1.N12
         /// </summary>
         public override void Save()
         {
-            M56("id_equipment", equipment.Id);
+            SetValue("id_equipment", equipment.Id);
 
             base.Save();
         }

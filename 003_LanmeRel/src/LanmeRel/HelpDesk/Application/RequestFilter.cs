@@ -397,8 +397,8 @@ namespace LanmeRel.HelpDesk.Application
 			}
 			else
 			{
-				comboBoxCustomerName.FillData(((RequestApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.FillData(((RequestApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((RequestApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((RequestApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 

@@ -75,80 +75,80 @@ namespace N0.N1.N12
 
         public Customer Customer
         {
-            get { return this.M55<Customer>("id_customer", ((HelpDeskApplicationServices)Application).Customers); }
-            set { this.M57("id_customer", value); }
+            get { return this.GetReference<Customer>("id_customer", ((HelpDeskApplicationServices)Application).Customers); }
+            set { this.SetReference("id_customer", value); }
         }
 
         public AgreementGroup AgreementGroup
         {
-            get { return this.M55<AgreementGroup>("id_agreement_group", ((HelpDeskApplicationServices)Application).AgreementGroups); }
-            set { this.M57("id_agreement_group", value); }
+            get { return this.GetReference<AgreementGroup>("id_agreement_group", ((HelpDeskApplicationServices)Application).AgreementGroups); }
+            set { this.SetReference("id_agreement_group", value); }
         }
 
         public AgreementType AgreementType
         {
-            get { return this.M55<AgreementType>("id_agreement_type", ((HelpDeskApplicationServices)Application).BusinessRelations); }
-            set { this.M57("id_agreement_type", value); }
+            get { return this.GetReference<AgreementType>("id_agreement_type", ((HelpDeskApplicationServices)Application).BusinessRelations); }
+            set { this.SetReference("id_agreement_type", value); }
         }
 
         public Employee ProjectManager
         {
-            get { return this.M55<Employee>("id_project_manager", ((HelpDeskApplicationServices)Application).Employees); }
-            set { this.M57("id_project_manager", value); }
+            get { return this.GetReference<Employee>("id_project_manager", ((HelpDeskApplicationServices)Application).Employees); }
+            set { this.SetReference("id_project_manager", value); }
         }
 
         public String Name
         {
-            get { return this.M48("name"); }
-            set { this.M56("name", value); }
+            get { return this.GetString("name"); }
+            set { this.SetValue("name", value); }
         }
 
         public String Phone
         {
-            get { return this.M48("phone"); }
-            set { this.M56("phone", value); }
+            get { return this.GetString("phone"); }
+            set { this.SetValue("phone", value); }
         }
 
         public String RequiredContact
         {
-            get { return this.M48("required_contact"); }
-            set { this.M56("required_contact", value); }
+            get { return this.GetString("required_contact"); }
+            set { this.SetValue("required_contact", value); }
         }
 
         public String Info
         {
-            get { return this.M48("info"); }
-            set { this.M56("info", value); }
+            get { return this.GetString("info"); }
+            set { this.SetValue("info", value); }
         }
 
         public DateTime ExpireDate
         {
-            get { return this.M50("expire_date"); }
-            set { this.M56("expire_date", value); }
+            get { return this.GetDateTime("expire_date"); }
+            set { this.SetValue("expire_date", value); }
         }
 
         public String ProjectNumber
         {
-            get { return this.M48("project_number"); }
-            set { this.M56("project_number", value); }
+            get { return this.GetString("project_number"); }
+            set { this.SetValue("project_number", value); }
         }
 
         public String Email
         {
-            get { return this.M48("email"); }
-            set { this.M56("email", value); }
+            get { return this.GetString("email"); }
+            set { this.SetValue("email", value); }
         }
 
         public String JobCard
         {
-            get { return this.M48("job_card"); }
-            set { this.M56("job_card", value); }
+            get { return this.GetString("job_card"); }
+            set { this.SetValue("job_card", value); }
         }
 
         public Boolean SendNotification
         {
-            get { return this.M53("send_notification"); }
-            set { this.M56("send_notification", value); }
+            get { return this.GetBool("send_notification"); }
+            set { this.SetValue("send_notification", value); }
         }
 
         public ServiceLevels ServiceLevels

@@ -30,7 +30,7 @@ namespace N0.N1.N12 {
 		
 		public int? IdProject {
 			get {
-				return M40("id_project");
+				return GetNullableInt("id_project");
 			}
 		}
 
@@ -48,25 +48,25 @@ namespace N0.N1.N12 {
 		
 		public DateTime RequestTime {
 			get {
-				return M51("request_time").Value;
+				return GetNullableDateTime("request_time").Value;
 			}
 		}
 		
 		public DateTime ActionEndTime {
 			get {
-				return M51("action_end_time").Value;
+				return GetNullableDateTime("action_end_time").Value;
 			}
 		}
 		
 		public DateTime? LevelEstimatedTime {
 			get {
-				return M51("level_estimated_time");
+				return GetNullableDateTime("level_estimated_time");
 			}
 		}
 		
 		public DateTime? PutOffTime {
 			get {
-				return M51("put_off_time");
+				return GetNullableDateTime("put_off_time");
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace N0.N1.N12 {
 					}
 				}
 				if (limit == null) {
-				  limit = M43("service_level_limit");	
+				  limit = GetNullableDouble("service_level_limit");	
 				}
 				return limit;
 			}

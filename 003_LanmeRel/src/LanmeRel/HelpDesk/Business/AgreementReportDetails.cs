@@ -94,7 +94,7 @@ namespace N0.N1.N12 {
 
 		public void Fill(DateTime? dateFrom, DateTime? dateTo) {
 			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
-			filter.Add(DAgreements.Instance.M95("request_end_time", OperatorForNullValue.IsNot));
+			filter.Add(DAgreements.Instance.CreateNullCondition("request_end_time", OperatorForNullValue.IsNot));
 			filter.Add(DAgreements.Instance.CreateByPin(agreementPin));
 			if (dateFrom != null || dateTo != null) {
 				filter.Add(DAgreements.Instance.

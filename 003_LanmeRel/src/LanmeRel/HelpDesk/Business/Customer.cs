@@ -72,80 +72,80 @@ namespace N0.N1.N12
 
         public Locality Locality
         {
-            get { return this.M55<Locality>("id_locality", ((HelpDeskApplicationServices)Application).Localities); }
-            set { this.M57("id_locality", value); }
+            get { return this.GetReference<Locality>("id_locality", ((HelpDeskApplicationServices)Application).Localities); }
+            set { this.SetReference("id_locality", value); }
         }
 
         public String Ic
         {
-            get { return this.M48("ic"); }
-            set { this.M56("ic", value); }
+            get { return this.GetString("ic"); }
+            set { this.SetValue("ic", value); }
         }
 
         public String Name
         {
-            get { return this.M48("name"); }
-            set { this.M56("name", value); }
+            get { return this.GetString("name"); }
+            set { this.SetValue("name", value); }
         }
 
         public String Address1
         {
-            get { return this.M48("address1"); }
-            set { this.M56("address1", value); }
+            get { return this.GetString("address1"); }
+            set { this.SetValue("address1", value); }
         }
 
         public String Address2
         {
-            get { return this.M48("address2"); }
-            set { this.M56("address2", value); }
+            get { return this.GetString("address2"); }
+            set { this.SetValue("address2", value); }
         }
 
         public String Town
         {
-            get { return this.M48("town"); }
-            set { this.M56("town", value); }
+            get { return this.GetString("town"); }
+            set { this.SetValue("town", value); }
         }
 
         public String ContactPerson
         {
-            get { return this.M48("contact_person"); }
-            set { this.M56("contact_person", value); }
+            get { return this.GetString("contact_person"); }
+            set { this.SetValue("contact_person", value); }
         }
 
         public String Phone
         {
-            get { return this.M48("phone"); }
-            set { this.M56("phone", value); }
+            get { return this.GetString("phone"); }
+            set { this.SetValue("phone", value); }
         }
 
         public String Fax
         {
-            get { return this.M48("fax"); }
-            set { this.M56("fax", value); }
+            get { return this.GetString("fax"); }
+            set { this.SetValue("fax", value); }
         }
 
         public String Email
         {
-            get { return this.M48("email"); }
-            set { this.M56("email", value); }
+            get { return this.GetString("email"); }
+            set { this.SetValue("email", value); }
         }
 
         public String JobCard
         {
-            get { return this.M48("job_card"); }
-            set { this.M56("job_card", value); }
+            get { return this.GetString("job_card"); }
+            set { this.SetValue("job_card", value); }
         }
 
         public Boolean SendNotification
         {
-            get { return this.M53("send_notification"); }
-            set { this.M56("send_notification", value); }
+            get { return this.GetBool("send_notification"); }
+            set { this.SetValue("send_notification", value); }
         }
 
         public Int32? RowNumber
         {
-            get { return this.M40("row_number"); }
-            private set { this.M56("row_number", value); }
+            get { return this.GetNullableInt("row_number"); }
+            private set { this.SetValue("row_number", value); }
         }
 
         public CustomerContacts Contacts

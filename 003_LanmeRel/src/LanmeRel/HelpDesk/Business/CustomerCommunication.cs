@@ -79,29 +79,29 @@ namespace N0.N1.N12 {
 
 		public DateTime CommunicationTime {
 			get {
-				return M50("communication_time");
+				return GetDateTime("communication_time");
 			}
 			set {
-				M56("communication_time", value);
+				SetValue("communication_time", value);
 			}
 		}
 
 		public RequestType CommunicationType {
 			get {
-				return this.M55<RequestType>("id_communication_type", 
+				return this.GetReference<RequestType>("id_communication_type", 
 					((HelpDeskApplication)Application).RequestTypes);
 			}
 			set {
-				M57("id_communication_type", value);
+				SetReference("id_communication_type", value);
 			}
 		}
 
 		public string Person {
 			get {
-				return M48("person");
+				return GetString("person");
 			}
 			set {
-				M56("person", value);
+				SetValue("person", value);
 			}
 		}
 
@@ -115,10 +115,10 @@ namespace N0.N1.N12 {
 				    !string.IsNullOrEmpty(SentMessage.Body)) {
 					return SentMessage.Body;
 				}
-				return M48("description");
+				return GetString("description");
 			}
 			set {
-				M56("description", value);
+				SetValue("description", value);
 			}
 		}
 
@@ -131,30 +131,30 @@ namespace N0.N1.N12 {
 
 		public DeliveredMessage DeliveredMessage {
 			get {
-				return this.M55<DeliveredMessage>("id_delivered_message", 
+				return this.GetReference<DeliveredMessage>("id_delivered_message", 
 					((HelpDeskApplication)Application).DeliveredMessages);
 			}
 			private set {
-				M57("id_delivered_message", value);
+				SetReference("id_delivered_message", value);
 			}
 		}
 
 		public SentMessage SentMessage {
 			get {
-				return this.M55<SentMessage>("id_sent_message",
+				return this.GetReference<SentMessage>("id_sent_message",
 					((HelpDeskApplication)Application).SentMessages);
 			}
 			private set {
-				M57("id_sent_message", value);
+				SetReference("id_sent_message", value);
 			}
 		}
 
 		public string CallUniqueId {
 			get {
-				return M48("id_call");
+				return GetString("id_call");
 			}
 			private set {
-				M56("id_call", value);
+				SetValue("id_call", value);
 			}
 		}
 
@@ -172,7 +172,7 @@ namespace N0.N1.N12 {
 		}
 
 		public override void Save() {
-			M56("id_request", request.Id);
+			SetValue("id_request", request.Id);
 			base.Save();
 		}
 

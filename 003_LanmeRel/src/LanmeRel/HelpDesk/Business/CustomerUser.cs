@@ -57,7 +57,7 @@ namespace N0.N1.N12
         /// </summary>
         public int? IdCustomer
         {
-            get { return M40("id_customer"); }
+            get { return GetNullableInt("id_customer"); }
         }
 
         /// <summary>
@@ -66,22 +66,22 @@ namespace N0.N1.N12
         /// </summary>
         public int? Pin
         {
-            get { return M40("pin"); }
+            get { return GetNullableInt("pin"); }
         }
 
         public Customer Customer
         {
             // Shares the "id_customer" column with IdCustomer, so both always agree.
-            get { return M55<Customer>("id_customer", ((HelpDeskApplication)Application).Customers); }
-            set { M57("id_customer", value); }
+            get { return GetReference<Customer>("id_customer", ((HelpDeskApplication)Application).Customers); }
+            set { SetReference("id_customer", value); }
         }
 
         public Agreement Agreement
         {
             // The agreement link is kept in the "pin" column, so Pin returns the id of the
             // agreement set here, and setting Agreement changes Pin.
-            get { return M55<Agreement>("pin", ((HelpDeskApplication)Application).Agreements); }
-            set { M57("pin", value); }
+            get { return GetReference<Agreement>("pin", ((HelpDeskApplication)Application).Agreements); }
+            set { SetReference("pin", value); }
         }
 
         /// <summary>
@@ -89,15 +89,15 @@ namespace N0.N1.N12
         /// </summary>
         public override string LoginName
         {
-            get { return M48("login_name"); }
-            set { M56("login_name", value); }
+            get { return GetString("login_name"); }
+            set { SetValue("login_name", value); }
         }
 
         public override string PasswordHash
         {
             // The "password" column holds the hash, not the plain text; SetPassword is the only
             // writer in this class.
-            get { return M48("password"); }
+            get { return GetString("password"); }
         }
 
         /// <summary>
@@ -105,8 +105,8 @@ namespace N0.N1.N12
         /// </summary>
         public override bool Disabled
         {
-            get { return M53("disabled"); }
-            set { M56("disabled", value); }
+            get { return GetBool("disabled"); }
+            set { SetValue("disabled", value); }
         }
 
         #endregion
@@ -131,7 +131,7 @@ namespace N0.N1.N12
         public void SetPassword(string password)
         {
             // Only the computed hash is stored; the plain password is not kept on the entity.
-            M56("password", PasswordHasher.GetPassword(password));
+            SetValue("password", PasswordHasher.GetPassword(password));
         }
 
         #endregion

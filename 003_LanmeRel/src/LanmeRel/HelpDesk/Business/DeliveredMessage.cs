@@ -61,74 +61,74 @@ namespace N0.N1.N12 {
 
 		public RequestType MessageType {
 			get {
-				return this.M55<RequestType>("id_message_type", 
+				return this.GetReference<RequestType>("id_message_type", 
 					((HelpDeskApplication)Application).RequestTypes);
 			}
 			private set {
-				M57("id_message_type", value);
+				SetReference("id_message_type", value);
 			}
 		}
 
 		public DateTime DeliveredTime {
 			get {
-				return M50("delivered_time");
+				return GetDateTime("delivered_time");
 			}
 			private set {
-				M56("delivered_time", value);
+				SetValue("delivered_time", value);
 			}
 		}
 
 		public string Sender {
 			get {
-				return M48("sender");
+				return GetString("sender");
 			}
 			private set {
-				M56("sender", value);
+				SetValue("sender", value);
 			}
 		}
 
 		public string Subject {
 			get {
-				return M48("subject");
+				return GetString("subject");
 			}
 			private set {
-				M56("subject", value);
+				SetValue("subject", value);
 			}
 		}
 
 		public bool Processed {
 			get {
-				return M53("processed");
+				return GetBool("processed");
 			}
 			private set {
-				M56("processed", value);
+				SetValue("processed", value);
 			}
 		}
 
 		public Customer Customer {
 			get {
-				return this.M55<Customer>("id_customer", ((HelpDeskApplication)Application).Customers);
+				return this.GetReference<Customer>("id_customer", ((HelpDeskApplication)Application).Customers);
 			}
 			private set {
-				M57("id_customer", value);
+				SetReference("id_customer", value);
 			}
 		}
 
 		public Agreement Agreement {
 			get {
-				return this.M55<Agreement>("pin", ((HelpDeskApplication)Application).Agreements);
+				return this.GetReference<Agreement>("pin", ((HelpDeskApplication)Application).Agreements);
 			}
 			private set {
-				M57("pin", value);
+				SetReference("pin", value);
 			}
 		}
 
 		public string Body {
 			get {
-				return M48("body");
+				return GetString("body");
 			}
 			private set {
-				M56("body", value);
+				SetValue("body", value);
 			}
 		}
 
@@ -147,7 +147,7 @@ namespace N0.N1.N12 {
 
 		#region methods
 
-		public void M406() {
+		public void Process() {
 			Processed = true;
 			Save();
 		}
@@ -172,8 +172,8 @@ namespace N0.N1.N12 {
 		}
 		#endregion
 
-		public static bool M407(BusinessApplication application) {
-			return application.UserEmployee.M77
+		public static bool DeliveredMessagesAvailable(BusinessApplication application) {
+			return application.UserEmployee.HasPermission
 				                              (typeof(DeliveredMessage), TOperations.ViewModeDetails);
 		}
 

@@ -51,12 +51,12 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return (AgreementGroup) M55("id_agreement_group", ((N0.N1.N12.HelpDeskApplication)Application).AgreementGroups);
+				return (AgreementGroup) GetReference("id_agreement_group", ((N0.N1.N12.HelpDeskApplication)Application).AgreementGroups);
 			}
 
 			set
 			{
-				M57("id_agreement_group", value);
+				SetReference("id_agreement_group", value);
 			}
 		}
 
@@ -64,33 +64,33 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return (Employee) M55("id_technician", ((N0.N1.N12.HelpDeskApplication)Application).Employees);
+				return (Employee) GetReference("id_technician", ((N0.N1.N12.HelpDeskApplication)Application).Employees);
 			}
 
 			set
 			{
-				M57("id_technician", value);
+				SetReference("id_technician", value);
 			}
 		}
 
 		public DateTime EmergencyFrom
 		{
-			get { return M50("emergency_from"); }
+			get { return GetDateTime("emergency_from"); }
 			// Casting to object selects the untyped SetValue overload, not the string one used by
 			// Phone.
-			set { M56("emergency_from", (object)value); }
+			set { SetValue("emergency_from", (object)value); }
 		}
 
 		public DateTime EmergencyTo
 		{
-			get { return M50("emergency_to"); }
-			set { M56("emergency_to", (object)value); }
+			get { return GetDateTime("emergency_to"); }
+			set { SetValue("emergency_to", (object)value); }
 		}
 
 		public string Phone
 		{
-			get { return M48("phone"); }
-			set { M56("phone", value); }
+			get { return GetString("phone"); }
+			set { SetValue("phone", value); }
 		}
 
 		protected override Table GetTable()

@@ -109,13 +109,13 @@ namespace N0.N1.N12
         /// Get or set locality.
         /// </summary>
         public Locality Locality
-        { get { return M55<Locality>("id_locality", ((HelpDeskApplication)Application).Localities); } set { M57("id_locality", value); } }
+        { get { return GetReference<Locality>("id_locality", ((HelpDeskApplication)Application).Localities); } set { SetReference("id_locality", value); } }
 
         /// <summary>
         /// Get or set employee´s chief.
         /// </summary>
         public Employee Chief
-        { get { return M55<Employee>("id_chief", ((HelpDeskApplication)Application).Employees); } set { M57("id_chief", value); } }
+        { get { return GetReference<Employee>("id_chief", ((HelpDeskApplication)Application).Employees); } set { SetReference("id_chief", value); } }
 
         /// <summary>
         /// Get name of employee´s chief.
@@ -126,67 +126,67 @@ namespace N0.N1.N12
         /// Get or set personal number of the employee.
         /// </summary>
         public int PersonalNumber
-        { get { return M38("personal_number"); } set { M56("personal_number", value); } }
+        { get { return GetInt("personal_number"); } set { SetValue("personal_number", value); } }
 
         /// <summary>
         /// Get or set name of the employee.
         /// </summary>
         public string Name
-        { get { return M48("name"); } set { M56("name", value); } }
+        { get { return GetString("name"); } set { SetValue("name", value); } }
 
         /// <summary>
         /// Get or set department.
         /// </summary>
         public string Department
-        { get { return M48("department"); } set { M56("department", value); } }
+        { get { return GetString("department"); } set { SetValue("department", value); } }
 
         /// <summary>
         /// Get or set employee address.
         /// </summary>
         public string Address
-        { get { return M48("address"); } set { M56("address", value); } }
+        { get { return GetString("address"); } set { SetValue("address", value); } }
 
         /// <summary>
         /// Get or set town.
         /// </summary>
         public string Town
-        { get { return M48("town"); } set { M56("town", value); } }
+        { get { return GetString("town"); } set { SetValue("town", value); } }
 
         /// <summary>
         /// Get or set number of the zip code.
         /// </summary>
         public int? ZipCode
-        { get { return M40("zip_code"); } set { M56("zip_code", value); } }
+        { get { return GetNullableInt("zip_code"); } set { SetValue("zip_code", value); } }
 
         /// <summary>
         /// Get or set phone number.
         /// </summary>
         public string Phone
-        { get { return M48("phone"); } set { M56("phone", value); } }
+        { get { return GetString("phone"); } set { SetValue("phone", value); } }
 
         /// <summary>
         /// Get or set number of the car.
         /// </summary>
         public string Car
-        { get { return M48("car"); } set { M56("car", value); } }
+        { get { return GetString("car"); } set { SetValue("car", value); } }
 
         /// <summary>
         /// Get or set e-mail address.
         /// </summary>
         public string Email
-        { get { return M48("email"); } set { M56("email", value); } }
+        { get { return GetString("email"); } set { SetValue("email", value); } }
 
         /// <summary>
         /// Get or set flag that indicates whether the employee is current.
         /// </summary>
         public bool IsCurrent
-        { get { return M53("is_current"); } set { M56("is_current", value); } }
+        { get { return GetBool("is_current"); } set { SetValue("is_current", value); } }
 
         /// <summary>
         /// Get row order in the result for database query.
         /// </summary>
         public int? RowNumber
-        { get { return M40("row_number"); } private set { M56("row_number", value); } }
+        { get { return GetNullableInt("row_number"); } private set { SetValue("row_number", value); } }
 
         /// <summary>
         /// Get collection of turned on technologies of the employee.

@@ -26,7 +26,7 @@ namespace N0.N1.N12 {
 			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
 			filter.Add(DRequestWorkloads.Instance.
 			           CreateByIdTechnician(idTechnician));
-			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", OperatorForNullValue.Is));
+			filter.Add(DRequestWorkloads.Instance.CreateNullCondition("work_end_time", OperatorForNullValue.Is));
 
 			Fill(filter);
 		}
@@ -35,7 +35,7 @@ namespace N0.N1.N12 {
 			DataFilterGroup filter = new DataFilterGroup(LogicalOperator.OperatorAND);
 			filter.Add(DRequestWorkloads.Instance.
 			           CreateByIdTechnician(idTechnician));
-			filter.Add(DRequestWorkloads.Instance.M95("work_end_time", OperatorForNullValue.IsNot));
+			filter.Add(DRequestWorkloads.Instance.CreateNullCondition("work_end_time", OperatorForNullValue.IsNot));
 
 			Fill(filter);
 		}

@@ -36,7 +36,7 @@ namespace N0.N1.N12
 
 		public String Name
 		{
-			get { return M48("name"); } set { M56("name", value); }
+			get { return GetString("name"); } set { SetValue("name", value); }
 		}
 		
 		/// <summary>
@@ -129,36 +129,36 @@ namespace N0.N1.N12
         {
             get
             {
-                return ((HelpDeskApplication) Application).Employees.M68((int) User.IdEmployee).Name;
+                return ((HelpDeskApplication) Application).Employees.GetById((int) User.IdEmployee).Name;
             }
         }
 
         public User User
         {
-            get { return M55<User> ("id_user", ((HelpDeskApplication) Application).UserEmployees); } set { M57 ("id_user", value); }
+            get { return GetReference<User> ("id_user", ((HelpDeskApplication) Application).UserEmployees); } set { SetReference ("id_user", value); }
         }
         
         public String UserName
         {
             get
             {
-                return ((HelpDeskApplication)Application).Employees.M68 ((int) User.IdEmployee).Name;
+                return ((HelpDeskApplication)Application).Employees.GetById ((int) User.IdEmployee).Name;
             }
         }
 
 		public String Name
 		{
-			get { return M48 ("name"); } set { M56 ("name", value); }
+			get { return GetString ("name"); } set { SetValue ("name", value); }
 		}
 
 		public String Exten
 		{
-			get { return M48 ("exten"); } set { M56 ("exten", value); }
+			get { return GetString ("exten"); } set { SetValue ("exten", value); }
 		}
 
 		public String Context
 		{
-			get { return M48 ("context"); } set { M56 ("context", value); }
+			get { return GetString ("context"); } set { SetValue ("context", value); }
 		}
 		
     	protected override IDatabaseTable GetTable()

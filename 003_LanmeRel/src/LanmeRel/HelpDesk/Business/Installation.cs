@@ -44,20 +44,20 @@ namespace N0.N1.N12
 
 		public Customer Customer 
 		{
-			get { return (Customer) M55( "id_customer" , ((N0.N1.N12.HelpDeskApplication)Application).Customers); }
-			set { M57( "id_customer", value );}
+			get { return (Customer) GetReference( "id_customer" , ((N0.N1.N12.HelpDeskApplication)Application).Customers); }
+			set { SetReference( "id_customer", value );}
 		}
 
 		public Agreement Agreement 
 		{
-			get { return (Agreement) M55( "pin" , ((N0.N1.N12.HelpDeskApplication)Application).Agreements); }
-			set { M57( "pin", value );}
+			get { return (Agreement) GetReference( "pin" , ((N0.N1.N12.HelpDeskApplication)Application).Agreements); }
+			set { SetReference( "pin", value );}
 		}
 
 		public Technology Technology 
 		{
-			get { return (Technology) M55( "id_technology" , ((N0.N1.N12.HelpDeskApplication)Application).Technologies); }
-			set { M57( "id_technology", value );}
+			get { return (Technology) GetReference( "id_technology" , ((N0.N1.N12.HelpDeskApplication)Application).Technologies); }
+			set { SetReference( "id_technology", value );}
 		}
 
 		public Equipment Equipment 
@@ -67,24 +67,24 @@ namespace N0.N1.N12
 				// Equipment is looked up among the current technology's equipments, so it reads as
 				// null whenever Technology is null.
 				if( Technology != null ) 
-					return (Equipment) M55( "id_equipment" , Technology.Equipments);
+					return (Equipment) GetReference( "id_equipment" , Technology.Equipments);
 				else
 					return null;
 			}
-			set { M57( "id_equipment", value );}
+			set { SetReference( "id_equipment", value );}
 		}
 
 		#endregion
 
 		#region properties
 
-		public string Name { get { return this.M48( "name" ); } set { this.M56( "name", value ); } }
-		public string Code { get { return this.M48( "code" ); } set { this.M56( "code", value ); } }
-		public string Info { get { return this.M48( "info" ); } set { this.M56( "info", value ); } }
-		public string EquipmentString { get { return this.M48( "equipment_string" ); } set { this.M56( "equipment_string", value ); } }
+		public string Name { get { return this.GetString( "name" ); } set { this.SetValue( "name", value ); } }
+		public string Code { get { return this.GetString( "code" ); } set { this.SetValue( "code", value ); } }
+		public string Info { get { return this.GetString( "info" ); } set { this.SetValue( "info", value ); } }
+		public string EquipmentString { get { return this.GetString( "equipment_string" ); } set { this.SetValue( "equipment_string", value ); } }
 
-		public string Town { get { return this.M48( "town" ); } set { this.M56( "town", value ); } }
-		public string Address { get { return this.M48( "address" ); } set { this.M56( "address", value ); } }
+		public string Town { get { return this.GetString( "town" ); } set { this.SetValue( "town", value ); } }
+		public string Address { get { return this.GetString( "address" ); } set { this.SetValue( "address", value ); } }
 
 		public Attachments Attachments
 		{

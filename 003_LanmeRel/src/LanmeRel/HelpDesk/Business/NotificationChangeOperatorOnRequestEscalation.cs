@@ -23,7 +23,7 @@ namespace N0.N1.N12
 		protected override Guid SubjectUid { get { return new Guid( "0dcc4704-9c32-4b02-8c0b-9bd2fff10147" ); } }
 		protected override Guid BodyUid { get { return new Guid( "75d25ccf-c252-4704-bde9-1760d5a4cc03" ); } }
 
-		public bool M520( RequestEscalation requestEscalation )
+		public bool RequestEscalationChanged( RequestEscalation requestEscalation )
 		{
 			Dictionary<string, string> replacements = new Dictionary<string, string>();
 			replacements.Add( IdTask, requestEscalation.Id.ToString() );

@@ -21,7 +21,7 @@ namespace N0.N1.N12
 		protected override Guid SubjectUid { get { return new Guid( "ba3f11b3-6ff5-4592-9e26-bac76efd3a68" ); } }
 		protected override Guid BodyUid { get { return new Guid( "649d89bf-ac35-4822-b7cd-fa203cbf8ed3" ); } }
 
-		public bool M518( Request request )
+		public bool RequestIsCreated( Request request )
 		{
 			Dictionary<string, string> replacements = new Dictionary<string, string>();
 			replacements.Add( IdRequest, request.Id.ToString() );

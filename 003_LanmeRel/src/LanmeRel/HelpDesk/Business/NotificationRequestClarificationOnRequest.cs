@@ -21,7 +21,7 @@ namespace N0.N1.N12
 		protected override Guid SubjectUid { get { return new Guid("cf3cbd2b-59db-438f-9f14-5792ac35cd68"); } }
 		protected override Guid BodyUid { get { return new Guid("66b14f0c-898e-46cf-a93d-383f14bab0ac"); } }
 
-		public bool M519(Request request)
+		public bool RequestClosedChanged(Request request)
 		{
 			Dictionary<string, string> replacements = new Dictionary<string, string>();
 			replacements.Add(IdRequest, request.Id.ToString());

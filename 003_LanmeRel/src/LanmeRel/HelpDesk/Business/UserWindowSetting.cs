@@ -19,7 +19,7 @@ namespace LanmeRel.HelpDesk.Business
 		{
 			// A new setting is owned by the signed-in employee, so a signed-in user must exist
 			// before one is created.
-			M56("id_user", Application.UserEmployee.Id.Value);
+			SetValue("id_user", Application.UserEmployee.Id.Value);
 		}
 
 		/// <summary>
@@ -45,33 +45,33 @@ namespace LanmeRel.HelpDesk.Business
 
 		public bool IsMaximized
 		{
-			get	{ return M53("is_maximized"); }
-			set	{ M56("is_maximized", value); }
+			get	{ return GetBool("is_maximized"); }
+			set	{ SetValue("is_maximized", value); }
 		}
 		public int Height
 		{
-			get	{ return M38("height"); }
-			set	{ M56("height", value); }
+			get	{ return GetInt("height"); }
+			set	{ SetValue("height", value); }
 		}
 		public int Width
 		{
-			get	{ return M38("width"); }
-			set	{ M56("width", value); }
+			get	{ return GetInt("width"); }
+			set	{ SetValue("width", value); }
 		}
 		public int LocationX
 		{
-			get	{ return M38("location_x"); }
-			set	{ M56("location_x", value); }
+			get	{ return GetInt("location_x"); }
+			set	{ SetValue("location_x", value); }
 		}
 		public int LocationY
 		{
-			get	{ return M38("location_y"); }
-			set	{ M56("location_y", value); }
+			get	{ return GetInt("location_y"); }
+			set	{ SetValue("location_y", value); }
 		}
 		public int NavigationPanelWidth
 		{
-			get	{ return M38("navigation_panel_width"); }
-			set	{ M56("navigation_panel_width", value); }
+			get	{ return GetInt("navigation_panel_width"); }
+			set	{ SetValue("navigation_panel_width", value); }
 		}
 
 		#endregion

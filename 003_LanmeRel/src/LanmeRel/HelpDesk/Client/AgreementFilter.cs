@@ -584,10 +584,10 @@ namespace N0.N1.N14.N15
             else
             {
                 // Fill new items
-                comboBoxCustomerName.FillData(((HelpDeskApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+                comboBoxCustomerName.FillData(((HelpDeskApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
                 // Customers are loaded for the chosen locality only. A customer from another
                 // locality cannot be selected until the locality changes.
-                comboBoxCustomerIc.FillData(((HelpDeskApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+                comboBoxCustomerIc.FillData(((HelpDeskApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
             }
         }
 

@@ -270,7 +270,7 @@ namespace LanmeRel.HelpDesk.Client
 			if (cust != null)
 			{
 				CustomerControl customerGUIControl = new CustomerControl(cust, true);
-				MessageDialog.M343(customerGUIControl, cust);
+				MessageDialog.ShowDetailDisplay(customerGUIControl, cust);
 			}
 		}
 		private void cboAgreementName_ViewDetailButtonClick(object sender, System.EventArgs e)
@@ -290,7 +290,7 @@ namespace LanmeRel.HelpDesk.Client
 			if (agr != null)
 			{
 				AgreementControl agrGUIControl = new AgreementControl(agr, true);
-				MessageDialog.M343(agrGUIControl, agr);
+				MessageDialog.ShowDetailDisplay(agrGUIControl, agr);
 			}
 		}
 		#endregion
@@ -399,8 +399,8 @@ namespace LanmeRel.HelpDesk.Client
 			else
 			{
 				// clear old items and put there new items
-				comboBoxCustomerName.FillData(((HelpDeskApplication)this.PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
-                comboBoxCustomerIc.FillData(((HelpDeskApplication)this.PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((HelpDeskApplication)this.PersistentObject.Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
+                comboBoxCustomerIc.FillData(((HelpDeskApplication)this.PersistentObject.Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 		/// <summary>

@@ -227,7 +227,7 @@ namespace N0.N1.N14
             if (customer != null)
             {
                 CustomerControl cone = new CustomerControl(customer, true);
-                BaseDialog.M343(cone, customer);
+                BaseDialog.ShowDetailDisplay(cone, customer);
             }
         }
 
@@ -249,7 +249,7 @@ namespace N0.N1.N14
             if (employee != null)
             {
                 EmployeeControl cone = new EmployeeControl(employee, true);
-                BaseDialog.M343(cone, employee);
+                BaseDialog.ShowDetailDisplay(cone, employee);
             }
         }
 
@@ -464,7 +464,7 @@ namespace N0.N1.N14
             }
             else
             {
-                comboBoxCustomer.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+                comboBoxCustomer.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
             }
         }
         #endregion

@@ -541,7 +541,7 @@ namespace N0.N3.N9
 
     private DataGridViewRow AddRow(U businessObject)
     {
-      DataGridViewRow row = rows.M317(new GridRowItem(GetValues(businessObject), businessObject));
+      DataGridViewRow row = rows.AddRow(new GridRowItem(GetValues(businessObject), businessObject));
       row.DefaultCellStyle = GetFormatRowStyle(businessObject);
       row.Tag = businessObject;
       return row;
@@ -559,7 +559,7 @@ namespace N0.N3.N9
 
     public void ClearRows()
     {
-      rows.M320();
+      rows.ClearRows();
       RefreshControlData();
     }
 
@@ -659,13 +659,13 @@ namespace N0.N3.N9
       }
 
       // Database rights apply last, so they win over every other rule above.
-      if (!BusinessObject.M33(typeof(U), businessObjects.Application))
+      if (!BusinessObject.CanCreateInDatabase(typeof(U), businessObjects.Application))
         mniNew.Enabled = false;
 
-      if (!BusinessObject.M34(typeof(U), businessObjects.Application))
+      if (!BusinessObject.CanChangeInDatabase(typeof(U), businessObjects.Application))
         mniEdit.Enabled = false;
 
-      if (!BusinessObject.M35(typeof(U), businessObjects.Application))
+      if (!BusinessObject.CanDeleteInDatabase(typeof(U), businessObjects.Application))
         mniDelete.Enabled = false;
     }
 
@@ -681,7 +681,7 @@ namespace N0.N3.N9
       ComplexBaseForm frmAdd = GetNewForm(businessObject, false);
       // Only a dialog closed with changes adds a row. Cancelling leaves the new object out of both
       // the grid and the BusinessObjects list.
-      frmAdd.HeaderText = CoreTexts.NewRecord + " - " + PersistentClassInfo.M31(typeof(U), businessObjects.Application);
+      frmAdd.HeaderText = CoreTexts.NewRecord + " - " + PersistentClassInfo.GetDisplayName(typeof(U), businessObjects.Application);
 
       frmAdd.ShowDialog();
       if (frmAdd.State == OperationResult.Ok)
@@ -698,7 +698,7 @@ namespace N0.N3.N9
     /// </summary>
     protected void AddNewRow(U businessObject)
     {
-      DataGridViewRow row = rows.M318(0, new GridRowItem(GetValues(businessObject), businessObject));
+      DataGridViewRow row = rows.InsertRow(0, new GridRowItem(GetValues(businessObject), businessObject));
       row.Tag = businessObject;
       row.DefaultCellStyle = GetFormatRowStyle(businessObject);
       // Under Mono, selecting a row in code keeps the rows selected before, even without MultiSelect.
@@ -742,11 +742,11 @@ namespace N0.N3.N9
         return;
 
       ComplexBaseForm frmEdit = GetNewForm(SelectedItem, false);
-      frmEdit.HeaderText = CoreTexts.EditRecord + " - " + PersistentClassInfo.M31(typeof(U), businessObjects.Application);
+      frmEdit.HeaderText = CoreTexts.EditRecord + " - " + PersistentClassInfo.GetDisplayName(typeof(U), businessObjects.Application);
       frmEdit.ShowDialog();
 
       if (frmEdit.State == OperationResult.Ok)
-        M193(SelectedItem);
+        RefreshRow(SelectedItem);
 
       frmEdit.Dispose();
     }
@@ -755,7 +755,7 @@ namespace N0.N3.N9
     /// GetValues must return values in the column creation order, because they are written to cells
     /// by position. For example, values {id, name} fill cells 0 and 1.
     /// </summary>
-    protected void M193(U businessObject)
+    protected void RefreshRow(U businessObject)
     {
       object[] val = GetValues(businessObject);
 
@@ -808,7 +808,7 @@ namespace N0.N3.N9
       // both leave the record untouched.
       if (!isComposite)
         dlgResult = MessageBox.Show(CoreTexts.DeleteRecordQuestion, CoreTexts.DeleteRecord + " - " +
-                                    PersistentClassInfo.M31(typeof(U), businessObjects.Application),
+                                    PersistentClassInfo.GetDisplayName(typeof(U), businessObjects.Application),
                                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
       if (dlgResult == DialogResult.Yes)
@@ -830,7 +830,7 @@ namespace N0.N3.N9
             businessObject.Delete();
             businessObjects.Remove(businessObject);
           }
-          rows.M319(row.Index);
+          rows.RemoveAt(row.Index);
           RefreshControlState();
           RefreshControlData();
         }
@@ -845,7 +845,7 @@ namespace N0.N3.N9
 
     private string GetGridTheme()
     {
-      return PersistentClassInfo.M31(typeof(U), businessObjects.Application);
+      return PersistentClassInfo.GetDisplayName(typeof(U), businessObjects.Application);
     }
 
     /// <summary>
@@ -979,12 +979,12 @@ namespace N0.N3.N9
 
         // XML names cannot contain spaces, so spaces in the themes become underscores. The root
         // uses the list type's theme and each record uses the item type's theme.
-        tw.WriteStartElement(PersistentClassInfo.M31(typeof(T), businessObjects.Application).Replace(' ', '_'));
+        tw.WriteStartElement(PersistentClassInfo.GetDisplayName(typeof(T), businessObjects.Application).Replace(' ', '_'));
 
         // DATA
         foreach (DataGridViewRow row in dataGridView.Rows)
         {
-          tw.WriteStartElement(PersistentClassInfo.M31(typeof(U), businessObjects.Application).Replace(' ', '_'));
+          tw.WriteStartElement(PersistentClassInfo.GetDisplayName(typeof(U), businessObjects.Application).Replace(' ', '_'));
 
           foreach (GridColumn gc in columns)
           {
@@ -1033,7 +1033,7 @@ namespace N0.N3.N9
         sw.WriteLine("<body>");
         sw.WriteLine("<table border=\"1\" cellpadding=\"6\" cellspacing=\"0\">");
         sw.WriteLine("<caption>");
-        sw.WriteLine(WebUtility.HtmlEncode(PersistentClassInfo.M31(typeof(T), businessObjects.Application)));
+        sw.WriteLine(WebUtility.HtmlEncode(PersistentClassInfo.GetDisplayName(typeof(T), businessObjects.Application)));
         sw.WriteLine("</caption>");
 
         sw.WriteLine("<tr>");

@@ -65,7 +65,7 @@ namespace LanmeRel.HelpDesk.Controls
 				N0.N1.N12.Request selectedSubRequest = (N0.N1.N12.Request)treeSubRequests.SelectedNode.Tag;
 
 				RequestForm requestForm = new RequestForm(selectedSubRequest, true, new Guid("8ba81a5a-d004-4de3-b27e-3cd9618216bf"));
-				N0.N3.N9.MessageDialog.M343( requestForm, selectedSubRequest );
+				N0.N3.N9.MessageDialog.ShowDetailDisplay( requestForm, selectedSubRequest );
 			}
 		}
 

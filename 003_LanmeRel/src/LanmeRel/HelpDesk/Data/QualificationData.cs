@@ -79,8 +79,8 @@ namespace N0.N1.N12
         {
             // Resolves the stored technology id through the application's Technologies list, which
             // requires Application to be a LanmerelApplication.
-            get { return M55<TechnologyData>(EmployeeTechnologyTable.ColumnIdTechnology, ((LanmerelApplication)Application).Technologies); }
-            set { M57(EmployeeTechnologyTable.ColumnIdTechnology, value); }
+            get { return GetReference<TechnologyData>(EmployeeTechnologyTable.ColumnIdTechnology, ((LanmerelApplication)Application).Technologies); }
+            set { SetReference(EmployeeTechnologyTable.ColumnIdTechnology, value); }
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace N0.N1.N12
         public Nullable<short> EskalLevel
         {
             // Maps the Int16 eskal_level column; null when no escalation level is stored.
-            get { return M42(EmployeeTechnologyTable.ColumnEskalLevel); }
-            set { M56(EmployeeTechnologyTable.ColumnEskalLevel, value); }
+            get { return GetNullableShort(EmployeeTechnologyTable.ColumnEskalLevel); }
+            set { SetValue(EmployeeTechnologyTable.ColumnEskalLevel, value); }
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace N0.N1.N12
         {
             // The technician id is written on every save, so a qualification always follows its
             // current parent employee.
-            M56(EmployeeTechnologyTable.ColumnIdTechnician, employee.Id);
+            SetValue(EmployeeTechnologyTable.ColumnIdTechnician, employee.Id);
             base.Save();
         }
 

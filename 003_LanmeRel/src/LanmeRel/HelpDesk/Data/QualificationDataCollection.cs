@@ -67,10 +67,10 @@ namespace N0.N1.N12
             if (employee == null)
             {
                 // Reads id_technician as a non-null int; a row with a null technician throws here.
-                int idEmployee = (int)row.M101(GetTable().Name, EmployeeTechnologyTable.ColumnIdTechnician).Value;
+                int idEmployee = (int)row.GetField(GetTable().Name, EmployeeTechnologyTable.ColumnIdTechnician).Value;
                 // Looks up the parent in the application's employee list so each qualification
                 // gets its real technician.
-                EmployeeTCData technician = ((LanmerelApplication)this.Application).Employees.M68(idEmployee);
+                EmployeeTCData technician = ((LanmerelApplication)this.Application).Employees.GetById(idEmployee);
                 return new QualificationData(row, technician);
             }
             return new QualificationData(row, employee);

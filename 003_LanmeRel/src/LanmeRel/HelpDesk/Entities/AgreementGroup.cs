@@ -33,15 +33,15 @@ namespace N0.N1.N12 {
         }
 
         public string Name {
-            get { return M48("name"); }
-            set { M56("name", value); }
+            get { return GetString("name"); }
+            set { SetValue("name", value); }
         }
 
         public Employee Chief {
             // The cast assumes the owning application is a HelpDeskApplication; any other
             // application type throws InvalidCastException here.
-            get { return M55<Employee>("id_chief", ((HelpDeskApplication) Application).Employees); }
-            set { M57("id_chief", value); }
+            get { return GetReference<Employee>("id_chief", ((HelpDeskApplication) Application).Employees); }
+            set { SetReference("id_chief", value); }
         }
         protected override Table GetTable() {
             return AgreementGroupTable.Instance;

@@ -52,7 +52,7 @@ namespace LanmeRel.HelpDesk.Forms
             {
                 ClearPasswords();
                 
-                MessageDialog.M337(LanmeRel.Core.Resources.CoreTexts.WrongOriginalPassword, MessageBoxButtons.OK);
+                MessageDialog.ShowWarning(LanmeRel.Core.Resources.CoreTexts.WrongOriginalPassword, MessageBoxButtons.OK);
                 
                 return false;
             }
@@ -61,7 +61,7 @@ namespace LanmeRel.HelpDesk.Forms
             {
                 ClearPasswords(); 
                 
-                MessageDialog.M337(LanmeRel.Core.Resources.CoreTexts.NewPasswordRequired, MessageBoxButtons.OK);
+                MessageDialog.ShowWarning(LanmeRel.Core.Resources.CoreTexts.NewPasswordRequired, MessageBoxButtons.OK);
 
                 return false;
             }
@@ -70,7 +70,7 @@ namespace LanmeRel.HelpDesk.Forms
             {
                 ClearPasswords(); 
                 
-                MessageDialog.M337(LanmeRel.Core.Resources.CoreTexts.PasswordsDoNotEqual, MessageBoxButtons.OK);
+                MessageDialog.ShowWarning(LanmeRel.Core.Resources.CoreTexts.PasswordsDoNotEqual, MessageBoxButtons.OK);
                 
                 return false;
             }

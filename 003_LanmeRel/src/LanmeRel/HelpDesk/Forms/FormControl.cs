@@ -285,7 +285,7 @@ namespace N0.N3.N9
             }
             else
             {
-                MessageDialog.M337(inputException.Text, MessageBoxButtons.OK);
+                MessageDialog.ShowWarning(inputException.Text, MessageBoxButtons.OK);
 
                 // Nastav focus na control s chybou
                 Control fromControl = (Control)controlsWithError[0];

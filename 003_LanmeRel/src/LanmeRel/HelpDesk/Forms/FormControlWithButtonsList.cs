@@ -74,7 +74,7 @@ namespace N0.N3.N9
 
             FormWindow form = GetNewForm(persistentObject, true);
             ((FormControl<TPersistentObject>)form.FormControl).DataGridView = DataGridView;
-            form.HeaderText = CoreTexts.ViewRecord + " - " + PersistentBase.M31(typeof(TPersistentObject), this.BusinessObjects.Application);
+            form.HeaderText = CoreTexts.ViewRecord + " - " + PersistentBase.GetDisplayName(typeof(TPersistentObject), this.BusinessObjects.Application);
 
             form.ShowDialog();
 

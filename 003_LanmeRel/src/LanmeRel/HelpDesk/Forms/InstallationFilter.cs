@@ -471,8 +471,8 @@ namespace N0.N1.N14.N15
 			}
 			else
 			{
-				comboBoxCustomerName.FillData(((Application) Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.FillData(((Application) Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((Application) Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((Application) Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 

@@ -177,8 +177,8 @@ namespace N0.N1.N14.N15
 			}
 			else
 			{
-				comboBoxCustomerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 

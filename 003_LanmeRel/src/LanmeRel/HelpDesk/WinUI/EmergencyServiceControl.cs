@@ -122,7 +122,7 @@ namespace LanmeRel.HelpDesk.WinUI
                 // from here.
                 EmployeeForm detailForm = 
                     new EmployeeForm(technician, true);
-                N0.N3.N9.MessageDialog.M343(detailForm, technician);
+                N0.N3.N9.MessageDialog.ShowDetailDisplay(detailForm, technician);
             }
         }
 
@@ -140,7 +140,7 @@ namespace LanmeRel.HelpDesk.WinUI
                 // Opened display-only, like the technician form.
                 AgreementGroupControl detailForm = 
                     new AgreementGroupControl(agreementGroup, true);
-                N0.N3.N9.MessageDialog.M343(detailForm, agreementGroup);
+                N0.N3.N9.MessageDialog.ShowDetailDisplay(detailForm, agreementGroup);
             }
         }
 

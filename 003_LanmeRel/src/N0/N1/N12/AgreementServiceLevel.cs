@@ -45,7 +45,7 @@ namespace N0.N1.N12
 
             // The service level is fixed at construction. Only the agreement key is refreshed in
             // Save.
-            M56("id_service_level_type", this.serviceLevel.Id);
+            SetValue("id_service_level_type", this.serviceLevel.Id);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace N0.N1.N12
             this.agreement = agreement;
             // The service level is resolved from the application's cached ServiceLevels by the id
             // stored in the row, not loaded separately.
-            serviceLevel = this.M55<ServiceLevel>("id_service_level_type", ((HelpDeskApplication)Application).ServiceLevels);
+            serviceLevel = this.GetReference<ServiceLevel>("id_service_level_type", ((HelpDeskApplication)Application).ServiceLevels);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace N0.N1.N12
         {
             // The agreement Id is written at save time, so an agreement saved after this object
             // was created still gets its key. The column name is the table's own.
-            M56("pin", agreement.Id);
+            SetValue("pin", agreement.Id);
             base.Save();
         }
 

@@ -45,12 +45,12 @@ using System;
 		{  
 			get
 			{
-				return M50("date");
+				return GetDateTime("date");
 			}
 			
 			set
 			{
-				M56("date", value);
+				SetValue("date", value);
 			}
 		}
 		#endregion

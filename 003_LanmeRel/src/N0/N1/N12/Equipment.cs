@@ -77,8 +77,8 @@ namespace N0.N1.N12
         {
             // The value is not checked here. Validate checks it against MaxLengthName (64) and
             // whatever else StringLengthValidation requires.
-            get { return M48("name"); }
-            set { M56("name", value); }
+            get { return GetString("name"); }
+            set { SetValue("name", value); }
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace N0.N1.N12
         {
             // The parent key is copied just before saving so the row always follows the current
             // Technology, including one saved after this object was created.
-            M56("id_technology", technology.Id);
+            SetValue("id_technology", technology.Id);
             // The base Save is expected to call SaveOthers, which saves the failures after this
             // row so that they can refer to it.
             base.Save();

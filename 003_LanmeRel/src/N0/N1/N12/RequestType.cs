@@ -25,7 +25,7 @@ namespace N0.N1.N12
         {
             // Request types created in the application are user types, so they start as
             // non-system.
-            M56("is_system", false);
+            SetValue("is_system", false);
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace N0.N1.N12
         {
             // The flag is read from the row so that system request types loaded from the database
             // stay marked as system.
-            this.IsSystem = M53("is_system");
+            this.IsSystem = GetBool("is_system");
         }
 
         /// <summary>
@@ -55,8 +55,8 @@ namespace N0.N1.N12
         /// </summary>
         public string Name
         {
-            get { return M48("name"); }
-            set { M56("name", value); }
+            get { return GetString("name"); }
+            set { SetValue("name", value); }
         }
 
         /// <summary>
@@ -66,8 +66,8 @@ namespace N0.N1.N12
         public bool IsDeliveredMessage
         {
             // Only types with this flag are listed by MessageTypes in the collection.
-            get { return M53("is_message_type"); }
-            set { M56("is_message_type", value); }
+            get { return GetBool("is_message_type"); }
+            set { SetValue("is_message_type", value); }
         }
 
         /// <summary>

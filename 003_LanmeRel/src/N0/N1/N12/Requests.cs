@@ -112,18 +112,18 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M40("id_project");
+				return GetNullableInt("id_project");
 			}
 		}
 		public Project Project
 		{
 			get
 			{
-				return M55<Project>("id_project", ((HelpDeskApplication)Application).Projects);
+				return GetReference<Project>("id_project", ((HelpDeskApplication)Application).Projects);
 			}
 			set
 			{
-				M57("id_project", value);
+				SetReference("id_project", value);
 				// The cached project name follows the project; clearing the project clears it.
 				projectName = value != null ? value.Name : "";
 			}
@@ -143,22 +143,22 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M55<Employee>("id_operator", ((HelpDeskApplication)Application).Employees);
+				return GetReference<Employee>("id_operator", ((HelpDeskApplication)Application).Employees);
 			}
 			private set
 			{
-				M57("id_operator", value);
+				SetReference("id_operator", value);
 			}
 		}
 		public RequestType RequestType
 		{
 			get
 			{
-				return M55<RequestType>("id_request_type", ((HelpDeskApplication)Application).RequestTypes);
+				return GetReference<RequestType>("id_request_type", ((HelpDeskApplication)Application).RequestTypes);
 			}
 			set
 			{
-				M57("id_request_type", value);
+				SetReference("id_request_type", value);
 			}
 		}
 		public string RequestTypeName
@@ -176,11 +176,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M55<BusinessRelation>("id_business_relation", ((HelpDeskApplication)Application).BusinessRelations);
+				return GetReference<BusinessRelation>("id_business_relation", ((HelpDeskApplication)Application).BusinessRelations);
 			}
 			set
 			{
-				M57("id_business_relation", value);
+				SetReference("id_business_relation", value);
 			}
 		}
 		public string BusinessRelationName
@@ -203,11 +203,11 @@ namespace N0.N1.N12
 				if (Agreement == null)
 					return null;
 				else
-					return M55<AgreementServiceLevel>("id_service_level_type", Agreement.ServiceLevels);
+					return GetReference<AgreementServiceLevel>("id_service_level_type", Agreement.ServiceLevels);
 			}
 			set
 			{
-				M57("id_service_level_type", value);
+				SetReference("id_service_level_type", value);
 			}
 		}
 		public string ServiceLevelTypeName
@@ -226,11 +226,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M55<Technology>("id_technology", ((HelpDeskApplication)Application).Technologies);
+				return GetReference<Technology>("id_technology", ((HelpDeskApplication)Application).Technologies);
 			}
 			set
 			{
-				M57("id_technology", value);
+				SetReference("id_technology", value);
 			}
 		}
 		public string TechnologyName
@@ -253,11 +253,11 @@ namespace N0.N1.N12
 				if (Technology == null)
 					return null;
 				else
-					return M55<Equipment>("id_equipment", Technology.Equipments);
+					return GetReference<Equipment>("id_equipment", Technology.Equipments);
 			}
 			set
 			{
-				M57("id_equipment", value);
+				SetReference("id_equipment", value);
 			}
 		}
 		public string EquipmentName
@@ -278,11 +278,11 @@ namespace N0.N1.N12
 				if (Equipment == null)
 					return null;
 				else
-					return M55<Failure>("id_failure", Equipment.Failures);
+					return GetReference<Failure>("id_failure", Equipment.Failures);
 			}
 			set
 			{
-				M57("id_failure", value);
+				SetReference("id_failure", value);
 			}
 		}
 		public string FailureName
@@ -300,11 +300,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M55<Installation>("id_installation", ((HelpDeskApplication)Application).Installations);
+				return GetReference<Installation>("id_installation", ((HelpDeskApplication)Application).Installations);
 			}
 			set
 			{
-				M57("id_installation", value);
+				SetReference("id_installation", value);
 			}
 		}
 		public string InstallationName
@@ -322,18 +322,18 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M40("id_installation");
+				return GetNullableInt("id_installation");
 			}
 		}
 		public Customer Customer
 		{
 			get
 			{
-				return M55<Customer>("id_customer", ((HelpDeskApplication)Application).Customers);
+				return GetReference<Customer>("id_customer", ((HelpDeskApplication)Application).Customers);
 			}
 			set
 			{
-				M57("id_customer", value);
+				SetReference("id_customer", value);
 			}
 		}
 		public string CustomerName
@@ -351,11 +351,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M55<Agreement>("pin", ((HelpDeskApplication)Application).Agreements);
+				return GetReference<Agreement>("pin", ((HelpDeskApplication)Application).Agreements);
 			}
 			set
 			{
-				M57("pin", value);
+				SetReference("pin", value);
 				// Assigning an agreement also moves the customer to the agreement's customer;
 				// assigning null leaves the customer unchanged.
 				if (value != null)
@@ -377,22 +377,22 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M55<BusinessRelation>("id_business_relation_technician", ((HelpDeskApplication)Application).BusinessRelations);
+				return GetReference<BusinessRelation>("id_business_relation_technician", ((HelpDeskApplication)Application).BusinessRelations);
 			}
 			set
 			{
-				M57("id_business_relation_technician", value);
+				SetReference("id_business_relation_technician", value);
 			}
 		}
 		public Employee Technician
 		{
 			get
 			{
-				return M55<Employee>("id_technician", ((HelpDeskApplication)Application).Employees);
+				return GetReference<Employee>("id_technician", ((HelpDeskApplication)Application).Employees);
 			}
 			set
 			{
-				M57("id_technician", value);
+				SetReference("id_technician", value);
 			}
 		}
 		public string TechnicianName
@@ -414,22 +414,22 @@ namespace N0.N1.N12
 				if (Agreement == null)
 					return null;
 				else
-					return M55<AgreementServiceLevel>("id_service_level_type_technician", Agreement.ServiceLevels);
+					return GetReference<AgreementServiceLevel>("id_service_level_type_technician", Agreement.ServiceLevels);
 			}
 			set
 			{
-				M57("id_service_level_type_technician", value);
+				SetReference("id_service_level_type_technician", value);
 			}
 		}
 		public Technology TechnologyTechnician
 		{
 			get
 			{
-				return M55<Technology>("id_technology_technician", ((HelpDeskApplication)Application).Technologies);
+				return GetReference<Technology>("id_technology_technician", ((HelpDeskApplication)Application).Technologies);
 			}
 			set
 			{
-				M57("id_technology_technician", value);
+				SetReference("id_technology_technician", value);
 			}
 		}
 		public Equipment EquipmentTechnician
@@ -440,11 +440,11 @@ namespace N0.N1.N12
 				if (TechnologyTechnician == null)
 					return null;
 				else
-					return M55<Equipment>("id_equipment_technician", TechnologyTechnician.Equipments);
+					return GetReference<Equipment>("id_equipment_technician", TechnologyTechnician.Equipments);
 			}
 			set
 			{
-				M57("id_equipment_technician", value);
+				SetReference("id_equipment_technician", value);
 			}
 		}
 		public Failure FailureTechnician
@@ -454,33 +454,33 @@ namespace N0.N1.N12
 				if (EquipmentTechnician == null)
 					return null;
 				else
-					return M55<Failure>("id_failure_technician", EquipmentTechnician.Failures);
+					return GetReference<Failure>("id_failure_technician", EquipmentTechnician.Failures);
 			}
 			set
 			{
-				M57("id_failure_technician", value);
+				SetReference("id_failure_technician", value);
 			}
 		}
 		public double? ServiceLevelLimitTechnician
 		{
 			get
 			{
-				return M43("service_level_limit_technician");
+				return GetNullableDouble("service_level_limit_technician");
 			}
 			set
 			{
-				M56("service_level_limit_technician", value);
+				SetValue("service_level_limit_technician", value);
 			}
 		}
 		public DateTime? LevelEstimatedTimeTechnician
 		{
 			get
 			{
-				return M51("level_estimated_time_technician");
+				return GetNullableDateTime("level_estimated_time_technician");
 			}
 			set
 			{
-				M56("level_estimated_time_technician", value);
+				SetValue("level_estimated_time_technician", value);
 			}
 		}
 
@@ -488,44 +488,44 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M51("request_time");
+				return GetNullableDateTime("request_time");
 			}
 			set
 			{
-				M56("request_time", value);
+				SetValue("request_time", value);
 			}
 		}
 		public DateTime? ActionEndTime
 		{
 			get
 			{
-				return M51("action_end_time");
+				return GetNullableDateTime("action_end_time");
 			}
 			set
 			{
-				M56("action_end_time", value);
+				SetValue("action_end_time", value);
 			}
 		}
 		public DateTime? RequestEndTime
 		{
 			get
 			{
-				return M51("request_end_time");
+				return GetNullableDateTime("request_end_time");
 			}
 			private set
 			{
-				M56("request_end_time", value);
+				SetValue("request_end_time", value);
 			}
 		}
 		public DateTime? HandleTime
 		{
 			get
 			{
-				return M51("handle_time");
+				return GetNullableDateTime("handle_time");
 			}
 			set
 			{
-				M56("handle_time", value);
+				SetValue("handle_time", value);
 			}
 		}
 		public DateTime? Deadline
@@ -544,11 +544,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M51("level_estimated_time");
+				return GetNullableDateTime("level_estimated_time");
 			}
 			set
 			{
-				M56("level_estimated_time", value);
+				SetValue("level_estimated_time", value);
 				// Seeds the put-off with the first estimated time; because the getter hides a
 				// put-off equal to the estimate, this stays invisible until the estimate or the
 				// put-off is changed separately.
@@ -560,7 +560,7 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				DateTime? date = M51("put_off_time");
+				DateTime? date = GetNullableDateTime("put_off_time");
 
 				// A stored put-off equal to the estimated time is reported as no put-off at all,
 				// so Deadline falls back to LevelEstimatedTime and callers see PutOffTime only
@@ -572,18 +572,18 @@ namespace N0.N1.N12
 			}
 			set
 			{
-				M56("put_off_time", value);
+				SetValue("put_off_time", value);
 			}
 		}
 		public double? ServiceLevelLimit
 		{
 			get
 			{
-				return M43("service_level_limit");
+				return GetNullableDouble("service_level_limit");
 			}
 			set
 			{
-				M56("service_level_limit", value);
+				SetValue("service_level_limit", value);
 			}
 		}
 		public enum TRequestStatus
@@ -597,11 +597,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return (TRequestStatus)M44("request_state");
+				return (TRequestStatus)GetShort("request_state");
 			}
 			private set
 			{
-				M56("request_state", (short)value);
+				SetValue("request_state", (short)value);
 			}
 		}
 		public TRequestStateObject RequestStatusObject
@@ -622,22 +622,22 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M48("status_info");
+				return GetString("status_info");
 			}
 			set
 			{
-				M56("status_info", value);
+				SetValue("status_info", value);
 			}
 		}
 		public string CustomerDescription
 		{
 			get
 			{
-				return M48("customer_description");
+				return GetString("customer_description");
 			}
 			set
 			{
-				M56("customer_description", value);
+				SetValue("customer_description", value);
 			}
 		}
 		public string CustomerDescriptionHtml
@@ -651,11 +651,11 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M48("internal_description");
+				return GetString("internal_description");
 			}
 			set
 			{
-				M56("internal_description", value);
+				SetValue("internal_description", value);
 			}
 		}
 		public string InternalDescriptionHtml
@@ -669,33 +669,33 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M48("calling_person");
+				return GetString("calling_person");
 			}
 			set
 			{
-				M56("calling_person", value);
+				SetValue("calling_person", value);
 			}
 		}
 		public string BackwardContact
 		{
 			get
 			{
-				return M48("backward_contact");
+				return GetString("backward_contact");
 			}
 			set
 			{
-				M56("backward_contact", value);
+				SetValue("backward_contact", value);
 			}
 		}
 		public bool ProjectCreated
 		{
 			get
 			{
-				return M53("project_created");
+				return GetBool("project_created");
 			}
 			set
 			{
-				M56("project_created", value);
+				SetValue("project_created", value);
 			}
 		}
 
@@ -835,22 +835,22 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return M55<Employee>("last_change_user", ((HelpDeskApplication)Application).Employees);
+				return GetReference<Employee>("last_change_user", ((HelpDeskApplication)Application).Employees);
 			}
 			private set
 			{
-				M57("last_change_user", value);
+				SetReference("last_change_user", value);
 			}
 		}
 		public DateTime? LastChangeDate
 		{
 			get
 			{
-				return M51("last_change_date");
+				return GetNullableDateTime("last_change_date");
 			}
 			private set
 			{
-				M56("last_change_date", value);
+				SetValue("last_change_date", value);
 			}
 		}
 
@@ -865,7 +865,7 @@ namespace N0.N1.N12
 		{
 			// A new request records the current user's employee as operator and starts Opened with
 			// the current time; this fails if the user has no employee id.
-			this.Operator = ((HelpDeskApplication)Application).Employees.M68(((HelpDeskApplication)Application).UserEmployee.IdEmployee.Value);
+			this.Operator = ((HelpDeskApplication)Application).Employees.GetById(((HelpDeskApplication)Application).UserEmployee.IdEmployee.Value);
 			RequestStatus = TRequestStatus.Opened;
 			RequestTime = DateTime.Now;
 		}
@@ -920,7 +920,7 @@ namespace N0.N1.N12
 		{
 			// Project name is read from the joined project table when the row is loaded, not
 			// looked up again later.
-			this.projectName = M49("name", "hd_project");
+			this.projectName = GetString("name", "hd_project");
 		}
 
 		#endregion
@@ -990,9 +990,9 @@ namespace N0.N1.N12
 			// Notifications run only after base.Save() has succeeded, so a failing save raises
 			// neither event.
 			if (ds == DataState.AddedRow)
-				((HelpDeskApplication)Application).M448(this);
+				((HelpDeskApplication)Application).NotifyRequestCreated(this);
 			if (requestClosedChanged)
-				((HelpDeskApplication)Application).M449(this);
+				((HelpDeskApplication)Application).NotifyRequestClosedChanged(this);
 
 		}
 		protected override void SaveOthers()
@@ -1197,7 +1197,7 @@ namespace N0.N1.N12
 		/// </summary>
 		public static new bool IsUserAuthorized(BusinessApplication application)
 		{
-			return application.UserEmployee.M77(typeof(TRequest), TOperations.ViewModeDetails);
+			return application.UserEmployee.HasPermission(typeof(TRequest), TOperations.ViewModeDetails);
 		}
 
 		#endregion

@@ -95,8 +95,8 @@ namespace N0.N1.N12
         {
             // The message is resolved through the application's cached DeliveredMessages each time
             // it is read. It is not stored in a field.
-            get { return M55<DeliveredMessage>("id_delivered_message", ((HelpDeskApplication)Application).DeliveredMessages); }
-            set { M57("id_delivered_message", value); }
+            get { return GetReference<DeliveredMessage>("id_delivered_message", ((HelpDeskApplication)Application).DeliveredMessages); }
+            set { SetReference("id_delivered_message", value); }
         }
 
         /// <summary>
@@ -104,8 +104,8 @@ namespace N0.N1.N12
         /// </summary>
         public System.DateTime SentTime
         {
-            get { return M50("sent_time"); }
-            private set { M56("sent_time", value); }
+            get { return GetDateTime("sent_time"); }
+            private set { SetValue("sent_time", value); }
         }
 
         /// <summary>
@@ -113,8 +113,8 @@ namespace N0.N1.N12
         /// </summary>
         public string Recipient
         {
-            get { return M48("recipient"); }
-            set { M56("recipient", value); }
+            get { return GetString("recipient"); }
+            set { SetValue("recipient", value); }
         }
 
         /// <summary>
@@ -122,8 +122,8 @@ namespace N0.N1.N12
         /// </summary>
         public string RecipientCc
         {
-            get { return M48("recipient_cc"); }
-            set { M56("recipient_cc", value); }
+            get { return GetString("recipient_cc"); }
+            set { SetValue("recipient_cc", value); }
         }
 
         /// <summary>
@@ -131,8 +131,8 @@ namespace N0.N1.N12
         /// </summary>
         public string RecipientBcc
         {
-            get { return M48("recipient_bcc"); }
-            set { M56("recipient_bcc", value); }
+            get { return GetString("recipient_bcc"); }
+            set { SetValue("recipient_bcc", value); }
         }
 
         /// <summary>
@@ -140,8 +140,8 @@ namespace N0.N1.N12
         /// </summary>
         public string Subject
         {
-            get { return M48("subject"); }
-            set { M56("subject", value); }
+            get { return GetString("subject"); }
+            set { SetValue("subject", value); }
         }
 
         /// <summary>
@@ -149,8 +149,8 @@ namespace N0.N1.N12
         /// </summary>
         public string Body
         {
-            get { return M48("body"); }
-            set { M56("body", value); }
+            get { return GetString("body"); }
+            set { SetValue("body", value); }
         }
 
         /// <summary>
@@ -160,8 +160,8 @@ namespace N0.N1.N12
         {
             // Priority is stored as a byte (TINYINT) and cast back to the enum. The setter writes
             // the enum's numeric value.
-            get { return (MailPriority)M45("priority"); }
-            set { M56("priority", (byte)value); }
+            get { return (MailPriority)GetTinyInt("priority"); }
+            set { SetValue("priority", (byte)value); }
         }
 
         /// <summary>

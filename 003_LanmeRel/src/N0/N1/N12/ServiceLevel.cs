@@ -56,7 +56,7 @@ using System;
 		 { 
 			get
 			{
-                return (LevelKind)base.M44("type");
+                return (LevelKind)base.GetShort("type");
 			}
 		 }
 
@@ -64,8 +64,8 @@ using System;
 		{ 
 			get
 			{
-                LevelKind id = (LevelKind)M44("type");
-                return ((HelpDeskApplication)Application).ServiceLevelTypeObjects.M476(id);
+                LevelKind id = (LevelKind)GetShort("type");
+                return ((HelpDeskApplication)Application).ServiceLevelTypeObjects.GetServiceLevelType(id);
 			}
 			
 			// A null value clears the stored type. Otherwise the enum is stored as its short
@@ -77,7 +77,7 @@ using System;
                 {
                     id = (short)value.ServiceLevelType;
                 }
-                M56("type", id);
+                SetValue("type", id);
 			}
 		}
 
@@ -101,12 +101,12 @@ using System;
 		{ 
 			get
 			{
-				return M48("name");
+				return GetString("name");
 			}
 			
 			set
 			{
-                M56("name", value);
+                SetValue("name", value);
 			}
 		}
 
@@ -115,19 +115,19 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                return M42("limit_11");
+                return GetNullableShort("limit_11");
             case DayOfWeek.Tuesday:
-                return M42("limit_12");
+                return GetNullableShort("limit_12");
             case DayOfWeek.Wednesday:
-                return M42("limit_13");
+                return GetNullableShort("limit_13");
             case DayOfWeek.Thursday:
-                return M42("limit_14");
+                return GetNullableShort("limit_14");
             case DayOfWeek.Friday:
-                return M42("limit_15");
+                return GetNullableShort("limit_15");
             case DayOfWeek.Saturday:
-                return M42("limit_16");
+                return GetNullableShort("limit_16");
             case DayOfWeek.Sunday:
-                return M42("limit_17");
+                return GetNullableShort("limit_17");
             default:
                 throw new System.ArgumentOutOfRangeException("dayOfWeek");
         }
@@ -140,25 +140,25 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                M56("limit_11", value);
+                SetValue("limit_11", value);
                 break;
             case DayOfWeek.Tuesday:
-                M56("limit_12", value);
+                SetValue("limit_12", value);
                 break;
             case DayOfWeek.Wednesday:
-                M56("limit_13", value);
+                SetValue("limit_13", value);
                 break;
             case DayOfWeek.Thursday:
-                M56("limit_14", value);
+                SetValue("limit_14", value);
                 break;
             case DayOfWeek.Friday:
-                M56("limit_15", value);
+                SetValue("limit_15", value);
                 break;
             case DayOfWeek.Saturday:
-                M56("limit_16", value);
+                SetValue("limit_16", value);
                 break;
             case DayOfWeek.Sunday:
-                M56("limit_17", value);
+                SetValue("limit_17", value);
                 break;
         }
     }
@@ -168,19 +168,19 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                return M48("time_11");
+                return GetString("time_11");
             case DayOfWeek.Tuesday:
-                return M48("time_12");
+                return GetString("time_12");
             case DayOfWeek.Wednesday:
-                return M48("time_13");
+                return GetString("time_13");
             case DayOfWeek.Thursday:
-                return M48("time_14");
+                return GetString("time_14");
             case DayOfWeek.Friday:
-                return M48("time_15");
+                return GetString("time_15");
             case DayOfWeek.Saturday:
-                return M48("time_16");
+                return GetString("time_16");
             case DayOfWeek.Sunday:
-                return M48("time_17");
+                return GetString("time_17");
             default:
                 throw new System.ArgumentOutOfRangeException("dayOfWeek");
         }
@@ -190,25 +190,25 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                M56("time_11", value);
+                SetValue("time_11", value);
                 break;
             case DayOfWeek.Tuesday:
-                M56("time_12", value);
+                SetValue("time_12", value);
                 break;
             case DayOfWeek.Wednesday:
-                M56("time_13", value);
+                SetValue("time_13", value);
                 break;
             case DayOfWeek.Thursday:
-                M56("time_14", value);
+                SetValue("time_14", value);
                 break;
             case DayOfWeek.Friday:
-                M56("time_15", value);
+                SetValue("time_15", value);
                 break;
             case DayOfWeek.Saturday:
-                M56("time_16", value);
+                SetValue("time_16", value);
                 break;
             case DayOfWeek.Sunday:
-                M56("time_17", value);
+                SetValue("time_17", value);
                 break;
         }
     }
@@ -218,19 +218,19 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                return M42("limit_21");
+                return GetNullableShort("limit_21");
             case DayOfWeek.Tuesday:
-                return M42("limit_22");
+                return GetNullableShort("limit_22");
             case DayOfWeek.Wednesday:
-                return M42("limit_23");
+                return GetNullableShort("limit_23");
             case DayOfWeek.Thursday:
-                return M42("limit_24");
+                return GetNullableShort("limit_24");
             case DayOfWeek.Friday:
-                return M42("limit_25");
+                return GetNullableShort("limit_25");
             case DayOfWeek.Saturday:
-                return M42("limit_26");
+                return GetNullableShort("limit_26");
             case DayOfWeek.Sunday:
-                return M42("limit_27");
+                return GetNullableShort("limit_27");
             default:
                 throw new System.ArgumentOutOfRangeException("dayOfWeek");
         }
@@ -240,25 +240,25 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                M56("limit_21", value);
+                SetValue("limit_21", value);
                 break;
             case DayOfWeek.Tuesday:
-                M56("limit_22", value);
+                SetValue("limit_22", value);
                 break;
             case DayOfWeek.Wednesday:
-                M56("limit_23", value);
+                SetValue("limit_23", value);
                 break;
             case DayOfWeek.Thursday:
-                M56("limit_24", value);
+                SetValue("limit_24", value);
                 break;
             case DayOfWeek.Friday:
-                M56("limit_25", value);
+                SetValue("limit_25", value);
                 break;
             case DayOfWeek.Saturday:
-                M56("limit_26", value);
+                SetValue("limit_26", value);
                 break;
             case DayOfWeek.Sunday:
-                M56("limit_27", value);
+                SetValue("limit_27", value);
                 break;
         }
     }
@@ -268,19 +268,19 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                return M48("time_21");
+                return GetString("time_21");
             case DayOfWeek.Tuesday:
-                return M48("time_22");
+                return GetString("time_22");
             case DayOfWeek.Wednesday:
-                return M48("time_23");
+                return GetString("time_23");
             case DayOfWeek.Thursday:
-                return M48("time_24");
+                return GetString("time_24");
             case DayOfWeek.Friday:
-                return M48("time_25");
+                return GetString("time_25");
             case DayOfWeek.Saturday:
-                return M48("time_26");
+                return GetString("time_26");
             case DayOfWeek.Sunday:
-                return M48("time_27");
+                return GetString("time_27");
             default:
                 throw new System.ArgumentOutOfRangeException("dayOfWeek");
         }
@@ -290,25 +290,25 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                M56("time_21", value);
+                SetValue("time_21", value);
                 break;
             case DayOfWeek.Tuesday:
-                M56("time_22", value);
+                SetValue("time_22", value);
                 break;
             case DayOfWeek.Wednesday:
-                M56("time_23", value);
+                SetValue("time_23", value);
                 break;
             case DayOfWeek.Thursday:
-                M56("time_24", value);
+                SetValue("time_24", value);
                 break;
             case DayOfWeek.Friday:
-                M56("time_25", value);
+                SetValue("time_25", value);
                 break;
             case DayOfWeek.Saturday:
-                M56("time_26", value);
+                SetValue("time_26", value);
                 break;
             case DayOfWeek.Sunday:
-                M56("time_27", value);
+                SetValue("time_27", value);
                 break;
         }
     }
@@ -318,19 +318,19 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                return M42("limit_31");
+                return GetNullableShort("limit_31");
             case DayOfWeek.Tuesday:
-                return M42("limit_32");
+                return GetNullableShort("limit_32");
             case DayOfWeek.Wednesday:
-                return M42("limit_33");
+                return GetNullableShort("limit_33");
             case DayOfWeek.Thursday:
-                return M42("limit_34");
+                return GetNullableShort("limit_34");
             case DayOfWeek.Friday:
-                return M42("limit_35");
+                return GetNullableShort("limit_35");
             case DayOfWeek.Saturday:
-                return M42("limit_36");
+                return GetNullableShort("limit_36");
             case DayOfWeek.Sunday:
-                return M42("limit_37");
+                return GetNullableShort("limit_37");
             default:
                 throw new System.ArgumentOutOfRangeException("dayOfWeek");
         }
@@ -340,25 +340,25 @@ using System;
         switch (dayOfWeek)
         {
             case DayOfWeek.Monday:
-                M56("limit_31", value);
+                SetValue("limit_31", value);
                 break;
             case DayOfWeek.Tuesday:
-                M56("limit_32", value);
+                SetValue("limit_32", value);
                 break;
             case DayOfWeek.Wednesday:
-                M56("limit_33", value);
+                SetValue("limit_33", value);
                 break;
             case DayOfWeek.Thursday:
-                M56("limit_34", value);
+                SetValue("limit_34", value);
                 break;
             case DayOfWeek.Friday:
-                M56("limit_35", value);
+                SetValue("limit_35", value);
                 break;
             case DayOfWeek.Saturday:
-                M56("limit_36", value);
+                SetValue("limit_36", value);
                 break;
             case DayOfWeek.Sunday:
-                M56("limit_37", value);
+                SetValue("limit_37", value);
                 break;
         }
     }
@@ -366,7 +366,7 @@ using System;
     #region Methods
     private bool IsBankHoliday(DateTime requestTime)
     {
-        return ((HelpDeskApplication)Application).BankHolidays.M482(requestTime);
+        return ((HelpDeskApplication)Application).BankHolidays.ThisDateIsHoliday(requestTime);
     }
 
     /// <summary>

@@ -67,13 +67,13 @@ namespace N0.N1.N14
                 Attachment attachment = new Attachment(info.Name, info.LastWriteTime, content, BusinessObjects);
                 // Names act as keys. A same-name file updates the existing object in place, and
                 // answering No discards it.
-                if (BusinessObjects.M392(attachment.Name)) // in case file already exists user is asked whether replace or nor.
+                if (BusinessObjects.Contains(attachment.Name)) // in case file already exists user is asked whether replace or nor.
                 {
-                    if (MessageDialog.M335(Texts.FileAlreadyExistsFormat(attachment.Name), MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    if (MessageDialog.ShowQuestion(Texts.FileAlreadyExistsFormat(attachment.Name), MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        Attachment existing = BusinessObjects.M393(attachment.Name);
-                        existing.M389(content, info.LastWriteTime);
-                        M193(existing);
+                        Attachment existing = BusinessObjects.GetByName(attachment.Name);
+                        existing.SetContent(content, info.LastWriteTime);
+                        RefreshRow(existing);
                     }                    
                 }
                 else

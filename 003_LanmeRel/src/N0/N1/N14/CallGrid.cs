@@ -83,7 +83,7 @@ namespace N0.N1.N14.N15
 			}
 			else
 			{
-				MessageDialog.M335(Texts.FileNotFoundFormat(call.FileName), MessageBoxButtons.OK);
+				MessageDialog.ShowQuestion(Texts.FileNotFoundFormat(call.FileName), MessageBoxButtons.OK);
 			}
 		}
 		

@@ -309,7 +309,7 @@ namespace N0.N1.N14
         private void DoTestNotification(NotificationMessage notification)
         {
             NotificationMessageControl activationDialog = new NotificationMessageControl(notification, false);
-            MessageDialog.M344(activationDialog, Texts.NotificationMessage, FormButtons.OkStorno);
+            MessageDialog.ShowControlDialog(activationDialog, Texts.NotificationMessage, FormButtons.OkStorno);
         }
 
         /// <summary>

@@ -268,7 +268,7 @@ namespace N0.N1.N14
 		public override void FillControlFromObject()
 		{
 			if (PersistentObject.IdEmployee.HasValue)
-				employeeHelper.SelectedItem = ((HelpDeskApplication)Application).Employees.M68(PersistentObject.IdEmployee.Value);
+				employeeHelper.SelectedItem = ((HelpDeskApplication)Application).Employees.GetById(PersistentObject.IdEmployee.Value);
 			else
 				employeeHelper.Clear();
 			txtUserName.Text = PersistentObject.LoginName;

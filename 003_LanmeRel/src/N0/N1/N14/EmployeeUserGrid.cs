@@ -43,7 +43,7 @@ namespace N0.N1.N14
 				// Application is; an application that is not a HelpDeskApplication throws InvalidCastException
 				// here.
 				Employees employees = ((HelpDeskApplication)(object)BusinessObjects.Application).Employees;
-				employeeName = employees.M68(persistentObject.IdEmployee.Value).Name;
+				employeeName = employees.GetById(persistentObject.IdEmployee.Value).Name;
 			}
 			
 			// The value order must match the columns added in DoCreateColumns, one entry per

@@ -95,13 +95,13 @@ namespace N0.N1.N14
             // The message is only marked processed and its row refreshed when the dialog returns
             // 0. Any other result leaves the message unprocessed, so the item stays available.
             RequestControl form = new RequestControl(request, false);
-            var result = MessageDialog.M340(form);
+            var result = MessageDialog.ShowEditDialog(form);
 
             // Uloží se vazba na požadavek
             if (result == 0)
             {
-                SelectedItem.M406();
-                this.M193(SelectedItem);
+                SelectedItem.Process();
+                this.RefreshRow(SelectedItem);
             }
         }
 
@@ -119,8 +119,8 @@ namespace N0.N1.N14
         {
             // The row is refreshed after marking so the Processed column and the menu state follow
             // the change.
-            SelectedItem.M406();
-            this.M193(SelectedItem);            
+            SelectedItem.Process();
+            this.RefreshRow(SelectedItem);            
         }
 
 
@@ -145,7 +145,7 @@ namespace N0.N1.N14
         {
             if (deliveredMessage.Application.M81())
             {
-                MessageDialog.M334("Tato funkce není v demo verzi dostupná.");
+                MessageDialog.ShowInformation("Tato funkce není v demo verzi dostupná.");
                 return null;   
             }
 
@@ -192,7 +192,7 @@ namespace N0.N1.N14
             message.Body = sb.ToString();
 
             SentMessageControl newMessage = new SentMessageControl(message, false);
-            if (MessageDialog.M340(newMessage) == 0)
+            if (MessageDialog.ShowEditDialog(newMessage) == 0)
             {
                 return message;
             }
@@ -224,7 +224,7 @@ namespace N0.N1.N14
                 if (!SelectedItem.Processed)
                 {
                     // For processed messages the Delete state set elsewhere is left unchanged.
-                    mniDelete.Enabled = DeliveredMessage.M407(BusinessObjects.Application);
+                    mniDelete.Enabled = DeliveredMessage.DeliveredMessagesAvailable(BusinessObjects.Application);
                 }
             }
             else

@@ -33,7 +33,7 @@ namespace N0.N1.N14.N15
         {
             if (Application.M81())
             {
-                MessageDialog.M334("Tato funkce není v demo verzi dostupná.");
+                MessageDialog.ShowInformation("Tato funkce není v demo verzi dostupná.");
                 return;
             }
 

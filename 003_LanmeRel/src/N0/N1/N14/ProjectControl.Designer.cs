@@ -113,7 +113,7 @@ namespace N0.N1.N14
             if (customer != null)
             {
                 CustomerControl detail = new CustomerControl(customer, true);
-                MessageDialog.M343(detail, customer);
+                MessageDialog.ShowDetailDisplay(detail, customer);
             }
         }
 
@@ -133,7 +133,7 @@ namespace N0.N1.N14
             if (employee != null)
             {
                 EmployeeControl detail = new EmployeeControl(employee, true);
-                MessageDialog.M343(detail, employee);
+                MessageDialog.ShowDetailDisplay(detail, employee);
             }
         }
         #endregion
@@ -195,22 +195,22 @@ namespace N0.N1.N14
         {
             if ((item == null) || (item == this.txtName))
             {
-                this.errProvider.SetError(this.txtName, PersistentObject.M418(this.txtName.Text).Text);
+                this.errProvider.SetError(this.txtName, PersistentObject.ValidateName(this.txtName.Text).Text);
             }
 
             if ((item == null) || (item == this.cboProjectGroup))
             {
-                this.errProvider.SetError(this.cboProjectGroup, PersistentObject.M419(this.comboBoxProjectGroup.SelectedItem).Text);
+                this.errProvider.SetError(this.cboProjectGroup, PersistentObject.ValidateProjectGroup(this.comboBoxProjectGroup.SelectedItem).Text);
             }
 
             if ((item == null) || (item == this.cboCustomerName))
             {
-                this.errProvider.SetError(this.cboCustomerName, PersistentObject.M420(this.comboBoxCustomer.SelectedItem).Text);
+                this.errProvider.SetError(this.cboCustomerName, PersistentObject.ValidateCustomer(this.comboBoxCustomer.SelectedItem).Text);
             }
 
             if ((item == null) || (item == this.cboProjectManagerName))
             {
-                this.errProvider.SetError(this.cboProjectManagerName, PersistentObject.M421(this.comboBoxProjectManager.SelectedItem).Text);
+                this.errProvider.SetError(this.cboProjectManagerName, PersistentObject.ValidateProjectManager(this.comboBoxProjectManager.SelectedItem).Text);
             }
         }
 
@@ -264,7 +264,7 @@ namespace N0.N1.N14
             }
             else
             {
-                this.comboBoxCustomer.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(this.comboBoxCustomerLocality.SelectedItem));
+                this.comboBoxCustomer.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetCustomersByLocality(this.comboBoxCustomerLocality.SelectedItem));
             }
         }
         #endregion

@@ -445,7 +445,7 @@ namespace N0.N1.N14 {
 			var project = (Project)txtProjectName.Tag;
 			if (project != null) {
 				var projectEditor = new ProjectControl(project, true);
-				ApplicationHelper.M343(projectEditor, project);
+				ApplicationHelper.ShowDetailDisplay(projectEditor, project);
 			}
 		}
 
@@ -460,14 +460,14 @@ namespace N0.N1.N14 {
 			}
 			if (customer != null) {
 				var customerEditor = new CustomerControl(customer, true);
-				ApplicationHelper.M343(customerEditor, customer);
+				ApplicationHelper.ShowDetailDisplay(customerEditor, customer);
 			}
 		}
 
 		private void cboInstallation_ViewDetailButtonClick(object sender, EventArgs e) {
 			if (txtInstallation.Tag != null) {
 				var installation = new InstallationControl((Installation)txtInstallation.Tag, true);
-				ApplicationHelper.M343(installation, (Installation)txtInstallation.Tag);
+				ApplicationHelper.ShowDetailDisplay(installation, (Installation)txtInstallation.Tag);
 			}
 		}
 
@@ -480,7 +480,7 @@ namespace N0.N1.N14 {
 			}
 			if (agreement != null) {
 				var agreementEditor = new AgreementControl(agreement, true);
-				ApplicationHelper.M343(agreementEditor, agreement);
+				ApplicationHelper.ShowDetailDisplay(agreementEditor, agreement);
 			}
 		}
 
@@ -493,7 +493,7 @@ namespace N0.N1.N14 {
 			}
 			if (serviceLevelType != null) {
 				var serviceLevel = new ServiceLevelControl(serviceLevelType.ServiceLevel, true);
-				ApplicationHelper.M343(serviceLevel, serviceLevelType);
+				ApplicationHelper.ShowDetailDisplay(serviceLevel, serviceLevelType);
 			}
 		}
 
@@ -506,7 +506,7 @@ namespace N0.N1.N14 {
 			}
 			if (technology != null) {
 				var technologyEditor = new TechnologyControl(technology, true);
-				ApplicationHelper.M343(technologyEditor, technology);
+				ApplicationHelper.ShowDetailDisplay(technologyEditor, technology);
 			}
 		}
 
@@ -519,7 +519,7 @@ namespace N0.N1.N14 {
 			}
 			if (failure != null) {
 				var failureEditor = new FailureControl(failure, true);
-				ApplicationHelper.M343(failureEditor, failure);
+				ApplicationHelper.ShowDetailDisplay(failureEditor, failure);
 			}
 		}
 
@@ -532,7 +532,7 @@ namespace N0.N1.N14 {
 			}
 			if (equipment != null) {
 				var equipmentEditor = new EquipmentControl(equipment, true);
-				ApplicationHelper.M343(equipmentEditor, equipment);
+				ApplicationHelper.ShowDetailDisplay(equipmentEditor, equipment);
 			}
 		}
 
@@ -540,7 +540,7 @@ namespace N0.N1.N14 {
 			var technician = (Employee)txtTechnicianName.Tag;
 			if (technician != null) {
 				var technicianEditor = new EmployeeControl(technician, true);
-				ApplicationHelper.M343(technicianEditor, technician);
+				ApplicationHelper.ShowDetailDisplay(technicianEditor, technician);
 			}
 		}
 
@@ -556,14 +556,14 @@ namespace N0.N1.N14 {
 			if (!chkProjectCreated.Checked) {
 				return;
 			}
-			if (ApplicationHelper.M335("Založit nový projekt?", MessageBoxButtons.YesNo) == DialogResult.Yes) {
+			if (ApplicationHelper.ShowQuestion("Založit nový projekt?", MessageBoxButtons.YesNo) == DialogResult.Yes) {
 				var project = new Project(PersistentObject.Application);
 				project.Customer = comboBoxCustomerIc.SelectedItem;
 				if (!comboBoxAgreementPin.IsEmpty()) {
 					project.ProjectManager = comboBoxAgreementPin.SelectedItem.ProjectManager;
 				}
 				var projectEditor = new ProjectControl(project, false);
-				if (ApplicationHelper.M340(projectEditor) == OperationResult.Ok) {
+				if (ApplicationHelper.ShowEditDialog(projectEditor) == OperationResult.Ok) {
 					txtProjectNumber.Text = project.Id.ToString();
 					txtProjectName.Text = project.Name;
 					txtProjectNumber.Tag = project;
@@ -1071,8 +1071,8 @@ namespace N0.N1.N14 {
 				comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetNewBusinessObjects());
 				comboBoxCustomerIc.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetNewBusinessObjects());
 			} else {
-				comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.M458(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((HelpDeskApplication)PersistentObject.Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 

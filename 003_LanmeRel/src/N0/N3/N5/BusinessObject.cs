@@ -78,24 +78,24 @@ namespace N0.N3.N5
       return (BusinessObject)this.MemberwiseClone();
     }
 
-    public static bool M33(Type type, BusinessApplication application)
+    public static bool CanCreateInDatabase(Type type, BusinessApplication application)
     {
-      return application.UserEmployee.M77(type, default(TOperations));
+      return application.UserEmployee.HasPermission(type, default(TOperations));
     }
 
-    public static bool M34(Type type, BusinessApplication application)
+    public static bool CanChangeInDatabase(Type type, BusinessApplication application)
     {
-      return application.UserEmployee.M77(type, default(TOperations));
+      return application.UserEmployee.HasPermission(type, default(TOperations));
     }
 
-    public static bool M35(Type type, BusinessApplication application)
+    public static bool CanDeleteInDatabase(Type type, BusinessApplication application)
     {
-      return application.UserEmployee.M77(type, default(TOperations));
+      return application.UserEmployee.HasPermission(type, default(TOperations));
     }
   }
 
   /// <summary>
-  /// Action checked by EmployeeUser.M77. The value is the action number of a PermissionItem permission item; 0 is
+  /// Action checked by EmployeeUser.HasPermission. The value is the action number of a PermissionItem permission item; 0 is
   /// new record, editing and deleting, 1 a type's second action (DeliveredMessage calls it Roles.ViewModeDetails).
   /// </summary>
   public enum TOperations

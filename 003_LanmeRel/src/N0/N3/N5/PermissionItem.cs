@@ -18,8 +18,8 @@ namespace N0.N3.N5
     /// </summary>
     public PermissionItem(BusinessApplication application, Type classType, string actionName, int actionId )
     {
-      this.uidObject = PersistentClassInfo.M32(classType, application);
-      this.objectName = PersistentClassInfo.M31(classType, application);
+      this.uidObject = PersistentClassInfo.GetUid(classType, application);
+      this.objectName = PersistentClassInfo.GetDisplayName(classType, application);
       this.actionName = actionName;
       this.actionId = actionId;
     }

@@ -57,7 +57,7 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="classType">Persistentní třída</param>
     /// <param name="application"></param>
-    public static string M31(Type classType, BusinessApplication application)
+    public static string GetDisplayName(Type classType, BusinessApplication application)
     {
       // A class without BusinessType yields an empty string.
       string result = "";
@@ -87,7 +87,7 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="classType">Persistentní třída</param>
     /// <param name="application"></param>
-    public static Guid M32(Type classType, BusinessApplication application)
+    public static Guid GetUid(Type classType, BusinessApplication application)
     {
       // A class without BusinessType yields Guid.Empty.
       Guid result = Guid.Empty;

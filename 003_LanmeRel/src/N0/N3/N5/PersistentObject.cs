@@ -31,7 +31,7 @@ namespace N0.N3.N5
     protected PersistentObject(BusinessApplication application) : base(application)
     {
       // A new row starts with a null key, so Id reports null until the row is inserted.
-      daRow = GetTable().M91();
+      daRow = GetTable().CreateRow();
       daRow.PrimaryKey.Value = null;
     }
 
@@ -56,7 +56,7 @@ namespace N0.N3.N5
     ///</param>
     protected PersistentObject(BusinessApplication application, int id) : base(application)
     {
-      daRow = GetTable().M93(application.DataFactory, id);
+      daRow = GetTable().GetRowByPrimaryKey(application.DataFactory, id);
 
       // Thrown when no row with this id was found.
       if (daRow == null) throw new ArgumentException("id");
@@ -90,7 +90,7 @@ namespace N0.N3.N5
 
     protected string ClassName
     {
-      get { return PersistentClassInfo.M31(this.GetType(), this.Application); }
+      get { return PersistentClassInfo.GetDisplayName(this.GetType(), this.Application); }
     }
     #endregion
 
@@ -101,7 +101,7 @@ namespace N0.N3.N5
       // Objects marked for deletion are skipped without error.
       if (IsForDelete) return;
 
-      // Unchanged rows skip validation but still run SaveOthers between M116 and M118.
+      // Unchanged rows skip validation but still run SaveOthers between BeginTransaction and CommitTransaction.
       if (State != RowState.NotModifiedRow)
       {
         IValidation valResult = Validate();
@@ -111,26 +111,26 @@ namespace N0.N3.N5
 
       try
       {
-        // Every failure after this point but a row not found reaches M119, and the inner catches
-        // call it before rethrowing. M119 therefore runs twice on those paths.
-        Application.DataFactory.M116();
+        // Every failure after this point but a row not found reaches RollbackTransaction, and the inner catches
+        // call it before rethrowing. RollbackTransaction therefore runs twice on those paths.
+        Application.DataFactory.BeginTransaction();
 
         if (State == RowState.AddedRow)
         {
           try
           {
-            M36();
+            InsertRow();
           }
           catch (ReferenceViolationException e)
           {
-            Application.DataFactory.M119();
+            Application.DataFactory.RollbackTransaction();
 
             // No Refresh here, because an added row has nothing stored to restore from.
             throw new ReferenceViolationException("ReferenceConstraint - insert", e);
           }
           catch (UniqueViolationException e)
           {
-            Application.DataFactory.M119();
+            Application.DataFactory.RollbackTransaction();
 
             throw new UniqueViolationException(Cor.CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(this.ClassName, this.UniqueText), e);
           }
@@ -139,17 +139,17 @@ namespace N0.N3.N5
         {
           try
           {
-            M37();
+            UpdateRow();
           }
           catch (RowNotFoundException e)
           {
-            Application.DataFactory.M119();
+            Application.DataFactory.RollbackTransaction();
 
             throw new RowNotFoundException(Cor.CoreTexts.RowNotFoundFormat(this.ClassName, this.UniqueText), e);
           }
           catch (ReferenceViolationException e)
           {
-            Application.DataFactory.M119();
+            Application.DataFactory.RollbackTransaction();
             // A failed update reloads the stored values, so the object loses its unsaved edits.
             Refresh();
 
@@ -157,23 +157,23 @@ namespace N0.N3.N5
           }
           catch (UniqueViolationException e)
           {
-            Application.DataFactory.M119();
+            Application.DataFactory.RollbackTransaction();
             Refresh();
 
             throw new UniqueViolationException(Cor.CoreTexts.RecordWithTheSameUniqueKeyAlreadyExistsFormat(this.ClassName, this.UniqueText), e);
           }
         }
 
-        // SaveOthers runs before M118. If it fails, the outer catch calls M119 for the row write
+        // SaveOthers runs before CommitTransaction. If it fails, the outer catch calls RollbackTransaction for the row write
         // too.
         SaveOthers();
 
-        Application.DataFactory.M118();
+        Application.DataFactory.CommitTransaction();
       }
       // A row not found has nothing stored to restore from, and its catch above has rolled back.
       catch (Exception e) when (!(e is RowNotFoundException))
       {
-        Application.DataFactory.M119();
+        Application.DataFactory.RollbackTransaction();
         // Added rows are not refreshed, because they were never stored.
         if (State == RowState.ModifiedRow || State == RowState.NotModifiedRow)
           Refresh();
@@ -186,7 +186,7 @@ namespace N0.N3.N5
     {
     }
 
-    protected void M36()
+    protected void InsertRow()
     {
       if (Application.M81())
         this.GetTable().InsertDemo(Application.DataFactory, daRow);
@@ -194,7 +194,7 @@ namespace N0.N3.N5
         this.GetTable().Insert(Application.DataFactory, daRow);
     }
 
-    protected void M37()
+    protected void UpdateRow()
     {
       this.GetTable().Update(Application.DataFactory, daRow);
     }
@@ -209,18 +209,18 @@ namespace N0.N3.N5
 
       try
       {
-        Application.DataFactory.M116();
+        Application.DataFactory.BeginTransaction();
 
         // Dependent data is handled before this row is deleted.
         DeleteOthers();
 
         GetTable().Delete(Application.DataFactory, daRow);
 
-        Application.DataFactory.M118();
+        Application.DataFactory.CommitTransaction();
       }
       catch (ReferenceViolationException e)
       {
-        Application.DataFactory.M119();
+        Application.DataFactory.RollbackTransaction();
 
         // A reference error on delete is rewrapped with a message naming the class and its unique
         // text.
@@ -228,7 +228,7 @@ namespace N0.N3.N5
       }
       catch
       {
-        Application.DataFactory.M119();
+        Application.DataFactory.RollbackTransaction();
 
         throw;
       }
@@ -253,11 +253,11 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected int M38(string columnName)
+    protected int GetInt(string columnName)
     {
       // Only DBNull maps to 0. The cast unboxes, so the column must hold exactly int; a long value
       // throws InvalidCastException.
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return 0;
       else
@@ -271,9 +271,9 @@ namespace N0.N3.N5
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <param name="tableName">Jméno tabulky, ve které se nachází sloupec.</param>
     /// <returns></returns>
-    protected int M39(string columnName, string tableName)
+    protected int GetInt(string columnName, string tableName)
     {
-      object result = this.daRow.M101(tableName, columnName).Value;
+      object result = this.daRow.GetField(tableName, columnName).Value;
       if (result == DBNull.Value)
         return 0;
       else
@@ -285,9 +285,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected int? M40(string columnName)
+    protected int? GetNullableInt(string columnName)
     {
-      return M41(columnName, GetTable().Name);
+      return GetNullableInt(columnName, GetTable().Name);
     }
 
     /// <summary>
@@ -296,10 +296,10 @@ namespace N0.N3.N5
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <param name="tableName">Jméno tabulky, ve které se nachází sloupec.</param>
     /// <returns></returns>
-    protected int? M41(string columnName, string tableName)
+    protected int? GetNullableInt(string columnName, string tableName)
     {
-      // Same as M39, but DBNull becomes null instead of 0.
-      object result = this.daRow.M101(tableName, columnName).Value;
+      // Same as GetInt, but DBNull becomes null instead of 0.
+      object result = this.daRow.GetField(tableName, columnName).Value;
       if (result == DBNull.Value)
         return null;
       else
@@ -312,9 +312,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected short? M42(string columnName)
+    protected short? GetNullableShort(string columnName)
     {
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return null;
       else
@@ -326,9 +326,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected double? M43(string columnName)
+    protected double? GetNullableDouble(string columnName)
     {
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return null;
       else
@@ -340,9 +340,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected short M44(string columnName)
+    protected short GetShort(string columnName)
     {
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return 0;
       else
@@ -354,9 +354,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected byte M45(string columnName)
+    protected byte GetTinyInt(string columnName)
     {
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return 0;
       else
@@ -368,9 +368,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected decimal M46(string columnName)
+    protected decimal GetDecimal(string columnName)
     {
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return 0;
       else
@@ -382,9 +382,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected float M47(string columnName)
+    protected float GetFloat(string columnName)
     {
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return 0;
       else
@@ -396,9 +396,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected string M48(string columnName)
+    protected string GetString(string columnName)
     {
-      return M49(columnName, GetTable().Name);
+      return GetString(columnName, GetTable().Name);
     }
 
     /// <summary>
@@ -407,9 +407,9 @@ namespace N0.N3.N5
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <param name="tableName">Jméno tabulky, ve které se nachází sloupec.</param>
     /// <returns></returns>
-    protected string M49(string columnName, string tableName)
+    protected string GetString(string columnName, string tableName)
     {
-      object result = this.daRow.M101(tableName, columnName).Value;
+      object result = this.daRow.GetField(tableName, columnName).Value;
       if (result == DBNull.Value)
         return "";
       else
@@ -421,11 +421,11 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected DateTime M50(string columnName)
+    protected DateTime GetDateTime(string columnName)
     {
       // DBNull gives DateTime.MinValue (0001-01-01), which cannot be told apart from a stored
       // minimum date.
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return new DateTime();
       else
@@ -437,9 +437,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected DateTime? M51(string columnName)
+    protected DateTime? GetNullableDateTime(string columnName)
     {
-      return M52(columnName, GetTable().Name);
+      return GetNullableDateTime(columnName, GetTable().Name);
     }
 
     /// <summary>
@@ -448,9 +448,9 @@ namespace N0.N3.N5
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <param name="tableName">Jméno tabulky, ve které se nachází sloupec.</param>
     /// <returns></returns>
-    protected DateTime? M52(string columnName, string tableName)
+    protected DateTime? GetNullableDateTime(string columnName, string tableName)
     {
-      object result = this.daRow.M101(tableName, columnName).Value;
+      object result = this.daRow.GetField(tableName, columnName).Value;
       if (result == DBNull.Value)
         return null;
       else
@@ -462,9 +462,9 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected bool M53(string columnName)
+    protected bool GetBool(string columnName)
     {
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return false;
       else
@@ -476,10 +476,10 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <returns></returns>
-    protected Guid M54(string columnName)
+    protected Guid GetGuid(string columnName)
     {
       // DBNull gives Guid.Empty.
-      object result = this.daRow.M101(GetTable().Name, columnName).Value;
+      object result = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (result == DBNull.Value)
         return new Guid();
       else
@@ -493,15 +493,15 @@ namespace N0.N3.N5
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <param name="persistentObjects">Odkaz na třídu s patřičným persistentním vrstvou.</param>
     /// <returns></returns>
-    protected T M55<T>(string columnName, PersistentObjects<T> persistentObjects) where T : PersistentObject
+    protected T GetReference<T>(string columnName, PersistentObjects<T> persistentObjects) where T : PersistentObject
     {
-      // A non-null value must be a boxed int id, which persistentObjects.M68 resolves to an
+      // A non-null value must be a boxed int id, which persistentObjects.GetById resolves to an
       // object.
-      object valueForId = this.daRow.M101(GetTable().Name, columnName).Value;
+      object valueForId = this.daRow.GetField(GetTable().Name, columnName).Value;
       if (valueForId == DBNull.Value)
         return null;
       else
-        return persistentObjects.M68((int)valueForId);
+        return persistentObjects.GetById((int)valueForId);
     }
 
     /// <summary>
@@ -509,13 +509,13 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno sloupce, jehož hodnota bude vrácena.</param>
     /// <param name="value">Hodnota, kterou chceme nastavit.</param>
-    protected void M56(string columnName, object value)
+    protected void SetValue(string columnName, object value)
     {
       // A null value is stored as DBNull, which the getters map back to null or to their default.
       if (value == null)
-        this.daRow.M101(GetTable().Name, columnName).Value = DBNull.Value;
+        this.daRow.GetField(GetTable().Name, columnName).Value = DBNull.Value;
       else
-        this.daRow.M101(GetTable().Name, columnName).Value = value;
+        this.daRow.GetField(GetTable().Name, columnName).Value = value;
     }
 
     /// <summary>
@@ -523,12 +523,12 @@ namespace N0.N3.N5
     /// </summary>
     /// <param name="columnName">Jméno číselníkového sloupce, jehož hodnota bude vrácena.</param>
     /// <param name="value">Hodnota, kterou chceme nastavit.</param>
-    protected void M57(string columnName, PersistentObject value)
+    protected void SetReference(string columnName, PersistentObject value)
     {
       if (value == null || !value.Id.HasValue)
-        this.daRow.M101(GetTable().Name, columnName).Value = DBNull.Value;
+        this.daRow.GetField(GetTable().Name, columnName).Value = DBNull.Value;
       else
-        this.daRow.M101(GetTable().Name, columnName).Value = value.Id;
+        this.daRow.GetField(GetTable().Name, columnName).Value = value.Id;
     }
     # endregion
 
@@ -541,7 +541,7 @@ namespace N0.N3.N5
       PersistentObject persistentObject = (PersistentObject)this.MemberwiseClone();
       // The clone gets its own copy of the row, so edits to it do not change the original's row.
       // All other fields are shared.
-      persistentObject.daRow = this.daRow.M102();
+      persistentObject.daRow = this.daRow.Clone();
       return persistentObject;
     }
   }

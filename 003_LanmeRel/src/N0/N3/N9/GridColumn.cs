@@ -27,7 +27,7 @@ namespace N0.N3.N9
         {
             this.dataGridViewColumn = dataGridViewColumn;
             this.dataGridViewColumn.HeaderText = headerText;
-            // Programmatic mode keeps the grid from sorting by itself, so only M322 reorders rows.
+            // Programmatic mode keeps the grid from sorting by itself, so only SortGrid reorders rows.
             this.dataGridViewColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
             this.dataGridViewColumn.ReadOnly = true;
             this.Visible = visible;
@@ -137,14 +137,14 @@ namespace N0.N3.N9
         }
 
         // Methods
-        internal void M321()
+        internal void ClearSorting()
         {
             this.sortType = SortOrder.None;
             this.dataGridViewColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
             this.sortIndex = -1;
         }
 
-        internal void M322()
+        internal void SortGrid()
         {
             this.dataGridViewColumn.HeaderCell.SortGlyphDirection = this.sortType;
             this.dataGridViewColumn.DataGridView.Sort(this.columnComparer);
@@ -154,7 +154,7 @@ namespace N0.N3.N9
         /// A header click cycles None or Descending to Ascending, and Ascending to Descending, then
         /// sorts at once.
         /// </summary>
-        internal void M323()
+        internal void ToggleSortOrder()
         {
             switch (this.SortType)
             {
@@ -169,14 +169,14 @@ namespace N0.N3.N9
                     this.sortType = SortOrder.Descending;
                     break;
             }
-            this.M322();
+            this.SortGrid();
         }
 
         /// <summary>
         /// Nulls sort before any value; reference-equal values compare as 0 without calling
         /// DoCompare.
         /// </summary>
-        internal int M324(DataGridViewRow item1, DataGridViewRow item2)
+        internal int CompareRows(DataGridViewRow item1, DataGridViewRow item2)
         {
             object x = item1.Cells[this.DataGridViewColumn.Index].Value;
             object y = item2.Cells[this.DataGridViewColumn.Index].Value;

@@ -20,7 +20,7 @@ namespace N0.N3.N9
         // Methods
         public int Compare(object x, object y)
         {
-            return this.column.M324((DataGridViewRow) x, (DataGridViewRow) y);
+            return this.column.CompareRows((DataGridViewRow) x, (DataGridViewRow) y);
         }
     }
 }

@@ -85,7 +85,7 @@ namespace N0.N3.N9
                 {
                     if (column != sortedColumn)
                     {
-                        column.M321();
+                        column.ClearSorting();
                     }
                 }
             }
@@ -93,7 +93,7 @@ namespace N0.N3.N9
             {
                 sortedColumn.SortIndex = 0;
             }
-            sortedColumn.M323();
+            sortedColumn.ToggleSortOrder();
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace N0.N3.N9
             }
             if (sortedColumn != null && this.dataGridView.Rows.Count > 0)
             {
-                sortedColumn.M322();
+                sortedColumn.SortGrid();
             }
         }
 

@@ -65,7 +65,7 @@ namespace N0.N3.N9
         /// <summary>
         /// Adds to both lists; the new grid row is given a red background.
         /// </summary>
-        public DataGridViewRow M317(GridRowItem row)
+        public DataGridViewRow AddRow(GridRowItem row)
         {
             this.innerCollection.Add(row);
             int index = this.dataGridView.Rows.Add(row.Values);
@@ -73,20 +73,20 @@ namespace N0.N3.N9
             return this.dataGridView.Rows[index];
         }
 
-        public DataGridViewRow M318(int rowIndex, GridRowItem row)
+        public DataGridViewRow InsertRow(int rowIndex, GridRowItem row)
         {
             this.innerCollection.Insert(rowIndex, row);
             this.dataGridView.Rows.Insert(rowIndex, row.Values);
             return this.dataGridView.Rows[rowIndex];
         }
 
-        public void M319(int index)
+        public void RemoveAt(int index)
         {
             this.innerCollection.RemoveAt(index);
             this.dataGridView.Rows.RemoveAt(index);
         }
 
-        public void M320()
+        public void ClearRows()
         {
             this.innerCollection.Clear();
             this.dataGridView.Rows.Clear();

@@ -12,22 +12,22 @@ namespace N0.N3.N9
     public static class MessageDialog
     {
         // Methods
-        public static DialogResult M334(string text)
+        public static DialogResult ShowInformation(string text)
         {
             return MessageBox.Show(text, CoreTexts.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        public static DialogResult M335(string text, MessageBoxButtons buttons)
+        public static DialogResult ShowQuestion(string text, MessageBoxButtons buttons)
         {
             return MessageBox.Show(text, CoreTexts.Question, buttons, MessageBoxIcon.Question);
         }
 
-        public static DialogResult M336(string text, MessageBoxButtons buttons)
+        public static DialogResult ShowError(string text, MessageBoxButtons buttons)
         {
             return MessageBox.Show(text, CoreTexts.Error, buttons, MessageBoxIcon.Error);
         }
 
-        public static DialogResult M337(string text, MessageBoxButtons buttons)
+        public static DialogResult ShowWarning(string text, MessageBoxButtons buttons)
         {
             return MessageBox.Show(text, CoreTexts.Warning, buttons, MessageBoxIcon.Exclamation);
         }
@@ -35,20 +35,20 @@ namespace N0.N3.N9
         /// <summary>
         /// Shows the control with OK and Cancel; the result is Ok when OK saved it.
         /// </summary>
-        public static OperationResult M340(ApplicationUserControl control)
+        public static OperationResult ShowEditDialog(ApplicationUserControl control)
         {
-            return M344(control, "", FormButtons.OkStorno);
+            return ShowControlDialog(control, "", FormButtons.OkStorno);
         }
 
         /// <summary>
         /// Shows the control for the given object, headed with the object's kind; only closes.
         /// </summary>
-        public static void M343(ApplicationUserControl control, BusinessObject persistentObject)
+        public static void ShowDetailDisplay(ApplicationUserControl control, BusinessObject persistentObject)
         {
-            M344(control, CoreTexts.ViewRecord + " - " + PersistentClassInfo.M31(persistentObject.GetType(), persistentObject.Application), FormButtons.Ok);
+            ShowControlDialog(control, CoreTexts.ViewRecord + " - " + PersistentClassInfo.GetDisplayName(persistentObject.GetType(), persistentObject.Application), FormButtons.Ok);
         }
 
-        public static OperationResult M344(ApplicationUserControl control, string headerText, FormButtons mode)
+        public static OperationResult ShowControlDialog(ApplicationUserControl control, string headerText, FormButtons mode)
         {
             OperationResult state;
             FormWindow form = new FormWindow(control, mode);
@@ -67,7 +67,7 @@ namespace N0.N3.N9
         /// </summary>
         public static DialogResult ShowForm<T>(GridPanel<T> control) where T : BusinessObject
         {
-            if (M344(control, "", FormButtons.OkStorno) == OperationResult.Ok)
+            if (ShowControlDialog(control, "", FormButtons.OkStorno) == OperationResult.Ok)
             {
                 return DialogResult.OK;
             }

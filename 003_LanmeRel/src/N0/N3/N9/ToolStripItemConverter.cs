@@ -9,7 +9,7 @@ namespace N0.N3.N9
 	/// </summary>
 	public class ToolStripItemConverter
 	{
-		public static ToolStripItem M283(ToolStripMenuItem menuItem)
+		public static ToolStripItem ConvertToToolbarButton(ToolStripMenuItem menuItem)
 		{
 			// Items with sub-entries become drop-down buttons; all others become plain buttons.
 			if (menuItem.DropDownItems.Count > 0)
@@ -21,7 +21,7 @@ namespace N0.N3.N9
 		/// <summary>
 		/// Converts MenuItem to ToolStripMenuItem. Event handling included
 		/// </summary>
-		public static ToolStripMenuItem M284(ToolStripMenuItem menuItem)
+		public static ToolStripMenuItem ConvertToMenuItem(ToolStripMenuItem menuItem)
 		{
 			// The copy keeps listening to the source item, so it stays in step and forwards
 			// clicks.

@@ -111,16 +111,16 @@ namespace N0.N1.N14.N15
         private void mniCloseRequest_Click(object sender, System.EventArgs e)
         {
             // Nothing changes unless the user answers Yes.
-            if (MessageDialog.M335(
+            if (MessageDialog.ShowQuestion(
                 Texts.ReallyCloseRequest,
                 MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 // CloseRequest sets the end time and saves the request; its row is then refreshed
                 // and the success message follows.
                 SelectedItem.CloseRequest();
-                M193(SelectedItem);
+                RefreshRow(SelectedItem);
 
-                MessageDialog.M334(
+                MessageDialog.ShowInformation(
                     Texts.RequestSuccessfullyClosed);
             }
         }

@@ -81,7 +81,7 @@ namespace N0.N3.N6.N7
                     return result;
                 }
 
-                object value = row.M101(LoginMapTable.Instance.Name, "password").Value;
+                object value = row.GetField(LoginMapTable.Instance.Name, "password").Value;
                 String psw = value.ToString();
 
                 if (psw != GetPassword(password))
@@ -90,7 +90,7 @@ namespace N0.N3.N6.N7
                     return result;
                 }
 
-                value = row.M101(LoginMapTable.Instance.Name, "disabled").Value;
+                value = row.GetField(LoginMapTable.Instance.Name, "disabled").Value;
                 bool disabled = (bool)value;
 
                 if (disabled)

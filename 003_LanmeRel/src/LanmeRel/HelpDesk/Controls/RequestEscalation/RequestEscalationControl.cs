@@ -120,7 +120,7 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
             if (technician != null)
             {
                 formEmployeeTechnician form = new formEmployeeTechnician(technician, true);
-                ObjectDisplayer.M343(form, technician);
+                ObjectDisplayer.ShowDetailDisplay(form, technician);
             }
         }
         #endregion

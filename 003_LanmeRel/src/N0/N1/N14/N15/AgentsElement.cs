@@ -51,7 +51,7 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-            ((HelpDeskApplication)Application).M445();
+            ((HelpDeskApplication)Application).RefreshUserEmployees();
             agents.Fill();
             agentGrid.CreateRows();
         }

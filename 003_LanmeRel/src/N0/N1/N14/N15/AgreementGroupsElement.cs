@@ -45,7 +45,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((HelpDeskApplication)Application).M437();
+            ((HelpDeskApplication)Application).RefreshAgreementGroups();
             agreementGroupGrid.CreateRows();
         }
         #endregion

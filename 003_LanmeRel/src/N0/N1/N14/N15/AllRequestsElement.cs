@@ -50,13 +50,13 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-			((HelpDeskApplication)Application).M441();
-			((HelpDeskApplication)Application).M438();
-			((HelpDeskApplication)Application).M442();
-			((HelpDeskApplication)Application).M443();
-			((HelpDeskApplication)Application).M440();
-			((HelpDeskApplication)Application).M444();
-            ((HelpDeskApplication)Application).M434();
+			((HelpDeskApplication)Application).RefreshTechnologies();
+			((HelpDeskApplication)Application).RefreshLocalities();
+			((HelpDeskApplication)Application).RefreshEmployees();
+			((HelpDeskApplication)Application).RefreshCustomers();
+			((HelpDeskApplication)Application).RefreshRequestTypes();
+			((HelpDeskApplication)Application).RefreshAgreements();
+            ((HelpDeskApplication)Application).RefreshBusinessRelations();
 		}
 		#endregion
 	}

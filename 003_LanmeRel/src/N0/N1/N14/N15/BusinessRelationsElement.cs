@@ -47,7 +47,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((HelpDeskApplication)Application).M434();
+            ((HelpDeskApplication)Application).RefreshBusinessRelations();
             businessRelationGrid.CreateRows();
         }
         #endregion

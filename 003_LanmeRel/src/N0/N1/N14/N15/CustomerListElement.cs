@@ -46,7 +46,7 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-			((HelpDeskApplication)Application).M438();
+			((HelpDeskApplication)Application).RefreshLocalities();
 		}
 		#endregion
 	}

@@ -53,7 +53,7 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-            ((HelpDeskApplication)Application).M440();
+            ((HelpDeskApplication)Application).RefreshRequestTypes();
 		}
 		#endregion
 	}

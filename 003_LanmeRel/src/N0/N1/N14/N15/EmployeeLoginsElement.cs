@@ -47,9 +47,9 @@ public class EmployeeLoginsElement : DataNavigationElement
 	/// </summary>
 	public override void Refresh()
 	{
-        ((HelpDeskApplication)Application).M438();
-        ((HelpDeskApplication)Application).M442();
-        ((HelpDeskApplication)Application).M445();
+        ((HelpDeskApplication)Application).RefreshLocalities();
+        ((HelpDeskApplication)Application).RefreshEmployees();
+        ((HelpDeskApplication)Application).RefreshUserEmployees();
         loginEmployeeGrid.CreateRows();
 	}
 	#endregion

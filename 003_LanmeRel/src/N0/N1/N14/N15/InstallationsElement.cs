@@ -45,10 +45,10 @@ namespace N0.N1.N14.N15
 		/// </summary>
 		public override void Refresh()
 		{
-			((HelpDeskApplication)Application).M441();
-            ((HelpDeskApplication)Application).M438();
-			((HelpDeskApplication)Application).M443();
-            ((HelpDeskApplication)Application).M444();
+			((HelpDeskApplication)Application).RefreshTechnologies();
+            ((HelpDeskApplication)Application).RefreshLocalities();
+			((HelpDeskApplication)Application).RefreshCustomers();
+            ((HelpDeskApplication)Application).RefreshAgreements();
         }
 		#endregion
 	}

@@ -125,13 +125,13 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M441();
-            ((N0.N1.N12.HelpDeskApplication)Application).M438();
-            ((N0.N1.N12.HelpDeskApplication)Application).M442();
-            ((N0.N1.N12.HelpDeskApplication)Application).M443();
-            ((N0.N1.N12.HelpDeskApplication)Application).M440();
-            ((N0.N1.N12.HelpDeskApplication)Application).M444();
-            ((N0.N1.N12.HelpDeskApplication)Application).M434();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshTechnologies();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshEmployees();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshRequestTypes();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshAgreements();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshBusinessRelations();
         }
     }
 
@@ -159,15 +159,15 @@ namespace N0.N1.N14.N15
         }
 
         /// <summary>
-        /// Reloads four data sets on the application. M439 is also the only call made when
+        /// Reloads four data sets on the application. RefreshProjectGroups is also the only call made when
         /// refreshing project groups.
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M439();
-            ((N0.N1.N12.HelpDeskApplication)Application).M438();
-            ((N0.N1.N12.HelpDeskApplication)Application).M442();
-            ((N0.N1.N12.HelpDeskApplication)Application).M443();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshProjectGroups();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshEmployees();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
         }
     }
 
@@ -190,7 +190,7 @@ namespace N0.N1.N14.N15
         protected override N0.N3.N9.ApplicationUserControl GetRightControl()
         {
             // The grid is bound to the application's shared Employees collection instead of a new
-            // instance, so it reflects whatever M438 last loaded.
+            // instance, so it reflects whatever RefreshLocalities last loaded.
             N0.N1.N14.N15.EmployeeGrid requestGrid = new EmployeeGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Employees, new Guid("ea8fb2ff-383e-4a7e-a29e-f67cb2773292"));
             N0.N3.N9.GridPanel<N0.N1.N12.Employee> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Employee>(Application, requestGrid, new N0.N1.N14.N15.EmployeeFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
             return panel;
@@ -198,7 +198,7 @@ namespace N0.N1.N14.N15
 
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M438();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
         }
     }
 
@@ -244,9 +244,9 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M438();
-            ((N0.N1.N12.HelpDeskApplication)Application).M443();
-            ((N0.N1.N12.HelpDeskApplication)Application).M444();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshAgreements();
 
             // The logins are refilled before the rows are rebuilt. In the other order, the grid
             // would show the old data.
@@ -521,12 +521,12 @@ namespace N0.N1.N14.N15
 
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M438();
-            ((N0.N1.N12.HelpDeskApplication)Application).M437();
-            ((N0.N1.N12.HelpDeskApplication)Application).M436();
-            ((N0.N1.N12.HelpDeskApplication)Application).M434();
-            ((N0.N1.N12.HelpDeskApplication)Application).M442();
-            ((N0.N1.N12.HelpDeskApplication)Application).M443();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshAgreementGroups();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshServiceLevels();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshBusinessRelations();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshEmployees();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
         }
     }
 
@@ -565,9 +565,9 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M438();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
 
-            // Rebuilds the rows after M438 has reloaded the shared Localities collection that the
+            // Rebuilds the rows after RefreshLocalities has reloaded the shared Localities collection that the
             // grid is bound to.
             localityGrid.CreateRows();
         }
@@ -605,7 +605,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M435();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshBankHolidays();
 
             bankHolidayGrid.CreateRows();
         }
@@ -633,14 +633,14 @@ namespace N0.N1.N14.N15
         {
             serviceLevelGrid = new N0.N1.N14.N16.ServiceLevelsTab(false, ((N0.N1.N12.HelpDeskApplication)Application).ServiceLevels, new Guid("612df85c-9f37-48af-a987-2c4183a198ac"));
             // Unlike the other code lists, this panel also receives a navigation part and a ServiceLevelControl
-            // editor over a new ServiceLevel, passed true. Refresh reloads data through M436 but does not
+            // editor over a new ServiceLevel, passed true. Refresh reloads data through RefreshServiceLevels but does not
             // rebuild the grid's rows.
             return new N0.N3.N9.GridPanel<N0.N1.N12.ServiceLevel>(Application, serviceLevelGrid, new N0.N1.N14.N16.ServiceLevelFilter((N0.N1.N12.HelpDeskApplication)Application), new N0.N1.N14.N16.ServiceLevelControl(new N0.N1.N12.ServiceLevel(Application), true), FullTitle);
         }
 
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M436();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshServiceLevels();
         }
     }
 
@@ -716,12 +716,12 @@ namespace N0.N1.N14.N15
         }
 
         /// <summary>
-        /// Needs GetRightControl to have run first. It reloads through M439 before rebuilding the
+        /// Needs GetRightControl to have run first. It reloads through RefreshProjectGroups before rebuilding the
         /// rows.
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M439();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshProjectGroups();
 
             projectGroupGrid.CreateRows();
         }
@@ -792,13 +792,13 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).M441();
-            ((N0.N1.N12.HelpDeskApplication)Application).M438();
-            ((N0.N1.N12.HelpDeskApplication)Application).M442();
-            ((N0.N1.N12.HelpDeskApplication)Application).M443();
-            ((N0.N1.N12.HelpDeskApplication)Application).M440();
-            ((N0.N1.N12.HelpDeskApplication)Application).M444();
-            ((N0.N1.N12.HelpDeskApplication)Application).M434();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshTechnologies();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshEmployees();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshRequestTypes();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshAgreements();
+            ((N0.N1.N12.HelpDeskApplication)Application).RefreshBusinessRelations();
         }
     }
 }

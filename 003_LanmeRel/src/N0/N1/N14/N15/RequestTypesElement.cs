@@ -44,7 +44,7 @@ public class RequestTypesElement : DataNavigationElement
     #region Refreshing
     public override void Refresh()
     {
-        ((HelpDeskApplication)Application).M440();
+        ((HelpDeskApplication)Application).RefreshRequestTypes();
         // Reloads the request types first, then rebuilds the rows; in the other order the grid
         // would show old data.
         requestTypeGrid.CreateRows();

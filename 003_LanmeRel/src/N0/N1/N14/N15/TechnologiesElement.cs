@@ -46,7 +46,7 @@ public class TechnologiesElement : DataNavigationElement
 	/// </summary>
 	public override void Refresh()
 	{
-		((HelpDeskApplication)Application).M441();
+		((HelpDeskApplication)Application).RefreshTechnologies();
         technologyGrid.CreateRows();
 	}
 	#endregion

@@ -130,10 +130,10 @@ namespace N0.N1.N14.N16
         /// </summary>
         protected override void ValidateControl(Control item)
         {
-            // M422 checks the text as entered, not the stored Code. The Text of its result becomes
+            // ValidateCode checks the text as entered, not the stored Code. The Text of its result becomes
             // the error message shown next to the code box.
             if (item == null || item == txtCode)
-                errProvider.SetError(txtCode, PersistentObject.M422(txtCode.Text).Text);
+                errProvider.SetError(txtCode, PersistentObject.ValidateCode(txtCode.Text).Text);
         }
     }
 }
