@@ -50,7 +50,7 @@ namespace N0.N1
 
       OperationResult state = logonForm.State;
       // Read before Dispose, because the application object outlives the logon form.
-      N0.N1.N12.HelpDeskApplication application = (N0.N1.N12.HelpDeskApplication) logonForm.Application;
+      N0.N1.N12.HelpDeskApplication application = logonForm.Application;
       logonForm.Dispose();
       if (state == OperationResult.Ok)
       {

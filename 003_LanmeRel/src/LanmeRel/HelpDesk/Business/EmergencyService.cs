@@ -51,7 +51,7 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return (AgreementGroup) GetReference("id_agreement_group", ((N0.N1.N12.HelpDeskApplication)Application).AgreementGroups);
+				return GetReference("id_agreement_group", ((N0.N1.N12.HelpDeskApplication)Application).AgreementGroups);
 			}
 
 			set
@@ -64,7 +64,7 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return (Employee) GetReference("id_technician", ((N0.N1.N12.HelpDeskApplication)Application).Employees);
+				return GetReference("id_technician", ((N0.N1.N12.HelpDeskApplication)Application).Employees);
 			}
 
 			set
@@ -78,13 +78,13 @@ namespace N0.N1.N12
 			get { return GetDateTime("emergency_from"); }
 			// Casting to object selects the untyped SetValue overload, not the string one used by
 			// Phone.
-			set { SetValue("emergency_from", (object)value); }
+			set { SetValue("emergency_from", value); }
 		}
 
 		public DateTime EmergencyTo
 		{
 			get { return GetDateTime("emergency_to"); }
-			set { SetValue("emergency_to", (object)value); }
+			set { SetValue("emergency_to", value); }
 		}
 
 		public string Phone

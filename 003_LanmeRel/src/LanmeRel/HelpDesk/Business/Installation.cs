@@ -44,19 +44,19 @@ namespace N0.N1.N12
 
 		public Customer Customer 
 		{
-			get { return (Customer) GetReference( "id_customer" , ((N0.N1.N12.HelpDeskApplication)Application).Customers); }
+			get { return GetReference( "id_customer" , ((N0.N1.N12.HelpDeskApplication)Application).Customers); }
 			set { SetReference( "id_customer", value );}
 		}
 
 		public Agreement Agreement 
 		{
-			get { return (Agreement) GetReference( "pin" , ((N0.N1.N12.HelpDeskApplication)Application).Agreements); }
+			get { return GetReference( "pin" , ((N0.N1.N12.HelpDeskApplication)Application).Agreements); }
 			set { SetReference( "pin", value );}
 		}
 
 		public Technology Technology 
 		{
-			get { return (Technology) GetReference( "id_technology" , ((N0.N1.N12.HelpDeskApplication)Application).Technologies); }
+			get { return GetReference( "id_technology" , ((N0.N1.N12.HelpDeskApplication)Application).Technologies); }
 			set { SetReference( "id_technology", value );}
 		}
 
@@ -67,7 +67,7 @@ namespace N0.N1.N12
 				// Equipment is looked up among the current technology's equipments, so it reads as
 				// null whenever Technology is null.
 				if( Technology != null ) 
-					return (Equipment) GetReference( "id_equipment" , Technology.Equipments);
+					return GetReference( "id_equipment" , Technology.Equipments);
 				else
 					return null;
 			}

@@ -638,7 +638,7 @@ namespace N0.N3.N9
       // System records can still be viewed but never edited or deleted from the grid.
       if (SelectedItem != null)
       {
-        U selectedBusinessObject = (U)SelectedItem;
+        U selectedBusinessObject = SelectedItem;
         if (selectedBusinessObject.IsSystem)
         {
           mniEdit.Enabled = false;

@@ -107,7 +107,7 @@ namespace LanmeRel.HelpDesk.Controls
 			N0.N1.N12.Request requestItem;
 			for(int i = 0; i < request.SubRequests.Count; ++i)
 			{
-				requestItem = ( N0.N1.N12.Request)request.SubRequests[i];
+				requestItem = request.SubRequests[i];
 				
 				// RequestTime and Id are read through Value, so every sub-request, and the current
 				// request, needs both set or building the tree throws.

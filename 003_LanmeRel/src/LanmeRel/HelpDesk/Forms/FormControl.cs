@@ -288,7 +288,7 @@ namespace N0.N3.N9
                 MessageDialog.ShowWarning(inputException.Text, MessageBoxButtons.OK);
 
                 // Nastav focus na control s chybou
-                Control fromControl = (Control)controlsWithError[0];
+                Control fromControl = controlsWithError[0];
                 fromControl.Focus();
 
                 return false;

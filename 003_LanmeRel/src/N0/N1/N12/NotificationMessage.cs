@@ -68,7 +68,7 @@ namespace N0.N1.N12
             {
                 // A missing option is created and added so that the accessors below never see
                 // null. A new template starts switched off.
-                this.isAllowedItem = new N0.N3.N5.StoredItem((N0.N3.N5.BusinessApplication)this.Application);
+                this.isAllowedItem = new N0.N3.N5.StoredItem(this.Application);
                 this.isAllowedItem.ItemType = this.IsAllowedUid;
                 // The flag is stored as bool.ToString(), which is "False" or "True", so that
                 // Convert.ToBoolean in IsAllowed can read it back.
@@ -81,7 +81,7 @@ namespace N0.N1.N12
             {
                 // A missing subject starts as an empty string rather than null, so Replace in
                 // SendMail does not fail.
-                this.subjectItem = new N0.N3.N5.StoredItem((N0.N3.N5.BusinessApplication)this.Application);
+                this.subjectItem = new N0.N3.N5.StoredItem(this.Application);
                 this.subjectItem.ItemType = this.SubjectUid;
                 this.subjectItem.ItemValue = "";
                 this.items.Add(this.subjectItem);
@@ -91,7 +91,7 @@ namespace N0.N1.N12
             if (this.bodyItem == null)
             {
                 // A missing body starts as an empty string for the same reason as the subject.
-                this.bodyItem = new N0.N3.N5.StoredItem((N0.N3.N5.BusinessApplication)this.Application);
+                this.bodyItem = new N0.N3.N5.StoredItem(this.Application);
                 this.bodyItem.ItemType = this.BodyUid;
                 this.bodyItem.ItemValue = "";
                 this.items.Add(this.bodyItem);

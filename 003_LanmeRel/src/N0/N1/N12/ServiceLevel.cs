@@ -513,7 +513,7 @@ using System;
                         TimeSpan? time = ConvertTime(GetTime1(dayOfWeek1));
                         if (limit1.HasValue)
                         {
-                            TimeSpan limitSpan1 = new TimeSpan((int)limit1.Value, 0, 0);
+                            TimeSpan limitSpan1 = new TimeSpan(limit1.Value, 0, 0);
                             TimeSpan what1 = elapsed - hazir + limitSpan1;
                             // The smaller of the running due time and each candidate from that day
                             // is kept.
@@ -522,7 +522,7 @@ using System;
                         }
                         if (limit2.HasValue && time.HasValue)
                         {
-                            TimeSpan limitSpan2 = new TimeSpan((int)limit2.Value, 0, 0);
+                            TimeSpan limitSpan2 = new TimeSpan(limit2.Value, 0, 0);
                             TimeSpan what2 = elapsed - hazir + time.Value + limitSpan2;
                             if (what2 < dueDate)
                                 dueDate = what2;
@@ -567,14 +567,14 @@ using System;
                 // Measured from the request to midnight starting that day, plus the limit. For
                 // example, Friday 18:00 to Monday midnight is 54h, and with Limit1 4 the result is
                 // 58h.
-                dueDate = nextDateTime.Date - requestTime + new TimeSpan((int)limit1.Value, 0, 0);
+                dueDate = nextDateTime.Date - requestTime + new TimeSpan(limit1.Value, 0, 0);
             }
             // Limit2 counts on a later day only when that day's cutoff 1 parses, and then it is
             // counted from that cutoff.
             if (limit2.HasValue && time.HasValue)
             {
                 reached = true;
-                TimeSpan what3 = nextDateTime.Date - requestTime + time.Value + new TimeSpan((int)limit2.Value, 0, 0);
+                TimeSpan what3 = nextDateTime.Date - requestTime + time.Value + new TimeSpan(limit2.Value, 0, 0);
                 if (what3 < dueDate || !dueDate.HasValue)
                 {
                     dueDate = what3;

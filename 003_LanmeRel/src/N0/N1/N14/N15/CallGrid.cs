@@ -34,7 +34,7 @@ namespace N0.N1.N14.N15
 			InitializeComponent();
 			mniPlay = new ToolStripMenuItem();
 			mniPlay.Enabled = true;
-			mniPlay.Image = LanmeRel.HelpDesk.Resources.Icons.Play.ToBitmap() as System.Drawing.Image;
+			mniPlay.Image = LanmeRel.HelpDesk.Resources.Icons.Play.ToBitmap();
 			GridContextMenu.Items.Add(mniPlay);
 			mniPlay.Click += new EventHandler(mniPlay_Click);
 		}
