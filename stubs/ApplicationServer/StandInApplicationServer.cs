@@ -15,11 +15,11 @@ using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
 using System.Runtime.Remoting.Channels.Tcp;
-using N0.N1.N12;
-using N0.N1.N13;
-using N0.N3.N6;
-using N0.N3.N6.N7;
-using N0.N3.N6.N8;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Data.Remoting;
+using LanmeRel.Core.Data.SqlServerCe;
 
 namespace ApplicationServer
 {

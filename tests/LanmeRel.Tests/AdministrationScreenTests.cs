@@ -10,13 +10,13 @@ using LanmeRel.Core;
 using LanmeRel.Core.Resources;
 using LanmeRel.Framework.Business;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1;
-using N0.N1.N12;
-using N0.N1.N14;
-using N0.N1.N14.N16;
-using N0.N3.N5;
-using N0.N3.N6.N7;
-using N0.N3.N9;
+using LanmeRel.HelpDesk;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Forms;
+using LanmeRel.HelpDesk.Forms.CodeLists;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data.Remoting;
+using LanmeRel.Core.UI;
 using Xunit;
 
 namespace LanmeRel.Tests
@@ -111,7 +111,7 @@ namespace LanmeRel.Tests
             using (MainForm main = Open(DemoDatabase.LogOn(), Texts.Administration, Texts.Users, Texts.Customers))
             {
                 string pin = null, customer = null;
-                InDialogs(() => Menu(Screens.All<N0.N1.N14.N15.UserGrid>(main).Single(), 0).PerformClick(), dialog =>
+                InDialogs(() => Menu(Screens.All<LanmeRel.HelpDesk.Forms.Lists.UserGrid>(main).Single(), 0).PerformClick(), dialog =>
                 {
                     ComboBox pins = Field<ComboBox>(dialog.FormControl, "cboAgreementPin");
                     pins.SelectedIndex = pins.Items.Cast<object>().ToList().FindIndex(item => item.ToString() == "1002");

@@ -4,10 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1;
-using N0.N1.N12;
-using N0.N3.N6.N7;
-using N0.N3.N9;
+using LanmeRel.HelpDesk;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.Data.Remoting;
+using LanmeRel.Core.UI;
 using Xunit;
 
 namespace LanmeRel.Tests

@@ -2,9 +2,9 @@ using System;
 using System.Linq;
 using LanmeRel.Core.Resources;
 using LanmeRel.Framework.Business;
-using N0.N1.N12;
-using N0.N3.N5;
-using N0.N3.N6;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
 using Xunit;
 
 namespace LanmeRel.Tests
@@ -104,7 +104,7 @@ namespace LanmeRel.Tests
             demo.Roles.Add(new UserRole(application, demo, application.Roles.GetById(2)));
             demo.Roles.Save();
 
-            N0.N3.N6.N7.AuthenticationResult logon = new N0.N3.N6.N7.AuthenticationResult();
+            LanmeRel.Core.Data.Remoting.AuthenticationResult logon = new LanmeRel.Core.Data.Remoting.AuthenticationResult();
             logon.IdUser = 1;
             application.LogonUser(logon);
 

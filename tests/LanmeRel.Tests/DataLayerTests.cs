@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
-using N0.N3.N6;
 using Xunit;
 
 namespace LanmeRel.Tests

@@ -1,10 +1,10 @@
 using System;
 using System.IO;
-using N0.N1;
-using N0.N1.N12;
-using N0.N3.N6;
-using N0.N3.N6.N7;
-using N0.N3.N6.N8;
+using LanmeRel.HelpDesk;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Data.Remoting;
+using LanmeRel.Core.Data.SqlServerCe;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

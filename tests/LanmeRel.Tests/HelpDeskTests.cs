@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using LanmeRel.HelpDesk.Exceptions;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N12;
+using LanmeRel.HelpDesk.Business;
 using Xunit;
 
 namespace LanmeRel.Tests

@@ -6,9 +6,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 using Xunit;
 
 namespace LanmeRel.Tests

@@ -10,11 +10,11 @@ using LanmeRel.HelpDesk.Application;
 using LanmeRel.HelpDesk.Controls.RequestEscalation;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.HelpDesk.Win;
-using N0.N1;
-using N0.N1.N12;
-using N0.N1.N14;
-using N0.N1.N14.N15;
-using N0.N3.N9;
+using LanmeRel.HelpDesk;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Forms;
+using LanmeRel.HelpDesk.Forms.Lists;
+using LanmeRel.Core.UI;
 using Xunit;
 
 namespace LanmeRel.Tests
@@ -52,11 +52,11 @@ namespace LanmeRel.Tests
         public void ClosedRequestIsOpenedForEditingOnlyWithTheRightToOpenClosedRequests()
         {
             HelpDeskApplication application = DemoDatabase.LogOn();
-            N0.N3.N5.EmployeeUser demo = application.UserEmployee;
+            LanmeRel.Core.Business.EmployeeUser demo = application.UserEmployee;
             demo.Roles.Single().IsForDelete = true;
-            demo.Roles.Add(new N0.N3.N5.UserRole(application, demo, application.Roles.GetById(2)));
+            demo.Roles.Add(new LanmeRel.Core.Business.UserRole(application, demo, application.Roles.GetById(2)));
             demo.Roles.Save();
-            application.LogonUser(new N0.N3.N6.N7.AuthenticationResult { IdUser = 1 });
+            application.LogonUser(new LanmeRel.Core.Data.Remoting.AuthenticationResult { IdUser = 1 });
             using (MainForm main = Open(application, Texts.All))
             {
                 RequestGrid grid = Screens.All<RequestGrid>(main).Single();

@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N12;
-using N0.N3.N5;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.Business;
 using Xunit;
 
 namespace LanmeRel.Tests
@@ -21,7 +21,7 @@ namespace LanmeRel.Tests
             Assert.Equal("File x.xls not found", Texts.FileNotFoundFormat("x.xls"));
             Assert.IsType<Icon>(Icons.Agent);
             Assert.IsType<Bitmap>(Icons.logo);
-            Assert.IsType<Icon>(N0.N1.N2.Resources.favicon);
+            Assert.IsType<Icon>(LanmeRel.HelpDesk.Properties.Resources.favicon);
         }
 
         [Fact]

@@ -1,17 +1,18 @@
 using System;
 using System.Windows.Forms;
+using SortOrder = System.Windows.Forms.SortOrder;
 
 using LanmeRel.Core.Resources;
 using CommonTexts = LanmeRel.Core.Resources.CoreTexts;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Resources;
-using N0.N3.N9;
-using N0.N1.N14.N16;
-using AgreementSLColl = N0.N1.N12.AgreementServiceLevels;
-using AgreementSLItem = N0.N1.N12.AgreementServiceLevel;
-using ServiceLevelColl = N0.N1.N12.ServiceLevelCollection;
-using ServiceLevelItem = N0.N1.N12.ServiceLevel;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
+using LanmeRel.Core.UI;
+using LanmeRel.HelpDesk.Forms.CodeLists;
+using AgreementSLColl = LanmeRel.HelpDesk.Business.AgreementServiceLevels;
+using AgreementSLItem = LanmeRel.HelpDesk.Business.AgreementServiceLevel;
+using ServiceLevelColl = LanmeRel.HelpDesk.Business.ServiceLevelCollection;
+using ServiceLevelItem = LanmeRel.HelpDesk.Business.ServiceLevel;
+using HelpDeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
 
 namespace RenreZa {
     public class AgreementSLCollectionControl

@@ -5,20 +5,20 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
-using Application = N0.N3.N5.BusinessApplication;
-using ControlWithSettings = N0.N3.N9.ApplicationUserControl;
-using DataGridControlWithSettings = N0.N3.N9.IGridEvents;
-using NavigationElement = N0.N3.N9.N11.NavigationElement;
-using DataNavigationElement = N0.N3.N9.N11.DataNavigationElement;
-using ToolStripControlItem = N0.N3.N9.ToolStripControlDropDownButton;
+using Application = LanmeRel.Core.Business.BusinessApplication;
+using ControlWithSettings = LanmeRel.Core.UI.ApplicationUserControl;
+using DataGridControlWithSettings = LanmeRel.Core.UI.IGridEvents;
+using NavigationElement = LanmeRel.Core.UI.Navigation.NavigationElement;
+using DataNavigationElement = LanmeRel.Core.UI.Navigation.DataNavigationElement;
+using ToolStripControlItem = LanmeRel.Core.UI.ToolStripControlDropDownButton;
 using MainWindowSetting = LanmeRel.HelpDesk.Business.UserWindowSetting;
-using RenreZaState = N0.N3.N6.RowState;
+using RenreZaState = LanmeRel.Core.Data.RowState;
 using ApplicationPaths = LanmeRel.Core.CoreConstants;
 using FormMDIChild = LanmeRel.HelpDesk.Forms.ChangePasswordControl;
-using FormManager = N0.N3.N9.FormWindow;
-using FormManagerFlowState = N0.N3.N9.OperationResult;
+using FormManager = LanmeRel.Core.UI.FormWindow;
+using FormManagerFlowState = LanmeRel.Core.UI.OperationResult;
 
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     /// <summary>
     /// Formulář, který reprezentuje základní hlavní okno.

@@ -4,12 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using MaskedTextBoxTime = LanmeRel.Windows.Forms.Int16TextBox;
 using MaskedLabelHourMinutes = LanmeRel.Windows.Forms.TimeTextBox;
-using ServiceLevel = N0.N1.N12.ServiceLevel;
-using ServiceLevelType = N0.N1.N12.ServiceLevelTypeItem;
-using HelpdeskApplication = N0.N1.N12.HelpDeskApplication;
-using N0.N3.N9;
+using ServiceLevel = LanmeRel.HelpDesk.Business.ServiceLevel;
+using ServiceLevelType = LanmeRel.HelpDesk.Business.ServiceLevelTypeItem;
+using HelpdeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using LanmeRel.Core.UI;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
 	/// <summary>
 	/// Editor for one ServiceLevel: name, type, and for each weekday three limits (Limit 1 to 3)

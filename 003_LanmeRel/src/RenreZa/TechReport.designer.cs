@@ -1,12 +1,12 @@
 using System;
 
 using LanmeRel.Core.Data;
-using N0.N3.N9;
-using TechnicianReportDetailsCollection = N0.N1.N12.TechnicianReports;
-using TechnicianReportDetails = N0.N1.N12.TechnicianReport;
-using ObjectsTextObjectColumn = N0.N3.N9.GridTextColumn;
-using ObjectsFormattedObjectColumn = N0.N3.N9.FormattedIntegerColumn;
-using ObjectsPercentObjectColumn = N0.N3.N9.DataGridViewColumnDouble;
+using LanmeRel.Core.UI;
+using TechnicianReportDetailsCollection = LanmeRel.HelpDesk.Business.TechnicianReports;
+using TechnicianReportDetails = LanmeRel.HelpDesk.Business.TechnicianReport;
+using ObjectsTextObjectColumn = LanmeRel.Core.UI.GridTextColumn;
+using ObjectsFormattedObjectColumn = LanmeRel.Core.UI.FormattedIntegerColumn;
+using ObjectsPercentObjectColumn = LanmeRel.Core.UI.DataGridViewColumnDouble;
 using ObjectsColumn = LanmeRel.Core.NumberStringFormat;
 
 namespace RenreZa {

@@ -1,9 +1,9 @@
-using Table = N0.N3.N5.BusinessType;
-using BusinessObject = N0.N3.N5.BusinessObject;
-using DbPersistent = N0.N3.N5.PersistentObject;
-using HelpDeskMessage = N0.N1.N12.DeliveredMessage;
-using SentHelpDeskMessage = N0.N1.N12.SentMessage;
-using HelpDeskApplicationFile = N0.N1.N12.AttachmentFileInfo;
+using Table = LanmeRel.Core.Business.BusinessType;
+using BusinessObject = LanmeRel.Core.Business.BusinessObject;
+using DbPersistent = LanmeRel.Core.Business.PersistentObject;
+using HelpDeskMessage = LanmeRel.HelpDesk.Business.DeliveredMessage;
+using SentHelpDeskMessage = LanmeRel.HelpDesk.Business.SentMessage;
+using HelpDeskApplicationFile = LanmeRel.HelpDesk.Business.AttachmentFileInfo;
 using System;
 using System.IO;
 using LanmeRel.Core;
@@ -11,7 +11,7 @@ using LanmeRel.Core.Data;
 using LanmeRel.Core.Data.SqlServer;
 using System.Text;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
   /// <summary>
   /// Attachment content lives in files on the application server, not in the database; these flags
@@ -158,7 +158,7 @@ namespace N0.N1.N12
   }
 
   [Table("Attachments", "2f1afe02-a64f-422f-87fb-85d64c7563be")]
-  public class Attachments : N0.N3.N5.BusinessObjects<Attachment>
+  public class Attachments : LanmeRel.Core.Business.BusinessObjects<Attachment>
   {
 
     private DbPersistent owner;

@@ -1,6 +1,6 @@
-using Table = N0.N3.N5.BusinessType;
-using BusinessObject = N0.N3.N5.BusinessObject;
-using IPersistentObjectOwner = N0.N3.N5.BusinessApplication;
+using Table = LanmeRel.Core.Business.BusinessType;
+using BusinessObject = LanmeRel.Core.Business.BusinessObject;
+using IPersistentObjectOwner = LanmeRel.Core.Business.BusinessApplication;
 using Settings = LanmeRel.Core.CoreConstants;
 using System;
 using LanmeRel.Core.Data.SqlServer;
@@ -10,7 +10,7 @@ using System.IO;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
   [Table("Call", "a324357f-46b7-4876-b122-e01c251147c1")]
   public class Call : BusinessObject
@@ -179,7 +179,7 @@ namespace N0.N1.N12
   }
 
   [Table("Calls", "5498ebc1-8300-48eb-bb65-f31c76ad4001")]
-  public class Calls : N0.N3.N5.BusinessObjects<Call>
+  public class Calls : LanmeRel.Core.Business.BusinessObjects<Call>
   {
     public Calls(IPersistentObjectOwner application)
       : base(application)
@@ -245,7 +245,7 @@ namespace N0.N1.N12
     }
   }
 
-  public class CallTypeObjects : N0.N3.N5.BusinessObjects<CallTypeObject>
+  public class CallTypeObjects : LanmeRel.Core.Business.BusinessObjects<CallTypeObject>
   {
     internal CallTypeObjects(IPersistentObjectOwner application)
       : base(application)
@@ -279,7 +279,7 @@ namespace N0.N1.N12
   }
 
   [System.Serializable]
-  public class CallFilter : N0.N3.N5.CustomFilterBase<Call>
+  public class CallFilter : LanmeRel.Core.Business.CustomFilterBase<Call>
   {
     public int Id;
     public int Billsec;

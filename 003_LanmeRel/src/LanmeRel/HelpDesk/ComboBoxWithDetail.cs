@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using LanmeRel.Core.Resources;
 using ViewDetailButton = LanmeRel.Windows.Forms.SearchFormulaBasisButton;
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
 	public class ComboBoxWithDetail : UserControl
 	{

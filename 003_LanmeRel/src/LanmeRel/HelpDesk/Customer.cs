@@ -1,17 +1,17 @@
-using Table = N0.N3.N5.BusinessType;
-using DbPersistent = N0.N3.N5.PersistentObject;
-using DbPersistentRow = N0.N3.N6.DaoRow;
-using TableBase = N0.N3.N6.MapTable;
-using ValidationStatus = N0.N3.N5.IValidation;
-using ValidationStatusCollection = N0.N3.N5.ValidationCollection;
-using TextLengthValidationStatus = N0.N3.N5.StringLengthValidation;
+using Table = LanmeRel.Core.Business.BusinessType;
+using DbPersistent = LanmeRel.Core.Business.PersistentObject;
+using DbPersistentRow = LanmeRel.Core.Data.DaoRow;
+using TableBase = LanmeRel.Core.Data.MapTable;
+using ValidationStatus = LanmeRel.Core.Business.IValidation;
+using ValidationStatusCollection = LanmeRel.Core.Business.ValidationCollection;
+using TextLengthValidationStatus = LanmeRel.Core.Business.StringLengthValidation;
 using System;
 using LanmeRel.Core.Data.SqlServer;
 using System.Collections.Specialized;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
   [Table("CustomerContact", "e1b62070-ff9b-4448-9833-3cbf4e9eb8f6")]
   public class CustomerContact : DbPersistent
@@ -135,7 +135,7 @@ namespace N0.N1.N12
   }
 
   [Table("CustomerContacts", "f41c3e13-1c3f-4439-92dc-92c92cc421be")]
-  public class CustomerContacts : N0.N3.N5.PersistentObjects<CustomerContact>
+  public class CustomerContacts : LanmeRel.Core.Business.PersistentObjects<CustomerContact>
   {
     private Customer customer;
 

@@ -1,19 +1,19 @@
-using TableAttribute = N0.N3.N5.BusinessType;
-using IPersistentObjectOwner = N0.N3.N5.BusinessApplication;
-using DbPersistentRow = N0.N3.N6.DaoRow;
-using TableBase = N0.N3.N6.MapTable;
+using TableAttribute = LanmeRel.Core.Business.BusinessType;
+using IPersistentObjectOwner = LanmeRel.Core.Business.BusinessApplication;
+using DbPersistentRow = LanmeRel.Core.Data.DaoRow;
+using TableBase = LanmeRel.Core.Data.MapTable;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Data;
 using LanmeRel.Core;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
   /// <summary>
   /// The collection takes its rows from the users table, though the table attribute names it
   /// CustomerUsers.
   /// </summary>
   [TableAttribute("CustomerUsers", "27765dcd-7066-46aa-8758-0a57e1738ddd")]
-  public class CustomerUsers : N0.N3.N5.PersistentObjects<CustomerUser>
+  public class CustomerUsers : LanmeRel.Core.Business.PersistentObjects<CustomerUser>
   {
     public CustomerUsers(IPersistentObjectOwner application)
       : base(application)

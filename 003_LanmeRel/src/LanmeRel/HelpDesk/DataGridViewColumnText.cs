@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
-using DataGridViewColumnBase = N0.N3.N9.GridColumn;
-using DataGridViewColumnFormatted = N0.N3.N9.FormattedColumn;
+using DataGridViewColumnBase = LanmeRel.Core.UI.GridColumn;
+using DataGridViewColumnFormatted = LanmeRel.Core.UI.FormattedColumn;
 using NumberFormat = LanmeRel.Core.NumberStringFormat;
 using Globals = LanmeRel.Core.CoreConstants;
 
-namespace N0.N3.N9 {
+namespace LanmeRel.Core.UI {
     // FORMATED
     public class DataGridViewColumnShort : DataGridViewColumnFormatted
     {

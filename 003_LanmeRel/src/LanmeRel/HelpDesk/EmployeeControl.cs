@@ -2,19 +2,19 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 using LanmeRel.Core;
 using LanmeRel.HelpDesk.Data;
-using N0.N3.N9;
-using Employee = N0.N1.N12.Employee;
-using Locality = N0.N1.N12.Locality;
-using Application = N0.N1.N12.HelpDeskApplication;
-using AttachmentCollection = N0.N1.N12.Attachments;
-using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
-using EmployeeTechnologyCollection = N0.N1.N12.QualificationDataCollection;
-using LookUpControl = N0.N3.N9.ComboBoxWithDetail;
-using DataRowState = N0.N3.N6.RowState;
-using DialogUtility = N0.N3.N9.MessageDialog;
+using LanmeRel.Core.UI;
+using Employee = LanmeRel.HelpDesk.Business.Employee;
+using Locality = LanmeRel.HelpDesk.Business.Locality;
+using AttachmentCollection = LanmeRel.HelpDesk.Business.Attachments;
+using AttachmentGrid = LanmeRel.HelpDesk.Forms.AttachmentsDialog;
+using EmployeeTechnologyCollection = LanmeRel.HelpDesk.Business.QualificationDataCollection;
+using LookUpControl = LanmeRel.Core.UI.ComboBoxWithDetail;
+using DataRowState = LanmeRel.Core.Data.RowState;
+using DialogUtility = LanmeRel.Core.UI.MessageDialog;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
+	using Application = LanmeRel.HelpDesk.Business.HelpDeskApplication;
 	public class EmployeeControl : FormControl<Employee>
 	{
 		#region Components

@@ -1,21 +1,21 @@
-using Table = N0.N3.N5.BusinessType;
-using IPersistentObjectOwner = N0.N3.N5.BusinessApplication;
-using DbPersistentRow = N0.N3.N6.DaoRow;
-using TableBase = N0.N3.N6.MapTable;
-using DataFilter = N0.N3.N6.IDataFilter;
-using HelpDeskServerApplication = N0.N1.N12.IHelpDeskApplicationServer;
-using EmployeeTechnologies = N0.N1.N12.QualificationDataCollection;
-using EmployeeTechnology = N0.N1.N12.QualificationData;
+using Table = LanmeRel.Core.Business.BusinessType;
+using IPersistentObjectOwner = LanmeRel.Core.Business.BusinessApplication;
+using DbPersistentRow = LanmeRel.Core.Data.DaoRow;
+using TableBase = LanmeRel.Core.Data.MapTable;
+using DataFilter = LanmeRel.Core.Data.IDataFilter;
+using HelpDeskServerApplication = LanmeRel.HelpDesk.Business.IHelpDeskApplicationServer;
+using EmployeeTechnologies = LanmeRel.HelpDesk.Business.QualificationDataCollection;
+using EmployeeTechnology = LanmeRel.HelpDesk.Business.QualificationData;
 using System;
 
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Data;
 using LanmeRel.Core;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
   [Table("Employees", "af57637d-7c67-4acd-9f0d-d884fef591ed")]
-  public class Employees : N0.N3.N5.PersistentObjects<Employee>
+  public class Employees : LanmeRel.Core.Business.PersistentObjects<Employee>
   {
     private EmployeeTechnologies employeeTechnologies = null;
 
@@ -123,7 +123,7 @@ namespace N0.N1.N12
 
     #region Sub Types
 
-    public class LocalityEqualFilter : N0.N3.N5.IntegerEqualFilter<Employee>
+    public class LocalityEqualFilter : LanmeRel.Core.Business.IntegerEqualFilter<Employee>
     {
       public LocalityEqualFilter(int locality)
         : base(locality)
@@ -135,7 +135,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class PersonalNumberEqualFilter : N0.N3.N5.IntegerEqualFilter<Employee>
+    public class PersonalNumberEqualFilter : LanmeRel.Core.Business.IntegerEqualFilter<Employee>
     {
       public PersonalNumberEqualFilter(int personalNumber)
         : base(personalNumber)
@@ -148,7 +148,7 @@ namespace N0.N1.N12
 
     }
 
-    public class NameFilter : N0.N3.N5.StringContainsFilter<Employee>
+    public class NameFilter : LanmeRel.Core.Business.StringContainsFilter<Employee>
     {
       public NameFilter(string name)
         : base(name)
@@ -160,7 +160,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class DepartmentFilter : N0.N3.N5.StringContainsFilter<Employee>
+    public class DepartmentFilter : LanmeRel.Core.Business.StringContainsFilter<Employee>
     {
       public DepartmentFilter(string department)
         : base(department)
@@ -172,7 +172,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class AddressFilter : N0.N3.N5.StringContainsFilter<Employee>
+    public class AddressFilter : LanmeRel.Core.Business.StringContainsFilter<Employee>
     {
       public AddressFilter(string address)
         : base(address)
@@ -184,7 +184,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class TownFilter : N0.N3.N5.StringContainsFilter<Employee>
+    public class TownFilter : LanmeRel.Core.Business.StringContainsFilter<Employee>
     {
       public TownFilter(string town)
         : base(town)
@@ -196,7 +196,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class IsCurrentFilter : N0.N3.N5.BooleanEqualFilter<Employee>
+    public class IsCurrentFilter : LanmeRel.Core.Business.BooleanEqualFilter<Employee>
     {
       public IsCurrentFilter(bool isCurrent)
         : base(isCurrent)
@@ -211,7 +211,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Matches an employee who holds the technology by id, whatever their current status.
     /// </summary>
-    public class TechnologyFilter : N0.N3.N5.IBusinessFilter<Employee>
+    public class TechnologyFilter : LanmeRel.Core.Business.IBusinessFilter<Employee>
     {
       private Technology technology;
 
@@ -231,7 +231,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class PhoneFilter : N0.N3.N5.StringContainsFilter<Employee>
+    public class PhoneFilter : LanmeRel.Core.Business.StringContainsFilter<Employee>
     {
       public PhoneFilter(string phone)
         : base(phone)
@@ -243,7 +243,7 @@ namespace N0.N1.N12
       }
     }
 
-    public class CarFilter : N0.N3.N5.StringContainsFilter<Employee>
+    public class CarFilter : LanmeRel.Core.Business.StringContainsFilter<Employee>
     {
       public CarFilter(string car)
         : base(car)
@@ -258,7 +258,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Employees without a chief compare as null and so never match a chief id.
     /// </summary>
-    public class IdChiefFilter : N0.N3.N5.IntegerEqualFilter<Employee>
+    public class IdChiefFilter : LanmeRel.Core.Business.IntegerEqualFilter<Employee>
     {
       public IdChiefFilter(int idChief)
         : base(idChief)

@@ -1,15 +1,15 @@
-using Table = N0.N3.N5.BusinessType;
-using DbPersistent = N0.N3.N5.PersistentObject;
-using IPersistentObjectOwner = N0.N3.N5.BusinessApplication;
-using DbPersistentRow = N0.N3.N6.DaoRow;
-using TableBase = N0.N3.N6.MapTable;
-using DataFilter = N0.N3.N6.IDataFilter;
-using PersistentState = N0.N3.N6.RowState;
+using Table = LanmeRel.Core.Business.BusinessType;
+using DbPersistent = LanmeRel.Core.Business.PersistentObject;
+using IPersistentObjectOwner = LanmeRel.Core.Business.BusinessApplication;
+using DbPersistentRow = LanmeRel.Core.Data.DaoRow;
+using TableBase = LanmeRel.Core.Data.MapTable;
+using DataFilter = LanmeRel.Core.Data.IDataFilter;
+using PersistentState = LanmeRel.Core.Data.RowState;
 using EscalationTable = LanmeRel.HelpDesk.Data.THdRequestEscalation;
-using ValidationStatus = N0.N3.N5.IValidation;
-using ValidationStatusCollection = N0.N3.N5.ValidationCollection;
-using NullDateTimeValidationStatus = N0.N3.N5.DateRequiredValidation;
-using EmptyPersistentObjectValidationStatus = N0.N3.N5.RequiredValidation;
+using ValidationStatus = LanmeRel.Core.Business.IValidation;
+using ValidationStatusCollection = LanmeRel.Core.Business.ValidationCollection;
+using NullDateTimeValidationStatus = LanmeRel.Core.Business.DateRequiredValidation;
+using EmptyPersistentObjectValidationStatus = LanmeRel.Core.Business.RequiredValidation;
 using DateTimeRangeValidationStatus = LanmeRel.Framework.Business.DateRangeValidation;
 using System;
 using System.Data.Common;
@@ -18,7 +18,7 @@ using LanmeRel.Core.Resources;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
   [Table("Escalation", "739255e8-022c-4ab4-996b-11e7fb834f37")]
   public class Escalation : DbPersistent
@@ -197,7 +197,7 @@ namespace N0.N1.N12
   }
 
   [Table("Escalations", "c520a27b-ce66-43f2-94c4-418dca17d14f")]
-  public class Escalations : N0.N3.N5.PersistentObjects<Escalation>
+  public class Escalations : LanmeRel.Core.Business.PersistentObjects<Escalation>
   {
     Request request;
 

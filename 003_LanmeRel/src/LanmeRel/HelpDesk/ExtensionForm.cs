@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N12;
-using N0.N3.N5;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
 
 namespace LanmeRel.HelpDesk
 {

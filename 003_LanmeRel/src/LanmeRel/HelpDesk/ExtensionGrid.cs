@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using N0.N3.N9;
-using HelpDeskUserCollection = N0.N1.N12.Agents;
-using HelpDeskUser = N0.N1.N12.Agent;
-using gridColInfo = N0.N3.N9.GridTextColumn;
-using HelpDeskBaseFormWindow = N0.N3.N9.FormWindow;
+using LanmeRel.Core.UI;
+using HelpDeskUserCollection = LanmeRel.HelpDesk.Business.Agents;
+using HelpDeskUser = LanmeRel.HelpDesk.Business.Agent;
+using gridColInfo = LanmeRel.Core.UI.GridTextColumn;
+using HelpDeskBaseFormWindow = LanmeRel.Core.UI.FormWindow;
 
 namespace LanmeRel.HelpDesk
 {

@@ -2,29 +2,29 @@ using System;
 using LanmeRel.Core;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
-using N0.N3.N9;
-using N0.N1.N14.N15;
-using N0.N1.N14.N16;
-using Installation = N0.N1.N12.Installation;
-using Agreement = N0.N1.N12.Agreement;
-using Locality = N0.N1.N12.Locality;
-using Customer = N0.N1.N12.Customer;
-using Technology = N0.N1.N12.Technology;
-using Equipment = N0.N1.N12.Equipment;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
-using AttachmentList = N0.N1.N12.Attachments;
-using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
-using ListDetailComboBox = N0.N3.N9.ComboBoxWithDetail;
-using AgreementHandleListControl = N0.N1.N14.N15.AgreementGrid;
-using InstallationNewFormController = N0.N1.N14.N15.AgreementFilter;
-using CustomerHandleListControl = N0.N1.N14.N15.CustomerGrid;
-using NewCustomerFormController = N0.N1.N14.N15.CustomerFilter;
-using Controller = N0.N3.N9.MessageDialog;
+using LanmeRel.Core.UI;
+using LanmeRel.HelpDesk.Forms.Lists;
+using LanmeRel.HelpDesk.Forms.CodeLists;
+using Installation = LanmeRel.HelpDesk.Business.Installation;
+using Agreement = LanmeRel.HelpDesk.Business.Agreement;
+using Locality = LanmeRel.HelpDesk.Business.Locality;
+using Customer = LanmeRel.HelpDesk.Business.Customer;
+using Technology = LanmeRel.HelpDesk.Business.Technology;
+using Equipment = LanmeRel.HelpDesk.Business.Equipment;
+using HelpDeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using AttachmentList = LanmeRel.HelpDesk.Business.Attachments;
+using AttachmentGrid = LanmeRel.HelpDesk.Forms.AttachmentsDialog;
+using ListDetailComboBox = LanmeRel.Core.UI.ComboBoxWithDetail;
+using AgreementHandleListControl = LanmeRel.HelpDesk.Forms.Lists.AgreementGrid;
+using InstallationNewFormController = LanmeRel.HelpDesk.Forms.Lists.AgreementFilter;
+using CustomerHandleListControl = LanmeRel.HelpDesk.Forms.Lists.CustomerGrid;
+using NewCustomerFormController = LanmeRel.HelpDesk.Forms.Lists.CustomerFilter;
+using Controller = LanmeRel.Core.UI.MessageDialog;
 using TechnologyControl = RenreZa.Controls.TechnologyControl;
 using LanmeRel.HelpDesk.Resources;
 using System.Drawing;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
 	public class InstallationControl : FormControl<Installation>
 	{

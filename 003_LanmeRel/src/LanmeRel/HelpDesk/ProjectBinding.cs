@@ -1,17 +1,17 @@
-using DataBinding = N0.N3.N5.BusinessType;
-using HelpDeskDataBinding = N0.N3.N5.PersistentObject;
-using IApplication = N0.N3.N5.BusinessApplication;
-using HelpDeskEngine = N0.N1.N12.HelpDeskApplication;
-using DataRow = N0.N3.N6.DaoRow;
-using DataTable = N0.N3.N6.MapTable;
-using DataValidationResult = N0.N3.N5.IValidation;
-using StringLengthValidation = N0.N3.N5.StringLengthValidation;
-using BindingValidation = N0.N3.N5.RequiredValidation;
-using CommittingState = N0.N3.N6.RowState;
-using IHelpDeskServer = N0.N1.N12.IHelpDeskApplicationServer;
-using EmployeeBinding = N0.N1.N12.Employee;
-using CustomerBinding = N0.N1.N12.Customer;
-namespace N0.N1.N12
+using DataBinding = LanmeRel.Core.Business.BusinessType;
+using HelpDeskDataBinding = LanmeRel.Core.Business.PersistentObject;
+using IApplication = LanmeRel.Core.Business.BusinessApplication;
+using HelpDeskEngine = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using DataRow = LanmeRel.Core.Data.DaoRow;
+using DataTable = LanmeRel.Core.Data.MapTable;
+using DataValidationResult = LanmeRel.Core.Business.IValidation;
+using StringLengthValidation = LanmeRel.Core.Business.StringLengthValidation;
+using BindingValidation = LanmeRel.Core.Business.RequiredValidation;
+using CommittingState = LanmeRel.Core.Data.RowState;
+using IHelpDeskServer = LanmeRel.HelpDesk.Business.IHelpDeskApplicationServer;
+using EmployeeBinding = LanmeRel.HelpDesk.Business.Employee;
+using CustomerBinding = LanmeRel.HelpDesk.Business.Customer;
+namespace LanmeRel.HelpDesk.Business
 {
     using System;
     using LanmeRel.Core;
@@ -217,8 +217,8 @@ namespace N0.N1.N12
         public override DataValidationResult
         Validate()
         {
-            N0.N3.N5.ValidationCollection
-                result = new N0.N3.N5.ValidationCollection();
+            LanmeRel.Core.Business.ValidationCollection
+                result = new LanmeRel.Core.Business.ValidationCollection();
 
             // All four checks feed one result, so an overlong name and every missing link are
             // reported together.

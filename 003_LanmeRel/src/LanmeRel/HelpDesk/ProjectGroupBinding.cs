@@ -1,12 +1,12 @@
-using DataBinding = N0.N3.N5.BusinessType;
-using HelpDeskDataBinding = N0.N3.N5.PersistentObject;
-using IApplication = N0.N3.N5.BusinessApplication;
-using HelpDeskEngine = N0.N1.N12.HelpDeskApplication;
-using DataRow = N0.N3.N6.DaoRow;
-using DataTable = N0.N3.N6.MapTable;
-using DataValidationResult = N0.N3.N5.IValidation;
-using StringLengthValidation = N0.N3.N5.StringLengthValidation;
-namespace N0.N1.N12
+using DataBinding = LanmeRel.Core.Business.BusinessType;
+using HelpDeskDataBinding = LanmeRel.Core.Business.PersistentObject;
+using IApplication = LanmeRel.Core.Business.BusinessApplication;
+using HelpDeskEngine = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using DataRow = LanmeRel.Core.Data.DaoRow;
+using DataTable = LanmeRel.Core.Data.MapTable;
+using DataValidationResult = LanmeRel.Core.Business.IValidation;
+using StringLengthValidation = LanmeRel.Core.Business.StringLengthValidation;
+namespace LanmeRel.HelpDesk.Business
 {
     using LanmeRel.Core;
     using LanmeRel.Core.Data;
@@ -135,8 +135,8 @@ namespace N0.N1.N12
         public override DataValidationResult
         Validate()
         {
-            N0.N3.N5.ValidationCollection
-                result = new N0.N3.N5.ValidationCollection();
+            LanmeRel.Core.Business.ValidationCollection
+                result = new LanmeRel.Core.Business.ValidationCollection();
 
             // Both checks go into one result, so name and code failures are reported together
             // rather than stopping at the first.

@@ -1,13 +1,13 @@
-using HelpDeskDataBinding = N0.N3.N5.PersistentObject;
-using IApplication = N0.N3.N5.BusinessApplication;
-using DataRow = N0.N3.N6.DaoRow;
-using DataTable = N0.N3.N6.MapTable;
-using DataValidationResult = N0.N3.N5.IValidation;
+using HelpDeskDataBinding = LanmeRel.Core.Business.PersistentObject;
+using IApplication = LanmeRel.Core.Business.BusinessApplication;
+using DataRow = LanmeRel.Core.Data.DaoRow;
+using DataTable = LanmeRel.Core.Data.MapTable;
+using DataValidationResult = LanmeRel.Core.Business.IValidation;
 using System;
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// No property has a setter, and the only constructor is internal and takes an existing row.

@@ -2,15 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using N0.N3.N9;
-using LoginCollection = N0.N1.N12.CustomerUsers;
-using Login = N0.N1.N12.CustomerUser;
-using gridColInfo = N0.N3.N9.GridTextColumn;
-using gridColBool = N0.N3.N9.GridCheckBoxColumn;
-using HelpDeskBaseFormWindow = N0.N3.N9.FormWindow;
+using LanmeRel.Core.UI;
+using LoginCollection = LanmeRel.HelpDesk.Business.CustomerUsers;
+using Login = LanmeRel.HelpDesk.Business.CustomerUser;
+using gridColInfo = LanmeRel.Core.UI.GridTextColumn;
+using gridColBool = LanmeRel.Core.UI.GridCheckBoxColumn;
+using HelpDeskBaseFormWindow = LanmeRel.Core.UI.FormWindow;
 using LoginForm = LanmeRel.HelpDesk.Client.UserCustomerControl;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	public class UserGrid : GridBase<LoginCollection, Login>
 	{

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources;
 using Cor = LanmeRel.Core.Resources;
 
-namespace N0.N1
+namespace LanmeRel.HelpDesk
 {
   /// <summary>
   /// About box (Help > About): the product, its logo and the licence it runs under, with one
@@ -24,7 +24,7 @@ namespace N0.N1
       this.InitializeComponent();
 
       this.Text = Cor.CoreTexts.MnuAboutApplicationFormat(Constants.ProductName);
-      this.Icon = N0.N1.N2.Resources.favicon;
+      this.Icon = LanmeRel.HelpDesk.Properties.Resources.favicon;
       this.picLogo.BackgroundImage = Icons.logo;
       this.lblProduct.Text = Constants.ProductName;
       this.lblText.Text = "(c) 2007, Example Software a.s. " + Cor.CoreTexts.AllRightsReserved;

@@ -2,11 +2,11 @@ using System.Collections.Specialized;
 using System.Net.Mail;
 using System.IO;
 using System;
-using N0.N1.N12;
-using N0.N3.N6;
-using N0.N3.N6.N8;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Data.SqlServerCe;
 
-namespace N0.N1
+namespace LanmeRel.HelpDesk
 {
   internal class DemoApplicationServer : HelpDeskApplicationServerBase
   {
@@ -31,14 +31,14 @@ namespace N0.N1
       get { return "Demo"; }
     }
 
-    public override N0.N3.N6.N7.AuthenticationResult LogonCustomer(string loginName, string password)
+    public override LanmeRel.Core.Data.Remoting.AuthenticationResult LogonCustomer(string loginName, string password)
     {
       throw new Exception("The method or operation is not implemented.");
     }
 
-    public override N0.N3.N6.N7.AuthenticationResult LogonEmployee(string loginName, string password)
+    public override LanmeRel.Core.Data.Remoting.AuthenticationResult LogonEmployee(string loginName, string password)
     {
-      return N0.N3.N6.N7.CoreSecurity.M161(dataFactory, loginName, password, this.License);
+      return LanmeRel.Core.Data.Remoting.CoreSecurity.M161(dataFactory, loginName, password, this.License);
     }
 
     /// <summary>

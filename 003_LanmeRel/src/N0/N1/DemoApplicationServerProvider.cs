@@ -1,8 +1,8 @@
-using T111 = N0.N3.N6.N7.T111;
-using T113 = N0.N3.N6.N7.T113;
-using DataFactory = N0.N3.N6.DataFactory;
+using T111 = LanmeRel.Core.Data.Remoting.T111;
+using T113 = LanmeRel.Core.Data.Remoting.T113;
+using DataFactory = LanmeRel.Core.Data.DataFactory;
 
-namespace N0.N1
+namespace LanmeRel.HelpDesk
 {
   /// <summary>
   /// Exposes a DemoApplicationServer and its data factory. IsDemoVersion always returns true.

@@ -1,25 +1,24 @@
 using System.Windows.Forms;
 using System.Configuration;
 
-using N0.N1.N2;
-using N0.N1.N12;
+using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;
 using Cor = LanmeRel.Core.Resources;
 
-using N0.N3.N9;
-using N0.N3.N6.N7;
+using LanmeRel.Core.UI;
+using LanmeRel.Core.Data.Remoting;
 
-namespace N0.N1
+namespace LanmeRel.HelpDesk
 {
   public partial class HelpDeskLogonForm : LogonForm
   {
-    private N0.N1.N12.HelpDeskApplication application;
+    private LanmeRel.HelpDesk.Business.HelpDeskApplication application;
 
     public HelpDeskLogonForm( string loginName)
       : base(loginName)
     {
       this.InitializeComponent();
-      this.Icon = Resources.favicon;
+      this.Icon = Properties.Resources.favicon;
 
       T113 applicationServer = null;
       // The value "demo" selects the local demo database and fixes the credentials. The fields are
@@ -42,7 +41,7 @@ namespace N0.N1
       application = new HelpDeskApplication(applicationServer);
     }
 
-    public N0.N1.N12.HelpDeskApplication Application
+    public LanmeRel.HelpDesk.Business.HelpDeskApplication Application
     {
       get { return this.application; }
     }
@@ -55,7 +54,7 @@ namespace N0.N1
       {
         // A successful logon is not enough. The user also needs Desktop access, or the message is
         // replaced with access denied.
-        if (application.HasRoleAccess(N0.N1.N12.HelpDeskApplication.RoleAccessType.Desktop))
+        if (application.HasRoleAccess(LanmeRel.HelpDesk.Business.HelpDeskApplication.RoleAccessType.Desktop))
         {
           this.User = application.UserEmployee;
           this.State = OperationResult.Ok;

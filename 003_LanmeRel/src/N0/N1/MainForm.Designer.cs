@@ -1,4 +1,4 @@
-namespace N0.N1
+namespace LanmeRel.HelpDesk
 {
   partial class MainForm
   {

@@ -5,16 +5,15 @@ using System.Threading;
 
 using LanmeRel.HelpDesk.Asterisk;
 
-using N0.N1.N2;
-using N0.N1.N12;
-using N0.N1.N14;
-using N0.N1.N14.N15;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Forms;
+using LanmeRel.HelpDesk.Forms.Lists;
 using LanmeRel.HelpDesk.Resources;
 using Cor = LanmeRel.Core.Resources;
 
-using N0.N3.N9;
-using N0.N3.N9.N11;
-namespace N0.N1
+using LanmeRel.Core.UI;
+using LanmeRel.Core.UI.Navigation;
+namespace LanmeRel.HelpDesk
 {
   public partial class MainForm : MainFormBase
   {
@@ -22,13 +21,13 @@ namespace N0.N1
     /// Kept as the concrete HelpDeskApplication type so the Agents, UserEmployee and M81 members can be reached
     /// without casting Application.
     /// </summary>
-    private N0.N1.N12.HelpDeskApplication helpDeskApplication;
+    private LanmeRel.HelpDesk.Business.HelpDeskApplication helpDeskApplication;
 
     private static CtiManager Cti;
 
     private ToolStripButton btnAgentState;
 
-    public MainForm(N0.N1.N12.HelpDeskApplication application) : base(application)
+    public MainForm(LanmeRel.HelpDesk.Business.HelpDeskApplication application) : base(application)
     {
       InitializeComponent();
       helpDeskApplication = application;
@@ -247,7 +246,7 @@ namespace N0.N1
       {
         this.Text += " - demo";
       }
-      this.Icon = Resources.favicon;
+      this.Icon = Properties.Resources.favicon;
       this.pictureBox1.BackgroundImage = Icons.logo;
     }
 
@@ -258,8 +257,8 @@ namespace N0.N1
 
     protected override void ShowAboutForm()
     {
-      string lirensedTo = N0.N3.N6.N7.T110.Instance.M156();
-      string licenseKey = N0.N3.N6.N7.T110.Instance.M157();
+      string lirensedTo = LanmeRel.Core.Data.Remoting.T110.Instance.M156();
+      string licenseKey = LanmeRel.Core.Data.Remoting.T110.Instance.M157();
       AboutForm aboutForm = new AboutForm(lirensedTo, licenseKey);
       aboutForm.ShowDialog();
       // A form shown with ShowDialog is not disposed when it closes, so it is disposed here.

@@ -3,16 +3,16 @@ using System.Windows.Forms;
 using System.Configuration;
 using System.Threading;
 using System.Globalization;
-using N0.N3.N9;
+using LanmeRel.Core.UI;
 
-namespace N0.N1
+namespace LanmeRel.HelpDesk
 {
   internal static class Program
   {
     private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
     {
       // DatabaseServerPausedException and DatabaseServerStoppedException are shown as plain messages. Any other exception gets the detailed dialog.
-      if (e.Exception is N0.N3.N6.DatabaseServerPausedException || e.Exception is N0.N3.N6.DatabaseServerStoppedException)
+      if (e.Exception is LanmeRel.Core.Data.DatabaseServerPausedException || e.Exception is LanmeRel.Core.Data.DatabaseServerStoppedException)
       {
         MessageDialog.ShowError(e.Exception.Message, MessageBoxButtons.OK);
       }
@@ -27,9 +27,9 @@ namespace N0.N1
     [STAThread]
     private static void Main(string[] args)
     {
-      Application.EnableVisualStyles();
-      Application.SetCompatibleTextRenderingDefault(false);
-      Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
+      System.Windows.Forms.Application.EnableVisualStyles();
+      System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+      System.Windows.Forms.Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 
       string culture = ConfigurationManager.AppSettings["Culture"];
       // The Culture setting is required, because a null name makes CultureInfo throw. Only the UI
@@ -50,18 +50,18 @@ namespace N0.N1
 
       OperationResult state = logonForm.State;
       // Read before Dispose, because the application object outlives the logon form.
-      N0.N1.N12.HelpDeskApplication application = logonForm.Application;
+      LanmeRel.HelpDesk.Business.HelpDeskApplication application = logonForm.Application;
       logonForm.Dispose();
       if (state == OperationResult.Ok)
       {
         // The licence must be loaded before its owner and key are read for the splash screen.
-        N0.N3.N6.N7.T110.Instance.M151(application.ApplicationServer.License);
-        string licensedTo = N0.N3.N6.N7.T110.Instance.M156();
-        string licenseKey = N0.N3.N6.N7.T110.Instance.M157();
+        LanmeRel.Core.Data.Remoting.T110.Instance.M151(application.ApplicationServer.License);
+        string licensedTo = LanmeRel.Core.Data.Remoting.T110.Instance.M156();
+        string licenseKey = LanmeRel.Core.Data.Remoting.T110.Instance.M157();
 
         // The splash appears before MainForm is built. MainForm's Shown handler closes it.
         SplashScreen.ShowSplashScreen( licensedTo, licenseKey);
-        Application.Run(new MainForm(application));
+        System.Windows.Forms.Application.Run(new MainForm(application));
       }
     }
   }

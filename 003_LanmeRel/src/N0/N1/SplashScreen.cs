@@ -2,9 +2,9 @@ using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources;
 using Cor = LanmeRel.Core.Resources;
 
-using N0.N3.N9;
+using LanmeRel.Core.UI;
 
-namespace N0.N1
+namespace LanmeRel.HelpDesk
 {
   public partial class SplashScreen : SplashScreenBase // Form
   {
@@ -30,7 +30,7 @@ namespace N0.N1
         instance = new SplashScreen( licensedTo, licenseKey);
         instance.Show();
         // DoEvents lets the splash paint before building the main window blocks the message loop.
-        Application.DoEvents();
+        System.Windows.Forms.Application.DoEvents();
       }
     }
 
@@ -40,7 +40,7 @@ namespace N0.N1
       {
         // BeginInvoke queues Close on the splash's own thread. DoEvents then processes it.
         instance.BeginInvoke(new MethodInvoker(instance.Close));
-        Application.DoEvents();
+        System.Windows.Forms.Application.DoEvents();
       }
     }
   }

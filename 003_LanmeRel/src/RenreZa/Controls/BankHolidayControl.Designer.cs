@@ -1,4 +1,4 @@
-using MaskedDateTimePicker = N0.N3.N9.DateTextBox;
+using MaskedDateTimePicker = LanmeRel.Core.UI.DateTextBox;
 using System.Windows.Forms;
 
 

@@ -1,6 +1,6 @@
 using LanmeRel.HelpDesk.Business;
-using IBankHoliday = N0.N1.N12.BankHoliday;
-using N0.N3.N9;
+using IBankHoliday = LanmeRel.HelpDesk.Business.BankHoliday;
+using LanmeRel.Core.UI;
 using LanmeRel.Core.Resources;
 using System;
 using System.ComponentModel;

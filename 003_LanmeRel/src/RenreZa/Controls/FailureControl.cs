@@ -1,6 +1,6 @@
 using LanmeRel.HelpDesk.Business;
-using IFailure = N0.N1.N12.Failure;
-using N0.N3.N9;
+using IFailure = LanmeRel.HelpDesk.Business.Failure;
+using LanmeRel.Core.UI;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using System;

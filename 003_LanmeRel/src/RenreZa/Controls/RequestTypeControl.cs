@@ -1,6 +1,6 @@
 using LanmeRel.HelpDesk.Business;
-using IRequestType = N0.N1.N12.RequestType;
-using N0.N3.N9;
+using IRequestType = LanmeRel.HelpDesk.Business.RequestType;
+using LanmeRel.Core.UI;
 using LanmeRel.Core.Resources;
 using System;
 using System.ComponentModel;

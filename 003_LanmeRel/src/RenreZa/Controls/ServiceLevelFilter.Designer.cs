@@ -1,7 +1,7 @@
 using LanmeRel.HelpDesk.Business;
 using System.Windows.Forms;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
     partial class ServiceLevelFilter
     {

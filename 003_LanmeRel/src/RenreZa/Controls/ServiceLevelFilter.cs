@@ -1,16 +1,16 @@
-using N0.N3.N9;
-using IServiceLevel = N0.N1.N12.ServiceLevel;
-using IServiceLevelType = N0.N1.N12.ServiceLevelTypeItem;
-using IApplication = N0.N1.N12.HelpDeskApplication;
-using ServiceLevelBusinessFilter = N0.N1.N12.ServiceLevelTypeFilter;
+using LanmeRel.Core.UI;
+using IServiceLevel = LanmeRel.HelpDesk.Business.ServiceLevel;
+using IServiceLevelType = LanmeRel.HelpDesk.Business.ServiceLevelTypeItem;
+using IApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using ServiceLevelBusinessFilter = LanmeRel.HelpDesk.Business.ServiceLevelTypeFilter;
 using LanmeRel.HelpDesk.Business;
-using N0.N3.N5;
+using LanmeRel.Core.Business;
 using LanmeRel.Core.Resources;
 using System;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
     public partial class ServiceLevelFilter : FilterControl<IServiceLevel>
     {

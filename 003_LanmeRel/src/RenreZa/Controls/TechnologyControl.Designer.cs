@@ -1,5 +1,5 @@
 using LanmeRel.HelpDesk.Business;
-using IEquipmentList = N0.N1.N12.TechnologyEquipments;
+using IEquipmentList = LanmeRel.HelpDesk.Business.TechnologyEquipments;
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ITechnology = N0.N1.N12.Technology;
-using IEquipmentList = N0.N1.N12.TechnologyEquipments;
+using ITechnology = LanmeRel.HelpDesk.Business.Technology;
+using IEquipmentList = LanmeRel.HelpDesk.Business.TechnologyEquipments;
 using EquipmentsControl = LanmeRel.Windows.HelpDesk.Equipments;
-using N0.N3.N9;
+using LanmeRel.Core.UI;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;

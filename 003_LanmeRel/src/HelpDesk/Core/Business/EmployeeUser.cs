@@ -1,15 +1,15 @@
 using System;
 using User = HelpDesk.Core.Business.User;
-using HelpDeskApplication = N0.N3.N5.BusinessApplication;
+using HelpDeskApplication = LanmeRel.Core.Business.BusinessApplication;
 using RoleUserCollection = LanmeRel.Core.Objects.UserRoleFilterCollection;
-using Table = N0.N3.N6.MapTable;
+using Table = LanmeRel.Core.Data.MapTable;
 using EmployeeUserTable = LanmeRel.Core.Data.TableiUserTableInfoBase;
-using PasswordHasher = N0.N3.N6.N7.CoreSecurity;
-using ValidationResult = N0.N3.N5.IValidation;
-using ValidationList = N0.N3.N5.ValidationCollection;
-using LengthValidation = N0.N3.N5.StringLengthValidation;
+using PasswordHasher = LanmeRel.Core.Data.Remoting.CoreSecurity;
+using ValidationResult = LanmeRel.Core.Business.IValidation;
+using ValidationList = LanmeRel.Core.Business.ValidationCollection;
+using LengthValidation = LanmeRel.Core.Business.StringLengthValidation;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
     [BusinessType("EmployeeUser", "f6680915-a98a-4e3f-84b7-df613f5fdab5", true)]
     public class EmployeeUser : User
@@ -23,7 +23,7 @@ namespace N0.N3.N5
         {
         }
 
-        internal EmployeeUser(HelpDeskApplication application, N0.N3.N6.DaoRow row)
+        internal EmployeeUser(HelpDeskApplication application, LanmeRel.Core.Data.DaoRow row)
             : base(application, row)
         {
         }
@@ -82,7 +82,7 @@ namespace N0.N3.N5
             {
                 string result = "";
                 bool first = true;
-                foreach (N0.N3.N5.UserRole role_user in Roles)
+                foreach (LanmeRel.Core.Business.UserRole role_user in Roles)
                 {
                     if (!role_user.IsForDelete)
                     {
@@ -100,7 +100,7 @@ namespace N0.N3.N5
         {
             get
             {
-                foreach (N0.N3.N5.UserRole role_user in Roles)
+                foreach (LanmeRel.Core.Business.UserRole role_user in Roles)
                 {
                     if (!role_user.IsForDelete)
                     {
@@ -115,7 +115,7 @@ namespace N0.N3.N5
         public override void Save()
         {
             int total_count = GetTable().GetRowCount(Application.DataFactory, null);
-            int registration_count = N0.N3.N6.N7.T110.Instance.GetKeyCount();
+            int registration_count = LanmeRel.Core.Data.Remoting.T110.Instance.GetKeyCount();
             if (total_count < registration_count)
             {
                 base.Save();
@@ -197,8 +197,8 @@ namespace N0.N3.N5
             if (IsAdministrator)
                 return true;
 
-            Guid uid = N0.N3.N5.PersistentClassInfo.GetUid(type, Application);
-            foreach (N0.N3.N5.UserRole role_user in Roles)
+            Guid uid = LanmeRel.Core.Business.PersistentClassInfo.GetUid(type, Application);
+            foreach (LanmeRel.Core.Business.UserRole role_user in Roles)
             {
                 if (!role_user.IsForDelete)
                 {

@@ -1,9 +1,9 @@
 using System;
-using PersistentObject = N0.N3.N5.PersistentObject;
-using HelpDeskApplication = N0.N3.N5.BusinessApplication;
-using Table = N0.N3.N6.MapTable;
-using ValidationResult = N0.N3.N5.IValidation;
-using ValidationMessage = N0.N3.N5.ValidationMessage;
+using PersistentObject = LanmeRel.Core.Business.PersistentObject;
+using HelpDeskApplication = LanmeRel.Core.Business.BusinessApplication;
+using Table = LanmeRel.Core.Data.MapTable;
+using ValidationResult = LanmeRel.Core.Business.IValidation;
+using ValidationMessage = LanmeRel.Core.Business.ValidationMessage;
 using GridColumnSettingCollection = LanmeRel.Core.Objects.GridColumnSettingCollection;
 
 namespace HelpDesk.Core.Business
@@ -19,7 +19,7 @@ namespace HelpDesk.Core.Business
             SetValue("id_user", Application.UserEmployee.Id.Value);
         }
 
-        internal GridSetting(HelpDeskApplication application, N0.N3.N6.DaoRow row)
+        internal GridSetting(HelpDeskApplication application, LanmeRel.Core.Data.DaoRow row)
             : base(application, row)
         {
         }
@@ -43,7 +43,7 @@ namespace HelpDesk.Core.Business
                     gridColumnsSetting = new GridColumnSettingCollection(Application, this);
                     if (Id != null)
                     {
-                        N0.N3.N6.IDataFilter colSetting = LanmeRel.Core.Data.TableSettingGridColumnTableInfoBase.Instance.FilterIdGrid((int)Id);
+                        LanmeRel.Core.Data.IDataFilter colSetting = LanmeRel.Core.Data.TableSettingGridColumnTableInfoBase.Instance.FilterIdGrid((int)Id);
                         gridColumnsSetting.Fill(colSetting);
                     }
                 }

@@ -1,9 +1,9 @@
 using System;
-using HelpDeskApplication = N0.N3.N5.BusinessApplication;
-using Table = N0.N3.N6.MapTable;
-using ValidationResult = N0.N3.N5.IValidation;
+using HelpDeskApplication = LanmeRel.Core.Business.BusinessApplication;
+using Table = LanmeRel.Core.Data.MapTable;
+using ValidationResult = LanmeRel.Core.Business.IValidation;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
     public class StoredItem : PersistentObject
     {
@@ -12,7 +12,7 @@ namespace N0.N3.N5
         {
         }
 
-        internal StoredItem(HelpDeskApplication application, N0.N3.N6.DaoRow row)
+        internal StoredItem(HelpDeskApplication application, LanmeRel.Core.Data.DaoRow row)
             : base(application, row)
         {
         }

@@ -1,7 +1,7 @@
-using PersistentObject = N0.N3.N5.PersistentObject;
-using HelpDeskApplication = N0.N3.N5.BusinessApplication;
-using ValidationResult = N0.N3.N5.IValidation;
-using LengthValidation = N0.N3.N5.StringLengthValidation;
+using PersistentObject = LanmeRel.Core.Business.PersistentObject;
+using HelpDeskApplication = LanmeRel.Core.Business.BusinessApplication;
+using ValidationResult = LanmeRel.Core.Business.IValidation;
+using LengthValidation = LanmeRel.Core.Business.StringLengthValidation;
 
 namespace HelpDesk.Core.Business
 {
@@ -20,7 +20,7 @@ namespace HelpDesk.Core.Business
         {
         }
 
-        protected User(HelpDeskApplication application, N0.N3.N6.DaoRow row)
+        protected User(HelpDeskApplication application, LanmeRel.Core.Data.DaoRow row)
             : base(application, row)
         {
         }

@@ -1,6 +1,6 @@
-using ValidationResult = N0.N3.N5.IValidation;
+using ValidationResult = LanmeRel.Core.Business.IValidation;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
     public class ValidationMessage : ValidationResult
     {

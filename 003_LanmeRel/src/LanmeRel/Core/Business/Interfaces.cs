@@ -1,6 +1,6 @@
 using System.Linq.Expressions;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
     public interface IValidation
     {

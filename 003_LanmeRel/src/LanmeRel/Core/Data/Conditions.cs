@@ -1,6 +1,6 @@
 using System;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	public enum LogicalOperator
 	{ 

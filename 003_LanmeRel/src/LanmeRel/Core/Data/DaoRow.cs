@@ -1,8 +1,8 @@
 using LanmeRel.Core.Resources;
-using DaoRowState = N0.N3.N6.RowState;
+using DaoRowState = LanmeRel.Core.Data.RowState;
 using TypeCodes = LanmeRel.Core.DataType;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	/// <summary>
 	/// A row of field values in the order of the columns it was built from, with a change state

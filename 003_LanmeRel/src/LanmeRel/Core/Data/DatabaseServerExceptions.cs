@@ -1,6 +1,6 @@
 using LanmeRel.Core.Resources;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	/// <summary>
 	/// Both exceptions keep the underlying error as InnerException and take their message text from

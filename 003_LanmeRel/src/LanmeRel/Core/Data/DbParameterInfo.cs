@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using TypeCodes = LanmeRel.Core.DataType;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	public class DbParameterInfo
 	{

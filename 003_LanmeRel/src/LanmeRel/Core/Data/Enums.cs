@@ -1,4 +1,4 @@
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
     /// <summary>
     /// Tracks the state of a row relative to what is stored.

@@ -1,9 +1,9 @@
-using SqlCondition = N0.N3.N6.RdbmsBaseFilter;
-using WhereCondition = N0.N3.N6.DataFilterGroup;
-using WhereParameter = N0.N3.N6.DbParameterInfo;
-using FilterByYear = N0.N3.N6.YearCondition;
+using SqlCondition = LanmeRel.Core.Data.RdbmsBaseFilter;
+using WhereCondition = LanmeRel.Core.Data.DataFilterGroup;
+using WhereParameter = LanmeRel.Core.Data.DbParameterInfo;
+using FilterByYear = LanmeRel.Core.Data.YearCondition;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
     public class FilterByDate : SqlCondition
     {

@@ -1,6 +1,6 @@
-using ParameterCollection = N0.N3.N6.DbParameterCollection;
+using ParameterCollection = LanmeRel.Core.Data.DbParameterCollection;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
     /// <summary>
     /// Builds a condition string together with the parameters it refers to.

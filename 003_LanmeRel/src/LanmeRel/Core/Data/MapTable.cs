@@ -3,13 +3,13 @@ using System.Reflection;
 using System.Collections.ObjectModel;
 using System.Data;
 using LanmeRel.Core.Resources;
-using MapRecord = N0.N3.N6.DaoRow;
-using Condition = N0.N3.N6.IDataFilter;
-using ValueCondition = N0.N3.N6.RelationalCondition;
-using NullCondition = N0.N3.N6.NullValueCondition;
-using OrderByColumnCollection = N0.N3.N6.TableOrderByColumnCollection;
+using MapRecord = LanmeRel.Core.Data.DaoRow;
+using Condition = LanmeRel.Core.Data.IDataFilter;
+using ValueCondition = LanmeRel.Core.Data.RelationalCondition;
+using NullCondition = LanmeRel.Core.Data.NullValueCondition;
+using OrderByColumnCollection = LanmeRel.Core.Data.TableOrderByColumnCollection;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	public class MapTable
 	{

@@ -1,11 +1,11 @@
 using System.Text;
-using RdbmsFilter = N0.N3.N6.IDataFilter;
-using BooleanOperator = N0.N3.N6.LogicalOperator;
-using NullValueOperator = N0.N3.N6.OperatorForNullValue;
-using LikeOperator = N0.N3.N6.TextRelationalOperator;
+using RdbmsFilter = LanmeRel.Core.Data.IDataFilter;
+using BooleanOperator = LanmeRel.Core.Data.LogicalOperator;
+using NullValueOperator = LanmeRel.Core.Data.OperatorForNullValue;
+using LikeOperator = LanmeRel.Core.Data.TextRelationalOperator;
 using TypeCodes = LanmeRel.Core.DataType;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	/// <summary>
 	/// Combines child filters with one boolean operator and is itself a filter, so groups can nest.

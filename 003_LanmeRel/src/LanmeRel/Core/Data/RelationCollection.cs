@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	public class RelationCollection : System.Collections.IEnumerable, IEnumerable<Relation>
 	{

@@ -1,7 +1,7 @@
 using System.Text;
 using TypeCodes = LanmeRel.Core.DataType;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	/// <summary>
 	/// Describes one column: its name, owning table, data type and key flags, and the SQL text used

@@ -1,6 +1,6 @@
-using SortDirection = N0.N3.N6.SortOrder;
+using SortDirection = LanmeRel.Core.Data.SortOrder;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	/// <summary>
 	/// One ORDER BY entry: a column and its sort direction.

@@ -1,10 +1,10 @@
 using System.Text;
 using System.Collections.ObjectModel;
 using System.Data;
-using TableInfoBase = N0.N3.N6.MapTable;
-using RdbmsFilter = N0.N3.N6.IDataFilter;
+using TableInfoBase = LanmeRel.Core.Data.MapTable;
+using RdbmsFilter = LanmeRel.Core.Data.IDataFilter;
 
-namespace N0.N3.N6
+namespace LanmeRel.Core.Data
 {
 	/// <summary>
 	/// Builds and runs SQL commands on one connection and keeps a nested transaction count. Only

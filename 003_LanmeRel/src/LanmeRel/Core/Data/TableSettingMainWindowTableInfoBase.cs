@@ -1,5 +1,5 @@
-using N0.N3.N6;
-using TableInfoBase = N0.N3.N6.MapTable;
+using LanmeRel.Core.Data;
+using TableInfoBase = LanmeRel.Core.Data.MapTable;
 using TypeCodes = LanmeRel.Core.DataType;
 
 namespace LanmeRel.Core.Data

@@ -1,7 +1,7 @@
-using N0.N3.N6;
-using TableInfoBase = N0.N3.N6.MapTable;
+using LanmeRel.Core.Data;
+using TableInfoBase = LanmeRel.Core.Data.MapTable;
 using TypeCodes = LanmeRel.Core.DataType;
-using LikeOperator = N0.N3.N6.TextRelationalOperator;
+using LikeOperator = LanmeRel.Core.Data.TextRelationalOperator;
 
 namespace LanmeRel.Core.Data
 {

@@ -1,23 +1,23 @@
 using System;
 using LanmeRel.Core.Data;
-using N0.N3.N5;
-using PersistentInfo = N0.N3.N5.BusinessType;
-using TablePersistentObject = N0.N3.N5.PersistentObject;
-using Aplikace = N0.N3.N5.BusinessApplication;
-using User = N0.N3.N5.EmployeeUser;
-using ObjectRole = N0.N3.N5.Role;
-using ValidationResult = N0.N3.N5.IValidation;
+using LanmeRel.Core.Business;
+using PersistentInfo = LanmeRel.Core.Business.BusinessType;
+using TablePersistentObject = LanmeRel.Core.Business.PersistentObject;
+using Aplikace = LanmeRel.Core.Business.BusinessApplication;
+using User = LanmeRel.Core.Business.EmployeeUser;
+using ObjectRole = LanmeRel.Core.Business.Role;
+using ValidationResult = LanmeRel.Core.Business.IValidation;
 using GridSetting = HelpDesk.Core.Business.GridSetting;
-using MapRecord = N0.N3.N6.DaoRow;
-using MapTable = N0.N3.N6.MapTable;
-using ValueCondition = N0.N3.N6.RelationalCondition;
-using WhereCondition = N0.N3.N6.DataFilterGroup;
-using LogicalOperator = N0.N3.N6.LogicalOperator;
+using MapRecord = LanmeRel.Core.Data.DaoRow;
+using MapTable = LanmeRel.Core.Data.MapTable;
+using ValueCondition = LanmeRel.Core.Data.RelationalCondition;
+using WhereCondition = LanmeRel.Core.Data.DataFilterGroup;
+using LogicalOperator = LanmeRel.Core.Data.LogicalOperator;
 using FilterMapTable = LanmeRel.Core.Data.TableiUserRoleTableInfoBase;
 using PrintToFileMapTable = LanmeRel.Core.Data.TableSettingFormTableInfoBase;
 using GridColumnMapTable = LanmeRel.Core.Data.TableSettingGridColumnTableInfoBase;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
     [PersistentInfo("UserRole", "49a42a4b-8995-4cd1-a726-69b164cb6ca8", true)]
     public class UserRole : TablePersistentObject
@@ -193,7 +193,7 @@ namespace LanmeRel.Core.Objects
     }
 
 }
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
     public abstract class IntegerEqualFilter<T> : IBusinessFilter<T> where T : PersistentObject
     {

@@ -1,10 +1,10 @@
 using System;
-using TablePersistentObject = N0.N3.N5.PersistentObject;
-using Aplikace = N0.N3.N5.BusinessApplication;
-using ValidationResult = N0.N3.N5.IValidation;
-using ValidationMessage = N0.N3.N5.ValidationMessage;
-using MapRecord = N0.N3.N6.DaoRow;
-using MapTable = N0.N3.N6.MapTable;
+using TablePersistentObject = LanmeRel.Core.Business.PersistentObject;
+using Aplikace = LanmeRel.Core.Business.BusinessApplication;
+using ValidationResult = LanmeRel.Core.Business.IValidation;
+using ValidationMessage = LanmeRel.Core.Business.ValidationMessage;
+using MapRecord = LanmeRel.Core.Data.DaoRow;
+using MapTable = LanmeRel.Core.Data.MapTable;
 using PrintToFileMapTable = LanmeRel.Core.Data.TableSettingFormTableInfoBase;
 
 namespace LanmeRel.Core.Objects

@@ -1,4 +1,4 @@
-namespace N0.N3.N4
+namespace LanmeRel.Core.Security
 {
     /// <summary>
     /// Numbered from 1, so a zero value matches no algorithm.

@@ -2,10 +2,9 @@ using System.Windows.Forms;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.UI;
-using N0.N3.N5;
-using IExpressionFactory = N0.N3.N6.IDataFilter;
+using IExpressionFactory = LanmeRel.Core.Data.IDataFilter;
 
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     /// <summary>
     /// Grid bound to persistent objects of type U, filled by one of the CreateRows overloads.

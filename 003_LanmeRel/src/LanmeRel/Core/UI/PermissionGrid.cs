@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
-using N0.N3.N9;
+using LanmeRel.Core.UI;
 using Permission = LanmeRel.Framework.Business.Permission;
 using PermissionCollection = LanmeRel.Framework.Business.Permissions;
 

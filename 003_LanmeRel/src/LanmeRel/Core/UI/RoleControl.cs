@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.Core.Business;
-using N0.N3.N9;
-using Role = N0.N3.N5.Role;
+using LanmeRel.Core.UI;
+using Role = LanmeRel.Core.Business.Role;
 using PermissionCollection = LanmeRel.Framework.Business.Permissions;
-using RoleAccessType = N0.N1.N12.HelpDeskApplication.RoleAccessType;
+using RoleAccessType = LanmeRel.HelpDesk.Business.HelpDeskApplication.RoleAccessType;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 

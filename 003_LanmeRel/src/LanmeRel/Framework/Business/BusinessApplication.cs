@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using ApplicationWorkplace = N0.N3.N6.N7.T113;
-using ApplicationServer = N0.N3.N6.N7.T111;
-using AuthenticationResult = N0.N3.N6.N7.AuthenticationResult;
-using DataFactory = N0.N3.N6.DataFactory;
+using ApplicationWorkplace = LanmeRel.Core.Data.Remoting.T113;
+using ApplicationServer = LanmeRel.Core.Data.Remoting.T111;
+using AuthenticationResult = LanmeRel.Core.Data.Remoting.AuthenticationResult;
+using DataFactory = LanmeRel.Core.Data.DataFactory;
 using GridSettingsCollection = LanmeRel.Framework.Business.GridSettingsCollection;
 using FormSettingsCollection = LanmeRel.Core.Objects.PrintToFileFilter;
 using MainWindowSettingsCollection = LanmeRel.Framework.Business.MainWindowSettingsCollection;
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     /// <summary>
     /// Application-wide context: the data access, the logged-on user, the roles and the saved UI
     /// settings.

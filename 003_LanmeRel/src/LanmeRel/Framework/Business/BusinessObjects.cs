@@ -4,7 +4,7 @@ using ItemRemovedEventHandler = LanmeRel.Core.Business.ObjectEventHandler;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     /// <summary>
     /// Base list of business records that raises events as items are added or removed. It is not
     /// thread-safe, and the non-generic ICollection members throw.

@@ -1,4 +1,4 @@
-using IValidation = N0.N3.N5.IValidation;
+using IValidation = LanmeRel.Core.Business.IValidation;
 using System;
 using LanmeRel.Core.Resources;
 namespace LanmeRel.Framework.Business {

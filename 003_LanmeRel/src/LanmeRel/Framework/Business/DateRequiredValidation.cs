@@ -1,6 +1,6 @@
 using System;
 using LanmeRel.Core.Resources;
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     /// <summary>
     /// Fails only when the date is null; any date value passes.
     /// </summary>

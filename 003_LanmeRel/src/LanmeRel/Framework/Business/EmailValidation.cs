@@ -1,6 +1,6 @@
 using System.Text.RegularExpressions;
 using LanmeRel.Core.Resources;
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     /// <summary>
     /// An empty or null address passes, so this only checks format; pair it with a required check
     /// when the field is mandatory.

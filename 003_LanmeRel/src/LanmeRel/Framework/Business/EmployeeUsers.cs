@@ -1,12 +1,12 @@
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     [BusinessType("EmployeeUsers", "4fed0131-6a8d-4ccd-a1c7-76febe25a48b", true)]
     public class EmployeeUsers : PersistentObjects<EmployeeUser> {
         public EmployeeUsers(BusinessApplication application) : base(application) {
         }
-        protected override EmployeeUser GetNewPersistentObject(N0.N3.N6.DaoRow row) {
+        protected override EmployeeUser GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row) {
             return new EmployeeUser(this.Application, row);
         }
-        protected override N0.N3.N6.MapTable GetTable() {
+        protected override LanmeRel.Core.Data.MapTable GetTable() {
             return LanmeRel.Core.Data.TableiUserTableInfoBase.Instance;
         }
     }

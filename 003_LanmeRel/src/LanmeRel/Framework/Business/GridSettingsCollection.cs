@@ -1,11 +1,11 @@
 using System;
-using N0.N3.N5;
+using LanmeRel.Core.Business;
 using GridSetting = HelpDesk.Core.Business.GridSetting;
-using DbRow = N0.N3.N6.DaoRow;
-using DbTable = N0.N3.N6.MapTable;
+using DbRow = LanmeRel.Core.Data.DaoRow;
+using DbTable = LanmeRel.Core.Data.MapTable;
 using GridSettingsTable = LanmeRel.Core.Data.TableSettingGridTableInfoBase;
-using DataFilterGroup = N0.N3.N6.DataFilterGroup;
-using FilterOperator = N0.N3.N6.LogicalOperator;
+using DataFilterGroup = LanmeRel.Core.Data.DataFilterGroup;
+using FilterOperator = LanmeRel.Core.Data.LogicalOperator;
 namespace LanmeRel.Framework.Business {
     /// <summary>
     /// Grid layouts saved for the logged-on user. Lookups scan the list rather than an Id index.

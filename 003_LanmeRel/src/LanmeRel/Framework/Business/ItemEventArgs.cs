@@ -1,4 +1,4 @@
-using BusinessObject = N0.N3.N5.BusinessObject;
+using BusinessObject = LanmeRel.Core.Business.BusinessObject;
 using System;
 namespace LanmeRel.Framework.Business {
     /// <summary>

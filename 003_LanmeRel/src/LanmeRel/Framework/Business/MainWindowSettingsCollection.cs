@@ -1,10 +1,10 @@
-using N0.N3.N5;
+using LanmeRel.Core.Business;
 using MainWindowSetting = LanmeRel.HelpDesk.Business.UserWindowSetting;
-using DbRow = N0.N3.N6.DaoRow;
-using DbTable = N0.N3.N6.MapTable;
+using DbRow = LanmeRel.Core.Data.DaoRow;
+using DbTable = LanmeRel.Core.Data.MapTable;
 using MainWindowSettingsTable = LanmeRel.Core.Data.TableSettingMainWindowTableInfoBase;
-using DataFilterGroup = N0.N3.N6.DataFilterGroup;
-using FilterOperator = N0.N3.N6.LogicalOperator;
+using DataFilterGroup = LanmeRel.Core.Data.DataFilterGroup;
+using FilterOperator = LanmeRel.Core.Data.LogicalOperator;
 namespace LanmeRel.Framework.Business {
     /// <summary>
     /// The current user's main window settings. Lookups are not indexed by Id.

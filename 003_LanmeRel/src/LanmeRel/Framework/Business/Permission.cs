@@ -1,12 +1,12 @@
 using System;
-using BusinessType = N0.N3.N5.BusinessType;
-using PersistentObject = N0.N3.N5.PersistentObject;
-using BusinessApplication = N0.N3.N5.BusinessApplication;
-using Role = N0.N3.N5.Role;
-using PermissionItem = N0.N3.N5.PermissionItem;
-using RowState = N0.N3.N6.RowState;
-using IValidation = N0.N3.N5.IValidation;
-using ValidationMessage = N0.N3.N5.ValidationMessage;
+using BusinessType = LanmeRel.Core.Business.BusinessType;
+using PersistentObject = LanmeRel.Core.Business.PersistentObject;
+using BusinessApplication = LanmeRel.Core.Business.BusinessApplication;
+using Role = LanmeRel.Core.Business.Role;
+using PermissionItem = LanmeRel.Core.Business.PermissionItem;
+using RowState = LanmeRel.Core.Data.RowState;
+using IValidation = LanmeRel.Core.Business.IValidation;
+using ValidationMessage = LanmeRel.Core.Business.ValidationMessage;
 using LanmeRel.Core.Resources;
 namespace LanmeRel.Framework.Business {
     [BusinessType("Permission", "ac24358a-db77-469d-bf26-27d665aa42c8", true)]
@@ -31,7 +31,7 @@ namespace LanmeRel.Framework.Business {
         /// Loaded from a row. The Allow flag is not read from the row; the owning collection sets
         /// it.
         /// </summary>
-        internal Permission(BusinessApplication application, N0.N3.N6.DaoRow row, Role role)
+        internal Permission(BusinessApplication application, LanmeRel.Core.Data.DaoRow row, Role role)
             : base(application, row) {
             this.role = role;
         }
@@ -121,7 +121,7 @@ namespace LanmeRel.Framework.Business {
                 throw;
             }
         }
-        protected override N0.N3.N6.MapTable GetTable() {
+        protected override LanmeRel.Core.Data.MapTable GetTable() {
             return LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase.Instance;
         }
         public override IValidation Validate() {

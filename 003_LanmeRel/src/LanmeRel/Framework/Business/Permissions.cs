@@ -1,7 +1,7 @@
 using System;
-using N0.N3.N5;
+using LanmeRel.Core.Business;
 using PermissionsTable = LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase;
-using FieldFilter = N0.N3.N6.RelationalCondition;
+using FieldFilter = LanmeRel.Core.Data.RelationalCondition;
 namespace LanmeRel.Framework.Business {
     [BusinessType("Permissions", "2bc03a0f-765f-49ea-994a-122d68404e8c", true)]
     public class Permissions : PersistentObjects<Permission> {
@@ -19,10 +19,10 @@ namespace LanmeRel.Framework.Business {
                 return role;
             }
         }
-        protected override Permission GetNewPersistentObject(N0.N3.N6.DaoRow row) {
+        protected override Permission GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row) {
             return new Permission(this.Application, row, this.role);
         }
-        protected override N0.N3.N6.MapTable GetTable() {
+        protected override LanmeRel.Core.Data.MapTable GetTable() {
             return LanmeRel.Core.Data.TableAdministrationPermissionTableInfoBase.Instance;
         }
         /// <summary>

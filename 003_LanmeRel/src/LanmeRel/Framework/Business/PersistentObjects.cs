@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Resources;
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     /// <summary>
     /// Adds database loading, transactional save and delete, and an optional index by Id on top of
     /// BusinessObjects.
@@ -52,14 +52,14 @@ namespace N0.N3.N5 {
             r.innerDictionary = new Dictionary<int, T>();
             return r;
         }
-        protected abstract T GetNewPersistentObject(N0.N3.N6.DaoRow row);
-        protected abstract N0.N3.N6.MapTable GetTable();
+        protected abstract T GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row);
+        protected abstract LanmeRel.Core.Data.MapTable GetTable();
         /// <summary>
         /// Reads a single row straight from the database and does not add the result to this
         /// collection.
         /// </summary>
-        public T FindFirst(N0.N3.N6.IDataFilter filter) {
-            N0.N3.N6.DaoRow row = this.GetTable().GetRowByUniqueKey(this.Application.DataFactory, filter);
+        public T FindFirst(LanmeRel.Core.Data.IDataFilter filter) {
+            LanmeRel.Core.Data.DaoRow row = this.GetTable().GetRowByUniqueKey(this.Application.DataFactory, filter);
             T value = null;
             if (row != null) {
                 value = this.GetNewPersistentObject(row);
@@ -72,10 +72,10 @@ namespace N0.N3.N5 {
         /// <summary>
         /// A null filter loads every row of the table. Refreshed fires once, after all rows are in.
         /// </summary>
-        public virtual void Fill(N0.N3.N6.IDataFilter filter) {
+        public virtual void Fill(LanmeRel.Core.Data.IDataFilter filter) {
             this.Clear();
-            System.Collections.ObjectModel.Collection<N0.N3.N6.DaoRow> rowCollection = this.GetTable().GetRows(this.Application.DataFactory, filter);
-            foreach (N0.N3.N6.DaoRow row in rowCollection) {
+            System.Collections.ObjectModel.Collection<LanmeRel.Core.Data.DaoRow> rowCollection = this.GetTable().GetRows(this.Application.DataFactory, filter);
+            foreach (LanmeRel.Core.Data.DaoRow row in rowCollection) {
                 T businessObject = this.GetNewPersistentObject(row);
                 this.Add(businessObject);
             }
@@ -126,7 +126,7 @@ namespace N0.N3.N5 {
                     }
                 }
             }
-            N0.N3.N6.DaoRow row = GetTable().GetRowByPrimaryKey(this.Application.DataFactory, id);
+            LanmeRel.Core.Data.DaoRow row = GetTable().GetRowByPrimaryKey(this.Application.DataFactory, id);
             if (row == null) {
                 throw new ArgumentException("id");
             }
@@ -139,7 +139,7 @@ namespace N0.N3.N5 {
         /// </summary>
         public bool HasModifiedRows() {
             foreach (T item in this) {
-                if (item.State == N0.N3.N6.RowState.ModifiedRow || item.State == N0.N3.N6.RowState.AddedRow || item.IsForDelete) {
+                if (item.State == LanmeRel.Core.Data.RowState.ModifiedRow || item.State == LanmeRel.Core.Data.RowState.AddedRow || item.IsForDelete) {
                     return true;
                 }
             }

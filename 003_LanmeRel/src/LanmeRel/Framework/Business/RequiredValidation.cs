@@ -1,5 +1,5 @@
 using LanmeRel.Core.Resources;
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     /// <summary>
     /// Fails only on a null reference, so an empty string still passes.
     /// </summary>

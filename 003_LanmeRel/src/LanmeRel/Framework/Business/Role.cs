@@ -1,7 +1,7 @@
 using Permissions = LanmeRel.Framework.Business.Permissions;
-using StringValidation = N0.N3.N5.StringLengthValidation;
+using StringValidation = LanmeRel.Core.Business.StringLengthValidation;
 using LanmeRel.Core.Resources;
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     [BusinessType("Role", "cab5dcac-6fe2-49fd-b73a-128951263ebc", true)]
     public class Role : PersistentObject {
         public const int MaxLengthName = 20;
@@ -16,7 +16,7 @@ namespace N0.N3.N5 {
             this.SetValue("is_system", false);
             this.IsAdministrator = false;
         }
-        internal Role(BusinessApplication application, N0.N3.N6.DaoRow row)
+        internal Role(BusinessApplication application, LanmeRel.Core.Data.DaoRow row)
             : base(application, row) {
             this.IsSystem = this.GetBool("is_system");
         }
@@ -86,7 +86,7 @@ namespace N0.N3.N5 {
             base.Refresh();
             permissions = null;
         }
-        protected override N0.N3.N6.MapTable GetTable() {
+        protected override LanmeRel.Core.Data.MapTable GetTable() {
             return LanmeRel.Core.Data.TableAdministrationRoleTableInfoBase.Instance;
         }
         public override IValidation Validate() {

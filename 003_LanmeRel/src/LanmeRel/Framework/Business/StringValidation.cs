@@ -1,5 +1,5 @@
 using LanmeRel.Core.Resources;
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     /// <summary>
     /// Checks a string field: it must be filled, and its length must not exceed maxLength. An empty
     /// text means the value is valid.

@@ -1,6 +1,6 @@
 using System;
-using TableSetting = N0.N3.N5.StoredItem;
-namespace N0.N3.N5 {
+using TableSetting = LanmeRel.Core.Business.StoredItem;
+namespace LanmeRel.Core.Business {
     /// <summary>
     /// Table settings kept in memory. Lookups by type only search items already loaded.
     /// </summary>
@@ -8,10 +8,10 @@ namespace N0.N3.N5 {
         public TableSettingsCollection(BusinessApplication application) : base(application) {
             this.IsDictionary = false;
         }
-        protected override TableSetting GetNewPersistentObject(N0.N3.N6.DaoRow row) {
+        protected override TableSetting GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row) {
             return new TableSetting(this.Application, row);
         }
-        protected override N0.N3.N6.MapTable GetTable() {
+        protected override LanmeRel.Core.Data.MapTable GetTable() {
             return LanmeRel.Core.Data.ItemConfigurationAdministratorTableInfoBase.Instance;
         }
         /// <summary>

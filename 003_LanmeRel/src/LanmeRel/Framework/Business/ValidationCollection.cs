@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Text;
-namespace N0.N3.N5 {
+namespace LanmeRel.Core.Business {
     /// <summary>
     /// Combines several validations. It is valid only when every member is valid, and an empty
     /// collection is valid.

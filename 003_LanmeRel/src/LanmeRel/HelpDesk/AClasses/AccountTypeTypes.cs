@@ -1,9 +1,9 @@
-using Application = N0.N3.N5.BusinessApplication;
-using DictionaryText = N0.N3.N5.BusinessObject;
+using DictionaryText = LanmeRel.Core.Business.BusinessObject;
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
+    using Application = LanmeRel.Core.Business.BusinessApplication;
     /// <summary>
     /// Read-only pairing of a service level kind with the text used as its unique name.
     /// </summary>
@@ -34,7 +34,7 @@ namespace N0.N1.N12
     /// Fixed list of service level kinds, one entry per ServiceLevel.LevelKind value, each paired with its
     /// display text.
     /// </summary>
-    public class ServiceLevelTypes : N0.N3.N5.BusinessObjects<ServiceLevelTypeItem>
+    public class ServiceLevelTypes : LanmeRel.Core.Business.BusinessObjects<ServiceLevelTypeItem>
     {
         internal ServiceLevelTypes(Application application)
             : base(application)

@@ -1,21 +1,21 @@
-using Metadata = N0.N3.N5.BusinessType;
-using Application = N0.N3.N5.BusinessApplication;
-using Row = N0.N3.N6.DaoRow;
-using Table = N0.N3.N6.MapTable;
-using ServiceLevelTypeTable = N0.N1.N13.ServiceLevelTypeTable;
+using Metadata = LanmeRel.Core.Business.BusinessType;
+using Row = LanmeRel.Core.Data.DaoRow;
+using Table = LanmeRel.Core.Data.MapTable;
+using ServiceLevelTypeTable = LanmeRel.HelpDesk.Data.ServiceLevelTypeTable;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
+    using Application = LanmeRel.Core.Business.BusinessApplication;
     /// <summary>
     /// Dictionary of service levels read from the ServiceLevel table; each row becomes a ServiceLevel bound
     /// to the same application.
     /// </summary>
     [Metadata("ServiceLevels","3c53bce3-9257-4208-9348-5c4507966d9a")]
-    public class ServiceLevelCollection : N0.N3.N5.PersistentObjects<ServiceLevel>
+    public class ServiceLevelCollection : LanmeRel.Core.Business.PersistentObjects<ServiceLevel>
     {
         public ServiceLevelCollection(Application application) : base(application)
         {
@@ -32,7 +32,7 @@ namespace N0.N1.N12
         }
     }
 
-    public class ServiceLevelTypeFilter : N0.N3.N5.IntegerEqualFilter<ServiceLevel>
+    public class ServiceLevelTypeFilter : LanmeRel.Core.Business.IntegerEqualFilter<ServiceLevel>
     {
         public ServiceLevelTypeFilter(int type)
             : base(type)

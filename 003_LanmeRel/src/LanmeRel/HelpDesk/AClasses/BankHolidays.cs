@@ -1,19 +1,19 @@
-using Metadata = N0.N3.N5.BusinessType;
-using Application = N0.N3.N5.BusinessApplication;
-using Row = N0.N3.N6.DaoRow;
-using Table = N0.N3.N6.MapTable;
+using Metadata = LanmeRel.Core.Business.BusinessType;
+using Row = LanmeRel.Core.Data.DaoRow;
+using Table = LanmeRel.Core.Data.MapTable;
 using Holidays = LanmeRel.HelpDesk.Data.THdBankHoliday;
 using System;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
+    using Application = LanmeRel.Core.Business.BusinessApplication;
     /// <summary>
     /// Bank holidays from the Holidays table, loaded as a plain list rather than a dictionary.
     /// </summary>
     [Metadata("BankHolidays", "141e5990-2bd8-40a5-84b0-9c2a792eec21")]
-    public class BankHolidays : N0.N3.N5.PersistentObjects<BankHoliday>
+    public class BankHolidays : LanmeRel.Core.Business.PersistentObjects<BankHoliday>
     {
         public BankHolidays(Application application)
             : base(application)

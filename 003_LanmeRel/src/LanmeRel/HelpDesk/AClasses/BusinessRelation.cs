@@ -1,17 +1,17 @@
-using Metadata = N0.N3.N5.BusinessType;
-using Application = N0.N3.N5.BusinessApplication;
-using Row = N0.N3.N6.DaoRow;
-using Table = N0.N3.N6.MapTable;
-using PersistentObject = N0.N3.N5.PersistentObject;
-using CException = N0.N3.N5.IValidation;
+using Metadata = LanmeRel.Core.Business.BusinessType;
+using Row = LanmeRel.Core.Data.DaoRow;
+using Table = LanmeRel.Core.Data.MapTable;
+using PersistentObject = LanmeRel.Core.Business.PersistentObject;
+using CException = LanmeRel.Core.Business.IValidation;
 using ContractType = LanmeRel.HelpDesk.Services.ContractType;
 using System;
 using LanmeRel.HelpDesk.Data;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
+    using Application = LanmeRel.Core.Business.BusinessApplication;
     /// <summary>
     /// Business relation type stored in the BusinessRelation table; system rows are read back with
     /// their is_system flag.
@@ -102,14 +102,14 @@ namespace N0.N1.N12
         /// </summary>
         public CException ValidateName(string name)
         {
-            return new N0.N3.N5.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
+            return new LanmeRel.Core.Business.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
         }
 
         #endregion ==========  METHODS - PUBLIC  ==================
     }
 
     [Metadata("BusinessRelations","90578773-b936-422c-8311-d210b3eaa70f")]
-    public class BusinessRelations : N0.N3.N5.PersistentObjects<BusinessRelation>
+    public class BusinessRelations : LanmeRel.Core.Business.PersistentObjects<BusinessRelation>
     {
         #region ==========  CONSTRUCTOR  ==================
 

@@ -1,20 +1,20 @@
-using Application = N0.N3.N5.BusinessApplication;
-using Row = N0.N3.N6.DaoRow;
-using Table = N0.N3.N6.MapTable;
-using PersistentObject = N0.N3.N5.PersistentObject;
-using CException = N0.N3.N5.IValidation;
-using Bargains = N0.N1.N13.AgreementRequestCountTable;
+using Row = LanmeRel.Core.Data.DaoRow;
+using Table = LanmeRel.Core.Data.MapTable;
+using PersistentObject = LanmeRel.Core.Business.PersistentObject;
+using CException = LanmeRel.Core.Business.IValidation;
+using Bargains = LanmeRel.HelpDesk.Data.AgreementRequestCountTable;
 using RequestFields = LanmeRel.HelpDesk.Data.THdRequest;
-using QueryCondition = N0.N3.N6.DataFilterGroup;
-using QueryConditionOperator = N0.N3.N6.LogicalOperator;
-using QueryFieldOperator = N0.N3.N6.OperatorForNullValue;
+using QueryCondition = LanmeRel.Core.Data.DataFilterGroup;
+using QueryConditionOperator = LanmeRel.Core.Data.LogicalOperator;
+using QueryFieldOperator = LanmeRel.Core.Data.OperatorForNullValue;
 using CoreService = LanmeRel.Core.CoreConstants;
 using System;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
+    using Application = LanmeRel.Core.Business.BusinessApplication;
     /// <summary>
     /// One report row per agreement: the request count comes from the query, the remaining figures
     /// from a AgreementReportDetails built lazily for the same period.
@@ -167,7 +167,7 @@ namespace N0.N1.N12
     /// <summary>
     /// Totals over the per-agreement report rows; a plain list rather than a dictionary.
     /// </summary>
-    public class AgreementReports : N0.N3.N5.PersistentObjects<AgreementReport>
+    public class AgreementReports : LanmeRel.Core.Business.PersistentObjects<AgreementReport>
     {
         #region ==========  FIELDS  ==================
 

@@ -1,17 +1,17 @@
-using Metadata = N0.N3.N5.BusinessType;
-using Application = N0.N3.N5.BusinessApplication;
-using Row = N0.N3.N6.DaoRow;
-using Table = N0.N3.N6.MapTable;
-using PersistentObject = N0.N3.N5.PersistentObject;
-using CException = N0.N3.N5.IValidation;
-using CExceptionGroup = N0.N3.N5.ValidationCollection;
+using Metadata = LanmeRel.Core.Business.BusinessType;
+using Row = LanmeRel.Core.Data.DaoRow;
+using Table = LanmeRel.Core.Data.MapTable;
+using PersistentObject = LanmeRel.Core.Business.PersistentObject;
+using CException = LanmeRel.Core.Business.IValidation;
+using CExceptionGroup = LanmeRel.Core.Business.ValidationCollection;
 using System;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
+    using Application = LanmeRel.Core.Business.BusinessApplication;
     /// <summary>
     /// Failure that can occur on one piece of equipment, with help for operators and instructions
     /// for technicians.
@@ -125,14 +125,14 @@ namespace N0.N1.N12
 
         public CException ValidateName(string name)
         {
-            return new N0.N3.N5.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
+            return new LanmeRel.Core.Business.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
         }
 
         #endregion ==========  METHODS - PRIVATE  ==================
     }
     
     [Metadata("Failures","1c6daa93-82b8-4a51-b927-777556926c15")]
-    public class EquipmentFailures : N0.N3.N5.PersistentObjects<Failure>
+    public class EquipmentFailures : LanmeRel.Core.Business.PersistentObjects<Failure>
     {
         private Equipment equipment;
 

@@ -1,7 +1,7 @@
 using LanmeRel.Core;
-using CustomMaskedTextBox = N0.N3.N9.IntegerTextBox;
+using CustomMaskedTextBox = LanmeRel.Core.UI.IntegerTextBox;
 using LanmeRel.Core.Resources;
-using CustomDateTimePicker = N0.N3.N9.DateBox;
+using CustomDateTimePicker = LanmeRel.Core.UI.DateBox;
 using LanmeRel.HelpDesk.Resources;
 using FormatType = LanmeRel.Core.NumberStringFormat;
 

@@ -5,7 +5,7 @@ using System.IO;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using N0.N1.N12;
+using LanmeRel.HelpDesk.Business;
 
 namespace LanmeRel.HelpDesk.Asterisk
 {

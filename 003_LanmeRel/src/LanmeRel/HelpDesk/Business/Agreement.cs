@@ -1,19 +1,19 @@
-using DatabaseTable = N0.N3.N5.BusinessType;
-using DataRecord = N0.N3.N5.PersistentObject;
-using ApplicationServices = N0.N3.N5.BusinessApplication;
-using HelpDeskApplicationServices = N0.N1.N12.HelpDeskApplication;
-using DataRow = N0.N3.N6.DaoRow;
-using DataTable = N0.N3.N6.MapTable;
+using DatabaseTable = LanmeRel.Core.Business.BusinessType;
+using DataRecord = LanmeRel.Core.Business.PersistentObject;
+using ApplicationServices = LanmeRel.Core.Business.BusinessApplication;
+using HelpDeskApplicationServices = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using DataRow = LanmeRel.Core.Data.DaoRow;
+using DataTable = LanmeRel.Core.Data.MapTable;
 using ServiceLevelTable = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
-using DataRecordValidation = N0.N3.N5.IValidation;
-using DataRecordValidationGroup = N0.N3.N5.ValidationCollection;
-using DataRecordValidationString = N0.N3.N5.StringLengthValidation;
-using DataRecordValidationObject = N0.N3.N5.RequiredValidation;
-using DataRecordValidationDate = N0.N3.N5.DateRequiredValidation;
-using DataRecordValidationEmail = N0.N3.N5.EmailValidation;
-using DataRecordValidationMessage = N0.N3.N5.ValidationMessage;
-using AgreementType = N0.N1.N12.BusinessRelation;
-using ServiceLevels = N0.N1.N12.AgreementServiceLevels;
+using DataRecordValidation = LanmeRel.Core.Business.IValidation;
+using DataRecordValidationGroup = LanmeRel.Core.Business.ValidationCollection;
+using DataRecordValidationString = LanmeRel.Core.Business.StringLengthValidation;
+using DataRecordValidationObject = LanmeRel.Core.Business.RequiredValidation;
+using DataRecordValidationDate = LanmeRel.Core.Business.DateRequiredValidation;
+using DataRecordValidationEmail = LanmeRel.Core.Business.EmailValidation;
+using DataRecordValidationMessage = LanmeRel.Core.Business.ValidationMessage;
+using AgreementType = LanmeRel.HelpDesk.Business.BusinessRelation;
+using ServiceLevels = LanmeRel.HelpDesk.Business.AgreementServiceLevels;
 using System;
 using LanmeRel.Core;
 using LanmeRel.Core.Business;
@@ -23,7 +23,7 @@ using LanmeRel.HelpDesk.Data;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Field length limits. Of these, Validate only checks Name, through ValidateName against

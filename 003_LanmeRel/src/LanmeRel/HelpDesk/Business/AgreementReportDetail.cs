@@ -1,7 +1,7 @@
-using N0.N3.N5;
-using N0.N3.N6;
-using DActions = N0.N1.N13.RequestAgreementTable;
-namespace N0.N1.N12 {
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using DActions = LanmeRel.HelpDesk.Data.RequestAgreementTable;
+namespace LanmeRel.HelpDesk.Business {
 	using System;
 	using System.Resources;
 

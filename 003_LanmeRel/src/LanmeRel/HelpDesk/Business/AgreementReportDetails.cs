@@ -1,9 +1,9 @@
-using N0.N3.N5;
-using N0.N3.N6;
-using DActions = N0.N1.N13.RequestAgreementTable;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using DActions = LanmeRel.HelpDesk.Data.RequestAgreementTable;
 using DAgreements = LanmeRel.HelpDesk.Data.THdRequest;
 using Ext = LanmeRel.Core.CoreConstants;
-namespace N0.N1.N12 {
+namespace LanmeRel.HelpDesk.Business {
 	using System;
 	using LanmeRel.Core.Data;
 

@@ -1,16 +1,16 @@
-using DatabaseTable = N0.N3.N5.BusinessType;
-using DataRecord = N0.N3.N5.PersistentObject;
-using ApplicationServices = N0.N3.N5.BusinessApplication;
-using HelpDeskApplicationServices = N0.N1.N12.HelpDeskApplication;
-using DataRow = N0.N3.N6.DaoRow;
-using DataTable = N0.N3.N6.MapTable;
+using DatabaseTable = LanmeRel.Core.Business.BusinessType;
+using DataRecord = LanmeRel.Core.Business.PersistentObject;
+using ApplicationServices = LanmeRel.Core.Business.BusinessApplication;
+using HelpDeskApplicationServices = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using DataRow = LanmeRel.Core.Data.DaoRow;
+using DataTable = LanmeRel.Core.Data.MapTable;
 using CustomerTable = LanmeRel.HelpDesk.Data.THdCustomer;
-using DataRecordValidation = N0.N3.N5.IValidation;
-using DataRecordValidationGroup = N0.N3.N5.ValidationCollection;
-using DataRecordValidationString = N0.N3.N5.StringLengthValidation;
-using DataRecordValidationObject = N0.N3.N5.RequiredValidation;
-using DataRecordValidationEmail = N0.N3.N5.EmailValidation;
-using DataRecordValidationMessage = N0.N3.N5.ValidationMessage;
+using DataRecordValidation = LanmeRel.Core.Business.IValidation;
+using DataRecordValidationGroup = LanmeRel.Core.Business.ValidationCollection;
+using DataRecordValidationString = LanmeRel.Core.Business.StringLengthValidation;
+using DataRecordValidationObject = LanmeRel.Core.Business.RequiredValidation;
+using DataRecordValidationEmail = LanmeRel.Core.Business.EmailValidation;
+using DataRecordValidationMessage = LanmeRel.Core.Business.ValidationMessage;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
@@ -19,7 +19,7 @@ using LanmeRel.HelpDesk.Data;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     [DatabaseTable("Customer", "fc2333c0-cbdf-4817-8083-7135b807d301")]
     public class Customer : DataRecord

@@ -1,9 +1,9 @@
-using N0.N3.N5;
-using N0.N3.N6;
-using VersionInfo = N0.N3.N5.BusinessType;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using VersionInfo = LanmeRel.Core.Business.BusinessType;
 using DCommunications = LanmeRel.HelpDesk.Data.RequestCommunicationTable;
 using ContactType = LanmeRel.HelpDesk.Services.ContactType;
-namespace N0.N1.N12 {
+namespace LanmeRel.HelpDesk.Business {
 	using System;
 	using LanmeRel.Core.Data;
 	using LanmeRel.HelpDesk.Resources;

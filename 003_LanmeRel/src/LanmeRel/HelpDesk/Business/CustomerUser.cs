@@ -1,15 +1,15 @@
-using Entity = N0.N3.N5.BusinessType;
+using Entity = LanmeRel.Core.Business.BusinessType;
 using UserBase = HelpDesk.Core.Business.User;
-using ApplicationBase = N0.N3.N5.BusinessApplication;
-using TableRow = N0.N3.N6.DaoRow;
-using DatabaseTable = N0.N3.N6.MapTable;
+using ApplicationBase = LanmeRel.Core.Business.BusinessApplication;
+using TableRow = LanmeRel.Core.Data.DaoRow;
+using DatabaseTable = LanmeRel.Core.Data.MapTable;
 using CustomerUsersTable = LanmeRel.HelpDesk.Data.THdUserCustomer;
-using PasswordHasher = N0.N3.N6.N7.CoreSecurity;
-using ErrorLog = N0.N3.N5.IValidation;
-using ErrorLogList = N0.N3.N5.ValidationCollection;
-using StringValidator = N0.N3.N5.StringLengthValidation;
-using EmailValidator = N0.N3.N5.EmailValidation;
-using RequiredEntityValidator = N0.N3.N5.RequiredValidation;
+using PasswordHasher = LanmeRel.Core.Data.Remoting.CoreSecurity;
+using ErrorLog = LanmeRel.Core.Business.IValidation;
+using ErrorLogList = LanmeRel.Core.Business.ValidationCollection;
+using StringValidator = LanmeRel.Core.Business.StringLengthValidation;
+using EmailValidator = LanmeRel.Core.Business.EmailValidation;
+using RequiredEntityValidator = LanmeRel.Core.Business.RequiredValidation;
 using RequiredNumberValidator = LanmeRel.Framework.Business.IntegerRequiredValidation;
 using System.Linq;
 using LanmeRel.Core.Resources;
@@ -18,7 +18,7 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Represents a customer user.

@@ -1,22 +1,22 @@
-using BusinessException = N0.N3.N5.IValidation;
-using BusinessExceptions = N0.N3.N5.ValidationCollection;
-using StringException = N0.N3.N5.StringLengthValidation;
-using DateNotNullException = N0.N3.N5.DateRequiredValidation;
-using NotNullException = N0.N3.N5.RequiredValidation;
+using BusinessException = LanmeRel.Core.Business.IValidation;
+using BusinessExceptions = LanmeRel.Core.Business.ValidationCollection;
+using StringException = LanmeRel.Core.Business.StringLengthValidation;
+using DateNotNullException = LanmeRel.Core.Business.DateRequiredValidation;
+using NotNullException = LanmeRel.Core.Business.RequiredValidation;
 using DateRangeException = LanmeRel.Framework.Business.DateRangeValidation;
-using ClassInfo = N0.N3.N5.BusinessType;
-using BusinessItem = N0.N3.N5.PersistentObject;
-using Application = N0.N3.N5.BusinessApplication;
-using Row = N0.N3.N6.DaoRow;
-using Table = N0.N3.N6.MapTable;
+using ClassInfo = LanmeRel.Core.Business.BusinessType;
+using BusinessItem = LanmeRel.Core.Business.PersistentObject;
+using Row = LanmeRel.Core.Data.DaoRow;
+using Table = LanmeRel.Core.Data.MapTable;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Resources;
 using SR = LanmeRel.HelpDesk.Resources.Texts;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
+	using Application = LanmeRel.Core.Business.BusinessApplication;
 	[ClassInfo("EmergencyService", "43a9195a-5aec-4f58-b721-4804f92ddeb8")]
 	public class EmergencyService : BusinessItem
 	{
@@ -51,7 +51,7 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetReference("id_agreement_group", ((N0.N1.N12.HelpDeskApplication)Application).AgreementGroups);
+				return GetReference("id_agreement_group", ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).AgreementGroups);
 			}
 
 			set
@@ -64,7 +64,7 @@ namespace N0.N1.N12
 		{
 			get
 			{
-				return GetReference("id_technician", ((N0.N1.N12.HelpDeskApplication)Application).Employees);
+				return GetReference("id_technician", ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Employees);
 			}
 
 			set
@@ -95,7 +95,7 @@ namespace N0.N1.N12
 
 		protected override Table GetTable()
 		{
-			return N0.N1.N13.EmergencyServiceTable.Instance;
+			return LanmeRel.HelpDesk.Data.EmergencyServiceTable.Instance;
 		}
 
 		public override BusinessException Validate()

@@ -1,23 +1,23 @@
-using Entity = N0.N3.N5.BusinessType;
-using EntityBase = N0.N3.N5.PersistentObject;
-using ApplicationBase = N0.N3.N5.BusinessApplication;
-using TableRow = N0.N3.N6.DaoRow;
-using DatabaseTable = N0.N3.N6.MapTable;
+using Entity = LanmeRel.Core.Business.BusinessType;
+using EntityBase = LanmeRel.Core.Business.PersistentObject;
+using ApplicationBase = LanmeRel.Core.Business.BusinessApplication;
+using TableRow = LanmeRel.Core.Data.DaoRow;
+using DatabaseTable = LanmeRel.Core.Data.MapTable;
 using EmployeesTable = LanmeRel.HelpDesk.Data.EmployeeTable;
-using EmployeeTechnologyCollection = N0.N1.N12.QualificationDataCollection;
-using EmployeeAttachmentCollection = N0.N1.N12.Attachments;
-using ErrorLog = N0.N3.N5.IValidation;
-using ErrorLogList = N0.N3.N5.ValidationCollection;
-using StringValidator = N0.N3.N5.StringLengthValidation;
-using EmailValidator = N0.N3.N5.EmailValidation;
-using RequiredEntityValidator = N0.N3.N5.RequiredValidation;
+using EmployeeTechnologyCollection = LanmeRel.HelpDesk.Business.QualificationDataCollection;
+using EmployeeAttachmentCollection = LanmeRel.HelpDesk.Business.Attachments;
+using ErrorLog = LanmeRel.Core.Business.IValidation;
+using ErrorLogList = LanmeRel.Core.Business.ValidationCollection;
+using StringValidator = LanmeRel.Core.Business.StringLengthValidation;
+using EmailValidator = LanmeRel.Core.Business.EmailValidation;
+using RequiredEntityValidator = LanmeRel.Core.Business.RequiredValidation;
 using RequiredNumberValidator = LanmeRel.Framework.Business.IntegerRequiredValidation;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Represent the employee.

@@ -1,8 +1,8 @@
-using N0.N3.N5;
-using N0.N3.N6;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
 using DWorkItems = LanmeRel.HelpDesk.Data.EscalatedRequestTable;
 using DRequestWorkloads = LanmeRel.HelpDesk.Data.THdRequestEscalation;
-namespace N0.N1.N12 {
+namespace LanmeRel.HelpDesk.Business {
 	using System.Resources;
 	
 	using LanmeRel.Core.Data;

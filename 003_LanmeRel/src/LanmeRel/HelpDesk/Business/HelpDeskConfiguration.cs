@@ -1,5 +1,5 @@
-using N0.N3.N5;
-namespace N0.N1.N12 {
+using LanmeRel.Core.Business;
+namespace LanmeRel.HelpDesk.Business {
 	using System.Resources;
 	
 	using LanmeRel.Core.Data;

@@ -1,21 +1,21 @@
-using BusinessTable = N0.N3.N5.BusinessType;
-using PersistentObject = N0.N3.N5.PersistentObject;
-using Application = N0.N3.N5.BusinessApplication;
-using DatabaseRow = N0.N3.N6.DaoRow;
-using IDatabaseTable = N0.N3.N6.MapTable;
-using IErrors = N0.N3.N5.IValidation;
-using Errors = N0.N3.N5.ValidationCollection;
-using Textuality = N0.N3.N5.StringLengthValidation;
-using CannotBeEmpty = N0.N3.N5.RequiredValidation;
-using User = N0.N3.N5.EmployeeUser;
+using BusinessTable = LanmeRel.Core.Business.BusinessType;
+using PersistentObject = LanmeRel.Core.Business.PersistentObject;
+using DatabaseRow = LanmeRel.Core.Data.DaoRow;
+using IDatabaseTable = LanmeRel.Core.Data.MapTable;
+using IErrors = LanmeRel.Core.Business.IValidation;
+using Errors = LanmeRel.Core.Business.ValidationCollection;
+using Textuality = LanmeRel.Core.Business.StringLengthValidation;
+using CannotBeEmpty = LanmeRel.Core.Business.RequiredValidation;
+using User = LanmeRel.Core.Business.EmployeeUser;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {	
+	using Application = LanmeRel.Core.Business.BusinessApplication;
 	#region Technology
 	[BusinessTable("Technology", "83f1e078-7ef1-4d8e-8a49-5b7fd52d92fc")]	
 	public class Technology : PersistentObject {

@@ -1,14 +1,13 @@
-using BusinessException = N0.N3.N5.IValidation;
-using BusinessExceptions = N0.N3.N5.ValidationCollection;
-using StringException = N0.N3.N5.StringLengthValidation;
-using DateNotNullException = N0.N3.N5.DateRequiredValidation;
-using NotNullException = N0.N3.N5.RequiredValidation;
+using BusinessException = LanmeRel.Core.Business.IValidation;
+using BusinessExceptions = LanmeRel.Core.Business.ValidationCollection;
+using StringException = LanmeRel.Core.Business.StringLengthValidation;
+using DateNotNullException = LanmeRel.Core.Business.DateRequiredValidation;
+using NotNullException = LanmeRel.Core.Business.RequiredValidation;
 using DateRangeException = LanmeRel.Framework.Business.DateRangeValidation;
-using ClassInfo = N0.N3.N5.BusinessType;
-using BusinessItem = N0.N3.N5.PersistentObject;
-using Application = N0.N3.N5.BusinessApplication;
-using Row = N0.N3.N6.DaoRow;
-using Table = N0.N3.N6.MapTable;
+using ClassInfo = LanmeRel.Core.Business.BusinessType;
+using BusinessItem = LanmeRel.Core.Business.PersistentObject;
+using Row = LanmeRel.Core.Data.DaoRow;
+using Table = LanmeRel.Core.Data.MapTable;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Resources;
@@ -16,8 +15,9 @@ using LanmeRel.HelpDesk.Resources;
 using SR=LanmeRel.HelpDesk.Resources.Texts;
 using SC=LanmeRel.Core.Resources.CoreTexts;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
+	using Application = LanmeRel.Core.Business.BusinessApplication;
 	[ClassInfo("Installation", "5919a5d1-7942-4aed-bdf6-5dc6815d055f")]
 	public class Installation: BusinessItem
 	{
@@ -44,19 +44,19 @@ namespace N0.N1.N12
 
 		public Customer Customer 
 		{
-			get { return GetReference( "id_customer" , ((N0.N1.N12.HelpDeskApplication)Application).Customers); }
+			get { return GetReference( "id_customer" , ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Customers); }
 			set { SetReference( "id_customer", value );}
 		}
 
 		public Agreement Agreement 
 		{
-			get { return GetReference( "pin" , ((N0.N1.N12.HelpDeskApplication)Application).Agreements); }
+			get { return GetReference( "pin" , ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Agreements); }
 			set { SetReference( "pin", value );}
 		}
 
 		public Technology Technology 
 		{
-			get { return GetReference( "id_technology" , ((N0.N1.N12.HelpDeskApplication)Application).Technologies); }
+			get { return GetReference( "id_technology" , ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Technologies); }
 			set { SetReference( "id_technology", value );}
 		}
 
@@ -125,7 +125,7 @@ namespace N0.N1.N12
 			attachments = null;
 		}
 
-		protected override Table GetTable() { return N0.N1.N13.InstallationTable.Instance; }
+		protected override Table GetTable() { return LanmeRel.HelpDesk.Data.InstallationTable.Instance; }
 
 		/// <summary>
 		/// Both checks are added to one BusinessExceptions and returned together.

@@ -1,8 +1,8 @@
-using N0.N3.N5;
-using N0.N3.N6;
-using VersionInfo = N0.N3.N5.BusinessType;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using VersionInfo = LanmeRel.Core.Business.BusinessType;
 using DLocalities = LanmeRel.HelpDesk.Data.THdLocality;
-namespace N0.N1.N12 {
+namespace LanmeRel.HelpDesk.Business {
 	using System.Resources;
 
 	using System.Xml.Schema;

@@ -1,12 +1,12 @@
-using NotificationEvents = N0.N3.N5.TableSettingsCollection;
-using Application = N0.N1.N12.HelpDeskApplication;
-using RequestEscalation = N0.N1.N12.Escalation;
+using NotificationEvents = LanmeRel.Core.Business.TableSettingsCollection;
+using RequestEscalation = LanmeRel.HelpDesk.Business.Escalation;
 using System;
 using System.Collections.Generic;
 using LanmeRel.Core.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
+	using Application = LanmeRel.HelpDesk.Business.HelpDeskApplication;
 	public class NotificationCustomerOpenRequest : NotificationMessage
 	{
 		/// <summary>

@@ -1,10 +1,10 @@
-using PersistentObject = N0.N3.N5.PersistentObject;
-using BusinessApplication = N0.N3.N5.BusinessApplication;
-using TableRow = N0.N3.N6.DaoRow;
-using TableDefinition = N0.N3.N6.MapTable;
+using PersistentObject = LanmeRel.Core.Business.PersistentObject;
+using BusinessApplication = LanmeRel.Core.Business.BusinessApplication;
+using TableRow = LanmeRel.Core.Data.DaoRow;
+using TableDefinition = LanmeRel.Core.Data.MapTable;
 using UserWindowSettingTable = LanmeRel.Core.Data.TableSettingMainWindowTableInfoBase;
-using ValidationResult = N0.N3.N5.IValidation;
-using SimpleValidationResult = N0.N3.N5.ValidationMessage;
+using ValidationResult = LanmeRel.Core.Business.IValidation;
+using SimpleValidationResult = LanmeRel.Core.Business.ValidationMessage;
 
 namespace LanmeRel.HelpDesk.Business
 {

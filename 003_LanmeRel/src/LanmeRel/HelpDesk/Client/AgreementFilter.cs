@@ -5,21 +5,20 @@ using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
-using N0.N3.N5;
-using N0.N3.N9;
-using Agreement = N0.N1.N12.Agreement;
-using AgreementGroup = N0.N1.N12.AgreementGroup;
-using AgreementType = N0.N1.N12.BusinessRelation;
-using Locality = N0.N1.N12.Locality;
-using Customer = N0.N1.N12.Customer;
-using Employee = N0.N1.N12.Employee;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
-using AgreementQueryCriteria = N0.N1.N12.Agreements;
-using NumberField = N0.N3.N9.IntegerTextBox;
+using LanmeRel.Core.UI;
+using Agreement = LanmeRel.HelpDesk.Business.Agreement;
+using AgreementGroup = LanmeRel.HelpDesk.Business.AgreementGroup;
+using AgreementType = LanmeRel.HelpDesk.Business.BusinessRelation;
+using Locality = LanmeRel.HelpDesk.Business.Locality;
+using Customer = LanmeRel.HelpDesk.Business.Customer;
+using Employee = LanmeRel.HelpDesk.Business.Employee;
+using HelpDeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using AgreementQueryCriteria = LanmeRel.HelpDesk.Business.Agreements;
+using NumberField = LanmeRel.Core.UI.IntegerTextBox;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     /// <summary>
     /// Search panel for agreements. The BusinessFilter property turns every non-empty field into

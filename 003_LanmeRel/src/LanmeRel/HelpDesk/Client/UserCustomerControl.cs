@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using N0.N1.N12;
-using N0.N1.N14;
-using N0.N1.N14.N15;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Forms;
+using LanmeRel.HelpDesk.Forms.Lists;
+using LanmeRel.Core.UI;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using LanmeRel.HelpDesk.Business;
 
 namespace LanmeRel.HelpDesk.Client
 {

@@ -2,26 +2,26 @@ using System;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N3.N9;
-using Agreement = N0.N1.N12.Agreement;
-using EmployeeGroup = N0.N1.N12.AgreementGroup;
-using AgreementType = N0.N1.N12.BusinessRelation;
-using Customer = N0.N1.N12.Customer;
-using Locality = N0.N1.N12.Locality;
-using Employee = N0.N1.N12.Employee;
-using AgreementLevelCollection = N0.N1.N12.AgreementServiceLevels;
-using AgreementContactCollection = N0.N1.N12.AgreementContacts;
-using AttachmentCollection = N0.N1.N12.Attachments;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
+using LanmeRel.Core.UI;
+using Agreement = LanmeRel.HelpDesk.Business.Agreement;
+using EmployeeGroup = LanmeRel.HelpDesk.Business.AgreementGroup;
+using AgreementType = LanmeRel.HelpDesk.Business.BusinessRelation;
+using Customer = LanmeRel.HelpDesk.Business.Customer;
+using Locality = LanmeRel.HelpDesk.Business.Locality;
+using Employee = LanmeRel.HelpDesk.Business.Employee;
+using AgreementLevelCollection = LanmeRel.HelpDesk.Business.AgreementServiceLevels;
+using AgreementContactCollection = LanmeRel.HelpDesk.Business.AgreementContacts;
+using AttachmentCollection = LanmeRel.HelpDesk.Business.Attachments;
+using HelpDeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
 using AgreementAgreementLevelGridControl = RenreZa.AgreementSLCollectionControl;
-using AttachmentGridControl = N0.N1.N14.AttachmentsDialog;
-using IntegerBox = N0.N3.N9.IntegerTextBox;
-using ObjectSelector = N0.N3.N9.ComboBoxWithDetail;
+using AttachmentGridControl = LanmeRel.HelpDesk.Forms.AttachmentsDialog;
+using IntegerBox = LanmeRel.Core.UI.IntegerTextBox;
+using ObjectSelector = LanmeRel.Core.UI.ComboBoxWithDetail;
 using DateUtils = LanmeRel.Core.CoreConstants;
-using BaseDialog = N0.N3.N9.MessageDialog;
-using PersistentObjectState = N0.N3.N6.RowState;
+using BaseDialog = LanmeRel.Core.UI.MessageDialog;
+using PersistentObjectState = LanmeRel.Core.Data.RowState;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     /// <summary>
     /// Edit form for one agreement. Grid tabs edit copies of the agreement's collections, and

@@ -15,17 +15,16 @@ using LanmeRel.Core;
 using LanmeRel.Core.UI;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Resources;
-using N0.N3.N5;
-using BaseControl = N0.N3.N9.ApplicationUserControl;
-using ComplexBaseForm = N0.N3.N9.FormWindow;
+using BaseControl = LanmeRel.Core.UI.ApplicationUserControl;
+using ComplexBaseForm = LanmeRel.Core.UI.FormWindow;
 using GridSetting = HelpDesk.Core.Business.GridSetting;
 using GridColumnSetting = LanmeRel.Core.Objects.GridColumnSetting;
-using ObjectState = N0.N3.N6.RowState;
+using ObjectState = LanmeRel.Core.Data.RowState;
 using MRUFile = LanmeRel.Core.CoreConstants;
 
 #endregion using
 
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
   public abstract class GridBase<T, U> : BaseControl, IBusinessObjectGrid<U> where T : BusinessObjects<U> where U : BusinessObject
   {
@@ -491,7 +490,7 @@ namespace N0.N3.N9
       }
     }
 
-    public virtual void CreateRows(N0.N3.N6.IDataFilter filter)
+    public virtual void CreateRows(LanmeRel.Core.Data.IDataFilter filter)
     {
     }
 
@@ -834,7 +833,7 @@ namespace N0.N3.N9
           RefreshControlState();
           RefreshControlData();
         }
-        catch (N0.N3.N6.ReferenceViolationException ex)
+        catch (LanmeRel.Core.Data.ReferenceViolationException ex)
         {
           MessageBox.Show(ex.Message, CoreTexts.CannotDelete, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;
-using RequestForm = N0.N1.N14.RequestControl;
+using RequestForm = LanmeRel.HelpDesk.Forms.RequestControl;
 
 namespace LanmeRel.HelpDesk.Controls
 {
@@ -19,7 +19,7 @@ namespace LanmeRel.HelpDesk.Controls
 		/// <summary>
 		/// Zobrazovany pozadavek, nemusi jit o hlavni pozadavek
 		/// </summary>
-		private N0.N1.N12.Request request;
+		private LanmeRel.HelpDesk.Business.Request request;
 
 		private IContainer components;
 		private TreeView treeSubRequests;
@@ -29,7 +29,7 @@ namespace LanmeRel.HelpDesk.Controls
 		#endregion
 
 		#region Initialization
-		public SubRequestsTreeList(N0.N1.N12.Request request)
+		public SubRequestsTreeList(LanmeRel.HelpDesk.Business.Request request)
 		{
 			InitializeComponent();
 			// The tree is not filled here; ShowSubRequests must be called to show anything.
@@ -42,7 +42,7 @@ namespace LanmeRel.HelpDesk.Controls
 		/// <summary>
 		/// Aktualni pozadavek
 		/// </summary>
-		public N0.N1.N12.Request Request
+		public LanmeRel.HelpDesk.Business.Request Request
 		{
 			get { return request; }
 			// Setting the request does not rebuild the tree; call ShowSubRequests afterwards.
@@ -62,10 +62,10 @@ namespace LanmeRel.HelpDesk.Controls
 			// or for history lines.
 			if (treeSubRequests.SelectedNode != null && treeSubRequests.SelectedNode.Tag != null)
 			{
-				N0.N1.N12.Request selectedSubRequest = (N0.N1.N12.Request)treeSubRequests.SelectedNode.Tag;
+				LanmeRel.HelpDesk.Business.Request selectedSubRequest = (LanmeRel.HelpDesk.Business.Request)treeSubRequests.SelectedNode.Tag;
 
 				RequestForm requestForm = new RequestForm(selectedSubRequest, true, new Guid("8ba81a5a-d004-4de3-b27e-3cd9618216bf"));
-				N0.N3.N9.MessageDialog.ShowDetailDisplay( requestForm, selectedSubRequest );
+				LanmeRel.Core.UI.MessageDialog.ShowDetailDisplay( requestForm, selectedSubRequest );
 			}
 		}
 
@@ -82,7 +82,7 @@ namespace LanmeRel.HelpDesk.Controls
 			treeSubRequests.Nodes.Clear();
 
 			// Nejsou podrizene svazky, ktere by se dali zobrazit
-			if ( request.State == N0.N3.N6.RowState.NewRow)
+			if ( request.State == LanmeRel.Core.Data.RowState.NewRow)
 			{
 				// The tree stays empty here, since the old nodes were already cleared.
 				return;
@@ -104,7 +104,7 @@ namespace LanmeRel.HelpDesk.Controls
 			}
 			treeSubRequests.Nodes.Add( projectNode);
 
-			N0.N1.N12.Request requestItem;
+			LanmeRel.HelpDesk.Business.Request requestItem;
 			for(int i = 0; i < request.SubRequests.Count; ++i)
 			{
 				requestItem = request.SubRequests[i];
@@ -128,7 +128,7 @@ namespace LanmeRel.HelpDesk.Controls
 				// Kazdy zaznam zmen vlozime do uzlu pozadavku
 				for(int j = 0; j < requestItem.History.Count; ++j)
 				{
-					N0.N1.N12.THistoryEvent testHistory = requestItem.History[ j ];
+					LanmeRel.HelpDesk.Business.THistoryEvent testHistory = requestItem.History[ j ];
 					requestNode.Nodes.Add(testHistory.ItemString);
 				}
 			}

@@ -1,17 +1,17 @@
-using PersistentClass = N0.N3.N5.BusinessType;
-using PersistentApplication = N0.N3.N5.BusinessApplication;
-using LanmerelApplication = N0.N1.N12.HelpDeskApplication;
-using PersistentMemberRow = N0.N3.N6.DaoRow;
-using PersistentTable = N0.N3.N6.MapTable;
-using AgreementGroupData = N0.N1.N12.AgreementGroup;
+using PersistentClass = LanmeRel.Core.Business.BusinessType;
+using PersistentApplication = LanmeRel.Core.Business.BusinessApplication;
+using LanmerelApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using PersistentMemberRow = LanmeRel.Core.Data.DaoRow;
+using PersistentTable = LanmeRel.Core.Data.MapTable;
+using AgreementGroupData = LanmeRel.HelpDesk.Business.AgreementGroup;
 using AgreementGroupTable = LanmeRel.HelpDesk.Data.THdAgreementGroup;
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// AgreementGroupDataCollection defines database structure and behavior of the table AgreementGroup.
     /// </summary>
     [PersistentClass("AgreementGroups", "daee19c1-a588-473a-925d-f3516967aeb8")]
-    public class AgreementGroupDataCollection : N0.N3.N5.PersistentObjects<AgreementGroupData>
+    public class AgreementGroupDataCollection : LanmeRel.Core.Business.PersistentObjects<AgreementGroupData>
     {
         /// <summary>
         /// Creates new AgreementGroupDataCollection object.

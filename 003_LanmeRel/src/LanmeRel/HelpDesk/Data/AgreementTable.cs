@@ -1,9 +1,9 @@
 using System;
-using PersistentTable = N0.N3.N6.MapTable;
-using PersistentTableColumn = N0.N3.N6.TableColumn;
-using PersistentMemberPredicate = N0.N3.N6.RelationalCondition;
-using PersistentMemberStringPredicate = N0.N3.N6.LikeCondition;
-using PersistentMemberRelationalOperator = N0.N3.N6.RelationalOperator;
+using PersistentTable = LanmeRel.Core.Data.MapTable;
+using PersistentTableColumn = LanmeRel.Core.Data.TableColumn;
+using PersistentMemberPredicate = LanmeRel.Core.Data.RelationalCondition;
+using PersistentMemberStringPredicate = LanmeRel.Core.Data.LikeCondition;
+using PersistentMemberRelationalOperator = LanmeRel.Core.Data.RelationalOperator;
 using DbType = LanmeRel.Core.DataType;
 
 namespace LanmeRel.HelpDesk.Data

@@ -1,6 +1,6 @@
 using System;
-using PersistentTable = N0.N3.N6.MapTable;
-using PersistentTableColumn = N0.N3.N6.TableColumn;
+using PersistentTable = LanmeRel.Core.Data.MapTable;
+using PersistentTableColumn = LanmeRel.Core.Data.TableColumn;
 using DbType = LanmeRel.Core.DataType;
 
 namespace LanmeRel.HelpDesk.Data

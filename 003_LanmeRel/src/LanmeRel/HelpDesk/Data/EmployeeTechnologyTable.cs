@@ -1,7 +1,7 @@
 using System;
-using PersistentTable = N0.N3.N6.MapTable;
-using PersistentTableColumn = N0.N3.N6.TableColumn;
-using PersistentMemberPredicate = N0.N3.N6.RelationalCondition;
+using PersistentTable = LanmeRel.Core.Data.MapTable;
+using PersistentTableColumn = LanmeRel.Core.Data.TableColumn;
+using PersistentMemberPredicate = LanmeRel.Core.Data.RelationalCondition;
 using DbType = LanmeRel.Core.DataType;
 
 namespace LanmeRel.HelpDesk.Data

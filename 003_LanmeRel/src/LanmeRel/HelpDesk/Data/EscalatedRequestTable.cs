@@ -1,9 +1,9 @@
 using LanmeRel.HelpDesk.Business;
-using N0.N3.N6;
-using PersistentTable = N0.N3.N6.MapTable;
-using PersistentTableColumn = N0.N3.N6.TableColumn;
-using PersistentTableRelation = N0.N3.N6.Relation;
-using PersistentTableSortColumn = N0.N3.N6.TableOrderByColumn;
+using LanmeRel.Core.Data;
+using PersistentTable = LanmeRel.Core.Data.MapTable;
+using PersistentTableColumn = LanmeRel.Core.Data.TableColumn;
+using PersistentTableRelation = LanmeRel.Core.Data.Relation;
+using PersistentTableSortColumn = LanmeRel.Core.Data.TableOrderByColumn;
 using RequestData = LanmeRel.HelpDesk.Data.THdRequest;
 using RequestCommunicationData = LanmeRel.HelpDesk.Data.THdRequestEscalation;
 

@@ -1,19 +1,19 @@
-using PersistentClass = N0.N3.N5.BusinessType;
-using PersistentApplication = N0.N3.N5.BusinessApplication;
-using LanmerelApplication = N0.N1.N12.HelpDeskApplication;
-using PersistentMemberRow = N0.N3.N6.DaoRow;
-using PersistentTable = N0.N3.N6.MapTable;
-using PersistentObject = N0.N3.N5.PersistentObject;
-using EmployeeTCData = N0.N1.N12.Employee;
-using TechnologyData = N0.N1.N12.Technology;
+using PersistentClass = LanmeRel.Core.Business.BusinessType;
+using PersistentApplication = LanmeRel.Core.Business.BusinessApplication;
+using LanmerelApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using PersistentMemberRow = LanmeRel.Core.Data.DaoRow;
+using PersistentTable = LanmeRel.Core.Data.MapTable;
+using PersistentObject = LanmeRel.Core.Business.PersistentObject;
+using EmployeeTCData = LanmeRel.HelpDesk.Business.Employee;
+using TechnologyData = LanmeRel.HelpDesk.Business.Technology;
 using EmployeeTechnologyTable = LanmeRel.HelpDesk.Data.EmployeeTechnologyTable;
-using PersistentObjectValidateResult = N0.N3.N5.IValidation;
-using PersistentObjectValidateResultCollection = N0.N3.N5.ValidationCollection;
-using NotEmptyValidateResult = N0.N3.N5.RequiredValidation;
+using PersistentObjectValidateResult = LanmeRel.Core.Business.IValidation;
+using PersistentObjectValidateResultCollection = LanmeRel.Core.Business.ValidationCollection;
+using NotEmptyValidateResult = LanmeRel.Core.Business.RequiredValidation;
 using System;
 using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 
     /// <summary>

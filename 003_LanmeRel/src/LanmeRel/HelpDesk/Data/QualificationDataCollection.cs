@@ -1,20 +1,20 @@
-using PersistentClass = N0.N3.N5.BusinessType;
-using PersistentApplication = N0.N3.N5.BusinessApplication;
-using LanmerelApplication = N0.N1.N12.HelpDeskApplication;
-using PersistentMemberRow = N0.N3.N6.DaoRow;
-using PersistentTable = N0.N3.N6.MapTable;
-using EmployeeTCData = N0.N1.N12.Employee;
+using PersistentClass = LanmeRel.Core.Business.BusinessType;
+using PersistentApplication = LanmeRel.Core.Business.BusinessApplication;
+using LanmerelApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using PersistentMemberRow = LanmeRel.Core.Data.DaoRow;
+using PersistentTable = LanmeRel.Core.Data.MapTable;
+using EmployeeTCData = LanmeRel.HelpDesk.Business.Employee;
 using EmployeeTechnologyTable = LanmeRel.HelpDesk.Data.EmployeeTechnologyTable;
 using System;
 using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// QualificationDataCollection defines database structure and behavior of the table Qualification.
     /// </summary>
     [PersistentClass("Qualifications", "57811dd6-36d8-4e40-8239-f63f5d141d07")]
-    public class QualificationDataCollection : N0.N3.N5.PersistentObjects<QualificationData>
+    public class QualificationDataCollection : LanmeRel.Core.Business.PersistentObjects<QualificationData>
     {
         /// <summary>
         /// Null when built through the application-only constructor; each loaded row then resolves

@@ -2,9 +2,9 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
-using AbstractTable = N0.N3.N6.MapTable;
-using DbCoreColumn = N0.N3.N6.TableColumn;
-using DbCoreCondition = N0.N3.N6.RelationalCondition;
+using AbstractTable = LanmeRel.Core.Data.MapTable;
+using DbCoreColumn = LanmeRel.Core.Data.TableColumn;
+using DbCoreCondition = LanmeRel.Core.Data.RelationalCondition;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -2,10 +2,10 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
-using AbstractTable = N0.N3.N6.MapTable;
-using DbCoreColumn = N0.N3.N6.TableColumn;
-using DbCoreCondition = N0.N3.N6.RelationalCondition;
-using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
+using AbstractTable = LanmeRel.Core.Data.MapTable;
+using DbCoreColumn = LanmeRel.Core.Data.TableColumn;
+using DbCoreCondition = LanmeRel.Core.Data.RelationalCondition;
+using DbCoreLikeCondition = LanmeRel.Core.Data.LikeCondition;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -1,10 +1,10 @@
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
-using AbstractTable = N0.N3.N6.MapTable;
-using DbCoreColumn = N0.N3.N6.TableColumn;
-using DbCoreRelation = N0.N3.N6.Relation;
-using DbCoreOrderByColumn = N0.N3.N6.TableOrderByColumn;
-using OrderByDirection = N0.N3.N6.SortOrder;
+using AbstractTable = LanmeRel.Core.Data.MapTable;
+using DbCoreColumn = LanmeRel.Core.Data.TableColumn;
+using DbCoreRelation = LanmeRel.Core.Data.Relation;
+using DbCoreOrderByColumn = LanmeRel.Core.Data.TableOrderByColumn;
+using OrderByDirection = LanmeRel.Core.Data.SortOrder;
 using THdContact = LanmeRel.HelpDesk.Data.AgreementTable;
 using THdProject = LanmeRel.HelpDesk.Data.ProjectTable;
 

@@ -2,12 +2,11 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
-using N0.N3.N6;
-using AbstractTable = N0.N3.N6.MapTable;
-using DbCoreColumn = N0.N3.N6.TableColumn;
-using DbCoreCondition = N0.N3.N6.RelationalCondition;
-using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
-using DbCoreDateCondition = N0.N3.N6.FilterByDate;
+using AbstractTable = LanmeRel.Core.Data.MapTable;
+using DbCoreColumn = LanmeRel.Core.Data.TableColumn;
+using DbCoreCondition = LanmeRel.Core.Data.RelationalCondition;
+using DbCoreLikeCondition = LanmeRel.Core.Data.LikeCondition;
+using DbCoreDateCondition = LanmeRel.Core.Data.FilterByDate;
 
 namespace LanmeRel.HelpDesk.Data
 {

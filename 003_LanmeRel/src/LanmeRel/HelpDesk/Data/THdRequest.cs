@@ -2,16 +2,15 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
-using N0.N3.N6;
-using AbstractTable = N0.N3.N6.MapTable;
-using DbCoreColumn = N0.N3.N6.TableColumn;
-using DbCoreCondition = N0.N3.N6.RelationalCondition;
-using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
-using DbCoreDateCondition = N0.N3.N6.FilterByDate;
-using DbCoreBetweenCondition = N0.N3.N6.FilterByInterval;
-using DbCoreRelation = N0.N3.N6.Relation;
-using DbCoreFactory = N0.N3.N6.DataFactory;
-using DbCoreRow = N0.N3.N6.DaoRow;
+using AbstractTable = LanmeRel.Core.Data.MapTable;
+using DbCoreColumn = LanmeRel.Core.Data.TableColumn;
+using DbCoreCondition = LanmeRel.Core.Data.RelationalCondition;
+using DbCoreLikeCondition = LanmeRel.Core.Data.LikeCondition;
+using DbCoreDateCondition = LanmeRel.Core.Data.FilterByDate;
+using DbCoreBetweenCondition = LanmeRel.Core.Data.FilterByInterval;
+using DbCoreRelation = LanmeRel.Core.Data.Relation;
+using DbCoreFactory = LanmeRel.Core.Data.DataFactory;
+using DbCoreRow = LanmeRel.Core.Data.DaoRow;
 using DbCoreException = LanmeRel.HelpDesk.Exceptions.DataAccessException;
 using THdProject = LanmeRel.HelpDesk.Data.ProjectTable;
 

@@ -2,11 +2,11 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
-using AbstractTable = N0.N3.N6.MapTable;
-using DbCoreColumn = N0.N3.N6.TableColumn;
-using DbCoreCondition = N0.N3.N6.RelationalCondition;
-using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
-using DbCoreBetweenCondition = N0.N3.N6.FilterByInterval;
+using AbstractTable = LanmeRel.Core.Data.MapTable;
+using DbCoreColumn = LanmeRel.Core.Data.TableColumn;
+using DbCoreCondition = LanmeRel.Core.Data.RelationalCondition;
+using DbCoreLikeCondition = LanmeRel.Core.Data.LikeCondition;
+using DbCoreBetweenCondition = LanmeRel.Core.Data.FilterByInterval;
 
 namespace LanmeRel.HelpDesk.Data
 {

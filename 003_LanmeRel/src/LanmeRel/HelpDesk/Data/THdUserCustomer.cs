@@ -2,10 +2,10 @@ using System;
 
 using LanmeRel.Core;
 using LanmeRel.Core.Data;
-using AbstractTable = N0.N3.N6.MapTable;
-using DbCoreColumn = N0.N3.N6.TableColumn;
-using DbCoreLikeCondition = N0.N3.N6.LikeCondition;
-using LikeOperator = N0.N3.N6.TextRelationalOperator;
+using AbstractTable = LanmeRel.Core.Data.MapTable;
+using DbCoreColumn = LanmeRel.Core.Data.TableColumn;
+using DbCoreLikeCondition = LanmeRel.Core.Data.LikeCondition;
+using LikeOperator = LanmeRel.Core.Data.TextRelationalOperator;
 
 namespace LanmeRel.HelpDesk.Data
 {

@@ -1,18 +1,18 @@
-using EntityAttribute = N0.N3.N5.BusinessType;
-using Entity = N0.N3.N5.PersistentObject;
-using BusinessApplication = N0.N3.N5.BusinessApplication;
-using TableRow = N0.N3.N6.DaoRow;
-using Table = N0.N3.N6.MapTable;
+using EntityAttribute = LanmeRel.Core.Business.BusinessType;
+using Entity = LanmeRel.Core.Business.PersistentObject;
+using BusinessApplication = LanmeRel.Core.Business.BusinessApplication;
+using TableRow = LanmeRel.Core.Data.DaoRow;
+using Table = LanmeRel.Core.Data.MapTable;
 using AgreementGroupTable = LanmeRel.HelpDesk.Data.THdAgreementGroup;
-using ValidationResult = N0.N3.N5.IValidation;
-using CompositeValidation = N0.N3.N5.ValidationCollection;
-using StringLengthValidation = N0.N3.N5.StringLengthValidation;
+using ValidationResult = LanmeRel.Core.Business.IValidation;
+using CompositeValidation = LanmeRel.Core.Business.ValidationCollection;
+using StringLengthValidation = LanmeRel.Core.Business.StringLengthValidation;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using System.Drawing.Design;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N12 {
+namespace LanmeRel.HelpDesk.Business {
     [EntityAttribute("AgreementGroup", "82a3601f-be40-43f6-b62d-7a56b2eb04df")]
     public class AgreementGroup : Entity {
         public const int MaxLengthName = 32;

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 using LanmeRel.Core.Data.SqlServer;
-using N0.N3.N9;
+using LanmeRel.Core.UI;
 using LanmeRel.HelpDesk.Resources;
-using Call = N0.N1.N12.Call;
-using AsteriskService = N0.N1.N14.N15.CallGrid;
+using Call = LanmeRel.HelpDesk.Business.Call;
+using AsteriskService = LanmeRel.HelpDesk.Forms.Lists.CallGrid;
 
 namespace LanmeRel.HelpDesk.Forms
 {

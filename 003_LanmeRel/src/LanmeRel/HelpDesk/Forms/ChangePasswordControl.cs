@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LanmeRel.HelpDesk.Business;
-using N0.N3.N9;
-using LoginEmployee = N0.N3.N5.EmployeeUser;
-using PasswordHasher = N0.N3.N6.N7.CoreSecurity;
+using LanmeRel.Core.UI;
+using LoginEmployee = LanmeRel.Core.Business.EmployeeUser;
+using PasswordHasher = LanmeRel.Core.Data.Remoting.CoreSecurity;
 
 namespace LanmeRel.HelpDesk.Forms
 {

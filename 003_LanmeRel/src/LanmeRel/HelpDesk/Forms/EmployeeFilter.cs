@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core.Business;
-using N0.N1.N12;
-using N0.N3.N5;
-using N0.N3.N9;
-using EmployeeFilterItems = N0.N1.N12.Employees;
+using LanmeRel.Core.UI;
+using EmployeeFilterItems = LanmeRel.HelpDesk.Business.Employees;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     /// <summary>
     /// Filter panel for staff records; BusinessFilter turns every filled field into one filter

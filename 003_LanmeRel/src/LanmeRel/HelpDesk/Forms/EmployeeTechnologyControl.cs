@@ -1,15 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using N0.N3.N9;
-using EmployeeTechnology = N0.N1.N12.QualificationData;
-using Technology = N0.N1.N12.Technology;
-using Application = N0.N1.N12.HelpDeskApplication;
+using LanmeRel.Core.UI;
+using EmployeeTechnology = LanmeRel.HelpDesk.Business.QualificationData;
+using Technology = LanmeRel.HelpDesk.Business.Technology;
 using NumericTextBox = LanmeRel.Windows.Forms.Int16TextBox;
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
+	using Application = LanmeRel.HelpDesk.Business.HelpDeskApplication;
 	/// <summary>
 	/// Edits one employee's technology and qualification level; the technology choice is validated
 	/// whenever it changes.

@@ -1,12 +1,12 @@
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
 	using System;
 	using System.Drawing;
     using System.Windows.Forms;
     using LanmeRel.Core.Resources;
 
-    using N0.N3.N5;
-    using DataFilter = N0.N3.N6.IDataFilter;
+    using LanmeRel.Core.Business;
+    using DataFilter = LanmeRel.Core.Data.IDataFilter;
 
 
     public class FilterControlWithButtons<TPersistentObject> : ApplicationUserControl

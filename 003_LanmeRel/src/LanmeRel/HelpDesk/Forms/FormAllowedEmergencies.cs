@@ -2,19 +2,19 @@ using System;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources; 
 using LanmeRel.Core;
-using N0.N3.N9;
-using EmergencyService = N0.N1.N12.EmergencyService;
+using LanmeRel.Core.UI;
+using EmergencyService = LanmeRel.HelpDesk.Business.EmergencyService;
 using DateTimeFormats = LanmeRel.Core.DateTimeFormat;
 using FormAllowedEmergency = LanmeRel.HelpDesk.WinUI.EmergencyServiceControl;
 
-namespace N0.N1.N14.N15 { 
+namespace LanmeRel.HelpDesk.Forms.Lists { 
 	/// <summary>
 	/// Summary description for FormAllowedEmergencies.
 	/// </summary>
-	public class FormAllowedEmergencies : GridBase<N0.N1.N12.EmergencyServices,N0.N1.N12.EmergencyService> {
+	public class FormAllowedEmergencies : GridBase<LanmeRel.HelpDesk.Business.EmergencyServices,LanmeRel.HelpDesk.Business.EmergencyService> {
 		private System.ComponentModel.IContainer components;
 
-		public FormAllowedEmergencies (bool displayOnly, N0.N1.N12.EmergencyServices emergencyServices, System.Guid uid) : base(uid, displayOnly, emergencyServices) { 
+		public FormAllowedEmergencies (bool displayOnly, LanmeRel.HelpDesk.Business.EmergencyServices emergencyServices, System.Guid uid) : base(uid, displayOnly, emergencyServices) { 
 
 			InitializeComponent();
 		}

@@ -1,4 +1,4 @@
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     using System;
     using System.Collections.ObjectModel;
@@ -7,12 +7,12 @@ namespace N0.N3.N9
     using System.Reflection;
     using System.Windows.Forms;
 
-    using BusinessObject = N0.N3.N5.BusinessObject;
-    using InputException = N0.N3.N5.ValidationCollection;
-    using InputExceptionItem = N0.N3.N5.ValidationMessage;
-    using NullValueException = N0.N3.N6.RowNotFoundException;
-    using EmptyValueException = N0.N3.N6.ReferenceViolationException;
-    using UniqueValueException = N0.N3.N6.UniqueViolationException;
+    using BusinessObject = LanmeRel.Core.Business.BusinessObject;
+    using InputException = LanmeRel.Core.Business.ValidationCollection;
+    using InputExceptionItem = LanmeRel.Core.Business.ValidationMessage;
+    using NullValueException = LanmeRel.Core.Data.RowNotFoundException;
+    using EmptyValueException = LanmeRel.Core.Data.ReferenceViolationException;
+    using UniqueValueException = LanmeRel.Core.Data.UniqueViolationException;
     using BusinessException = LanmeRel.HelpDesk.Exceptions.ValidationException;
 
     /// <summary>

@@ -1,4 +1,4 @@
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     using System;
     using System.ComponentModel;
@@ -6,10 +6,10 @@ namespace N0.N3.N9
 
     using LanmeRel.Core.Resources;
     using LanmeRel.HelpDesk.Resources;
-    using N0.N3.N5;
-    using EditModeEnum = N0.N3.N9.GridOperationMode;
-    using DataFilter = N0.N3.N6.IDataFilter;
-    using PersistentBase = N0.N3.N5.PersistentClassInfo;
+    using LanmeRel.Core.Business;
+    using EditModeEnum = LanmeRel.Core.UI.GridOperationMode;
+    using DataFilter = LanmeRel.Core.Data.IDataFilter;
+    using PersistentBase = LanmeRel.Core.Business.PersistentClassInfo;
 
 
     public class DatabaseGrid<TBusinessObject, TPersistentObject> : GridBase<TBusinessObject, TPersistentObject>

@@ -3,10 +3,10 @@ using System.Windows.Forms;
 using LanmeRel.Core.Resources; 
 using LanmeRel.HelpDesk.Resources; 
 using LanmeRel.Core;
-using N0.N3.N9;
-using Employees = N0.N1.N12.Employees;
-using Employee = N0.N1.N12.Employee;
-using FormEmployee = N0.N1.N14.EmployeeControl;
+using LanmeRel.Core.UI;
+using Employees = LanmeRel.HelpDesk.Business.Employees;
+using Employee = LanmeRel.HelpDesk.Business.Employee;
+using FormEmployee = LanmeRel.HelpDesk.Forms.EmployeeControl;
 
 namespace LanmeRel.HelpDesk.Forms { 
 	/// <summary>

@@ -3,15 +3,15 @@ using System.Windows.Forms;
 using LanmeRel.Core.Resources; 
 using LanmeRel.HelpDesk.Resources; 
 using LanmeRel.Core;
-using N0.N3.N9;
-using Employees = N0.N1.N12.Employees;
-using Employee = N0.N1.N12.Employee;
-using Technology = N0.N1.N12.Technology;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
+using LanmeRel.Core.UI;
+using Employees = LanmeRel.HelpDesk.Business.Employees;
+using Employee = LanmeRel.HelpDesk.Business.Employee;
+using Technology = LanmeRel.HelpDesk.Business.Technology;
+using HelpDeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
 using NumberFormats = LanmeRel.Core.NumberStringFormat;
-using FormEmployee = N0.N1.N14.EmployeeControl;
+using FormEmployee = LanmeRel.HelpDesk.Forms.EmployeeControl;
 
-namespace N0.N1.N14 { 
+namespace LanmeRel.HelpDesk.Forms { 
 	/// <summary>
 	/// Summary description for FormEmployeesOfTechnology.
 	/// </summary>

@@ -1,21 +1,21 @@
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using N0.N3.N6;
-	using N0.N3.N9;
-	using Installation = N0.N1.N12.Installation;
-	using Locality = N0.N1.N12.Locality;
-	using Customer = N0.N1.N12.Customer;
-	using Agreement = N0.N1.N12.Agreement;
-	using Technology = N0.N1.N12.Technology;
-	using Equipment = N0.N1.N12.Equipment;
-	using Application = N0.N1.N12.HelpDeskApplication;
-	using FilterExpression = N0.N3.N6.IDataFilter;
-	using FilterAnd = N0.N3.N6.DataFilterGroup;
-	using InstallationView = N0.N1.N13.InstallationTable;
+	using LanmeRel.Core.Data;
+	using LanmeRel.Core.UI;
+	using Installation = LanmeRel.HelpDesk.Business.Installation;
+	using Locality = LanmeRel.HelpDesk.Business.Locality;
+	using Customer = LanmeRel.HelpDesk.Business.Customer;
+	using Agreement = LanmeRel.HelpDesk.Business.Agreement;
+	using Technology = LanmeRel.HelpDesk.Business.Technology;
+	using Equipment = LanmeRel.HelpDesk.Business.Equipment;
+	using Application = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+	using FilterExpression = LanmeRel.Core.Data.IDataFilter;
+	using FilterAnd = LanmeRel.Core.Data.DataFilterGroup;
+	using InstallationView = LanmeRel.HelpDesk.Data.InstallationTable;
 	using LanmeRel.HelpDesk.Resources;
 
 	/// <summary>

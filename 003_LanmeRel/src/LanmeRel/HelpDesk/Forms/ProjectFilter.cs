@@ -4,20 +4,20 @@ using System.Drawing;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N3.N6;
-using N0.N3.N9;
-using Project = N0.N1.N12.Project;
-using ProjectGroup = N0.N1.N12.ProjectGroupBinding;
-using Locality = N0.N1.N12.Locality;
-using Customer = N0.N1.N12.Customer;
-using Employee = N0.N1.N12.Employee;
-using DataFilter = N0.N3.N6.IDataFilter;
-using DataFilterCollection = N0.N3.N6.DataFilterGroup;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.UI;
+using Project = LanmeRel.HelpDesk.Business.Project;
+using ProjectGroup = LanmeRel.HelpDesk.Business.ProjectGroupBinding;
+using Locality = LanmeRel.HelpDesk.Business.Locality;
+using Customer = LanmeRel.HelpDesk.Business.Customer;
+using Employee = LanmeRel.HelpDesk.Business.Employee;
+using DataFilter = LanmeRel.Core.Data.IDataFilter;
+using DataFilterCollection = LanmeRel.Core.Data.DataFilterGroup;
 using ProjectFilterItems = LanmeRel.HelpDesk.Data.ProjectTable;
-using TextBoxNumber = N0.N3.N9.IntegerTextBox;
-using TextBoxDateTime = N0.N3.N9.DateTextBox;
+using TextBoxNumber = LanmeRel.Core.UI.IntegerTextBox;
+using TextBoxDateTime = LanmeRel.Core.UI.DateTextBox;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	public class ProjectFilter : FilterControl<Project>
 	{
@@ -30,7 +30,7 @@ namespace N0.N1.N14.N15
 		private ComboBoxHelper<Employee> comboBoxProjectManagerPersonalNumber;
 		private ComboBoxHelper<Employee> comboBoxProjectManagerName;
 
-		public ProjectFilter(N0.N1.N12.HelpDeskApplication application)
+		public ProjectFilter(LanmeRel.HelpDesk.Business.HelpDeskApplication application)
 			: base(application)
 		{
 			InitializeComponent();
@@ -172,13 +172,13 @@ namespace N0.N1.N14.N15
 			{
 				// Replacing the data source can drop the current selection, and the IC and name
 				// boxes are refilled one after the other.
-				comboBoxCustomerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
-				comboBoxCustomerIc.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerName.FillData(((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
+				comboBoxCustomerIc.FillData(((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Customers.GetNewBusinessObjects());
 			}
 			else
 			{
-				comboBoxCustomerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
-				comboBoxCustomerIc.FillData(((N0.N1.N12.HelpDeskApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerName.FillData(((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
+				comboBoxCustomerIc.FillData(((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Customers.GetCustomersByLocality(comboBoxCustomerLocality.SelectedItem));
 			}
 		}
 
@@ -191,13 +191,13 @@ namespace N0.N1.N14.N15
 		{
 			if (comboBoxProjectManagerLocality.IsEmpty())
 			{
-				comboBoxProjectManagerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
-				comboBoxProjectManagerPersonalNumber.FillData(((N0.N1.N12.HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
+				comboBoxProjectManagerName.FillData(((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
+				comboBoxProjectManagerPersonalNumber.FillData(((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Employees.GetNewBusinessObjects());
 			}
 			else
 			{
-				comboBoxProjectManagerName.FillData(((N0.N1.N12.HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
-				comboBoxProjectManagerPersonalNumber.FillData(((N0.N1.N12.HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
+				comboBoxProjectManagerName.FillData(((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
+				comboBoxProjectManagerPersonalNumber.FillData(((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Employees.GetByLocality(comboBoxProjectManagerLocality.SelectedItem, false));
 			}
 		}
 		

@@ -1,18 +1,18 @@
 namespace LanmeRel.HelpDesk.GUI
 {
-	using N0.N3.N9;
+	using LanmeRel.Core.UI;
 	using comLabourRegisterForm = LanmeRel.HelpDesk.Controls.RequestEscalation.RequestEscalationControl;
 	using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 
-	public class comLabourRegisterList : GridBase<N0.N1.N12.Escalations, N0.N1.N12.Escalation> {
+	public class comLabourRegisterList : GridBase<LanmeRel.HelpDesk.Business.Escalations, LanmeRel.HelpDesk.Business.Escalation> {
 		private System.ComponentModel.IContainer components;
 
-		private N0.N1.N12.Escalations escalations;
+		private LanmeRel.HelpDesk.Business.Escalations escalations;
 
 		/// <summary>
 		/// Constructor de la clase.
 		/// </summary>
-		public comLabourRegisterList(bool displayOnly, N0.N1.N12.Escalations escalations, System.Guid uid)
+		public comLabourRegisterList(bool displayOnly, LanmeRel.HelpDesk.Business.Escalations escalations, System.Guid uid)
 			: base(uid, displayOnly, escalations) {
 			InitializeComponent();
 			IsComposite = true;
@@ -65,7 +65,7 @@ namespace LanmeRel.HelpDesk.GUI
 		/// </summary>
 		/// <returns>The values to be stored in an element of the list.</returns>
 		/// <param name="persistentObject">The object with the data.</param>
-		protected override object[] GetValues(N0.N1.N12.Escalation persistentObject) {
+		protected override object[] GetValues(LanmeRel.HelpDesk.Business.Escalation persistentObject) {
 			// The order here must match the column order in DoCreateColumns: five times,
 			// technician, description, internal description.
 			return new object [] { 
@@ -83,7 +83,7 @@ namespace LanmeRel.HelpDesk.GUI
 		protected override void DoRefreshContextMenu(){
 			// Non-administrators lose New, Edit and Delete while the request is Closed or Solved;
 			// administrators keep the menu as the base class left it.
-			if(escalations.Request.RequestStatus == N0.N1.N12.Request.TRequestStatus.Closed || escalations.Request.RequestStatus == N0.N1.N12.Request.TRequestStatus.Solved){
+			if(escalations.Request.RequestStatus == LanmeRel.HelpDesk.Business.Request.TRequestStatus.Closed || escalations.Request.RequestStatus == LanmeRel.HelpDesk.Business.Request.TRequestStatus.Solved){
 				if(!Application.UserEmployee.IsAdministrator){
 					this.mniNew.Enabled = false;
 					this.mniEdit.Enabled = false;
@@ -92,15 +92,15 @@ namespace LanmeRel.HelpDesk.GUI
 			}
 		}
 
-		protected override FormWindow GetNewForm(N0.N1.N12.Escalation persistentObject, bool displayOnly) {
+		protected override FormWindow GetNewForm(LanmeRel.HelpDesk.Business.Escalation persistentObject, bool displayOnly) {
 			// displayOnly is passed through, so a read-only list opens read-only edit forms.
 			return new FormWindow(new comLabourRegisterForm(persistentObject, displayOnly));
 		}
 
-		protected override N0.N1.N12.Escalation GetNewBusinessObject() {
+		protected override LanmeRel.HelpDesk.Business.Escalation GetNewBusinessObject() {
 			// The new record is built against the Request of BusinessObjects, not the escalation
 			// itself.
-			N0.N1.N12.Escalation l = new N0.N1.N12.Escalation(BusinessObjects.Request);
+			LanmeRel.HelpDesk.Business.Escalation l = new LanmeRel.HelpDesk.Business.Escalation(BusinessObjects.Request);
 			return l;
 		}
 

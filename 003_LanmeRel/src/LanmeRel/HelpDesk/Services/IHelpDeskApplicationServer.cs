@@ -2,12 +2,12 @@ using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Net.Mail;
-using IApplicationServer = N0.N3.N6.N7.T111;
-using TLogon = N0.N3.N6.N7.AuthenticationResult;
-using MailResult = N0.N1.N12.SendMailResult;
-using CallDetailFilter = N0.N1.N12.CallFilter;
+using IApplicationServer = LanmeRel.Core.Data.Remoting.T111;
+using TLogon = LanmeRel.Core.Data.Remoting.AuthenticationResult;
+using MailResult = LanmeRel.HelpDesk.Business.SendMailResult;
+using CallDetailFilter = LanmeRel.HelpDesk.Business.CallFilter;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Adds customer logon, mail, attachments and call records to the base server contract.

@@ -1,22 +1,22 @@
 using System.Windows.Forms;
 
 using LanmeRel.Core.UI;
-using Role = N0.N3.N5.Role;
+using Role = LanmeRel.Core.Business.Role;
 using LanmeRel.HelpDesk.Resources;
 
 using MFC = LanmeRel.Core.Resources.CoreTexts;
 
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     /// <summary>
     /// Lists roles in a grid; GetValues must return values in the same order as the columns from
     /// DoCreateColumns.
     /// </summary>
-    public class RolesGrid : GridBase<N0.N3.N5.Roles, Role> 
+    public class RolesGrid : GridBase<LanmeRel.Core.Business.Roles, Role> 
     {
         private System.ComponentModel.IContainer components = null;
 
-        public RolesGrid(bool displayOnly, N0.N3.N5.Roles roles, System.Guid uid)
+        public RolesGrid(bool displayOnly, LanmeRel.Core.Business.Roles roles, System.Guid uid)
             : base(uid, displayOnly, roles)
         {
             InitializeComponent();

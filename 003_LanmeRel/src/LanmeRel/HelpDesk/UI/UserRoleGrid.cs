@@ -2,13 +2,12 @@ namespace LanmeRel.HelpDesk.UI
 {
     using System.Windows.Forms;
 
-    using N0.N3.N9;
-    using UserRole = N0.N3.N5.UserRole;
-    using UserRoleList = LanmeRel.Core.Objects.UserRoleFilterCollection;
-    using Role = N0.N3.N5.Role;
-    using RoleList = N0.N3.N5.Roles;
-    using MFC = LanmeRel.Core.Resources.CoreTexts;
     using LanmeRel.Core.UI;
+    using UserRole = LanmeRel.Core.Business.UserRole;
+    using UserRoleList = LanmeRel.Core.Objects.UserRoleFilterCollection;
+    using Role = LanmeRel.Core.Business.Role;
+    using RoleList = LanmeRel.Core.Business.Roles;
+    using MFC = LanmeRel.Core.Resources.CoreTexts;
 
     /// <summary>
     /// Lists a user's roles in select mode, showing each linked role's fields.

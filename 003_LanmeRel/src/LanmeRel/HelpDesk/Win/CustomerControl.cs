@@ -2,15 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources;
-using N0.N3.N9;
-using Customer = N0.N1.N12.Customer;
-using Locality = N0.N1.N12.Locality;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
-using CustomerContactList = N0.N1.N12.CustomerContacts;
-using CustomerAttachmentList = N0.N1.N12.Attachments;
-using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
+using LanmeRel.Core.UI;
+using Customer = LanmeRel.HelpDesk.Business.Customer;
+using Locality = LanmeRel.HelpDesk.Business.Locality;
+using HelpDeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using CustomerContactList = LanmeRel.HelpDesk.Business.CustomerContacts;
+using CustomerAttachmentList = LanmeRel.HelpDesk.Business.Attachments;
+using AttachmentGrid = LanmeRel.HelpDesk.Forms.AttachmentsDialog;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
   /// <summary>
   /// Controler pro zakazniky.

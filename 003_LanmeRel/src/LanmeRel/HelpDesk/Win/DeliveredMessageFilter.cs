@@ -2,15 +2,14 @@ using System;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Data;
 using LanmeRel.Core.Data;
-using N0.N3.N6;
-using N0.N3.N9;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
-using DeliveredMessage = N0.N1.N12.DeliveredMessage;
-using MessageType = N0.N1.N12.RequestType;
-using DateTimeBox = N0.N3.N9.DateTextBox;
-using DataFilter = N0.N3.N6.IDataFilter;
-using AndFilter = N0.N3.N6.DataFilterGroup;
-using Relation = N0.N3.N6.RelationalOperator;
+using LanmeRel.Core.UI;
+using HelpDeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using DeliveredMessage = LanmeRel.HelpDesk.Business.DeliveredMessage;
+using MessageType = LanmeRel.HelpDesk.Business.RequestType;
+using DateTimeBox = LanmeRel.Core.UI.DateTextBox;
+using DataFilter = LanmeRel.Core.Data.IDataFilter;
+using AndFilter = LanmeRel.Core.Data.DataFilterGroup;
+using Relation = LanmeRel.Core.Data.RelationalOperator;
 using DeliveredMessageTable = LanmeRel.HelpDesk.Data.THdDeliveredMessage;
 
 namespace LanmeRel.HelpDesk.Win

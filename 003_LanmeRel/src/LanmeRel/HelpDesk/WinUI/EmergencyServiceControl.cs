@@ -1,29 +1,29 @@
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N14;
-using N0.N1.N14.N16;
-using EmployeeForm = N0.N1.N14.EmployeeControl;
+using LanmeRel.HelpDesk.Forms;
+using LanmeRel.HelpDesk.Forms.CodeLists;
+using EmployeeForm = LanmeRel.HelpDesk.Forms.EmployeeControl;
 
 namespace LanmeRel.HelpDesk.WinUI
 {
-    public class EmergencyServiceControl : N0.N3.N9.FormControl<N0.N1.N12.EmergencyService>
+    public class EmergencyServiceControl : LanmeRel.Core.UI.FormControl<LanmeRel.HelpDesk.Business.EmergencyService>
     {
         private System.Windows.Forms.Label lblAgreementGroup;
         private System.Windows.Forms.Label lblEmergencyFrom;
         private System.Windows.Forms.Label lblEmergencyTo;
         private System.Windows.Forms.Label lblTechnician;
         private System.Windows.Forms.Label lblPhone;
-        private N0.N3.N9.ComboBoxWithDetail cboAgreementGroup;
-        private N0.N3.N9.ComboBoxHelper<N0.N1.N12.AgreementGroup> comboBoxAgreementGroup;
-        private N0.N3.N9.ComboBoxHelper<N0.N1.N12.Employee> comboBoxTechnicianName;
-        private N0.N3.N9.ComboBoxHelper<N0.N1.N12.Locality> comboBoxTechnicianLocality;
+        private LanmeRel.Core.UI.ComboBoxWithDetail cboAgreementGroup;
+        private LanmeRel.Core.UI.ComboBoxHelper<LanmeRel.HelpDesk.Business.AgreementGroup> comboBoxAgreementGroup;
+        private LanmeRel.Core.UI.ComboBoxHelper<LanmeRel.HelpDesk.Business.Employee> comboBoxTechnicianName;
+        private LanmeRel.Core.UI.ComboBoxHelper<LanmeRel.HelpDesk.Business.Locality> comboBoxTechnicianLocality;
         private System.Windows.Forms.ComboBox cboTechnicianLocality;
-        private N0.N3.N9.ComboBoxWithDetail cboTechnicianName;
+        private LanmeRel.Core.UI.ComboBoxWithDetail cboTechnicianName;
         private System.Windows.Forms.TextBox txtPhone;
-        private N0.N3.N9.DateTextBox txtEmergencyFrom;
-        private N0.N3.N9.DateTextBox txtEmergencyTo;
+        private LanmeRel.Core.UI.DateTextBox txtEmergencyFrom;
+        private LanmeRel.Core.UI.DateTextBox txtEmergencyTo;
         private System.ComponentModel.IContainer components;
 
-        public EmergencyServiceControl(N0.N1.N12.EmergencyService emergencyService, 
+        public EmergencyServiceControl(LanmeRel.HelpDesk.Business.EmergencyService emergencyService, 
             bool displayOnly)
             : base(emergencyService,
                    new System.Guid("4d17b4b3-e226-45d6-8078-cae399db125d"), displayOnly)
@@ -37,14 +37,14 @@ namespace LanmeRel.HelpDesk.WinUI
             // Typed numbers are capped at 16 characters.
             txtPhone.MaxLength = 16;
             comboBoxAgreementGroup = new 
-                N0.N3.N9.ComboBoxHelper<N0.N1.N12.AgreementGroup>(cboAgreementGroup.ComboBox,
+                LanmeRel.Core.UI.ComboBoxHelper<LanmeRel.HelpDesk.Business.AgreementGroup>(cboAgreementGroup.ComboBox,
                                  displayOnly);
             comboBoxTechnicianLocality = 
-                new N0.N3.N9.ComboBoxHelper<N0.N1.N12.Locality>(
+                new LanmeRel.Core.UI.ComboBoxHelper<LanmeRel.HelpDesk.Business.Locality>(
                     cboTechnicianLocality,
                     displayOnly);
             comboBoxTechnicianName = new
-                N0.N3.N9.ComboBoxHelper<N0.N1.N12.Employee>(
+                LanmeRel.Core.UI.ComboBoxHelper<LanmeRel.HelpDesk.Business.Employee>(
                     cboTechnicianName.ComboBox,
                     displayOnly);
             // Lists are filled only when editing. LoadTechnicians follows the same rule for the
@@ -52,9 +52,9 @@ namespace LanmeRel.HelpDesk.WinUI
             if (!displayOnly)
             {
                 comboBoxAgreementGroup.FillData(
-                    ((N0.N1.N12.HelpDeskApplication)this.PersistentObject.Application).AgreementGroups);
+                    ((LanmeRel.HelpDesk.Business.HelpDeskApplication)this.PersistentObject.Application).AgreementGroups);
                 comboBoxTechnicianLocality.FillData(
-                    ((N0.N1.N12.HelpDeskApplication)PersistentObject.Application).Localities);
+                    ((LanmeRel.HelpDesk.Business.HelpDeskApplication)PersistentObject.Application).Localities);
             }
         }
 
@@ -108,7 +108,7 @@ namespace LanmeRel.HelpDesk.WinUI
 
         private void cboTechnicianName_ViewDetailButtonClick(object sender, System.EventArgs e)
         {
-            N0.N1.N12.Employee technician = null;
+            LanmeRel.HelpDesk.Business.Employee technician = null;
             // In display-only mode the combo box lists are never loaded, so the technician is read
             // from the object rather than from the selection.
             if (this.DisplayOnly)
@@ -122,14 +122,14 @@ namespace LanmeRel.HelpDesk.WinUI
                 // from here.
                 EmployeeForm detailForm = 
                     new EmployeeForm(technician, true);
-                N0.N3.N9.MessageDialog.ShowDetailDisplay(detailForm, technician);
+                LanmeRel.Core.UI.MessageDialog.ShowDetailDisplay(detailForm, technician);
             }
         }
 
         private void cboAgreementGroup_ViewDetailButtonClick(
             object sender, System.EventArgs e)
         {
-            N0.N1.N12.AgreementGroup agreementGroup = null;
+            LanmeRel.HelpDesk.Business.AgreementGroup agreementGroup = null;
             // Same rule as for the technician: display-only reads the stored group.
             if (this.DisplayOnly)
                 agreementGroup = this.PersistentObject.AgreementGroup;
@@ -140,7 +140,7 @@ namespace LanmeRel.HelpDesk.WinUI
                 // Opened display-only, like the technician form.
                 AgreementGroupControl detailForm = 
                     new AgreementGroupControl(agreementGroup, true);
-                N0.N3.N9.MessageDialog.ShowDetailDisplay(detailForm, agreementGroup);
+                LanmeRel.Core.UI.MessageDialog.ShowDetailDisplay(detailForm, agreementGroup);
             }
         }
 
@@ -190,7 +190,7 @@ namespace LanmeRel.HelpDesk.WinUI
             // Locality and technician are restored only for rows that already exist. For a new row
             // the technician list stays as LoadTechnicians left it.
             if (this.PersistentObject.State != 
-                N0.N3.N6.RowState.NewRow)
+                LanmeRel.Core.Data.RowState.NewRow)
             {
                 this.comboBoxTechnicianLocality.SelectedItem =
                     this.PersistentObject.Technician.Locality;
@@ -233,15 +233,15 @@ namespace LanmeRel.HelpDesk.WinUI
                 // GetEmployeesForLocality whether this is a new row.
                 if (this.comboBoxTechnicianLocality.IsEmpty())
                     this.comboBoxTechnicianName.FillData(
-                        ((N0.N1.N12.HelpDeskApplication)this.PersistentObject.Application).Employees.
+                        ((LanmeRel.HelpDesk.Business.HelpDeskApplication)this.PersistentObject.Application).Employees.
                         GetNewBusinessObjects());
                 else
                     this.comboBoxTechnicianName.FillData(
-                        ((N0.N1.N12.HelpDeskApplication)this.PersistentObject.Application).Employees.
+                        ((LanmeRel.HelpDesk.Business.HelpDeskApplication)this.PersistentObject.Application).Employees.
                         GetByLocality(
                         comboBoxTechnicianLocality.SelectedItem,
                         PersistentObject.State ==
-                        N0.N3.N6.RowState.NewRow));
+                        LanmeRel.Core.Data.RowState.NewRow));
             }
         }
 
@@ -301,12 +301,12 @@ namespace LanmeRel.HelpDesk.WinUI
             this.lblEmergencyTo = new System.Windows.Forms.Label();
             this.lblTechnician = new System.Windows.Forms.Label();
             this.lblPhone = new System.Windows.Forms.Label();
-            this.cboAgreementGroup = new N0.N3.N9.ComboBoxWithDetail();
+            this.cboAgreementGroup = new LanmeRel.Core.UI.ComboBoxWithDetail();
             this.cboTechnicianLocality = new System.Windows.Forms.ComboBox();
-            this.cboTechnicianName = new N0.N3.N9.ComboBoxWithDetail();
+            this.cboTechnicianName = new LanmeRel.Core.UI.ComboBoxWithDetail();
             this.txtPhone = new System.Windows.Forms.TextBox();
-            this.txtEmergencyFrom = new N0.N3.N9.DateTextBox();
-            this.txtEmergencyTo = new N0.N3.N9.DateTextBox();
+            this.txtEmergencyFrom = new LanmeRel.Core.UI.DateTextBox();
+            this.txtEmergencyTo = new LanmeRel.Core.UI.DateTextBox();
             this.SuspendLayout();
             //
             // lblAgreementGroup

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using LanmeRel.Core.Resources;
 using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using DateTimeBase = LanmeRel.Core.CoreConstants;
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
    /// <summary>
    /// Text box that expands short digit input into a full date on assignment and re-renders it in

@@ -1,13 +1,13 @@
 using System;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 using RenreZa.Controls;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
 	/// <summary>
 	/// Summary description for BankHolidays.

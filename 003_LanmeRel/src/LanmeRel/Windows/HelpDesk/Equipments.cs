@@ -1,7 +1,7 @@
 using System;
-using N0.N1.N12;
-using N0.N3.N9;
-using N0.N1.N14.N16;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
+using LanmeRel.HelpDesk.Forms.CodeLists;
 using LanmeRel.Core.Resources;
 
 namespace LanmeRel.Windows.HelpDesk

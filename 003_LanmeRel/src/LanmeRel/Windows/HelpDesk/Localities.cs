@@ -1,10 +1,10 @@
 using System;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
 	/// <summary>
 	/// Summary description for Localities.

@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 
 namespace LanmeRel.Windows.HelpDesk
 {

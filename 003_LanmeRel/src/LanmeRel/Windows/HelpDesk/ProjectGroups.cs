@@ -1,6 +1,6 @@
 using System;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -8,7 +8,7 @@ using LanmeRel.Core.Resources;
 
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
 	/// <summary>
 	/// Summary description for ProjectGroups.

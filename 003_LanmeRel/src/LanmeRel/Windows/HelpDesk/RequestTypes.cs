@@ -1,6 +1,6 @@
 using System;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 using RenreZa.Controls;
 using System.Data.SqlClient;
 using System.Windows.Forms;

@@ -1,21 +1,21 @@
 using THdAgent = LanmeRel.HelpDesk.Data.THdAgent;
 using System;
-using N0.N3.N5;
-using N0.N3.N6;
-using N0.N1.N13;
-using N0.N1.N12;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// Telephony agents. Lookups scan linearly and return the first match, or null.
 	/// </summary>
 	[BusinessType("Agents", "17842b24-6d4e-4b59-a26f-03ff88c53308")]
-	public class Agents : N3.N5.PersistentObjects<Agent>
+	public class Agents : Core.Business.PersistentObjects<Agent>
 	{
 		#region Constructors
 
-		public Agents(N3.N5.BusinessApplication application)
+		public Agents(Core.Business.BusinessApplication application)
 			: base(application)
 		{
 		}
@@ -24,12 +24,12 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override Agent GetNewPersistentObject(N3.N6.DaoRow row)
+		protected override Agent GetNewPersistentObject(Core.Data.DaoRow row)
 		{
 			return new Agent(Application, row);
 		}
 
-		protected override N3.N6.MapTable GetTable()
+		protected override Core.Data.MapTable GetTable()
 		{
 			return THdAgent.Instance;
 		}

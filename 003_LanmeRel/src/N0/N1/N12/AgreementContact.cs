@@ -1,18 +1,18 @@
 using AgreementContactTable = LanmeRel.HelpDesk.Data.AgreementContactTable;
 using System;
-using N0.N3.N5;
-using N0.N3.N6;
-using N0.N1.N12;
-using N0.N1.N13;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// The agreement is dereferenced for the base call before the null checks run, so a null
 	/// agreement throws NullReferenceException instead of ArgumentNullException.
 	/// </summary>
 	[BusinessType("AgreementContact", "e30f670a-fb0f-462c-ba61-364678dd9d72")]
-	public class AgreementContact : N3.N5.PersistentObject
+	public class AgreementContact : Core.Business.PersistentObject
 	{
 		#region Fields
 
@@ -33,7 +33,7 @@ namespace N0.N1.N12
 			SetValue("id_customer_contact", this.contact.Id);
 		}
 
-		internal AgreementContact(N3.N6.DaoRow row, Agreement agreement)
+		internal AgreementContact(Core.Data.DaoRow row, Agreement agreement)
 			: base(agreement.Application, row)
 		{
 			this.agreement = agreement;
@@ -79,16 +79,16 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override N3.N6.MapTable GetTable()
+		protected override Core.Data.MapTable GetTable()
 		{
 			return AgreementContactTable.Instance;
 		}
 
 		#endregion
 
-		public override N3.N5.IValidation Validate()
+		public override Core.Business.IValidation Validate()
 		{
-			return new N3.N5.ValidationMessage("");
+			return new Core.Business.ValidationMessage("");
 		}
 	}
 }

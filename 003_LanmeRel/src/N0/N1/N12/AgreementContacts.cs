@@ -1,18 +1,18 @@
 using AgreementContactTable = LanmeRel.HelpDesk.Data.AgreementContactTable;
 using System;
-using N0.N3.N5;
-using N0.N3.N6;
-using N0.N1.N13;
-using N0.N1.N12;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// Contacts of one agreement. The same base-call ordering in the constructor applies as in
 	/// AgreementContact.
 	/// </summary>
 	[BusinessType("AgreementContacts", "8a1ef06b-7392-44c0-a0ac-e043da20d158")]
-	public class AgreementContacts : N3.N5.PersistentObjects<AgreementContact>
+	public class AgreementContacts : Core.Business.PersistentObjects<AgreementContact>
 	{
 		#region Fields
 
@@ -42,7 +42,7 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override AgreementContact GetNewPersistentObject(N3.N6.DaoRow row)
+		protected override AgreementContact GetNewPersistentObject(Core.Data.DaoRow row)
 		{
 			return new AgreementContact(row, agreement);
 		}
@@ -69,7 +69,7 @@ namespace N0.N1.N12
 
 		#endregion
 
-		protected override N3.N6.MapTable GetTable()
+		protected override Core.Data.MapTable GetTable()
 		{
 			return AgreementContactTable.Instance;
 		}

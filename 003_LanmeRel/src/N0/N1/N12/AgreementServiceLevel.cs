@@ -1,14 +1,14 @@
 using AgreementServiceLevelTable = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
 using System;
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Agreement service level entity.
     /// </summary>
-    [N0.N3.N5.BusinessType("AgreementServiceLevel", "92abdf36-dca5-4e61-ae6a-85e80ec3351a")]
-    public class AgreementServiceLevel : N0.N3.N5.PersistentObject
+    [LanmeRel.Core.Business.BusinessType("AgreementServiceLevel", "92abdf36-dca5-4e61-ae6a-85e80ec3351a")]
+    public class AgreementServiceLevel : LanmeRel.Core.Business.PersistentObject
     {
         /// <summary>
         /// Containing Agreement.
@@ -54,7 +54,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <param name="agreement">Containing Agreement</param>
-        internal AgreementServiceLevel(N0.N3.N6.DaoRow row, Agreement agreement)
+        internal AgreementServiceLevel(LanmeRel.Core.Data.DaoRow row, Agreement agreement)
             : base(agreement.Application, row)
         {
             this.agreement = agreement;
@@ -104,7 +104,7 @@ namespace N0.N1.N12
         /// Returns 'Agreement_service_level' database table.
         /// </summary>
         /// <returns>'Agreement_service_level' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             return AgreementServiceLevelTable.Instance;
         }
@@ -113,11 +113,11 @@ namespace N0.N1.N12
         /// Validates state of the object.
         /// </summary>
         /// <returns>Description of each error</returns>
-        public override N0.N3.N5.IValidation Validate()
+        public override LanmeRel.Core.Business.IValidation Validate()
         {
             // This record always validates with an empty message, because both references are set
             // by the constructors.
-            return new N0.N3.N5.ValidationMessage("");
+            return new LanmeRel.Core.Business.ValidationMessage("");
         }
     }
 }

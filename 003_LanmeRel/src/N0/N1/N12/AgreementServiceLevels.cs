@@ -1,14 +1,14 @@
 using AgreementServiceLevelTable = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
 using System.Collections.Generic;
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Collection of AgreementServiceLevel entities.
     /// </summary>
-    [N0.N3.N5.BusinessType("AgreementServiceLevels", "97970c6e-dead-460e-b280-604b7d4fc4f7")]
-    public class AgreementServiceLevels : N0.N3.N5.PersistentObjects<AgreementServiceLevel>
+    [LanmeRel.Core.Business.BusinessType("AgreementServiceLevels", "97970c6e-dead-460e-b280-604b7d4fc4f7")]
+    public class AgreementServiceLevels : LanmeRel.Core.Business.PersistentObjects<AgreementServiceLevel>
     {
         /// <summary>
         /// Containing agreement.
@@ -47,7 +47,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override AgreementServiceLevel GetNewPersistentObject(N0.N3.N6.DaoRow row)
+        protected override AgreementServiceLevel GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row)
         {
             // Every item shares this collection's agreement instance, so loading does not look up
             // the parent for each row.
@@ -80,7 +80,7 @@ namespace N0.N1.N12
         /// Returns 'Agreement_service_level' database table.
         /// </summary>
         /// <returns>'Agreement_service_level' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             return AgreementServiceLevelTable.Instance;
         }

@@ -1,26 +1,25 @@
-using BRANEVIK = N0;
 using AgreementTable = LanmeRel.HelpDesk.Data.AgreementTable;
-namespace N0.N1.N12 {
+namespace LanmeRel.HelpDesk.Business {
     using System;
-    using BRANEVIK.N3.N5;
-    using BRANEVIK.N3.N6;
+    using LanmeRel.Core.Business;
+    using LanmeRel.Core.Data;
     
     /// <summary>
     /// Cached list of agreements; each row of the table returned by GetTable becomes one Agreement bound
     /// to the owning application.
     /// </summary>
     [BusinessType("Agreements", "9ce18410-87b0-4a59-8a51-3d148434527e")]
-    public class Agreements : BRANEVIK.N3.N5.PersistentObjects<Agreement> {
+    public class Agreements : Core.Business.PersistentObjects<Agreement> {
         
         public Agreements(BusinessApplication application) : 
                 base(application) {
         }
         
-        protected override Agreement GetNewPersistentObject(BRANEVIK.N3.N6.DaoRow row) {
+        protected override Agreement GetNewPersistentObject(Core.Data.DaoRow row) {
             return new Agreement(this.Application, row);
         }
         
-        protected override BRANEVIK.N3.N6.MapTable GetTable() {
+        protected override Core.Data.MapTable GetTable() {
             return AgreementTable.Instance;
         }
         
@@ -28,7 +27,7 @@ namespace N0.N1.N12 {
         /// Filter on the agreement's Pin; Pin.Value throws if an agreement has no Pin, so every
         /// cached agreement is expected to carry one.
         /// </summary>
-        public class PinFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
+        public class PinFilter : Core.Business.IntegerEqualFilter<Agreement> {
             
             public PinFilter(int pin) : 
                     base(pin) {
@@ -39,7 +38,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class AgreementNameFilter : BRANEVIK.N3.N5.StringContainsFilter<Agreement> {
+        public class AgreementNameFilter : Core.Business.StringContainsFilter<Agreement> {
             
             public AgreementNameFilter(string name) : 
                     base(name) {
@@ -50,7 +49,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class AgreementGroupFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
+        public class AgreementGroupFilter : Core.Business.IntegerEqualFilter<Agreement> {
             
             public AgreementGroupFilter(int idAgreementGroup) : 
                     base(idAgreementGroup) {
@@ -65,7 +64,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class AgreementTypeFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
+        public class AgreementTypeFilter : Core.Business.IntegerEqualFilter<Agreement> {
             
             public AgreementTypeFilter(int idAgreementType) : 
                     base(idAgreementType) {
@@ -80,7 +79,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class IsExpiredFilter : BRANEVIK.N3.N5.BooleanEqualFilter<Agreement> {
+        public class IsExpiredFilter : Core.Business.BooleanEqualFilter<Agreement> {
             
             public IsExpiredFilter(bool isExpired) : 
                     base(isExpired) {
@@ -95,7 +94,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class InfoFilter : BRANEVIK.N3.N5.StringContainsFilter<Agreement> {
+        public class InfoFilter : Core.Business.StringContainsFilter<Agreement> {
             
             public InfoFilter(string info) : 
                     base(info) {
@@ -106,7 +105,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class ProjectNumberFilter : BRANEVIK.N3.N5.StringContainsFilter<Agreement> {
+        public class ProjectNumberFilter : Core.Business.StringContainsFilter<Agreement> {
             
             public ProjectNumberFilter(string projectNumber) : 
                     base(projectNumber) {
@@ -117,7 +116,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class AgreementCustomerFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
+        public class AgreementCustomerFilter : Core.Business.IntegerEqualFilter<Agreement> {
             
             public AgreementCustomerFilter(int idCustomer) : 
                     base(idCustomer) {
@@ -135,7 +134,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class ProjectManagerFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Agreement> {
+        public class ProjectManagerFilter : Core.Business.IntegerEqualFilter<Agreement> {
             
             public ProjectManagerFilter(int idProjectManager) : 
                     base(idProjectManager) {

@@ -1,5 +1,5 @@
 using THdBankHoliday = LanmeRel.HelpDesk.Data.THdBankHoliday;
-namespace N0 { namespace N1 { namespace N12 {
+namespace LanmeRel { namespace HelpDesk { namespace Business {
 
 #region using
 
@@ -8,12 +8,12 @@ using System;
 #endregion
 
 #region CLASS BankHoliday
-[N0.N3.N5.BusinessType("BankHoliday", "2c0f0df4-61fa-45ac-89e3-1d8a833714c7")]
-	public class BankHoliday : N0.N3.N5.PersistentObject
+[LanmeRel.Core.Business.BusinessType("BankHoliday", "2c0f0df4-61fa-45ac-89e3-1d8a833714c7")]
+	public class BankHoliday : LanmeRel.Core.Business.PersistentObject
 	{
 		#region Constructors
 		
-		public BankHoliday(N0.N3.N5.BusinessApplication application)
+		public BankHoliday(LanmeRel.Core.Business.BusinessApplication application)
 			: base(application)
 		{
 			// A new holiday defaults to the current local date and time, time of day included.
@@ -22,7 +22,7 @@ using System;
 
 		
 		
-		internal BankHoliday(N0.N3.N5.BusinessApplication application, N0.N3.N6.DaoRow row)
+		internal BankHoliday(LanmeRel.Core.Business.BusinessApplication application, LanmeRel.Core.Data.DaoRow row)
 			: base(application, row)
 		{ }
 		#endregion
@@ -55,21 +55,21 @@ using System;
 		}
 		#endregion
 		#region Methods
-		protected override N0.N3.N6.MapTable GetTable()
+		protected override LanmeRel.Core.Data.MapTable GetTable()
 		{
 			return THdBankHoliday.Instance;
 		}
 
 
-		public override N0.N3.N5.IValidation Validate()
+		public override LanmeRel.Core.Business.IValidation Validate()
 		{
-			return new N0.N3.N5.ValidationMessage("");
+			return new LanmeRel.Core.Business.ValidationMessage("");
 		}
 
 		
-		public N0.N3.N5.IValidation CreateRuleDate(System.Nullable<System.DateTime> date)
+		public LanmeRel.Core.Business.IValidation CreateRuleDate(System.Nullable<System.DateTime> date)
 		{
-			return new N0.N3.N5.DateRequiredValidation(date, LanmeRel.Core.Resources.CoreTexts.Date);
+			return new LanmeRel.Core.Business.DateRequiredValidation(date, LanmeRel.Core.Resources.CoreTexts.Date);
 		}
 		#endregion
 	}

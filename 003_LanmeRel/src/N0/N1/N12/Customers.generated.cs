@@ -1,9 +1,8 @@
-using BRANEVIK = N0;
 using THdCustomer = LanmeRel.HelpDesk.Data.THdCustomer;
-namespace N0.N1.N12 {
+namespace LanmeRel.HelpDesk.Business {
     using System;
-    using BRANEVIK.N3.N5;
-    using BRANEVIK.N3.N6;
+    using LanmeRel.Core.Business;
+    using LanmeRel.Core.Data;
     using LanmeRel.HelpDesk.Business;
     
     /// <summary>
@@ -11,17 +10,17 @@ namespace N0.N1.N12 {
     /// refresh customers first.
     /// </summary>
     [BusinessType("Customers", "939249d2-36ab-4a7e-855f-0e32528ecda2")]
-    public class Customers : BRANEVIK.N3.N5.PersistentObjects<Customer> {
+    public class Customers : Core.Business.PersistentObjects<Customer> {
         
-        public Customers(BRANEVIK.N3.N5.BusinessApplication application) : 
+        public Customers(Core.Business.BusinessApplication application) : 
                 base(application) {
         }
         
-        protected override Customer GetNewPersistentObject(BRANEVIK.N3.N6.DaoRow row) {
+        protected override Customer GetNewPersistentObject(Core.Data.DaoRow row) {
             return new Customer(this.Application, row);
         }
         
-        protected override BRANEVIK.N3.N6.MapTable GetTable() {
+        protected override Core.Data.MapTable GetTable() {
             return THdCustomer.Instance;
         }
 
@@ -84,7 +83,7 @@ namespace N0.N1.N12 {
             base.Fill(null);
         }
         
-        public class LocalityFilter : BRANEVIK.N3.N5.IntegerEqualFilter<Customer> {
+        public class LocalityFilter : Core.Business.IntegerEqualFilter<Customer> {
             
             public LocalityFilter(int locality) : 
                     base(locality) {
@@ -98,7 +97,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class IcFilter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
+        public class IcFilter : Core.Business.StringContainsFilter<Customer> {
             
             public IcFilter(string ic) : 
                     base(ic) {
@@ -109,7 +108,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class CustomerNameFilter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
+        public class CustomerNameFilter : Core.Business.StringContainsFilter<Customer> {
             
             public CustomerNameFilter(string name) : 
                     base(name) {
@@ -120,7 +119,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class Address1Filter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
+        public class Address1Filter : Core.Business.StringContainsFilter<Customer> {
             
             public Address1Filter(string address1) : 
                     base(address1) {
@@ -131,7 +130,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class Address2Filter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
+        public class Address2Filter : Core.Business.StringContainsFilter<Customer> {
             
             public Address2Filter(string address2) : 
                     base(address2) {
@@ -142,7 +141,7 @@ namespace N0.N1.N12 {
             }
         }
         
-        public class CustomerTownFilter : BRANEVIK.N3.N5.StringContainsFilter<Customer> {
+        public class CustomerTownFilter : Core.Business.StringContainsFilter<Customer> {
             
             public CustomerTownFilter(string town) : 
                     base(town) {

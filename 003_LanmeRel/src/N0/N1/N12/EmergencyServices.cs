@@ -1,18 +1,18 @@
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Collection of 'Emergency service' entities.
     /// </summary>
-    [N0.N3.N5.BusinessType("EmergencyServices", "36ddfd98-6b38-415d-9a20-87a8440743cc")]
-    public class EmergencyServices : N0.N3.N5.PersistentObjects<EmergencyService>
+    [LanmeRel.Core.Business.BusinessType("EmergencyServices", "36ddfd98-6b38-415d-9a20-87a8440743cc")]
+    public class EmergencyServices : LanmeRel.Core.Business.PersistentObjects<EmergencyService>
     {
         /// <summary>
         /// Initializes a new instance of the collection class.
         /// </summary>
         /// <param name="application">Current application</param>
-        public EmergencyServices(N0.N3.N5.BusinessApplication application)
+        public EmergencyServices(LanmeRel.Core.Business.BusinessApplication application)
             : base(application)
         {
         }    
@@ -22,7 +22,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override EmergencyService GetNewPersistentObject(N0.N3.N6.DaoRow row)
+        protected override EmergencyService GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row)
         {
             // Each emergency service is built from its row together with the collection's
             // application.
@@ -33,10 +33,10 @@ namespace N0.N1.N12
         /// Returns 'Emergency_Service' database table.
         /// </summary>
         /// <returns>'Emergency_Service' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             // The entity class is expected to use this same table.
-            return N0.N1.N13.EmergencyServiceTable.Instance;
+            return LanmeRel.HelpDesk.Data.EmergencyServiceTable.Instance;
         }
     }
 }

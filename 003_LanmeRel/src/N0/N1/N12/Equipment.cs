@@ -1,15 +1,15 @@
 using EquipmentTable = LanmeRel.HelpDesk.Data.EquipmentTable;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Equipment entity.
     /// </summary>
-    [N0.N3.N5.BusinessType("Equipment", "20f8b90b-415e-4296-9187-17d237a5de92")]
-    public class Equipment : N0.N3.N5.PersistentObject
+    [LanmeRel.Core.Business.BusinessType("Equipment", "20f8b90b-415e-4296-9187-17d237a5de92")]
+    public class Equipment : LanmeRel.Core.Business.PersistentObject
     {
         /// <summary>
         /// Equipment name max length.
@@ -44,7 +44,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <param name="technology">Containing 'Technology' entity</param>
-        internal Equipment(N0.N3.N6.DaoRow row, Technology technology)
+        internal Equipment(LanmeRel.Core.Data.DaoRow row, Technology technology)
             : base(technology.Application, row)
         {
             // The row already holds id_technology. The Technology passed in becomes the parent
@@ -150,7 +150,7 @@ namespace N0.N1.N12
         /// Returns 'Equipment' database table.
         /// </summary>
         /// <returns>'Equipment' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             // The same table is used by the collection of equipments, so entities and collections
             // stay on one table.
@@ -161,11 +161,11 @@ namespace N0.N1.N12
         /// Validates state of the object.
         /// </summary>
         /// <returns>Description of each error</returns>
-        public override N0.N3.N5.IValidation Validate()
+        public override LanmeRel.Core.Business.IValidation Validate()
         {
             // The errors from each check are merged into one result, so a caller sees every
             // problem at once and not only the first.
-            N0.N3.N5.ValidationCollection result = new N0.N3.N5.ValidationCollection();
+            LanmeRel.Core.Business.ValidationCollection result = new LanmeRel.Core.Business.ValidationCollection();
             result.Add(ValidateName(Name));
             // Technology is checked as a required reference in addition to the name.
             result.Add(ValidateTechnology(Technology));
@@ -177,10 +177,10 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="name">Name of the equipment</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.IValidation ValidateName(string name)
+        public LanmeRel.Core.Business.IValidation ValidateName(string name)
         {
             // The name is checked against the 64-character limit that MaxLengthName defines.
-            return new N0.N3.N5.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
+            return new LanmeRel.Core.Business.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
         }
 
         /// <summary>
@@ -188,9 +188,9 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="technology">Technology on which equipment is present</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.IValidation ValidateTechnology(Technology technology)
+        public LanmeRel.Core.Business.IValidation ValidateTechnology(Technology technology)
         {
-            return new N0.N3.N5.RequiredValidation(technology, Texts.Technology);
+            return new LanmeRel.Core.Business.RequiredValidation(technology, Texts.Technology);
         }
     }
 }

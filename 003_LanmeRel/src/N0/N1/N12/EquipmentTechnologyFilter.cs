@@ -1,9 +1,9 @@
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Comparer by technology ID.
     /// </summary>
-    public class EquipmentTechnologyFilter : N0.N3.N5.IntegerEqualFilter<Equipment>
+    public class EquipmentTechnologyFilter : LanmeRel.Core.Business.IntegerEqualFilter<Equipment>
     {
         /// <summary>
         /// Initializes a new instance of the comparer class.

@@ -1,20 +1,19 @@
-using BRANEVIK = N0;
 using System;
 using System.Net.Mail;
 using System.Configuration;
-using N0.N3.N6;
-using N0.N3.N6.N7;
-using N0.N1.N12;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Data.Remoting;
+using LanmeRel.HelpDesk.Business;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// Client-side proxy that forwards each call to the remote server object through the IHelpDeskApplicationServer
 	/// interface. Logon also initializes the returned security manager locally.
 	/// </summary>
-	public class HelpDeskApplicationServer : N3.N6.N7.T112, IHelpDeskApplicationServer, N3.N6.N7.T111
+	public class HelpDeskApplicationServer : Core.Data.Remoting.T112, IHelpDeskApplicationServer, Core.Data.Remoting.T111
 	{
 		#region Constructors
 
@@ -31,7 +30,7 @@ namespace N0.N1.N12
 		{
 			// The cast through object is needed because the field's static type does not implement
 			// IHelpDeskApplicationServer; it throws if the remote object does not.
-			AuthenticationResult securityManager = ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).LogonCustomer(loginName, password);
+			AuthenticationResult securityManager = ((IHelpDeskApplicationServer)(object)fApplicationServer).LogonCustomer(loginName, password);
 			// Must run before the manager is returned, otherwise callers get a manager without
 			// local setup.
 			LogonEmployee(securityManager);
@@ -52,90 +51,90 @@ namespace N0.N1.N12
 
 		public void RefreshMessages()
 		{
-			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).RefreshMessages();
+			((IHelpDeskApplicationServer)(object)fApplicationServer).RefreshMessages();
 		}
 
 		public void RefreshEmployees()
 		{
-			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).RefreshEmployees();
+			((IHelpDeskApplicationServer)(object)fApplicationServer).RefreshEmployees();
 		}
 
 		public void RefreshCustomers()
 		{
-			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).RefreshCustomers();
+			((IHelpDeskApplicationServer)(object)fApplicationServer).RefreshCustomers();
 		}
 
 		public void SendMail(string to, string subject, string body, MailPriority priority, string textAttachment)
 		{
-			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).SendMail(to, subject, body, priority, textAttachment);
+			((IHelpDeskApplicationServer)(object)fApplicationServer).SendMail(to, subject, body, priority, textAttachment);
 		}
 
 		public void SaveProject(int idProjectGroup, int idProjectManager, int idCustomer, int projectNumber,
 			string projectName, DateTime created)
 		{
-			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).SaveProject(idProjectGroup, idProjectManager, idCustomer,
+			((IHelpDeskApplicationServer)(object)fApplicationServer).SaveProject(idProjectGroup, idProjectManager, idCustomer,
 				projectNumber, projectName, created);
 		}
 
 		public byte[] GetTemplate(string templateName)
 		{
-			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetTemplate(templateName);
+			return ((IHelpDeskApplicationServer)(object)fApplicationServer).GetTemplate(templateName);
 		}
 
 		public bool ExistsTemplate(string templateName)
 		{
-			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).ExistsTemplate(templateName);
+			return ((IHelpDeskApplicationServer)(object)fApplicationServer).ExistsTemplate(templateName);
 		}
 
 		public byte[] GetAttachment(string fileName)
 		{
-			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetAttachment(fileName);
+			return ((IHelpDeskApplicationServer)(object)fApplicationServer).GetAttachment(fileName);
 		}
 
 		public void SaveAttachment(byte[] content, string fileName)
 		{
-			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).SaveAttachment(content, fileName);
+			((IHelpDeskApplicationServer)(object)fApplicationServer).SaveAttachment(content, fileName);
 		}
 
 		public void DeleteAttachment(string fileName)
 		{
-			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).DeleteAttachment(fileName);
+			((IHelpDeskApplicationServer)(object)fApplicationServer).DeleteAttachment(fileName);
 		}
 
 		public AttachmentFileInfo[] GetAttachmentsFileInfo(string directory)
 		{
-			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetAttachmentsFileInfo(directory);
+			return ((IHelpDeskApplicationServer)(object)fApplicationServer).GetAttachmentsFileInfo(directory);
 		}
 
 		public SendMailResult SendMail(StringCollection to, StringCollection cc, StringCollection bcc, string subject,
 			string body, MailPriority priority, string directory)
 		{
-			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).SendMail(to, cc, bcc, subject, body, priority, directory);
+			return ((IHelpDeskApplicationServer)(object)fApplicationServer).SendMail(to, cc, bcc, subject, body, priority, directory);
 		}
 
 		public Collection<CallDetailItem> GetCallDetailItems(CallFilter filter)
 		{
-			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetCallDetailItems(filter);
+			return ((IHelpDeskApplicationServer)(object)fApplicationServer).GetCallDetailItems(filter);
 		}
 
 		public void UpdateNote(string note, string uniqueId)
 		{
-			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).UpdateNote(note, uniqueId);
+			((IHelpDeskApplicationServer)(object)fApplicationServer).UpdateNote(note, uniqueId);
 		}
 
 		public byte[] GetCallFile(string uniqueId)
 		{
-			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetCallFile(uniqueId);
+			return ((IHelpDeskApplicationServer)(object)fApplicationServer).GetCallFile(uniqueId);
 		}
 
 		public void DeleteCall(int id)
 		{
-			((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).DeleteCall(id);
+			((IHelpDeskApplicationServer)(object)fApplicationServer).DeleteCall(id);
 		}
 
 		public AsteriskServer GetAsteriskServer()
 		{
-			return ((BRANEVIK.N1.N12.IHelpDeskApplicationServer)(object)fApplicationServer).GetAsteriskServer();
+			return ((IHelpDeskApplicationServer)(object)fApplicationServer).GetAsteriskServer();
 		}
 
 		#endregion

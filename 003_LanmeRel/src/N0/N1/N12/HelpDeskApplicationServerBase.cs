@@ -1,21 +1,21 @@
 using System;
 using System.Net.Mail;
-using N0.N3.N6;
-using N0.N3.N6.N7;
-using N0.N1.N12;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Data.Remoting;
+using LanmeRel.HelpDesk.Business;
 using System.Reflection;
 using System.IO;
 using System.Collections.Specialized;
 using System.Collections.ObjectModel;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// Server-side base, marshalled by reference so remote clients call it in the server process.
 	/// Templates and attachments live in folders under the parent of the entry assembly's
 	/// directory. Optional features default to no-ops or empty results.
 	/// </summary>
-	public abstract class HelpDeskApplicationServerBase : MarshalByRefObject, IHelpDeskApplicationServer, N3.N6.N7.T111
+	public abstract class HelpDeskApplicationServerBase : MarshalByRefObject, IHelpDeskApplicationServer, Core.Data.Remoting.T111
 	{
 		#region Properties
 

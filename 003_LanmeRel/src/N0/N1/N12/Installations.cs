@@ -1,18 +1,18 @@
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Collection of 'Helpdesk_installation' entities.
     /// </summary>
-    [N0.N3.N5.BusinessType("Installations", "070454ee-5dc2-4099-b530-a58b9fa6886a")]
-    public class Installations : N0.N3.N5.PersistentObjects<Installation>
+    [LanmeRel.Core.Business.BusinessType("Installations", "070454ee-5dc2-4099-b530-a58b9fa6886a")]
+    public class Installations : LanmeRel.Core.Business.PersistentObjects<Installation>
     {
         /// <summary>
         /// Initializes a new instance of the collection class.
         /// </summary>
         /// <param name="application">Current application</param>
-        public Installations(N0.N3.N5.BusinessApplication application)
+        public Installations(LanmeRel.Core.Business.BusinessApplication application)
             : base(application)
         {
             // The items are kept as a plain list, not as a dictionary.
@@ -24,7 +24,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override Installation GetNewPersistentObject(N0.N3.N6.DaoRow row)
+        protected override Installation GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row)
         {
             return new Installation(Application, row);
         }
@@ -33,9 +33,9 @@ namespace N0.N1.N12
         /// Returns 'Helpdesk_installation' database table.
         /// </summary>
         /// <returns>'Helpdesk_installation' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
-            return N0.N1.N13.InstallationTable.Instance;
+            return LanmeRel.HelpDesk.Data.InstallationTable.Instance;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace N0.N1.N12
         /// </summary>
         public Installation GetByCode(string code)
         {
-            return FindFirst(new N0.N3.N6.RelationalCondition(code, InstallationTable.Instance.Columns[InstallationTable.ColumnCode]));
+            return FindFirst(new LanmeRel.Core.Data.RelationalCondition(code, InstallationTable.Instance.Columns[InstallationTable.ColumnCode]));
         }
     }
 }

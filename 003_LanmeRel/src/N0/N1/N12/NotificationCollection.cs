@@ -1,19 +1,19 @@
-using N0.N3.N6;
-using N0.N3.N5;
-using N0.N1.N13;
-using N0.N1.N12;
+using LanmeRel.Core.Data;
+using LanmeRel.Core.Business;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// The six notification settings share one item list loaded once in the constructor. Saving the
 	/// list saves all of them together.
 	/// </summary>
-	public class NotificationCollection : N3.N5.BusinessObject
+	public class NotificationCollection : Core.Business.BusinessObject
 	{
 		#region Fields
 
-		N3.N5.TableSettingsCollection items;
+		Core.Business.TableSettingsCollection items;
 		NotificationCustomerOpenRequest notificationCustomerOpenRequest;
 		NotificationCustomerCloseRequest notificationCustomerCloseRequest;
 		NotificationTechnicianNewTask notificationTechnicianNewTask;
@@ -25,11 +25,11 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		public NotificationCollection(N1.N12.HelpDeskApplication application)
+		public NotificationCollection(HelpDesk.Business.HelpDeskApplication application)
 			: base(application)
 		{
 			// Must be filled before the settings are built, because each reads from it.
-			items = new N3.N5.TableSettingsCollection(application);
+			items = new Core.Business.TableSettingsCollection(application);
 			items.Fill();
 
 			notificationCustomerOpenRequest = new NotificationCustomerOpenRequest(application, items);

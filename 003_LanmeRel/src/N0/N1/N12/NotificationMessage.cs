@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Net.Mail;
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// A base class for templates of sent e-mail messages.
@@ -17,22 +17,22 @@ namespace N0.N1.N12
         /// <summary>
         /// Containing items.
         /// </summary>
-        private N0.N3.N5.TableSettingsCollection items;
+        private LanmeRel.Core.Business.TableSettingsCollection items;
 
         /// <summary>
         /// A value indicating whether notification e-mails should be sent.
         /// </summary>
-        private N0.N3.N5.StoredItem isAllowedItem;
+        private LanmeRel.Core.Business.StoredItem isAllowedItem;
 
         /// <summary>
         /// E-mail notification's subject.
         /// </summary>
-        private N0.N3.N5.StoredItem subjectItem;
+        private LanmeRel.Core.Business.StoredItem subjectItem;
 
         /// <summary>
         /// E-mail notification's body.
         /// </summary>
-        private N0.N3.N5.StoredItem bodyItem;
+        private LanmeRel.Core.Business.StoredItem bodyItem;
 
         /// <summary>
         /// GUID of E-mail notification's IsAllowed item of item's type.
@@ -54,7 +54,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="items">Collection of notification's items</param>
-        internal NotificationMessage(HelpDeskApplication application, N0.N3.N5.TableSettingsCollection items)
+        internal NotificationMessage(HelpDeskApplication application, LanmeRel.Core.Business.TableSettingsCollection items)
         {
             // The options live in the shared items collection, so changing IsAllowed, Subject or
             // Body changes those items. They are stored when the collection is saved.
@@ -68,7 +68,7 @@ namespace N0.N1.N12
             {
                 // A missing option is created and added so that the accessors below never see
                 // null. A new template starts switched off.
-                this.isAllowedItem = new N0.N3.N5.StoredItem(this.Application);
+                this.isAllowedItem = new LanmeRel.Core.Business.StoredItem(this.Application);
                 this.isAllowedItem.ItemType = this.IsAllowedUid;
                 // The flag is stored as bool.ToString(), which is "False" or "True", so that
                 // Convert.ToBoolean in IsAllowed can read it back.
@@ -81,7 +81,7 @@ namespace N0.N1.N12
             {
                 // A missing subject starts as an empty string rather than null, so Replace in
                 // SendMail does not fail.
-                this.subjectItem = new N0.N3.N5.StoredItem(this.Application);
+                this.subjectItem = new LanmeRel.Core.Business.StoredItem(this.Application);
                 this.subjectItem.ItemType = this.SubjectUid;
                 this.subjectItem.ItemValue = "";
                 this.items.Add(this.subjectItem);
@@ -91,7 +91,7 @@ namespace N0.N1.N12
             if (this.bodyItem == null)
             {
                 // A missing body starts as an empty string for the same reason as the subject.
-                this.bodyItem = new N0.N3.N5.StoredItem(this.Application);
+                this.bodyItem = new LanmeRel.Core.Business.StoredItem(this.Application);
                 this.bodyItem.ItemType = this.BodyUid;
                 this.bodyItem.ItemValue = "";
                 this.items.Add(this.bodyItem);

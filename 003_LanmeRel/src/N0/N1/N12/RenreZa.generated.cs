@@ -1,17 +1,16 @@
-using BRANEVIK = N0;
-namespace N0.N1.N12 {
+namespace LanmeRel.HelpDesk.Business {
     using System;
     using System.Collections.Generic;
-    using BRANEVIK.N3.N5;
-    using BRANEVIK.N3.N6;
-    using BRANEVIK.N3.N6.N7;
+    using LanmeRel.Core.Business;
+    using LanmeRel.Core.Data;
+    using LanmeRel.Core.Data.Remoting;
     using LanmeRel.Framework.Business;
     
     /// <summary>
     /// Application root: owns every cached list, the logged-in customer and the configuration, and
     /// routes refreshes, permissions and notifications.
     /// </summary>
-    public class HelpDeskApplication : BRANEVIK.N3.N5.BusinessApplication {
+    public class HelpDeskApplication : Core.Business.BusinessApplication {
           private BusinessRelations businessRelations;
 
           private BankHolidays bankHolidays;
@@ -60,7 +59,7 @@ namespace N0.N1.N12 {
         /// The lists are only constructed here; none holds data until LoadCacheData or one of the
         /// single-list refresh methods fills it.
         /// </summary>
-        public HelpDeskApplication(BRANEVIK.N3.N6.N7.T113 applicationWorkplace) : 
+        public HelpDeskApplication(Core.Data.Remoting.T113 applicationWorkplace) : 
                 base(applicationWorkplace) {
             this.serviceLevelTypeObjects = new ServiceLevelTypes(this);
             this.requestStateObjects = new RequestStateObjects(this);
@@ -279,7 +278,7 @@ namespace N0.N1.N12 {
         /// IdUser.Value throws if the result carries no user id. The lookup uses a fresh CustomerUsers
         /// rather than the cached customers list.
         /// </summary>
-        public void LoadUserCustomer(BRANEVIK.N3.N6.N7.AuthenticationResult authenticationResult) {
+        public void LoadUserCustomer(Core.Data.Remoting.AuthenticationResult authenticationResult) {
             CustomerUsers customers = new CustomerUsers(this);
             this.userCustomer = customers.GetById(authenticationResult.IdUser.Value);
         }

@@ -1,15 +1,15 @@
 using ContactType = LanmeRel.HelpDesk.Services.ContactType;
 using THdRequestType = LanmeRel.HelpDesk.Data.THdRequestType;
 using LanmeRel.Core.Resources;
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Request type entity.
     /// </summary>
-    [N0.N3.N5.BusinessType("RequestType", "60391442-9156-4448-be8c-9a85ec10df15")]
-    public class RequestType : N0.N3.N5.PersistentObject
+    [LanmeRel.Core.Business.BusinessType("RequestType", "60391442-9156-4448-be8c-9a85ec10df15")]
+    public class RequestType : LanmeRel.Core.Business.PersistentObject
     {
         /// <summary>
         /// Request type name max length.
@@ -20,7 +20,7 @@ namespace N0.N1.N12
         /// Initializes a new instance of the RequestType entity class.
         /// </summary>
         /// <param name="application">Containing application</param>
-        public RequestType(N0.N3.N5.BusinessApplication application)
+        public RequestType(LanmeRel.Core.Business.BusinessApplication application)
             : base(application)
         {
             // Request types created in the application are user types, so they start as
@@ -34,7 +34,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="row">Map for database</param>
-        internal RequestType(N0.N3.N5.BusinessApplication application, N0.N3.N6.DaoRow row)
+        internal RequestType(LanmeRel.Core.Business.BusinessApplication application, LanmeRel.Core.Data.DaoRow row)
             : base(application, row)
         {
             // The flag is read from the row so that system request types loaded from the database
@@ -93,7 +93,7 @@ namespace N0.N1.N12
         /// Returns 'Request_Type' database table.
         /// </summary>
         /// <returns>'Request_type' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             return THdRequestType.Instance;
         }
@@ -102,7 +102,7 @@ namespace N0.N1.N12
         /// Validates state of the object.
         /// </summary>
         /// <returns>Description of each error</returns>
-        public override N0.N3.N5.IValidation Validate()
+        public override LanmeRel.Core.Business.IValidation Validate()
         {
             // Only the name is checked. Its limit is MaxLengthName (32).
             return ValidateName(Name);
@@ -113,9 +113,9 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="name">Request type name</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.IValidation ValidateName(string name)
+        public LanmeRel.Core.Business.IValidation ValidateName(string name)
         {
-            return new N0.N3.N5.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
+            return new LanmeRel.Core.Business.StringLengthValidation(name, CoreTexts.Name, MaxLengthName);
         }
     }
 }

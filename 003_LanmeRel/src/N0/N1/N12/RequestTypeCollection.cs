@@ -1,20 +1,20 @@
 using ContactType = LanmeRel.HelpDesk.Services.ContactType;
 using THdRequestType = LanmeRel.HelpDesk.Data.THdRequestType;
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Collection of 'Request type' entities.
     /// </summary>
-    [N0.N3.N5.BusinessType("RequestTypes", "e90f3237-8616-466c-8a9b-e3113f9b1ae5")]
-    public class RequestTypeCollection : N0.N3.N5.PersistentObjects<RequestType>
+    [LanmeRel.Core.Business.BusinessType("RequestTypes", "e90f3237-8616-466c-8a9b-e3113f9b1ae5")]
+    public class RequestTypeCollection : LanmeRel.Core.Business.PersistentObjects<RequestType>
     {
         /// <summary>
         /// Initializes a new instance of the collection class.
         /// </summary>
         /// <param name="application">Current application</param>
-        public RequestTypeCollection(N0.N3.N5.BusinessApplication application)
+        public RequestTypeCollection(LanmeRel.Core.Business.BusinessApplication application)
             : base(application)
         {
         }        
@@ -46,7 +46,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override RequestType GetNewPersistentObject(N0.N3.N6.DaoRow row)
+        protected override RequestType GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row)
         {
             return new RequestType(Application, row);
         }
@@ -55,7 +55,7 @@ namespace N0.N1.N12
         /// Returns 'Request_type' database table.
         /// </summary>
         /// <returns>'Request_type' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             return THdRequestType.Instance;
         }

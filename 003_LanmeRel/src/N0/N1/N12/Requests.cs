@@ -1,28 +1,28 @@
 using TBoolStringResult = LanmeRel.Core.ReturnArgument;
-using TRequest = N0.N1.N12.Request;
-using TRequests = N0.N1.N12.Requests;
-using TRequestStateObjects = N0.N1.N12.RequestStateObjects;
-using DataRow = N0.N3.N6.DaoRow;
-using DataState = N0.N3.N6.RowState;
+using TRequest = LanmeRel.HelpDesk.Business.Request;
+using TRequests = LanmeRel.HelpDesk.Business.Requests;
+using TRequestStateObjects = LanmeRel.HelpDesk.Business.RequestStateObjects;
+using DataRow = LanmeRel.Core.Data.DaoRow;
+using DataState = LanmeRel.Core.Data.RowState;
 using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 using ContactType = LanmeRel.HelpDesk.Services.ContactType;
 using CoreConstants = LanmeRel.Core.CoreConstants;
 using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
-using TransactionalObjectValidationMessage = N0.N3.N5.IValidation;
-using TransactionalObjectValidationResult = N0.N3.N5.ValidationCollection;
-using TransactionalObjectValidationMessageIsEmpty = N0.N3.N5.DateRequiredValidation;
-using TransactionalObjectValidationMessageIsOk = N0.N3.N5.ValidationMessage;
-using TransactionalObjectValidationMessageIsNull = N0.N3.N5.RequiredValidation;
+using TransactionalObjectValidationMessage = LanmeRel.Core.Business.IValidation;
+using TransactionalObjectValidationResult = LanmeRel.Core.Business.ValidationCollection;
+using TransactionalObjectValidationMessageIsEmpty = LanmeRel.Core.Business.DateRequiredValidation;
+using TransactionalObjectValidationMessageIsOk = LanmeRel.Core.Business.ValidationMessage;
+using TransactionalObjectValidationMessageIsNull = LanmeRel.Core.Business.RequiredValidation;
 using TransactionalObjectValidationMessageDateIsNotGreaterThenDate = LanmeRel.Framework.Business.DateRangeValidation;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N6;
-using N0.N1.N13;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	#region Request
 

@@ -1,14 +1,14 @@
 using System;
-using N0.N3.N6.N7;
+using LanmeRel.Core.Data.Remoting;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// Serializable so it is copied to the client. The server reference it holds is marshalled as a
 	/// proxy.
 	/// </summary>
 	[Serializable]
-	public class SecurityManager : N3.N6.N7.T113
+	public class SecurityManager : Core.Data.Remoting.T113
 	{
 		#region Fields
 
@@ -27,12 +27,12 @@ namespace N0.N1.N12
 
 		#region Properties
 
-		public N3.N6.N7.T111 ApplicationServer
+		public Core.Data.Remoting.T111 ApplicationServer
 		{
 			get { return helpDeskApplicationServer; }
 		}
 
-		public N3.N6.DataFactory DataFactory
+		public Core.Data.DataFactory DataFactory
 		{
 			get { return helpDeskApplicationServer.DataFactory; }
 		}

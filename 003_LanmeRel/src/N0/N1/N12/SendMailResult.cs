@@ -1,6 +1,6 @@
 using System;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// Serializable so it can return across the remoting boundary.

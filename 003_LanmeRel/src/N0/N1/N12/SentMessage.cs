@@ -4,15 +4,15 @@ using System.Net.Mail;
 using System.Collections.Specialized;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Message sent by HelpDesk.
     /// </summary>
-    [N0.N3.N5.BusinessType("SentMessage", "A229F7DF-7622-4074-829C-9C3303009E45")]
-    public class SentMessage : N0.N3.N5.PersistentObject
+    [LanmeRel.Core.Business.BusinessType("SentMessage", "A229F7DF-7622-4074-829C-9C3303009E45")]
+    public class SentMessage : LanmeRel.Core.Business.PersistentObject
     {
         /// <summary>
         /// Maximum length for the recipient's TO property.
@@ -43,7 +43,7 @@ namespace N0.N1.N12
         /// Initializes a new instance of the SentMessage entity class.
         /// </summary>
         /// <param name="application">Containing application</param>
-        public SentMessage(N0.N3.N5.BusinessApplication application) 
+        public SentMessage(LanmeRel.Core.Business.BusinessApplication application) 
             : base(application)
         {
             // Sent messages are always marked as system records.
@@ -58,7 +58,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="deliveredMessage">Sent message</param>
-        public SentMessage(N0.N3.N5.BusinessApplication application, DeliveredMessage deliveredMessage)
+        public SentMessage(LanmeRel.Core.Business.BusinessApplication application, DeliveredMessage deliveredMessage)
             : base(application)
         {
             IsSystem = true;
@@ -72,7 +72,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="application">Containing application</param>
         /// <param name="row">Map for database</param>
-        internal SentMessage(N0.N3.N5.BusinessApplication application, N0.N3.N6.DaoRow row) 
+        internal SentMessage(LanmeRel.Core.Business.BusinessApplication application, LanmeRel.Core.Data.DaoRow row) 
             : base(application, row)
         {
             // Only IsSystem is set here. Priority and the other fields come from the row.
@@ -269,7 +269,7 @@ namespace N0.N1.N12
         /// Returns 'Sent_Message' database table.
         /// </summary>
         /// <returns>'Sent_Message' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             return THdSentMessage.Instance;
         }
@@ -278,10 +278,10 @@ namespace N0.N1.N12
         /// Validates state of the object.
         /// </summary>
         /// <returns>Description of each error</returns>
-        public override N0.N3.N5.IValidation Validate()
+        public override LanmeRel.Core.Business.IValidation Validate()
         {
             // Subject and body are not checked. Only the three address fields are.
-            N0.N3.N5.ValidationCollection result = new N0.N3.N5.ValidationCollection();
+            LanmeRel.Core.Business.ValidationCollection result = new LanmeRel.Core.Business.ValidationCollection();
             result.Add(ValidateRecipient(Recipient));
             result.Add(ValidateRecipientCc(RecipientCc));
             result.Add(ValidateRecipientBcc(RecipientBcc));
@@ -293,21 +293,21 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="emails">Email adresses</param>
         /// <returns>Error messages</returns>
-        private N0.N3.N5.IValidation ValidateEmailCollection(StringCollection emails)
+        private LanmeRel.Core.Business.IValidation ValidateEmailCollection(StringCollection emails)
         {
             // This stops at the first invalid address and returns that validator's error. An empty
             // collection passes.
             foreach (string email in emails)
             {
-                N0.N3.N5.EmailValidation validator
-                    = new N0.N3.N5.EmailValidation(email);
+                LanmeRel.Core.Business.EmailValidation validator
+                    = new LanmeRel.Core.Business.EmailValidation(email);
                 if (!validator.IsValid)
                 {
                     return validator;
                 }
             }
 
-            return new N0.N3.N5.ValidationMessage("");
+            return new LanmeRel.Core.Business.ValidationMessage("");
         }
 
         /// <summary>
@@ -315,14 +315,14 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="email">Recipient's email adress</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.IValidation ValidateRecipient(string email)
+        public LanmeRel.Core.Business.IValidation ValidateRecipient(string email)
         {
             // To needs at least one address after splitting, while Cc and Bcc may be empty.
             StringCollection addresses = ConvertStringToCollection(email);
 
             if (addresses.Count == 0)
             {
-                return new N0.N3.N5.ValidationMessage("Pole 'Komu' musí být zadáno.");
+                return new LanmeRel.Core.Business.ValidationMessage("Pole 'Komu' musí být zadáno.");
             }
 
             return ValidateEmailCollection(addresses);
@@ -333,7 +333,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="email">Recipient's email adress (may be empty)</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.IValidation ValidateRecipientCc(string email)
+        public LanmeRel.Core.Business.IValidation ValidateRecipientCc(string email)
         {
             return ValidateEmailCollection(ConvertStringToCollection(email));
         }
@@ -343,7 +343,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="email">Recipient's email adress (may be empty)</param>
         /// <returns>Description of each error</returns>
-        public N0.N3.N5.IValidation ValidateRecipientBcc(string email)
+        public LanmeRel.Core.Business.IValidation ValidateRecipientBcc(string email)
         {
             return ValidateEmailCollection(ConvertStringToCollection(email));
         }

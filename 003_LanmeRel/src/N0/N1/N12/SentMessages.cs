@@ -1,19 +1,19 @@
 using THdSentMessage = LanmeRel.HelpDesk.Data.THdSentMessage;
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Collection of SentMessage entities.
     /// </summary>
-    [N0.N3.N5.BusinessType("SentMessages", "7CD071FC-A350-49fa-9361-CDDD71D659F9")]
-    public class SentMessages : N0.N3.N5.PersistentObjects<SentMessage>
+    [LanmeRel.Core.Business.BusinessType("SentMessages", "7CD071FC-A350-49fa-9361-CDDD71D659F9")]
+    public class SentMessages : LanmeRel.Core.Business.PersistentObjects<SentMessage>
     {
         /// <summary>
         /// Initializes a new instance of the collection class.
         /// </summary>
         /// <param name="application">Current application</param>
-        public SentMessages(N0.N3.N5.BusinessApplication application)
+        public SentMessages(LanmeRel.Core.Business.BusinessApplication application)
             : base(application)
         {
         }
@@ -23,7 +23,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override SentMessage GetNewPersistentObject(N0.N3.N6.DaoRow row)
+        protected override SentMessage GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row)
         {
             // Loaded messages take the row constructor, so they keep their stored priority and
             // send time.
@@ -34,7 +34,7 @@ namespace N0.N1.N12
         /// Returns 'Sent_Message' database table.
         /// </summary>
         /// <returns>'Sent_Message' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             return THdSentMessage.Instance;
         }

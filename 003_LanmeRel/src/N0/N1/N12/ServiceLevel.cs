@@ -1,8 +1,8 @@
-namespace N0
+namespace LanmeRel
 { 
-namespace N1
+namespace HelpDesk
 { 
-namespace N12
+namespace Business
 { 
 
 #region using
@@ -16,8 +16,8 @@ using System;
 /// Per weekday this stores three response limits in hours and two cutoff times of day. Column
 /// suffixes 1 to 7 stand for Monday to Sunday.
 /// </summary>
-[N0.N3.N5.BusinessType("ServiceLevel", "e81a72dc-9187-4125-bf2e-214878ab2ed5")]
-    public class ServiceLevel : N0.N3.N5.PersistentObject
+[LanmeRel.Core.Business.BusinessType("ServiceLevel", "e81a72dc-9187-4125-bf2e-214878ab2ed5")]
+    public class ServiceLevel : LanmeRel.Core.Business.PersistentObject
     {
 
     #region public Fields
@@ -29,13 +29,13 @@ using System;
     #endregion
 
     #region Constructors
-    public ServiceLevel(N0.N3.N5.BusinessApplication application)
+    public ServiceLevel(LanmeRel.Core.Business.BusinessApplication application)
 			: base(application)
 		{
 		}
 
 
-		internal ServiceLevel(N0.N3.N5.BusinessApplication application, N0.N3.N6.DaoRow row)
+		internal ServiceLevel(LanmeRel.Core.Business.BusinessApplication application, LanmeRel.Core.Data.DaoRow row)
 			: base(application, row)
 		{ }
     #endregion
@@ -601,31 +601,31 @@ using System;
 
     }
 
-	protected override N0.N3.N6.MapTable GetTable()
+	protected override LanmeRel.Core.Data.MapTable GetTable()
 	{
-	return N0.N1.N13.ServiceLevelTypeTable.Instance;
+	return LanmeRel.HelpDesk.Data.ServiceLevelTypeTable.Instance;
 	}
 
 
 	/// <summary>
 	/// Both rules are always collected: the name against MaxLengthName and the level type object.
 	/// </summary>
-	public override N0.N3.N5.IValidation Validate()
+	public override LanmeRel.Core.Business.IValidation Validate()
 	{
-		N0.N3.N5.ValidationCollection coll = new N0.N3.N5.ValidationCollection();
+		LanmeRel.Core.Business.ValidationCollection coll = new LanmeRel.Core.Business.ValidationCollection();
 		coll.Add(CreateRuleName(Name));
 		coll.Add(CreateRuleLevelTypeObject(LevelTypeObject));
 		return coll;
 	}
 
-    public N0.N3.N5.IValidation CreateRuleName(string name)
+    public LanmeRel.Core.Business.IValidation CreateRuleName(string name)
 	{
-		return new N0.N3.N5.StringLengthValidation(name, LanmeRel.Core.Resources.CoreTexts.Name, MaxLengthName);
+		return new LanmeRel.Core.Business.StringLengthValidation(name, LanmeRel.Core.Resources.CoreTexts.Name, MaxLengthName);
 	}
 
-    public N0.N3.N5.IValidation CreateRuleLevelTypeObject(ServiceLevelTypeItem levelTypeObject)
+    public LanmeRel.Core.Business.IValidation CreateRuleLevelTypeObject(ServiceLevelTypeItem levelTypeObject)
 	{
-		return new N0.N3.N5.RequiredValidation(levelTypeObject, LanmeRel.Core.Resources.CoreTexts.Type);
+		return new LanmeRel.Core.Business.RequiredValidation(levelTypeObject, LanmeRel.Core.Resources.CoreTexts.Type);
 	}
     #endregion
 

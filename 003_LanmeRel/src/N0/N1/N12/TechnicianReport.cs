@@ -1,18 +1,18 @@
 using RequestResultTable = LanmeRel.HelpDesk.Data.RequestResultTable;
 using System;
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N6;
-using N0.N1.N13;
-using N0.N1.N12;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// One technician's aggregate row. Its detail counts come from a separate lazy query over the
 	/// same date range.
 	/// </summary>
-	public class TechnicianReport : N3.N5.PersistentObject
+	public class TechnicianReport : Core.Business.PersistentObject
 	{
 		#region Fields
 
@@ -24,7 +24,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		internal TechnicianReport(N3.N5.BusinessApplication application, System.Nullable<DateTime> dateFrom, System.Nullable<DateTime> dateTo, N3.N6.DaoRow row)
+		internal TechnicianReport(Core.Business.BusinessApplication application, System.Nullable<DateTime> dateFrom, System.Nullable<DateTime> dateTo, Core.Data.DaoRow row)
 			: base(application, row)
 		{
 			this.dateFrom = dateFrom;
@@ -139,7 +139,7 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override N3.N6.MapTable GetTable()
+		protected override Core.Data.MapTable GetTable()
 		{
 			return RequestResultTable.Instance;
 		}

@@ -1,13 +1,13 @@
 using System;
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N6;
-using N0.N1.N13;
-using N0.N1.N12;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
-	public class TechnicianReportDetail : N3.N5.PersistentObject
+	public class TechnicianReportDetail : Core.Business.PersistentObject
 	{
 		#region Fields
 
@@ -19,8 +19,8 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		internal TechnicianReportDetail(N3.N5.BusinessApplication application, int idTechnician, string technicianName, int technicianPersonalNumber,
-			N3.N6.DaoRow row)
+		internal TechnicianReportDetail(Core.Business.BusinessApplication application, int idTechnician, string technicianName, int technicianPersonalNumber,
+			Core.Data.DaoRow row)
 			: base(application, row)
 		{
 			this.idTechnician = idTechnician;
@@ -174,16 +174,16 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override N3.N6.MapTable GetTable()
+		protected override Core.Data.MapTable GetTable()
 		{
-			return N1.N13.RequestAgreementTable.Instance;
+			return HelpDesk.Data.RequestAgreementTable.Instance;
 		}
 
 		#endregion
 
-		public override N3.N5.IValidation Validate()
+		public override Core.Business.IValidation Validate()
 		{
-			return new N3.N5.ValidationMessage("");
+			return new Core.Business.ValidationMessage("");
 		}
 	}
 }

@@ -1,18 +1,18 @@
 using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 using System;
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N6;
-using N0.N1.N13;
-using N0.N1.N12;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// Closed requests of one technician. Technician name and number are handed to every row, since
 	/// the row itself only reads them from this collection.
 	/// </summary>
-	public class TechnicianReportDetails : N3.N5.PersistentObjects<TechnicianReportDetail>
+	public class TechnicianReportDetails : Core.Business.PersistentObjects<TechnicianReportDetail>
 	{
 		#region Fields
 
@@ -24,7 +24,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		public TechnicianReportDetails(N3.N5.BusinessApplication application, int idTechnician, string technicianName, int technicianPersonalNumber)
+		public TechnicianReportDetails(Core.Business.BusinessApplication application, int idTechnician, string technicianName, int technicianPersonalNumber)
 			: base(application)
 		{
 			IsDictionary = false;
@@ -157,14 +157,14 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override TechnicianReportDetail GetNewPersistentObject(N3.N6.DaoRow row)
+		protected override TechnicianReportDetail GetNewPersistentObject(Core.Data.DaoRow row)
 		{
 			return new TechnicianReportDetail(Application, idTechnician, technicianName, technicianPersonalNumber, row);
 		}
 
-		protected override N3.N6.MapTable GetTable()
+		protected override Core.Data.MapTable GetTable()
 		{
-			return N1.N13.RequestAgreementTable.Instance;
+			return HelpDesk.Data.RequestAgreementTable.Instance;
 		}
 
 		#endregion

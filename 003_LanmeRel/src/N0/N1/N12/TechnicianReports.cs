@@ -1,18 +1,18 @@
 using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 using RequestResultTable = LanmeRel.HelpDesk.Data.RequestResultTable;
 using System;
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N6;
-using N0.N1.N13;
-using N0.N1.N12;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// List of technician report rows with totals across all technicians.
 	/// </summary>
-	public class TechnicianReports : N3.N5.PersistentObjects<TechnicianReport>
+	public class TechnicianReports : Core.Business.PersistentObjects<TechnicianReport>
 	{
 		#region Fields
 
@@ -23,7 +23,7 @@ namespace N0.N1.N12
 
 		#region Constructors
 
-		public TechnicianReports(N3.N5.BusinessApplication application)
+		public TechnicianReports(Core.Business.BusinessApplication application)
 			: base(application)
 		{
 			IsDictionary = false;
@@ -153,12 +153,12 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override TechnicianReport GetNewPersistentObject(N3.N6.DaoRow row)
+		protected override TechnicianReport GetNewPersistentObject(Core.Data.DaoRow row)
 		{
 			return new TechnicianReport(Application, dateFrom, dateTo, row);
 		}
 
-		protected override N3.N6.MapTable GetTable()
+		protected override Core.Data.MapTable GetTable()
 		{
 			return RequestResultTable.Instance;
 		}

@@ -1,20 +1,20 @@
 using THdTechnology = LanmeRel.HelpDesk.Data.THdTechnology;
-using N0.N3.N5;
-using N0.N3.N6;
-using N0.N1.N13;
-using N0.N1.N12;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.Data;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
 	/// <summary>
 	/// Plain list of technologies read from their table.
 	/// </summary>
 	[BusinessType("Technologies", "0d995d28-acff-43f0-90a6-4455d997651d")]
-	public class TechnologyCollection : N3.N5.PersistentObjects<Technology>
+	public class TechnologyCollection : Core.Business.PersistentObjects<Technology>
 	{
 		#region Constructors
 
-		public TechnologyCollection(N3.N5.BusinessApplication application)
+		public TechnologyCollection(Core.Business.BusinessApplication application)
 			: base(application)
 		{
 		}
@@ -23,12 +23,12 @@ namespace N0.N1.N12
 
 		#region Protected Methods
 
-		protected override Technology GetNewPersistentObject(N3.N6.DaoRow row)
+		protected override Technology GetNewPersistentObject(Core.Data.DaoRow row)
 		{
 			return new Technology(Application, row);
 		}
 
-		protected override N3.N6.MapTable GetTable()
+		protected override Core.Data.MapTable GetTable()
 		{
 			return THdTechnology.Instance;
 		}

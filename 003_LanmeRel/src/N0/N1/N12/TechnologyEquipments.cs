@@ -1,13 +1,13 @@
 using EquipmentTable = LanmeRel.HelpDesk.Data.EquipmentTable;
-using N0.N1.N13;
+using LanmeRel.HelpDesk.Data;
 
-namespace N0.N1.N12
+namespace LanmeRel.HelpDesk.Business
 {
     /// <summary>
     /// Collection of 'Equipment' entities.
     /// </summary>
-    [N0.N3.N5.BusinessType("Equipments", "61f1670a-dc00-44c2-8c9c-18abd0b1bbbf")]
-    public class TechnologyEquipments : N0.N3.N5.PersistentObjects<Equipment>
+    [LanmeRel.Core.Business.BusinessType("Equipments", "61f1670a-dc00-44c2-8c9c-18abd0b1bbbf")]
+    public class TechnologyEquipments : LanmeRel.Core.Business.PersistentObjects<Equipment>
     {
         /// <summary>
         /// Containing Technology.
@@ -50,7 +50,7 @@ namespace N0.N1.N12
             if (technology.Id.HasValue)
             {
                 // The query is limited to equipments of this Technology.
-                N0.N3.N6.RelationalCondition query = EquipmentTable.Instance.GetIdTechnologyPredicate(technology.Id.Value);
+                LanmeRel.Core.Data.RelationalCondition query = EquipmentTable.Instance.GetIdTechnologyPredicate(technology.Id.Value);
                 Fill(query);
             }
         }
@@ -60,7 +60,7 @@ namespace N0.N1.N12
         /// </summary>
         /// <param name="row">Map for database</param>
         /// <returns>New persistent object</returns>
-        protected override Equipment GetNewPersistentObject(N0.N3.N6.DaoRow row)
+        protected override Equipment GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row)
         {
             // Every loaded equipment shares this collection's Technology instance, so no extra
             // query per row is needed to load the parent.
@@ -71,7 +71,7 @@ namespace N0.N1.N12
         /// Returns 'Equipment' database table.
         /// </summary>
         /// <returns>'Equipment' database table</returns>
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             return EquipmentTable.Instance;
         }

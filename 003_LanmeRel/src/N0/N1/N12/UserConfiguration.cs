@@ -1,11 +1,10 @@
-using BRANEVIK = N0;
-using N0.N3.N5;
+using LanmeRel.Core.Business;
 
-namespace N0.N1.N12 {
+namespace LanmeRel.HelpDesk.Business {
     /// <summary>
     /// Wraps a ConfigurationUserItems list that is filled on construction. Saving saves that whole list.
     /// </summary>
-    public class UserConfiguration : BRANEVIK.N3.N5.BusinessObject {
+    public class UserConfiguration : Core.Business.BusinessObject {
         
         private ConfigurationUserItems items;
         

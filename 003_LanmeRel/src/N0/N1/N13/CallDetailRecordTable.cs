@@ -1,9 +1,9 @@
 using System;
-using N0.N3.N6;
-using N0.N3;
+using LanmeRel.Core.Data;
+using LanmeRel.Core;
 using DataType = LanmeRel.Core.DataType;
 
-namespace N0.N1.N13
+namespace LanmeRel.HelpDesk.Data
 {
     /// <summary>
     /// Describes the call record table read from the telephony store; the column constants are the

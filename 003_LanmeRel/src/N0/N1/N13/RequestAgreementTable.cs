@@ -1,9 +1,9 @@
-using N0.N3.N6;
-using N0.N3;
+using LanmeRel.Core.Data;
+using LanmeRel.Core;
 using AgreementTable = LanmeRel.HelpDesk.Data.AgreementTable;
 using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 
-namespace N0.N1.N13
+namespace LanmeRel.HelpDesk.Data
 {
     /// <summary>
     /// Table with basic requests data

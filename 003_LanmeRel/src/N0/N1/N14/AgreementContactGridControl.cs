@@ -1,14 +1,14 @@
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
 	using System;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using N0.N1;
-	using N0.N1.N12;
-	using N0.N3;
-	using N0.N3.N5;
-	using N0.N3.N9;
+	using LanmeRel.HelpDesk;
+	using LanmeRel.HelpDesk.Business;
+	using LanmeRel.Core;
+	using LanmeRel.Core.Business;
+	using LanmeRel.Core.UI;
 
 	using LanmeRel.HelpDesk.Resources;
 	using LanmeRel.Core.Resources;

@@ -3,9 +3,9 @@ using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using N0.N1.N12;
-using N0.N3.N9;
-using N0.N3;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
+using LanmeRel.Core;
 using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 using CoreConstants = LanmeRel.Core.CoreConstants;
@@ -13,7 +13,7 @@ using CoreConstants = LanmeRel.Core.CoreConstants;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
 
     /// <summary>

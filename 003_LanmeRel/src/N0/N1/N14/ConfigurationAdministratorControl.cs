@@ -1,15 +1,15 @@
 using System;
 using System.Windows.Forms;
 
-using N0.N3;
-using N0.N3.N9;
-using N0.N1.N12;
+using LanmeRel.Core;
+using LanmeRel.Core.UI;
+using LanmeRel.HelpDesk.Business;
 
 using LanmeRel.Core.Resources;
 
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
 
     /// <summary>
@@ -34,7 +34,7 @@ namespace N0.N1.N14
         private System.Windows.Forms.Button btnMessage6;
         private System.Windows.Forms.Button btnMessage2;
 
-        private N0.N1.N12.NotificationCollection configurationAdministrator;
+        private LanmeRel.HelpDesk.Business.NotificationCollection configurationAdministrator;
         private HelpDeskApplication application;
 
         public ConfigurationAdministratorControl(NotificationCollection configurationAdministrator)

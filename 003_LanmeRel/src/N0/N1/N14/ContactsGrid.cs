@@ -1,14 +1,13 @@
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
-using N0.N1.N12;
-using N0.N3;
-using N0.N3.N9;
+using LanmeRel.Core;
+using LanmeRel.Core.UI;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     /// <summary>
     /// Grid of customer contacts, with a detail form for viewing or editing.

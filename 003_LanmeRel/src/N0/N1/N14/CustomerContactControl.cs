@@ -4,13 +4,13 @@ using System.ComponentModel;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     /// <summary>
     /// Edit form for one contact person of a customer. Only the name is validated, as the contact
     /// itself validates only the name.
     /// </summary>
-    public class CustomerContactControl : N0.N3.N9.FormControl<N0.N1.N12.CustomerContact>
+    public class CustomerContactControl : LanmeRel.Core.UI.FormControl<LanmeRel.HelpDesk.Business.CustomerContact>
     {
         System.ComponentModel.IContainer components;
 
@@ -27,7 +27,7 @@ namespace N0.N1.N14
         private System.Windows.Forms.Label lblEmail;
         private System.Windows.Forms.TextBox txtEmail;
 
-        public CustomerContactControl(N0.N1.N12.CustomerContact contact, Boolean displayOnly)
+        public CustomerContactControl(LanmeRel.HelpDesk.Business.CustomerContact contact, Boolean displayOnly)
             : base(contact, new Guid("c6b0f5d2-6f0e-4f43-9a57-2f1b7c3e8d14"), displayOnly)
         {
             InitializeComponent();
@@ -35,12 +35,12 @@ namespace N0.N1.N14
             hlpProvider.SetHelpKeyword(this, "ApplicationDescription/Customers.htm");
 
             // The lengths are the column lengths the contact declares.
-            txtName.MaxLength = N0.N1.N12.CustomerContact.MaxLengthName;
-            txtDescription.MaxLength = N0.N1.N12.CustomerContact.MaxLengthDescription;
-            txtPhone.MaxLength = N0.N1.N12.CustomerContact.MaxLengthPhone;
-            txtMobile.MaxLength = N0.N1.N12.CustomerContact.MaxLengthMobile;
-            txtFax.MaxLength = N0.N1.N12.CustomerContact.MaxLengthFax;
-            txtEmail.MaxLength = N0.N1.N12.CustomerContact.MaxLengthEmail;
+            txtName.MaxLength = LanmeRel.HelpDesk.Business.CustomerContact.MaxLengthName;
+            txtDescription.MaxLength = LanmeRel.HelpDesk.Business.CustomerContact.MaxLengthDescription;
+            txtPhone.MaxLength = LanmeRel.HelpDesk.Business.CustomerContact.MaxLengthPhone;
+            txtMobile.MaxLength = LanmeRel.HelpDesk.Business.CustomerContact.MaxLengthMobile;
+            txtFax.MaxLength = LanmeRel.HelpDesk.Business.CustomerContact.MaxLengthFax;
+            txtEmail.MaxLength = LanmeRel.HelpDesk.Business.CustomerContact.MaxLengthEmail;
 
             // A contact is saved with its customer, not on its own.
             IsComposite = true;

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 using LanmeRel.HelpDesk.Resources;
-using AttachmentGrid = N0.N1.N14.AttachmentsDialog;
+using AttachmentGrid = LanmeRel.HelpDesk.Forms.AttachmentsDialog;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     /// <summary>
     /// Zobrazuje podrobnosti k doručené zprávě.

@@ -2,11 +2,11 @@ using System;
 
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
-	using N0.N1.N12;
-	using N0.N3;
-	using N0.N3.N9;
+	using LanmeRel.HelpDesk.Business;
+	using LanmeRel.Core;
+	using LanmeRel.Core.UI;
 	using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 	
 	public class EmployeeTechnologyGrid : DatabaseGrid<QualificationDataCollection, QualificationData>

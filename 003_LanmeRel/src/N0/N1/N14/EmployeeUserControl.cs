@@ -6,11 +6,11 @@ using LanmeRel.Core.Resources;
 
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
-	using N0.N1.N12;
-	using N0.N3.N5;
-	using N0.N3.N9;
+	using LanmeRel.HelpDesk.Business;
+	using LanmeRel.Core.Business;
+	using LanmeRel.Core.UI;
 	using UserRoleGrid = LanmeRel.HelpDesk.UI.UserRoleGrid;
 	using UserRoleList = LanmeRel.Core.Objects.UserRoleFilterCollection;
 

@@ -1,18 +1,17 @@
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
-using N0.N1.N12;
-using N0.N3;
+using LanmeRel.Core;
 using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 using ContactType = LanmeRel.HelpDesk.Services.ContactType;
-using N0.N3.N9;
+using LanmeRel.Core.UI;
 using System;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     /// <summary>
     /// Grid of delivered messages. Its context menu adds three items: create a support request,

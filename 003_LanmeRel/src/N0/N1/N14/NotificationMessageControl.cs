@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
 
-using N0.N3.N9;
-using N0.N1.N12;
+using LanmeRel.Core.UI;
+using LanmeRel.HelpDesk.Business;
 
 using LanmeRel.HelpDesk.Resources;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     /// <summary>
     /// The subject and body of one notification e-mail. OK writes them into the notification;

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 
-using N0.N3.N9;
-using N0.N1.N12;
+using LanmeRel.Core.UI;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     /// <summary>
     /// The Options page (Tools > Options): the notification settings of the configuration. OK

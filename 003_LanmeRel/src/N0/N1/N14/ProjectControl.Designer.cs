@@ -1,13 +1,13 @@
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     using System;
     using System.Windows.Forms;
     using LanmeRel.Core.Resources;
     using LanmeRel.HelpDesk.Resources;
-    using N0.N1.N12;
-    using N0.N3;
-    using N0.N3.N6;
-    using N0.N3.N9;
+    using LanmeRel.HelpDesk.Business;
+    using LanmeRel.Core;
+    using LanmeRel.Core.Data;
+    using LanmeRel.Core.UI;
     
     public class ProjectControl : FormControl<Project>
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     /// <summary>
     /// Zobrazuje a upravuje jeden zaznam komunikace se zakaznikem k pozadavku.

@@ -1,12 +1,12 @@
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 using System;
 using System.Windows.Forms;
 using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 
-namespace N0.N1.N14
+namespace LanmeRel.HelpDesk.Forms
 {
     /// <summary>
     /// Grid of a request's communication with the customer (time, type, person, description). Like

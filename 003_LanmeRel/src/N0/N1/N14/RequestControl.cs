@@ -3,15 +3,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using N0.N1.N12;
-using N0.N1.N13;
-using N0.N1.N14.N15;
-using N0.N1.N14.N16;
-using N0.N3.N9;
-using N0.N3;
-using ApplicationHelper = N0.N3.N9.MessageDialog;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Data;
+using LanmeRel.HelpDesk.Forms.Lists;
+using LanmeRel.HelpDesk.Forms.CodeLists;
+using LanmeRel.Core.UI;
+using LanmeRel.Core;
+using ApplicationHelper = LanmeRel.Core.UI.MessageDialog;
 using tFormResult = System.Windows.Forms.DialogResult;
-using ObjectState = N0.N3.N6.RowState;
+using ObjectState = LanmeRel.Core.Data.RowState;
 using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 using comLabourRegisterList = LanmeRel.HelpDesk.GUI.comLabourRegisterList;
 using SubRequestsTreeList = LanmeRel.HelpDesk.Controls.SubRequestsTreeList;
@@ -19,7 +19,7 @@ using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using TechnologyControl = RenreZa.Controls.TechnologyControl;
 using FailureControl = RenreZa.Controls.FailureControl;
 
-namespace N0.N1.N14 {
+namespace LanmeRel.HelpDesk.Forms {
 	public class RequestControl : FormControl<Request> {
 		private ComboBoxHelper<RequestType> comboBoxRequestType;
 		private ComboBoxHelper<BusinessRelation> comboBoxBusinessRelation;
@@ -1017,7 +1017,7 @@ namespace N0.N1.N14 {
 			PersistentObject.Failure = comboBoxFailure.SelectedItem;
 			PersistentObject.CustomerDescription = txtFailureDescription.Text;
 			PersistentObject.InternalDescription = txtInternalDescription.Text;
-			PersistentObject.Technician = (N0.N1.N12.Employee)txtTechnicianName.Tag;
+			PersistentObject.Technician = (LanmeRel.HelpDesk.Business.Employee)txtTechnicianName.Tag;
 			PersistentObject.HandleTime = txtHandleTime.Value;
 			PersistentObject.ActionEndTime = txtActionEndTime.Value;
 			PersistentObject.StatusInfo = txtStateInfo.Text;
@@ -1189,7 +1189,7 @@ namespace N0.N1.N14 {
 				errProvider.SetError(txtLevelEstimatedTime, PersistentObject.ValidateLevelEstimatedTimeX(txtLevelEstimatedTime.Value, txtPutOffTime.Value).Text);
 			}
 			if (item == null || item == txtHandleTime || item == txtTechnicianName) {
-				errProvider.SetError(txtTechnicianName, PersistentObject.ValidateTechnicianX((N0.N1.N12.Employee)txtTechnicianName.Tag, txtHandleTime.Value).Text);
+				errProvider.SetError(txtTechnicianName, PersistentObject.ValidateTechnicianX((LanmeRel.HelpDesk.Business.Employee)txtTechnicianName.Tag, txtHandleTime.Value).Text);
 			}
 			if (item == null || item == txtHandleTime || item == txtActionEndTime) {
 				errProvider.SetError(txtHandleTime, PersistentObject.ValidateHandleTimeX(txtHandleTime.Value, txtActionEndTime.Value).Text);
@@ -1332,12 +1332,12 @@ namespace N0.N1.N14 {
 			this.txtOperator = new System.Windows.Forms.TextBox();
 			this.lblOperator = new System.Windows.Forms.Label();
 			this.lblRequestTime = new System.Windows.Forms.Label();
-			this.txtRequestTime = new N0.N3.N9.DateTextBox();
+			this.txtRequestTime = new LanmeRel.Core.UI.DateTextBox();
 			this.lblRequestType = new System.Windows.Forms.Label();
 			this.cboRequestType = new System.Windows.Forms.ComboBox();
 			this.grbProject = new System.Windows.Forms.GroupBox();
 			this.lblProject = new System.Windows.Forms.LinkLabel();
-			this.txtProjectName = new N0.N3.N9.TextBoxWithDetail();
+			this.txtProjectName = new LanmeRel.Core.UI.TextBoxWithDetail();
 			this.chkProjectCreated = new System.Windows.Forms.CheckBox();
 			this.txtProjectNumber = new System.Windows.Forms.TextBox();
 			this.cboBackwardContact = new System.Windows.Forms.ComboBox();
@@ -1347,26 +1347,26 @@ namespace N0.N1.N14 {
 			this.txtRemainingTime = new System.Windows.Forms.TextBox();
 			this.lblFailureType = new System.Windows.Forms.Label();
 			this.lblEquipment = new System.Windows.Forms.Label();
-			this.txtPutOffTime = new N0.N3.N9.DateTextBox();
+			this.txtPutOffTime = new LanmeRel.Core.UI.DateTextBox();
 			this.lblInstallation = new System.Windows.Forms.LinkLabel();
 			this.lblPutOffTime = new System.Windows.Forms.Label();
 			this.lblBusinessRelation = new System.Windows.Forms.Label();
 			this.cboBusinessRelation = new System.Windows.Forms.ComboBox();
 			this.lblRemainingTime = new System.Windows.Forms.Label();
 			this.lblTechnology = new System.Windows.Forms.Label();
-			this.txtInstallation = new N0.N3.N9.TextBoxWithDetail();
-			this.txtLevelEstimatedTime = new N0.N3.N9.DateTextBox();
-			this.cboTechnology = new N0.N3.N9.ComboBoxWithDetail();
+			this.txtInstallation = new LanmeRel.Core.UI.TextBoxWithDetail();
+			this.txtLevelEstimatedTime = new LanmeRel.Core.UI.DateTextBox();
+			this.cboTechnology = new LanmeRel.Core.UI.ComboBoxWithDetail();
 			this.lblLevelEstimatedTime = new System.Windows.Forms.Label();
-			this.cboEquipment = new N0.N3.N9.ComboBoxWithDetail();
+			this.cboEquipment = new LanmeRel.Core.UI.ComboBoxWithDetail();
 			this.txtLimit = new System.Windows.Forms.TextBox();
-			this.cboFailure = new N0.N3.N9.ComboBoxWithDetail();
+			this.cboFailure = new LanmeRel.Core.UI.ComboBoxWithDetail();
 			this.lblLimit = new System.Windows.Forms.Label();
-			this.cboServiceLevel = new N0.N3.N9.ComboBoxWithDetail();
+			this.cboServiceLevel = new LanmeRel.Core.UI.ComboBoxWithDetail();
 			this.lblServiceLevel = new System.Windows.Forms.LinkLabel();
 			this.grbCustomer = new System.Windows.Forms.GroupBox();
-			this.cboCustomerName = new N0.N3.N9.ComboBoxWithDetail();
-			this.cboAgreementName = new N0.N3.N9.ComboBoxWithDetail();
+			this.cboCustomerName = new LanmeRel.Core.UI.ComboBoxWithDetail();
+			this.cboAgreementName = new LanmeRel.Core.UI.ComboBoxWithDetail();
 			this.lblAgreement = new System.Windows.Forms.LinkLabel();
 			this.lblCustomer = new System.Windows.Forms.LinkLabel();
 			this.txtCallingPerson = new System.Windows.Forms.TextBox();
@@ -1379,10 +1379,10 @@ namespace N0.N1.N14 {
 			this.txtInternalDescription = new System.Windows.Forms.TextBox();
 			this.tpgExecution = new System.Windows.Forms.TabPage();
 			this.lblTechnician = new System.Windows.Forms.LinkLabel();
-			this.txtTechnicianName = new N0.N3.N9.TextBoxWithDetail();
-			this.txtRequestEndTime = new N0.N3.N9.DateTextBox();
-			this.txtActionEndTime = new N0.N3.N9.DateTextBox();
-			this.txtHandleTime = new N0.N3.N9.DateTextBox();
+			this.txtTechnicianName = new LanmeRel.Core.UI.TextBoxWithDetail();
+			this.txtRequestEndTime = new LanmeRel.Core.UI.DateTextBox();
+			this.txtActionEndTime = new LanmeRel.Core.UI.DateTextBox();
+			this.txtHandleTime = new LanmeRel.Core.UI.DateTextBox();
 			this.txtStateInfo = new System.Windows.Forms.TextBox();
 			this.lblStateInfo = new System.Windows.Forms.Label();
 			this.txtState = new System.Windows.Forms.TextBox();
@@ -1404,7 +1404,7 @@ namespace N0.N1.N14 {
 			this.txtRemainingTimeEvaluation = new System.Windows.Forms.TextBox();
 			this.lblRemainingTimeEvaluation = new System.Windows.Forms.Label();
 			this.lblTechnologyEvaluation = new System.Windows.Forms.Label();
-			this.txtLevelEstimatedTimeEvaluation = new N0.N3.N9.DateTextBox();
+			this.txtLevelEstimatedTimeEvaluation = new LanmeRel.Core.UI.DateTextBox();
 			this.lblLevelEstimatedTimeEvaluation = new System.Windows.Forms.Label();
 			this.txtLimitEvaluation = new System.Windows.Forms.TextBox();
 			this.lblLimitEvaluation = new System.Windows.Forms.Label();
@@ -1417,7 +1417,7 @@ namespace N0.N1.N14 {
 			this.txtRemainingTimeTechnician = new System.Windows.Forms.TextBox();
 			this.lblRemainingTimeTechnician = new System.Windows.Forms.Label();
 			this.lblTechnologyTechnician = new System.Windows.Forms.Label();
-			this.txtLevelEstimatedTimeTechnician = new N0.N3.N9.DateTextBox();
+			this.txtLevelEstimatedTimeTechnician = new LanmeRel.Core.UI.DateTextBox();
 			this.cboTechnologyTechnician = new System.Windows.Forms.ComboBox();
 			this.lblLevelEstimatedTimeTechnician = new System.Windows.Forms.Label();
 			this.cboEquipmentTechnician = new System.Windows.Forms.ComboBox();

@@ -1,6 +1,6 @@
 using System.Reflection;
 
-namespace N0.N1.N2 {
+namespace LanmeRel.HelpDesk.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

@@ -2,7 +2,7 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace N0.N3.N4
+namespace LanmeRel.Core.Security
 {
   /// <summary>
   /// Počítá otisk textu zvoleným hashovacím algoritmem.

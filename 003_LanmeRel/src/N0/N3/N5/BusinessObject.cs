@@ -1,8 +1,8 @@
 using System;
 
-using N0.N3.N6;
+using LanmeRel.Core.Data;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
   /// <summary>
   /// Base class for every persistent object.

@@ -1,6 +1,6 @@
 using ConfigurationUserTable = LanmeRel.Core.Data.TableiConfigurationUserTableInfoBase;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
     /// <summary>
     /// The per-user configuration items (configuration_user), filled and saved as one list, as TableSettingsCollection
@@ -14,12 +14,12 @@ namespace N0.N3.N5
             this.IsDictionary = false;
         }
 
-        protected override Item GetNewPersistentObject(N0.N3.N6.DaoRow row)
+        protected override Item GetNewPersistentObject(LanmeRel.Core.Data.DaoRow row)
         {
             return new Item(this.Application, row);
         }
 
-        protected override N0.N3.N6.MapTable GetTable()
+        protected override LanmeRel.Core.Data.MapTable GetTable()
         {
             return ConfigurationUserTable.Instance;
         }
@@ -29,7 +29,7 @@ namespace N0.N3.N5
         /// </summary>
         public class Item : PersistentObject
         {
-            internal Item(BusinessApplication application, N0.N3.N6.DaoRow row)
+            internal Item(BusinessApplication application, LanmeRel.Core.Data.DaoRow row)
                 : base(application, row)
             {
             }
@@ -39,7 +39,7 @@ namespace N0.N3.N5
                 get { return ""; }
             }
 
-            protected override N0.N3.N6.MapTable GetTable()
+            protected override LanmeRel.Core.Data.MapTable GetTable()
             {
                 return ConfigurationUserTable.Instance;
             }

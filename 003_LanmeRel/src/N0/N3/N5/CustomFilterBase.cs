@@ -1,6 +1,6 @@
 using System;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
   /// <summary>
   /// Base of the custom filters that a filter panel (FilterControl) hands to its grid. The grid casts it to

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
   /// <summary>
   /// Group of in-memory filters that a filter panel builds from its filled fields: an object

@@ -1,6 +1,6 @@
 using System;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
   /// <summary>
   /// Třída obsahující čtyři atributy pro personalizaci uživatelského hlášení o systémové chybě.

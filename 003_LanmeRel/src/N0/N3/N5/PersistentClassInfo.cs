@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
   /// <summary>
   /// Attribut, jehož parametry jsou resName a unikatní UID

@@ -1,10 +1,10 @@
 using System;
 
-using N0.N3.N6;
+using LanmeRel.Core.Data;
 
 using Cor = LanmeRel.Core.Resources;
 
-namespace N0.N3.N5
+namespace LanmeRel.Core.Business
 {
   /// <summary>
   /// Abstraktní třída pro persistenci dat, která řeší napojení na databázovou tabulku.

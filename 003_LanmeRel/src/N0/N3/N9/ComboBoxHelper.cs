@@ -1,9 +1,9 @@
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using N0.N3.N5;
+    using LanmeRel.Core.Business;
 
     /// <summary>
     /// Fills a combo box with persistent objects and reads the chosen one back. The first item is

@@ -7,7 +7,7 @@ using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using LanmeRel.HelpDesk.Resources;
 using CoreConstants = LanmeRel.Core.CoreConstants;
 using System.ComponentModel;
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
 	public class DateBox : DateTimeTextBoxBase
 	{

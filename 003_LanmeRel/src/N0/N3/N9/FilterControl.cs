@@ -1,10 +1,10 @@
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using N0.N3.N5;
-    using N0.N3.N6;
+    using LanmeRel.Core.Business;
+    using LanmeRel.Core.Data;
 
     /// <summary>
     /// Base for filter panels: subclasses override whichever of the three filter kinds they

@@ -1,4 +1,4 @@
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     using System.Windows.Forms;
     using NumberStringFormat = LanmeRel.Core.NumberStringFormat;

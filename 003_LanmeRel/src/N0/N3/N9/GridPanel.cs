@@ -1,15 +1,12 @@
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using N0.N3.N5;
+    using LanmeRel.Core.Business;
     using LanmeRel.Core.Resources;
-    using BeginCreateRowsEventHandler = LanmeRel.Core.UI.BeginCreateRowsEventHandler;
-    using EndCreateRowsEventHandler = LanmeRel.Core.UI.EndCreateRowsEventHandler;
-    using SelectedRowChangedEventHandler = LanmeRel.Core.UI.SelectedRowChangedEventHandler;
 
     /// <summary>
     /// Hosts a grid in the middle pane with an optional collapsible filter pane above and an

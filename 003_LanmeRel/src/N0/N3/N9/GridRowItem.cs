@@ -1,6 +1,6 @@
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
-    using N0.N3.N5;
+    using LanmeRel.Core.Business;
 
     /// <summary>
     /// One grid row's cell values paired with the business object it stands for.

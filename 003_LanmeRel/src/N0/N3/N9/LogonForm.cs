@@ -1,9 +1,9 @@
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using N0.N3.N5;
+    using LanmeRel.Core.Business;
     using LanmeRel.Core.Resources;
 
     /// <summary>

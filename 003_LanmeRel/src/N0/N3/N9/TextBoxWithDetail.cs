@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using ViewDetailButton = LanmeRel.Windows.Forms.SearchFormulaBasisButton;
 using DeleteButton = LanmeRel.HelpDesk.Forms.DeleteButton;
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
 	/// <summary>
 	/// Text box with a view-detail button and a delete button: the text names an object that is

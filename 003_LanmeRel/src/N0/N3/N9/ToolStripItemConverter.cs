@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
 	/// <summary>
 	/// Converts MenuItem objects to ToolStripItem

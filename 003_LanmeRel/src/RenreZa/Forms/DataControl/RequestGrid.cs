@@ -4,19 +4,19 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N12;
-using N0.N3.N9;
-using ColumnInteger = N0.N3.N9.FormattedIntegerColumn;
-using ColumnString = N0.N3.N9.GridTextColumn;
-using ColumnDateTime = N0.N3.N9.DateTimeColumn;
-using ColumnBoolean = N0.N3.N9.GridCheckBoxColumn;
-using ColumnDouble = N0.N3.N9.DataGridViewColumnDouble;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
+using ColumnInteger = LanmeRel.Core.UI.FormattedIntegerColumn;
+using ColumnString = LanmeRel.Core.UI.GridTextColumn;
+using ColumnDateTime = LanmeRel.Core.UI.DateTimeColumn;
+using ColumnBoolean = LanmeRel.Core.UI.GridCheckBoxColumn;
+using ColumnDouble = LanmeRel.Core.UI.DataGridViewColumnDouble;
 using FormatType = LanmeRel.Core.NumberStringFormat;
 using DateTimeFormatType = LanmeRel.Core.DateTimeFormat;
 using Globals = LanmeRel.Core.CoreConstants;
 using ExcelCommander = LanmeRel.Core.Data.ExcelCommander;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     public class RequestGrid : DatabaseGrid<Requests, Request>
     {

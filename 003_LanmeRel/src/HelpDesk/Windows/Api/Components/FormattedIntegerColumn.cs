@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using ColumnFormat = LanmeRel.Core.NumberStringFormat;
 using ColumnFormatHelper = LanmeRel.Core.CoreConstants;
 
-namespace N0.N3.N9
+namespace LanmeRel.Core.UI
 {
 	/// <summary>
 	/// A column used to present integer values, additional to IntegerColumn there are strict rules for presentation format

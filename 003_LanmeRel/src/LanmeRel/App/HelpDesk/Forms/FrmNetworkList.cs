@@ -4,17 +4,17 @@ using System.Windows.Forms;
 
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N3.N9;
-using ColumnInfo = N0.N3.N9.GridTextColumn;
-using FrmNetwork = N0.N1.N14.InstallationControl;
+using LanmeRel.Core.UI;
+using ColumnInfo = LanmeRel.Core.UI.GridTextColumn;
+using FrmNetwork = LanmeRel.HelpDesk.Forms.InstallationControl;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     /// <summary>
     /// List form for networks.
     /// </summary>
-    public class InstallationGrid : DatabaseGrid<N0.N1.N12.Installations,
-                                                              N0.N1.N12.Installation>
+    public class InstallationGrid : DatabaseGrid<LanmeRel.HelpDesk.Business.Installations,
+                                                              LanmeRel.HelpDesk.Business.Installation>
     {
         private IContainer components;
 
@@ -24,7 +24,7 @@ namespace N0.N1.N14.N15
         /// The base constructor takes its arguments in a different order from this one, and it runs
         /// before InitializeComponent.
         /// </summary>
-        public InstallationGrid(bool displayOnly, N0.N1.N12.Installations installations,
+        public InstallationGrid(bool displayOnly, LanmeRel.HelpDesk.Business.Installations installations,
             Guid uid)
             : base(uid, displayOnly, installations)
         {
@@ -59,7 +59,7 @@ namespace N0.N1.N14.N15
         /// <param name="persistentObject">Persistent object .</param>
         /// <returns>An array of values according the order of columns</returns>
         protected override object[] GetValues(
-            N0.N1.N12.Installation persistentObject)
+            LanmeRel.HelpDesk.Business.Installation persistentObject)
         {
             // These blanks stand in for missing references, so a network with no customer,
             // agreement or technology still gets a row.
@@ -123,7 +123,7 @@ namespace N0.N1.N14.N15
         /// The get new form.
         /// </returns>
         protected override FormWindow GetNewForm(
-            N0.N1.N12.Installation persistentObject, bool displayOnly)
+            LanmeRel.HelpDesk.Business.Installation persistentObject, bool displayOnly)
         {
             // The detail form is wrapped in an EntityForm, which is the type the base list form
             // expects.
@@ -131,9 +131,9 @@ namespace N0.N1.N14.N15
             return new FormWindow(tmpForm);
         }
 
-        protected override N0.N1.N12.Installation GetNewBusinessObject()
+        protected override LanmeRel.HelpDesk.Business.Installation GetNewBusinessObject()
         {
-            return new N0.N1.N12.Installation(BusinessObjects.Application);
+            return new LanmeRel.HelpDesk.Business.Installation(BusinessObjects.Application);
         }
 
         /// <summary>

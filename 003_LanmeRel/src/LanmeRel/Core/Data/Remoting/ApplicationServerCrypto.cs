@@ -4,11 +4,11 @@ using System.Text;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
-using SecurityObject = N0.N3.N4.T14;
-using SecurityAlgorithm = N0.N3.N4.T13;
-using ApplicationServerCrypto = N0.N3.N6.N7.T110;
+using SecurityObject = LanmeRel.Core.Security.T14;
+using SecurityAlgorithm = LanmeRel.Core.Security.T13;
+using ApplicationServerCrypto = LanmeRel.Core.Data.Remoting.T110;
 
-namespace N0.N3.N6.N7
+namespace LanmeRel.Core.Data.Remoting
 {
     public class T110
     {

@@ -6,9 +6,9 @@ using System.Runtime.Remoting.Channels.Tcp;
 using LanmeRel.Core.Data;
 using LanmeRel.Core.Data.SqlServer;
 using LanmeRel.Core.Resources;
-using ICoreApplicationServer = N0.N3.N6.N7.T111;
+using ICoreApplicationServer = LanmeRel.Core.Data.Remoting.T111;
 
-namespace N0.N3.N6.N7
+namespace LanmeRel.Core.Data.Remoting
 {
 	public abstract class T112 : ICoreApplicationServer
 	{

@@ -1,14 +1,14 @@
 using System;
-using SecurityObject = N0.N3.N4.T14;
-using SecurityAlgorithm = N0.N3.N4.T13;
+using SecurityObject = LanmeRel.Core.Security.T14;
+using SecurityAlgorithm = LanmeRel.Core.Security.T13;
 using LanmeRel.Core.Resources;
-using ApplicationServerCrypto = N0.N3.N6.N7.T110;
-using MapRecord = N0.N3.N6.DaoRow;
-using TextCondition = N0.N3.N6.LikeCondition;
+using ApplicationServerCrypto = LanmeRel.Core.Data.Remoting.T110;
+using MapRecord = LanmeRel.Core.Data.DaoRow;
+using TextCondition = LanmeRel.Core.Data.LikeCondition;
 using LoginMapTable = LanmeRel.Core.Data.TableiUserTableInfoBase;
 
 
-namespace N0.N3.N6.N7
+namespace LanmeRel.Core.Data.Remoting
 {
     [Serializable]
     public class AuthenticationResult

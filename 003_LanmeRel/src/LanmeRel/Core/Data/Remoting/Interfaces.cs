@@ -1,8 +1,8 @@
-using IApplicationServer = N0.N3.N6.N7.T111;
-using TLogon = N0.N3.N6.N7.AuthenticationResult;
-using IDataFactory = N0.N3.N6.DataFactory;
+using IApplicationServer = LanmeRel.Core.Data.Remoting.T111;
+using TLogon = LanmeRel.Core.Data.Remoting.AuthenticationResult;
+using IDataFactory = LanmeRel.Core.Data.DataFactory;
 
-namespace N0.N3.N6.N7
+namespace LanmeRel.Core.Data.Remoting
 {
     public interface T111
     {

@@ -2,16 +2,16 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlClient;
-using DataFactory = N0.N3.N6.DataFactory;
-using MapTable = N0.N3.N6.MapTable;
-using MapRecord = N0.N3.N6.DaoRow;
-using RowState = N0.N3.N6.RowState;
-using WhereParameter = N0.N3.N6.DbParameterInfo;
-using TableColumn = N0.N3.N6.TableColumn;
-using TableColumnCollection = N0.N3.N6.TableColumnCollection;
-using ReferenceViolationException = N0.N3.N6.ReferenceViolationException;
-using UniqueViolationException = N0.N3.N6.UniqueViolationException;
-using SqlCeFactory = N0.N3.N6.N8.SqlCeFactory;
+using DataFactory = LanmeRel.Core.Data.DataFactory;
+using MapTable = LanmeRel.Core.Data.MapTable;
+using MapRecord = LanmeRel.Core.Data.DaoRow;
+using RowState = LanmeRel.Core.Data.RowState;
+using WhereParameter = LanmeRel.Core.Data.DbParameterInfo;
+using TableColumn = LanmeRel.Core.Data.TableColumn;
+using TableColumnCollection = LanmeRel.Core.Data.TableColumnCollection;
+using ReferenceViolationException = LanmeRel.Core.Data.ReferenceViolationException;
+using UniqueViolationException = LanmeRel.Core.Data.UniqueViolationException;
+using SqlCeFactory = LanmeRel.Core.Data.SqlServerCe.SqlCeFactory;
 
 namespace LanmeRel.Core.Data.SqlServer
 {

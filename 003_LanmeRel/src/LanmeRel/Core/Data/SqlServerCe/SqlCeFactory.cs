@@ -2,11 +2,11 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlServerCe;
-using MapRecord = N0.N3.N6.DaoRow;
-using WhereParameter = N0.N3.N6.DbParameterInfo;
+using MapRecord = LanmeRel.Core.Data.DaoRow;
+using WhereParameter = LanmeRel.Core.Data.DbParameterInfo;
 using ColumnDataType = LanmeRel.Core.DataType;
 
-namespace N0.N3.N6.N8
+namespace LanmeRel.Core.Data.SqlServerCe
 {
 	public class SqlCeFactory : DataFactory
 	{

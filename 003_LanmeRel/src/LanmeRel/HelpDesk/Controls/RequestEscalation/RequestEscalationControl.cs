@@ -2,16 +2,16 @@ namespace LanmeRel.HelpDesk.Controls.RequestEscalation
 {
     using System;
     using System.Windows.Forms;
-    using N0.N3.N9;
-    using RequestEscalation = N0.N1.N12.Escalation;
-    using Technician = N0.N1.N12.Employee;
-    using Locality = N0.N1.N12.Locality;
-    using ApplicationObject = N0.N1.N12.HelpDeskApplication;
-    using RowState = N0.N3.N6.RowState;
-    using DetailComboBox = N0.N3.N9.ComboBoxWithDetail;
-    using DateTimeTextBox = N0.N3.N9.DateTextBox;
-    using ObjectDisplayer = N0.N3.N9.MessageDialog;
-    using formEmployeeTechnician = N0.N1.N14.EmployeeControl;
+    using LanmeRel.Core.UI;
+    using RequestEscalation = LanmeRel.HelpDesk.Business.Escalation;
+    using Technician = LanmeRel.HelpDesk.Business.Employee;
+    using Locality = LanmeRel.HelpDesk.Business.Locality;
+    using ApplicationObject = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+    using RowState = LanmeRel.Core.Data.RowState;
+    using DetailComboBox = LanmeRel.Core.UI.ComboBoxWithDetail;
+    using DateTimeTextBox = LanmeRel.Core.UI.DateTextBox;
+    using ObjectDisplayer = LanmeRel.Core.UI.MessageDialog;
+    using formEmployeeTechnician = LanmeRel.HelpDesk.Forms.EmployeeControl;
 
     /// <summary>
     /// Řízení práce technika na žádosti o eskalaci.

@@ -3,14 +3,14 @@ using System.Drawing;
 
 using LanmeRel.HelpDesk.Resources;
 
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N9;
-using N0.N3.N9.N11;
-using N0.N1.N12;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
+using LanmeRel.Core.UI.Navigation;
+using LanmeRel.HelpDesk.Business;
 using ExtensionGrid = LanmeRel.HelpDesk.ExtensionGrid;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	/// <summary>
 	/// Unlike most nodes, the agent list belongs to this node and is not shared through the

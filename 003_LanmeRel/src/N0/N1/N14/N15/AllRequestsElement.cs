@@ -3,15 +3,15 @@ using System.Drawing;
 
 using LanmeRel.HelpDesk.Resources;
 
-using N0.N1.N12;
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N9;
-using N0.N3.N9.N11;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
+using LanmeRel.Core.UI.Navigation;
 using RequestFilter = LanmeRel.HelpDesk.Application.RequestFilter;
 using ClosedStateFilter = LanmeRel.HelpDesk.Reports.ClosedStateFilter;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	/// <summary>
 	/// Node for the grid of all requests; the grid is given a new request collection and the panel

@@ -3,14 +3,14 @@ using System.Drawing;
 
 using LanmeRel.HelpDesk.Resources;
 
-using N0.N1.N12;
-using N0.N1.N14.N16;
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N9;
-using N0.N3.N9.N11;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.HelpDesk.Forms.CodeLists;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
+using LanmeRel.Core.UI.Navigation;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	/// <summary>
 	/// The grid is kept in a field because Refresh needs it again after the panel is built.

@@ -3,12 +3,12 @@ using System.Drawing;
 
 using LanmeRel.HelpDesk.Resources;
 
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N9;
-using N0.N3.N9.N11;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
+using LanmeRel.Core.UI.Navigation;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	/// <summary>
 	/// Call-centre grouping node with an empty panel of its own; its only child is the agent node.

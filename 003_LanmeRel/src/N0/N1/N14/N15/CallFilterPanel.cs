@@ -1,14 +1,14 @@
 using System;
 using System.Windows.Forms;
-using N0.N3.N5;
-using N0.N3.N9;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
-using Call = N0.N1.N12.Call;
-using CallFilter = N0.N1.N12.CallFilter;
-using DateTimeBox = N0.N3.N9.DateTextBox;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
+using HelpDeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using Call = LanmeRel.HelpDesk.Business.Call;
+using CallFilter = LanmeRel.HelpDesk.Business.CallFilter;
+using DateTimeBox = LanmeRel.Core.UI.DateTextBox;
 using DateTimeBase = LanmeRel.Core.CoreConstants;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
   /// <summary>
   /// Filtr hovoru jednoho smeru (prichozi nebo odchozi): datum hovoru od-do, cislo volajiciho,

@@ -1,21 +1,20 @@
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	using System;
 	using System.IO;
 	using System.Diagnostics;
 	using System.Windows.Forms;
 
-	using N0.N1;
-	using N0.N1.N12;
-	using N0.N3;
-	using N0.N3.N5;
-	using N0.N3.N9;
+	using LanmeRel.HelpDesk;
+	using LanmeRel.HelpDesk.Business;
+	using LanmeRel.Core;
+	using LanmeRel.Core.Business;
+	using LanmeRel.Core.UI;
 	using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 	using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 
 	using LanmeRel.Core.Data;
 	using LanmeRel.Core.Resources;
-	using LanmeRel.HelpDesk.Business;
 	using LanmeRel.HelpDesk.Resources;
 	using CallingControl = LanmeRel.HelpDesk.Forms.CallingControl;
 

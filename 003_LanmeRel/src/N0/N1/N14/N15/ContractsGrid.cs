@@ -1,15 +1,14 @@
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
-using N0.N1.N12;
-using N0.N3;
-using N0.N3.N9;
+using LanmeRel.Core;
+using LanmeRel.Core.UI;
 using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     /// <summary>
     /// Grid of contracts, with a detail form for viewing or editing and creation of new contracts.

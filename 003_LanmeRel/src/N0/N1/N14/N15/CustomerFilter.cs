@@ -2,11 +2,11 @@ using System;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
-using N0.N1.N12;
-using N0.N3.N5;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     /// <summary>
     /// Filter panel for customers; every filled field becomes one in-memory filter of the customer

@@ -1,12 +1,12 @@
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     using System;
     using System.Windows.Forms;
     using System.ComponentModel;
     using LanmeRel.HelpDesk.Resources;
-    using N0.N1.N12;
-    using N0.N3.N9;
-    using N0.N3;
+    using LanmeRel.HelpDesk.Business;
+    using LanmeRel.Core.UI;
+    using LanmeRel.Core;
 
     /// <summary>
     /// Grid of customers over the collection it is given (the application's shared Customers in

@@ -3,14 +3,14 @@ using System.Drawing;
 
 using LanmeRel.HelpDesk.Resources;
 
-using N0.N1.N12;
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N9;
-using N0.N3.N9.N11;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
+using LanmeRel.Core.UI.Navigation;
 using DeliveredMessageFilter = LanmeRel.HelpDesk.Win.DeliveredMessageFilter;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     /// <summary>
     /// Node for delivered messages, with a grid and a filter panel.

@@ -1,13 +1,13 @@
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     using System;
     using System.Windows.Forms;
     using System.ComponentModel;
     using LanmeRel.HelpDesk.Resources;
     using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
-    using N0.N1.N12;
-    using N0.N3.N9;
-    using N0.N3;
+    using LanmeRel.HelpDesk.Business;
+    using LanmeRel.Core.UI;
+    using LanmeRel.Core;
 
     public class EmployeeGrid : DatabaseGrid<Employees, Employee>
     {

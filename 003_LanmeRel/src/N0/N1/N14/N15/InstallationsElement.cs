@@ -3,13 +3,13 @@ using System.Drawing;
 
 using LanmeRel.HelpDesk.Resources;
 
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N9;
-using N0.N3.N9.N11;
-using N0.N1.N12;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
+using LanmeRel.Core.UI.Navigation;
+using LanmeRel.HelpDesk.Business;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	/// <summary>
 	/// Installation node; the grid gets a new data source and a filter panel.

@@ -1,16 +1,15 @@
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
-using N0.N1.N12;
-using N0.N3;
+using LanmeRel.Core;
 using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
-using N0.N3.N9;
+using LanmeRel.Core.UI;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     /// <summary>
     /// Grid of sent messages. New messages are opened in the same form that is used for replies.

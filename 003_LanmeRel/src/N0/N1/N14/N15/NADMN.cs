@@ -3,15 +3,15 @@ using System.Windows.Forms;
 using RequestFilter = LanmeRel.HelpDesk.Application.RequestFilter;
 using ClosedStateFilter = LanmeRel.HelpDesk.Reports.ClosedStateFilter;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
     /// <summary>
     /// Groups administration items under one node. It shows an empty right panel and only serves as
     /// a parent for its children.
     /// </summary>
-    public class AdministrationElement : N0.N3.N9.N11.DataNavigationElement
+    public class AdministrationElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal AdministrationElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal AdministrationElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("f9937535-bb31-494a-88a5-d9d88a0daf9c"), application)
         { }
 
@@ -25,19 +25,19 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Administration; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.ApplicationUserControl();
+            return new LanmeRel.Core.UI.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
-            subElements.Add(new N0.N1.N14.N15.RolesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.UsersElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.RolesElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.UsersElement(this, Application));
             // The third child is added only when Application.M81() returns false, so the node has
             // two or three children depending on that call.
             if (!Application.M81())
-                subElements.Add(new N0.N1.N14.N15.CallCentreElement(this, Application));
+                subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.CallCentreElement(this, Application));
         }
     }
 
@@ -45,9 +45,9 @@ namespace N0.N1.N14.N15
     /// Shows outbound calls in a grid with a navigation panel. It has no children, and Refresh
     /// reloads nothing.
     /// </summary>
-    public class OutboundCallsElement : N0.N3.N9.N11.DataNavigationElement
+    public class OutboundCallsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal OutboundCallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal OutboundCallsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("a63bb12c-2c1e-43b9-abcb-2e8a7cdc3925"), application)
         { }
 
@@ -61,18 +61,18 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.OutboundCall; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            N0.N1.N14.N15.CallGrid requestGrid = new CallGrid(false, new N0.N1.N12.Calls(Application), new Guid("a9ce03f8-91eb-4e20-b393-3f0d77240366"));
+            LanmeRel.HelpDesk.Forms.Lists.CallGrid requestGrid = new CallGrid(false, new LanmeRel.HelpDesk.Business.Calls(Application), new Guid("a9ce03f8-91eb-4e20-b393-3f0d77240366"));
             // The navigation is built with CallDirection.Outbound. InboundCallsElement builds the same grid
             // type with Inbound, so the two nodes differ only in this value and in the grid's
             // Guid.
-            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.HelpDeskApplication)Application, N0.N1.N12.Call.CallDirection.Outbound);
-            N0.N3.N9.GridPanel<N0.N1.N12.Call> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Call>(Application, requestGrid, navigation, FullTitle);
+            LanmeRel.HelpDesk.Forms.Lists.CallFilterPanel navigation = new CallFilterPanel((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application, LanmeRel.HelpDesk.Business.Call.CallDirection.Outbound);
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Call> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Call>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
         }
 
@@ -84,9 +84,9 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Lists unclosed requests. It is the only node shown that reports itself as selected.
     /// </summary>
-    public class UnclosedRequestsElement : N0.N3.N9.N11.DataNavigationElement
+    public class UnclosedRequestsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal UnclosedRequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal UnclosedRequestsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("00df800d-a597-44ce-8807-bc21e7acf936"), application)
         { }
 
@@ -109,13 +109,13 @@ namespace N0.N1.N14.N15
             get { return true; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            N0.N1.N14.N15.RequestGrid requestGrid = new RequestGrid(false, new N0.N1.N12.Requests(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
+            LanmeRel.HelpDesk.Forms.Lists.RequestGrid requestGrid = new RequestGrid(false, new LanmeRel.HelpDesk.Business.Requests(Application), new Guid("a65df863-d6c2-4f52-acfa-4a130bb22339"));
             // ClosedStateFilter.Unclosed selects which requests the navigation works on. ClosedRequestsElement
             // uses the same grid with Closed.
-            RequestFilter navigation = new RequestFilter((N0.N1.N12.HelpDeskApplication)Application, ClosedStateFilter.Unclosed, false);
-            N0.N3.N9.GridPanel<N0.N1.N12.Request> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
+            RequestFilter navigation = new RequestFilter((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application, ClosedStateFilter.Unclosed, false);
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Request> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
@@ -125,19 +125,19 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshTechnologies();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshEmployees();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshRequestTypes();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshAgreements();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshBusinessRelations();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshTechnologies();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshLocalities();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshEmployees();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshCustomers();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshRequestTypes();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshAgreements();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshBusinessRelations();
         }
     }
 
-    public class ProjectsElement : N0.N3.N9.N11.DataNavigationElement
+    public class ProjectsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal ProjectsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal ProjectsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("62408d91-6733-494a-bc3d-3cf0e00955cf"), application)
         { }
 
@@ -151,10 +151,10 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Project; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            N0.N1.N14.N15.ProjectGrid requestGrid = new ProjectGrid(false, new N0.N1.N12.Projects(Application), new Guid("c3a66cc8-51ec-4b0d-95d0-79b9c5336b65"));
-            N0.N3.N9.GridPanel<N0.N1.N12.Project> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Project>(Application, requestGrid, new N0.N1.N14.N15.ProjectFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
+            LanmeRel.HelpDesk.Forms.Lists.ProjectGrid requestGrid = new ProjectGrid(false, new LanmeRel.HelpDesk.Business.Projects(Application), new Guid("c3a66cc8-51ec-4b0d-95d0-79b9c5336b65"));
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Project> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Project>(Application, requestGrid, new LanmeRel.HelpDesk.Forms.Lists.ProjectFilter((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
@@ -164,16 +164,16 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshProjectGroups();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshEmployees();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshProjectGroups();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshLocalities();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshEmployees();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshCustomers();
         }
     }
 
-    public class EmployeesElement : N0.N3.N9.N11.DataNavigationElement
+    public class EmployeesElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal EmployeesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal EmployeesElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("44024e61-9621-4ee1-9c7b-d5dd366e9c85"), application)
         { }
 
@@ -187,18 +187,18 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Employee; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
             // The grid is bound to the application's shared Employees collection instead of a new
             // instance, so it reflects whatever RefreshLocalities last loaded.
-            N0.N1.N14.N15.EmployeeGrid requestGrid = new EmployeeGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Employees, new Guid("ea8fb2ff-383e-4a7e-a29e-f67cb2773292"));
-            N0.N3.N9.GridPanel<N0.N1.N12.Employee> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Employee>(Application, requestGrid, new N0.N1.N14.N15.EmployeeFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
+            LanmeRel.HelpDesk.Forms.Lists.EmployeeGrid requestGrid = new EmployeeGrid(false, ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Employees, new Guid("ea8fb2ff-383e-4a7e-a29e-f67cb2773292"));
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Employee> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Employee>(Application, requestGrid, new LanmeRel.HelpDesk.Forms.Lists.EmployeeFilter((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshLocalities();
         }
     }
 
@@ -206,12 +206,12 @@ namespace N0.N1.N14.N15
     /// Shows customer logins. Unlike most nodes, it owns its collection and grid as fields so that
     /// Refresh can refill them.
     /// </summary>
-    public class CustomersElement : N0.N3.N9.N11.DataNavigationElement
+    public class CustomersElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        private N0.N1.N12.CustomerUsers logins;
-        private N0.N1.N14.N15.UserGrid loginCustomerGrid;
+        private LanmeRel.HelpDesk.Business.CustomerUsers logins;
+        private LanmeRel.HelpDesk.Forms.Lists.UserGrid loginCustomerGrid;
 
-        internal CustomersElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal CustomersElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("3db747ce-684b-4ed1-8bb9-6de2b3d5b49b"), application)
         { }
 
@@ -225,14 +225,14 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Customer; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            logins = new N0.N1.N12.CustomerUsers(Application);
+            logins = new LanmeRel.HelpDesk.Business.CustomerUsers(Application);
             // The collection is filled before the grid is built on it, so the grid starts with
             // loaded data.
             logins.Fill();
             loginCustomerGrid = new UserGrid(false, logins, new Guid("09bc9623-f699-4a62-8268-f7f0f71ad6ee"));
-            N0.N3.N9.GridPanel<N0.N1.N12.CustomerUser> panel = new N0.N3.N9.GridPanel<N0.N1.N12.CustomerUser>(Application, loginCustomerGrid, FullTitle);
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.CustomerUser> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.CustomerUser>(Application, loginCustomerGrid, FullTitle);
             // Rows are created only after the panel has been built around the grid.
             loginCustomerGrid.CreateRows();
             return panel;
@@ -244,9 +244,9 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshAgreements();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshLocalities();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshCustomers();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshAgreements();
 
             // The logins are refilled before the rows are rebuilt. In the other order, the grid
             // would show the old data.
@@ -255,13 +255,13 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class SentMessagesElement : N0.N3.N9.N11.DataNavigationElement
+    public class SentMessagesElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
         /// <summary>
         /// The Guid is written in brace form here. Guid parses it the same as the hyphen-only form
         /// used by the other nodes.
         /// </summary>
-        internal SentMessagesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal SentMessagesElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("{B8106A6F-A2FF-4120-9A8B-2423E0224E6B}"), application)
         { }
 
@@ -275,14 +275,14 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.SentMessage; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            N0.N1.N14.N15.MessengerSentGrid messageGrid = new MessengerSentGrid(false, new N0.N1.N12.SentMessages(Application), new Guid("{AE146CEB-15B1-40aa-BE5A-A1EAC21574EC}"));
-            N0.N3.N9.GridPanel<N0.N1.N12.SentMessage> panel = new N0.N3.N9.GridPanel<N0.N1.N12.SentMessage>(Application, messageGrid, new SentMessageFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
+            LanmeRel.HelpDesk.Forms.Lists.MessengerSentGrid messageGrid = new MessengerSentGrid(false, new LanmeRel.HelpDesk.Business.SentMessages(Application), new Guid("{AE146CEB-15B1-40aa-BE5A-A1EAC21574EC}"));
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.SentMessage> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.SentMessage>(Application, messageGrid, new SentMessageFilter((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
         }
 
@@ -294,9 +294,9 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Parent node for message folders. It shows an empty right panel.
     /// </summary>
-    public class MessagesElement : N0.N3.N9.N11.DataNavigationElement
+    public class MessagesElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal MessagesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal MessagesElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("1e541dd2-39b5-4b10-bcc1-8e36d07f52e1"), application)
         { }
 
@@ -310,15 +310,15 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Message; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.ApplicationUserControl();
+            return new LanmeRel.Core.UI.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
-            subElements.Add(new N0.N1.N14.N15.DeliveredMessagesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.SentMessagesElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.DeliveredMessagesElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.SentMessagesElement(this, Application));
         }
 
         public override void Refresh()
@@ -330,9 +330,9 @@ namespace N0.N1.N14.N15
     /// Top-level requests node. It holds unclosed, closed and one further child and shows no data
     /// of its own.
     /// </summary>
-    public class RequestsElement : N0.N3.N9.N11.DataNavigationElement
+    public class RequestsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal RequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal RequestsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("6e781f47-3dd3-4eca-90e8-ba388cfc20dc"), application)
         { }
 
@@ -358,16 +358,16 @@ namespace N0.N1.N14.N15
             }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.ApplicationUserControl();
+            return new LanmeRel.Core.UI.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
-            subElements.Add(new N0.N1.N14.N15.UnclosedRequestsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.ClosedRequestsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.AllRequestsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.UnclosedRequestsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.ClosedRequestsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.AllRequestsElement(this, Application));
         }
     }
 
@@ -375,9 +375,9 @@ namespace N0.N1.N14.N15
     /// Parent node for the code lists. The order of the Add calls fixes the order of the child
     /// nodes.
     /// </summary>
-    public class CodeListsElement : N0.N3.N9.N11.DataNavigationElement
+    public class CodeListsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal CodeListsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal CodeListsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("ee33e2eb-b572-44d9-946c-64554b2827e4"), application)
         { }
 
@@ -399,27 +399,27 @@ namespace N0.N1.N14.N15
             }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.ApplicationUserControl();
+            return new LanmeRel.Core.UI.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
-            subElements.Add(new N0.N1.N14.N15.LocalitiesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.BusinessRelationsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.ServiceLevelsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.ProjectGroupsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.TechnologiesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.BankHolidaysElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.AgreementGroupsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.RequestTypesElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.LocalitiesElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.BusinessRelationsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.ServiceLevelsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.ProjectGroupsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.TechnologiesElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.BankHolidaysElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.AgreementGroupsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.RequestTypesElement(this, Application));
         }
     }
 
-    public class InboundCallsElement : N0.N3.N9.N11.DataNavigationElement
+    public class InboundCallsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal InboundCallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal InboundCallsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("7805e0d9-da38-4e43-9b20-87c73ca1a46e"), application)
         { }
 
@@ -433,15 +433,15 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.InboundCall; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            N0.N1.N14.N15.CallGrid requestGrid = new CallGrid(false, new N0.N1.N12.Calls(Application), new Guid("e03f7d89-7d4d-4729-b625-20a5adeff182"));
-            N0.N1.N14.N15.CallFilterPanel navigation = new CallFilterPanel((N0.N1.N12.HelpDeskApplication)Application, N0.N1.N12.Call.CallDirection.Inbound);
-            N0.N3.N9.GridPanel<N0.N1.N12.Call> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Call>(Application, requestGrid, navigation, FullTitle);
+            LanmeRel.HelpDesk.Forms.Lists.CallGrid requestGrid = new CallGrid(false, new LanmeRel.HelpDesk.Business.Calls(Application), new Guid("e03f7d89-7d4d-4729-b625-20a5adeff182"));
+            LanmeRel.HelpDesk.Forms.Lists.CallFilterPanel navigation = new CallFilterPanel((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application, LanmeRel.HelpDesk.Business.Call.CallDirection.Inbound);
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Call> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Call>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
         }
 
@@ -454,9 +454,9 @@ namespace N0.N1.N14.N15
     /// The tree's root node. It has no parent, which is why null is passed to the base constructor.
     /// Its empty title means it carries no caption.
     /// </summary>
-    public class RootElement : N0.N3.N9.N11.DataNavigationElement
+    public class RootElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        public RootElement(N0.N3.N5.BusinessApplication application)
+        public RootElement(LanmeRel.Core.Business.BusinessApplication application)
             : base(null, new Guid("9e8b0988-a2f5-408b-a129-6c2456294d79"), application)
         { }
 
@@ -468,7 +468,7 @@ namespace N0.N1.N14.N15
         /// <summary>
         /// This always throws, so the base type must never ask the root for a right panel.
         /// </summary>
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
             throw new Exception("The method or operation is not implemented.");
         }
@@ -476,25 +476,25 @@ namespace N0.N1.N14.N15
         /// <summary>
         /// The order of the Add calls sets the order of the top-level sections.
         /// </summary>
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
-            subElements.Add(new N0.N1.N14.N15.RequestsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.MessagesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.CallsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.EmployeesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.CustomerListElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.AgreementsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.InstallationsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.ProjectsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.EmergencyServicesElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.CodeListsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.AdministrationElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.RequestsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.MessagesElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.CallsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.EmployeesElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.CustomerListElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.AgreementsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.InstallationsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.ProjectsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.EmergencyServicesElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.CodeListsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.AdministrationElement(this, Application));
         }
     }
 
-    public class AgreementsElement : N0.N3.N9.N11.DataNavigationElement
+    public class AgreementsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal AgreementsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal AgreementsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("8fc39340-dab4-43ae-9a0d-338721f8e401"), application)
         { }
 
@@ -508,36 +508,36 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Agreement; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            N0.N1.N14.N15.AgreementGrid requestGrid = new AgreementGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Agreements, new Guid("1a19ba02-c2f3-4660-b593-ba4133f97efc"));
-            N0.N3.N9.GridPanel<N0.N1.N12.Agreement> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Agreement>(Application, requestGrid, new AgreementFilter((N0.N1.N12.HelpDeskApplication)Application), FullTitle);
+            LanmeRel.HelpDesk.Forms.Lists.AgreementGrid requestGrid = new AgreementGrid(false, ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Agreements, new Guid("1a19ba02-c2f3-4660-b593-ba4133f97efc"));
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Agreement> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Agreement>(Application, requestGrid, new AgreementFilter((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application), FullTitle);
             return panel;
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
         }
 
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshAgreementGroups();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshServiceLevels();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshBusinessRelations();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshEmployees();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshLocalities();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshAgreementGroups();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshServiceLevels();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshBusinessRelations();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshEmployees();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshCustomers();
         }
     }
 
     /// <summary>
     /// Code list of localities. It keeps its grid in a field so that Refresh can rebuild the rows.
     /// </summary>
-    public class LocalitiesElement : N0.N3.N9.N11.DataNavigationElement
+    public class LocalitiesElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        private N0.N1.N14.N16.LocalityGrid localityGrid;
+        private LanmeRel.HelpDesk.Forms.CodeLists.LocalityGrid localityGrid;
 
-        internal LocalitiesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal LocalitiesElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("291d3345-3485-495f-b2b0-4fd4448a2d18"), application)
         { }
 
@@ -551,10 +551,10 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Locality; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            localityGrid = new N0.N1.N14.N16.LocalityGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).Localities, new Guid("32479ca5-5e6d-41ae-b151-847b41cac053"));
-            N0.N3.N9.GridPanel<N0.N1.N12.Locality> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Locality>(Application, localityGrid, FullTitle);
+            localityGrid = new LanmeRel.HelpDesk.Forms.CodeLists.LocalityGrid(false, ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).Localities, new Guid("32479ca5-5e6d-41ae-b151-847b41cac053"));
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Locality> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Locality>(Application, localityGrid, FullTitle);
             localityGrid.CreateRows();
             return panel;
         }
@@ -565,7 +565,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshLocalities();
 
             // Rebuilds the rows after RefreshLocalities has reloaded the shared Localities collection that the
             // grid is bound to.
@@ -573,11 +573,11 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class BankHolidaysElement : N0.N3.N9.N11.DataNavigationElement
+    public class BankHolidaysElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        private N0.N1.N14.N16.BankHolidayGrid bankHolidayGrid;
+        private LanmeRel.HelpDesk.Forms.CodeLists.BankHolidayGrid bankHolidayGrid;
 
-        internal BankHolidaysElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal BankHolidaysElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("8df7cd8b-6f43-4819-b61d-ac3b7e8e0808"), application)
         { }
 
@@ -591,10 +591,10 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.BankHoliday; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            bankHolidayGrid = new N0.N1.N14.N16.BankHolidayGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).BankHolidays, new Guid("936764cc-1ade-4a43-8fdd-a4936b8b2e74"));
-            N0.N3.N9.GridPanel<N0.N1.N12.BankHoliday> panel = new N0.N3.N9.GridPanel<N0.N1.N12.BankHoliday>(Application, bankHolidayGrid, FullTitle);
+            bankHolidayGrid = new LanmeRel.HelpDesk.Forms.CodeLists.BankHolidayGrid(false, ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).BankHolidays, new Guid("936764cc-1ade-4a43-8fdd-a4936b8b2e74"));
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.BankHoliday> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.BankHoliday>(Application, bankHolidayGrid, FullTitle);
             bankHolidayGrid.CreateRows();
             return panel;
         }
@@ -605,17 +605,17 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshBankHolidays();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshBankHolidays();
 
             bankHolidayGrid.CreateRows();
         }
     }
 
-    public class ServiceLevelsElement : N0.N3.N9.N11.DataNavigationElement
+    public class ServiceLevelsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        private N0.N1.N14.N16.ServiceLevelsTab serviceLevelGrid;
+        private LanmeRel.HelpDesk.Forms.CodeLists.ServiceLevelsTab serviceLevelGrid;
 
-        internal ServiceLevelsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal ServiceLevelsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("66222a36-0ffc-4899-bf6c-5ef55ef83397"), application)
         { }
 
@@ -629,18 +629,18 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.ServiceLevel; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            serviceLevelGrid = new N0.N1.N14.N16.ServiceLevelsTab(false, ((N0.N1.N12.HelpDeskApplication)Application).ServiceLevels, new Guid("612df85c-9f37-48af-a987-2c4183a198ac"));
+            serviceLevelGrid = new LanmeRel.HelpDesk.Forms.CodeLists.ServiceLevelsTab(false, ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).ServiceLevels, new Guid("612df85c-9f37-48af-a987-2c4183a198ac"));
             // Unlike the other code lists, this panel also receives a navigation part and a ServiceLevelControl
             // editor over a new ServiceLevel, passed true. Refresh reloads data through RefreshServiceLevels but does not
             // rebuild the grid's rows.
-            return new N0.N3.N9.GridPanel<N0.N1.N12.ServiceLevel>(Application, serviceLevelGrid, new N0.N1.N14.N16.ServiceLevelFilter((N0.N1.N12.HelpDeskApplication)Application), new N0.N1.N14.N16.ServiceLevelControl(new N0.N1.N12.ServiceLevel(Application), true), FullTitle);
+            return new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.ServiceLevel>(Application, serviceLevelGrid, new LanmeRel.HelpDesk.Forms.CodeLists.ServiceLevelFilter((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application), new LanmeRel.HelpDesk.Forms.CodeLists.ServiceLevelControl(new LanmeRel.HelpDesk.Business.ServiceLevel(Application), true), FullTitle);
         }
 
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshServiceLevels();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshServiceLevels();
         }
     }
 
@@ -648,12 +648,12 @@ namespace N0.N1.N14.N15
     /// Administration list of roles. The roles collection is created and filled locally, not taken
     /// from the application.
     /// </summary>
-    public class RolesElement : N0.N3.N9.N11.DataNavigationElement
+    public class RolesElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        private N0.N3.N5.Roles roles;
-        private N0.N3.N9.RolesGrid roleGrid;
+        private LanmeRel.Core.Business.Roles roles;
+        private LanmeRel.Core.UI.RolesGrid roleGrid;
 
-        internal RolesElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal RolesElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("1c1a58f6-a5ea-46a8-84d9-f1369c40b047"), application)
         { }
 
@@ -667,12 +667,12 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.Core.Resources.CoreIcons.Role; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            roles = new N0.N3.N5.Roles(Application);
+            roles = new LanmeRel.Core.Business.Roles(Application);
             roles.Fill();
-            roleGrid = new N0.N3.N9.RolesGrid(false, roles, new Guid("7226a4e8-6833-4778-92c1-96f8da296fd6"));
-            N0.N3.N9.GridPanel<N0.N3.N5.Role> panel = new N0.N3.N9.GridPanel<N0.N3.N5.Role>(Application, roleGrid, FullTitle);
+            roleGrid = new LanmeRel.Core.UI.RolesGrid(false, roles, new Guid("7226a4e8-6833-4778-92c1-96f8da296fd6"));
+            LanmeRel.Core.UI.GridPanel<LanmeRel.Core.Business.Role> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.Core.Business.Role>(Application, roleGrid, FullTitle);
             roleGrid.CreateRows();
             return panel;
         }
@@ -689,11 +689,11 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class ProjectGroupsElement : N0.N3.N9.N11.DataNavigationElement
+    public class ProjectGroupsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        private N0.N1.N14.N16.ProjectGroupGrid projectGroupGrid;
+        private LanmeRel.HelpDesk.Forms.CodeLists.ProjectGroupGrid projectGroupGrid;
 
-        internal ProjectGroupsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal ProjectGroupsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("2184590b-1d5a-4566-8d80-7f4abd74b519"), application)
         { }
 
@@ -707,10 +707,10 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.ProjectGroup; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            projectGroupGrid = new N0.N1.N14.N16.ProjectGroupGrid(false, ((N0.N1.N12.HelpDeskApplication)Application).ProjectGroups, new Guid("c988a1ad-aff8-4df0-93e6-44dce5826033"));
-            N0.N3.N9.GridPanel<N0.N1.N12.ProjectGroupBinding> panel = new N0.N3.N9.GridPanel<N0.N1.N12.ProjectGroupBinding>(Application, projectGroupGrid, FullTitle);
+            projectGroupGrid = new LanmeRel.HelpDesk.Forms.CodeLists.ProjectGroupGrid(false, ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).ProjectGroups, new Guid("c988a1ad-aff8-4df0-93e6-44dce5826033"));
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.ProjectGroupBinding> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.ProjectGroupBinding>(Application, projectGroupGrid, FullTitle);
             projectGroupGrid.CreateRows();
             return panel;
         }
@@ -721,7 +721,7 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshProjectGroups();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshProjectGroups();
 
             projectGroupGrid.CreateRows();
         }
@@ -730,9 +730,9 @@ namespace N0.N1.N14.N15
     /// <summary>
     /// Parent node for the inbound and outbound call lists. It shows an empty right panel.
     /// </summary>
-    public class CallsElement : N0.N3.N9.N11.DataNavigationElement
+    public class CallsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal CallsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal CallsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("02b2c33a-c766-4338-b4d4-bc4da450ac71"), application)
         { }
 
@@ -746,15 +746,15 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.Call; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            return new N0.N3.N9.ApplicationUserControl();
+            return new LanmeRel.Core.UI.ApplicationUserControl();
         }
 
-        protected override void FillSubElements(ref N0.N3.N9.N11.NavigationElementCollection subElements)
+        protected override void FillSubElements(ref LanmeRel.Core.UI.Navigation.NavigationElementCollection subElements)
         {
-            subElements.Add(new N0.N1.N14.N15.InboundCallsElement(this, Application));
-            subElements.Add(new N0.N1.N14.N15.OutboundCallsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.InboundCallsElement(this, Application));
+            subElements.Add(new LanmeRel.HelpDesk.Forms.Lists.OutboundCallsElement(this, Application));
         }
 
         public override void Refresh()
@@ -762,9 +762,9 @@ namespace N0.N1.N14.N15
         }
     }
 
-    public class ClosedRequestsElement : N0.N3.N9.N11.DataNavigationElement
+    public class ClosedRequestsElement : LanmeRel.Core.UI.Navigation.DataNavigationElement
     {
-        internal ClosedRequestsElement(N0.N3.N9.N11.DataNavigationElement parent, N0.N3.N5.BusinessApplication application)
+        internal ClosedRequestsElement(LanmeRel.Core.UI.Navigation.DataNavigationElement parent, LanmeRel.Core.Business.BusinessApplication application)
             : base(parent, new Guid("08108365-4f5c-40d7-ba4b-e4d8337c28e5"), application)
         { }
 
@@ -778,11 +778,11 @@ namespace N0.N1.N14.N15
             get { return LanmeRel.HelpDesk.Resources.Icons.ClosedRequest; }
         }
 
-        protected override N0.N3.N9.ApplicationUserControl GetRightControl()
+        protected override LanmeRel.Core.UI.ApplicationUserControl GetRightControl()
         {
-            N0.N1.N14.N15.RequestGrid requestGrid = new RequestGrid(false, new N0.N1.N12.Requests(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
-            RequestFilter navigation = new RequestFilter((N0.N1.N12.HelpDeskApplication)Application, ClosedStateFilter.Closed, false);
-            N0.N3.N9.GridPanel<N0.N1.N12.Request> panel = new N0.N3.N9.GridPanel<N0.N1.N12.Request>(Application, requestGrid, navigation, FullTitle);
+            LanmeRel.HelpDesk.Forms.Lists.RequestGrid requestGrid = new RequestGrid(false, new LanmeRel.HelpDesk.Business.Requests(Application), new Guid("51ec84bc-26f6-48c5-aea4-da67072dac70"));
+            RequestFilter navigation = new RequestFilter((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application, ClosedStateFilter.Closed, false);
+            LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Request> panel = new LanmeRel.Core.UI.GridPanel<LanmeRel.HelpDesk.Business.Request>(Application, requestGrid, navigation, FullTitle);
             return panel;
         }
 
@@ -792,13 +792,13 @@ namespace N0.N1.N14.N15
         /// </summary>
         public override void Refresh()
         {
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshTechnologies();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshLocalities();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshEmployees();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshCustomers();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshRequestTypes();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshAgreements();
-            ((N0.N1.N12.HelpDeskApplication)Application).RefreshBusinessRelations();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshTechnologies();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshLocalities();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshEmployees();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshCustomers();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshRequestTypes();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshAgreements();
+            ((LanmeRel.HelpDesk.Business.HelpDeskApplication)Application).RefreshBusinessRelations();
         }
     }
 }

@@ -1,13 +1,12 @@
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	using System;
 
-	using N0.N1;
-	using N0.N1.N12;
-	using N0.N3.N9;
+	using LanmeRel.HelpDesk;
+	using LanmeRel.HelpDesk.Business;
+	using LanmeRel.Core.UI;
 
 	using LanmeRel.Core.Resources;
-	using LanmeRel.HelpDesk.Business;
 	using LanmeRel.HelpDesk.Resources;
 
 	/// <summary>

@@ -1,17 +1,16 @@
 using System;
 using System.Windows.Forms;
 using LanmeRel.Core.Data;
-using N0.N3.N6;
-using N0.N3.N9;
-using HelpDeskApplication = N0.N1.N12.HelpDeskApplication;
-using SentMessage = N0.N1.N12.SentMessage;
-using DateTimeBox = N0.N3.N9.DateTextBox;
-using DataFilter = N0.N3.N6.IDataFilter;
-using AndFilter = N0.N3.N6.DataFilterGroup;
+using LanmeRel.Core.UI;
+using HelpDeskApplication = LanmeRel.HelpDesk.Business.HelpDeskApplication;
+using SentMessage = LanmeRel.HelpDesk.Business.SentMessage;
+using DateTimeBox = LanmeRel.Core.UI.DateTextBox;
+using DataFilter = LanmeRel.Core.Data.IDataFilter;
+using AndFilter = LanmeRel.Core.Data.DataFilterGroup;
 using DateTimeBase = LanmeRel.Core.CoreConstants;
 using SentMessageTable = LanmeRel.HelpDesk.Data.THdSentMessage;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
   /// <summary>
   /// Filtr odeslanych zprav: komu, kopie, skryta kopie, predmet a cas odeslani od-do.

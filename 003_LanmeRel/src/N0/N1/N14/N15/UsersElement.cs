@@ -5,12 +5,12 @@ using System.Windows.Forms;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-using N0.N3;
-using N0.N3.N5;
-using N0.N3.N9;
-using N0.N3.N9.N11;
+using LanmeRel.Core;
+using LanmeRel.Core.Business;
+using LanmeRel.Core.UI;
+using LanmeRel.Core.UI.Navigation;
 
-namespace N0.N1.N14.N15
+namespace LanmeRel.HelpDesk.Forms.Lists
 {
 	/// <summary>
 	/// Grouping node for employees and the second child added below; it shows an empty panel of its

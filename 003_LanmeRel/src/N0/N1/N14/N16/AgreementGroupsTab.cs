@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
     /// <summary>
     /// Tab listing agreement groups, one row per group showing its name and chief.

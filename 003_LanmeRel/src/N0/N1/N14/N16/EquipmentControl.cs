@@ -3,11 +3,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N12;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core.UI;
 using FailuresControl = LanmeRel.Windows.HelpDesk.Failures;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
     /// <summary>
     /// Edit form for one equipment of a technology: its name and, on a tab, its failures. The

@@ -4,13 +4,13 @@ using System.ComponentModel;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
     /// <summary>
     /// Edit form for a single locality, with a code field and a contact field. Only the code is
     /// validated.
     /// </summary>
-    public class LocalityControl : N0.N3.N9.FormControl<N0.N1.N12.Locality>
+    public class LocalityControl : LanmeRel.Core.UI.FormControl<LanmeRel.HelpDesk.Business.Locality>
     {
         System.ComponentModel.IContainer components;
 
@@ -19,7 +19,7 @@ namespace N0.N1.N14.N16
         private System.Windows.Forms.Label lblContact;
         private System.Windows.Forms.TextBox txtContact;
 
-        public LocalityControl(N0.N1.N12.Locality locality, Boolean displayOnly)
+        public LocalityControl(LanmeRel.HelpDesk.Business.Locality locality, Boolean displayOnly)
             : base(locality, new Guid("897fee70-4dd7-42f1-a65a-613805d74445"), displayOnly)
         {
             InitializeComponent();

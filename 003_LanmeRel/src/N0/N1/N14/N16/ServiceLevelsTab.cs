@@ -3,12 +3,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
-using N0.N1.N12;
-using N0.N3;
-using N0.N3.N9;
+using LanmeRel.HelpDesk.Business;
+using LanmeRel.Core;
+using LanmeRel.Core.UI;
 using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 
-namespace N0.N1.N14.N16
+namespace LanmeRel.HelpDesk.Forms.CodeLists
 {
     /// <summary>
     /// Tab listing service levels by name, priority and type.

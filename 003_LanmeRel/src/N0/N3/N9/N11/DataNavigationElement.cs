@@ -1,8 +1,8 @@
-namespace N0.N3.N9.N11
+namespace LanmeRel.Core.UI.Navigation
 {
     using System;
     using System.Drawing;
-    using N0.N3.N5;
+    using LanmeRel.Core.Business;
 
     /// <summary>
     /// Navigation element that shows a control in the right half of the main window. The control

@@ -1,4 +1,4 @@
-namespace N0.N3.N9.N11
+namespace LanmeRel.Core.UI.Navigation
 {
     using System.Collections.ObjectModel;
 
