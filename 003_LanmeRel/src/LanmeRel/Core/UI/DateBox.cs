@@ -3,9 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core.Resources;
-using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using LanmeRel.HelpDesk.Resources;
-using CoreConstants = LanmeRel.Core.CoreConstants;
 using System.ComponentModel;
 namespace LanmeRel.Core.UI
 {

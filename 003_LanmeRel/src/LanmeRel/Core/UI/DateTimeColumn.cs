@@ -2,8 +2,6 @@ namespace LanmeRel.Core.UI
 {
     using System;
     using System.Windows.Forms;
-    using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
-    using CoreConstants = LanmeRel.Core.CoreConstants;
 
     /// <summary>
     /// Date and time column shown in the given DateTimeFormat format and ordered by the dates themselves.

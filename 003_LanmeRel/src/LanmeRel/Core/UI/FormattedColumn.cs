@@ -1,8 +1,6 @@
 namespace LanmeRel.Core.UI
 {
     using System.Windows.Forms;
-    using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
-    using CoreConstants = LanmeRel.Core.CoreConstants;
 
     /// <summary>
     /// Right-aligned numeric column whose display format comes from the given NumberStringFormat value.

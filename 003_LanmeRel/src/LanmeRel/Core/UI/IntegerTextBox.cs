@@ -4,7 +4,6 @@ namespace LanmeRel.Core.UI
     using System.ComponentModel;
     using System.Globalization;
     using System.Windows.Forms;
-    using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 
     /// <summary>
     /// Text box holding a whole number; Value is null when the text is not a number and AllowNull

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.UI;
-using Role = LanmeRel.Core.Business.Role;
 using PermissionCollection = LanmeRel.Framework.Business.Permissions;
 using RoleAccessType = LanmeRel.HelpDesk.Business.HelpDeskApplication.RoleAccessType;
 using LanmeRel.Core.Resources;

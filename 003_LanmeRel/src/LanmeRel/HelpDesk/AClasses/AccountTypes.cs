@@ -1,7 +1,6 @@
 using Metadata = LanmeRel.Core.Business.BusinessType;
 using Row = LanmeRel.Core.Data.DaoRow;
 using Table = LanmeRel.Core.Data.MapTable;
-using ServiceLevelTypeTable = LanmeRel.HelpDesk.Data.ServiceLevelTypeTable;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;
 using LanmeRel.Core.Resources;

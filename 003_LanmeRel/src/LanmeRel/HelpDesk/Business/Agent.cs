@@ -1,4 +1,3 @@
-using THdAgent = LanmeRel.HelpDesk.Data.THdAgent;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;

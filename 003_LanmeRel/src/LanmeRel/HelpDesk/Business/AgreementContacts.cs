@@ -1,4 +1,3 @@
-using AgreementContactTable = LanmeRel.HelpDesk.Data.AgreementContactTable;
 using System;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;

@@ -1,4 +1,3 @@
-using AgreementServiceLevelTable = LanmeRel.HelpDesk.Data.AgreementServiceLevelTable;
 using System.Collections.Generic;
 using LanmeRel.HelpDesk.Data;
 

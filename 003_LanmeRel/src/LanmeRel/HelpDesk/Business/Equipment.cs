@@ -1,4 +1,3 @@
-using EquipmentTable = LanmeRel.HelpDesk.Data.EquipmentTable;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.HelpDesk.Data;

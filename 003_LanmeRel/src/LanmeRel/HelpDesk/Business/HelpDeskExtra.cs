@@ -1,5 +1,4 @@
 using BusinessTable = LanmeRel.Core.Business.BusinessType;
-using PersistentObject = LanmeRel.Core.Business.PersistentObject;
 using DatabaseRow = LanmeRel.Core.Data.DaoRow;
 using IDatabaseTable = LanmeRel.Core.Data.MapTable;
 using IErrors = LanmeRel.Core.Business.IValidation;

@@ -1,5 +1,4 @@
 using ContactType = LanmeRel.HelpDesk.Services.ContactType;
-using THdRequestType = LanmeRel.HelpDesk.Data.THdRequestType;
 using LanmeRel.Core.Resources;
 using LanmeRel.HelpDesk.Data;
 

@@ -1,4 +1,3 @@
-using THdSentMessage = LanmeRel.HelpDesk.Data.THdSentMessage;
 using System;
 using System.Net.Mail;
 using System.Collections.Specialized;

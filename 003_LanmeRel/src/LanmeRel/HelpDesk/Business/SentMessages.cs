@@ -1,4 +1,3 @@
-using THdSentMessage = LanmeRel.HelpDesk.Data.THdSentMessage;
 using LanmeRel.HelpDesk.Data;
 
 namespace LanmeRel.HelpDesk.Business

@@ -1,4 +1,3 @@
-using RequestResultTable = LanmeRel.HelpDesk.Data.RequestResultTable;
 using System;
 using LanmeRel.Core;
 using LanmeRel.Core.Business;

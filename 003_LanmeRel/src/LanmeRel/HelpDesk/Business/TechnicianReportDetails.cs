@@ -1,4 +1,3 @@
-using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 using System;
 using LanmeRel.Core;
 using LanmeRel.Core.Business;

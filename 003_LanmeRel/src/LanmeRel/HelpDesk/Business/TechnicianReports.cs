@@ -1,5 +1,3 @@
-using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
-using RequestResultTable = LanmeRel.HelpDesk.Data.RequestResultTable;
 using System;
 using LanmeRel.Core;
 using LanmeRel.Core.Business;

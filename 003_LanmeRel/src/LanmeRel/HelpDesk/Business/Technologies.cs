@@ -1,4 +1,3 @@
-using THdTechnology = LanmeRel.HelpDesk.Data.THdTechnology;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using LanmeRel.HelpDesk.Data;

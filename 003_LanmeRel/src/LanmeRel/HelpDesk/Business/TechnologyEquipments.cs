@@ -1,4 +1,3 @@
-using EquipmentTable = LanmeRel.HelpDesk.Data.EquipmentTable;
 using LanmeRel.HelpDesk.Data;
 
 namespace LanmeRel.HelpDesk.Business

@@ -1,8 +1,6 @@
 using System;
 using LanmeRel.Core.Data;
 using LanmeRel.Core;
-using AgreementTable = LanmeRel.HelpDesk.Data.AgreementTable;
-using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 
 namespace LanmeRel.HelpDesk.Data
 {

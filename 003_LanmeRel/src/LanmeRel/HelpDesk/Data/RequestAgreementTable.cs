@@ -1,7 +1,5 @@
 using LanmeRel.Core.Data;
 using LanmeRel.Core;
-using AgreementTable = LanmeRel.HelpDesk.Data.AgreementTable;
-using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 
 namespace LanmeRel.HelpDesk.Data
 {

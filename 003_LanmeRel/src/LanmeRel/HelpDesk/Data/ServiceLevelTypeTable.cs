@@ -1,7 +1,6 @@
 using System;
 using LanmeRel.Core.Data;
 using LanmeRel.Core;
-using DataType = LanmeRel.Core.DataType;
 
 namespace LanmeRel.HelpDesk.Data
 {

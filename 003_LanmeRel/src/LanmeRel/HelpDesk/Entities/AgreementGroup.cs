@@ -1,12 +1,10 @@
 using EntityAttribute = LanmeRel.Core.Business.BusinessType;
 using Entity = LanmeRel.Core.Business.PersistentObject;
-using BusinessApplication = LanmeRel.Core.Business.BusinessApplication;
 using TableRow = LanmeRel.Core.Data.DaoRow;
 using Table = LanmeRel.Core.Data.MapTable;
 using AgreementGroupTable = LanmeRel.HelpDesk.Data.THdAgreementGroup;
 using ValidationResult = LanmeRel.Core.Business.IValidation;
 using CompositeValidation = LanmeRel.Core.Business.ValidationCollection;
-using StringLengthValidation = LanmeRel.Core.Business.StringLengthValidation;
 using LanmeRel.Core.Business;
 using LanmeRel.Core.Data;
 using System.Drawing.Design;

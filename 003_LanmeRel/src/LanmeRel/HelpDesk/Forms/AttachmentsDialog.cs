@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core.UI;
 using LanmeRel.Core;
-using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
-using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
-using CoreConstants = LanmeRel.Core.CoreConstants;
 
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;

@@ -7,7 +7,6 @@ namespace LanmeRel.HelpDesk.Forms
 	using LanmeRel.HelpDesk.Business;
 	using LanmeRel.Core;
 	using LanmeRel.Core.UI;
-	using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 	
 	public class EmployeeTechnologyGrid : DatabaseGrid<QualificationDataCollection, QualificationData>
 	{

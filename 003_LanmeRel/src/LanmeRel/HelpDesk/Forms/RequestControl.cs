@@ -12,10 +12,8 @@ using LanmeRel.Core;
 using ApplicationHelper = LanmeRel.Core.UI.MessageDialog;
 using tFormResult = System.Windows.Forms.DialogResult;
 using ObjectState = LanmeRel.Core.Data.RowState;
-using THdRequest = LanmeRel.HelpDesk.Data.THdRequest;
 using comLabourRegisterList = LanmeRel.HelpDesk.GUI.comLabourRegisterList;
 using SubRequestsTreeList = LanmeRel.HelpDesk.Controls.SubRequestsTreeList;
-using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using TechnologyControl = RenreZa.Controls.TechnologyControl;
 using FailureControl = RenreZa.Controls.FailureControl;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using LanmeRel.Core.Resources;
-using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using DateTimeBase = LanmeRel.Core.CoreConstants;
 namespace LanmeRel.Core.UI
 {

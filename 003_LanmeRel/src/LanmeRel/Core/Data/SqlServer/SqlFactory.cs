@@ -2,15 +2,8 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlClient;
-using DataFactory = LanmeRel.Core.Data.DataFactory;
-using MapTable = LanmeRel.Core.Data.MapTable;
 using MapRecord = LanmeRel.Core.Data.DaoRow;
-using RowState = LanmeRel.Core.Data.RowState;
 using WhereParameter = LanmeRel.Core.Data.DbParameterInfo;
-using TableColumn = LanmeRel.Core.Data.TableColumn;
-using TableColumnCollection = LanmeRel.Core.Data.TableColumnCollection;
-using ReferenceViolationException = LanmeRel.Core.Data.ReferenceViolationException;
-using UniqueViolationException = LanmeRel.Core.Data.UniqueViolationException;
 using SqlCeFactory = LanmeRel.Core.Data.SqlServerCe.SqlCeFactory;
 
 namespace LanmeRel.Core.Data.SqlServer

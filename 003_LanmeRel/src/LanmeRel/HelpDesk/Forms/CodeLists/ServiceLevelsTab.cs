@@ -6,7 +6,6 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.HelpDesk.Business;
 using LanmeRel.Core;
 using LanmeRel.Core.UI;
-using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 
 namespace LanmeRel.HelpDesk.Forms.CodeLists
 {

@@ -8,7 +8,6 @@ using LanmeRel.Core.Business;
 using LanmeRel.Core.UI;
 using LanmeRel.Core.UI.Navigation;
 using LanmeRel.HelpDesk.Business;
-using ExtensionGrid = LanmeRel.HelpDesk.ExtensionGrid;
 
 namespace LanmeRel.HelpDesk.Forms.Lists
 {

@@ -10,13 +10,10 @@ namespace LanmeRel.HelpDesk.Forms.Lists
 	using LanmeRel.Core;
 	using LanmeRel.Core.Business;
 	using LanmeRel.Core.UI;
-	using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
-	using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 
 	using LanmeRel.Core.Data;
 	using LanmeRel.Core.Resources;
 	using LanmeRel.HelpDesk.Resources;
-	using CallingControl = LanmeRel.HelpDesk.Forms.CallingControl;
 
 	/// <summary>
 	/// Grid of recorded calls where New and Delete are off and a context item plays the selected

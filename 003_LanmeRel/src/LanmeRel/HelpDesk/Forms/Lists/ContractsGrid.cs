@@ -3,7 +3,6 @@ using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 using LanmeRel.Core;
 using LanmeRel.Core.UI;
-using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ namespace LanmeRel.HelpDesk.Forms.Lists
     using System.Windows.Forms;
     using System.ComponentModel;
     using LanmeRel.HelpDesk.Resources;
-    using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
     using LanmeRel.HelpDesk.Business;
     using LanmeRel.Core.UI;
     using LanmeRel.Core;

@@ -2,8 +2,6 @@ using LanmeRel.HelpDesk.Business;
 using LanmeRel.HelpDesk.Resources;
 using LanmeRel.Core.Resources;
 using LanmeRel.Core;
-using DateTimeFormat = LanmeRel.Core.DateTimeFormat;
-using NumberStringFormat = LanmeRel.Core.NumberStringFormat;
 using LanmeRel.Core.UI;
 using System;
 using System.ComponentModel;
