@@ -109,7 +109,7 @@ CREATE TABLE setting_form (
 );
 
 -- ------------------------------------------------------------------------------------------
--- Help-desk code lists (LanmeRel/HelpDesk/Data/*.cs, N0/N1/N13/*.cs)
+-- Help-desk code lists (LanmeRel/HelpDesk/Data/*.cs)
 -- ------------------------------------------------------------------------------------------
 
 -- THdLocality; the code is the locality's unique text.
