@@ -319,6 +319,22 @@ namespace LanmeRel.Tests
             File.Delete(file);
         }
 
+        [Fact]
+        public void AttachmentWhoseWriteFailedIsWrittenWhenSavedAgain()
+        {
+            Request request = Stored(DemoDatabase.LogOn(), 3);
+            string name = "zapis-" + Guid.NewGuid().ToString("N") + ".txt";
+            // A folder standing where the file goes makes the server's write fail.
+            string path = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(typeof(DemoDatabase).Assembly.Location)), "Attachments", "Requests\\3", name);
+            Directory.CreateDirectory(path);
+            Attachment attachment = new Attachment(name, DateTime.Now, System.Text.Encoding.UTF8.GetBytes("zápis"), request.Attachments);
+            Assert.ThrowsAny<Exception>(() => attachment.Save());
+            Directory.Delete(path);
+            attachment.Save();
+            Assert.Equal("zápis", File.ReadAllText(path));
+            File.Delete(path);
+        }
+
         private static MainForm Open(HelpDeskApplication application, string node)
         {
             MainForm main = new MainForm(application);

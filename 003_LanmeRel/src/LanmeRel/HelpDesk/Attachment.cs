@@ -130,16 +130,16 @@ namespace LanmeRel.HelpDesk.Business
     }
 
     /// <summary>
-    /// The flags are cleared before the server call, so if the save throws the attachment no longer
-    /// counts as changed.
+    /// The flags are cleared only after the server call, so if the save throws the attachment still
+    /// counts as changed and the next save writes it.
     /// </summary>
     public override void Save()
     {
       if (isNew || isModified)
       {
+        ((HelpDeskApplication)Application).HelpDeskApplicationServer.SaveAttachment(content, Path.Combine(parent.GetDir(), name));
         isNew = false;
         isModified = false;
-        ((HelpDeskApplication)Application).HelpDeskApplicationServer.SaveAttachment(content, Path.Combine(parent.GetDir(), name));
       }
     }
 
