@@ -17,10 +17,10 @@ namespace LanmeRel.Core.UI
 
 		public ComboBoxWithDetail()
 		{
-			InitializeComponent();
-
 			this.mySize.Width = 125;
 			this.mySize.Height = 23;
+			InitializeComponent();
+
 			this.toolTip1.SetToolTip(this.viewDetailButton1, CoreTexts.ViewDetail);
 		}
 
