@@ -635,9 +635,9 @@ namespace LanmeRel.HelpDesk.Forms
 			{
 				return;
 			}
-			// When every locality is selected the full employee list is loaded; otherwise only
-			// employees of the chosen locality, with the flag passed for a record that is still
-			// new.
+			// With no chief locality chosen the list is emptied (GetNewBusinessObjects gives an
+			// empty copy of the collection); otherwise it holds the employees of the chosen
+			// locality, with the flag passed for a record that is still new.
 			if(comboBoxChiefLocality.IsEmpty())
 			{
 				comboBoxChief.FillData(((Application)this.PersistentObject.Application).Employees.GetNewBusinessObjects());

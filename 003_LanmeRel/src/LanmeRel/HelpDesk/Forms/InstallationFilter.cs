@@ -462,8 +462,8 @@ namespace LanmeRel.HelpDesk.Forms.Lists
 
 		private void ChangeCboCustomerView()
 		{
-			// With no locality chosen, both customer combos list all customers; otherwise only
-			// customers of that locality.
+			// With no locality chosen, both customer combos are emptied (GetNewBusinessObjects gives
+			// an empty copy); otherwise they list the customers of that locality.
 			if (comboBoxCustomerLocality.IsEmpty())
 			{
 				comboBoxCustomerName.FillData(((Application) Application).Customers.GetNewBusinessObjects());

@@ -162,8 +162,8 @@ namespace LanmeRel.HelpDesk.Forms.Lists
 		}
 
 		/// <summary>
-		/// With no locality chosen, both customer boxes get the full list from
-		/// GetNewBusinessObjects; otherwise they get only the customers of that locality. Each box
+		/// With no locality chosen, both customer boxes get the empty copy that
+		/// GetNewBusinessObjects gives; otherwise they get only the customers of that locality. Each box
 		/// is given its own list from a separate call.
 		/// </summary>
 		private void LoadCustomerComboBox()
